@@ -1,0 +1,20 @@
+using JALRERO.Core595.DanhMuc;
+using FluentNHibernate.Mapping;
+
+namespace JALRERO.ListOfItems
+{
+    public class dmBenhDaiNgayMap : ClassMap<dmBenhDaiNgay>
+    {
+        public dmBenhDaiNgayMap()
+        {
+            Table("dmBenhDaiNgay");
+            Id(Reveal.Member<dmBenhDaiNgay, int>("ID")).GeneratedBy.Assigned();
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ma"));
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ten"));
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_icd10"));
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt33"));
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt34"));
+            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt46"));
+        }
+    }
+}

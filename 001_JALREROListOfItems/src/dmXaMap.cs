@@ -1,0 +1,25 @@
+using JALRERO.Core595.DanhMuc;
+using FluentNHibernate.Mapping;
+
+namespace JALRERO.ListOfItems
+{
+    //lop anh xa ma
+    public class dmXaMap : ClassMap<dmXa>
+    {
+        public dmXaMap()
+        {
+            Map(x => x.ma);
+            Map(x => x.he_so_khu_vuc);
+            Map(x => x.ma_quan_huyen);
+            Map(x => x.ma_tinh_thanh);
+            Map(x => x.ma_hanh_chinh);
+            Map(x => x.khu_vuc);
+            Map(x => x.ma_cu);
+            Map(x => x.ma_quan_huyen_cu);
+
+            Table("XA");
+            Id(x => x.ID).GeneratedBy.Assigned();
+            Map(x => x.ten);
+        }
+    }
+}

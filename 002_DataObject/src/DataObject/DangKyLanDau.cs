@@ -1,0 +1,9 @@
+using System;
+
+namespace DataObject
+{
+    [Serializable]
+    public class DangKyLanDau : DangKyDichVuBase
+    {
+    }
+}

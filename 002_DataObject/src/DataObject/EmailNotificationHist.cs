@@ -1,0 +1,11 @@
+using System;
+
+namespace DataObject {
+    [Serializable]
+    public class EmailNotificationHist : EmailNotificationBase {
+        public EmailNotificationHist() {
+            this.SetConnection();
+        }
+    }
+
+}

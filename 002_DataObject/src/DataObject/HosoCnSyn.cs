@@ -1,0 +1,11 @@
+namespace DataObject
+{
+	using System;
+	[Serializable]
+	public class HosoCnSyn : HosoCnBase
+	{
+		public HosoCnSyn()
+		{
+		}
+	}
+}

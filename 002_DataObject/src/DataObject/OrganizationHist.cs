@@ -1,0 +1,13 @@
+#region
+
+using System;
+
+#endregion
+
+namespace DataObject
+{
+    [Serializable]
+    public class OrganizationHist : OrganizationBase
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+
+namespace JALRERO.Data.Validate
+{
+    public class YearValidate : DataValidate<string>
+    {
+        public bool AllowEmpty { get; set; }
+
+        public YearValidate()
+            : base()
+        {
+            AllowEmpty = false; ;
+        }
+        public YearValidate(string input)
+            : base(input)
+        {
+            AllowEmpty = false;
+        }
+        public YearValidate(string input, bool allowEmpty)
+            : base(input)
+        {
+            this.AllowEmpty = allowEmpty;
+        }
+
+        protected override bool CheckData(string input)
+        {
+            if (AllowEmpty && string.IsNullOrEmpty(Input))
+            {
+                return true;
+            }
+            else if (string.IsNullOrEmpty(Input))
+            {
+                throw new NullValidateException();
+            }
+            else
+            {
+                bool valid;
+                if ((((input.Length != 4) || (int.Parse(input) < 1900)) || (int.Parse(input) > DateTime.Now.Year)))
+                {
+                    this.Error = "Năm sinh không đúng định dạng";
+                    valid = false;
+                }
+                else
+                {
+                    valid = true;
+                }
+                return valid;
+            }
+        }
+    }
+}

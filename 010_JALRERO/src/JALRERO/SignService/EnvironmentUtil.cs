@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using Microsoft.Win32;
+using System.Diagnostics;
+
+namespace JALRERO.SignService {
+ public class EnvironmentUtil {
+ [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ public static bool isWindowsXP() {
+ return Environment.OSVersion.Version.Major < 6;
+ }
+
+ [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ public static bool isNet4Installed() {
+ RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP");
+
+ Boolean check = false;
+
+ foreach (string str in rk.GetSubKeyNames().Where(x => x.Contains("v4"))) {
+ RegistryKey insideKey = rk.OpenSubKey(str);
+
+ String intallKey = insideKey.GetSubKeyNames()
+ .Where(x => x.ToLower() == "Install")
+ .SingleOrDefault();
+
+ if (intallKey == null) {
+ continue;
+ }
+
+ check = Convert.ToInt32(insideKey.OpenSubKey(intallKey).GetValue("Release", 0)) == 1;
+
+ if (check) {
+ break;
+ }
+ }
+
+ return check;
+ }
+
+ [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ public static bool KillProcess(string exe) {
+ try {
+ var pro = Process.GetProcesses()
+ .Where(p => p.ProcessName + ".exe" == exe);
+ foreach (var p in pro) {
+ p.Kill();
+ p.WaitForExit();
+ }
+
+ return true;
+ } catch (System.ComponentModel.Win32Exception) {
+ return false;
+ } catch (InvalidOperationException) {
+ return false;
+ }
+ }
+ }
+}

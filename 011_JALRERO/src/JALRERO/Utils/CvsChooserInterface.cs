@@ -1,0 +1,5 @@
+namespace JALRERO.Utils
+{
+    public delegate object ParseValue(string value);
+
+}

@@ -1,0 +1,54 @@
+using NPOI.SS.UserModel;
+using System.ComponentModel;
+using System.Web.Script.Serialization;
+using NPOI.XSSF.UserModel;
+using NPOI.HSSF.Util;
+using JALRERO.Utils;
+using JALRERO.Utils.Utils;
+using NPOI.HSSF.UserModel;
+
+namespace System
+{
+    /// <summary>
+    /// Kiểu dữ liệu
+    /// Xác định dạng mặc định mà kế toán đang dùng đó là kiểu nguyên, tiền, phần trăm hay hệ số, cái này nhiều khi phải có trong báo cáo
+    /// </summary>
+    public enum StyleExcel
+    {
+        /// <summary>
+        /// Không có
+        /// </summary>
+        KhongCo = 0,
+
+        /// <summary>
+        /// Dạng số nguyên
+        /// </summary>
+        [Description("###,###,###,###,##0")]
+        DangSoNguyen = 1,
+
+        /// <summary>
+        /// Hệ số
+        /// </summary>
+        [Description("#0.00##")]
+        DangHeSo = 2,
+
+        /// <summary>
+        /// Phần trăm
+        /// </summary>
+        [Description("#0")]
+        DangPhanTram = 3,
+    }
+
+    public enum LoaiImageExcel
+    {
+        /// <summary>
+        /// MaVach
+        /// </summary>
+        BarCode = 1,
+
+        /// <summary>
+        /// Chữ ký
+        /// </summary>
+        ChuKy = 2
+    }
+}

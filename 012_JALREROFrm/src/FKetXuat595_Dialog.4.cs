@@ -1,0 +1,104 @@
+using JALRERO.Enum;
+using JALRERO.Service595.Model;
+using Infragistics.Win.UltraWinGrid;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+namespace JALRERO.Frm
+{
+    public partial class FKetXuat595_Dialog : Form
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void JwjxteWaJ1(object sender, CellEventArgs e)
+        {
+            try
+            {
+                if (e.Cell == null)
+                {
+                    return;
+                }
+                string columnKey = e.Cell.Column.Key;
+                if (columnKey != hlAxvWtT2X.NameProperty(m => m.xem) && columnKey != hlAxvWtT2X.NameProperty(m => m.download))
+                {
+                    return;
+                }
+                string filexem = "";
+                UltraGridCell signedCell = e.Cell.Row.Cells[hlAxvWtT2X.NameProperty(m => m.fileExportSigned)];
+                if (signedCell.Value != null && File.Exists(signedCell.Value.ToString()) && FileToKhaiModel.R8_Hanoi)
+                {
+                    filexem = signedCell.Value.ToString();
+                }
+                else
+                {
+                    FileToKhaiModel toKhaiKetXuat = (FileToKhaiModel)e.Cell.Row.ListObject;
+                    if (!string.IsNullOrEmpty(toKhaiKetXuat.fileExport) && File.Exists(filexem))
+                    {
+                        filexem = toKhaiKetXuat.fileExport;
+                    }
+                    else
+                    {
+                        FLoading1 waitingForm = new FLoading1();
+                        Thread thread = new Thread(() => filexem = KetXuatToKhai(toKhaiKetXuat, waitingForm));
+                        thread.Start();
+                        waitingForm.ShowDialog(this);
+                        thread.Join();
+                    }
+                    this.V7uxBJajBl.Refresh();
+                }
+                if (e.Cell.Column.Key == hlAxvWtT2X.NameProperty(m => m.xem))
+                {
+                    if (File.Exists(filexem))
+                    {
+                        Process.Start(filexem);
+                    }
+                }
+                else if (e.Cell.Column.Key == hlAxvWtT2X.NameProperty(m => m.download))
+                {
+                    if (File.Exists(filexem))
+                    {
+                        SaveFileDialog saveFileDialog = new SaveFileDialog();
+                        saveFileDialog.FileName = Path.GetFileName(filexem);
+                        saveFileDialog.Filter = string.Concat("Files|*", Path.GetExtension(filexem));
+                        saveFileDialog.Title = "Lưu file";
+                        if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+                        {
+                            File.Copy(filexem, saveFileDialog.FileName, true);
+                            ZMessageNotify.OkInformation("Không thể trích xuất tờ khai điện tử vì đã gửi tới cơ quan JALRERO", "THÔNG BÁO");
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowLogWinForm.ShowException_MessageBox(ex, false, "");
+            }
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void njSxahxdgb(UltraGridRow row)
+        {
+            UltraGridCell trangThaiCell = row.Cells[hlAxvWtT2X.NameProperty(m => m.loi_da_gui_str)];
+            UltraGridCell guiCell = row.Cells[hlAxvWtT2X.NameProperty<EGui>(m => m.loi_da_gui)];
+            if (guiCell.Value == null)
+            {
+                trangThaiCell.Appearance.Image = null;
+                return;
+            }
+            EGui trangThai = (EGui)guiCell.Value;
+            if (trangThai == EGui.DaGui)
+            {
+                trangThaiCell.Appearance.Image = Properties.Resources.ok;
+            }
+            else if (trangThai == EGui.DaLoi)
+            {
+                trangThaiCell.Appearance.Image = Properties.Resources.error;
+            }
+            else
+            {
+                trangThaiCell.Appearance.Image = null;
+            }
+            trangThaiCell.Value = "";
+        }
+    }
+}

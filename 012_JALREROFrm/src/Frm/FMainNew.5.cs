@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using FX.Core;
+using LORSANIA.Data.WinForm;
+using JALRERO.Frm.Utils;
+using JALRERO.Service595.Model;
+using JALRERO.Utils;
+
+namespace JALRERO.Frm.Frm
+{
+    public partial class FMainNew : FormContainerBase
+    {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fLoading_IsCompleted()
+		{
+		    try
+		    {
+		        new NsLaoDongModel_Service().ConvertNhanSu959To595(CurrentContext.ThongTinChung.MaDonVi);
+		    }
+		    catch (Exception ex)
+		    {
+		        ShowLogWinForm.ShowException_MessageBox(ex, showMessageBox: false);
+		    }
+		    finally
+		    {
+		        ControlUtil.ExecInGUIThread(this, delegate
+		        {
+		            ChonChucNang(JALRERO.Frm.Utils.Resource.Resource.FIndexNhanKhau, waitFormLoadingComplete: true, "");
+		            QfsPTEu57K.Close();
+		        });
+		    }
+		}
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using FX.Context;
+using JALRERO.Utils.Common;
+using JALRERO.Frm.ModuleHeThong;
+
+namespace JALRERO.Frm.Frm
+{
+    public partial class ThongTinChung : UcBaseThongTin
+    {
+        public ThongTinChung()
+        {
+            InitializeComponent();
+            InitControl();
+            VisibleExpander = false;
+        }
+    }
+}

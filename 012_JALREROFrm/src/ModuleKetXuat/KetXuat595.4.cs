@@ -1,0 +1,136 @@
+using JALRERO.ConstUpdate;
+using JALRERO.Enum;
+using JALRERO.Frm.ModuleKetXuat595;
+using JALRERO.Frm.Others;
+using JALRERO.ListOfItems;
+using JALRERO.Service595.Model;
+using JALRERO.Service595.Model.KetXuatWinform;
+using JALRERO.Service595.Model.KetXuatWinform.D02;
+using JALRERO.Utils;
+using Infragistics.Documents.Excel;
+using Infragistics.Win.UltraWinGrid;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security;
+using System.Threading;
+using System.Windows.Forms;
+namespace JALRERO.Frm.ModuleKetXuat
+{
+  public partial class KetXuat595 : UserControl
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    void btnKetXuat_Click(object obj, EventArgs eventArgs)
+    {
+      try
+      {
+        Fw5Mx3lvsZ(4);
+        qJuMRRwdJC();
+        List<HoSoModel> hoSoData = (List<HoSoModel>)m4GM4jEv3D.DataSource;
+        if (hoSoData.Count <= 0)
+        {
+          ZMessageNotify.OkError("Danh sách Hồ sơ cần kết xuất trống", "Thông báo");
+          return;
+        }
+
+        if (hoSoData.All(x => x.TTChuyen == 0))
+        {
+          ZMessageNotify.OkError("Hồ sơ cần kết xuất chưa gửi hoặc chưa ký. Kiểm tra lại!", "Thông báo");
+          return;
+        }
+        if (aq7MHURa5Y.dangkydichvu == null)
+        {
+          ZMessageNotify.OkError(Resource.KetXuat_DangKyDichVu, "Thông báo");
+          return;
+        }
+
+        SaveFileDialog openfiledialog = new SaveFileDialog
+        {
+          RestoreDirectory = true,
+          FileName = Resource.Zip_FileName,
+          Filter = Resource.Zip_FilterText,
+          AddExtension = true,
+          Title = string.Format("{0} {1:dd-MM-yyyy}", Environment.UserName, DateTime.Now)
+        };
+        if (openfiledialog.ShowDialog(this) == DialogResult.Cancel || string.IsNullOrEmpty(openfiledialog.FileName))
+          return;
+
+        string check = "";
+        var waitingForm = new FLoading1();
+        Thread th = new Thread(() => {
+          aq7MHURa5Y.DoTaoXML595NopHoSo(hoSoData, openfiledialog.FileName);
+          waitingForm.Invoke(new MethodInvoker(() => {
+            waitingForm.Close();
+          }));
+        });
+        th.Start();
+        waitingForm.ShowDialog(this);
+        th.Join();
+        qJuMRRwdJC();
+
+        var rows = ugHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+        if (rows == null)
+          return;
+        foreach (UltraGridRow row in rows)
+        {
+          if (row.Band.Key != "HoSo")
+            continue;
+          CapNhatTrangThaiKy(row);
+          lMAMweYL0t(row);
+        }
+        if (string.IsNullOrEmpty(check))
+
+          ZMessageNotify.OkInformation("Kết xuất hồ sơ ra file thành công.", "Thông báo");
+        else
+        {
+          new FLoi(check).ShowDialog(this);
+          ZMessageNotify.OkError("Kết xuất hồ sơ ra file có lỗi, vui lòng kiểm tra.", "Lỗi");
+        }
+      }
+      catch (Exception ex)
+      {
+        UltilsLog.AddLogException(ex);
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    void CapNhatTrangThaiGui(UltraGridRow row)
+    {
+      object giaTri = row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui)].Value;
+      if (giaTri == null)
+      {
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
+        return;
+      }
+      EGui trangThai = (EGui)Convert.ToInt32(giaTri);
+      if (trangThai == EGui.DaGui)
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_ThanhCong;
+      else if (trangThai == EGui.GuiLoi)
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_Loi;
+      else
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
+      row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Value = "";
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    void CapNhatTrangThaiKy(UltraGridRow row)
+    {
+      object giaTri = row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky)].Value;
+      if (giaTri == null)
+      {
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
+        return;
+      }
+      EKy trangThai = (EKy)Convert.ToInt32(giaTri);
+      if (trangThai == EKy.DaKy)
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_ThanhCong;
+      else if (trangThai == EKy.KyLoi)
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_Loi;
+      else
+        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
+      row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Value = "";
+    }
+  }
+}

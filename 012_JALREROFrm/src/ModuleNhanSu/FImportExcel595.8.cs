@@ -1,0 +1,17 @@
+using JALRERO.Core;
+using System.Windows.Forms;
+using JALRERO.Core.Domain;
+using JALRERO.Utils;
+using JALRERO.Core.Helper;
+using System.DataTableProcess;
+using JALRERO.Behaviors;
+using JALRERO.Frm.ModuleNhanSu595;
+using JALRERO.Core595.Domain;
+
+namespace JALRERO.Frm.ModuleNhanSu
+{
+    public partial class FImportExcel595 : FGiaoDienMau
+    {
+        public delegate void ActionWaitingForm();
+    }
+}

@@ -1,0 +1,127 @@
+using JALRERO.Core595.Enums;
+using JALRERO.Core595.Model;
+using JALRERO.Enum;
+using JALRERO.Frm.AppInit595;
+using JALRERO.Frm.ModuleNhanSu595;
+using JALRERO.Frm.Utils;
+using JALRERO.Interfaces595;
+using FX.Core;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using JALRERO.Core595.Domain;
+
+namespace JALRERO.Frm.ModuleNhanSu
+{
+    public partial class UcNhanSu595 : UserControl
+    {
+        #region GRID EVENT
+        private void en7Z0IQbgU(object a, InitializeLayoutEventArgs b)
+        {
+            Dictionary<string, CauHinhCotGrid> cauHinhCot;
+            UIGrid.FixGrid(kN4ZrjLtA4, false, false);
+
+            cauHinhCot = GetList.LoadCauHinhGrid("hmmmdLvJ6WsFecfpgb9");
+            UltraGridBand band = b.Layout.Bands[0];
+
+            UIGrid.FixGridInTeamplate(kN4ZrjLtA4, cauHinhCot, out _, true);
+
+            UltraGridColumn colChon = band.Columns[PxIZW1yT98.NameProperty(x => x.chon)];
+
+            colChon.Header.CheckBoxVisibility = HeaderCheckBoxVisibility.WhenUsingCheckEditor;
+            colChon.Header.CheckBoxAlignment = HeaderCheckBoxAlignment.Center;
+            colChon.Header.CheckBoxSynchronization = HeaderCheckBoxSynchronization.RowsCollection;
+
+            b.Layout.UseFixedHeaders = true;
+            b.Layout.Override.FixedHeaderIndicator = FixedHeaderIndicator.Button;
+            colChon.Style = ColumnStyle.CheckBox;
+            colChon.Width = 40;
+            colChon.MinWidth = 40;
+            colChon.MaxWidth = 40;
+            colChon.Hidden = false;
+            colChon.CellActivation = Activation.AllowEdit;
+            colChon.CellClickAction = CellClickAction.Edit;
+            colChon.AllowRowFiltering = DefaultableBoolean.True;
+            colChon.Header.Fixed = true;
+
+            band.Columns[PxIZW1yT98.NameProperty(x => x.QuocTich)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmQuocGiaService>().GetAll(), "MaQuocGia", "TenQuocGia", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.GioiTinh)].ValueList = UIValueList.GetValueListEnum<GioiTinh>();
+            band.Columns[PxIZW1yT98.NameProperty(x => x.DanToc)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmDanTocService>().GetAll(), "MaDanToc",
+                 "Ten", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Matinh_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Matinh_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Mahuyen_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Mahuyen_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Maxa_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.Maxa_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.MaTinhBenhVien)]
+                .ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
+            band.Columns[PxIZW1yT98.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "Mabenh",
+                    "Tenbenh", false);
+        }
+        private void YbjZswNnms(object a, KeyEventArgs b)
+        {
+
+            if (b.KeyCode == Keys.Return)
+            {
+                lEMZL1MbTT = 1;
+                LoadGrid();
+            }
+        }
+        private void rL0Z3x7AtT(object a, EditorButtonEventArgs b)
+        {
+            LoadGrid();
+        }
+        private void oNJZ5AY8mo(object a, EventArgs b)
+        {
+            if (new FNhanSuChiTiet595(null).ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                LoadGrid();
+        }
+        private void hFPZVSui5d(object a, EventArgs b)
+        {
+            lEMZL1MbTT = 1;
+            LoadGrid();
+        }
+        private void QAWZDlailf(object a, EventArgs b)
+        {
+            lEMZL1MbTT--;
+            LoadGrid();
+        }
+        private void aqhZttXFHl(object a, EventArgs b)
+        {
+            lEMZL1MbTT++;
+            LoadGrid();
+        }
+        private void nFAZaKjekU(object a, EventArgs b)
+        {
+            lEMZL1MbTT = TotalPages();
+            LoadGrid();
+        }
+
+        private void Lm1Zk0ZHfk(object a, EventArgs b)
+        {
+            FChonFileImportNhanSu chonFile = new FChonFileImportNhanSu();
+
+            if (chonFile.ShowDialog(this) == DialogResult.OK)
+            {
+                if (new FImportExcel595(chonFile.FileImportNhanSu, chonFile.m_SqlConfig).ShowDialog() == DialogResult.OK)
+                {
+                    lEMZL1MbTT = 1;
+                    LoadComboBoxPhongBan();
+                }
+            }
+        }
+        #endregion buttons
+
+        #region UI EVENT
+        private void KRMZbXPM2n(object a, InitializeRowEventArgs b)
+        {
+            LoadValueKCB(b.Row);
+
+        }
+        #endregion
+    }
+}

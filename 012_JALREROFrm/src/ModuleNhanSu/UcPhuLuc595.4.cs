@@ -1,0 +1,14 @@
+using Infragistics.Win.UltraWinGrid;
+using JALRERO.Interfaces595.ConstInterface;
+using JALRERO.Interfaces.QuanLyDanhMuc;
+using System.Linq.Expressions;
+using JALRERO.Core595.Domain;
+using JALRERO.Frm.Utils;
+
+
+namespace JALRERO.Frm.ModuleNhanSu
+{
+    public partial class UcPhuLuc595 : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace JALRERO.Frm.ModuleNhanSu
+{
+  public partial class UcThongTin595 : System.Windows.Forms.UserControl
+  {
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    private void OnIgnoredEvent(object obj, System.EventArgs args) { }
+
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    private void SyncCombo_ValueChanged(object obj, System.EventArgs args) {
+      if ((object)ANZX3h8o4d != obj) {
+        if ((object)I67Xx1WjGt != obj)
+          return;
+        if (ANZX3h8o4d.Value != null)
+          return;
+        ANZX3h8o4d.Value = I67Xx1WjGt.Value;
+      } else {
+        if (I67Xx1WjGt.Value != null)
+          return;
+        I67Xx1WjGt.Value = ANZX3h8o4d.Value;
+      }
+    }
+
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    protected override void Dispose(bool disposing) {
+      if (disposing && HOD2FbCf5v != null)
+        HOD2FbCf5v.Dispose();
+      base.Dispose(disposing);
+    }
+
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public bool IsPhoneNumber(string number) {
+      int i;
+      bool flag;
+      if (string.IsNullOrEmpty(number))
+        return false;
+      number = number.Trim();
+      for (i = 0; i < number.Length; i++) {
+        if (number[i] < '0' || number[i] > '9')
+          return false;
+      }
+      flag = true;
+      for (i = 0; i < number.Length - 1; i++) {
+        if (number[i] != number[i + 1])
+          flag = false;
+      }
+      if (flag)
+        return false;
+      return number.Length >= 8;
+    }
+  }
+}

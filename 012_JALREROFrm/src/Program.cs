@@ -1,0 +1,183 @@
+using JALRERO.Frm.ModuleHeThong;
+using JALRERO.Utils;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using EncodedStrings = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr;
+
+namespace JALRERO.Frm
+{
+	internal static class Program
+	{
+		[STAThread]
+		private static void Main()
+		{
+			if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
+			{
+				ZMessageBoxAutoClosing.Show(EncodedStrings.dXPwtrP7IZq(172594), EncodedStrings.dXPwtrP7IZq(172646), 1000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
+				Application.Exit();
+				return;
+			}
+			FSplashScreen.ShowSplashScreen();
+			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(172692));
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(172740));
+			Application.DoEvents();
+			try
+			{
+				using (Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format(EncodedStrings.dXPwtrP7IZq(172780), EncodedStrings.dXPwtrP7IZq(172820))))
+				{
+					if (manifestResourceStream != null)
+					{
+						Infragistics.Win.AppStyling.StyleManager.Load(manifestResourceStream);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowLogWinForm.ShowException_MessageBox(ex, false, "");
+			}
+			try
+			{
+				System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo(EncodedStrings.dXPwtrP7IZq(168660));
+				cultureInfo.NumberFormat.NumberGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
+				cultureInfo.NumberFormat.NumberDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
+				cultureInfo.NumberFormat.PercentDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
+				cultureInfo.NumberFormat.CurrencyGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
+				cultureInfo.NumberFormat.PercentGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
+				cultureInfo.NumberFormat.CurrencySymbol = EncodedStrings.dXPwtrP7IZq(172908);
+				cultureInfo.NumberFormat.CurrencyDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
+				cultureInfo.NumberFormat.NumberDecimalDigits = 0;
+				cultureInfo.NumberFormat.CurrencyDecimalDigits = 0;
+				cultureInfo.DateTimeFormat.DateSeparator = EncodedStrings.dXPwtrP7IZq(107020);
+				cultureInfo.DateTimeFormat.AMDesignator = EncodedStrings.dXPwtrP7IZq(172862);
+				cultureInfo.DateTimeFormat.PMDesignator = EncodedStrings.dXPwtrP7IZq(172870);
+				cultureInfo.DateTimeFormat.ShortDatePattern = EncodedStrings.dXPwtrP7IZq(172878);
+				Thread.CurrentThread.CurrentUICulture = cultureInfo;
+				Application.CurrentCulture = cultureInfo;
+				Thread.CurrentThread.CurrentCulture = cultureInfo;
+			}
+			catch (Exception ex2)
+			{
+				ZMessageBoxAutoClosing.Show(EncodedStrings.dXPwtrP7IZq(172924), EncodedStrings.dXPwtrP7IZq(172646), 3000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
+				ShowLogWinForm.ShowException_MessageBox(ex2, true, "");
+			}
+			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173022));
+			Application.DoEvents();
+			try
+			{
+				ProxyConfig config = ProxyConfig.GetConfig();
+				if (config != null)
+				{
+					config.SetProxy();
+				}
+			}
+			catch (Exception ex3)
+			{
+				ShowLogWinForm.ShowException_MessageBox(ex3, true, "");
+			}
+			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173054));
+			try
+			{
+				if (JALRERO.Frm.Utils.UpdateFrm.CapNhatPhanMem(true) == KhoiChayUpdateEnum.PhienBanMoi)
+				{
+					Program.InitializeDatabase();
+					Program.CheckMissingFiles();
+					FSplashScreen.CloseForm();
+					Application.DoEvents();
+					Application.Run(new FDangNhapNew());
+				}
+			}
+			catch (Exception ex)
+			{
+				ShowLogWinForm.ShowException_MessageBox(ex, true, "");
+			}
+		}
+
+		private static void CheckMissingFiles()
+		{
+			string str = EncodedStrings.dXPwtrP7IZq(173092);
+			string text = Application.StartupPath + EncodedStrings.dXPwtrP7IZq(173124) + str;
+			try
+			{
+				FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173152));
+				if (!File.Exists(text))
+				{
+					LogFile.LogToFile(LogFileType.FILE, EncodedStrings.dXPwtrP7IZq(173220), "");
+				}
+				else
+				{
+					string text2 = File.ReadAllText(text);
+					if (!string.IsNullOrEmpty(text2))
+					{
+						List<FileMissing> list = JsonConvert.DeserializeObject<List<FileMissing>>(text2);
+						List<FileMissing> list2 = new List<FileMissing>();
+						string[] files = Directory.GetFiles(Application.StartupPath);
+						if (list.Count > 0)
+						{
+							using (List<FileMissing>.Enumerator enumerator = list.GetEnumerator())
+							{
+								while (enumerator.MoveNext())
+								{
+									FileMissing fileRequired = enumerator.Current;
+									if (Enumerable.FirstOrDefault<string>(Enumerable.Where<string>(files, (string x) => x.Contains(fileRequired.FileName))) == null)
+									{
+										list2.Add(fileRequired);
+									}
+								}
+							}
+						}
+						if (list2.Count > 0)
+						{
+							FSplashScreen.CloseForm();
+							new FAlertFileMissing(list2).ShowDialog();
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
+			}
+		}
+
+		private static void InitializeDatabase()
+		{
+			string text = EncodedStrings.dXPwtrP7IZq(173320);
+			string text2 = Application.StartupPath + EncodedStrings.dXPwtrP7IZq(92258) + text;
+			try
+			{
+				if (!File.Exists(text2))
+				{
+					FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173342));
+					LogFile.LogToFile(LogFileType.FILE, EncodedStrings.dXPwtrP7IZq(173398), "");
+					File.WriteAllBytes(text2, JALRERO.Frm.Properties.Resources.OpwbnX1pIr());
+				}
+			}
+			catch (Exception ex)
+			{
+				ZMessageNotify.OkError(EncodedStrings.dXPwtrP7IZq(173562), EncodedStrings.dXPwtrP7IZq(100740));
+				LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
+			}
+			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173620));
+			AutoSQLiteHelper.Instance.RunExcuteAutoSQLScript();
+			try
+			{
+				FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173690));
+				Bootstrapper.InitializeContainer();
+				Bootstrapper.InitializeNhibernate(text2);
+			}
+			catch (Exception ex2)
+			{
+				LogFile.LogExceptionAddMessage(ex2, EncodedStrings.dXPwtrP7IZq(173744), "");
+			}
+		}
+	}
+}

@@ -1,0 +1,112 @@
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace JALRERO.Frm
+{
+    public partial class UcBase595 : System.Windows.Forms.UserControl
+    {
+        #region Common
+
+        public UltraGridRow InsertRowGrid()
+        {
+            UltraGridRow row = null;
+
+            if (GlobalStore.IsGridSortSingle)
+            {
+                List<UltraGridRow> list = UgDanhSach.GetRows(GridRowType.FilterRow).Cast<UltraGridRow>().ToList();
+                if (list.Count() > 0)
+                {
+                    row = list[UgDanhSach.DisplayLayout.Bands[0].Rows.Count - 1];
+                }
+                
+            }
+            else
+            {
+                if (UgDanhSach.ActiveRow == null || (UgDanhSach.ActiveRow != null && UgDanhSach.ActiveRow.IsAddRow))
+                {
+                    if (UgDanhSach.DisplayLayout.Bands[0].Rows.Count > 0)
+                    {
+                        row = UgDanhSach.DisplayLayout.Bands[0].Rows[UgDanhSach.DisplayLayout.Bands[0].Rows.Count - 1];
+                    }
+                    else
+                    {
+                        List<UltraGridRow> listFilter = UgDanhSach.GetRows(GridRowType.FilterRow).Cast<UltraGridRow>().ToList();
+                        if (listFilter.Count() > 0)
+                        {
+                            row = listFilter[listFilter.Count - 1];
+                        }
+                        else
+                        {
+                            return null;
+                        }
+                    }
+                }
+                else
+                {
+                    row = UgDanhSach.DisplayLayout.Bands[0].Rows[UgDanhSach.DisplayLayout.Bands[0].Rows.Count - 1];
+                }
+            }
+            
+            
+
+            if (row != null && UgDanhSach.ActiveCell != null)
+            {
+                Utils.UIGrid.ChiToiDong(UgDanhSach, row.Cells[UgDanhSach.ActiveCell.Column.Key]);
+            }
+            return row;
+        }
+
+        #endregion
+
+        #region Tập kết hợp đặt cấu hình cột cho lưới
+        /// <summary>
+        /// Load câus hình cột 
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected Dictionary<int, Dictionary<string, CauHinhCotGrid>> LoadCauHinhGrid()
+        {
+            if (v93558S053 == null)
+            {
+                v93558S053 = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
+                foreach (KeyValuePair<int, List<string>> item in GetTeamplate())
+                {
+                    Dictionary<string, CauHinhCotGrid> grid = null;
+                    if (v93558S053.ContainsKey(item.Key))
+                    {
+                        grid = v93558S053[item.Key];
+                    }
+                    else
+                    {
+                        grid = new Dictionary<string, CauHinhCotGrid>();
+                        v93558S053.Add(item.Key, grid);
+                    }
+                    //load các file cấu hình vào 1 grid
+                    foreach (string path in item.Value)
+                    {
+                        if (File.Exists(path))
+                        {
+                            foreach (CauHinhCotGrid ch in JsonUtils.GetFileListObjectJson<CauHinhCotGrid>(path))
+                            {
+                                if (!grid.ContainsKey(ch.KeyCot))
+                                {
+                                    grid.Add(ch.KeyCot, ch);
+                                }
+                            }
+                        }
+                    }
+
+                }
+            }
+            return v93558S053;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,329 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm.ModuleNhanSu;
+using JALRERO.Frm.ModuleNhanSu.Properties;
+using JALRERO.Frm.ModuleNhanSu595;
+using JALRERO.Frm.Utils;
+using JALRERO.Interfaces595;
+using JALRERO.TraCuuC12HN;
+using FX.Core;
+using LORSANIA.Data;
+using FX.Utils.Common;
+using FX.Utils.File;
+using FX.Utils.Messages;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+
+namespace JALRERO.Frm
+{
+    public partial class UCNhanSu_Grid : UserControl
+    {
+        private void uGridDanhSachNhanVien_GotFocus(object sender, EventArgs e)
+        {
+            kovRLlQ759 = true;
+        }
+
+        private void uGridAList_AfterRowActivate(object sender, EventArgs e)
+        {
+            UltraGrid grid = (UltraGrid)sender;
+            if (grid.ActiveCell == null)
+            {
+                return;
+            }
+
+            UltraGridRow row = grid.ActiveCell.Row;
+            qONRiHLgyr(row, grid.ActiveCell);
+
+            Utils.UIGrid.RefreshData(grid, false);
+        }
+
+        private void uGridDanhSachNhanVien_InitializeRow(object sender, InitializeRowEventArgs e)
+        {
+            if (e.Row != null)
+            {
+                qONRiHLgyr(e.Row, null);
+            }
+        }
+
+        private void txtPageIndex_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                MsORjWIX2c = 1;
+                r2aRM1AouZ();
+            }
+        }
+
+        private void txtPageIndex_EditorButtonClick(object sender, EditorButtonEventArgs e)
+        {
+            r2aRM1AouZ();
+        }
+
+        private void btnFirstPage_Click(object sender, EventArgs e)
+        {
+            MsORjWIX2c = 1;
+            r2aRM1AouZ();
+        }
+
+        private void btnPreviousPage_Click(object sender, EventArgs e)
+        {
+            MsORjWIX2c--;
+            r2aRM1AouZ();
+        }
+
+        private void btnNextPage_Click(object sender, EventArgs e)
+        {
+            MsORjWIX2c++;
+            r2aRM1AouZ();
+        }
+
+        private void btnLastPage_Click(object sender, EventArgs e)
+        {
+            MsORjWIX2c = P2sRmqPdvJ();
+            r2aRM1AouZ();
+        }
+
+        private void InsToolImportEx_Click(object sender, EventArgs e)
+        {
+            FChonFileImportNhanSu frm = new FChonFileImportNhanSu();
+
+            if (frm.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+
+            if (new FImportExcel595(
+                frm.FilePathImport,
+                frm.ChuyenMaNhomThanhMaTimKiemJALRERO
+            ).ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            MsORjWIX2c = 1;
+            NVsR6qioP7();
+
+            Utils.UIGridColumn.CheckColumn_And_SetData(
+                A1908PTbA9,
+                cULRq0IaPq.NameProperty(lp => lp.MaPhongBan),
+                Utils.UIValueList.CreateValueList(
+                    FX.Core.IoC.Resolve<InsPhongBan595Service>()
+                    .LayDanhSachPhongBan(LoginInfo.MaDonVi), "TenPhongBan", "MaPhongBan", false),
+                0
+            );
+        }
+
+        private void linkLabel_Download_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                string saveFilePath = FilePathProcess.SaveDialogCopyFile(Resources.TAI_FILE_MAU_MESSAGE, "_BIEU_MAU2",
+                    LoginInfo.MaDonVi + Resources.FILE_MAU_EXTENSIONS);
+                if (ZMessageNotify.YesNoQuestion(Resources.HOI_HIEN_FILE_MAU_MESSAGE, "Thông báo") ==
+                    DialogResult.Yes)
+                {
+                    if (FX.Utils.File.FileIO.CheckExistsFile(saveFilePath))
+                    {
+                        Process.Start(saveFilePath);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError.LogErrorToFile(ex);
+                ZMessageNotify.OkInformation("Có lỗi trong quá trình tải file mẫu import", "Thông báo");
+            }
+        }
+
+        private void InsToolGhi_Click(object sender, EventArgs e)
+        {
+            var waitingForm = new FLoading1();
+            var success = false;
+            var thread9999 = new Thread(() =>
+            {
+                success = ProcessData();
+                waitingForm.StopRunning();
+            });
+            thread9999.Start();
+
+            waitingForm.ShowDialog(this);
+            thread9999.Join();
+            if (success)
+            {
+                new frmShowQuickMessage(Resources.CHO_XU_LY).ShowDialog();
+                return;
+            }
+
+            MessageBox.Show("DỮ LIỆU ĐÃ BỊ LỖI KHI GHI", "Thông báo",
+                MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+
+        private void InsToolXoa_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Bạn có chắc chắn muốn xóa dữ liệu đã chọn?", "Thông báo",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) ==
+                DialogResult.No)
+            {
+                return;
+            }
+
+            if (A1908PTbA9.Selected.Rows.Count > 0)
+            {
+                foreach (UltraGridRow row in A1908PTbA9.Selected.Rows)
+                {
+                    int bandIndex = row.Band.Index;
+                    if (bandIndex == 0)
+                    {
+                        var nhanVien = row.ListObject as NsLaoDongModel;
+                        if (nhanVien != null)
+                        {
+                            HArRXSAjcH.Add(nhanVien);
+                        }
+                    }
+                    else if (bandIndex == 1)
+                    {
+                        var phuLuc = row.ListObject as TK1TS_PhuLuc_595_Model;
+                        if (phuLuc != null)
+                        {
+                            vkwRB8pOVR.Add(phuLuc);
+                        }
+                    }
+                    else if (bandIndex == 2)
+                    {
+                        var thanhVien = row.ListObject as TK1TS_ThanhVien_595_Model;
+                        if (thanhVien != null)
+                        {
+                            VVQRpKoWQj.Add(thanhVien);
+                        }
+                    }
+                }
+
+                A1908PTbA9.DeleteSelectedRows(false);
+                return;
+            }
+
+            if (A1908PTbA9.ActiveCell == null)
+            {
+                return;
+            }
+
+            UltraGridRow activeRow = A1908PTbA9.ActiveCell.Row;
+            int activeBandIndex = A1908PTbA9.ActiveCell.Band.Index;
+            if (activeBandIndex == 0)
+            {
+                var nhanVien = activeRow.ListObject as NsLaoDongModel;
+                if (nhanVien != null)
+                {
+                    HArRXSAjcH.Add(nhanVien);
+                }
+            }
+            else if (activeBandIndex == 1)
+            {
+                var phuLuc = activeRow.ListObject as TK1TS_PhuLuc_595_Model;
+                if (phuLuc != null)
+                {
+                    vkwRB8pOVR.Add(phuLuc);
+                }
+            }
+            else if (activeBandIndex == 2)
+            {
+                var thanhVien = activeRow.ListObject as TK1TS_ThanhVien_595_Model;
+                if (thanhVien != null)
+                {
+                    VVQRpKoWQj.Add(thanhVien);
+                }
+            }
+
+            activeRow.Selected = true;
+            activeRow.Activated = true;
+            A1908PTbA9.DeleteSelectedRows(false);
+        }
+
+        private void btnLamMoi_Click(object sender, EventArgs e)
+        {
+            r2aRM1AouZ();
+        }
+
+        private void button_SuaCot_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new FPhongBan595().ShowDialog(this);
+                NVsR6qioP7();
+
+                UltraGrid ultraGrid = A1908PTbA9;
+                PropertyDefault<NsLaoDongModel> lambdaProperty = cULRq0IaPq;
+
+                Utils.UIGridColumn.CheckColumn_And_SetData(ultraGrid, lambdaProperty.NameProperty(lp => lp.MaPhongBan),
+                    Utils.UIValueList.CreateValueList(
+                        FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(LoginInfo.MaDonVi),
+                        "TenPhongBan",
+                        "MaPhongBan", false),
+                    0);
+            }
+            catch (Exception ex)
+            {
+                LogError.LogErrorToFile(ex);
+                ZMessageNotify.OkError("Có lỗi trong quá trình lưu lại dữ liệu: " + LogError.GetMessage(ex),
+                    "Thông báo");
+            }
+        }
+
+        private void linkLabel_MauHopLe_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            NJYRNVMrZB();
+        }
+
+        private void linkLabel_HuongDan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start("https://huongdan.example/nhan-su");
+        }
+
+        private void InsToolXoaTatCa_Click(object sender, EventArgs e)
+        {
+            var frmConfirm = new FMessageConfirmWithCheckBox("Bạn có chắc chắn muốn xóa toàn bộ danh sách nhân sự?");
+            frmConfirm.ShowInTaskbar = false;
+
+            if (frmConfirm.ShowDialog(this) == DialogResult.No)
+            {
+                return;
+            }
+
+            try
+            {
+                var waitingForm = new FLoading1();
+                var success = true;
+                var messageResult = string.Empty;
+                var isDeleteFromServerNORVOVAN = frmConfirm.IsChecked;
+
+                var thread = new Thread(() =>
+                {
+                    waitingForm.StopRunning();
+                });
+                thread.Start();
+
+                waitingForm.ShowDialog(this);
+                thread.Join();
+
+                if (success)
+                {
+                    r2aRM1AouZ();
+                }
+                else
+                {
+                    MessageBox.Show(messageResult, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError.LogErrorToFile(ex);
+                MessageBox.Show("Có lỗi trong quá trình xóa dữ liệu", "Thông báo",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+    }
+}

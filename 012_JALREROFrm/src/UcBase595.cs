@@ -1,0 +1,374 @@
+using JALRERO.Core595.Domain;
+using JALRERO.Enum;
+using JALRERO.Frm.Utils;
+using JALRERO.Service595.Model;
+using FX.Utils;
+using Infragistics.Excel;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading;
+using System.Windows.Forms;
+using JALRERO.Service595;
+using JALRERO.Utils;
+using JALRERO.Utils.XML;
+using JALRERO.Core595.Model;
+using agsXMPP.Xml.Dom;
+using agsXMPP.protocol.extensions.filetransfer;
+using JALRERO.Core.FX;
+using JALRERO.Interfaces;
+using JALRERO.Frm.ChucNangTongHop;
+using Ionic.Zlib;
+using JALRERO.Core595;
+using System.Xml.Serialization;
+using NPOI.SS.UserModel;
+using System.Security.AccessControl;
+using Castle.Core.Internal;
+using Newtonsoft.Json;
+using JALRERO.Core595.Model.ChuyenDoi;
+using JALRERO.Core595.Domain.models;
+using System.Collections.Concurrent;
+using System.Data.SqlClient;
+using JALRERO.Service595.Domain;
+using Infragistics.Win.UltraWinExplorerBar;
+
+namespace JALRERO.Frm
+{
+    public partial class UcBase595 : UserControl
+    {
+       
+        protected const string ADD_TK1_TS = "ADD_TK1_TS";
+        protected bool ALLOW_EXPORT_EXCEL_TK1_IF_ULTRA_GRID_NOT_VISIBLE_TK1 = false;
+
+        public System.ToKhaiID  TO_KHAI_ID = System.ToKhaiID.None;
+
+        private ValidateHighlight _highlight;
+        protected PropertyDefault<NsLaoDongModel> _mapName;
+        protected PropertyDefault<TK1TS_LaoDong_595_Model> _mapNameTK1;
+        protected PropertyDefault<TK1TS_PhuLuc_595_Model> _mapName_TK1TS_PhuLuc_595_Model;
+        protected PropertyDefault<TK1TS_ThanhVien_595_Model> _mapName_TK1TS_ThanhVien_595_Model;
+        protected PropertyDefault<TK1TS_LaoDong_595_Model> _mapName_TK1TS_LaoDong_595_Model;
+        protected Dictionary<string, object> uq;
+        private bool _isInitialized;
+        public BaseModel _model;
+        private bool _isModified;
+        private bool _daTaiNhanSu;
+        private BindingList<NsLaoDongModel> dsNhanSu;
+        private NsLaoDongModel _currentNhanSu;
+        public Dictionary<Guid, NsLaoDongModel> ListResult;
+        private NsLaoDongModel_Service nsLaoDongModel_Service;
+        protected BindingSource bindingSource;
+        private string _textValue;
+        private UltraCombo ultraComboBoxNhansu;
+        private UltraGrid ultraGridMain;
+        private UltraGrid ultraGridDetail;
+        private CustomCreationFilter2 customCreationFilter2;
+        private Dictionary<int, Dictionary<string, CauHinhCotGrid>> _cauHinhCotGrid;
+        private tkDotKeKhai _dotKeKhai;
+        private IContainer components;
+        private ContextMenuStrip contextMenuStrip;
+        private ToolStripMenuItem toolStripMenuItem;
+
+        public BindingSource GetBindingSource
+        {
+            get { return this.bindingSource; }
+        }
+        public IDictionary<string, JALRERO.Data.Validate.InputType> InputValidate { get; set; }
+        public UltraCombo UltraComboNhansu
+        {
+            get
+            {
+                return this.ultraComboBoxNhansu;
+            }
+            set
+            {
+                this.ultraComboBoxNhansu = value;
+            }
+        }
+        public UltraGrid UgDanhSach
+        {
+            get
+            {
+                return this.ultraGridMain;
+            }
+            set
+            {
+                this.ultraGridDetail = value;
+                this.ultraGridMain = value;
+            }
+        }
+        protected ValidateHighlight Highlight
+        {
+            get
+            {
+                if (this._highlight == null)
+                {
+                    this._highlight = new ValidateHighlight(this, this.ultraGridMain);
+                }
+                return this._highlight;
+            }
+            set
+            {
+                this._highlight = value;
+            }
+        }
+        private CustomCreationFilter2 customCreationFilter
+        {
+            get
+            {
+                return this.customCreationFilter2;
+            }
+            set
+            {
+                if (this.customCreationFilter2 != null)
+                {
+                    this.customCreationFilter2.RefreshButtonClick -= new CustomCreationFilter2.RefreshButtonClickEventHandler(this.customCreationFilter2_RefreshButtonClick);
+                }
+                this.customCreationFilter2 = value;
+                if (this.customCreationFilter2 != null)
+                {
+                    this.customCreationFilter2.RefreshButtonClick += new CustomCreationFilter2.RefreshButtonClickEventHandler(this.customCreationFilter2_RefreshButtonClick);
+                }
+            }
+        }
+        public virtual void LoadForm(string pathImportXML = null)
+        {
+            if (this.Highlight != null)
+            {
+                this.Highlight.ClearHighlight();
+            }
+            if (this._model != null && this._model.IdDelete != null)
+            {
+                Delete(this._model.IdDelete);
+            }
+            try
+            {
+                int max = 0;
+                this.nsLaoDongModel_Service = new NsLaoDongModel_Service();
+                if (this._dotKeKhai != null && this._dotKeKhai.IdKyKeKhai != null
+                    && Convert.ToString(GlobalProperty.Instance.GetValue("", null)) == "")
+                {
+                    this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.IdKyKeKhai, "", "", 1, 2, ref max);
+                    if (max <= 100 && max >= 1)
+                    {
+                        this._daTaiNhanSu = true;
+                        this.dsNhanSu = new BindingList<NsLaoDongModel>(
+                            this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.IdKyKeKhai, "", "", 1, int.MaxValue, ref max)
+                        );
+                    }
+                }
+                this.customCreationFilter = new CustomCreationFilter2();
+                this.ultraComboBoxNhansu = new UltraCombo();
+                this.ultraComboBoxNhansu.InitializeLayout -= new InitializeLayoutEventHandler(this.ultraComboBoxNhansu_InitializeLayout);
+                this.ultraComboBoxNhansu.InitializeLayout += new InitializeLayoutEventHandler(this.ultraComboBoxNhansu_InitializeLayout);
+                this.ultraComboBoxNhansu.DataSource = this.dsNhanSu;
+                this.ultraComboBoxNhansu.ValueMember = _mapName.NameProperty(o => o.HoTen);
+                this.ultraComboBoxNhansu.DisplayMember = _mapName.NameProperty(o => o.HoTen);
+                this.ultraComboBoxNhansu.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+                this.ultraComboBoxNhansu.Visible = false;
+                this.ultraComboBoxNhansu.CreationFilter = this.customCreationFilter;
+                this.ultraComboBoxNhansu.RowSelected -= new RowSelectedEventHandler(this.ultraComboBoxNhansu_RowSelected);
+                this.ultraComboBoxNhansu.RowSelected += new RowSelectedEventHandler(this.ultraComboBoxNhansu_RowSelected);
+                this.Controls.Add(this.ultraComboBoxNhansu);
+            }
+            catch (Exception ex)
+            {
+                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+            }
+            if (this.bindingSource == null)
+            {
+                this.bindingSource = new BindingSource();
+            }
+            if (!string.IsNullOrWhiteSpace(pathImportXML))
+            {
+                this.DocDuLIeuClick(pathImportXML);
+                return;
+            }
+            this.LoadInfo(null);
+            if (this.LoadData() && this.UgDanhSach != null)
+            {
+                this.BindingGrid();
+                this.AfterBindingData();
+            }
+        }
+        protected virtual void LoadInfo(object data = null)
+        {
+        }
+
+        public virtual void RefreshInfo()
+        {
+        }
+        public virtual void SetInfo()
+        {
+        }
+        private void BindingGrid()
+        {
+            this.bindingSource.ResetBindings(true);
+            FormUtil.BindingData(this.UgDanhSach, this.bindingSource, "");
+            Utils.UIGrid.RefreshData(this.UgDanhSach, false);
+        }
+        protected virtual bool LoadData()
+        {
+            return true;
+        }
+        protected virtual void AfterBindingData()
+        {
+        }
+        public virtual bool Save(string pathImportXML = null)
+        {
+            this.CommitGridEdit();
+            if (this._model != null && !string.IsNullOrWhiteSpace(pathImportXML))
+            {
+                this._model.Save(EnvironmentExtensions.GetUser(), null);
+            }
+            bool flag = this.SaveData();
+            if (flag && this._model != null)
+            {
+                Delete(this._model.IdDelete);
+            }
+            if (flag)
+            {
+                this.LoadForm(null);
+            }
+            return flag;
+        }
+        public virtual object GetInfo()
+        {
+            return null;
+        }
+        public virtual bool SaveData()
+        {
+            return true;
+        }
+        public bool DeleteAll()
+        {
+            if (this._model != null)
+            {
+                if (this._model.Save(EnvironmentExtensions.GetUser(), null))
+                {
+                    this.bindingSource.Clear();
+                    this.LoadForm(null);
+                    return true;
+                }
+            }
+            return false;
+        }
+        public void NapDuLIeuClick()
+        {
+            try
+            {
+                FReadExcel freadxl = new FReadExcel(this.GetBindingSource, this.DefaulNameSheetExcel());
+                DialogResult rs = freadxl.ShowDialog();
+                if (rs == DialogResult.OK)
+                {
+                    BindingList<NsLaoDongModel> data = null;
+                    var dataTable = freadxl.dt;
+                    var dtSetAllSheet = freadxl.dtSetAllSheet;
+                    var add_new = freadxl.ADD_NEW_DATA;
+                    bool check_nap = true;
+                    FLoading1 waitingForm = new FLoading1();
+                    Thread newThread = new Thread(delegate ()
+                    {      
+                        data = Utils.ReadExcel.GetDataToBindingListNsLaoDongModelByDataTable(dtSetAllSheet, this.DefaulStartRowData());
+                        if (data == null)
+                        {
+                            check_nap = false;
+                        }
+
+                        MessageUtils.HideLoading();
+                    });
+                    newThread.Start();
+                    waitingForm.ShowDialog(this);
+                    newThread.Join();
+                    if (check_nap == true)
+                    {
+                        this.bindingSource.Clear();
+                        this.bindingSource.DataSource = data;
+                        this.BindingGrid();
+                        this.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+                        System.Service595.Instance.saveAction(this.TO_KHAI_ID, System.ActionId.ImportExcelSuccess, data);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+                throw ex;
+            }
+        }
+        protected virtual System.Collections.Generic.Dictionary<string, int> DefaulNameSheetExcel()
+        {
+            return new System.Collections.Generic.Dictionary<string, int> { { "Mẫu TK1.TS", 2 } };
+        }
+        protected virtual int DefaulStartRowData()
+        {
+            return 2;
+        }
+        public void DocDuLIeuClick(string pathImportXML = null)
+        {
+            try
+            {
+                string pathFileName = pathImportXML;
+                BindingList<NsLaoDongModel> data = null;
+                object info = null;
+                bool check_nap = false;
+                bool add_new = false;
+                if (string.IsNullOrWhiteSpace(pathImportXML))
+                {
+                    FReadXMLTong freadxml = new FReadXMLTong();
+                    if (freadxml.ShowDialog() == DialogResult.OK)
+                    {
+                        pathFileName = (string)freadxml.Filename;
+                        add_new = freadxml.ADD_NEW_DATA;
+                    }
+                }
+
+                if (!string.IsNullOrWhiteSpace(pathFileName))
+                {
+                    check_nap = true;
+                    FLoading1 waitingForm = new FLoading1();
+                    Thread newThread = new Thread(delegate ()
+                    {
+                        Tuple<BindingList<NsLaoDongModel>, object> tuple = ReadXMLUtils.ReadXMLDanhSachTK1DaGui(pathFileName);
+                        data = tuple.Item1;
+                        info = tuple.Item2;
+                        if (data == null)
+                        {
+                            check_nap = false;
+                        }
+
+                        MessageUtils.HideLoading();
+                    });
+                    newThread.Start();
+                    waitingForm.ShowDialog(this);
+                    newThread.Join();
+                    if (check_nap == true)
+                    {
+                        this.bindingSource.Clear();
+                        this.bindingSource.DataSource = data;
+                        this.BindingGrid();
+                        this.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+                        if (info != null)
+                        {
+                            this.LoadInfo(info);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+                throw ex;
+            }
+
+
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Infragistics.Win.UltraWinMaskedEdit;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+using System;
+
+namespace JALRERO.Frm.Utils
+{
+    public static class ConvertUI
+    {
+        public static string ChuanHoaChuoiDangSoUS(this string input, string s = "", bool get = true)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            string mask = (StringUtil.IsNull(s) ? "n" : s);
+            double value = input.ConvertStringToDoubleVN();
+            UltraMaskedEdit modUltraMaskedEdit;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            {
+                modUltraMaskedEdit = new UltraMaskedEdit();
+                modUltraMaskedEdit.EditAs = EditAsType.String;
+                modUltraMaskedEdit.InputMask = "nn,nnn." + mask.Replace('#', 'n').Replace('0', 'n');
+                modUltraMaskedEdit.Value = value;
+            }
+            object obj = (!get) ? ((object)modUltraMaskedEdit.Value.ToString()) : ((object)modUltraMaskedEdit.Text);
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            return (string)obj;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace JALRERO.Core595.DanhMuc
+{
+    public class dmBenhDaiNgay : dmBase
+    {
+        public virtual string ma_benh_icd10 { get; set; }
+
+        public virtual string ma_benh_tt33 { get; set; }
+
+        public virtual string ma_benh_tt34 { get; set; }
+
+        public virtual string ma_benh_tt46 { get; set; }
+
+    }
+}

@@ -1,0 +1,5 @@
+namespace JALRERO.Core595.DanhMuc
+{
+    public class dmHinhThucNhan : dmBase
+    { }
+}

@@ -1,0 +1,11 @@
+using JALRERO.Core595.DanhMuc;
+
+namespace JALRERO.Core595.DanhMuc
+{
+    /// <summary>
+    /// Adds no members; a separate type over the shared ID, ma and ten.
+    /// </summary>
+    public class dmLoaiGiayTo: dmBase
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace JALRERO.Core595.DanhMuc
+{
+	public class dmPhuongAnBHXHTN : dmBase
+    {
+        #region Constructor
+
+        public dmPhuongAnBHXHTN()
+		{
+		}
+		#endregion
+
+    }
+}

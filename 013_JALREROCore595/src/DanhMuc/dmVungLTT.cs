@@ -1,0 +1,13 @@
+namespace JALRERO.Core595.DanhMuc
+{
+	public class dmVungLTT : dmBase
+	{
+		#region Constructor
+
+		public dmVungLTT()
+		{
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace JALRERO.Core595.Domain.GCS
+{
+    [Serializable]
+    [XmlRoot(ElementName = "NoiDung")]
+    public class NoiDung
+    {
+        public NoiDung()
+        {
+            ChungTu = new List<ChungTu>();
+        }
+
+        /// <summary>
+        /// Phiếu sinh không dùng JALRERO
+        /// </summary>
+        [XmlElement(ElementName = "ChungTu")]
+        public List<ChungTu> ChungTu { get; set; }
+
+    }
+}

@@ -1,0 +1,24 @@
+using JALRERO.Core595.Domain.BaoGkhaiTTinh;
+using JALRERO.Core595.Domain.BaoGkhaiTTinh.BS05A;
+using System;
+using System.Xml.Serialization;
+
+namespace JALRERO.Core595.Domain.GKTTL
+{
+    [Serializable]
+    [XmlRoot(ElementName = "DT08")]
+    public class GKTTL
+    {
+        [XmlElement(ElementName = "NoiDung")]
+        public NoiDung NoiDung { get; set; }
+
+        [XmlElement(ElementName = "Cky")]
+        public string Cky { get; set; }
+
+        [XmlAttribute(AttributeName = "xsi", Namespace = "http://www.w3.org/2000/xmlns/")]
+        public string Xsi { get; set; }
+
+        [XmlAttribute(AttributeName = "xsd", Namespace = "http://www.w3.org/2000/xmlns/")]
+        public string Xsd { get; set; }
+    }
+}

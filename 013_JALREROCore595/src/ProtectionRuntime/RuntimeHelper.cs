@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+
+namespace ProtectionRuntime {
+    internal partial class RuntimeHelper {
+        private static bool initialized;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Initialize() {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RuntimeHelper() {
+            DJovZqnAaKN0soQtYbO(this);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALRERO.Utils
+{
+	public enum KhoiChayUpdateEnum
+	{
+		NoThing,
+		KhongTimThayAutoUpdate,
+		KhongTimThayAutoUpdateAU,
+		ChayAutoUpdate
+	}
+}

@@ -1,0 +1,11 @@
+using System.Net;
+
+namespace System
+{
+    public class MyWebClient : WebClient
+    {
+        public MyWebClient()
+            : base()
+        { }
+    }
+}

@@ -1,0 +1,11 @@
+using JALRERO.Core595.Domain.D02_TS;
+using JALRERO.Core595.Model;
+using JALRERO.Core595.Model.UploadXML;
+using JALRERO.Service595;
+
+namespace JALRERO.Interfaces595.Model
+{
+    public partial class D02TS_Model_595_HNService : BaseModel
+    {
+    }
+}

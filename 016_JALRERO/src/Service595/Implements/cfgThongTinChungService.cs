@@ -1,0 +1,17 @@
+using JALRERO.Core595.Domain;
+using JALRERO.Interfaces595;
+using LORSANIA.Data;
+using System.Linq;
+using JALRERO.Enum;
+using Q = JALRERO.Core595.Repository.LinqExtension;
+
+namespace JALRERO.Service595.Implements
+{
+    public class cfgThongTinChungService : BaseService<cfgThongTinChung, string> , IcfgThongTinChungService
+    {
+        public cfgThongTinChung GetByIdDonVi(string IdDonVi)
+        {
+            return Query.Where(x => x.to_chuc_id == IdDonVi).FirstOrDefault();
+        }
+    }
+}

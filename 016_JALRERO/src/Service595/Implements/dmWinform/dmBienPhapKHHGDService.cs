@@ -1,0 +1,9 @@
+using JALRERO.Core595.DanhMuc;
+using JALRERO.Interfaces595;
+
+namespace JALRERO.Service595.Implements.dmWinform
+{
+    public class dmBienPhapKHHGDService : BaseDmServiceWinFormFileJson<dmBienPhapKHHGD, string>, IdmBienPhapKHHGDService
+    {
+    }
+}

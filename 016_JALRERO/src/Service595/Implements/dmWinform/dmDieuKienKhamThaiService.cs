@@ -1,0 +1,10 @@
+using JALRERO.Core595.DanhMuc;
+using JALRERO.Service595.Implements.Base;
+using JALRERO.Interfaces595;
+
+namespace JALRERO.Service595.Implements.dmWinform
+{
+    public class dmDieuKienKhamThaiService : BaseDmServiceWinFormFileJson<dmDieuKienKhamThai, string>, IdmDieuKienKhamThaiService
+    {
+    }
+}

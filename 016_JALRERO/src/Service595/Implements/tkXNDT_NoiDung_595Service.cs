@@ -1,0 +1,21 @@
+using JALRERO.Core595.Domain.XNDT;
+using JALRERO.Interfaces595;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace JALRERO.Service595.Implements
+{
+    public class tkXNDT_NoiDung_595Service : JALRERO.Services595.tkServiceC70aHD_ID<JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595, System.Guid>, JALRERO.Interfaces595.ItkXNDT_NoiDung_595Service
+    {
+        public List<XNDT_NoiDung_595> GetDataByDotID(Guid dotId, int page, int size, string maToKhai = "")
+        {
+            return Query.Where(p => p.dot_ke_khai_id == dotId).ToList();
+        }
+
+        public XNDT_NoiDung_595 GetInfoByDotID(Guid dotId, int page = 0, int size = 0)
+        {
+            return Query.SingleOrDefault(p => p.dot_ke_khai_id == dotId);
+        }
+    }
+}

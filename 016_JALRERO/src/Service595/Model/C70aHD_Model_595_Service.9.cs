@@ -1,0 +1,69 @@
+#region Using
+
+using System.Data.OleDb;
+using System.Linq;
+
+using JALRERO.Core595.Domain.C70aHD;
+using JALRERO.Core595.Model;
+using JALRERO.Service595.Biz;
+using JALRERO.SignXML;
+using UltilsLog;
+
+#endregion
+
+namespace JALRERO.Service595.Model
+{
+    public partial class C70aHD_Model_595_Service : BaseModel
+    {
+        #region Check tra cứu
+
+        private bool CheckTraCuu_GCN2(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GCN2SrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+
+        private bool CheckTraCuu_GCS(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GCSSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+
+        private bool CheckTraCuu_GDYK(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GDYKSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+
+        private bool CheckTraCuu_GKSTL(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GKSTLSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_GKTTL(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GKTTLSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_TDGDT(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new TDGDTSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_NNC(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new NNCSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_TTBA(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new TTBASrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_TTMTH(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new TTMTHSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_XNDT(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new XNDTSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        private bool CheckTraCuu_GRV(C70aHD_595_Model c70aHD_595_Model)
+        {
+            return new GRVSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+        }
+        #endregion
+    }
+}

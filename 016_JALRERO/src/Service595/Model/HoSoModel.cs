@@ -1,0 +1,85 @@
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Core595.XML;
+using JALRERO.Enum;
+using System;
+using System.Collections.Generic;
+using System.Security;
+using System.Xml.Serialization;
+
+namespace JALRERO.Service595.Model
+{
+    [Serializable]
+    public class HoSoModel : Hoso, itkDotKeKhai, IBaseHoSo, IThuTuc
+    {
+        public HoSoModel()
+        {
+            ListToKhaiModels = new List<FileToKhaiModel>();
+        }
+
+        public override Guid dot_ke_khai_id { get; set; }
+        public string maHienThi { get; set; }
+        public string maThuTuc { get; set; }
+        public string tenThuTuc { get; set; }
+        public string urlIcon { get; set; }
+        public string loai { get; set; }
+        public bool chon { get; set; }
+
+        [XmlIgnore]
+        public EHoSoError EHoSoError { get; set; }
+
+        public string serialCert { get; set; }
+        public string Base64Cert { get; set; }
+
+        [XmlIgnore]
+        public string dot_so
+        {
+            get
+            {
+                if (ten.Length == 1)
+                {
+                    return "0" + ten + "-" + thang + "-" + nam;
+                }
+                return ten + "-" + thang + "-" + nam;
+            }
+        }
+
+        public string xem_ket_qua { get; set; }
+
+        [XmlElement(ElementName = "ListToKhaiModels")]
+        public List<FileToKhaiModel> ListToKhaiModels { get; set; }
+        public string ma { get; set; }
+        public string ten { get; set; }
+        public int thang { get; set; }
+        public int nam { get; set; }
+        public string so_ho_so { get; set; }
+        public bool da_ky { get; set; }
+        public bool da_gui { get; set; }
+        public string folder_ket_xuat { get; set; }
+        public string thu_muc { get; set; }
+        public bool hasdata { get; set; }
+        public string ma_to_khai { get; set; }
+        public string so_ho_so_ao { get; set; }
+        public int trang_thai { get; set; }
+        [XmlIgnore]
+        public EKy loi_da_ky_all_tokhai { get; set; }
+        [XmlIgnore]
+        public EKetXuat loi_ket_xuat_all_tokhai { get; set; }
+        [XmlIgnore]
+        public EKy loi_da_ky { get; set; }
+        [XmlIgnore]
+        public EKetXuat loi_ket_xuat { get; set; }
+        [XmlIgnore]
+        public EGui loi_da_gui { get; set; }
+        public string message_loi_validate { get; set; }
+        public string loi_da_ky_str { get; set; }
+        public string loi_ket_xuat_str { get; set; }
+        public string loi_da_gui_str { get; set; }
+        public bool update_nhan_su { get; set; }
+        [XmlIgnore]
+        public LoaiToKhai595 isAttach { get; set; }
+        public string fileAttach { get; set; }
+        public string fileExportSigned { get; set; }
+        public string fileExport { get; set; }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.MemoryMappedFiles;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Core595.XML;
+using JALRERO.Enum;
+using JALRERO.Interfaces595;
+using JALRERO.Interfaces595.Model;
+using JALRERO.Service595.Consts;
+using JALRERO.Service595.Process.OneParent;
+using DataObject;
+using FX.Core;
+using LORSANIA.Data;
+using NHibernate.Linq;
+
+namespace JALRERO.Service595.Model
+{
+    public partial class KetXuatBaoCao_Model
+    {
+        /// <summary>
+        /// Thêm các tờ khai đính kèm phụ lục(phục vụ đợt quyết toán)
+        /// </summary>
+        /// <param name="dotKeKhai"></param>
+        /// <param name="thutuc"></param>
+        /// <param name="listToKhaiModels"></param>
+        protected virtual void AddToKhaiDinhKhac(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels)
+        {
+        }
+
+        private void DinhKemHaNoi(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels)
+        {
+            var list = ItkD01TS_ThongTin_595Service.GetDinhKem(new Guid(dotKeKhai.ID), 0, int.MaxValue);
+            foreach (var item in list)
+            {
+                D01TS_DinhKem_Model_595_Service dinhKem = new D01TS_DinhKem_Model_595_Service(dotKeKhai);
+                dinhKem.ID = item.ID;
+                dinhKem.PathDinhKem = item.DuongDanFile;
+                FileToKhaiModel model = new FileToKhaiModel()
+                {
+                    MaToKhai = DiaBanHN() ? "" : CommonConsts.Utils.GetSubXml(ToKhaiDefine.BaoCaoChua),
+                    MoTaToKhai = Path.GetFileNameWithoutExtension(item.DuongDanFile),
+                    TenFile = item.TenLoaiVanBan.UnsignString_NotReplate(" ").Replace(" ", "_"),
+                    LoaiFile = Path.GetExtension(item.DuongDanFile),
+                    DoDaiFile = 0,
+                    NoiDungFile = "",
+                    ID = Guid.NewGuid(),
+                    chon = true,
+                    BaseModel = dinhKem,
+                    isAttach = LoaiToKhai595.DinhKemApp
+                };
+                var extension = Path.GetExtension(item.DuongDanFile);
+                if (extension.ToUpper() == ".XLS")
+                {
+                    model.LoaiKetXuat = ".xls";
+                    model.LoaiXem = ".xls";
+                }
+                else if (extension.ToUpper() == ".XLSX")
+                {
+                    model.LoaiKetXuat = ".xlsx";
+                    model.LoaiXem = ".xlsx";
+                }
+                else if (extension.ToUpper() == ".PDF")
+                {
+                    model.LoaiKetXuat = ".pdf";
+                    model.LoaiXem = ".pdf";
+                }
+
+                ConvertProcess.ConvertOneParent(dotKeKhai, model);
+                listToKhaiModels.Add(model);
+            }
+        }
+
+        private void ConvertToKhai(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels, int AddNumber, int MinNumber, Action<int> luu = null)
+        {
+            PropertyDefault<FileToKhaiModel> prop = new PropertyDefault<FileToKhaiModel>();
+            int batbuoc = 0;
+            // Sắp xếp mẫu tờ khai đã được sắp xếp về thứ tự 
+            var sortedData = thutuc.danhSachToKhai.OrderByDescending(x => x.BatBuoc);
+            foreach (var item in sortedData)
+            {   {
+                    ToKhai tokhai = item;
+                    try
+                    {
+                        if (thutuc.danhSachToKhai.Any(x => x.BatBuoc == 1) && tokhai.BatBuoc != 1 && batbuoc != 1)
+                        {
+                            continue;
+                        }
+
+                        var toKhaiCM = LayDanhSachToKhai().SingleOrDefault(k => k.MaToKhai == tokhai.MaToKhai);
+
+                        if (toKhaiCM == null)
+                        {
+                            continue;
+                        }
+
+                        BaseModel baseModel = null;
+                        Type baseModelType = null;
+
+                        try
+                        {
+                            baseModelType = AppDomain.CurrentDomain.GetAssemblies()
+                                .SelectMany(x => x.GetTypes())
+                                .Where(y => y.FullName == toKhaiCM.nameModel).FirstOrDefault();
+                        }
+                        catch (ReflectionTypeLoadException ex)
+                        {
+                            StringBuilder sb = new StringBuilder();
+                            foreach (Exception exSub in ex.LoaderExceptions)
+                            {
+                                sb.AppendLine(exSub.Message);
+                                FileNotFoundException exFileNotFound = exSub as FileNotFoundException;
+                                if (exFileNotFound != null)
+                                {
+                                    if (!string.IsNullOrEmpty(exFileNotFound.FusionLog))
+                                    {
+                                        sb.AppendLine("Fusion Log:");
+                                        sb.AppendLine(exFileNotFound.FusionLog);
+                                    }
+                                }
+                                sb.AppendLine();
+                            }
+                            string errorMessage = sb.ToString();
+                            LogFile.LogExceptionAddMessage(ex, errorMessage);
+                        }
+
+                        if (baseModelType != null)
+                        {
+                            baseModel = (BaseModel)Activator.CreateInstance(baseModelType, dotKeKhai);
+                        }
+                        else
+                        {
+                            baseModel = SetProp(toKhaiCM.nameModel, dotKeKhai);
+                        }
+                        if (baseModel == null)
+                        {
+                            continue;
+                        }
+                        baseModel.dot_ke_khai = dotKeKhai;
+                        if (!baseModel.Hasdata("", "", ""))
+                        {
+                            if (tokhai.BatBuoc == 1)
+                            {
+                                batbuoc = 2;
+                            }
+                            continue;
+                        }
+
+                        if (item.BatBuoc == 1)
+                        {
+                            batbuoc = 1;
+                        }
+                        //Gia tri file excel
+                        FileToKhaiModel model = new FileToKhaiModel()
+                        {
+                            MaToKhai = toKhaiCM.MaToKhai,
+                            MoTaToKhai = toKhaiCM.MoTaToKhai,
+                            TenFile = toKhaiCM.MaChuanToKhai,
+                            LoaiFile = "." + tokhai.LoaiKetXuat,
+                            DoDaiFile = 0,
+                            NoiDungFile = "",
+                            LoaiKetXuat = tokhai.LoaiKetXuat,
+                            LoaiXem = tokhai.LoaiXem,
+                            ID = Guid.NewGuid(),
+                            chon = true,
+                            BaseModel = baseModel,
+                            isAttach = LoaiToKhai595.BoSung
+                        };
+
+                        ConvertProcess.ConvertOneParent(dotKeKhai, model, prop.NameProperty(x => x.ID), prop.NameProperty(x => x.trang_thai));
+                        listToKhaiModels.Add(model);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex);
+                        LogFile.LogExceptionToFile(ex, LogFileType.LogError);
+                    }
+                }
+
+
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using JALRERO.DRAROLOR.M06BTS_Model_Service;
+using JALRERO.ConnectGateway;
+using JALRERO.Core595.Domain.M01BHSB;
+using JALRERO.Core595.DanhMuc;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm.Utils;
+using JALRERO.Interfaces595;
+using JALRERO.Utils;
+using DataObject;
+using FX.Context;
+using FX.Utils.Config;
+
+namespace JALRERO.Service595.Model
+{
+    public partial class M01BHSB_Model_595_Service : BaseModel
+    {
+        public partial class MappingDataExcel
+        {
+            public string nameShetExcel { get; set; }
+            public Type nameTypeof { get; set; }
+            public int indexRowData { get; set; }
+        }
+    }
+}

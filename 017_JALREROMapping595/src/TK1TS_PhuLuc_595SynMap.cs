@@ -1,0 +1,30 @@
+using FluentNHibernate.Mapping;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.TK1_TS;
+
+namespace JALRERO.Mapping595
+{
+    public class TK1TS_PhuLuc_595SynMap : ClassMap<TK1TS_PhuLuc_595Syn>
+    {
+        public TK1TS_PhuLuc_595SynMap()
+        {
+            Table("tk595_TK1TS_PhuLuc_Syn");
+            Id(x => x.ID).GeneratedBy.Assigned();
+            Map(e => e.dot_ke_khai_id);
+            Map(e => e.ID_LaoDong_595);
+
+            Map(e => e.Hoten_Chuho);
+            Map(e => e.DienThoai);
+            Map(e => e.SoGiayTo);
+            Map(e => e.LoaiGiayTo);
+            Map(e => e.MaTinh);
+            Map(e => e.TenTinh);
+            Map(e => e.MaHuyen);
+            Map(e => e.TenHuyen);
+            Map(e => e.MaXa);
+            Map(e => e.TenXa);
+            Map(e => e.MaThon);
+            Map(e => e.TenThon);
+        }
+    }
+}

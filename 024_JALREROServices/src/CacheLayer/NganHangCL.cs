@@ -1,0 +1,6 @@
+namespace JALRERO.Services.CacheLayer
+{
+    public class NganHangCL
+    {
+    }
+}

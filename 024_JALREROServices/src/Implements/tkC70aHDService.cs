@@ -1,0 +1,25 @@
+namespace JALRERO.Services.Implements
+{
+	using JALRERO.Core.Domain;
+	using JALRERO.Core.Interfaces;
+	using System.Linq;
+
+    public class tkC70aHDService : tkServiceBase<tkC70aHD, string>, ItkC70aHDService    
+	{
+        public tkC70aHDService(string sessionFactoryConfigPath) : base(sessionFactoryConfigPath)
+        {
+        }
+        public System.Collections.Generic.List<tkC70aHD> LayTheoDotKeKhai(string dotId, string congTyID, int pageIndex, int pageSize, out int total)
+        {
+            var query = Query.Where(x => x.dot_ke_khai_id == dotId && x.to_chuc_id == congTyID && x.amnd_state == "A");
+            total = query != null ? query.Count() : 0;
+            if (total == 0) return new System.Collections.Generic.List<tkC70aHD>();
+            return query.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+        }
+
+        public bool HasData(string dotId, string maQuyTrinh, string toChucId)
+        {
+            return Query.Any(x => x.dot_ke_khai_id == dotId && x.ma_quy_trinh == maQuyTrinh && x.to_chuc_id == toChucId && x.amnd_state == "A");
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace JALRERO.Core.DangKyLayMaDonVi
+{
+    public class AttackItem
+    {  
+		public Item Item { get; set; }
+
+    }
+}

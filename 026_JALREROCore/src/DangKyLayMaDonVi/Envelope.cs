@@ -1,0 +1,20 @@
+namespace JALRERO.Core.DangKyLayMaDonVi
+{
+    public class Envelope
+    {
+        private Content contentField;       
+        public Content Content
+        {
+            get
+            {
+                return contentField;
+            }
+
+            set
+            {
+                contentField = value;
+            }
+        }
+        
+    }    
+}

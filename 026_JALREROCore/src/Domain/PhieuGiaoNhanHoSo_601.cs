@@ -1,0 +1,6 @@
+namespace JALRERO.Core.Domain
+{        
+    public class PhieuGiaoNhanHoSo_601 : PhieuGiaoNhanHoSo
+    {
+    }
+}

@@ -1,0 +1,212 @@
+using Infragistics.Win.UltraWinGrid;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using Ionic.Zip;
+using JALRERO.Service595.Model;
+using JALRERO.Service595.Model.KetXuatWinform;
+using JALRERO.Utils.Sign;
+using JALRERO.SignOffline.Utils;
+using JALRERO.Enum;
+using JALRERO.SignOffline.Properties;
+using JALRERO.ConstUpdate;
+namespace JALRERO.SignOffline.Frm
+{
+    public partial class FrmSignOffline : UserControl
+    {
+        private void SetStatus(int status)
+        {
+            switch (status)
+            {
+                case 0:
+                    cVuFpsNmVI.Enabled = aBPFeHwWN7.Enabled = false;
+                    break;
+                case 1:
+                    cVuFpsNmVI.Enabled = true;
+                    break;
+                case 2:
+                    cVuFpsNmVI.Enabled = false;
+                    aBPFeHwWN7.Enabled = true;
+                    break;
+                case 3:
+                    cVuFpsNmVI.Enabled = true;
+                    aBPFeHwWN7.Enabled = false;
+                    break;
+                default:
+                    return;
+            }
+        }
+
+        private void InvokeIfRequired(Action action)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(action);
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        private void HeThongCtrl_Load(object sender, EventArgs e)
+        {
+            jqkcQC2kJq.Title = ConstVariablesUpdate.M_Vi04_ChonFileCan_Ky;
+            jqkcQC2kJq.ShowDialog();
+            H2hFiTXwTh.Text = !string.IsNullOrWhiteSpace(jqkcQC2kJq.FileName) ? jqkcQC2kJq.FileName : string.Empty;
+        }
+
+        private void btnOpenFile_Click(object sender, EventArgs e)
+        {
+            string fileOut = Application.StartupPath + ConstVariablesUpdate.UploadFolder;
+            fileOut = fileOut + @"\GiaiNen_" + TextUtils.ToDate(DateTime.Now, "yyyyMMddHHmmssfff") + @"\";
+            if (string.IsNullOrWhiteSpace(H2hFiTXwTh.Text))
+            {
+                SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi20_ChuaChonFile);
+                return;
+            }
+            if (!File.Exists(H2hFiTXwTh.Text))
+            {
+                SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi20_ChuaChonFile);
+                return;
+            }
+            try
+            {
+                T2cFJRngJk = new List<string>();
+                IEnumerable rows;
+                try
+                {
+                    if (!Directory.Exists(fileOut))
+                        Directory.CreateDirectory(fileOut);
+                    using (var files = ZipFile.Read(H2hFiTXwTh.Text, Encoding.UTF8))
+                    {
+                        files.Encryption = EncryptionAlgorithm.WinZipAes256;
+                        var basePath = Path.GetFullPath(fileOut);
+                        foreach (var f in files)
+                        {
+                            var targetPath = Path.GetFullPath(Path.Combine(basePath, f.FileName));
+                            if (!targetPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
+                            {
+                                continue;
+                            }
+                            f.Extract(fileOut, ExtractExistingFileAction.OverwriteSilently);
+                        }
+                    }
+                    var files_Xml = Directory.GetFiles(fileOut, "*.xml");
+                    if (files_Xml.Count() == 0)
+                    {
+                        SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi27_ThuMucKhongCoFileXml);
+                        return;
+                    }
+                    var ds = new DataSet();
+                    ds.ReadXml(files_Xml[0]);
+                    var row = ds.Tables[0].Rows[0];
+                    var ttinAdmin = DataTableProcess.CreateEntity<JALRERO.Frm.ThongTin>(row, TenCot.HoVaTen, TenCot.MaNhanVien, TenCot.MaDonVi);
+                    Program.ThongTinAdmin = ttinAdmin;
+                    var files_Export = Directory.GetFiles(fileOut, Program.ThongTinAdmin.MaDonVi + "*.xml", SearchOption.AllDirectories);
+                    var hoSoList = new List<HoSoModel>();
+                    foreach (var i in files_Export)
+                    {
+                        var hoSo = (HoSoModel)GenerateXML.GetObject<HoSoModel>(i);
+                        var path_file = Path.GetDirectoryName(i);
+                        //xu ly trong thu muc ket xuat
+                        if (path_file != null)
+                        {
+                            hoSo.FilePath = hoSo.FilePath.Replace("/", @"\");
+                            var path_KetXuat = path_file.Replace(fileOut, "");
+                            var pathHoSo = hoSo.FilePath;
+                            hoSo.FilePath = fileOut + path_KetXuat;
+                            hoSo.FilePath_BanSao = Path.GetDirectoryName(hoSo.FilePath_BanSao).Replace(pathHoSo, fileOut) + path_KetXuat + @"\" + Path.GetFileName(hoSo.FilePath_BanSao).Replace(pathHoSo, fileOut);
+                            foreach (var item in hoSo.ListToKhaiModels)
+                            {
+                                item.TrangThaiKy = default(EKy);
+                                item.TrangThai = EKetXuat.DaKyXong;
+                                item.FilePath_BanSao = Path.GetDirectoryName(item.FilePath_BanSao).Replace(pathHoSo, fileOut) + path_KetXuat + @"\" + Path.GetFileName(item.FilePath_BanSao).Replace(pathHoSo, fileOut);
+                                item.FilePath = hoSo.FilePath;
+                                item.FilePath_LuuTru = Path.GetDirectoryName(item.FilePath_LuuTru).Replace(pathHoSo, fileOut) + path_KetXuat + @"\" + Path.GetFileName(item.FilePath_LuuTru).Replace(pathHoSo, fileOut);
+                            }
+                            hoSo.LoaiKetXuat = EKetXuat.DaKyXong;
+                            hoSo.IsCheck = true;
+                            File.Delete(i);
+                        }
+                        hoSoList.Add(hoSo);
+                    }
+                    if (hoSoList.Count > 0)
+                    {
+                        SetStatus(1);
+                    }
+                    else
+                    {
+                        SetStatus(0);
+                    }
+                    dqSF6vPDt3.DataSource = hoSoList;
+                    fULFGn91gE.DataSource = dqSF6vPDt3;
+                    fULFGn91gE.Rows.ExpandAll(true);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.Error(ex, LogFileType.Error, "");
+                }
+                FormatGrid();
+                rows = fULFGn91gE.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+                if (rows == null)
+                {
+                    return;
+                }
+                foreach (UltraGridRow row in rows)
+                {
+                    if (TextUtils.ToString(row.Cells[DataGridHelper.ColumnKey.LOI_DA_GUI].Value) != DataGridHelper.ColumnCaption.YES)
+                    {
+                        continue;
+                    }
+                    MarkRow(row);
+                    UpdateRow(row);
+                }
+                fULFGn91gE.Rows.ExpandAll(false);
+                FormatGrid();
+            }
+            catch (Exception ex)
+            {
+                SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi23_GiaiNenThatBai);
+                LogFile.Error(ex, LogFileType.Error, "");
+                return;
+            }
+            try
+            {
+                OU3FDiRALr = new KetXuatWinform(Program.ThongTinAdmin.MaDonVi, Program.ThongTinAdmin.MaNhanVien);
+            }
+            catch (Exception ex)
+            {
+                LogFile.Error(ex, LogFileType.Error, "");
+                SetTextLocal.MsgWar("Cấu hình chữ ký số không đúng, vui lòng kiểm tra lại ");
+            }
+        }
+
+        private void SetIconLoiDaGui(UltraGridRow row)
+        {
+            if (row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui)].Value == null)
+            {
+                row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = null;
+                return;
+            }
+            var loiDaGui = (EGui)row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui)].Value;
+            switch (loiDaGui)
+            {
+                case EGui.DaGui:
+                    row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.success;
+                    break;
+                case EGui.Loi:
+                    row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.error;
+                    break;
+            }
+            row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Value = "";
+        }
+    }
+}

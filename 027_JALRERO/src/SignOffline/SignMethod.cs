@@ -1,0 +1,9 @@
+namespace JALRERO.SignOffline
+{
+    public enum SignMethod
+    {
+        Local,
+        SignService        
+    }
+
+}
