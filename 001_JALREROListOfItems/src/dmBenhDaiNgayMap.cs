@@ -1,4 +1,5 @@
 using JALRERO.Core595.DanhMuc;
+using FluentNHibernate;
 using FluentNHibernate.Mapping;
 
 namespace JALRERO.ListOfItems
@@ -8,13 +9,13 @@ namespace JALRERO.ListOfItems
         public dmBenhDaiNgayMap()
         {
             Table("dmBenhDaiNgay");
-            Id(Reveal.Member<dmBenhDaiNgay, int>("ID")).GeneratedBy.Assigned();
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ma"));
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ten"));
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_icd10"));
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt33"));
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt34"));
-            Map(Reveal.Member<dmBenhDaiNgay, string>("ma_benh_tt46"));
+            Id(Reveal.Member<dmBenhDaiNgay>("ID")).GeneratedBy.Assigned();
+            Map(Reveal.Member<dmBenhDaiNgay>("ma"));
+            Map(Reveal.Member<dmBenhDaiNgay>("ten"));
+            Map(Reveal.Member<dmBenhDaiNgay>("ma_benh_icd10"));
+            Map(Reveal.Member<dmBenhDaiNgay>("ma_benh_tt33"));
+            Map(Reveal.Member<dmBenhDaiNgay>("ma_benh_tt34"));
+            Map(Reveal.Member<dmBenhDaiNgay>("ma_benh_tt46"));
         }
     }
 }

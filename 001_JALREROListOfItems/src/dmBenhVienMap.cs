@@ -1,5 +1,4 @@
 using FluentNHibernate.Mapping;
-using JALRERO.Core595.RepositoryBase;
 using JALRERO.Core595.DanhMuc;
 
 namespace JALRERO.ListOfItems

@@ -1,4 +1,5 @@
 using JALRERO.Core595.DanhMuc;
+using FluentNHibernate;
 using FluentNHibernate.Mapping;
 
 
@@ -9,12 +10,12 @@ namespace JALRERO.ListOfItems
         public dmHuyenMap()
         {
             Table("dmHuyen");
-            Id(Reveal.Member<dmHuyen, int>("ID")).GeneratedBy.Assigned();
-            Map(Reveal.Member<dmHuyen, string>("ma"));
-            Map(Reveal.Member<dmHuyen, string>("ma_cu"));
-            Map(Reveal.Member<dmHuyen, string>("ten"));
-            Map(Reveal.Member<dmHuyen, string>("ma_tinh_thanh"));
-            Map(Reveal.Member<dmHuyen, string>("ma_hanh_chinh"));
+            Id(Reveal.Member<dmHuyen>("ID")).GeneratedBy.Assigned();
+            Map(Reveal.Member<dmHuyen>("ma"));
+            Map(Reveal.Member<dmHuyen>("ma_cu"));
+            Map(Reveal.Member<dmHuyen>("ten"));
+            Map(Reveal.Member<dmHuyen>("ma_tinh_thanh"));
+            Map(Reveal.Member<dmHuyen>("ma_hanh_chinh"));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using System;
@@ -29,5 +30,7 @@ namespace JALRERO.Interfaces595
         /// callers must use the same encoding as the stored rows.
         /// </summary>
         TK1TS_ThanhVien_595Syn SearchHoTen(Guid IDPhuLuc, string hoTen, string ngaySinh, int gioiTinh);
+        IQueryable<TK1TS_ThanhVien_595Syn> GetIDPhuLuc(Guid IDPhuLuc);
+        IQueryable<TK1TS_ThanhVien_595Syn> GetIDPhuLuc_HoTen(Guid IDPhuLuc, string hoTen);
     }
 }

@@ -15,5 +15,7 @@ namespace JALRERO.Interfaces595
         List<dmXa> GetListByMa(string maTinh, string maHuyen);
         dmXa SearchXa(string maTinh, string maHuyen, string giaTriTimKiem);
         string ChuanHoaTen(string tenXa);
+        List<dmXa> GetListByMaTinh(string maTinh);
+        List<dmXa> GetListByMaHuyen(string maHuyen);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using System;
@@ -43,5 +44,9 @@ namespace JALRERO.Interfaces595
         bool UpdateEmployeeByListID(List<Guid> listID);
 
         List<nsLaoDong> GetListAll(string tochucid, int pageIndex, int pageSize, out int total);
+        IQueryable<nsLaoDong> GetByMaSoJALRERO(string masoJALRERO, string to_chuc_id);
+        IQueryable<nsLaoDong> GetToChucID(string to_chuc_id);
+        IQueryable<nsLaoDong> GetByHoTenVaNgaySinh(string hoTen, string ngaySinh, int gioiTinh, string to_chuc_id);
+        IQueryable<nsLaoDong> GetToChucIDGioiTinh(string to_chuc_id, int gioiTinh);
     }
 }

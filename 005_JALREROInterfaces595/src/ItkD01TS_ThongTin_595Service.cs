@@ -12,5 +12,6 @@ namespace JALRERO.Interfaces595
         /// batch.
         /// </summary>
         List<D01TS_ThongTin_595> GetDinhKem(Guid dot_ke_khai_id, int pageIndex = 0, int pageSize = int.MaxValue);
+        bool HasDataDinhKem(Guid dotId, string maQuyTrinh, string maToKhai, string toChucId);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using System.Collections.Generic;
@@ -35,5 +36,7 @@ namespace JALRERO.Interfaces595
         bool XoaDotKeKhai(string idDotKeKhai);
 
         List<tkDotKeKhai> LayDotKeKhaiCon(string dot_ke_khai_id, string toChucID, string maQuyTrinh, int thang, int nam);
+        IQueryable<tkDotKeKhai> GetToChucID(string toChucID);
+        void XoaDotKeKhaiCon(string dot_ke_khai_id, string toChucID, object tran);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using System.Collections.Generic;
@@ -38,5 +39,7 @@ namespace JALRERO.Interfaces595
         /// process, month and year.
         /// </summary>
         List<tkDotKeKhai_ToKhai> LayDotKeKhaiCon(string dot_ke_khai_id, string toChucID, string maQuyTrinh, int thang, int nam);
+        IQueryable<tkDotKeKhai_ToKhai> GetToChucID(string toChucID);
+        void XoaDotKeKhaiCon(string dot_ke_khai_id,string toChucID, object tran);
     }
 }

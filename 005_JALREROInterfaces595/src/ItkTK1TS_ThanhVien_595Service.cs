@@ -1,3 +1,4 @@
+using System.Linq;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using System;
@@ -14,5 +15,7 @@ namespace JALRERO.Interfaces595
         List<TK1TS_ThanhVien_595> GetByIDLaoDong(Guid IDLaoDong);
         TK1TS_ThanhVien_595 SearchHoTen(Guid IDPhuLuc, string hoTen);
         TK1TS_ThanhVien_595 SearchHoTen(Guid IDPhuLuc, string hoTen, string ngaySinh, int gioiTinh);
+        IQueryable<TK1TS_ThanhVien_595> GetIDPhuLuc(Guid IDPhuLuc);
+        IQueryable<TK1TS_ThanhVien_595> GetIDPhuLuc_HoTen(Guid IDPhuLuc, string hoTen);
     }
 }

@@ -14,6 +14,14 @@ namespace JALRERO.Frm
         private static AutoSQLiteHelper _instance;
         private List<ScriptPatern> lstScript;
 
+        /// <summary>
+        /// CSDL nghiệp vụ cạnh chương trình
+        /// </summary>
+        public static string DatabasePath
+        {
+            get { return Path.Combine(Application.StartupPath, "bhxh595.v6"); }
+        }
+
         public static AutoSQLiteHelper Instance
         {
             get { return _instance; }
@@ -872,7 +880,7 @@ namespace JALRERO.Frm
         public void RunExcuteAutoSQLScript()
         {
             bool isException = false;
-            SQLiteConnection sqlLite = new SQLiteConnection("Data Source=" + Application.StartupPath + @"\bhxh595.v6");
+            SQLiteConnection sqlLite = new SQLiteConnection("Data Source=" + DatabasePath);
             SQLiteConnect.OpenConnection(sqlLite);
             try
             {
@@ -898,7 +906,7 @@ namespace JALRERO.Frm
 
         public void UpdateColumnToSelectColumnTable_DotKeKhai()
         {
-            SQLiteConnection sqlLite = new SQLiteConnection("Data Source=" + Application.StartupPath + @"\bhxh595.v6");
+            SQLiteConnection sqlLite = new SQLiteConnection("Data Source=" + DatabasePath);
             SQLiteConnect.OpenConnection(sqlLite);
             try
             {
@@ -966,7 +974,7 @@ namespace JALRERO.Frm
                     Directory.CreateDirectory(path);
                 }
                 LogFile.LogToFile(LogFileType.BugReport, $@"fileName: {fileName}", "");
-                File.Copy(Application.StartupPath + @"\bhxh595.v6", fileName, true);
+                File.Copy(DatabasePath, fileName, true);
             }
             catch (Exception ex)
             {

@@ -4,12 +4,13 @@ using Castle.Windsor.Configuration.Interpreters;
 using FX.Core;
 using LORSANIA.Data;
 using NHibernate;
-using NHibernate.Caches.SysCache;
+using NHibernate.Cache;
 using NHibernate.Cfg;
 using NHibernate.Connection;
 using NHibernate.Driver;
 using NHibernate.Dialect;
 using FluentNHibernate.Cfg;
+using System.IO;
 using System.Runtime.CompilerServices;
 
 namespace JALRERO.Frm
@@ -52,28 +53,29 @@ namespace JALRERO.Frm
                         sessionFactoryConfigPath.Contains(@"BaoHiem_2in1\"))
                     {
                         configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString,
-                            string.Format(@"Data Source=C:\Full Fledge Solutions Shared\Data\{0}.sdb;Version=3",
+                            string.Format(@"Data Source={0};Version=3",
                                 realPath, 3));
                     }
                     else
                     {
                         configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString,
-                            string.Format(@"Data Source=C:\Full Fledge Solutions Shared\Data\{0}.sdb;Version=3",
-                                "DanhMuc", 3));
+                            string.Format(@"Data Source={0}.sdb;Version=3",
+                                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "DanhMuc"), 3));
                     }
 
                     configuration.SetProperty(NHibernate.Cfg.Environment.ShowSql, "true");
                     configuration.SetProperty(NHibernate.Cfg.Environment.Dialect,
                         typeof (SQLiteDialect).AssemblyQualifiedName);
                     configuration.SetProperty(NHibernate.Cfg.Environment.CacheProvider,
-                        typeof (SysCacheProvider).AssemblyQualifiedName);
+                        typeof (HashtableCacheProvider).AssemblyQualifiedName);
 
                     if (StringUtil.IsNotNull(sessionFactoryConfigPath) &&
                         sessionFactoryConfigPath.Contains(@"BaoHiem_2in1\"))
                     {
                         configuration =
                             Fluently.Configure(configuration)
-                                .Mappings(f => f.FluentMappings.AddFromAssemblyOf<JALRERO.Services.Mapping.nsNhanSuMap>())
+                                // nsNhanSuMap (024 JALRERO.Services.Mapping) is missing: its line joins when 024 brings it
+                                //.Mappings(f => f.FluentMappings.AddFromAssemblyOf<JALRERO.Services.Mapping.nsNhanSuMap>())
                                 .Mappings(f => f.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.cfgThongTinChungMap>())
                                 .Mappings(f => f.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
                                 .Mappings(f => f.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.D01TS_NoiDung_595Map>())

@@ -61,7 +61,7 @@ namespace JALRERO.Frm
         {
             try
             {
-                var query = StringUtil.Base64Decode(ScriptCreateTable);
+                var query = ScriptCreateTable;
 
                 if (TableName.IndexOf("|", StringComparison.Ordinal) > -1 && query.IndexOf(";", StringComparison.Ordinal) > -1)
                 {
@@ -113,7 +113,7 @@ namespace JALRERO.Frm
             if (CheckColumnExist(conn))
                 return;
 
-            query = "UPDATE " + TableName + " SET " + ColumnName + " = NULL";
+            query = "ALTER TABLE " + TableName + " ADD COLUMN " + ColumnName + " ";
             switch (Type)
             {
                 case ColumnType.None:

@@ -1,5 +1,3 @@
-using BH.Service.Dto.BHTuNguyen2018.TTC;
-using JALRERO.ConstGUI;
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -151,7 +151,7 @@ namespace JALRERO.Frm
 		private static void InitializeDatabase()
 		{
 			string text = EncodedStrings.dXPwtrP7IZq(173320);
-			string text2 = Application.StartupPath + EncodedStrings.dXPwtrP7IZq(92258) + text;
+			string text2 = AutoSQLiteHelper.DatabasePath;
 			try
 			{
 				if (!File.Exists(text2))

@@ -1,4 +1,3 @@
-using JALRERO.Core595.Constant;
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -29,7 +28,7 @@ namespace JALRERO.Core595
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDescription(this Enum value)
+        public static string GetDescription(this System.Enum value)
         {
             DescriptionAttribute attribute = value.GetType()
                 .GetField(value.ToString())

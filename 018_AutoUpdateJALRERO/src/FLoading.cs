@@ -189,7 +189,6 @@ namespace AutoUpdateJALRERO {
 					break;
 				}
 			}
-			Application.DoEvents();
 		}
 
 		private void m__RunWorkerCompleted(object c, RunWorkerCompletedEventArgs e) {

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -77,10 +78,10 @@ namespace AutoUpdateJALRERO {
             LocalVersionAppJson = Messages.MUdUSpbcK6(8042);
             LocalVersionAppAU = Messages.MUdUSpbcK6(8080);
             LocalVersionAppAUJson = Messages.MUdUSpbcK6(8110);
-            linkXML = Messages.MUdUSpbcK6(1452);
-            linkXMLAU = Messages.MUdUSpbcK6(1546);
-            linkXML_Test = Messages.MUdUSpbcK6(8152);
-            linkXMLAU_Test = Messages.MUdUSpbcK6(8256);
+            linkXML = ConfigurationManager.AppSettings["linkXML"] ?? Messages.MUdUSpbcK6(1452);
+            linkXMLAU = ConfigurationManager.AppSettings["linkXMLAU"] ?? Messages.MUdUSpbcK6(1546);
+            linkXML_Test = ConfigurationManager.AppSettings["linkXML_Test"] ?? Messages.MUdUSpbcK6(8152);
+            linkXMLAU_Test = ConfigurationManager.AppSettings["linkXMLAU_Test"] ?? Messages.MUdUSpbcK6(8256);
             StartApplication = Messages.MUdUSpbcK6(8358);
             AutoUpdateExe = Messages.MUdUSpbcK6(8386);
             AutoUpdate_AUExe = Messages.MUdUSpbcK6(8426);

@@ -8,6 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using ZipFile = Ionic.Zip.ZipFile;
 
 namespace AutoUpdateJALRERO
 {

@@ -8,6 +8,8 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using PrivoRio.Common;
+using SOLDAZO;
+using X509Certificate2UI = SOLDAZO.X509Certificate2UI;
 using System.Runtime.CompilerServices;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 

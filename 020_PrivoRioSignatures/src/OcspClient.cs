@@ -11,6 +11,7 @@ using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Utilities.Date;
 using Org.BouncyCastle.Utilities;
 using System.Runtime.CompilerServices;
+using SOLDAZO;
 using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace PrivoRio.Signatures
@@ -362,7 +363,7 @@ namespace PrivoRio.Signatures
 
             if (resp.NextUpdate == null)
                 return;
-            nextUpdate = ((DateTimeObject)resp.NextUpdate).Value;
+            nextUpdate = resp.NextUpdate.Value;
 
             // Check whether currentTime is before nextUpdate
             long nextUpdateLong = nextUpdate.Ticks;
@@ -456,7 +457,7 @@ namespace PrivoRio.Signatures
                         continue;
                     }
                     var eku = signer.GetExtendedKeyUsage();
-                    if (eku == null || !eku.Contains(KeyPurposeID.IdKPOcspSigning.Id))
+                    if (eku == null || !eku.Contains(KeyPurposeID.id_kp_OCSPSigning))
                         continue;
                     if (or.Verify(signer.GetPublicKey()))
                         return;

@@ -9,6 +9,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.IO.Packaging;
 using System.Xml;
+using DataObject = System.Security.Cryptography.Xml.DataObject;
+using PackageDigitalSignatureManager = SOLDAZO.PackageDigitalSignatureManager;
+using PackageRelationshipSelector = SOLDAZO.PackageRelationshipSelector;
 
 namespace PrivoRio.Signatures
 {
@@ -49,7 +52,7 @@ namespace PrivoRio.Signatures
         {
             List<Uri> partsList = new List<Uri>();
             List<PackageRelationshipSelector> relSelectors = new List<PackageRelationshipSelector>();
-            foreach (PackageRelationship relationship in package.GetRelationshipsByType(""))
+            foreach (PackageRelationship relationship in package.GetRelationships())
             {
                 AddToRelationshipSelectors(relationship, partsList, relSelectors);
             }
@@ -195,6 +198,11 @@ namespace PrivoRio.Signatures
             if (!dsm.IsSigned)
                 return false;
             return dsm.VerifySignatures(false) == VerifyResult.Success;
+        }
+
+        public override int Verify()
+        {
+            return Verify(this.data) ? 0 : 3;
         }
 
         public bool Verify(byte[] data)

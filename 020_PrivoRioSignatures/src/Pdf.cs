@@ -26,6 +26,45 @@ namespace PrivoRio.Signatures
         private string tempFileToRemove;
         public byte[] data { get; set; }
 
+        public Pdf()
+        {
+        }
+
+        public Pdf(byte[] data)
+        {
+            this.data = data;
+        }
+
+        public override byte[] Sign()
+        {
+            byte[] output;
+            Sign(out output);
+            return output;
+        }
+
+        /// <summary>Kiểm tra mọi chữ ký trong PDF: 0 hợp lệ, 1 không có dữ liệu hoặc chưa ký, 3 chữ ký không hợp lệ.</summary>
+        public override int Verify()
+        {
+            if (this.data == null || this.data.Length == 0)
+            {
+                return 1;
+            }
+            AcroFields fields = new PdfReader(this.data).AcroFields;
+            IList<string> names = fields.GetSignatureNames();
+            if (names.Count == 0)
+            {
+                return 1;
+            }
+            foreach (string name in names)
+            {
+                if (!fields.VerifySignature(name).Verify())
+                {
+                    return 3;
+                }
+            }
+            return 0;
+        }
+
         public int Sign(out byte[] output)
         {
             var x509 = (X509Certificate2)new CertificateHandle().LoadCertificateFromWindowsStore();
@@ -65,7 +104,7 @@ namespace PrivoRio.Signatures
 
             try
             {
-                pdfReader = new PdfReader(new MemoryStream(this.data));
+                pdfReader = new PdfReader(this.data);
 
                 if (signer != null && pdfReader != null && signer.page > pdfReader.NumberOfPages)
                 {
@@ -114,12 +153,12 @@ namespace PrivoRio.Signatures
                 if (ex.Message.ToLower().Contains("an incremental update must be appended"))
                 {
                     pdfReader = null;
-                    pdfReader = new PdfReader(new MemoryStream(this.data));
+                    pdfReader = new PdfReader(this.data);
                     using (var memoryStream1 = new MemoryStream())
                     {
                         PdfStamper stamper1;
                         stamper1 = new PdfStamper(pdfReader, memoryStream1, '5');
-                        stamper1.Writer.SetPdfVersion(PdfWriter.PDF_VERSION_1_5);
+                        stamper1.Writer.SetPdfVersion(PdfWriter.PdfVersion15);
                         stamper1.Writer.CompressionLevel = PdfStream.BEST_COMPRESSION;
                         pdfReader.RemoveFields();
                         pdfReader.RemoveUnusedObjects();
@@ -129,7 +168,7 @@ namespace PrivoRio.Signatures
                         stamper1.Close();
                         this.data = memoryStream1.ToArray();
                     }
-                    pdfReader = new PdfReader(new MemoryStream(this.data));
+                    pdfReader = new PdfReader(this.data);
 
                     using (var MemoryStreamOuput = new MemoryStream())
                     {
@@ -212,26 +251,24 @@ namespace PrivoRio.Signatures
         {
             try
             {
-                sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SELF_SIGNED);
+                sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SelfSigned);
 
-                PdfSignature signature = new PdfSignature(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
+                PdfSignature signature = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
                 signature.Date = new PdfDate(sap.SignDate);
-                signature.Name = PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+                signature.Name = PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
                 signature.Reason = sap.Reason;
                 signature.Location = sap.Location;
 
                 sap.CryptoDictionary = signature;
 
                 const int contentEstimated = 8002;
-                System.Collections.Generic.Dictionary<PdfName, int> exc = new System.Collections.Generic.Dictionary<PdfName, int>()
-                {
-                    { PdfName.CONTENTS, contentEstimated }
-                };
+                System.util.NullValueDictionary<PdfName, int> exc = new System.util.NullValueDictionary<PdfName, int>();
+                exc[PdfName.Contents] = contentEstimated;
 
                 sap.PreClose(exc);
 
                 HashAlgorithm sha1 = new SHA1CryptoServiceProvider();
-                Stream s = sap.GetRangeStream();
+                Stream s = sap.RangeStream;
 
                 byte[] buff = new byte[8192];
                 int read;
@@ -247,7 +284,7 @@ namespace PrivoRio.Signatures
                 System.Array.Copy(hashDocSign, 0, paddedSig, 0, hashDocSign.Length);
 
                 PdfDictionary dic2 = new PdfDictionary();
-                dic2.Put(PdfName.CONTENTS, new PdfString(paddedSig).SetHexWriting(true));
+                dic2.Put(PdfName.Contents, new PdfString(paddedSig).SetHexWriting(true));
 
                 sap.Close(dic2);
             }
@@ -323,7 +360,7 @@ namespace PrivoRio.Signatures
             appearance.SignDate = DateTime.Now;
 
             string description = "";
-            string name = iTextSharp.text.pdf.PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+            string name = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
             DateTime signingTime = appearance.SignDate;
 
             if (signer != null)
@@ -495,7 +532,7 @@ namespace PrivoRio.Signatures
             {
                 String fontPDFPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Message.UtilsMessage.Common_FontPath;
                 iTextSharp.text.Font font = null;
-                font = iTextSharp.text.FontFactory.GetFont(fontPDFPath, Message.UtilsMessage.Common_FontNamePDF, true, BASE_FONT_SIZE, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLUE);
+                font = iTextSharp.text.FontFactory.GetFont(fontPDFPath, Message.UtilsMessage.Common_FontNamePDF, true, BASE_FONT_SIZE, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Blue);
 
                 if (signer.SigTextSize > 0)
                 {
@@ -549,10 +586,10 @@ namespace PrivoRio.Signatures
                     bgColorB = this.colorB;
                 }
 
-                appearance.GetLayer(2).SetRGBColorFill(bgColorR, bgColorG, bgColorB);
+                appearance.GetLayer(2).SetRgbColorFill(bgColorR, bgColorG, bgColorB);
                 appearance.GetLayer(2).SetFontAndSize(font.BaseFont, font.Size);
 
-                string signer1 = iTextSharp.text.pdf.PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+                string signer1 = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
                 DateTime signingTime = appearance.SignDate;
 
                 if (signer != null)

@@ -249,6 +249,11 @@ namespace PrivoRio.Signatures
             }
         }
 
+        public override int Verify()
+        {
+            return Verify(this.data) ? 0 : 3;
+        }
+
         public static bool Verify(byte[] signedData)
         {
             if (signedData == null)

@@ -1,4 +1,3 @@
-using JALRERO.Core.Common;
 
 namespace JALRERO.Core
 {

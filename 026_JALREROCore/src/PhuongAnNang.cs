@@ -11,7 +11,11 @@ namespace JALRERO.Core
     {
         Tang = 1,
         Giam = 2,
-        DieuChinh = 3
+        DieuChinh = 3,
+        GiaDinh = 4,
+        TraThe = 5,
+        TangGiam = 6,
+        thatNghiep = 7
     }
     /// <summary>
     /// No explicit values, so MacDinh is 0 and is also what an unset field holds. Reordering
@@ -30,7 +34,8 @@ namespace JALRERO.Core
     public enum HasCamKetTraThe
     {
         KhongCamKet = 0,
-        CoCamKet = 1
+        CoCamKet = 1,
+        Yes = CoCamKet
     }
     /// <summary>
     /// Numbers run 1 to 20 in alphabetical order of the codes, and 0 is no valid code. Inserting a
@@ -77,6 +82,8 @@ namespace JALRERO.Core
         [Description("Bổ sung tăng quỹ KCB")]
         TT = 19,
         [Description("Bổ sung giảm quỹ KCB")]
-        TU = 20
+        TU = 20,
+        GDGV_Cu = 21,
+        B1 = 22
     }
 }

@@ -51,6 +51,12 @@ namespace SOLDAZO
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static X509Certificate2 GetCertificateBySerial(string serial)
+        {
+            return SignPDF.GetCertificateBySerial(IntPtr.Zero, serial);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string getCertBase64()
         {
             X509Certificate2 certificate = (X509Certificate2)GetCertificate();
@@ -95,7 +101,7 @@ namespace SOLDAZO
                 byte[] hashedData = hashAlg.ComputeHash(Encoding.UTF8.GetBytes(randomText));
                 DateTime dateTime = DateTime.Now;
                 BigInteger bigInteger = BigInteger.ValueOf(dateTime.Ticks);
-                string url = "http://tsa.ca.gov.vn/";
+                string url = TSA.TsaUrl ?? "http://tsa.ca.gov.vn/";
                 TimeStampRequestGenerator timeStampRequestGenerator = new TimeStampRequestGenerator();
                 timeStampRequestGenerator.SetCertReq(bool.Parse("true"));
                 TimeStampRequest timeStampRequest = timeStampRequestGenerator.Generate(Org.BouncyCastle.Asn1.X509.X509ObjectIdentifiers.IdSha1.Id, hashedData, bigInteger);

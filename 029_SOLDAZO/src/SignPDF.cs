@@ -15,7 +15,6 @@ using Org.BouncyCastle.Security;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Security.Cryptography.Pkcs;
-using iTextSharp.text.error_messages;
 
 namespace SOLDAZO
 {
@@ -60,24 +59,22 @@ namespace SOLDAZO
                 BaseFont baseFont = BaseFont.CreateFont(StringTable.Strings.PfwNBHN6M(2016), StringTable.Strings.PfwNBHN6M(2040), true, true, Properties.Resources.itZ6KNbmk(), null);
                 baseFont.Subset = false;
                 iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 10f);
-                font.Color = iTextSharp.text.BaseColor.RED;
+                font.Color = iTextSharp.text.BaseColor.Red;
                 appearance.Layer2Font = font;
                 appearance.Acro6Layers = true;
                 appearance.Render = PdfSignatureAppearance.SignatureRender.Description;
-                PdfSignature dic = new PdfSignature(PdfName.ADOBE_PPKLITE, new PdfName(StringTable.Strings.PfwNBHN6M(2064)))
+                PdfSignature dic = new PdfSignature(PdfName.AdobePpklite, new PdfName(StringTable.Strings.PfwNBHN6M(2064)))
                 {
                     Date = new PdfDate(appearance.SignDate),
-                    Name = PdfPKCS7.GetSubjectFields(chain[0]).GetField(StringTable.Strings.PfwNBHN6M(2106))
+                    Name = PdfPkcs7.GetSubjectFields(chain[0]).GetField(StringTable.Strings.PfwNBHN6M(2106))
                 };
                 appearance.CryptoDictionary = dic;
-                Dictionary<PdfName, int> table2 = new Dictionary<PdfName, int>
-                {
-                    { PdfName.CONTENTS, 20002 }
-                };
+                System.util.NullValueDictionary<PdfName, int> table2 = new System.util.NullValueDictionary<PdfName, int>();
+                table2[PdfName.Contents] = 20002;
                 appearance.PreClose(table2);
-                PdfPKCS7 sgn = new PdfPKCS7(null, chain, null, StringTable.Strings.PfwNBHN6M(2114), false);
+                PdfPkcs7 sgn = new PdfPkcs7(null, chain, null, StringTable.Strings.PfwNBHN6M(2114), false);
                 IDigest sha = DigestUtilities.GetDigest(StringTable.Strings.PfwNBHN6M(2114));
-                Stream s = appearance.GetRangeStream();
+                Stream s = appearance.RangeStream;
                 byte[] data = new byte[8192];
                 int count;
                 while ((count = s.Read(data, 0, data.Length)) > 0)
@@ -89,7 +86,7 @@ namespace SOLDAZO
                 DateTime signtime = DateTime.Now;
                 byte[] ocsp = null;
                 int estimatedSize = 10000;
-                byte[] sh = sgn.GetAuthenticatedAttributeBytes(hash, signtime, ocsp);
+                byte[] sh = PdfPkcs7.GetAuthenticatedAttributeBytes(hash, signtime, ocsp);
                 byte[] encodedSig;
                 try
                 {
@@ -101,10 +98,10 @@ namespace SOLDAZO
                 }
                 sgn.SetExternalDigest(encodedSig, hash, StringTable.Strings.PfwNBHN6M(2126));
                 byte[] paddedSig = new byte[estimatedSize];
-                byte[] encodedPKCS = sgn.GetEncodedPKCS7(hash, signtime, null, ocsp);
+                byte[] encodedPKCS = sgn.GetEncodedPkcs7(hash, signtime, null, ocsp);
                 System.Array.Copy(encodedPKCS, 0, paddedSig, 0, encodedPKCS.Length);
                 PdfDictionary dic2 = new PdfDictionary();
-                dic2.Put(PdfName.CONTENTS, new PdfString(paddedSig).SetHexWriting(true));
+                dic2.Put(PdfName.Contents, new PdfString(paddedSig).SetHexWriting(true));
                 appearance.Close(dic2);
                 return 0;
             }
@@ -115,60 +112,13 @@ namespace SOLDAZO
         }
 
         private static byte[] SignHash(X509Certificate2 cert, byte[] data) {
-            IntPtr hProvAq = IntPtr.Zero;
-            bool callerOwnsKey = false;
-            IntPtr hHash = IntPtr.Zero;
-            byte[] result = null;
-            try
+            // Ký SHA-1 (PKCS#1) bằng khóa bí mật của chứng thư (thay CryptoAPI, không có trên Mono)
+            RSA key = (RSA)cert.PrivateKey;
+            if (key == null)
             {
-                IntPtr safeCertContextHandle = cert.Handle;
-                int keySpec = 2;
-                if (!Crypto.CryptAcquireCertificatePrivateKey(safeCertContextHandle, 7, IntPtr.Zero, ref hProvAq, ref keySpec, ref callerOwnsKey))
-                {
-                    keySpec = 1;
-                    if (!Crypto.CryptAcquireCertificatePrivateKey(safeCertContextHandle, 7, IntPtr.Zero, ref hProvAq, ref keySpec, ref callerOwnsKey))
-                    {
-                        throw new CryptographicException(Marshal.GetLastWin32Error());
-                    }
-                }
-                if (!Crypto.CryptCreateHash(hProvAq, 32772, IntPtr.Zero, 0, ref hHash))
-                {
-                    throw new CryptographicException(Marshal.GetLastWin32Error());
-                }
-                MemoryStream memoryStream = new MemoryStream(data);
-                byte[] buffer = new byte[4096];
-                int read;
-                while ((read = memoryStream.Read(buffer, 0, buffer.Length)) != 0)
-                {
-                    if (!Crypto.CryptHashData(hHash, buffer, read, 0))
-                    {
-                        throw new CryptographicException(Marshal.GetLastWin32Error());
-                    }
-                }
-                int exportLength = 0;
-                if (!Crypto.CryptSignHash(hHash, keySpec, null, 0, null, ref exportLength))
-                {
-                    throw new CryptographicException(Marshal.GetLastWin32Error());
-                }
-                result = new byte[exportLength];
-                if (!Crypto.CryptSignHash(hHash, keySpec, null, 0, result, ref exportLength))
-                {
-                    throw new CryptographicException(Marshal.GetLastWin32Error());
-                }
-                Array.Reverse(result);
+                throw new CryptographicException("Private key not found");
             }
-            finally
-            {
-                if (hHash != IntPtr.Zero && !Crypto.CryptDestroyHash(hHash))
-                {
-                    throw new CryptographicException(Marshal.GetLastWin32Error());
-                }
-                if (callerOwnsKey && hProvAq != IntPtr.Zero && !Crypto.CryptReleaseContext(hProvAq, 0))
-                {
-                    throw new CryptographicException(Marshal.GetLastWin32Error());
-                }
-            }
-            return result;
+            return key.SignData(data, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
         }
 
         public static byte[] SignMsg(byte[] msg, X509Certificate2 signerCert, bool detached)
@@ -192,22 +142,22 @@ namespace SOLDAZO
             firstSigner = SignerInformation.ReplaceUnsignedAttributes(firstSigner, attributes);
             ArrayList list = new ArrayList();
             list.Add(firstSigner);
-            cmsSignedData = CmsSignedData.ReplaceSigners(cmsSignedData, new SignerInformationStore(list));
+            cmsSignedData = CmsSignedData.ReplaceSigners(cmsSignedData, new SignerInformationStore(list.Cast<SignerInformation>()));
             empty = cmsSignedData.GetEncoded();
             return empty;
         }
 
         public static Asn1EncodableVector GetTimestamp(byte[] signature)
         {
-            byte[] digest = PdfEncryption.DigestComputeHash(StringTable.Strings.PfwNBHN6M(2114), signature);
-            ITSAClient tsaClient = new TSAClientBouncyCastle(StringTable.Strings.PfwNBHN6M(858), null, null);
+            byte[] digest = DigestUtilities.CalculateDigest(StringTable.Strings.PfwNBHN6M(2114), signature);
+            ITsaClient tsaClient = new TsaClientBouncyCastle(TSA.TsaUrl ?? StringTable.Strings.PfwNBHN6M(858), null, null);
             string oid = StringTable.Strings.PfwNBHN6M(2136);
-            Asn1InputStream asn1InputStream = new Asn1InputStream(new MemoryStream(tsaClient.GetTimeStampToken(digest)));
+            Asn1InputStream asn1InputStream = new Asn1InputStream(new MemoryStream(tsaClient.GetTimeStampToken(null, digest)));
             Asn1EncodableVector result = new Asn1EncodableVector();
             Asn1EncodableVector attribute = new Asn1EncodableVector();
             attribute.Add(new DerObjectIdentifier(oid));
             Asn1Sequence sequence = (Asn1Sequence)asn1InputStream.ReadObject();
-            attribute.Add(new DerSet(sequence));
+            attribute.Add(new DerSet((Asn1Encodable)sequence));
             result.Add(new DerSequence(attribute));
             return result;
         }

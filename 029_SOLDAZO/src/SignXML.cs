@@ -89,7 +89,7 @@ namespace SOLDAZO
                 XmlElement xe = doc.CreateElement("custom");
                 xe.SetAttribute("Id", sigIdProperty);
 
-                DataObject dataObject = new DataObject();
+                System.Security.Cryptography.Xml.DataObject dataObject = new System.Security.Cryptography.Xml.DataObject();
 
                 XmlElement cTime = doc.CreateElement("SignTime", @"http://uri.etsi.org/01903/v1.3.2#");
                 cTime.InnerText = DateTime.Now.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss");

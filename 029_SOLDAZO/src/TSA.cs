@@ -20,6 +20,9 @@ namespace SOLDAZO
 {
     public class TSA
     {
+        /// <summary>Địa chỉ máy chủ TSA lấy từ cấu hình (appSettings "TsaUrl"); rỗng thì dùng địa chỉ mặc định.</summary>
+        public static string TsaUrl = System.Configuration.ConfigurationManager.AppSettings["TsaUrl"];
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string checkTSA()
         {
@@ -44,7 +47,7 @@ namespace SOLDAZO
                 randomValue = i.ToString();
                 tsaDigest = SHA1.Create();
                 hashBytes = tsaDigest.ComputeHash(Encoding.UTF8.GetBytes(randomValue));
-                ost = "http://tsa.norvovan-ca.vn:2020/TSS/HttpTspServer";
+                ost = TsaUrl ?? "http://tsa.norvovan-ca.vn:2020/TSS/HttpTspServer";
                 tsaReqGenerator = new Org.BouncyCastle.Tsp.TimeStampRequestGenerator();
                 tsaReqGenerator.SetCertReq(true);
                 rgasts = DateTime.Now;
@@ -102,7 +105,7 @@ namespace SOLDAZO
                 randomValue = i.ToString();
                 tsaDigest = SHA1.Create();
                 hashBytes = tsaDigest.ComputeHash(Encoding.UTF8.GetBytes(randomValue));
-                ost = "http://tsa.norvovan-ca.vn:2020/TSS/HttpTspServer";
+                ost = TsaUrl ?? "http://tsa.norvovan-ca.vn:2020/TSS/HttpTspServer";
                 tsaReqGenerator = new Org.BouncyCastle.Tsp.TimeStampRequestGenerator();
                 tsaReqGenerator.SetCertReq(true);
                 rgasts = DateTime.Now;

@@ -72,14 +72,14 @@ namespace SOLDAZO
 		public static bool verifyPdfSignature(string PdfSignedFilePath)
 		{
 			AcroFields acroFields;
-			PdfPKCS7 pdfPKCS = null;
+			PdfPkcs7 pdfPKCS = null;
 			if (PdfSignedFilePath == "")
 			{
 				return false;
 			}
 			PdfReader pdfReader = new PdfReader(PdfSignedFilePath);
 			acroFields = pdfReader.AcroFields;
-			List<string> signatureNames = acroFields.GetSignatureNames();
+			IList<string> signatureNames = acroFields.GetSignatureNames();
 			if (signatureNames.Count == 0)
 			{
 				return false;
@@ -96,14 +96,14 @@ namespace SOLDAZO
 		public static bool verifyPdfSignatureByByte(byte[] data)
 		{
 			AcroFields acroFields;
-			PdfPKCS7 pdfPKCS = null;
+			PdfPkcs7 pdfPKCS = null;
 			if (data == null)
 			{
 				return false;
 			}
 			PdfReader pdfReader = new PdfReader(data);
 			acroFields = pdfReader.AcroFields;
-			List<string> signatureNames = acroFields.GetSignatureNames();
+			IList<string> signatureNames = acroFields.GetSignatureNames();
 			if (signatureNames.Count == 0)
 			{
 				return false;
@@ -119,14 +119,14 @@ namespace SOLDAZO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static X509Certificate2 GetBase64CertificateFromPdfPath(string PdfSignedFilePath)
 		{
-			PdfPKCS7 pdfPKCS;
+			PdfPkcs7 pdfPKCS;
 			if (PdfSignedFilePath == "")
 			{
 				throw new ArgumentNullException(StringTable.Strings.PfwNBHN6M(2854));
 			}
 			PdfReader pdfReader = new PdfReader(PdfSignedFilePath);
 			AcroFields acroFields = pdfReader.AcroFields;
-			List<string> signatureNames = acroFields.GetSignatureNames();
+			IList<string> signatureNames = acroFields.GetSignatureNames();
 			string fieldName = signatureNames[signatureNames.Count - 1];
 			pdfPKCS = acroFields.VerifySignature(fieldName);
 			new X509CertificateParser();
@@ -136,14 +136,14 @@ namespace SOLDAZO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static X509Certificate2 GetBase64CertificateFromPdfByte(string data)
 		{
-			PdfPKCS7 pdfPKCS;
+			PdfPkcs7 pdfPKCS;
 			if (data == null)
 			{
 				throw new ArgumentNullException(StringTable.Strings.PfwNBHN6M(2854));
 			}
 			PdfReader pdfReader = new PdfReader(data);
 			AcroFields acroFields = pdfReader.AcroFields;
-			List<string> signatureNames = acroFields.GetSignatureNames();
+			IList<string> signatureNames = acroFields.GetSignatureNames();
 			string fieldName = signatureNames[signatureNames.Count - 1];
 			pdfPKCS = acroFields.VerifySignature(fieldName);
 			new X509CertificateParser();

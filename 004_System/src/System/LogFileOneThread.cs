@@ -58,9 +58,9 @@ namespace System
                         path = path + @"\" + ThreadName + @"\" + "HangDoi" + @"\" + ThreadID.Value.ToString();
                     }
                 }
-                if (!Directory.Exists(path))
+                if (!Directory.Exists(path + @"\" + TenFileTheoThoiGianHN(DateTime.Now)))
                 {
-                    Directory.CreateDirectory(path);
+                    Directory.CreateDirectory(path + @"\" + TenFileTheoThoiGianHN(DateTime.Now));
                 }
 
                 int STTFile = 0;

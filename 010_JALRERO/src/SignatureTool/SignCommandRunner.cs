@@ -8,10 +8,12 @@ using SOLDAZO;
 using System.IO;
 using System;
 using System.Runtime.CompilerServices;
+using LogFile = System.LogFile;
+using LogFileType = System.LogFileType;
 
 namespace SignatureTool
 {
-    internal class SignCommandRunner
+    internal partial class SignCommandRunner
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void Run(string[] args)
@@ -271,6 +273,7 @@ namespace SignatureTool
                     return false;
                 }
             }
+            p = SignStateType.VERIFY_SUCCESS;
             return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ using JALRERO.Utils;
 
 namespace System
 {
-    public class JsonUtils
+    public static class JsonUtils
     {
         /// <summary>
         /// CHuyên đổi đối tượng thành json
@@ -32,7 +32,7 @@ namespace System
         /// <summary>
         /// Lấy danh sách đối tượng từ file json 
         /// </summary>
-        public static List<T> GetFileListObjectJson<T>(string filePath)
+        public static List<T> GetFileListObjectJson<T>(this string filePath)
         {
             List<T> lstRet = new List<T>();
             if (File.Exists(filePath))
@@ -116,7 +116,7 @@ namespace System
         /// </summary>
         public static T Deserialize<T>(string dataJson)
         {
-            LogFile.LogToFile(LogFileType.CatchErr,"Deserialize","");
+            LogFile.LogToFile(LogFileType.EXCEPTION,"Deserialize","");
             JavaScriptSerializer serializer = new JavaScriptSerializer();
             serializer.RegisterConverters(new DataObjectJavaScriptConverter[] { new DataObjectJavaScriptConverter() });
             return serializer.Deserialize<T>(dataJson);

@@ -37,6 +37,22 @@ namespace System
         /// </summary>
         [Description("#0")]
         DangPhanTram = 3,
+
+        /// <summary>
+        /// Dạng chữ (giữ nguyên giá trị)
+        /// </summary>
+        [Description("@")]
+        NBText = 4,
+    }
+
+    /// <summary>
+    /// Căn lề ngang của ô (giá trị của DictonaryWriteExcel.HorizontalAlignment)
+    /// </summary>
+    public static class AlignmentExcel
+    {
+        public const int Left = 1;
+        public const int Center = 2;
+        public const int Right = 3;
     }
 
     public enum LoaiImageExcel

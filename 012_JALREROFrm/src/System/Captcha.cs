@@ -3,7 +3,6 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
-using JALRERO.FWK.Log;
 
 namespace System
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinTree;
 using System.Runtime.InteropServices;
 using System.Resources;
 using JALRERO;

@@ -18,7 +18,7 @@ namespace JALRERO.Frm.Utils
                     return KhoiChayUpdateEnum.UPDATE_NONE;
                 }
                 string msg = "";
-                TrangThaiUpdateEnum trangThaiUpdateEnum = UpdateUtils.UpdateCheckVersion("UPDATE_JALRERO_C12", "version_info.xml", "JALRERO", "JALRERO_C12_UPDATE", out msg);
+                TrangThaiUpdateEnum trangThaiUpdateEnum = UpdateUtils.UpdateCheckVersion(UpdateConst.LocalVersionAppAU, UpdateConst.linkXMLAU, UpdateConst.LocalVersionApp, UpdateConst.linkXML, out msg);
                 if (StringUtil.IsNotNull(msg))
                 {
                     ZMessageNotify.OkStop(msg, "Thông báo");
@@ -44,7 +44,7 @@ namespace JALRERO.Frm.Utils
                             LogFile.LogToFile(LogFileType.Backup, "Thường gặp lỗi đang dở làm việc vẫn kiểm tra cập nhật nếu có bản mới sẽ nâng cấp ko chạy tiếp ", "");
                         }
                         msg = "";
-                        if (BackupUtil.Backup(fileName, ref msg, array))
+                        if (BackupUtil.Backup(fileName, out msg, array))
                         {
                             LogFile.LogToFile(LogFileType.Backup, "Sao lưu thành công bản sao lưu về máy trạm " + DateTime.Now, "");
                         }

@@ -1,7 +1,6 @@
 using System;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Domain.TK1_TS;
-using JALRERO.EnumN;
 using JALRERO.Core595.Base;
 using JALRERO.Core595.Domain.D05_TS;
 using System.Web.Script.Serialization;

@@ -1,8 +1,6 @@
 using System;
-using JALRERO.Core595.DAL;
 using JALRERO.Core595.Domain;
 using JALRERO.Utils;
-using JALRERO.Core595.Helpers;
 
 
 namespace JALRERO.Core595.Domain

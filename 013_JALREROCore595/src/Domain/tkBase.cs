@@ -1,6 +1,5 @@
 using System;
 using JALRERO.Utils;
-using JALRERO.Core595.DAL;
 using System.Xml.Serialization;
 
 namespace JALRERO.Core595.Domain

@@ -447,6 +447,26 @@ namespace JALRERO.Core595.Model
             }
         }
 
+        private string Get_TinhTrang_DKTinhHuong_Excel()
+        {
+            return TinhTrang_DKTinhHuong ?? "";
+        }
+
+        private string Get_ThoiDiem_DKTinhHuong()
+        {
+            return base.ThoiDiem_DKTinhHuong ?? "";
+        }
+
+        private string Get_TuNgay_TinhHuong()
+        {
+            return TuNgayDonViDeNghi ?? "";
+        }
+
+        private string Get_DenNgay_TinhHuong()
+        {
+            return DenNgayDonViDeNghi ?? "";
+        }
+
         private string Get_TenHinhThucNhanStr()
         {
             if (HinhThucNhan.IsNull()) return "";

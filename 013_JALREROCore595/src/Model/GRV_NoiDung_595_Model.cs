@@ -1,9 +1,7 @@
 #region Using directives
 
 using System;
-using JALRERO.OPERATION;
 using JALRERO.Core595.Domain.GRV;
-using JALRERO.Core;
 
 #endregion
 

@@ -1,5 +1,4 @@
 using JALRERO.Core595.Domain.M01BHSB;
-using JALRERO.Core.DataAccess;
 
 namespace JALRERO.Core595.Model
 {

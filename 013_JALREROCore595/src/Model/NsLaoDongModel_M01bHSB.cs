@@ -1,4 +1,3 @@
-using Model.DanhMuc;
 using System;
 
 namespace JALRERO.Core595.Model

@@ -9,6 +9,9 @@ namespace JALRERO.Core595.Model
     public class TK1TS_LaoDong_595_Model: TK1TS_LaoDong_595, InterfaceBaseModel, IPhuLuc
     {
         public bool da_sua { get; set; }
+        /// <summary>Day and month of a one-time payment (TK1_TS_LoaiPhuongThuc_MotLanTruocNgay).</summary>
+        public virtual string NgayTraMotLan { get; set; }
+        public virtual string ThangTraMotLan { get; set; }
         public Guid IDLaoDong { get; set; }
         public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; }
 
@@ -17,7 +20,7 @@ namespace JALRERO.Core595.Model
         {
             get
             {
-                if (GioiTinh == (int)Enum595.GioiTinh.Nam)
+                if (GioiTinh == (int)Enum.GioiTinh.Nam)
                     return ("Nam");
                 else
                     return ("Nữ");

@@ -47,6 +47,15 @@ namespace System
 
         public const string NoInternet = "Không thể update phiên bản do kết nối internet bị ngắt!";
 
+        public const string Const_ERR_CONNECT = NoInternet;
+
+        public const string Const_ERR_UPDATE_UPDATE_RESOURCE = "Khong doc duoc file cap nhat: ";
+
+        /// <summary>
+        /// Chương trình cập nhật chạy khi có phiên bản mới
+        /// </summary>
+        public const string PATH_AU_UPDATE = AutoUpdateExe;
+
         /// <summary>
         /// Lấy phiên bản Online
         /// </summary>

@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 using Net.Pkcs11Interop.Common;
 using Net.Pkcs11Interop.HighLevelAPI;
+using Net.Pkcs11Interop.HighLevelAPI.Factories;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,12 +13,19 @@ namespace GetTokenInfo
 {
     public class TokenInteract
     {
+        /// <summary>Thư viện PKCS#11 lấy từ cấu hình (appSettings "Pkcs11Library"), dùng khi máy không có CSP của token trong registry.</summary>
+        public static string Pkcs11Library = System.Configuration.ConfigurationManager.AppSettings["Pkcs11Library"];
+
         //Get list provider name
         public static List<string> GetProviderListByCSP()
         {
             List<string> List = new List<string>();
             RegistryKey key;
             key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography\Defaults\Provider");
+            if (key == null)
+            {
+                return List;
+            }
             foreach (string s in key.GetSubKeyNames())
             {
                 if (!s.Contains("Card Service Crypto Provider"))
@@ -37,43 +45,48 @@ namespace GetTokenInfo
             }
             return List;
         }
-        public static TokenInfo GetListTokenInfo(string pkcs11Driver,string serialNumber)
+        public static ITokenInfo GetListTokenInfo(string pkcs11Driver,string serialNumber)
+        {
+            return GetTokenInfoFromLibrary(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Dh0QGghL7(156)), serialNumber);
+        }
+
+        public static ITokenInfo GetTokenInfoFromLibrary(string libraryPath, string serialNumber)
         {
             try
             {
-                using (Pkcs11 pkcs11 = new Pkcs11(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Dh0QGghL7(156)), AppType.SingleThreaded))
+                Pkcs11InteropFactories factories = new Pkcs11InteropFactories();
+                using (IPkcs11Library pkcs11 = factories.Pkcs11LibraryFactory.LoadPkcs11Library(factories, libraryPath, AppType.SingleThreaded))
                 {
                     pkcs11.GetInfo();
-                    foreach (Slot slot in pkcs11.GetSlotList(SlotsType.WithOrWithoutTokenPresent))
+                    foreach (ISlot slot in pkcs11.GetSlotList(SlotsType.WithOrWithoutTokenPresent))
                     {
                         if (slot.GetSlotInfo().SlotFlags.TokenPresent)
                         {
                             // Open read-only session with token in found slot
-                            using (Session session = (Session)slot.OpenSession(SessionType.ReadOnly))
+                            using (ISession session = slot.OpenSession(SessionType.ReadOnly))
                             {
                                 // Specify search pattern that tells Pkcs11 to find 
                                 // all certificates
-                                List<ObjectAttribute> searchCert = new List<ObjectAttribute>();
-                                searchCert.Add(new ObjectAttribute(CKA.CKA_CLASS, CKO.CKO_CERTIFICATE));
-                                searchCert.Add(new ObjectAttribute(CKA.CKA_TOKEN, true));
+                                List<IObjectAttribute> searchCert = new List<IObjectAttribute>();
+                                searchCert.Add(factories.ObjectAttributeFactory.Create(CKA.CKA_CLASS, CKO.CKO_CERTIFICATE));
+                                searchCert.Add(factories.ObjectAttributeFactory.Create(CKA.CKA_TOKEN, true));
 
                                 // Find all certificate objects
-                                session.FindObjectsInit(searchCert);
-                                List<ObjectHandle> ListCert = session.FindAllObjects(searchCert);
-                                session.FindObjectsFinal();
+                                // (FindAllObjects itself opens and closes the search)
+                                List<IObjectHandle> ListCert = session.FindAllObjects(searchCert);
 
                                 // Find Certicate to check
-                                foreach (ObjectHandle oh in ListCert)
+                                foreach (IObjectHandle oh in ListCert)
                                 {
                                     //Query certificates
                                     List<CKA> attributes = new List<CKA>() { CKA.CKA_VALUE, CKA.CKA_ID };
-                                    List<ObjectAttribute> attrs;
+                                    List<IObjectAttribute> attrs;
                                     attrs = session.GetAttributeValue(oh, attributes);
                                     X509Certificate2 x509 = new X509Certificate2(attrs[0].GetValueAsByteArray());
 
                                     if (x509.GetSerialNumberString().ToLower().Equals(serialNumber.ToLower()))
                                     {
-                                        TokenInfo tokenInfo = slot.GetTokenInfo();
+                                        ITokenInfo tokenInfo = slot.GetTokenInfo();
                                         session.CloseSession();
                                         return tokenInfo;
                                     }
@@ -96,8 +109,14 @@ namespace GetTokenInfo
         {
             try
             {
-                TokenInfo tokenInfo;
+                ITokenInfo tokenInfo;
                 string result;
+                if (!string.IsNullOrEmpty(Pkcs11Library) && (tokenInfo = GetTokenInfoFromLibrary(Pkcs11Library, serialNumber)) != null)
+                {
+                    return Serialize<TokenInformation>(new TokenInformation(tokenInfo.SlotId, tokenInfo.Label, tokenInfo.ManufacturerId, tokenInfo.Model,
+               tokenInfo.SerialNumber, tokenInfo.MaxPinLen, tokenInfo.MinPinLen,
+               tokenInfo.HardwareVersion, tokenInfo.FirmwareVersion, Path.GetFileNameWithoutExtension(Pkcs11Library)));
+                }
                 foreach (string provider in GetProviderListByCSP())
                 {
                     if ((tokenInfo = GetListTokenInfo(provider, serialNumber)) != null)

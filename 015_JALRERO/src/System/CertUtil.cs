@@ -6,6 +6,7 @@ using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using PrivoRio.Common;
+using X509Certificate2UI = SOLDAZO.X509Certificate2UI;
 using PrivoRio.Signatures;
 
 namespace System
@@ -15,6 +16,8 @@ namespace System
         public eSignFileResult SignResult;
 
         public X509Certificate2 certificate { get; set; }
+        public X509Certificate2 Certificate { get { return certificate; } set { certificate = value; } }
+        public X509Certificate2 Cert { get { return certificate; } set { certificate = value; } }
         public X509Certificate2 GetCertificate(string serialNumber, out string message)
         {
             message = "";

@@ -12,10 +12,7 @@ using System.Xml.Serialization;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Treeview;
 using JALRERO.Core595.XML;
-using JALRERO.Enum.tk595;
-using JALRERO.Frm.Entities;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595.Model;
 

@@ -9,9 +9,30 @@ namespace JALRERO.Services595
 {
     public class tkServiceBase<T, Tid> : BaseService<T, Tid> where T : Core595.Domain.tkBase
     {
+        public tkServiceBase()
+        {
+        }
+
         public tkServiceBase(string sessionFactoryConfigPath)
             : base(sessionFactoryConfigPath)
         {
+        }
+
+        /// <summary>
+        /// Dữ liệu của đợt kê khai (pageIndex 0: tất cả)
+        /// </summary>
+        public virtual List<T> GetDataByDotID(Guid dotId, int pageIndex = 0, int pageSize = 15, string maToKhai = "")
+        {
+            var query = Query.Where(item => item.dot_ke_khai_id == dotId);
+            return pageIndex == 0 ? query.ToList() : query.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+        }
+
+        /// <summary>
+        /// Thông tin chung của đợt kê khai
+        /// </summary>
+        public virtual T GetInfoByDotID(Guid dotId, int pageIndex = 0, int pageSize = 0)
+        {
+            return Query.FirstOrDefault(item => item.dot_ke_khai_id == dotId);
         }
 
         public void InActive(string dotId, string toChucId,string taiKhoan)

@@ -8,6 +8,10 @@ namespace JALRERO.Services595
 {
     public class tkServiceC70aHD_ID<T, Tid> : tkServiceBase<T, Tid> where T : Core595.Domain.tkBase, IC70aHD_ID
     {
+        public tkServiceC70aHD_ID()
+        {
+        }
+
         public tkServiceC70aHD_ID(string sessionFactoryConfigPath)
             : base(sessionFactoryConfigPath)
         {

@@ -7,6 +7,8 @@ using System.Security.Cryptography.Xml;
 using System.Xml;
 using WebServiceSignOfficePkcs1.Lib;
 using SignOfficeFileSerialization;
+using PackageDigitalSignatureManager = SOLDAZO.PackageDigitalSignatureManager;
+using PackageRelationshipSelector = SOLDAZO.PackageRelationshipSelector;
 
 namespace WebServiceSignOfficePkcs1 {
     public class HashSignOffice : HashObject {
@@ -27,7 +29,7 @@ namespace WebServiceSignOfficePkcs1 {
             byte[] hashSign = default(byte[]);
             IEnumerator<PackageRelationship> relationship = default(
                 IEnumerator<PackageRelationship>);
-            saveFilePathName = Path.ChangeExtension(string.Concat(
+            saveFilePathName = Path.ChangeExtension(Path.Combine(
                 Path.GetDirectoryName(pathFile), RandomID), @".docx");
             planeBytes = File.ReadAllBytes(pathFile);
             File.WriteAllBytes(saveFilePathName, planeBytes);
@@ -36,8 +38,7 @@ namespace WebServiceSignOfficePkcs1 {
                 certbase64Str));
             objectDigsts = new List<Uri>();
             selectors = new List<PackageRelationshipSelector>();
-            relationship = docx.GetRelationshipsByType(PackUriHelper
-                .PackageRelationshipType).GetEnumerator();
+            relationship = docx.GetRelationships().GetEnumerator();
             try {
                 while (relationship.MoveNext()) {
                     PackageRelationship relationshipPart = relationship.Current;

@@ -21,7 +21,7 @@ namespace WebServiceSignOfficePkcs1
         private string authenticatedAttributesBase64 = null;
         private  FileStream fs = null;
         private PdfSignatureAppearance sap = null;
-        private PdfPKCS7 sgn = null;
+        private PdfPkcs7 sgn = null;
         private PdfStamper stamper = null;
         public override HashObject HashFile(string certbase64Str, string pathFile)
         {
@@ -35,7 +35,7 @@ namespace WebServiceSignOfficePkcs1
 
                 byte[] pdfPathBytes = System.IO.File.ReadAllBytes(pathFile);
 
-                randomFileName = System.IO.Path.ChangeExtension(System.IO.Path.GetDirectoryName(pathFile) + RandomID, ".pdf");
+                randomFileName = System.IO.Path.ChangeExtension(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pathFile), RandomID), ".pdf");
 
                 X509CertificateParser p = new X509CertificateParser();
                 Org.BouncyCastle.X509.X509Certificate[] chain = new Org.BouncyCastle.X509.X509Certificate[] { p.ReadCertificate(Convert.FromBase64String(certbase64Str)) };
@@ -48,15 +48,15 @@ namespace WebServiceSignOfficePkcs1
                 {
                     stamper = PdfStamper.CreateSignature(reader, fs, '\0', null, true);
                     sap = stamper.SignatureAppearance;
-                    sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SELF_SIGNED);
-                    BaseFont font = BaseFont.CreateFont("SimHei", "Identity-H", true, true, (byte[])libMobilePki.Properties.Resources.GetResourceBytes(), null);
+                    sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SelfSigned);
+                    BaseFont font = BaseFont.CreateFont("SimHei.ttf", "Identity-H", true, true, (byte[])libMobilePki.Properties.Resources.GetResourceBytes(), null);
                     Font fontSelf = new Font(font, 11);
-                    fontSelf.Color = BaseColor.RED;
+                    fontSelf.Color = BaseColor.Red;
                     Rectangle rect = new Rectangle(1, 1, 200, 100);
                     sap.SetVisibleSignature(rect, 1, null);
                     sap.Render = PdfSignatureAppearance.SignatureRender.Description;
                     sap.Acro6Layers = true;
-                    string certificateInfo = PdfPKCS7.GetSubjectFields(chain[0]).GetField("CN");
+                    string certificateInfo = PdfPkcs7.GetSubjectFields(chain[0]).GetField("CN");
                     sap.Layer2Text = "Digitally signed by " + certificateInfo + ";" + "Date: " + DateTimeCreate.ToString("yyyy-MM-dd HH:mm:ss");
                     sap.Layer2Font = fontSelf;
                     sap.Reason = "";
@@ -68,7 +68,7 @@ namespace WebServiceSignOfficePkcs1
                     {
                         #region 创建SignatureDictionary对象并创建印章图片
 
-                        PdfSignature dic = new PdfSignature(PdfName.ADOBE_PPKLITE, new PdfName("adbe.pkcs7.detached"));
+                        PdfSignature dic = new PdfSignature(PdfName.AdobePpklite, new PdfName("adbe.pkcs7.detached"));
                         //签名时间
                         dic.Date = new PdfDate(DateTimeCreate);
                         //人名
@@ -81,12 +81,12 @@ namespace WebServiceSignOfficePkcs1
                         sap.CryptoDictionary = dic;
                         #endregion
                         #region 与iTextSharp 交互数据
-                        Dictionary<PdfName, int> exc = new Dictionary<PdfName, int>();
-                        exc.Add(PdfName.CONTENTS, 10000 * 2 + 2);
+                        System.util.NullValueDictionary<PdfName, int> exc = new System.util.NullValueDictionary<PdfName, int>();
+                        exc.Add(PdfName.Contents, 10000 * 2 + 2);
                         sap.PreClose(exc);
 
                         IDigest sha1 = DigestUtilities.GetDigest("SHA1");
-                        Stream s = sap.GetRangeStream();
+                        Stream s = sap.RangeStream;
                         byte[] buff = new byte[8192];
                         int read;
                         while ((read = s.Read(buff, 0, buff.Length)) > 0)
@@ -98,18 +98,17 @@ namespace WebServiceSignOfficePkcs1
                         digestBase64 = Convert.ToBase64String(hashBytes3);
                         #region BouncyCastle侧计算摘要值
                         // 创建PdfPKCS7的实例并注入额外的鉴名属性  
-                        sgn = new PdfPKCS7(null, chain, null, "SHA1", false);
+                        sgn = new PdfPkcs7(null, chain, null, "SHA1", false);
 
                         //创建SHA1算法提供者
                         SHA1CryptoServiceProvider sha1Provider = new SHA1CryptoServiceProvider();
 
-                        byte[] authenticatedAttributeBytes = sgn.GetAuthenticatedAttributeBytes(hashBytes3, DateTimeCreate, null);
+                        byte[] authenticatedAttributeBytes = PdfPkcs7.GetAuthenticatedAttributeBytes(hashBytes3, DateTimeCreate, null);
                         authenticatedAttributesBase64 = Convert.ToBase64String(authenticatedAttributeBytes);
                         reader.Close();
 
                         //对AuthencodeAttributes进行散列处理
                         byte[] authenticatedAttributeBytesHash = sha1Provider.ComputeHash(authenticatedAttributeBytes);
-                        stamper.Close();
 
                         //待签名数据的摘要值
                         HashValue = Convert.ToBase64String(authenticatedAttributeBytesHash);
@@ -179,14 +178,15 @@ namespace WebServiceSignOfficePkcs1
                     byte[] newSignatureBytes = Convert.FromBase64String(HashSignValue);
                     byte[] authenByte = Convert.FromBase64String(digestBase64);
 
-                    sgn.SetExternalDigest(newSignatureBytes, null, "SHA1");
-                    byte[] encodedSigFinal = sgn.GetEncodedPKCS7(authenByte, DateTimeCreate, null, null);
+                    sgn.SetExternalDigest(newSignatureBytes, null, "RSA");
+                    byte[] encodedSigFinal = sgn.GetEncodedPkcs7(authenByte, DateTimeCreate, null, null);
                     PdfDictionary dic1 = new PdfDictionary();
                     byte[] paper = new byte[10000];
                     Buffer.BlockCopy(encodedSigFinal, 0, paper, 0, encodedSigFinal.Length);
-                    dic1.Put(PdfName.CONTENTS, new PdfString(paper).SetHexWriting(true));
+                    dic1.Put(PdfName.Contents, new PdfString(paper).SetHexWriting(true));
                     // 将PdfDictionary 放入sap，并关闭sap
                     sap.Close(dic1);
+                    fs.Close();
 
                     byte[] attachyData = (byte[])SignOfficeFileSerialization.SignDocumentSerializer.ReadFileBytes(randomFileName);
                     Dispose(false);
@@ -213,7 +213,7 @@ namespace WebServiceSignOfficePkcs1
                 if (sap != null)
                 {
                     PdfDictionary emptyDic = new PdfDictionary();
-                    emptyDic.Put(PdfName.CONTENTS, new PdfString().SetHexWriting(true));
+                    emptyDic.Put(PdfName.Contents, new PdfString().SetHexWriting(true));
                     sap.Close(emptyDic);
                 }
             }

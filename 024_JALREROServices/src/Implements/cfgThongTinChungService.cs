@@ -1,6 +1,7 @@
 using JALRERO.Core.Domain;
 using JALRERO.Core.Interfaces;
 using LORSANIA.Data;
+using cfgThongTinChung = JALRERO.Core595.Domain.cfgThongTinChung;
 using NHibernate.Linq;
 using System.Linq;
 

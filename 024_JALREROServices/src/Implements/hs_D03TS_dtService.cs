@@ -268,7 +268,7 @@ namespace JALRERO.Services.Implements
 
                 foreach (var item in dsdt)
                 {
-                    Delete(item.ID);
+                    Delete(item);
                 }
                 
             }

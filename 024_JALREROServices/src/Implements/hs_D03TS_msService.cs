@@ -126,7 +126,7 @@ namespace JALRERO.Services.Implements
             if (data != null)
             {
                 var idhs = data.ID;
-                Delete(idhs);
+                Delete(data);
                 return idhs;
             }
             return null;

@@ -6,7 +6,6 @@ namespace JALRERO.Services.Implements
 {
     using JALRERO.Core.Domain;
     using JALRERO.Core.Interfaces;
-    using JALRERO.Core.Resolver.Resolvers.NHibernate;
     using LORSANIA.Data;
 
     /// <summary>

@@ -55,6 +55,11 @@ namespace JALRERO.Services.Implements
                 && (lstPhuongAn.Contains(x.phuong_an) || x.phuong_an == PhuongAn.GDGV_Cu.ToString()));
         }
 
+        public bool HasDataBaoGiam(string dotId, string toChucId)
+        {
+            return CountBaoGiam(dotId, toChucId) > 0;
+        }
+
         public bool HasDataTraThe(string dotId, string toChucId)
         {
             var lstPhuongAn = ListPhuongAn.Giam.Where(c => c.Loai == LoaiPhuongAn.GiaDinh).Select(c => c.ma).ToList();
@@ -84,7 +89,7 @@ namespace JALRERO.Services.Implements
             int pageIndex = 1, pageSize = 50;
             var lst = q.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
             int index = 0;
-            if (importType == data_import_type.CREATE.ToString()) {
+            if (importType == data_import_type.REPLACE.ToString()) {
                 InActive(dotDich, toChucId, taiKhoan);
                 FX_tkTK1TS.InActive(dotDich, toChucId, taiKhoan);
             }

@@ -6,7 +6,6 @@ namespace JALRERO.Services.Implements
 {
     using JALRERO.Core.Domain;
     using JALRERO.Core.Interfaces;
-    using JALRERO.Core.Resolver.Resolvers.NHibernate;
     using JALRERO.Enum;
     using FX.Core;
 
@@ -51,7 +50,7 @@ namespace JALRERO.Services.Implements
 
             var list = items.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
             var count = 0;
-            if (importType == JALRERO.Enum.data_import_type.QuaTrinhQuanLy.ToString())
+            if (importType == JALRERO.Enum.data_import_type.REPLACE.ToString())
             {
                 InActive(dotDich, toChucId, taiKhoan);
                 tkTK1TSService.InActive(dotDich, toChucId, taiKhoan);

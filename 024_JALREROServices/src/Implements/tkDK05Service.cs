@@ -7,7 +7,6 @@ namespace JALRERO.Services.Implements
     using JALRERO.Core;
     using JALRERO.Core.Domain;
     using JALRERO.Core.Interfaces;
-    using JALRERO.Core.Resolver.Resolvers.NHibernate;
 
     /// <summary>
     /// tkDK05 Service

@@ -4,7 +4,6 @@ namespace JALRERO.Services.Implements
 {
     using JALRERO.Core.Domain;
     using JALRERO.Core.Interfaces;
-    using JALRERO.Core.Resolver.Resolvers.NHibernate;
 
     /// <summary>
     /// tkDK05_Info Service

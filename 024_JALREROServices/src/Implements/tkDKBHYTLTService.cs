@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using JALRERO.Core.Domain;
 using JALRERO.Core.Interfaces;
-using JALRERO.Enums;
+using JALRERO.Enum;
 using LORSANIA.Data;
 using FX.Core;
 

@@ -1,7 +1,7 @@
 using System.Linq;
 using JALRERO.Core.Domain;
 using JALRERO.Core.Interfaces;
-using JALRERO.Enums;
+using JALRERO.Enum;
 using LORSANIA.Data;
 
 namespace JALRERO.Services.Implements

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using JALRERO.Core.Common;
 
 namespace JALRERO.Core.Domain
 {

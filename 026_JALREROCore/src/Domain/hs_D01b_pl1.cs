@@ -1,10 +1,6 @@
 using System;
-using JALRERO.Core.Common.Extensions;
 using System.Xml.Serialization;
-using JALRERO.Core.Business;
-using JALRERO.Core.Common.Enums;
 using JALRERO.Core.Domain;
-using JALRERO.Core.Common.Helpers;
 
 namespace JALRERO.Core.Domain
 {

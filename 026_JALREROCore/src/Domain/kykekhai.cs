@@ -1,4 +1,3 @@
-using JALRERO.Core.Technique;
 using System;
 
 namespace JALRERO.Core.Domain

@@ -1,4 +1,3 @@
-using JALRERO.Core.Common.Extensions;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 

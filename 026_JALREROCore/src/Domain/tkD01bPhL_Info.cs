@@ -1,5 +1,4 @@
 using System;
-using JALRERO.Core.Technique;
 
 namespace JALRERO.Core.Domain
 {

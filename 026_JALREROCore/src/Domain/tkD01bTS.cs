@@ -1,5 +1,4 @@
 using System;
-using JALRERO.Core.Common.Extensions;
 using System.Xml.Serialization;
 
 namespace JALRERO.Core.Domain

@@ -13,6 +13,10 @@ namespace JALRERO.SignService {
  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
  public static bool isNet4Installed() {
  RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP");
+ if (rk == null) {
+ // không có khóa cài đặt .NET trong registry (Mono): chương trình đang chạy trên CLR 4 thì đã có .NET 4
+ return Environment.Version.Major >= 4;
+ }
 
  Boolean check = false;
 
@@ -20,14 +24,14 @@ namespace JALRERO.SignService {
  RegistryKey insideKey = rk.OpenSubKey(str);
 
  String intallKey = insideKey.GetSubKeyNames()
- .Where(x => x.ToLower() == "Install")
+ .Where(x => x.ToLower() == "full")
  .SingleOrDefault();
 
  if (intallKey == null) {
  continue;
  }
 
- check = Convert.ToInt32(insideKey.OpenSubKey(intallKey).GetValue("Release", 0)) == 1;
+ check = Convert.ToInt32(insideKey.OpenSubKey(intallKey).GetValue("Install", 0)) == 1;
 
  if (check) {
  break;

@@ -205,7 +205,7 @@ namespace JALRERO.Utils
             catch (Exception ex)
             {
 
-                LogFile.LogExceptionToFile(ex, LogFileType.EXPORT_WORD);
+                LogFile.LogExceptionToFile(ex, LogFileType.XUATFILE);
             }
         }
 
@@ -311,7 +311,7 @@ namespace JALRERO.Utils
             catch (Exception ex)
             {
 
-                LogFile.LogExceptionToFile(ex, LogFileType.EXPORT_WORD);
+                LogFile.LogExceptionToFile(ex, LogFileType.XUATFILE);
                 throw;
             }
         }

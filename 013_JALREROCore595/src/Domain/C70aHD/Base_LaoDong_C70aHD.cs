@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using JALRERO.ODT.IO;
 
 namespace JALRERO.Core595.Domain.C70aHD
 {

@@ -1,4 +1,3 @@
-using JALRERO.Utils.Domain;
 using System;
 
 namespace JALRERO.Core595.Domain.C70aHD

@@ -1,7 +1,6 @@
 using JALRERO.Core595.Base;
 using System;
 using System.Xml.Serialization;
-using UltilsLog;
 
 
 namespace JALRERO.Core595.Domain.D02_TS

@@ -2,8 +2,6 @@ using JALRERO.Core595.Base;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using UltilsLog;
-using UltilsSupport;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using JALRERO.Common;
 using System;
 using System.Xml.Serialization;
 

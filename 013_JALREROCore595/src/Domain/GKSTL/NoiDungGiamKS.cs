@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using JALRERO.CORE_595.Domain.Core;
 
 namespace JALRERO.Core595.Domain.GKSTL
 {

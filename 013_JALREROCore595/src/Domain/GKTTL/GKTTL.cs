@@ -1,5 +1,3 @@
-using JALRERO.Core595.Domain.BaoGkhaiTTinh;
-using JALRERO.Core595.Domain.BaoGkhaiTTinh.BS05A;
 using System;
 using System.Xml.Serialization;
 

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations;
 namespace JALRERO.Core595.Domain.GKTTL
 {
     [Serializable]
-    public class GKTTL_NoiDung_595 : NNC.ChungTu, IC70aHD_ID
+    public class GKTTL_NoiDung_595 : ChungTu, IC70aHD_ID
     {
         public virtual Guid ID_C70a_595 { get; set; }
     }

@@ -1,4 +1,3 @@
-using JALRERO.Enum.MauBieu;
 using JALRERO.Utils;
 using System;
 using System.Xml.Serialization;

@@ -11,7 +11,7 @@ namespace JALRERO.Core595.Domain.TK1_TS
     {
         private int _STT;
         [XmlElement(ElementName = "STT")]
-        public virtual int STT { get { return _STT; } set { try { if (value > 100000) { throw new Exception("Giá trị của " + JALRERO.Enum.ValidateXML.STT.GetDescription()); } _STT = value; } catch (Exception ex) { LogFile.LogExceptionToFile(ex); throw; } } }
+        public virtual int STT { get { return _STT; } set { try { if (value > 100000) { throw new Exception("Giá trị của " + JALRERO.Enum.ValidateXML.GiaTriKhongLonHon100000.GetDescription()); } _STT = value; } catch (Exception ex) { LogFile.LogExceptionToFile(ex); throw; } } }
         private string _HoTen;
         [XmlElement(ElementName = "HoTen")]
         public virtual string HoTen { get { return _HoTen; } set { _HoTen = value; } }

@@ -1,8 +1,6 @@
-using JALRERO.Core595.FormData;
 using System;
 using System.Xml;
 using System.IO.Ports;
-using Utils;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 

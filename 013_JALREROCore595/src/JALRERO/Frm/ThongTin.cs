@@ -5,7 +5,6 @@ using System.Web.Script.Serialization;
 using System.Text.RegularExpressions;
 
 using JALRERO.Enum;
-using Utils;
 
 
 namespace JALRERO.Frm

@@ -11,7 +11,7 @@ namespace JALRERO.Service595.Implements
     {
         public TK1TS_PhuLuc_595Syn GetByIDLaoDong(Guid IDLaoDong)
         {
-            return Query.SingleOrDefault(x => x.IDLaoDong == IDLaoDong);
+            return Query.SingleOrDefault(x => x.ID_LaoDong_595 == IDLaoDong);
         }
 
         public TK1TS_PhuLuc_595Syn TaoMoi(TK1TS_PhuLuc_595Syn entity)

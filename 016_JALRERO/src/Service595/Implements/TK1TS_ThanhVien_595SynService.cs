@@ -33,28 +33,28 @@ namespace JALRERO.Service595.Implements
         public List<TK1TS_ThanhVien_595Syn> GetByIDPhuLuc(Guid IDPhuLuc)
         {
             return (from x in Query
-                    where x.IDPhuLuc == IDPhuLuc
+                    where x.ID_PhuLuc_595 == IDPhuLuc
                     select x).ToList();
         }
 
         public List<TK1TS_ThanhVien_595Syn> GetByIDLaoDong(Guid IDLaoDong)
         {
             return (from x in Query
-                    where x.IDLaoDong == IDLaoDong
+                    where x.ID_LaoDong_595 == IDLaoDong
                     select x).ToList();
         }
 
         public IQueryable<TK1TS_ThanhVien_595Syn> GetIDPhuLuc(Guid IDPhuLuc)
         {
             return from p in Query
-                   where p.IDPhuLuc == IDPhuLuc
+                   where p.ID_PhuLuc_595 == IDPhuLuc
                    select p;
         }
 
         public IQueryable<TK1TS_ThanhVien_595Syn> GetIDPhuLuc_HoTen(Guid IDPhuLuc, string hoTen)
         {
             return from p in Query
-                   where p.IDPhuLuc == IDPhuLuc && p.HoTen.ToUpper().Contains(hoTen)
+                   where p.ID_PhuLuc_595 == IDPhuLuc && p.HoTen.ToUpper().Contains(hoTen)
                    select p;
         }
 
@@ -66,7 +66,7 @@ namespace JALRERO.Service595.Implements
         public TK1TS_ThanhVien_595Syn SearchHoTen(Guid IDPhuLuc, string hoTen, string ngaySinh, int gioiTinh)
         {
             return (from x in GetIDPhuLuc_HoTen(IDPhuLuc, hoTen)
-                    where x.NgaySinh.ToString("dd/MM/yyyy") == ngaySinh && x.GioiTinh == gioiTinh
+                    where x.NgaySinh == ngaySinh && x.GioiTinh == gioiTinh
                     select x).SingleOrDefault();
         }
     }

@@ -3,7 +3,6 @@ using JALRERO.Interfaces595;
 using LORSANIA.Data;
 using System.Linq;
 using JALRERO.Enum;
-using Q = JALRERO.Core595.Repository.LinqExtension;
 
 namespace JALRERO.Service595.Implements
 {

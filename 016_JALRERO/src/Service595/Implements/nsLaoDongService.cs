@@ -6,7 +6,6 @@ using JALRERO.Core595.Domain;
 using JALRERO.Interfaces595;
 using FX.Core;
 using LORSANIA.Data;
-using FX.Extensions;
 using NHibernate.Linq;
 
 namespace JALRERO.Service595.Implements

@@ -8,11 +8,11 @@ using System.Linq.Expressions;
 
 namespace JALRERO.Service595.Implements
 {
-    public class nsPhongBan595Service : BaseService<nsPhongBan595, string>, InsPhongBan595Service
+    public partial class nsPhongBan595Service : BaseService<nsPhongBan595, string>, InsPhongBan595Service
     {
         public bool CheckExistRootElement(string toChucId)
         {
-            return Query.Any(x => x.to_chuc_id == toChucId && x.parent_id == string.Empty);
+            return Query.Any(x => x.to_chuc_id == toChucId && x.parent_id == "0");
         }
 
         public bool KhoiTaoPhongBanMacDinh(string toChucId, string amndOfficer, string rootName)
@@ -31,7 +31,7 @@ namespace JALRERO.Service595.Implements
                 amnd_type = "1",
                 to_chuc_id = toChucId,
                 ten = rootName,
-                parent_id = string.Empty
+                parent_id = "0"
             };
             var trans = BeginTran();
             try
@@ -66,11 +66,11 @@ namespace JALRERO.Service595.Implements
             if (phongChucNang != null)
                 return phongChucNang.ID;
             // lấy phòng ban gốc
-            var phongGoc = Query.FirstOrDefault(x => x.to_chuc_id == req.toChucId && x.parent_id == string.Empty);
+            var phongGoc = Query.FirstOrDefault(x => x.to_chuc_id == req.toChucId && x.parent_id == "0");
             if (phongGoc == null)
             {
                 KhoiTaoPhongBanMacDinh(req.toChucId, amndOfficer, "Phòng lễ tân");
-                phongGoc = Query.FirstOrDefault(x => x.to_chuc_id == req.toChucId && x.parent_id == string.Empty);
+                phongGoc = Query.FirstOrDefault(x => x.to_chuc_id == req.toChucId && x.parent_id == "0");
             }
             string id = Guid.NewGuid().ToString();
             var item = new nsPhongBan595()

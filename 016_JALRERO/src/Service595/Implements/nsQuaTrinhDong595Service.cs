@@ -1,4 +1,3 @@
-using JALRERO.Core595.Domain.Helper;
 using JALRERO.Interfaces595;
 using LORSANIA.Data;
 using System;

@@ -2,7 +2,6 @@ using JALRERO.Core595;
 using JALRERO.Core595.Domain.D01_TS;
 using JALRERO.Interfaces595;
 using JALRERO.Services595;
-using FX.Context;
 using LORSANIA.Data;
 using NHibernate.Criterion;
 using System;

@@ -10,12 +10,10 @@ using JALRERO.Enum;
 using System.Web.Script.Serialization;
 using NHibernate;
 using NHibernate.Linq;
-using JALRERO.ConnectGateway;
 using UltilsLog;
 using System.Security.Cryptography.X509Certificates;
 using Ionic.Zip;
 using JALRERO.Core595;
-using JALRERO.ConnectGateway.Model;
 
 namespace JALRERO.Service595.Implements
 {

@@ -9,7 +9,6 @@ using UltilsLog;
 using System.Data;
 using System.Data.SqlTypes;
 using NHibernate;
-using JALRERO.SignXML;
 using FX.Core;
 using System.Security.Cryptography.X509Certificates;
 using Ionic.Zip;

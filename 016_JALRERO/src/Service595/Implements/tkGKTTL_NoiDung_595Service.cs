@@ -3,13 +3,11 @@ using JALRERO.Core595.Domain.GKTTL;
 using JALRERO.Interfaces595;
 using JALRERO.Services595;
 using LORSANIA.Data;
-using FX.Types;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
-using FX.Utils.Inject;
 
 namespace JALRERO.Service595.Implements
 {

@@ -1,11 +1,7 @@
 using JALRERO.Core595.Domain.TK1_TS;
-using JALRERO.Data595;
 using JALRERO.Enum;
-using JALRERO.Interfaces;
 using JALRERO.Interfaces595;
 using JALRERO.Services595;
-using EntityHibernate.Extensions;
-using FX.Context;
 using LORSANIA.Data;
 using NHibernate;
 using NHibernate.Criterion;

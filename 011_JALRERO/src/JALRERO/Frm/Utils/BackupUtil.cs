@@ -42,7 +42,7 @@ namespace JALRERO.Frm.Utils
             catch (Exception ex)
             {
                 message = ex.StackTrace;
-                LogFile.LogExceptionToFile(ex, LogFileType.TXT, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.BACKUP, "");
             }
             return false;
         }
@@ -71,7 +71,7 @@ namespace JALRERO.Frm.Utils
             catch (Exception ex)
             {
                 message = ex.StackTrace;
-                LogFile.LogExceptionToFile(ex, LogFileType.TXT, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.BACKUP, "");
             }
             return false;
         }

@@ -63,7 +63,7 @@ namespace JALRERO.Frm.Base
             }
             catch (Exception ex)
             {
-                UltilsLog.LogFile.LogExceptionToFile(ex, UltilsLog.LogFileType.BUG, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.BUG, "");
             }
         }
     }

@@ -18,6 +18,16 @@ namespace JALRERO.Service595.Implements.dmWinform
         private static readonly Dictionary<string, object> _objCache = new Dictionary<string, object>();
         private static readonly object LockDanhMucDongBo = new object();
 
+        /// <summary>
+        /// Đường dẫn cấu hình của cơ sở dữ liệu danh mục (DanhMuc.sdb); mọi đường dẫn không thuộc BaoHiem_2in1 là danh mục
+        /// </summary>
+        public const string DanhMucSessionFactoryConfigPath = @"DanhMuc\NHibernate.config";
+
+        protected BaseDmServiceWinForm()
+            : this(DanhMucSessionFactoryConfigPath)
+        {
+        }
+
         protected BaseDmServiceWinForm(string sessionFactoryConfigPath)
             : base(sessionFactoryConfigPath)
         {

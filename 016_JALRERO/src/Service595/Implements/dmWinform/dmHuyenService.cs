@@ -1,8 +1,5 @@
 using JALRERO.Core595.DanhMuc;
-using JALRERO.Data;
 using JALRERO.Interfaces595;
-using JALRERO.Service595.Base;
-using FX.BaseInterface;
 using LORSANIA.Data;
 using NHibernate.Linq;
 using System;

@@ -1,6 +1,4 @@
 using JALRERO.Core595.DanhMuc;
-using JALRERO.Core595.DanhMuc.StandardModels;
-using JALRERO.Service595.Implements.Base;
 using JALRERO.Interfaces595;
 
 namespace JALRERO.Service595.Implements.dmWinform

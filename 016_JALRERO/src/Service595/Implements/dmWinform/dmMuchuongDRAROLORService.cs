@@ -1,6 +1,5 @@
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Interfaces595;
-using JALRERO.Service595.Implements.dmWinform.Base;
 using LORSANIA.Data;
 
 namespace JALRERO.Service595.Implements.dmWinform

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using JALRERO.Core595.DanhMuc;
-using JALRERO.Core595.DanhMuc.StandardModels;
-using JALRERO.Service595.Implements.Base;
 using JALRERO.Interfaces595;
 
 namespace JALRERO.Service595.Implements.dmWinform

@@ -1,8 +1,6 @@
 using System.Linq;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Interfaces595.Base;
-using FX.Common;
-using DataObject = LORSANIA.Data.DataObject;
 using StringUtil = System.StringUtil;
 using System.Collections.Generic;
 using JALRERO.Interfaces595;

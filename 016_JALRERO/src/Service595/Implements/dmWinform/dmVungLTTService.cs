@@ -1,6 +1,5 @@
 using JALRERO.Utils;
 using JALRERO.Service595;
-using JALRERO.Service595.Base;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Interfaces595;
 

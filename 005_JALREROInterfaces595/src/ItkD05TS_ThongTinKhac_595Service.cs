@@ -1,0 +1,13 @@
+using JALRERO.Core595.Domain.D05_TS;
+using LORSANIA.Data;
+using System;
+
+namespace JALRERO.Interfaces595
+{
+    /// <summary>
+    /// Service of D05TS_ThongTinKhac_595 (implemented by tkD05TS_ThongTinKhac_595Service).
+    /// </summary>
+    public interface ItkD05TS_ThongTinKhac_595Service : ItkService<D05TS_ThongTinKhac_595, Guid>, IBaseService<D05TS_ThongTinKhac_595, Guid>
+    {
+    }
+}

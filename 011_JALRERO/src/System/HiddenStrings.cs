@@ -1,0 +1,51 @@
+namespace qB9MAaNSK4bH7S627I
+{
+    /// <summary>
+    /// Bảng chuỗi ẩn: chuỗi thật không có trong mã nguồn, trả về "[id]" như bản đầu tiên hiển thị.
+    /// </summary>
+    internal static class FFXKXkbpaSyauFZpgx
+    {
+        internal static string IdAqeDVdHr(int id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}
+
+namespace yFANrTTnw1Rpo7phYD
+{
+    internal partial class gITMvMk510ieFJw5Oh
+    {
+        private static void a342BLkSGCO46kjCrqP(object instance)
+        {
+        }
+    }
+}
+
+namespace JALRERO.Frm.Utils
+{
+    /// <summary>
+    /// Chuỗi thông báo theo mã (chuỗi ẩn, trả về "[id]")
+    /// </summary>
+    internal static class Resources
+    {
+        internal static string GetString(string id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}
+
+namespace System
+{
+    /// <summary>
+    /// Thông báo lỗi theo mã (chuỗi ẩn, trả về "[id]")
+    /// </summary>
+    public static class PublicClass
+    {
+        public static string GetMessageExceptionFromTitle(int id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}

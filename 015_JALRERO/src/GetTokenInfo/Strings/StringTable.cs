@@ -1,0 +1,13 @@
+namespace GetTokenInfo.Strings
+{
+    /// <summary>
+    /// Bảng chuỗi ẩn: chuỗi thật không có trong mã nguồn, trả về "[id]" như bản đầu tiên hiển thị.
+    /// </summary>
+    internal static class StringTable
+    {
+        internal static string Dh0QGghL7(int id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}

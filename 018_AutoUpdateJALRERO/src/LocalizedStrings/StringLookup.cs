@@ -1,0 +1,13 @@
+namespace LocalizedStrings
+{
+    /// <summary>
+    /// The same hidden string table under the name FLoading uses; see ResourceText.Messages.
+    /// </summary>
+    public static class StringLookup
+    {
+        public static string MUdUSpbcK6(int id)
+        {
+            return ResourceText.Messages.MUdUSpbcK6(id);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace ResourceText
+{
+    /// <summary>
+    /// The updater's string table. Its texts are hidden in the first commit and are not decoded here:
+    /// each one shows as "[id]", as the first commit itself shows hidden text.
+    /// </summary>
+    public static class Messages
+    {
+        public static string MUdUSpbcK6(int id)
+        {
+            return "[" + id + "]";
+        }
+
+        public static string Value(int id)
+        {
+            return MUdUSpbcK6(id);
+        }
+    }
+}

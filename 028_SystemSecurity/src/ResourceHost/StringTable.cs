@@ -1,0 +1,13 @@
+namespace ResourceHost
+{
+    /// <summary>
+    /// Bảng chuỗi ẩn: chuỗi thật không có trong mã nguồn, trả về "[id]" như bản đầu tiên hiển thị.
+    /// </summary>
+    internal static class StringTable
+    {
+        internal static object mjxClh7pt(int id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}
