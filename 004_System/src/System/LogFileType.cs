@@ -14,11 +14,11 @@ namespace System
         NhanThanService2 = 42, ExceptionService = 43, ExceptionLog = 44, Client = 45, Center = 46, Call = 47,
         BugReport = 48, APPLICATION = 49, _500_IMPORT_FILE_EXCEL_NHANSU = 50, Ws = 51, Web = 52, SystemLog = 53,
         SERVICE_EXCEPTION = 54, QD595_XML = 55, NET = 56, Log_6890 = 57, LogError = 58, Log = 59, KETXUAT = 60,
-        ErrorRun = 61, EXCEL = 62, Digital = 63, Commom = 64, CQDT_BO_HOI_GUI = 65, BUG = 66,
+        ErrorRun = 61, EXCEL = 62, Digital = 63, Commom = 64, CQDT_BO_HOI_GUI = 65, BUG = 66, Errol = 67,
 
         // The same kinds under the other spellings the callers use
         Trace = TRACE, Exception = EXCEPTION, Update = UPDATE, Backup = BACKUP, Debug = DEBUG, Info = INFO,
-        Error = ERROR, Errol = ERROR, File = FILE, Database = DATABASE
+        Error = ERROR, File = FILE, Database = DATABASE
     }
 
 }

@@ -360,18 +360,15 @@ namespace Infragistics.Win.UltraWinGrid
     }
 }
 
-namespace Infragistics.Win.UltraWinGrid
+// A namespace, not a class: the project's code names Infragistics.Win.UltraWinGrid.Resources.Customizer in full, while a
+// class named Resources imported with the grid's namespace would clash with the project's own Resources classes.
+namespace Infragistics.Win.UltraWinGrid.Resources
 {
     /// <summary>The grid's own texts; the stand-in shows no built-in texts, so the customizer only records them.</summary>
-    public static class Resources
+    public static class Customizer
     {
-        public static ResourceCustomizer Customizer { get; } = new ResourceCustomizer();
-    }
-
-    public class ResourceCustomizer
-    {
-        private readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-        public void SetCustomizedString(string name, string value) => strings[name] = value;
-        public string GetCustomizedString(string name) => strings.TryGetValue(name, out var v) ? v : null;
+        private static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+        public static void SetCustomizedString(string name, string value) => strings[name] = value;
+        public static string GetCustomizedString(string name) => strings.TryGetValue(name, out var v) ? v : null;
     }
 }

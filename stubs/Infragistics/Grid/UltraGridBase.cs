@@ -283,6 +283,13 @@ namespace Infragistics.Win.UltraWinGrid
                 if (index >= 0) return text;
             }
             if (!string.IsNullOrEmpty(cell.Column.Format) && value is IFormattable f) return f.ToString(cell.Column.Format, cell.Column.FormatInfo);
+            var mask = cell.Column.MaskInput;
+            if (!string.IsNullOrEmpty(mask))
+            {
+                var culture = cell.Column.FormatInfo as System.Globalization.CultureInfo ?? System.Globalization.CultureInfo.CurrentCulture;
+                if (UltraWinMaskedEdit.MaskUtil.IsNumeric(mask)) return UltraWinMaskedEdit.MaskUtil.FormatNumber(value, mask, culture);
+                if (UltraWinMaskedEdit.MaskUtil.IsDate(mask) && value is DateTime d) return d.ToString(UltraWinMaskedEdit.MaskUtil.DateFormat(mask), culture);
+            }
             return Convert.ToString(value, cell.Column.FormatInfo ?? System.Globalization.CultureInfo.CurrentCulture);
         }
 
@@ -607,7 +614,8 @@ namespace Infragistics.Win.UltraWinGrid
             var click = band.Resolve(o => o.CellClickAction, CellClickAction.Default);
             View.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             View.EditMode = click == CellClickAction.Edit || click == CellClickAction.EditAndSelectText || click == CellClickAction.Default
-                ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
+                ? DataGridViewEditMode.EditOnEnter
+                : click == CellClickAction.RowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
             DisplayLayout.Appearance.ApplyTo(View.DefaultCellStyle, View.Font);
             if (!DisplayLayout.Appearance.BackColor.IsEmpty) View.BackgroundColor = View.DefaultCellStyle.BackColor;
             RowsChanged();
@@ -694,7 +702,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var cell = ViewCell(e.RowIndex, e.ColumnIndex);
                 if (cell == null) return;
-                if (cell.ValueListResolved != null && !(View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                if ((cell.ValueListResolved != null || (!string.IsNullOrEmpty(cell.Column.MaskInput) && string.IsNullOrEmpty(cell.Column.Format)))
+                    && !(View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
                 {
                     e.Value = FormatCell(cell, e.Value);
                     e.FormattingApplied = true;
@@ -711,7 +720,16 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var cell = ViewCell(e.RowIndex, e.ColumnIndex);
                 var list = cell?.ValueListResolved;
-                if (list == null || !(e.Value is string text)) return;
+                if (!(e.Value is string text)) return;
+                var mask = cell?.Column.MaskInput;
+                if (list == null && !string.IsNullOrEmpty(mask) && UltraWinMaskedEdit.MaskUtil.IsNumeric(mask))
+                {
+                    var number = UltraWinMaskedEdit.MaskUtil.ParseNumber(text, cell.Column.FormatInfo as System.Globalization.CultureInfo ?? System.Globalization.CultureInfo.CurrentCulture);
+                    e.Value = number.HasValue ? (object)number.Value : null;
+                    e.ParsingApplied = true;
+                    return;
+                }
+                if (list == null) return;
                 int index = -1;
                 var value = list.GetValue(text, ref index);
                 e.Value = index >= 0 ? value : (text.Length == 0 ? null : (object)text);
@@ -745,11 +763,13 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     box.TextChanged -= EditorTextChanged;
                     box.TextChanged += EditorTextChanged;
-                    var list = editingCell?.ValueListResolved as ValueList;
-                    if (list != null)
+                    var resolved = editingCell?.ValueListResolved;
+                    var texts = resolved is ValueList list ? list.ValueListItems.Cast<ValueListItem>().Select(i => i.DisplayText)
+                        : resolved is UltraCombo combo ? combo.Texts : null;
+                    if (texts != null)
                     {
                         var source = new AutoCompleteStringCollection();
-                        source.AddRange(list.ValueListItems.Cast<ValueListItem>().Select(i => i.DisplayText).ToArray());
+                        source.AddRange(texts.ToArray());
                         box.AutoCompleteCustomSource = source;
                         box.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
                         box.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
@@ -803,7 +823,20 @@ namespace Infragistics.Win.UltraWinGrid
             };
             View.CellPainting += (s, e) =>
             {
-                if (e.RowIndex != -1 || e.ColumnIndex < 0 || e.ColumnIndex >= viewColumns.Count) return;
+                if (e.RowIndex >= 0)
+                {
+                    // an image the code put on the cell (ValidateHighlight's error icons) is drawn at its side
+                    var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+                    var image = cell != null && cell.HasAppearance ? cell.Appearance.ResolveImage(null) : null;
+                    if (image == null) return;
+                    e.Paint(e.CellBounds, DataGridViewPaintParts.All);
+                    int size = Math.Min(16, e.CellBounds.Height - 2);
+                    int x = cell.Appearance.ImageHAlign == HAlign.Left ? e.CellBounds.Left + 1 : e.CellBounds.Right - size - 1;
+                    e.Graphics.DrawImage(image, new Rectangle(x, e.CellBounds.Top + (e.CellBounds.Height - size) / 2, size, size));
+                    e.Handled = true;
+                    return;
+                }
+                if (e.ColumnIndex < 0 || e.ColumnIndex >= viewColumns.Count) return;
                 var column = viewColumns[e.ColumnIndex];
                 if (!HasHeaderCheckBox(column)) return;
                 e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
@@ -811,6 +844,12 @@ namespace Infragistics.Win.UltraWinGrid
                 var box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
                 ControlPaint.DrawCheckBox(e.Graphics, box, state == CheckState.Checked ? ButtonState.Checked : state == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal);
                 e.Handled = true;
+            };
+            View.CellToolTipTextNeeded += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
+                e.ToolTipText = (cell != null ? cell.ToolTipText : null) ?? rows[e.RowIndex].ToolTipText ?? e.ToolTipText;
             };
             View.RowPostPaint += (s, e) =>
             {

@@ -118,7 +118,7 @@ namespace Security.Tests.Data
         }
 
         [Fact]
-        public void ExcuteNonQuery_BindsNamedParametersAndExpandsALista()
+        public void ExcuteNonQuery_BindsNamedParametersAndExpandsAList()
         {
             var service = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
             var a = NewEmployee("A", "DV01");

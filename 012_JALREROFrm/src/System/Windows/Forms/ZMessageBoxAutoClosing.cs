@@ -71,10 +71,25 @@ namespace System.Windows.Forms
 
         private void OnTimerElapsed(object state)
         {
-            var mbWnd = FindWindow("", _caption);
-            if (mbWnd != IntPtr.Zero)
+            try
             {
-                SendMessage(mbWnd, 16U, IntPtr.Zero, IntPtr.Zero);
+                var mbWnd = FindWindow("", _caption);
+                if (mbWnd != IntPtr.Zero)
+                {
+                    SendMessage(mbWnd, 16U, IntPtr.Zero, IntPtr.Zero);
+                }
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                // no user32 (Mono): the message box is a form of this program
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Text == _caption)
+                    {
+                        form.BeginInvoke(new Action(form.Close));
+                        break;
+                    }
+                }
             }
 
             _timer.Dispose();
