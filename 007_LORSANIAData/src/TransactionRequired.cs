@@ -69,7 +69,7 @@ namespace LORSANIA.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static bool IsTransactionOpen(ITransaction tx)
         {
-            return tx != null && !tx.WasCommitted && !tx.WasRolledBack;
+            return tx != null && tx.IsActive;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

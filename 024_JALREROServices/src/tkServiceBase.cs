@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using JALRERO.Core.Domain;
 using JALRERO.Enum;
 using LORSANIA.Data;
@@ -52,6 +53,11 @@ namespace JALRERO.Services
             {
                 Delete(item);
             }
+        }
+
+        public virtual bool IsExist(Expression<Func<T, bool>> predicate)
+        {
+            return Query.Any(predicate);
         }
 
         public virtual bool HasData(string dotId, string maQuyTrinh, string toChucId)

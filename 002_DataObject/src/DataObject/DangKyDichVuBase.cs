@@ -7,6 +7,8 @@ namespace DataObject
     [Serializable]
     public class DangKyDichVuBase: BaseDomain, IPathSaveFileServerBase
     {
+        public virtual string ID { get; set; }
+
         public virtual string ten_to_chuc { get; set; }
         public virtual string ten_chu_the_cts { get; set; }
 

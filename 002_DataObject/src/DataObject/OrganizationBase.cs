@@ -785,5 +785,12 @@ namespace DataObject
                 this.ngayGiaHan = value;
             }
         }
+
+        /// <summary>
+        /// Id of the organization on the gateway (ThongTin.IdDonVi after login)
+        /// </summary>
+        public virtual string to_chuc_id { get; set; }
+
+        public virtual System.DateTime amnd_date { get; set; }
     }
 }

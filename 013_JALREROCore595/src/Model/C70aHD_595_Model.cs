@@ -493,6 +493,33 @@ namespace JALRERO.Core595.Model
             set { _MaDonVi = value; }
         }
 
+        /// <summary>Names the personnel list uses for HoTen, NgaySinh and SoSoJALREROHienCo.</summary>
+        public string HoVaTen
+        {
+            get { return HoTen; }
+            set { HoTen = value; }
+        }
+
+        public string NamSinh
+        {
+            get { return NgaySinh; }
+            set { NgaySinh = value; }
+        }
+
+        public string MaSoJALRERO
+        {
+            get { return SoSoJALREROHienCo; }
+            set { SoSoJALREROHienCo = value; }
+        }
+
+        /// <summary>Row ticked in the grid ("1") or not ("0").</summary>
+        public string CHON { get; set; }
+
+        /// <summary>Keys the total rows of the C70a-HD sheet group by.</summary>
+        public string IdChucDanh { get; set; }
+        public string IdLoaiNguoiLaoDong { get; set; }
+        public string IdNhomNguyenNhanHuongSS { get; set; }
+
         public bool ChonTuDSNhanSu
         {
             get { return _ChonTuDSNhanSu; }

@@ -27,6 +27,31 @@ namespace JALRERO.Core595.XML
         [XmlElement(ElementName = "DoDaiFile")]
         public int DoDaiFile { get; set; }
 
+        [XmlElement(ElementName = "KyHieuMauHoSo")]
+        public string KyHieuMauHoSo { get; set; }
+
+        [XmlElement(ElementName = "KyHieuThongTinHoSo")]
+        public string KyHieuThongTinHoSo { get; set; }
+
+        [XmlElement(ElementName = "MaHoSoThue")]
+        public string MaHoSoThue { get; set; }
+
+        [XmlElement(ElementName = "Loai")]
+        public string Loai { get; set; }
+
+        [XmlElement(ElementName = "TenLoaiHoSo")]
+        public string TenLoaiHoSo { get; set; }
+
+        [XmlElement(ElementName = "MaChungThucDienTu")]
+        public string MaChungThucDienTu { get; set; }
+
+        [XmlElement(ElementName = "isPDF")]
+        public bool isPDF { get; set; }
+
+        /// <summary>Length in bytes of the file whose base64 text is NoiDungFile.</summary>
+        [XmlElement(ElementName = "size")]
+        public int size { get; set; }
+
         [XmlElement(ElementName = "NoiDungFile")] 
         public string NoiDungFile { get; set; }
     }

@@ -10,6 +10,11 @@ namespace JALRERO.Services.Implements
     {
         #region contructors
 
+        public tkTK03TSService()
+            : base(DefaultSessionFactoryConfigPath)
+        {
+        }
+
         public tkTK03TSService(string sessionFactoryConfigPath)
             : base(sessionFactoryConfigPath)
         {

@@ -1,3 +1,5 @@
+using System;
+using System.Linq.Expressions;
 using JALRERO.Core.Domain;
 using LORSANIA.Data;
 
@@ -15,5 +17,10 @@ namespace JALRERO.Core.Interfaces
         /// <param name="congTyID">Id đơn vị</param>
         /// <returns></returns>
         tkTK3TS LayTheoDotKeKhai(string dotId, string congTyID);
+
+        /// <summary>
+        /// Có tờ khai thỏa điều kiện
+        /// </summary>
+        bool IsExist(Expression<Func<tkTK3TS, bool>> predicate);
     }
 }

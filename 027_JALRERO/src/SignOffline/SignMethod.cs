@@ -2,7 +2,7 @@ namespace JALRERO.SignOffline
 {
     public enum SignMethod
     {
-        Local,
+        SignLocal,
         SignService        
     }
 

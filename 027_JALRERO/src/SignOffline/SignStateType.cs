@@ -16,6 +16,7 @@ namespace JALRERO.SignOffline
         [Description("Chưa cài Net Framwork 4")]NotInstallNet4=-2,
         [Description("Lỗi thực thi SignService")]ProcessFail = -1,
         [Description("")]    Success =1,
-        [Description("")]Done = 0,        
+        [Description("")]Done = 0,
+        [Description("")]SuccessSignService = 2,        
     }
 }

@@ -14,6 +14,9 @@ using System.Windows.Forms;
 using SOLDAZO;
 using JALRERO.SignOffline.Utils;
 using JALRERO.ConnectGateway;
+using JALRERO.SignService;
+using LogFile = System.LogFile;
+using LogFileType = System.LogFileType;
 
 namespace JALRERO.SignOffline
 {
@@ -82,7 +85,7 @@ namespace JALRERO.SignOffline
                 try
                 {
                     var jsonSerializer = new JavaScriptSerializer();
-                    var strSignServiceParam = jsonSerializer.Serialize(lstSignServiceParam.Values.ToArray());
+                    var strSignServiceParam = jsonSerializer.Serialize(new { IOption = 1, LstSignServiceParams = lstSignServiceParam.Values.ToArray() });
 
                     string tempFilePath = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("yyyyMMdd") + Ultils.FileData);
                     using (var stream = new FileStream(tempFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
@@ -104,7 +107,11 @@ namespace JALRERO.SignOffline
                     string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     int exitCode = process.ExitCode;
-                    if (exitCode == 0)
+                    if (exitCode > sbyte.MaxValue && exitCode <= byte.MaxValue)
+                    {
+                        exitCode -= 256; // Linux/Mono: mã thoát âm đến dưới dạng một byte
+                    }
+                    if (exitCode == (int)SignStateType.SuccessSignService)
                     {
                         LogFile.LogToFile(LogFileType.SIGN_THANHCONG, Base64Decode(output));
 
@@ -128,7 +135,7 @@ namespace JALRERO.SignOffline
                     {
                         message = MessageJALRERO.GET_FAILED_SIGN_FILE + exitCode;
                     }
-                    return exitCode == 0;
+                    return exitCode == (int)SignStateType.SuccessSignService;
                 }
                 catch (Exception ex)
                 {

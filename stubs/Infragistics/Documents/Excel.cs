@@ -77,7 +77,33 @@ namespace Infragistics.Documents.Excel
         private readonly Workbook workbook;
         internal WindowOptions(Workbook workbook) { this.workbook = workbook; }
 
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Both;
+        private ScrollBars scrollBars = ScrollBars.Both;
+
+        /// <summary>The workbook window's scroll bars, written into the file's window settings.</summary>
+        public ScrollBars ScrollBars
+        {
+            get => scrollBars;
+            set
+            {
+                scrollBars = value;
+                bool horizontal = value == ScrollBars.Horizontal || value == ScrollBars.Both, vertical = value == ScrollBars.Vertical || value == ScrollBars.Both;
+                if (workbook.Npoi is HSSFWorkbook hssf)
+                {
+                    var window = hssf.Workbook.WindowOne;
+                    window.DisplayHorizontalScrollbar = horizontal;
+                    window.DisplayVerticalScrollbar = vertical;
+                }
+                else if (workbook.Npoi is XSSFWorkbook xssf)
+                {
+                    var views = xssf.GetCTWorkbook().bookViews;
+                    if (views?.workbookView != null && views.workbookView.Count > 0)
+                    {
+                        views.workbookView[0].showHorizontalScroll = horizontal;
+                        views.workbookView[0].showVerticalScroll = vertical;
+                    }
+                }
+            }
+        }
 
         public Worksheet SelectedWorksheet
         {

@@ -191,6 +191,20 @@ namespace Infragistics.Win.UltraWinEditors
             ResumeLayout(true);
         }
 
+        private static Bitmap dropArrow;
+        /// <summary>The small down arrow of drop-down buttons (drawn, so that it shows in any font).</summary>
+        private static Bitmap DropArrow
+        {
+            get
+            {
+                if (dropArrow != null) return dropArrow;
+                dropArrow = new Bitmap(9, 5);
+                using (Graphics g = Graphics.FromImage(dropArrow))
+                    g.FillPolygon(Brushes.Black, new[] { new Point(0, 0), new Point(9, 0), new Point(4, 5) });
+                return dropArrow;
+            }
+        }
+
         private void AddButtons(EditorButtonsCollection buttons, DockStyle dock)
         {
             for (int i = buttons.Count - 1; i >= 0; i--)
@@ -200,14 +214,16 @@ namespace Infragistics.Win.UltraWinEditors
                 var btn = new Button
                 {
                     Dock = dock,
-                    Text = b is DropDownEditorButton ? "▼" : b.Text,
+                    Text = b is DropDownEditorButton ? string.Empty : b.Text,
+                    Image = b is DropDownEditorButton ? DropArrow : null,
                     Width = b.Width > 0 ? b.Width : 22,
                     TabStop = false,
                     Tag = b,
                     FlatStyle = FlatStyle.System,
                 };
                 Image img = b.Appearance.ResolveImage(null);
-                if (img != null) { btn.Image = img; btn.FlatStyle = FlatStyle.Standard; }
+                if (img != null) btn.Image = img;
+                if (btn.Image != null) btn.FlatStyle = FlatStyle.Standard;
                 if (dock == DockStyle.Left) btn.Dock = DockStyle.Left;
                 btn.Click += (s, e) => PerformEditorButtonClick((EditorButtonBase)((Control)s).Tag);
                 buttonControls.Add(btn);

@@ -33,7 +33,17 @@ namespace Infragistics.Win.UltraWinEditors
         public MaskMode DataMode { get; set; }
         public MaskMode DisplayMode { get; set; }
         public MaskMode ClipMode { get; set; }
-        public char PromptChar { get { return Box.PromptChar; } set { if (value != '\0') Box.PromptChar = value; } }
+        /// <summary>The prompt shown in empty places; one the text box refuses (such as a space) leaves its default.</summary>
+        public char PromptChar
+        {
+            get { return Box.PromptChar; }
+            set
+            {
+                if (value == '\0') return;
+                try { Box.PromptChar = value; }
+                catch (ArgumentException) { }
+            }
+        }
         public bool Nullable { get { return nullable; } set { nullable = value; } }
         public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public bool AutoSelect { get; set; }
@@ -55,14 +65,28 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The mask in force (MaskInput or the editor's default).</summary>
         protected string EffectiveMask { get { return string.IsNullOrEmpty(maskInput) ? DefaultMask : maskInput; } }
         protected abstract string DefaultMask { get; }
-        protected bool IsNumericMask { get { return MaskUtil.IsNumeric(EffectiveMask); } }
+        /// <summary>
+        /// A number mask: digit places with a sign, group or decimal mark, or plain digit places on an editor of numbers.
+        /// Plain digit places on a text editor ("nnnn") keep the digits as typed, leading zeros included.
+        /// </summary>
+        protected bool IsNumericMask
+        {
+            get
+            {
+                string m = EffectiveMask;
+                if (!MaskUtil.IsNumeric(m)) return false;
+                return EditsNumbers || m.IndexOfAny(new[] { ',', '.', '-', '{' }) >= 0;
+            }
+        }
 
-        public event EventHandler ValueChanged;
+        /// <summary>Whether the editor's value is a number (numeric editors) rather than text.</summary>
+        protected virtual bool EditsNumbers { get { return true; } }
 
+        /// <summary>Raises ValueChanged only when the typed value really changes.</summary>
         protected override void OnInnerTextChanged()
         {
             object v = Value;
-            if (!Equals(v, lastValue)) { lastValue = v; ValueChanged?.Invoke(this, EventArgs.Empty); }
+            if (!Equals(v, lastValue)) { lastValue = v; OnValueChanged(EventArgs.Empty); }
         }
 
         /// <summary>Typing into a numeric mask: digits, one decimal mark (if the mask has decimals), a sign (if it allows one).</summary>
@@ -120,6 +144,9 @@ namespace Infragistics.Win.UltraWinEditors
 
     public abstract class UltraNumericEditorBase : UltraWinEditorMaskedControlBase
     {
+        /// <summary>A number editor is not nullable unless told so: empty reads as 0.</summary>
+        protected UltraNumericEditorBase() { Nullable = false; }
+
         public NumericType NumericType { get; set; }
         public object MinValue { get; set; }
         public object MaxValue { get; set; }
@@ -194,8 +221,11 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
-                if (value == null || value is DBNull) { Text = string.Empty; return; }
-                DateTime d = value is DateTime dt ? dt : System.Convert.ToDateTime(value, Culture);
+                if (value == null || value is DBNull || (value is string e && e.Trim().Length == 0)) { Text = string.Empty; return; }
+                DateTime d;
+                if (value is DateTime dt) d = dt;
+                else if (!DateTime.TryParseExact(value.ToString(), DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d))
+                    d = System.Convert.ToDateTime(value, Culture);
                 Text = d.ToString(DateFormat, CultureInfo.InvariantCulture);
             }
         }

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinEditors
         protected TextEditorControlBase(TextBoxBase box)
         {
             TextBox = box;
+            box.AutoSize = false;
             box.TextChanged += (s, e) => { if (!syncing) { base.Text = box.Text; OnInnerTextChanged(); } };
             HostControl(box);
         }
@@ -36,8 +37,11 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Called after the text changes, by the user or by code.</summary>
-        protected virtual void OnInnerTextChanged() { }
+        /// <summary>Called after the text changes, by the user or by code; raises ValueChanged.</summary>
+        protected virtual void OnInnerTextChanged() { OnValueChanged(EventArgs.Empty); }
+
+        public event EventHandler ValueChanged;
+        protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
 
         public virtual object Value { get { return Text; } set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value); } }
         public bool ReadOnly { get { return TextBox.ReadOnly; } set { TextBox.ReadOnly = value; } }
@@ -89,9 +93,6 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Raised when one of the editor's buttons is clicked inside a grid cell that uses it as its editor.</summary>
         public event EditorButtonEventHandler ButtonClick;
         internal void OnButtonClick(EditorButtonEventArgs e) { ButtonClick?.Invoke(this, e); }
-
-        public event EventHandler ValueChanged;
-        protected override void OnInnerTextChanged() { ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A check box.</summary>
@@ -112,6 +113,7 @@ namespace Infragistics.Win.UltraWinEditors
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
         public bool ThreeState { get { return box.ThreeState; } set { box.ThreeState = value; } }
         public object Value { get { return box.Checked; } set { box.Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value); } }
+        public Color BackColorInternal { get { return BackColor; } set { if (!value.IsEmpty) BackColor = value; } }
         public ContentAlignment CheckAlign { get { return box.CheckAlign; } set { box.CheckAlign = value; } }
         public AppearanceBase Appearance
         {
@@ -158,7 +160,8 @@ namespace Infragistics.Win.UltraWinEditors
             get { return checkedIndex; }
             set
             {
-                if (value < -1 || value >= Items.Count) value = -1;
+                // The designers set CheckedIndex before adding the items: an index past the items waits for them.
+                if (value < -1) value = -1;
                 if (checkedIndex == value) return;
                 checkedIndex = value;
                 building = true;
@@ -170,7 +173,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ValueListItem CheckedItem
         {
-            get { return checkedIndex < 0 ? null : Items[checkedIndex]; }
+            get { return checkedIndex < 0 || checkedIndex >= Items.Count ? null : Items[checkedIndex]; }
             set { CheckedIndex = value == null ? -1 : Items.IndexOf(value); }
         }
 
@@ -202,7 +205,6 @@ namespace Infragistics.Win.UltraWinEditors
                 };
                 panel.Controls.Add(rb);
             }
-            if (checkedIndex >= Items.Count) checkedIndex = -1;
             panel.ResumeLayout();
             building = false;
         }

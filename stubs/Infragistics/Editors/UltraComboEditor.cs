@@ -17,7 +17,7 @@ namespace Infragistics.Win.UltraWinEditors
         private string displayMember = string.Empty, valueMember = string.Empty;
         private DropDownStyle dropDownStyle;
         private AutoCompleteMode autoCompleteMode;
-        private bool filling;
+        private bool filling, boundItems;
         private object lastValue;
 
         public UltraComboEditor()
@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Makes one item per row of the data source: value from ValueMember, text from DisplayMember.</summary>
         private void FillFromDataSource()
         {
-            if (dataSource == null) return;
+            if (dataSource == null) { if (boundItems) { boundItems = false; Items.Clear(); } return; }
             IList list = ListBindingHelper.GetList(dataSource, DataMember) as IList;
             if (list == null) return;
             PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
@@ -84,6 +84,7 @@ namespace Infragistics.Win.UltraWinEditors
                 items[i] = new ValueListItem(v, d == null ? string.Empty : d.ToString()) { ListObject = row };
             }
             filling = true;
+            boundItems = true;
             Items.Clear();
             Items.AddRange(items);
             filling = false;
@@ -134,6 +135,18 @@ namespace Infragistics.Win.UltraWinEditors
                     box.Text = value == null || value is DBNull ? string.Empty : value.ToString();
                 RaiseValueChanged();
             }
+        }
+
+        /// <summary>The value, under the names some screens use for it.</summary>
+        public object EditValue { get { return Value; } set { Value = value; } }
+        public object SelectedValue { get { return Value; } set { Value = value; } }
+
+        /// <summary>Empties the list and the text.</summary>
+        public void Clear()
+        {
+            Items.Clear();
+            box.Text = string.Empty;
+            RaiseValueChanged();
         }
 
         public override string Text

@@ -215,8 +215,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return rows.AddNewRow();
         }
-
-        internal void SetLayoutColumns(UltraGridLayout layout) { }
     }
 
     public class ColumnsCollection : KeyedSubObjectsCollectionBase, IEnumerable<UltraGridColumn>
@@ -318,8 +316,6 @@ namespace Infragistics.Win.UltraWinGrid
         public Nullable Nullable { get; set; }
         public SortIndicator SortIndicator { get; set; }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
-
-        internal Activation ResolveActivation() => cellActivation;
 
         public void PerformAutoResize() => Grid?.AutoResizeColumns();
     }

@@ -56,7 +56,31 @@ namespace Infragistics.Win.UltraWinGrid
                     else byItem.Remove(item);
                     InnerList.Add(row);
                 }
+            if (sortColumn != null) SortBy(sortColumn, sortDescending);
             if (fire) foreach (var r in created) Grid.FireInitializeRow(r, false);
+        }
+
+        private UltraGridColumn sortColumn;
+        private bool sortDescending;
+
+        /// <summary>Orders the rows (not the list) by a column's values, as a click on a sorting header does; kept on resync.</summary>
+        internal void SortBy(UltraGridColumn column, bool descending)
+        {
+            sortColumn = column;
+            sortDescending = descending;
+            var sorted = InnerList.Cast<UltraGridRow>().Select((r, i) => new { r, i, v = r.GetValue(column) })
+                .OrderBy(x => x.v, Comparer<object>.Create(CompareValues)).ThenBy(x => x.i).Select(x => x.r).ToList();
+            if (descending) sorted.Reverse();
+            InnerList.Clear();
+            InnerList.AddRange(sorted);
+        }
+
+        private static int CompareValues(object a, object b)
+        {
+            if (a == null) return b == null ? 0 : -1;
+            if (b == null) return 1;
+            if (a is IComparable c && a.GetType() == b.GetType()) return c.CompareTo(b);
+            return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture);
         }
 
         internal UltraGridRow AddNewRow()

@@ -19,6 +19,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         protected override Size DefaultSize => new Size(300, 150);
+        protected override bool ShowsDetail => true;
     }
 
     /// <summary>A drop-down whose list is a grid: the text shows the DisplayMember of the chosen row, Value its ValueMember.
@@ -47,9 +48,9 @@ namespace Infragistics.Win.UltraWinGrid
                 OnValueChanged(EventArgs.Empty);
             };
             box.TextChanged += (s, e) => OnTextChanged(e);
-            InitializeRow += (s, e) => { if (!filling) Fill(); };
-            InitializeLayout += (s, e) => Fill();
         }
+
+        protected override void OnRowsChanged() => Fill();
 
         private AppearanceBase appearance;
         public AppearanceBase Appearance { get => appearance ?? (appearance = new Appearance()); set { appearance = value; value?.ApplyTo(box); } }
@@ -88,11 +89,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Fill()
         {
+            if (filling) return;
             filling = true;
             try
             {
+                var keep = ActiveRow;
                 box.Items.Clear();
                 foreach (var row in Rows) box.Items.Add(Convert.ToString(CellValue(row, DisplayMember)));
+                if (keep != null && keep.Index >= 0 && keep.Index < box.Items.Count) box.SelectedIndex = keep.Index;
             }
             finally { filling = false; }
         }
@@ -137,13 +141,10 @@ namespace Infragistics.Win.UltraWinGrid
     public class GridKeyActionMapping : KeyActionMappingBase
     {
         public GridKeyActionMapping(Keys keyCode, UltraGridAction actionCode, UltraGridState stateDisallowed, UltraGridState stateRequired, SpecialKeys specialKeysDisallowed, SpecialKeys specialKeysRequired)
-            : base(keyCode, ToKeys(specialKeysRequired), ToKeys(specialKeysDisallowed))
+            : base(keyCode, specialKeysRequired, specialKeysDisallowed)
         {
             Action = actionCode;
         }
-
-        private static Keys ToKeys(SpecialKeys k) =>
-            ((k & SpecialKeys.Shift) != 0 ? Keys.Shift : Keys.None) | ((k & SpecialKeys.Ctrl) != 0 ? Keys.Control : Keys.None) | ((k & SpecialKeys.Alt) != 0 ? Keys.Alt : Keys.None);
 
         public UltraGridAction Action { get; }
         public override object ActionCode => Action;
@@ -186,7 +187,6 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator<GridKeyActionMapping> IEnumerable<GridKeyActionMapping>.GetEnumerator() => InnerList.Cast<GridKeyActionMapping>().ToList().GetEnumerator();
     }
 
-    [Flags] public enum SpecialKeys { Shift = 1, Ctrl = 2, Alt = 4, ShiftCtrl = 3, ShiftAlt = 5, AltCtrl = 6, All = 7 }
 
     /// <summary>The data area of the grid.</summary>
     public class RowColRegionIntersectionUIElement : UIElement

@@ -13,20 +13,19 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public abstract class UltraGridBase : UltraControlBase
+    public abstract partial class UltraGridBase : UltraControlBase
     {
         private object dataSource;
         private string dataMember = string.Empty;
         private IBindingList hookedList;
         private RowsCollection rows;
         private string structure;
-        private bool initializing, bindPending, layoutDirty, layoutPosted;
-        private UltraGridRow activeRow;
-        private UltraGridCell activeCell;
+        internal bool initializing;
+        private bool bindPending, layoutDirty, layoutPosted;
+        internal UltraGridRow activeRow;
+        internal UltraGridCell activeCell;
         private readonly HashSet<UltraGridRow> initializingRows = new HashSet<UltraGridRow>();
-        private readonly List<UltraGridColumn> viewColumns = new List<UltraGridColumn>();
-        private UltraGridCell editingCell;
-        internal readonly GridView View;
+        internal UltraGridCell editingCell;
 
         protected UltraGridBase()
         {
@@ -35,8 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
             KeyActionMappings = new GridKeyActionMappings();
             ActiveColScrollRegion = new ColScrollRegion(this);
             ActiveRowScrollRegion = new RowScrollRegion(this);
-            View = new GridView(this);
-            HookView();
+            Main = new BandView(this, () => rows);
             var band = new UltraGridBand(DisplayLayout, "Band 0", null, null);
             DisplayLayout.Bands.Add(band);
             rows = new RowsCollection(band, null, null);
@@ -107,6 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal static IList ResolveList(object source, string member = "")
         {
             if (source == null) return null;
+            if (source is DataSet set && string.IsNullOrEmpty(member)) return set.Tables.Count > 0 ? set.Tables[0].DefaultView : null;
             object list;
             try { list = ListBindingHelper.GetList(source, member ?? string.Empty); }
             catch (ArgumentException) { return null; }
@@ -148,7 +147,8 @@ namespace Infragistics.Win.UltraWinGrid
                 rows = new RowsCollection(DisplayLayout.Bands[0], null, list);
                 activeRow = null;
                 activeCell = null;
-                OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+                // a source with no item properties yet (a BindingSource without its DataSource) has no layout to initialize
+                if (props.Count > 0 || DisplayLayout.Bands[0].Columns.Count > 0) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
                 foreach (var r in rows) FireInitializeRow(r, false);
             }
             else rows.Sync(true, list);
@@ -253,14 +253,15 @@ namespace Infragistics.Win.UltraWinGrid
         #endregion
 
         #region values
-        internal bool IsEditing(UltraGridCell cell) => editingCell == cell && View.IsCurrentCellInEditMode;
+        internal GridView editingView;
+        internal bool IsEditing(UltraGridCell cell) => editingCell == cell && editingView != null && editingView.IsCurrentCellInEditMode;
         internal bool EditingDroppedDown => false;
         internal void SetDroppedDown(UltraGridCell cell, bool value) { }
 
         internal object EditingValue()
         {
             var column = editingCell.Column;
-            object text = View.EditingControl is IDataGridViewEditingControl ec ? ec.EditingControlFormattedValue : View.CurrentCell?.EditedFormattedValue;
+            object text = editingView.EditingControl is IDataGridViewEditingControl ec ? ec.EditingControlFormattedValue : editingView.CurrentCell?.EditedFormattedValue;
             if (text is string s && column.ValueList != null)
             {
                 int index = -1;
@@ -323,6 +324,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void UpdateData()
         {
             if (View.IsCurrentCellInEditMode) View.EndEdit();
+            if (Detail != null && Detail.View.IsCurrentCellInEditMode) Detail.View.EndEdit();
             foreach (var r in rows.Where(r => r.DataChanged).ToList()) UpdateRow(r);
         }
 
@@ -341,7 +343,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 if (value == activeRow) return;
-                if (value != null && value.Band.Index == 0 && value.Index >= 0 && value.Index < View.RowCount)
+                if (value != null && View.IsHandleCreated && value.Band.Index == 0 && value.Index >= 0 && value.Index < View.RowCount)
                 {
                     ApplyLayoutNow();
                     int col = View.CurrentCell?.ColumnIndex ?? FirstVisibleColumn();
@@ -359,20 +361,14 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value == activeCell) return;
                 if (value == null) { ChangeActive(activeRow, null); return; }
                 ApplyLayoutNow();
-                int col = viewColumns.IndexOf(value.Column);
-                if (value.Band.Index == 0 && col >= 0 && value.Row.Index >= 0 && value.Row.Index < View.RowCount)
+                int col = Main.Columns.IndexOf(value.Column);
+                if (View.IsHandleCreated && value.Band.Index == 0 && col >= 0 && value.Row.Index >= 0 && value.Row.Index < View.RowCount)
                 {
                     View.CurrentCell = View[col, value.Row.Index];
                     return;
                 }
                 ChangeActive(value.Row, value);
             }
-        }
-
-        private int FirstVisibleColumn()
-        {
-            foreach (DataGridViewColumn c in View.Columns) if (c.Visible) return c.Index;
-            return -1;
         }
 
         private void ChangeActive(UltraGridRow row, UltraGridCell cell)
@@ -391,6 +387,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             activeRow = row;
             activeCell = cell;
+            DetailFollows(row);
             if (row != oldRow && row != null) OnAfterRowActivate(EventArgs.Empty);
             if (cell != oldCell && cell != null) OnAfterCellActivate(EventArgs.Empty);
         }
@@ -516,413 +513,106 @@ namespace Infragistics.Win.UltraWinGrid
         #endregion
 
         #region view
-        private bool rowsPosted;
+        /// <summary>Band 0's view; for a multi-band layout, a second view below shows the first child band of the active row.</summary>
+        internal readonly BandView Main;
+        internal BandView Detail;
+        private UltraGridRow detailParent;
+        internal GridView View => Main.View;
 
-        /// <summary>Sets the view's row count to the rows (plus the add row) once the DataGridView is out of its own events.</summary>
         internal void RowsChanged()
         {
-            if (View.InEvent)
-            {
-                if (!rowsPosted && View.IsHandleCreated) { rowsPosted = true; View.BeginInvoke(new Action(() => { rowsPosted = false; RowsChanged(); })); }
-                return;
-            }
-            if (layoutDirty) ApplyLayoutNow();
-            bool add = AllowsAddRow();
-            int count = rows.Count + (add ? 1 : 0);
-            if (View.AllowUserToAddRows != add) View.AllowUserToAddRows = add;
-            if (View.RowCount != count)
-            {
-                try { View.RowCount = count; }
-                catch (InvalidOperationException) { }
-            }
-            View.Invalidate();
+            if (layoutDirty && !View.InEvent) ApplyLayoutNow();
+            Main.RowsChanged();
+            Detail?.RowsChanged();
+            OnRowsChanged();
         }
 
-        private bool AllowsAddRow()
-        {
-            var allow = rows.Band.Resolve(o => o.AllowAddNew, AllowAddNew.Default);
-            if (allow == AllowAddNew.Default || allow == AllowAddNew.No || allow == AllowAddNew.Yes) return false;
-            if (rows.Band.Resolve(o => o.AllowUpdate, DefaultableBoolean.Default) == DefaultableBoolean.False) return false;
-            return rows.List is IBindingList bl ? bl.AllowNew : rows.List != null && !rows.List.IsFixedSize && !rows.List.IsReadOnly;
-        }
+        /// <summary>Called after the rows changed (bound, added, deleted).</summary>
+        protected virtual void OnRowsChanged() { }
 
         internal void InvalidateRow(UltraGridRow row)
         {
-            if (row.Band.Index == 0 && row.Index >= 0 && row.Index < View.RowCount) View.InvalidateRow(row.Index);
+            Main.InvalidateRow(row);
+            Detail?.InvalidateRow(row);
         }
 
         /// <summary>Marks the columns for rebuilding; they are rebuilt once, after the code setting the layout has run.</summary>
         internal void ApplyLayout()
         {
             layoutDirty = true;
-            if (initializing || layoutPosted || !View.IsHandleCreated) return;
+            Main.LayoutDirty = true;
+            if (Detail != null) Detail.LayoutDirty = true;
+            if (initializing || layoutPosted || !IsHandleCreated) return;
             layoutPosted = true;
-            View.BeginInvoke(new Action(() => { layoutPosted = false; ApplyLayoutNow(); }));
+            BeginInvoke(new Action(() => { layoutPosted = false; if (!IsDisposed) ApplyLayoutNow(); }));
         }
 
         internal void ApplyLayoutNow()
         {
-            if (!layoutDirty || View.InEvent) return;
+            if (layoutDirty) { Main.LayoutDirty = true; if (Detail != null) Detail.LayoutDirty = true; }
             layoutDirty = false;
-            var band = rows.Band;
-            var columns = band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden)
-                .OrderByDescending(c => DisplayLayout.UseFixedHeaders && c.Header.Fixed).ThenBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
-            bool same = columns.SequenceEqual(viewColumns);
-            var current = View.CurrentCell;
-            int curRow = current?.RowIndex ?? -1;
-            var curColumn = current != null && current.ColumnIndex < viewColumns.Count ? viewColumns[current.ColumnIndex] : null;
-            if (!same)
-            {
-                if (View.IsCurrentCellInEditMode) View.EndEdit();
-                View.CurrentCell = null;
-                View.Columns.Clear();
-                viewColumns.Clear();
-                foreach (var c in columns)
-                {
-                    View.Columns.Add(CreateViewColumn(c));
-                    viewColumns.Add(c);
-                }
-            }
-            bool readOnlyGrid = band.Resolve(o => o.AllowUpdate, DefaultableBoolean.Default) == DefaultableBoolean.False;
-            var headerAppearance = band.ResolveAppearance(nameof(UltraGridOverride.HeaderAppearance));
-            bool wrap = band.Resolve(o => o.WrapHeaderText, DefaultableBoolean.Default) == DefaultableBoolean.True;
-            for (int i = 0; i < viewColumns.Count; i++)
-            {
-                var c = viewColumns[i];
-                var v = View.Columns[i];
-                v.HeaderText = c.Header.Caption ?? c.Key;
-                v.ToolTipText = c.Header.ToolTipText ?? string.Empty;
-                v.MinimumWidth = Math.Max(2, c.MinWidth);
-                v.Width = Math.Max(v.MinimumWidth, c.MaxWidth > 0 ? Math.Min(c.Width, c.MaxWidth) : c.Width);
-                v.ReadOnly = readOnlyGrid || c.CellActivation != Activation.AllowEdit || (c.Property?.IsReadOnly ?? false);
-                v.Frozen = DisplayLayout.UseFixedHeaders && c.Header.Fixed;
-                v.DefaultCellStyle.Format = c.Format ?? string.Empty;
-                if (c.FormatInfo != null) v.DefaultCellStyle.FormatProvider = c.FormatInfo;
-                v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
-                v.HeaderCell.Style.WrapMode = wrap ? DataGridViewTriState.True : DataGridViewTriState.NotSet;
-                headerAppearance?.ApplyTo(v.HeaderCell.Style, View.Font);
-                c.Header.Appearance.ApplyTo(v.HeaderCell.Style, View.Font);
-                if (v is DataGridViewTextBoxColumn t && c.MaxLength > 0) t.MaxInputLength = c.MaxLength;
-            }
-            var fit = DisplayLayout.AutoFitStyle;
-            View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            if (fit == AutoFitStyle.ExtendLastColumn && View.Columns.Count > 0) View.Columns[View.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            View.RowHeadersVisible = band.Resolve(o => o.RowSelectors, DefaultableBoolean.Default) != DefaultableBoolean.False;
-            View.ColumnHeadersVisible = band.ColHeadersVisible != DefaultableBoolean.False;
-            View.ColumnHeadersHeightSizeMode = wrap ? DataGridViewColumnHeadersHeightSizeMode.AutoSize : DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-            View.MultiSelect = band.Resolve(o => o.SelectTypeRow, SelectType.Default) != SelectType.Single;
-            var click = band.Resolve(o => o.CellClickAction, CellClickAction.Default);
-            View.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
-            View.EditMode = click == CellClickAction.Edit || click == CellClickAction.EditAndSelectText || click == CellClickAction.Default
-                ? DataGridViewEditMode.EditOnEnter
-                : click == CellClickAction.RowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
-            DisplayLayout.Appearance.ApplyTo(View.DefaultCellStyle, View.Font);
-            if (!DisplayLayout.Appearance.BackColor.IsEmpty) View.BackgroundColor = View.DefaultCellStyle.BackColor;
-            RowsChanged();
-            if (!same && curRow >= 0 && curRow < View.RowCount)
-            {
-                int col = curColumn == null ? -1 : viewColumns.IndexOf(curColumn);
-                if (col < 0) col = FirstVisibleColumn();
-                if (col >= 0) { suppressActivate = true; try { View.CurrentCell = View[col, curRow]; } finally { suppressActivate = false; } }
-            }
+            Main.ApplyLayoutNow();
+            UpdateDetail();
         }
 
-        private bool suppressActivate;
+        /// <summary>Shows the first child band of band 0 under the grid while the layout is multi-band.</summary>
+        protected virtual bool ShowsDetail => false;
 
-        private DataGridViewColumn CreateViewColumn(UltraGridColumn c)
+        private void UpdateDetail()
         {
-            var type = System.Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
-            DataGridViewColumn v;
-            if (c.Style == ColumnStyle.Button) v = new DataGridViewButtonColumn();
-            else if (c.Style == ColumnStyle.URL) v = new DataGridViewLinkColumn();
-            else if (c.Style == ColumnStyle.CheckBox || (type == typeof(bool) && c.ValueList == null && c.Style == ColumnStyle.Default))
-                v = new DataGridViewCheckBoxColumn { ThreeState = c.DataType != typeof(bool) && type == typeof(bool) };
-            else v = new DataGridViewTextBoxColumn();
-            v.Name = c.Key;
-            v.Tag = c;
-            v.SortMode = DataGridViewColumnSortMode.NotSortable;
-            v.ValueType = c.ValueList != null ? typeof(object) : type;
-            return v;
+            var root = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+            var childBand = root?.ChildBandList.FirstOrDefault();
+            bool show = ShowsDetail && childBand != null && DisplayLayout.ViewStyle == ViewStyle.MultiBand;
+            if (show && (Detail == null || Detail.Band != childBand))
+            {
+                if (Detail == null)
+                {
+                    Detail = new BandView(this, () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
+                    detailSplitter = new Splitter { Dock = DockStyle.Bottom, Height = 4 };
+                    Detail.View.Dock = DockStyle.Bottom;
+                    Detail.View.Height = Math.Max(80, Height * 2 / 5);
+                    Controls.Add(detailSplitter);
+                    Controls.Add(Detail.View);
+                }
+                Detail.Band = childBand;
+                Detail.LayoutDirty = true;
+            }
+            if (Detail == null) return;
+            Detail.View.Visible = detailSplitter.Visible = show;
+            if (show) { Detail.ApplyLayoutNow(); Detail.RowsChanged(); }
+        }
+
+        private Splitter detailSplitter;
+
+        /// <summary>The detail view follows the active row of band 0.</summary>
+        private void DetailFollows(UltraGridRow row)
+        {
+            if (Detail == null || row == null || row.Band.Index != 0 || row == detailParent) return;
+            detailParent = row;
+            Detail.Reload();
         }
 
         internal void AutoResizeColumns()
         {
             ApplyLayoutNow();
             View.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-            for (int i = 0; i < viewColumns.Count; i++) viewColumns[i].Width = View.Columns[i].Width;
+            for (int i = 0; i < Main.Columns.Count; i++) Main.Columns[i].Width = View.Columns[i].Width;
         }
 
         internal UIElement LayoutElement => MainUIElement;
 
         protected override UIElement CreateMainUIElement() => new GridUIElement(this);
 
-        /// <summary>The header element of a shown column (under an element for its column), after the creation filter ran on it.</summary>
-        internal HeaderUIElement HeaderElement(UIElement parent, int columnIndex)
-        {
-            if (columnIndex < 0 || columnIndex >= viewColumns.Count) return null;
-            var column = viewColumns[columnIndex];
-            var columnElement = new UIElement(parent, column) { Rect = View.GetCellDisplayRectangle(columnIndex, -1, false) };
-            var header = new HeaderUIElement(columnElement, column.Header) { Rect = columnElement.Rect };
-            columnElement.ChildElements.Add(header);
-            if (CreationFilter != null && !CreationFilter.BeforeCreateChildElements(header)) CreationFilter.AfterCreateChildElements(header);
-            return header;
-        }
+        internal HeaderUIElement HeaderElement(UIElement parent, int columnIndex) => Main.HeaderElement(parent, columnIndex);
 
-        internal UltraGridCell ViewCell(int rowIndex, int columnIndex)
-        {
-            if (rowIndex < 0 || rowIndex >= rows.Count || columnIndex < 0 || columnIndex >= viewColumns.Count) return null;
-            return rows[rowIndex].Cells[viewColumns[columnIndex]];
-        }
+        internal UltraGridCell ViewCell(int rowIndex, int columnIndex) => Main.CellAt(rowIndex, columnIndex);
+
+        private int FirstVisibleColumn() => Main.FirstVisibleColumn();
 
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            if (layoutDirty) ApplyLayout();
-        }
-
-        private void HookView()
-        {
-            View.CellValueNeeded += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null) e.Value = cell.Row.GetValue(cell.Column);
-            };
-            View.CellValuePushed += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell == null && e.RowIndex == rows.Count && e.ColumnIndex < viewColumns.Count)
-                {
-                    var added = rows.AddNewRow();
-                    if (added == null) return;
-                    cell = added.Cells[viewColumns[e.ColumnIndex]];
-                }
-                if (cell != null) SetCellValue(cell, e.Value, true);
-            };
-            View.CellFormatting += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell == null) return;
-                if ((cell.ValueListResolved != null || (!string.IsNullOrEmpty(cell.Column.MaskInput) && string.IsNullOrEmpty(cell.Column.Format)))
-                    && !(View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
-                {
-                    e.Value = FormatCell(cell, e.Value);
-                    e.FormattingApplied = true;
-                }
-                var band = cell.Band;
-                band.ResolveAppearance(nameof(UltraGridOverride.RowAppearance))?.ApplyTo(e.CellStyle, View.Font);
-                band.ResolveAppearance(nameof(UltraGridOverride.CellAppearance))?.ApplyTo(e.CellStyle, View.Font);
-                if (cell.Column.HasCellAppearance) cell.Column.CellAppearance.ApplyTo(e.CellStyle, View.Font);
-                if (cell.Row.HasAppearance) cell.Row.Appearance.ApplyTo(e.CellStyle, View.Font);
-                if (cell.HasAppearance) cell.Appearance.ApplyTo(e.CellStyle, View.Font);
-                if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
-            };
-            View.CellParsing += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                var list = cell?.ValueListResolved;
-                if (!(e.Value is string text)) return;
-                var mask = cell?.Column.MaskInput;
-                if (list == null && !string.IsNullOrEmpty(mask) && UltraWinMaskedEdit.MaskUtil.IsNumeric(mask))
-                {
-                    var number = UltraWinMaskedEdit.MaskUtil.ParseNumber(text, cell.Column.FormatInfo as System.Globalization.CultureInfo ?? System.Globalization.CultureInfo.CurrentCulture);
-                    e.Value = number.HasValue ? (object)number.Value : null;
-                    e.ParsingApplied = true;
-                    return;
-                }
-                if (list == null) return;
-                int index = -1;
-                var value = list.GetValue(text, ref index);
-                e.Value = index >= 0 ? value : (text.Length == 0 ? null : (object)text);
-                e.ParsingApplied = true;
-            };
-            View.CellBeginEdit += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null && cell.Activation != Activation.AllowEdit) { e.Cancel = true; return; }
-                var args = new CancelEventArgs();
-                OnBeforeEnterEditMode(args);
-                if (args.Cancel) { e.Cancel = true; return; }
-                editingCell = cell;
-                OnAfterEnterEditMode(EventArgs.Empty);
-            };
-            View.CellEndEdit += (s, e) =>
-            {
-                editingCell = null;
-                OnAfterExitEditMode(EventArgs.Empty);
-            };
-            View.CellValidating += (s, e) =>
-            {
-                if (!View.IsCurrentCellInEditMode) return;
-                var args = new BeforeExitEditModeEventArgs(false, false);
-                OnBeforeExitEditMode(args);
-                e.Cancel = args.Cancel;
-            };
-            View.EditingControlShowing += (s, e) =>
-            {
-                if (e.Control is TextBox box)
-                {
-                    box.TextChanged -= EditorTextChanged;
-                    box.TextChanged += EditorTextChanged;
-                    var resolved = editingCell?.ValueListResolved;
-                    var texts = resolved is ValueList list ? list.ValueListItems.Cast<ValueListItem>().Select(i => i.DisplayText)
-                        : resolved is UltraCombo combo ? combo.Texts : null;
-                    if (texts != null)
-                    {
-                        var source = new AutoCompleteStringCollection();
-                        source.AddRange(texts.ToArray());
-                        box.AutoCompleteCustomSource = source;
-                        box.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-                        box.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-                    }
-                    else box.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None;
-                }
-            };
-            View.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (View.IsCurrentCellDirty && View.CurrentCell is DataGridViewCheckBoxCell)
-                {
-                    View.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                    var cell = ViewCell(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex);
-                    if (cell != null) OnCellChange(new CellEventArgs(cell));
-                }
-            };
-            View.CurrentCellChanged += (s, e) =>
-            {
-                if (suppressActivate) return;
-                var c = View.CurrentCell;
-                var cell = c == null ? null : ViewCell(c.RowIndex, c.ColumnIndex);
-                if (c != null && cell == null) return;
-                ChangeActive(cell?.Row, cell);
-            };
-            View.CellClick += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null) OnClickCell(new ClickCellEventArgs(cell));
-            };
-            View.CellContentClick += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null && View.Columns[e.ColumnIndex] is DataGridViewButtonColumn) OnClickCellButton(new CellEventArgs(cell));
-            };
-            View.CellDoubleClick += (s, e) =>
-            {
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null) OnDoubleClickCell(new DoubleClickCellEventArgs(cell));
-            };
-            View.ColumnHeaderMouseDoubleClick += (s, e) =>
-            {
-                if (e.ColumnIndex >= 0 && e.ColumnIndex < viewColumns.Count) OnDoubleClickHeader(new DoubleClickHeaderEventArgs(viewColumns[e.ColumnIndex].Header));
-            };
-            View.ColumnHeaderMouseClick += (s, e) =>
-            {
-                if (e.ColumnIndex < 0 || e.ColumnIndex >= viewColumns.Count) return;
-                var column = viewColumns[e.ColumnIndex];
-                if (HasHeaderCheckBox(column)) ToggleHeaderCheckBox(column);
-                if (CreationFilter != null)
-                    (HeaderElement(MainUIElement, e.ColumnIndex)?.GetDescendant(typeof(ImageAndTextButtonUIElement)) as ImageAndTextButtonUIElement)?.PerformClick();
-            };
-            View.CellPainting += (s, e) =>
-            {
-                if (e.RowIndex >= 0)
-                {
-                    // an image the code put on the cell (ValidateHighlight's error icons) is drawn at its side
-                    var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                    var image = cell != null && cell.HasAppearance ? cell.Appearance.ResolveImage(null) : null;
-                    if (image == null) return;
-                    e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-                    int size = Math.Min(16, e.CellBounds.Height - 2);
-                    int x = cell.Appearance.ImageHAlign == HAlign.Left ? e.CellBounds.Left + 1 : e.CellBounds.Right - size - 1;
-                    e.Graphics.DrawImage(image, new Rectangle(x, e.CellBounds.Top + (e.CellBounds.Height - size) / 2, size, size));
-                    e.Handled = true;
-                    return;
-                }
-                if (e.ColumnIndex < 0 || e.ColumnIndex >= viewColumns.Count) return;
-                var column = viewColumns[e.ColumnIndex];
-                if (!HasHeaderCheckBox(column)) return;
-                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
-                var state = HeaderCheckState(column);
-                var box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
-                ControlPaint.DrawCheckBox(e.Graphics, box, state == CheckState.Checked ? ButtonState.Checked : state == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal);
-                e.Handled = true;
-            };
-            View.CellToolTipTextNeeded += (s, e) =>
-            {
-                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                e.ToolTipText = (cell != null ? cell.ToolTipText : null) ?? rows[e.RowIndex].ToolTipText ?? e.ToolTipText;
-            };
-            View.RowPostPaint += (s, e) =>
-            {
-                var style = rows.Band.Resolve(o => o.RowSelectorNumberStyle, RowSelectorNumberStyle.Default);
-                if (style != RowSelectorNumberStyle.RowIndex && style != RowSelectorNumberStyle.VisibleIndex && style != RowSelectorNumberStyle.ListIndex) return;
-                if (!View.RowHeadersVisible || e.RowIndex >= rows.Count) return;
-                var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, View.RowHeadersWidth, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), View.Font, bounds, View.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
-            };
-            View.DataError += (s, e) =>
-            {
-                e.ThrowException = false;
-                var cell = ViewCell(e.RowIndex, e.ColumnIndex);
-                if (cell != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0) RaiseDataError(cell, e.Exception, View.CurrentCell?.EditedFormattedValue);
-            };
-            View.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Delete && !View.IsCurrentCellInEditMode && View.SelectedRows.Count > 0 &&
-                    rows.Band.Resolve(o => o.AllowDelete, DefaultableBoolean.Default) == DefaultableBoolean.True)
-                {
-                    DeleteSelectedRows(true);
-                    e.Handled = true;
-                }
-                OnKeyDown(e);
-            };
-            View.KeyPress += (s, e) => OnKeyPress(e);
-            View.KeyUp += (s, e) => OnKeyUp(e);
-            View.MouseDown += (s, e) => OnMouseDown(e);
-            View.MouseUp += (s, e) => OnMouseUp(e);
-            View.MouseClick += (s, e) => OnMouseClick(e);
-            View.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
-            View.MouseMove += (s, e) => OnMouseMove(e);
-            View.Click += (s, e) => OnClick(e);
-            View.DoubleClick += (s, e) => OnDoubleClick(e);
-            View.Enter += (s, e) => OnEnter(e);
-            View.Leave += (s, e) =>
-            {
-                if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus) UpdateData();
-                OnLeave(e);
-            };
-        }
-
-        private void EditorTextChanged(object sender, EventArgs e)
-        {
-            if (editingCell != null && View.IsCurrentCellInEditMode) OnCellChange(new CellEventArgs(editingCell));
-        }
-
-        private static bool HasHeaderCheckBox(UltraGridColumn column) =>
-            column.Header.CheckBoxVisibility == HeaderCheckBoxVisibility.Always ||
-            (column.Header.CheckBoxVisibility == HeaderCheckBoxVisibility.WhenUsingCheckEditor &&
-             (column.Style == ColumnStyle.CheckBox || (System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType) == typeof(bool)));
-
-        private CheckState HeaderCheckState(UltraGridColumn column)
-        {
-            var values = rows.Select(r => r.GetValue(column)).ToList();
-            if (values.Count == 0 || values.All(v => !IsTrue(v))) return CheckState.Unchecked;
-            return values.All(IsTrue) ? CheckState.Checked : CheckState.Indeterminate;
-        }
-
-        private static bool IsTrue(object v) => v is bool b ? b : v != null && bool.TryParse(v.ToString(), out var p) && p;
-
-        /// <summary>Checks (or unchecks, when all are checked) the column in every row, then raises AfterHeaderCheckStateChanged.</summary>
-        private void ToggleHeaderCheckBox(UltraGridColumn column)
-        {
-            if (View.IsCurrentCellInEditMode) View.EndEdit();
-            bool value = HeaderCheckState(column) != CheckState.Checked;
-            foreach (var r in rows.ToList())
-            {
-                var cell = r.Cells[column];
-                if (cell.Activation == Activation.AllowEdit && column.CellActivation == Activation.AllowEdit) SetCellValue(cell, value, true);
-            }
-            OnAfterHeaderCheckStateChanged(new AfterHeaderCheckStateChangedEventArgs(column, rows));
-            View.Invalidate();
+            ApplyLayout();
         }
         #endregion
 

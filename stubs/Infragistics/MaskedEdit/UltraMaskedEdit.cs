@@ -14,10 +14,14 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     {
         public UltraMaskedEdit() { MaskInput = string.Empty; }
 
-        public EditAsType EditAs { get; set; }
+        private EditAsType editAs;
+        /// <summary>The kind of value edited; changing it re-applies the mask.</summary>
+        public EditAsType EditAs { get { return editAs; } set { editAs = value; MaskInput = MaskInput; } }
         public bool AutoFillDate { get; set; }
         public int NonAutoSizeHeight { get; set; }
         public string InputMask { get { return MaskInput; } set { MaskInput = value; } }
+
+        protected override bool EditsNumbers { get { return EditAs == EditAsType.Integer || EditAs == EditAsType.Double || EditAs == EditAsType.Currency; } }
 
         protected override string DefaultMask { get { return EditAs == EditAsType.Date ? "dd/mm/yyyy" : string.Empty; } }
 

@@ -13,7 +13,6 @@ namespace Infragistics.Win.Misc
     public enum GroupBoxCaptionAlignment { Default = 0, Near, Center, Far }
     public enum GroupBoxBorderStyle { Default = 0, None, Rectangular3D, RectangularInset, RectangularSolid, RectangularDouble, HeaderDouble, HeaderSolid, Rounded }
     public enum CollapseUIType { Default = 0, None, CollapseButton, CollapseBar }
-    public enum SplitterButtonStyle { Default = 0 }
     public enum ButtonStyle { Default = 0, Flat, Button, Button3D, Borderless, PopupBorderless }
 
     /// <summary>Base of label and button: an appearance painted by the control.</summary>
@@ -142,6 +141,11 @@ namespace Infragistics.Win.Misc
         public int AutoRepeatDelay { get; set; }
         public int AutoRepeatInterval { get; set; }
         public bool AutoRepeat { get; set; }
+
+        public void PerformClick()
+        {
+            if (Visible && Enabled) OnClick(EventArgs.Empty);
+        }
     }
 
     /// <summary>A push button usable as a form's accept or cancel button.</summary>
@@ -161,10 +165,7 @@ namespace Infragistics.Win.Misc
 
         public void NotifyDefault(bool value) { isDefault = value; Invalidate(); }
 
-        public void PerformClick()
-        {
-            if (CanSelect || (Visible && Enabled)) OnClick(EventArgs.Empty);
-        }
+        void IButtonControl.PerformClick() { PerformClick(); }
 
         /// <summary>Sets the form's DialogResult, as a WinForms button does, then raises Click.</summary>
         protected override void OnClick(EventArgs e)
@@ -354,9 +355,11 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>The content panel of an UltraExpandableGroupBox.</summary>
-    public class UltraExpandableGroupBoxPanel : Panel
+    public class UltraExpandableGroupBoxPanel : Panel, ISupportInitialize
     {
         public UltraExpandableGroupBoxPanel() { Dock = DockStyle.Fill; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ExpandableGroupBoxBorders
@@ -436,11 +439,11 @@ namespace Infragistics.Win.Misc
         public new UIElementBorderStyle BorderStyle { get; set; }
         public CollapseUIType CollapseUIType { get; set; }
         public int RestoreExtent { get; set; }
-        public bool UseHotTracking { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public bool UseAppStyling { get; set; }
-        public SplitterButtonStyle ButtonStyle { get; set; }
+        public UIElementButtonStyle ButtonStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -337,7 +337,7 @@ namespace Infragistics.Win.UltraWinTabControl
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            int h = strip.TabPages.Count == 0 ? 0 : strip.ItemSize.Height + 4;
+            int h = strip.TabPages.Count == 0 ? 0 : Math.Max(strip.ItemSize.Height, strip.Font.Height + 8) + 4;
             bool bottom = TabOrientation == TabOrientation.BottomLeft || TabOrientation == TabOrientation.BottomRight;
             strip.Alignment = bottom ? TabAlignment.Bottom : TabAlignment.Top;
             strip.SetBounds(0, bottom ? Height - h : 0, Width, h);

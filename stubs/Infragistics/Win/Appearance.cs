@@ -90,10 +90,13 @@ namespace Infragistics.Win
         public Color BorderColor2 { get { return borderColor2; } set { borderColor2 = value; OnChanged(); } }
         public Color BorderColor3DBase { get { return borderColor3DBase; } set { borderColor3DBase = value; OnChanged(); } }
         public Color BackColorDisabled { get { return backColorDisabled; } set { backColorDisabled = value; OnChanged(); } }
+        public Color BackColorDisabled2 { get; set; }
         public Color ForeColorDisabled { get { return foreColorDisabled; } set { foreColorDisabled = value; OnChanged(); } }
         public Alpha BackColorAlpha { get; set; }
         public Alpha BorderAlpha { get; set; }
         public Alpha ImageAlpha { get; set; }
+        public Alpha ForegroundAlpha { get; set; }
+        public Alpha ThemedElementAlpha { get; set; }
         public int AlphaLevel { get; set; }
         public GradientStyle BackGradientStyle { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }

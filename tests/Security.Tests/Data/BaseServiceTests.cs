@@ -80,41 +80,37 @@ namespace Security.Tests.Data
         }
 
         [Fact]
-        public void Employee_IsSavedFoundUpdatedAndDeleted_ThroughTheResolvedService()
+        public void Update_OfADetachedCopy_IsWrittenWhileTheRowIsLoadedInTheSession()
         {
             var service = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
             var employee = NewEmployee("Nguyễn Văn A", "DV01");
-
-            object tran = service.BeginTran();
             service.CreateNew(employee);
-            service.CommitTran(tran);
+            var loaded = service.Getbykey(employee.ID);
+
+            var edited = NewEmployee("Nguyễn Văn B", "DV01");
+            edited.ID = employee.ID;
+            service.Update(edited);
             service.NHibernateSession.Clear();
 
-            Assert.Equal("Nguyễn Văn A", service.Getbykey(employee.ID).HoTen);
-
-            employee.HoTen = "Nguyễn Văn B";
-            service.Update(employee);
-            service.NHibernateSession.Clear();
+            Assert.Same(employee, loaded);
             Assert.Equal("Nguyễn Văn B", service.Query.Single(x => x.ToChucID == "DV01").HoTen);
-
-            service.Delete(employee);
-            service.NHibernateSession.Clear();
-            Assert.Null(service.Getbykey(employee.ID));
-            Assert.Empty(service.GetAll());
         }
 
         [Fact]
-        public void RolbackTran_DiscardsWhatTheTransactionWrote()
+        public void RolbackTran_DiscardsWhatTheTransactionWrote_AlsoThroughAServiceThatCommittedInside()
         {
-            var service = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
-            var kept = NewEmployee("Kept", "DV01");
-            service.CreateNew(kept);
+            var outer = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
+            var inner = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
+            outer.CreateNew(NewEmployee("Kept", "DV01"));
 
-            object tran = service.BeginTran();
-            service.CreateNew(NewEmployee("Dropped", "DV01"));
-            service.RolbackTran(tran);
+            object tran = outer.BeginTran();
+            outer.CreateNew(NewEmployee("Dropped", "DV01"));
+            object innerTran = inner.BeginTran();
+            inner.CreateNew(NewEmployee("Dropped too", "DV01"));
+            inner.CommitTran(innerTran);
+            outer.RolbackTran(tran);
 
-            Assert.Equal(new[] { "Kept" }, service.GetAll().Select(x => x.HoTen).ToArray());
+            Assert.Equal(new[] { "Kept" }, outer.GetAll().Select(x => x.HoTen).ToArray());
         }
 
         [Fact]

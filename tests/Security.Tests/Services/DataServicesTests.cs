@@ -10,6 +10,7 @@ using Castle.Windsor.Configuration.Interpreters;
 using FluentNHibernate.Cfg;
 using FX.Core;
 using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.TK1_TS;
 using JALRERO.Frm;
 using JALRERO.Interfaces595;
 using JALRERO.Services.CacheLayer;
@@ -72,6 +73,17 @@ namespace Security.Tests.Services
         private static nsLaoDong Employee(string name, string maSo, string phongBan, string state = null)
         {
             return new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = name, MasoJALRERO = maSo, NgaySinh = "01/02/1990", MaPhongBan = phongBan, amnd_state = state };
+        }
+
+        [Fact]
+        public void ProgramContainer_ResolvesEveryServiceItRegisters()
+        {
+            var handlers = IoC.Container.Kernel.GetAssignableHandlers(typeof(object));
+            Assert.True(handlers.Length > 100);
+            foreach (var service in handlers.SelectMany(h => h.ComponentModel.Services))
+            {
+                Assert.IsAssignableFrom(service, IoC.Container.Resolve(service));
+            }
         }
 
         [Fact]
@@ -175,6 +187,19 @@ namespace Security.Tests.Services
         }
 
         [Fact]
+        public void Tk1Rows_AreDeletedWithTheDeclarationRowsTheyBelongTo()
+        {
+            var service = IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            Guid dot = Guid.NewGuid(), removed = Guid.NewGuid(), kept = Guid.NewGuid();
+            service.CreateNew(new TK1TS_LaoDong_595 { ID = Guid.NewGuid(), dot_ke_khai_id = dot, reference_id = removed, HoTen = "Nguyễn Văn An" });
+            service.CreateNew(new TK1TS_LaoDong_595 { ID = Guid.NewGuid(), dot_ke_khai_id = dot, reference_id = kept, HoTen = "Trần Thị Hoa" });
+
+            Assert.True(service.DeleteByReference_Id(new List<Guid> { removed }));
+            NewSession();
+            Assert.Equal(kept, Assert.Single(service.GetDataByDotID(dot, 0, 0)).reference_id);
+        }
+
+        [Fact]
         public void ReferenceLists_AreReadFromTheFilesBesideTheProgram()
         {
             List<JALRERO.Core595.DanhMuc.dmTinh> provinces = IoC.Resolve<IdmTinhService>().GetAll();
@@ -187,7 +212,7 @@ namespace Security.Tests.Services
             Assert.Null(IoC.Resolve<IdmQuocGiaService>().GetByMa("XX"));
 
             // The program reads the list beside its .exe (Application.StartupPath); under the test host that is the test's folder.
-            CQBHXHCL.path = Path.Combine(Path.GetDirectoryName(typeof(CQBHXHCL).Assembly.Location), "Resources", "danhmuc", "cqbhxh.data");
+            CQBHXHCL.path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "danhmuc", "cqbhxh.data");
             Assert.Equal("79", CQBHXHCL.LayCQBHXH("79").ma_cq_jalrero_tinh_thanh);
             Assert.Single(CQBHXHCL.LayCQBHXH_TheoTinh("01"));
         }

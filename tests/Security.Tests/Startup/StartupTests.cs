@@ -53,6 +53,19 @@ namespace Security.Tests.Startup
                 Assert.True(HasTable(conn, "NC_DotKeKhai"));       // from AutoSQLiteHelper's scripts
                 Assert.True(HasTable(conn, "DIEU_CHINH_DIEU_CHUYEN"));
             }
+
+            // the business services' session factory (Bootstrapper) reads every mapped table of the schema
+            var factory = LORSANIA.Data.NHibernateSessionManager.Instance.GetSessionFactoryFor(LORSANIA.Data.BaseService<object, int>.DefaultSessionFactoryConfigPath);
+            using (var session = factory.OpenSession())
+            {
+                var fails = new System.Collections.Generic.List<string>();
+                foreach (string entity in factory.GetAllClassMetadata().Keys)
+                {
+                    try { session.CreateCriteria(entity).SetMaxResults(1).List(); }
+                    catch (Exception e) { fails.Add(entity + ": " + (e.InnerException ?? e).Message.Replace("\n", " ")); }
+                }
+                Assert.True(fails.Count == 0, string.Join(" | ", fails));
+            }
         }
 
         [Fact]

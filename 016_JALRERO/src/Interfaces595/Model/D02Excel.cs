@@ -1,6 +1,6 @@
+using System;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Model.UploadXML;
 using System.Collections.Generic;
 
 namespace JALRERO.Interfaces595.Model

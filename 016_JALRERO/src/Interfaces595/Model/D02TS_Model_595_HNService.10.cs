@@ -1,6 +1,5 @@
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Model.UploadXML;
 using JALRERO.Service595;
 
 namespace JALRERO.Interfaces595.Model

@@ -1,14 +1,9 @@
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Service.D02_TS;
-using JALRERO.Core595.Service.DanhMuc;
-using JALRERO.Core595.URI;
 using JALRERO.Interfaces595.Base;
-using JALRERO.Interfaces595.DataContext;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
-using DataObject.NSmart;
 using FX.Core;
 using System;
 using System.Collections.Generic;

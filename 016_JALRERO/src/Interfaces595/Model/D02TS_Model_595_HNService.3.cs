@@ -2,23 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Repository;
 using JALRERO.Core;
 using JALRERO.Service595;
-using FX.Services;
-using JALRERO.Enums595;
-using JALRERO.Frm.Interfaces;
 using JALRERO.Core595.Domain;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Frm.Utils;
 using FX.Core;
-using FX.Context;
 using JALRERO.Service595.Model;
-using JALRERO.Core595.Domain.U09_CN;
-using JALRERO.Service595.Interfaces;
 using System.Transactions;
-using JALRERO.Core595.Utils;
 
 namespace JALRERO.Interfaces595.Model
 {

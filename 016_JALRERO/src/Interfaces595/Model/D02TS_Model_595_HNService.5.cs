@@ -4,7 +4,6 @@ using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Service595;
 using System.Linq.Expressions;
 using FX.Core;
-using FX.Utils;
 
 namespace JALRERO.Interfaces595.Model
 {

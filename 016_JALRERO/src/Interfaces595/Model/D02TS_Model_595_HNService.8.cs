@@ -5,7 +5,6 @@ using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
-using JALRERO.Interfaces595.IService.TS_HN;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using DataObject;

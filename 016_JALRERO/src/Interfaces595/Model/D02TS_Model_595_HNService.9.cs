@@ -1,5 +1,4 @@
 using System;
-using JALRERO.Core.Model;
 using JALRERO.Core595;
 using JALRERO.Core595.Model;
 using JALRERO.Service595;

@@ -1,7 +1,5 @@
 using JALRERO.Core.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Service595.Base;
-using JALRERO.Core595.Domain.D02;
 using JALRERO.Core595.Domain;
 using JALRERO.Enum;
 using LORSANIA.Data;

@@ -2,7 +2,6 @@ using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain.D03_TS;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595.Base;
-using JALRERO.Interfaces595.Utils;
 using System;
 using System.Collections.Generic;
 

@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
-using FX.Utils;
 using LORSANIA.Data;
-using FX.Context;
 
 using JALRERO.Core595.Domain.D03_TS;
 using JALRERO.Frm.Utils;
-using JALRERO.ConstUpdate595;
 
 using JALRERO.Service595;
-using JALRERO.Service595.Utils;
 using JALRERO.Core595;
-using JALRERO.Interfaces595.Interface;
 
 using System.Runtime.CompilerServices;
 using JALRERO.SignXML;

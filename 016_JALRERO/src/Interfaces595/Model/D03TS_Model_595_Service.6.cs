@@ -6,7 +6,6 @@ using JALRERO.Utils;
 using System.Runtime.CompilerServices;
 using System;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Domain.D02_TN;
 using JALRERO.Utils.Sign;
 
 namespace JALRERO.Interfaces595.Model

@@ -1,3 +1,4 @@
+using System;
 namespace JALRERO.Interfaces595.Model
 {
     using System.Collections.Generic;

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using JALRERO.Utils;
-using JALRERO.Service595.Infrastructure.Interfaces;
-using JALRERO.Common;
 using JALRERO.Core595;
 using SharedProcess = JALRERO.Core595.Process.SharedProcess;
 using JALRERO.Interfaces595;

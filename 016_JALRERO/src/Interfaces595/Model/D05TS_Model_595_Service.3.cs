@@ -4,15 +4,10 @@ using System.Web.UI;
 using NHibernate.Linq;
 
 using JALRERO.Core595;
-using JALRERO.Core595.Enum;
 using JALRERO.Core595.Model;
-using JALRERO.Interfaces595.DAL;
-using JALRERO.Interfaces595.Validation;
 using JALRERO.Service595;
 using JALRERO.Utils;
-using DataObject.Linq;
 using Ionic.Zip;
-using FX.Utils;
 
 namespace JALRERO.Interfaces595.Model
 {

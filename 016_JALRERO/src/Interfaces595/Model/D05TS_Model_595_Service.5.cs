@@ -1,8 +1,4 @@
 using JALRERO.Core595;
-using JALRERO.Core595.Business;
-using JALRERO.Core595.Business.D05TS_TomTat_595;
-using JALRERO.Core595.Business.D05TS_595;
-using JALRERO.Core595.Business.TK1TS_595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D05_TS;
 using JALRERO.Core595.Domain.TK1_TS;

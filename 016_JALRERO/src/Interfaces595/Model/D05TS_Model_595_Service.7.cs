@@ -1,9 +1,6 @@
 using JALRERO.Utils;
 using JALRERO.ConnectGateway;
-using JALRERO.Core.Repositories.Service;
-using JALRERO.Core.Repository;
 using FX.Core;
-using JALRERO.DTO;
 using JALRERO.Core.Domain;
 using JALRERO.Enum;
 using JALRERO.Service595;

@@ -1,13 +1,10 @@
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.DKBHYTLT;
-using JALRERO.Core595.Domain.tk1TS;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;
 using JALRERO.Utils;
 using LORSANIA.Data;
-using FX.Utils.CommonControls;
-using FX.Utils.MessageBoxHelper;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using LORSANIA.Data;
-using FX.Utils.MyExtensions;
 using Ionic.Zip;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.GCS;
-using JALRERO.Core595.DTO;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Interfaces595;

@@ -5,7 +5,6 @@ using System.IO;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.XNDT;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Service;
 using JALRERO.Enum;
 using JALRERO.Service595;
 using JALRERO.Utils;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using JALRERO.Core595;
 using System.IO;
 using JALRERO.Interfaces595.Base;
-using JALRERO.Utils.Enums;
 using JALRERO.Utils;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Interfaces595.Model;

@@ -1,24 +1,17 @@
-using JALRERO.Connect5950.ModelJavaScriptClient.Service.Danh_Muc;
 using JALRERO.Core595;
-using JALRERO.Core595.Business;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.GKTTL;
 using JALRERO.Core595.Domain.TK1_TS;
-using JALRERO.Core595.Domain.TK3_LT;
-using JALRERO.Core595.DtData;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
-using JALRERO.Interfaces595.Validator;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using LORSANIA.Data;
-using FX.Utils.Print;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Web;
-using JALRERO.Interfaces595.Controllers;
 
 namespace JALRERO.Interfaces595.Model {
     [Serializable]

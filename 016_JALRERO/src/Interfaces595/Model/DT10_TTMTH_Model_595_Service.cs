@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using JALRERO.Core.Core.Domain.KeKhai;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TTMTH;
 using JALRERO.Core595.Model;
@@ -10,14 +9,12 @@ using FX.Core;
 // ReSharper disable RedundantUsingDirective
 using JALRERO.Enum;
 using JALRERO.Core595;
-using JALRERO.Core595.Repository;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using DataObject;
 using System.IO;
 using JALRERO.Core.Models;
-using JALRERO.Core595.xsd.generate;
 
 namespace JALRERO.Interfaces595.Model
 {

@@ -1,15 +1,11 @@
-using JALRERO.Connect;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Domain.D01TS;
 using JALRERO.Core595.Domain.TDGDT;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
 using JALRERO.Utils;
-using JALRERO.Utils.Word;
-using JALRERO.Utils.Xml;
 using System;
 using System.Collections.Generic;
 using System.Data;

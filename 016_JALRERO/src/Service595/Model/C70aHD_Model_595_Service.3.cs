@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using JALRERO.Constant;
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;

@@ -2,7 +2,6 @@ using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.Service595.Base;
 using FX.Core;
 using System;
 using System.Collections.Generic;

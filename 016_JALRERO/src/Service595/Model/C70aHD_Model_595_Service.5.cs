@@ -1,7 +1,5 @@
-using JALRERO.Core.Mon.DanhMuc;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,25 +6,19 @@ using JALRERO.Core595.Domain.GDYK;
 using JALRERO.Core595.Domain.GKSTL;
 using JALRERO.Core595.Domain.GKTTL;
 using JALRERO.Core595.Domain.GRV;
-using JALRERO.Core595.Domain.LaoDong;
 using JALRERO.Core595.Domain.NNC;
 using JALRERO.Core595.Domain.TDGDT;
 using JALRERO.Core595.Domain.TTBA;
 using JALRERO.Core595.Domain.TTMTH;
 using JALRERO.Core595.Domain.XNDT;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Repository;
-using JALRERO.Domain;
 using DataObject;
-using DataObject.DongBoDuLieu;
 using NHibernate;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml.Serialization;
-using Utils.HelperService;
-using Utils;
 
 namespace JALRERO.Service595.Model
 {

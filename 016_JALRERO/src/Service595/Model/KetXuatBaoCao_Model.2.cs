@@ -11,8 +11,6 @@ using JALRERO.Core595.XML;
 using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
-using JALRERO.Service595.Consts;
-using JALRERO.Service595.Process.OneParent;
 using DataObject;
 using FX.Core;
 using LORSANIA.Data;

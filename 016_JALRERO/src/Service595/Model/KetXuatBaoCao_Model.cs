@@ -8,7 +8,6 @@ using System.IO;
 using System.Data;
 using System.Xml.Schema;
 using DataObject;
-using JALRERO.Core595.Common;
 using System.Text;
 using System.Runtime.CompilerServices;
 using JALRERO.Core595.Model;

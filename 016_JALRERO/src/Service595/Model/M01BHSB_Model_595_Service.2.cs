@@ -2,13 +2,10 @@ using System;
 using System.Runtime;
 using System.Linq.Expressions;
 
-using FX.Context;
 using LORSANIA.Data;
 
-using JALRERO.Model;
 using JALRERO.Interfaces595;
 using JALRERO.Enum;
-using JALRERO.Extensions;
 using JALRERO.Core595;
 
 namespace JALRERO.Service595.Model

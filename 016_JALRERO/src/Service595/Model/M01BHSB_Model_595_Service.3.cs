@@ -1,23 +1,13 @@
-using JALRERO.Connect.Gateway.GatewayClient;
-using JALRERO.Core595.Common;
 using JALRERO.Core595.DanhMuc;
-using JALRERO.Core595.Domain.B08;
 using JALRERO.Core595.Domain.M01BHSB;
-using JALRERO.Core595.Domain.M02TNDK;
-using JALRERO.Core595.Domain.M04SKS;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.Common595;
 using JALRERO.Interfaces595;
-using JALRERO.Service595.Common;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
-using JALRERO.Utils.Zlib;
 using DataObject;
 using FX.Core;
 using FX.Core.BaseDmService;
 using LORSANIA.Data;
-using FX.Utils;
-using FX.Utils.Encrypt;
 using NHibernate.Transform;
 using System;
 using System.Collections.Generic;
@@ -32,14 +22,8 @@ using NHibernate.Criterion;
 using JALRERO.Frm;
 using JALRERO.Frm.Utils;
 using JALRERO.Enum;
-using JALRERO.Core595.Domain.M06_B11_595;
-using JALRERO.Utils.Log;
-using static JALRERO.Core595.Common.TTShare;
 using System.Collections;
-using JALRERO.ConstUpdate;
-using JALRERO.Core595.DanhMuc.Domain;
 using System.Diagnostics.Contracts;
-using JALRERO.Core595.Model.M01BHSB;
 
 
 namespace JALRERO.Service595.Model

@@ -1,5 +1,4 @@
 using System;
-using JALRERO.DRAROLOR.M06BTS_Model_Service;
 using JALRERO.ConnectGateway;
 using JALRERO.Core595.Domain.M01BHSB;
 using JALRERO.Core595.DanhMuc;
@@ -9,8 +8,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Utils;
 using DataObject;
-using FX.Context;
-using FX.Utils.Config;
 
 namespace JALRERO.Service595.Model
 {

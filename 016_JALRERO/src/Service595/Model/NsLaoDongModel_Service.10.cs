@@ -13,26 +13,26 @@ namespace JALRERO.Service595.Model
     {
         public NsLaoDongModel_Service()
         {
-            K4GHxilNV1 = new CultureInfo(CultureInfo.CurrentCulture.Name);
-            peqHJRPsJq = FX.Core.IoC.Resolve<InsLaoDongService>();
-            vQnHMdsHwT = FX.Core.IoC.Resolve<InsQuaTrinhDong595Service>();
+            culture = new CultureInfo(CultureInfo.CurrentCulture.Name);
+            dsInsLaoDongService = FX.Core.IoC.Resolve<InsLaoDongService>();
+            dsInsQuaTrinhDong595Service = FX.Core.IoC.Resolve<InsQuaTrinhDong595Service>();
 
-            tenHdMjkpv = FX.Core.IoC.Resolve<IdmTinhService>();
-            PqkHDDZQgU = FX.Core.IoC.Resolve<IdmHuyenService>();
-            hnmHzKT3dm = FX.Core.IoC.Resolve<IdmXaService>();
-            RERiGZSapb = FX.Core.IoC.Resolve<IdmBenhVienService>();
-            nrIiATr5Et = FX.Core.IoC.Resolve<IdmQuocGiaService>();
-            unPiV4AXu1 = FX.Core.IoC.Resolve<IdmQuanHeService>();
+            dmTinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            dmHuyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            dmXaService = FX.Core.IoC.Resolve<IdmXaService>();
+            dmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            dmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            dmQuanHeService = FX.Core.IoC.Resolve<IdmQuanHeService>();
             #region Dang ky moi
-            NGbiqRIwWq = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
-            PcqiHKDV29 = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
-            kskiihV0hK = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
-            MR4ia7Srem = FX.Core.IoC.Resolve<InsPhongBan595Service>();
+            TK1TSLaoDongService = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            tk1ts_phulucService = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            tk1ts_thanhvienService = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+            InsPhongBan595Service = FX.Core.IoC.Resolve<InsPhongBan595Service>();
 
             #endregion
-            exhiIdDMuX = FX.Core.IoC.Resolve<InsLaoDongSynService>();
-            K6qiWEvXVm = FX.Core.IoC.Resolve<ITK1TS_PhuLuc_595SynService>();
-            T3NiBW51kQ = FX.Core.IoC.Resolve<ITK1TS_ThanhVien_595SynService>();
+            InsLaoDongSynService = FX.Core.IoC.Resolve<InsLaoDongSynService>();
+            ITK1TS_PhuLuc_595SynService = FX.Core.IoC.Resolve<ITK1TS_PhuLuc_595SynService>();
+            tk1ts_ITK1TS_ThanhVien_595SynService = FX.Core.IoC.Resolve<ITK1TS_ThanhVien_595SynService>();
         }
         private string GetCellValue(DataRow row, string value)
         {

@@ -51,8 +51,8 @@ namespace JALRERO.Service595.Model
                                             group_vt = DataTableProcess.CreateEntity(item, propertyThanhVien);
                                             if (StringUtil.IsNotNull(group_vt.MoiQuanHe))
                                             {
-                                                dmQuanHe dmQuanHe = unPiV4AXu1.GetByMa(group_vt.MoiQuanHe);
-                                                dmQuanHe = dmQuanHe ?? unPiV4AXu1.GetByName(group_vt.MoiQuanHe, true);
+                                                dmQuanHe dmQuanHe = dmQuanHeService.GetByMa(group_vt.MoiQuanHe);
+                                                dmQuanHe = dmQuanHe ?? dmQuanHeService.GetByName(group_vt.MoiQuanHe, true);
                                                 if (dmQuanHe != null)
                                                 {
                                                     group_vt.MoiQuanHe = dmQuanHe.ma;
@@ -83,13 +83,13 @@ namespace JALRERO.Service595.Model
                         SearchTinhHuyenXa(nsLaoDongModel, (NsLaoDongModel d02TSView) => d02TSView.Matinh_NN, (NsLaoDongModel d02TSView) => d02TSView.Mahuyen_NN, (NsLaoDongModel d02TSView) => d02TSView.Maxa_NN, (NsLaoDongModel d02TSView) => d02TSView.Diachi_NN);
                         if (StringUtil.IsNotNull(nsLaoDongModel.MaTinhBenhVien) && nsLaoDongModel.MaTinhBenhVien.Length > 2)
                         {
-                            dmTinh dmTinh = tenHdMjkpv.LayTheoTen(nsLaoDongModel.MaTinhBenhVien, false);
+                            dmTinh dmTinh = dmTinhService.LayTheoTen(nsLaoDongModel.MaTinhBenhVien, false);
                             if (dmTinh != null)
                             {
                                 nsLaoDongModel.MaTinhBenhVien = dmTinh.ma;
                                 if (StringUtil.IsNotNull(nsLaoDongModel.MaBenhVien) && nsLaoDongModel.MaBenhVien.Length > 2)
                                 {
-                                    dmBenhVien byName = RERiGZSapb.GetByName(nsLaoDongModel.MaBenhVien, false);
+                                    dmBenhVien byName = dmBenhVienService.GetByName(nsLaoDongModel.MaBenhVien, false);
                                     if (byName != null)
                                     {
                                         nsLaoDongModel.MaBenhVien = byName.ma;
@@ -99,7 +99,7 @@ namespace JALRERO.Service595.Model
                         }
                         if (StringUtil.IsNotNull(nsLaoDongModel.QuocTich) && nsLaoDongModel.QuocTich.Trim().Length > 2)
                         {
-                            dmQuocGia byName2 = nrIiATr5Et.GetByName(nsLaoDongModel.QuocTich.Trim(), false);
+                            dmQuocGia byName2 = dmQuocGiaService.GetByName(nsLaoDongModel.QuocTich.Trim(), false);
                             if (byName2 != null)
                             {
                                 nsLaoDongModel.QuocTich = byName2.ma;
@@ -162,7 +162,7 @@ namespace JALRERO.Service595.Model
                 string text3 = "";
                 if (tinhExpression != null && tinhValue != null && StringUtil.IsNotNull(tinhValue.ToString()))
                 {
-                    dmTinh dmTinh = tenHdMjkpv.SearchTinh(tinhValue.ToString());
+                    dmTinh dmTinh = dmTinhService.SearchTinh(tinhValue.ToString());
                     if (dmTinh != null)
                     {
                         text = dmTinh.ma;
@@ -171,7 +171,7 @@ namespace JALRERO.Service595.Model
                 }
                 if (StringUtil.IsNotNull(text) && huyenExpression != null && huyenValue != null && StringUtil.IsNotNull(huyenValue.ToString()))
                 {
-                    dmHuyen dmHuyen = PqkHDDZQgU.SearchHuyen(text, huyenValue.ToString());
+                    dmHuyen dmHuyen = dmHuyenService.SearchHuyen(text, huyenValue.ToString());
                     if (dmHuyen != null)
                     {
                         text2 = dmHuyen.ma;
@@ -180,7 +180,7 @@ namespace JALRERO.Service595.Model
                 }
                 if (StringUtil.IsNotNull(text) && StringUtil.IsNotNull(text2) && xaExpression != null && xaValue != null && StringUtil.IsNotNull(xaValue.ToString()))
                 {
-                    dmXa dmXa = hnmHzKT3dm.SearchXa(text, text2, xaValue.ToString());
+                    dmXa dmXa = dmXaService.SearchXa(text, text2, xaValue.ToString());
                     if (dmXa != null)
                     {
                         text3 = dmXa.ma;

@@ -6,7 +6,6 @@ using JALRERO.Interfaces595;
 using JALRERO.Utils;
 using DataObject;
 using LORSANIA.Data;
-using FX.TextProcess;
 using SQL_DAL.Entity;
 using System;
 using System.Collections.Generic;
@@ -31,17 +30,17 @@ namespace JALRERO.Service595.Model
             dmHuyen _Huyen = null;
             dmXa _Xa = null;
 
-            _Tinh = tenHdMjkpv.GetByMa(maTinh);
+            _Tinh = dmTinhService.GetByMa(maTinh);
             if (_Tinh != null)
             {
                 tinh = _Tinh.Ten;
                 result = 1;
-                _Huyen = PqkHDDZQgU.GetByMa(_Tinh.ID.ToString(), maHuyen);
+                _Huyen = dmHuyenService.GetByMa(_Tinh.ID.ToString(), maHuyen);
                 if (_Huyen != null)
                 {
                     huyen = _Huyen.Ten;
                     result = 2;
-                    _Xa = hnmHzKT3dm.GetByMa(_Tinh.ID.ToString(), _Huyen.ID.ToString(), maXa);
+                    _Xa = dmXaService.GetByMa(_Tinh.ID.ToString(), _Huyen.ID.ToString(), maXa);
                     if (_Xa != null)
                     {
                         xa = _Xa.Ten;
@@ -58,7 +57,7 @@ namespace JALRERO.Service595.Model
         public virtual List<NsLaoDongModel> GetHoSoCN(string user, string passwordMD5, string id_don_vi, string ma_tinh_thanh)
         {
             List<NsLaoDongModel> Model_Data = new List<NsLaoDongModel>();
-            object ItemGlobalObject = peqHJRPsJq.BeginTran();
+            object ItemGlobalObject = dsInsLaoDongService.BeginTran();
             try
             {
                 var data_json = JALRERO.Utils.ConnectGateway.GetStringJson_LaoDong(user, passwordMD5, id_don_vi);
@@ -146,17 +145,17 @@ namespace JALRERO.Service595.Model
                         nsQuaTrinhDong595 item_qt = new nsQuaTrinhDong595();
                         ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(model, item_lao_dong, new string[0]);
                         item_lao_dong.ToChucID = id_don_vi;
-                        nsLaoDong ITEM_UPDATE = string.IsNullOrEmpty(item_lao_dong.MasoJALRERO) ? null : peqHJRPsJq.GetItem_ByMaSoJALRERO(item_lao_dong.MasoJALRERO, id_don_vi);
+                        nsLaoDong ITEM_UPDATE = string.IsNullOrEmpty(item_lao_dong.MasoJALRERO) ? null : dsInsLaoDongService.GetItem_ByMaSoJALRERO(item_lao_dong.MasoJALRERO, id_don_vi);
                         if (ITEM_UPDATE == null)
                         {
                             item_lao_dong.ID = Guid.NewGuid();
-                            peqHJRPsJq.CreateNew(item_lao_dong);
+                            dsInsLaoDongService.CreateNew(item_lao_dong);
                         }
                         else
                         {
                             item_lao_dong.ID = ITEM_UPDATE.ID;
-                            peqHJRPsJq.Update(item_lao_dong);
-                            vQnHMdsHwT.Delete_ByNhanSuID(ITEM_UPDATE.ID);
+                            dsInsLaoDongService.Update(item_lao_dong);
+                            dsInsQuaTrinhDong595Service.Delete_ByNhanSuID(ITEM_UPDATE.ID);
                         }
                         item_qt.ID = Guid.NewGuid();
                         item_qt.NgayBatDau = DateTime.Now;
@@ -170,25 +169,25 @@ namespace JALRERO.Service595.Model
                         item_qt.PA = item_lao_dong.PA;
                         item_qt.TuThang = item_lao_dong.TuThang;
                         item_qt.DenThang = item_lao_dong.DenThang;
-                        vQnHMdsHwT.CreateNew(item_qt);
+                        dsInsQuaTrinhDong595Service.CreateNew(item_qt);
                         count++;
                         if (count % 100 == 0)
                         {
-                            peqHJRPsJq.CommitTran(ItemGlobalObject);
+                            dsInsLaoDongService.CommitTran(ItemGlobalObject);
                             if (count < data.Count)
                             {
-                                ItemGlobalObject = peqHJRPsJq.BeginTran();
+                                ItemGlobalObject = dsInsLaoDongService.BeginTran();
                             }
                         }
 
                         Model_Data.Add(model);
                     }
                 }
-                peqHJRPsJq.CommitTran(ItemGlobalObject);
+                dsInsLaoDongService.CommitTran(ItemGlobalObject);
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(ItemGlobalObject);
+                dsInsLaoDongService.RolbackTran(ItemGlobalObject);
                 ex.LogExceptionToFile();
             }
             return Model_Data;
@@ -199,7 +198,7 @@ namespace JALRERO.Service595.Model
             string split = "@";
             string split2 = "#";
             List<NsLaoDongModel> Model_Data = new List<NsLaoDongModel>();
-            object ItemGlobalObject = peqHJRPsJq.BeginTran();
+            object ItemGlobalObject = dsInsLaoDongService.BeginTran();
             try
             {
                 var data_json = JALRERO.Utils.ConnectGateway.GetStringJson_LaoDong_HN(user, passwordMD5, ma_don_vi);
@@ -257,31 +256,31 @@ namespace JALRERO.Service595.Model
                             row.ma_dt = item_detail[38];
                             if(float.TryParse(item_detail[39], out float ms))
                             {
-                                row.tien_luong = Convert.ToDecimal(float.Parse(item_detail[39], K4GHxilNV1.NumberFormat));
+                                row.tien_luong = Convert.ToDecimal(float.Parse(item_detail[39], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[40], out ms))
                             {
-                                row.he_so_luong = Convert.ToDecimal(float.Parse(item_detail[40], K4GHxilNV1.NumberFormat));
+                                row.he_so_luong = Convert.ToDecimal(float.Parse(item_detail[40], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[41], out ms))
                             {
-                                row.pc1 = Convert.ToDecimal(float.Parse(item_detail[41], K4GHxilNV1.NumberFormat));
+                                row.pc1 = Convert.ToDecimal(float.Parse(item_detail[41], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[42], out ms))
                             {
-                                row.pc2 = Convert.ToDecimal(float.Parse(item_detail[42], K4GHxilNV1.NumberFormat));
+                                row.pc2 = Convert.ToDecimal(float.Parse(item_detail[42], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[43], out ms))
                             {
-                                row.pc3 = Convert.ToDecimal(float.Parse(item_detail[43], K4GHxilNV1.NumberFormat));
+                                row.pc3 = Convert.ToDecimal(float.Parse(item_detail[43], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[44], out ms))
                             {
-                                row.pc4 = Convert.ToDecimal(float.Parse(item_detail[44], K4GHxilNV1.NumberFormat));
+                                row.pc4 = Convert.ToDecimal(float.Parse(item_detail[44], culture.NumberFormat));
                             }
                             if (float.TryParse(item_detail[45], out ms))
                             {
-                                row.pc5 = Convert.ToDecimal(float.Parse(item_detail[45], K4GHxilNV1.NumberFormat));
+                                row.pc5 = Convert.ToDecimal(float.Parse(item_detail[45], culture.NumberFormat));
                             }
                             row.ma_qt = item_detail[46];
                             row.pa = item_detail[47];
@@ -318,8 +317,8 @@ namespace JALRERO.Service595.Model
                                 model.MaTinhBenhVien = string.IsNullOrEmpty(row.ma_tinh_bv) || row.ma_tinh_bv == "VNM" || row.ma_tinh_bv == "999" ? row.ma_tinh : row.ma_tinh_bv;
                                 model.MaBenhVien = row.ma_bv;
                             }
-                            float tien_luong = string.IsNullOrEmpty(row.tien_luong.ToString()) ? 0 : float.Parse(row.tien_luong.ToString(), K4GHxilNV1.NumberFormat);
-                            float he_so_luong = string.IsNullOrEmpty(row.he_so_luong.ToString()) ? 0 : float.Parse(row.he_so_luong.ToString(), K4GHxilNV1.NumberFormat);
+                            float tien_luong = string.IsNullOrEmpty(row.tien_luong.ToString()) ? 0 : float.Parse(row.tien_luong.ToString(), culture.NumberFormat);
+                            float he_so_luong = string.IsNullOrEmpty(row.he_so_luong.ToString()) ? 0 : float.Parse(row.he_so_luong.ToString(), culture.NumberFormat);
                             if (tien_luong > 0 && he_so_luong <= 0)
                             {
                                 model.TienLuong = tien_luong;
@@ -332,9 +331,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(row.pc1.ToString(CultureInfo.InvariantCulture), out float test))
                                 {
-                                    if (float.Parse(row.pc1.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(row.pc1.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        model.PhuCapCV = (float.Parse(row.pc1.ToString(CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat));
+                                        model.PhuCapCV = (float.Parse(row.pc1.ToString(CultureInfo.InvariantCulture), culture.NumberFormat));
                                     }
                                 }
                             }
@@ -342,9 +341,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(row.pc2.ToString(CultureInfo.InvariantCulture), out float test))
                                 {
-                                    if (float.Parse(row.pc2.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(row.pc2.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        model.PhuCapTNVK_ = (float.Parse(row.pc2.ToString(CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat));
+                                        model.PhuCapTNVK_ = (float.Parse(row.pc2.ToString(CultureInfo.InvariantCulture), culture.NumberFormat));
                                     }
                                 }
                             }
@@ -352,9 +351,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(row.pc3.ToString(CultureInfo.InvariantCulture), out float test))
                                 {
-                                    if (float.Parse(row.pc3.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(row.pc3.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        model.PhuCapTNNghe_ = (float.Parse(row.pc3.ToString(CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat));
+                                        model.PhuCapTNNghe_ = (float.Parse(row.pc3.ToString(CultureInfo.InvariantCulture), culture.NumberFormat));
                                     }
                                 }
                             }
@@ -364,17 +363,17 @@ namespace JALRERO.Service595.Model
                             nsQuaTrinhDong595 item_qt = new nsQuaTrinhDong595();
                             ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(model, item_lao_dong, new string[0]);
                             item_lao_dong.ToChucID = id_don_vi;
-                            nsLaoDong ITEM_UPDATE = string.IsNullOrEmpty(item_lao_dong.MasoJALRERO) ? null : peqHJRPsJq.GetItem_ByMaSoJALRERO(item_lao_dong.MasoJALRERO, id_don_vi);
+                            nsLaoDong ITEM_UPDATE = string.IsNullOrEmpty(item_lao_dong.MasoJALRERO) ? null : dsInsLaoDongService.GetItem_ByMaSoJALRERO(item_lao_dong.MasoJALRERO, id_don_vi);
                             if (ITEM_UPDATE == null)
                             {
                                 item_lao_dong.ID = Guid.NewGuid();
-                                peqHJRPsJq.CreateNew(item_lao_dong);
+                                dsInsLaoDongService.CreateNew(item_lao_dong);
                             }
                             else
                             {
                                 item_lao_dong.ID = ITEM_UPDATE.ID;
-                                peqHJRPsJq.Update(item_lao_dong);
-                                vQnHMdsHwT.Delete_ByNhanSuID(ITEM_UPDATE.ID);
+                                dsInsLaoDongService.Update(item_lao_dong);
+                                dsInsQuaTrinhDong595Service.Delete_ByNhanSuID(ITEM_UPDATE.ID);
                             }
                             item_qt.ID = Guid.NewGuid();
                             item_qt.NgayBatDau = DateTime.Now;
@@ -388,14 +387,14 @@ namespace JALRERO.Service595.Model
                             item_qt.PA = item_lao_dong.PA;
                             item_qt.TuThang = item_lao_dong.TuThang;
                             item_qt.DenThang = item_lao_dong.DenThang;
-                            vQnHMdsHwT.CreateNew(item_qt);
+                            dsInsQuaTrinhDong595Service.CreateNew(item_qt);
                             count++;
                             if (count % 100 == 0)
                             {
-                                peqHJRPsJq.CommitTran(ItemGlobalObject);
+                                dsInsLaoDongService.CommitTran(ItemGlobalObject);
                                 if (count < lines.Count())
                                 {
-                                    ItemGlobalObject = peqHJRPsJq.BeginTran();
+                                    ItemGlobalObject = dsInsLaoDongService.BeginTran();
                                 }
                             }
 
@@ -403,11 +402,11 @@ namespace JALRERO.Service595.Model
                         }
                     }
                 }
-                peqHJRPsJq.CommitTran(ItemGlobalObject);
+                dsInsLaoDongService.CommitTran(ItemGlobalObject);
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(ItemGlobalObject);
+                dsInsLaoDongService.RolbackTran(ItemGlobalObject);
                 ex.LogExceptionToFile();
             }
             return Model_Data;

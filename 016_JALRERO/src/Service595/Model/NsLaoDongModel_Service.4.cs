@@ -19,7 +19,7 @@ namespace JALRERO.Service595.Model
             string sonhanson = "ƟϱҘ";
             string losong = "ʤ";
             List<NsLaoDongModel> lst_LaoDong = new List<NsLaoDongModel>();
-            object _trans = peqHJRPsJq.BeginTran();
+            object _trans = dsInsLaoDongService.BeginTran();
             try
             {
                 string json_LaoDong = System.StringUtil.Base64Decode(ConnectGateway.GetStringJson_LaoDong_DN(user, passwordMD5, id_don_vi));
@@ -44,29 +44,29 @@ namespace JALRERO.Service595.Model
                             hosoCnDNG.SOBHXH = DataAlls[5];
                             hosoCnDNG.HO = DataAlls[6];
                             hosoCnDNG.TEN = DataAlls[7];
-                            hosoCnDNG.HSL_DK = decimal.Parse(DataAlls[8], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC1_DK = decimal.Parse(DataAlls[9], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC2_DK = decimal.Parse(DataAlls[10], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC3_DK = decimal.Parse(DataAlls[11], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC4_DK = decimal.Parse(DataAlls[12], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC5_DK = decimal.Parse(DataAlls[13], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.ML_DK = decimal.Parse(DataAlls[14], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.MLYT_DK = decimal.Parse(DataAlls[15], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.HSL = decimal.Parse(DataAlls[16], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC1 = decimal.Parse(DataAlls[17], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC2 = decimal.Parse(DataAlls[18], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC3 = decimal.Parse(DataAlls[19], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC4 = decimal.Parse(DataAlls[20], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.PC5 = decimal.Parse(DataAlls[21], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.ML = decimal.Parse(DataAlls[22], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.MLYT = decimal.Parse(DataAlls[23], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.MLTT = decimal.Parse(DataAlls[24], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.MDBHYT = decimal.Parse(DataAlls[25], K4GHxilNV1.NumberFormat);
+                            hosoCnDNG.HSL_DK = decimal.Parse(DataAlls[8], culture.NumberFormat);
+                            hosoCnDNG.PC1_DK = decimal.Parse(DataAlls[9], culture.NumberFormat);
+                            hosoCnDNG.PC2_DK = decimal.Parse(DataAlls[10], culture.NumberFormat);
+                            hosoCnDNG.PC3_DK = decimal.Parse(DataAlls[11], culture.NumberFormat);
+                            hosoCnDNG.PC4_DK = decimal.Parse(DataAlls[12], culture.NumberFormat);
+                            hosoCnDNG.PC5_DK = decimal.Parse(DataAlls[13], culture.NumberFormat);
+                            hosoCnDNG.ML_DK = decimal.Parse(DataAlls[14], culture.NumberFormat);
+                            hosoCnDNG.MLYT_DK = decimal.Parse(DataAlls[15], culture.NumberFormat);
+                            hosoCnDNG.HSL = decimal.Parse(DataAlls[16], culture.NumberFormat);
+                            hosoCnDNG.PC1 = decimal.Parse(DataAlls[17], culture.NumberFormat);
+                            hosoCnDNG.PC2 = decimal.Parse(DataAlls[18], culture.NumberFormat);
+                            hosoCnDNG.PC3 = decimal.Parse(DataAlls[19], culture.NumberFormat);
+                            hosoCnDNG.PC4 = decimal.Parse(DataAlls[20], culture.NumberFormat);
+                            hosoCnDNG.PC5 = decimal.Parse(DataAlls[21], culture.NumberFormat);
+                            hosoCnDNG.ML = decimal.Parse(DataAlls[22], culture.NumberFormat);
+                            hosoCnDNG.MLYT = decimal.Parse(DataAlls[23], culture.NumberFormat);
+                            hosoCnDNG.MLTT = decimal.Parse(DataAlls[24], culture.NumberFormat);
+                            hosoCnDNG.MDBHYT = decimal.Parse(DataAlls[25], culture.NumberFormat);
                             hosoCnDNG.TUTHANG = DataAlls[26];
                             hosoCnDNG.DENTHANG = DataAlls[27];
-                            hosoCnDNG.TYLE_JALRERO = decimal.Parse(DataAlls[28], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.TYLE_DRAROLOR = decimal.Parse(DataAlls[29], K4GHxilNV1.NumberFormat);
-                            hosoCnDNG.TYLE_TUDV = decimal.Parse(DataAlls[30], K4GHxilNV1.NumberFormat);
+                            hosoCnDNG.TYLE_JALRERO = decimal.Parse(DataAlls[28], culture.NumberFormat);
+                            hosoCnDNG.TYLE_DRAROLOR = decimal.Parse(DataAlls[29], culture.NumberFormat);
+                            hosoCnDNG.TYLE_TUDV = decimal.Parse(DataAlls[30], culture.NumberFormat);
                             hosoCnDNG.PA = DataAlls[31];
                             hosoCnDNG.SOKCB = DataAlls[32];
                             hosoCnDNG.MACV = DataAlls[33];
@@ -124,8 +124,8 @@ namespace JALRERO.Service595.Model
                                 nhansu.MaTinhBenhVien = ma_tinh_thanh;
                                 nhansu.MaBenhVien = hosoCnDNG.MA_BV;
                             }
-                            var tienLuongML = string.IsNullOrEmpty(hosoCnDNG.ML.ToString()) ? 0 : float.Parse(hosoCnDNG.ML.ToString(), K4GHxilNV1.NumberFormat);
-                            var tienLuongTheoHeSo = string.IsNullOrEmpty(hosoCnDNG.HSL.ToString()) ? 0 : float.Parse(hosoCnDNG.HSL.ToString(), K4GHxilNV1.NumberFormat);
+                            var tienLuongML = string.IsNullOrEmpty(hosoCnDNG.ML.ToString()) ? 0 : float.Parse(hosoCnDNG.ML.ToString(), culture.NumberFormat);
+                            var tienLuongTheoHeSo = string.IsNullOrEmpty(hosoCnDNG.HSL.ToString()) ? 0 : float.Parse(hosoCnDNG.HSL.ToString(), culture.NumberFormat);
                             if (tienLuongML > 0 && tienLuongTheoHeSo <= 0)
                             {
                                 nhansu.TienLuong = tienLuongML;
@@ -139,9 +139,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(hosoCnDNG.PC1.ToString(), out flCheckValid))
                                 {
-                                    if (float.Parse(hosoCnDNG.PC1.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(hosoCnDNG.PC1.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        nhansu.PhuCapCV = float.Parse(hosoCnDNG.PC1.ToString(System.Globalization.CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat);
+                                        nhansu.PhuCapCV = float.Parse(hosoCnDNG.PC1.ToString(System.Globalization.CultureInfo.InvariantCulture), culture.NumberFormat);
                                     }
                                 }
 
@@ -150,9 +150,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(hosoCnDNG.PC2.ToString(), out flCheckValid))
                                 {
-                                    if (float.Parse(hosoCnDNG.PC2.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(hosoCnDNG.PC2.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        nhansu.PhuCapTNVK_ = float.Parse(hosoCnDNG.PC2.ToString(System.Globalization.CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat);
+                                        nhansu.PhuCapTNVK_ = float.Parse(hosoCnDNG.PC2.ToString(System.Globalization.CultureInfo.InvariantCulture), culture.NumberFormat);
                                     }
                                 }
                             }
@@ -160,9 +160,9 @@ namespace JALRERO.Service595.Model
                             {
                                 if (float.TryParse(hosoCnDNG.PC3.ToString(), out flCheckValid))
                                 {
-                                    if (float.Parse(hosoCnDNG.PC3.ToString(), K4GHxilNV1.NumberFormat) > 0)
+                                    if (float.Parse(hosoCnDNG.PC3.ToString(), culture.NumberFormat) > 0)
                                     {
-                                        nhansu.PhuCapTNNghe_ = float.Parse(hosoCnDNG.PC3.ToString(System.Globalization.CultureInfo.InvariantCulture), K4GHxilNV1.NumberFormat);
+                                        nhansu.PhuCapTNNghe_ = float.Parse(hosoCnDNG.PC3.ToString(System.Globalization.CultureInfo.InvariantCulture), culture.NumberFormat);
                                     }
                                 }
                             }
@@ -174,20 +174,20 @@ namespace JALRERO.Service595.Model
                             ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(nhansu, laodong_Domain);
                             laodong_Domain.ToChucID = id_don_vi;
                             //tư đây update cho cả cnđn hoặc tgđb(trên 35 tuổi)
-                            var checkExist = string.IsNullOrEmpty(laodong_Domain.MasoJALRERO) ? null : peqHJRPsJq.GetItem_ByMaSoJALRERO(laodong_Domain.MasoJALRERO, id_don_vi);
+                            var checkExist = string.IsNullOrEmpty(laodong_Domain.MasoJALRERO) ? null : dsInsLaoDongService.GetItem_ByMaSoJALRERO(laodong_Domain.MasoJALRERO, id_don_vi);
                             if (checkExist == null)
                             {
                                 //tạo bản ghi và lưu vào đối tượng nhan_su_id
                                 laodong_Domain.ID = Guid.NewGuid();
-                                peqHJRPsJq.CreateNew(laodong_Domain);
+                                dsInsLaoDongService.CreateNew(laodong_Domain);
                             }
                             else
                             {
                                 //Update bản ghi và lưu vào đối tượng tương ứng
                                 laodong_Domain.ID = checkExist.ID;
-                                peqHJRPsJq.Update(laodong_Domain);
+                                dsInsLaoDongService.Update(laodong_Domain);
                                 //Xóa tất cả quá trình đóng dựa vào NhanSuID
-                                vQnHMdsHwT.Delete_ByNhanSuID(checkExist.ID);
+                                dsInsQuaTrinhDong595Service.Delete_ByNhanSuID(checkExist.ID);
                             }
                             //tạo quá trình đóng theo laodongID cũ hoặc mới
                             qtdong.ID = Guid.NewGuid();
@@ -202,26 +202,26 @@ namespace JALRERO.Service595.Model
                             qtdong.PA = laodong_Domain.PA;
                             qtdong.TuThang = laodong_Domain.TuThang;
                             qtdong.DenThang = laodong_Domain.DenThang;
-                            vQnHMdsHwT.CreateNew(qtdong);
+                            dsInsQuaTrinhDong595Service.CreateNew(qtdong);
                             cout++;
                             //Sau 100 bản ghi sẽ commit
                             if (cout % 100 == 0)
                             {
-                                peqHJRPsJq.CommitTran(_trans);
+                                dsInsLaoDongService.CommitTran(_trans);
                                 if (cout < lst_JSON_Laodong.Count())
-                                    _trans = peqHJRPsJq.BeginTran();
+                                    _trans = dsInsLaoDongService.BeginTran();
                             }
                             lst_LaoDong.Add(nhansu);
                         }
                     }
                 }
                 //Finally                
-                peqHJRPsJq.CommitTran(_trans);
+                dsInsLaoDongService.CommitTran(_trans);
                 return lst_LaoDong;
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(_trans);
+                dsInsLaoDongService.RolbackTran(_trans);
                 ex.LogExceptionToFile();
                 return lst_LaoDong;
             }
@@ -252,21 +252,21 @@ namespace JALRERO.Service595.Model
         }
         public virtual bool DeleteAll(string to_chuc_id)
         {
-            var _trans = peqHJRPsJq.BeginTran();
+            var _trans = dsInsLaoDongService.BeginTran();
             try
             {
-                peqHJRPsJq.SP_BAOTANG_XoaDanhSachMsDaTonTaiTrongThamGia(to_chuc_id);
+                dsInsLaoDongService.SP_BAOTANG_XoaDanhSachMsDaTonTaiTrongThamGia(to_chuc_id);
                 //Xóa Quá trình đóng
-                foreach (var item in vQnHMdsHwT.GetAll())
+                foreach (var item in dsInsQuaTrinhDong595Service.GetAll())
                 {
-                    vQnHMdsHwT.Delete(item.ID);
+                    dsInsQuaTrinhDong595Service.Delete(item.ID);
                 }
-                peqHJRPsJq.CommitTran(_trans);
+                dsInsLaoDongService.CommitTran(_trans);
                 return true;
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(_trans);
+                dsInsLaoDongService.RolbackTran(_trans);
                 ex.LogExceptionToFile();
                 return false;
             }
@@ -274,39 +274,39 @@ namespace JALRERO.Service595.Model
 
         public virtual bool Delete(List<Guid> dsId)
         {
-            var _trans = peqHJRPsJq.BeginTran();
+            var _trans = dsInsLaoDongService.BeginTran();
             try
             {
                 foreach (var Id in dsId)
                 {
                     //xóa nhân sự cũ theo id
-                    peqHJRPsJq.Delete(Id);
-                    TK1TS_PhuLuc_595 checkExist = PcqiHKDV29.GetByIDLaoDong(Id);
+                    dsInsLaoDongService.Delete(Id);
+                    TK1TS_PhuLuc_595 checkExist = tk1ts_phulucService.GetByIDLaoDong(Id);
                     if (checkExist != null)
                     {
-                        PcqiHKDV29.Delete(checkExist.ID);
-                        foreach (var lao_dong in kskiihV0hK.GetByIDPhuLuc(checkExist.ID))
+                        tk1ts_phulucService.Delete(checkExist.ID);
+                        foreach (var lao_dong in tk1ts_thanhvienService.GetByIDPhuLuc(checkExist.ID))
                         {
-                            kskiihV0hK.Delete(lao_dong);
+                            tk1ts_thanhvienService.Delete(lao_dong);
                         }
                     }
 
                     //Xóa Quá trình đóng
-                    vQnHMdsHwT.Delete_ByNhanSuID(Id);
+                    dsInsQuaTrinhDong595Service.Delete_ByNhanSuID(Id);
                 }
-                peqHJRPsJq.CommitTran(_trans);
+                dsInsLaoDongService.CommitTran(_trans);
                 return true;
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(_trans);
+                dsInsLaoDongService.RolbackTran(_trans);
                 ex.LogExceptionToFile();
                 return false;
             }
         }
         public List<NsLaoDongModel> TimKiemNhanSu(string to_chuc_id, string keyword, string ma_phong_ban, int page, int pageSize, out int total)
         {
-            var lstLaoDong = peqHJRPsJq.SearchDataActive(to_chuc_id, keyword, ma_phong_ban, page, pageSize, out total);
+            var lstLaoDong = dsInsLaoDongService.SearchDataActive(to_chuc_id, keyword, ma_phong_ban, page, pageSize, out total);
             List<NsLaoDongModel> lst = new List<NsLaoDongModel>();
             foreach (var _model in lstLaoDong)
             {
@@ -325,7 +325,7 @@ namespace JALRERO.Service595.Model
             List<NsLaoDongModel> lst_return = new List<NsLaoDongModel>();
             try
             {
-                var _query = peqHJRPsJq.Query;
+                var _query = dsInsLaoDongService.Query;
 
                 var lstLaoDong = _query.Where(r => r.ToChucID == tochucId).ToList();
                 List<NsLaoDongModel> lstLaoDongReturn = new List<NsLaoDongModel>();
@@ -351,7 +351,7 @@ namespace JALRERO.Service595.Model
         //lay thong tin lao đông bao gồm phụ lục lao đông
         public NsLaoDongModel LayThongTinLaoDongVaPhuLuc(Guid IDLaoDong)
         {
-            var item = peqHJRPsJq.Getbykey(IDLaoDong);
+            var item = dsInsLaoDongService.Getbykey(IDLaoDong);
             if (item != null)
             {
                 NsLaoDongModel model = new NsLaoDongModel();
@@ -371,7 +371,7 @@ namespace JALRERO.Service595.Model
         public List<NsLaoDongModel> GetLaoDong_byID(Dictionary<Guid, NsLaoDongModel> dsID)
         {
             List<NsLaoDongModel> lstreturn = new List<NsLaoDongModel>();
-            var _laodong = peqHJRPsJq.GetAll_byID(dsID.Keys.ToList());
+            var _laodong = dsInsLaoDongService.GetAll_byID(dsID.Keys.ToList());
             foreach (var item in _laodong)
             {
                 NsLaoDongModel model = ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(item);

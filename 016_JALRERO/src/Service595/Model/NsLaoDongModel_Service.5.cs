@@ -7,21 +7,14 @@ using JALRERO.Core.Domain;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TK1_TS;
 using System;
-using System.ConvertProcess;
+using static System.ConvertProcess;
 using System.Linq;
 using System.Linq.Expressions;
 using FX.Core;
 using JALRERO.Core595.Model;
-using System.WinExcel;
 using JALRERO.Core595.DanhMuc;
-using JALRERO.ConstUpdate;
-using JALRERO.Utils.ControlExt;
-using System.LogFile;
-using System.StringUtil;
-using JALRERO.Core595.Domain.NS_NhanSu;
-using JALRERO.Service.Model;
-using JALRERO.Culture;
-using FX.Context;
+using static System.LogFile;
+using static System.StringUtil;
 namespace JALRERO.Service595.Model
 {
     public partial class NsLaoDongModel_Service
@@ -36,13 +29,13 @@ namespace JALRERO.Service595.Model
             PropertyDefault<PhuLuc_TK1TS_Model> prop = new PropertyDefault<PhuLuc_TK1TS_Model>();
             foreach (KeyValuePair<int, Guid> item in dicMapID_STT)
             {
-                TK1TS_LaoDong_595 laodong = NGbiqRIwWq.Getbykey(item.Value);
-                TK1TS_PhuLuc_595 ph = PcqiHKDV29.GetByIDLaoDong(item.Value);
+                TK1TS_LaoDong_595 laodong = TK1TSLaoDongService.Getbykey(item.Value);
+                TK1TS_PhuLuc_595 ph = tk1ts_phulucService.GetByIDLaoDong(item.Value);
                 if (ph != null)
                 {
                     if (ph.Hoten_Chuho != null)
                     {
-                        foreach (TK1TS_ThanhVien_595 item1 in kskiihV0hK.GetByIDLaoDong(item.Value))
+                        foreach (TK1TS_ThanhVien_595 item1 in tk1ts_thanhvienService.GetByIDLaoDong(item.Value))
                         {
                             PhuLuc_TK1TS_Model model1 = new PhuLuc_TK1TS_Model();
                             ph.ConvertTo(model1);
@@ -64,12 +57,12 @@ namespace JALRERO.Service595.Model
             TK1TS_PhuLuc_595_Model model = null;
             try
             {
-                TK1TS_PhuLuc_595 phuluc = PcqiHKDV29.Getbykey(ID) as TK1TS_PhuLuc_595;
+                TK1TS_PhuLuc_595 phuluc = tk1ts_phulucService.Getbykey(ID) as TK1TS_PhuLuc_595;
                 if (phuluc != null)
                 {
                     model = phuluc.ConvertToParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>();
 
-                    lsts = kskiihV0hK.GetByIDPhuLuc(phuluc.ID);
+                    lsts = tk1ts_thanhvienService.GetByIDPhuLuc(phuluc.ID);
                     if (lsts != null && lsts.Count > 0)
                     {
                         model.ListThanhVien_595.AddRange(lsts.ConvertParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>());
@@ -179,7 +172,7 @@ namespace JALRERO.Service595.Model
                                 qtd595.PA = model.PA;
                                 qtd595.TuThang = model.TuThang;
                                 qtd595.DenThang = model.DenThang;
-                                vQnHMdsHwT.CreateNew(qtd595);
+                                dsInsQuaTrinhDong595Service.CreateNew(qtd595);
                                 #endregion    
                             }
                             #endregion
@@ -235,11 +228,11 @@ namespace JALRERO.Service595.Model
             int count = 0;
             int maxCount = 0;
             int indexCurrent = 0;
-            List<nsLaoDong> constNsLaoDong = peqHJRPsJq.GetListAll(toChucId, 0, int.MaxValue, out count);
+            List<nsLaoDong> constNsLaoDong = dsInsLaoDongService.GetListAll(toChucId, 0, int.MaxValue, out count);
             if (constNsLaoDong.Count > 0)
             {
                 maxCount = constNsLaoDong.Count;
-                var tran = exhiIdDMuX.BeginTran();
+                var tran = InsLaoDongSynService.BeginTran();
                 try
                 {
                     int indexRow = 1;
@@ -254,19 +247,19 @@ namespace JALRERO.Service595.Model
                             indexAction(indexRow);
                         }
                         indexRow++;
-                        exhiIdDMuX.TaoMoi(rowItem.ConvertOneParent<nsLaoDong, nsLaoDongSyn>());
+                        InsLaoDongSynService.TaoMoi(rowItem.ConvertOneParent<nsLaoDong, nsLaoDongSyn>());
                         //Luu ky khi du 100
                         indexCurrent++;
                         if (indexCurrent % 100 == 0)
                         {
-                            exhiIdDMuX.CommitTran(tran);
+                            InsLaoDongSynService.CommitTran(tran);
                             if (indexCurrent < maxCount)
                             {
-                                tran = exhiIdDMuX.BeginTran();
+                                tran = InsLaoDongSynService.BeginTran();
                             }
                         }
                     }
-                    exhiIdDMuX.CommitTran(tran);
+                    InsLaoDongSynService.CommitTran(tran);
                     if (this.H8PH9OSEA8 != null)
                     {
                         this.H8PH9OSEA8(this, new ReadExcelEventArgs() { Message = $"Hoàn thành: {constNsLaoDong.Count} thông tin", MaxRow = constNsLaoDong.Count, RowIndex = indexRow });
@@ -276,7 +269,7 @@ namespace JALRERO.Service595.Model
                 catch (Exception ex)
                 {
                     ex.LogExceptionToFile();
-                    exhiIdDMuX.RolbackTran(tran);
+                    InsLaoDongSynService.RolbackTran(tran);
                 }
             }
             return false;

@@ -23,13 +23,13 @@ namespace JALRERO.Service595.Model
 
                 if (laoDong.ID != Guid.Empty)
                 {
-                    nsLaoDongDb = peqHJRPsJq.Getbykey(laoDong.ID);
+                    nsLaoDongDb = dsInsLaoDongService.Getbykey(laoDong.ID);
                 }
 
                 // Tìm theo mã số.
                 if (nsLaoDongDb == null && !String.IsNullOrWhiteSpace(laoDong.MaSoJALRERO))
                 {
-                    nsLaoDongDb = peqHJRPsJq.Searchby(laoDong.MaSoJALRERO, nsLaoDongModel.DonViID);
+                    nsLaoDongDb = dsInsLaoDongService.Searchby(laoDong.MaSoJALRERO, nsLaoDongModel.DonViID);
                 }
 
                 if (nsLaoDongDb == null)
@@ -38,7 +38,7 @@ namespace JALRERO.Service595.Model
                     var gioiTinh = nsLaoDongModel.GioiTinh;
                     if (gioiTinh.HasValue)
                     {
-                        nsLaoDongDb = peqHJRPsJq.Searchby(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
+                        nsLaoDongDb = dsInsLaoDongService.Searchby(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
                     }
 
                     if (nsLaoDongDb == null)
@@ -46,7 +46,7 @@ namespace JALRERO.Service595.Model
                         gioiTinh = nsLaoDongModel.GioiTinh;
                         if (gioiTinh.HasValue)
                         {
-                            nsLaoDongDb = peqHJRPsJq.SearchbyThongTin(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
+                            nsLaoDongDb = dsInsLaoDongService.SearchbyThongTin(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
                         }
                     }
                 }
@@ -57,8 +57,8 @@ namespace JALRERO.Service595.Model
                     laoDong.ID = id;
                     nsLaoDongModel.ID = id;
 
-                    peqHJRPsJq.CreateNew(laoDong);
-                    exhiIdDMuX.CreateNew(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(laoDong));
+                    dsInsLaoDongService.CreateNew(laoDong);
+                    InsLaoDongSynService.CreateNew(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(laoDong));
                 }
                 else
                 {
@@ -100,8 +100,8 @@ namespace JALRERO.Service595.Model
                     if (!capNhatLuong)
                         nsLaoDongDb.TienLuong = tienLuong;
 
-                    peqHJRPsJq.Update(nsLaoDongDb);
-                    exhiIdDMuX.Update(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDongDb));
+                    dsInsLaoDongService.Update(nsLaoDongDb);
+                    InsLaoDongSynService.Update(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDongDb));
                 }
 
                 SavePhuLucAndSearch(nsLaoDongModel, laoDong.ID);
@@ -126,12 +126,12 @@ namespace JALRERO.Service595.Model
             if (phuLuc == null) return;
 
             // Object đã có trong DB.
-            var phuLuc595 = PcqiHKDV29.GetByIDLaoDong(ID_LaoDong_595);
+            var phuLuc595 = tk1ts_phulucService.GetByIDLaoDong(ID_LaoDong_595);
 
             // update thanh vien delete.
             foreach (var id in dsIDThanhVienDelete)
             {
-                kskiihV0hK.Delete(id);
+                tk1ts_thanhvienService.Delete(id);
             }
 
             Guid id595;
@@ -145,7 +145,7 @@ namespace JALRERO.Service595.Model
                 phuLuc595.ID_LaoDong_595 = ID_LaoDong_595;
 
                 // update.
-                PcqiHKDV29.Update(phuLuc595);
+                tk1ts_phulucService.Update(phuLuc595);
             }
             else
             {
@@ -160,7 +160,7 @@ namespace JALRERO.Service595.Model
                 objIn.to_chuc_id = nsLaoDong.ToChucID;
 
                 // create.
-                PcqiHKDV29.CreateNew(objIn);
+                tk1ts_phulucService.CreateNew(objIn);
             }
 
             var ds595 = phuLuc.ListThanhVien_595;
@@ -169,7 +169,7 @@ namespace JALRERO.Service595.Model
                 // Thêm/sửa thành viên.
                 foreach (var vm in ds595)
                 {
-                    var obj = kskiihV0hK.Getbykey(vm.ID);
+                    var obj = tk1ts_thanhvienService.Getbykey(vm.ID);
 
                     if (obj != null)
                     {
@@ -179,7 +179,7 @@ namespace JALRERO.Service595.Model
                         obj.ID_PhuLuc_595 = id595;
                         obj.ID_LaoDong_595 = ID_LaoDong_595;
 
-                        kskiihV0hK.Update(obj);
+                        tk1ts_thanhvienService.Update(obj);
                     }
                     else
                     {
@@ -190,7 +190,7 @@ namespace JALRERO.Service595.Model
                         obj.ID_PhuLuc_595 = id595;
                         obj.ID_LaoDong_595 = ID_LaoDong_595;
 
-                        kskiihV0hK.CreateNew(obj);
+                        tk1ts_thanhvienService.CreateNew(obj);
                     }
                 }
             }

@@ -30,10 +30,10 @@ namespace JALRERO.Service595.Model
                 {
                     return;
                 }
-                TK1TS_PhuLuc_595 TK1TS_PhuLuc = (TK1TS_PhuLuc_595)PcqiHKDV29.GetByIdLaoDong(ID_LaoDong_595);
+                TK1TS_PhuLuc_595 TK1TS_PhuLuc = (TK1TS_PhuLuc_595)tk1ts_phulucService.GetByIdLaoDong(ID_LaoDong_595);
                 if (TK1TS_PhuLuc == null)
                 {
-                    TK1TS_PhuLuc = PcqiHKDV29.Getbykey(nv_phuluc.ID);
+                    TK1TS_PhuLuc = tk1ts_phulucService.Getbykey(nv_phuluc.ID);
                 }
                 Guid TK1TS_PhuLucID;
                 if (TK1TS_PhuLuc != null)
@@ -42,8 +42,8 @@ namespace JALRERO.Service595.Model
                     TK1TS_PhuLucID = TK1TS_PhuLuc.ID;
                     TK1TS_PhuLuc.ID_LaoDong_595 = ID_LaoDong_595;
                     TK1TS_PhuLuc.ID_HoSoChuyen = Guid.Empty;
-                    PcqiHKDV29.Update(TK1TS_PhuLuc);
-                    K6qiWEvXVm.Sua(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(TK1TS_PhuLuc));
+                    tk1ts_phulucService.Update(TK1TS_PhuLuc);
+                    ITK1TS_PhuLuc_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(TK1TS_PhuLuc));
                 }
                 else
                 {
@@ -54,8 +54,8 @@ namespace JALRERO.Service595.Model
                     phuLucMoi.ID_HoSoChuyen = Guid.Empty;
                     phuLucMoi.ID_LaoDong_595 = ID_LaoDong_595;
                     phuLucMoi.MaHoSo = nsLaoDong.MaHoSo;
-                    PcqiHKDV29.CreateNew(phuLucMoi);
-                    K6qiWEvXVm.TaoMoi(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(phuLucMoi));
+                    tk1ts_phulucService.CreateNew(phuLucMoi);
+                    ITK1TS_PhuLuc_595SynService.TaoMoi(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(phuLucMoi));
                 }
                 List<TK1TS_ThanhVien_595_Model> lstTK1_TS_TV595_Model = nv_phuluc.ListThanhVien_595;
                 if (lstTK1_TS_TV595_Model != null)
@@ -63,10 +63,10 @@ namespace JALRERO.Service595.Model
                     int index = 0;
                     foreach (var nhanvien in lstTK1_TS_TV595_Model)
                     {
-                        TK1TS_ThanhVien_595 nhanVienPhuluc = kskiihV0hK.Getbykey(nhanvien.ID);
+                        TK1TS_ThanhVien_595 nhanVienPhuluc = tk1ts_thanhvienService.Getbykey(nhanvien.ID);
                         if (nhanVienPhuluc == null)
                         {
-                            nhanVienPhuluc = (TK1TS_ThanhVien_595)kskiihV0hK.GetbykeyRef(TK1TS_PhuLucID, nhanvien.Id_X005);
+                            nhanVienPhuluc = (TK1TS_ThanhVien_595)tk1ts_thanhvienService.GetbykeyRef(TK1TS_PhuLucID, nhanvien.Id_X005);
                         }
                         bool isNew = nhanVienPhuluc == null;
                         if (nhanVienPhuluc == null)
@@ -81,13 +81,13 @@ namespace JALRERO.Service595.Model
                         if (isNew)
                         {
                             nhanVienPhuluc.ID = Guid.NewGuid();
-                            kskiihV0hK.CreateNew(nhanVienPhuluc);
-                            T3NiBW51kQ.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
+                            tk1ts_thanhvienService.CreateNew(nhanVienPhuluc);
+                            tk1ts_ITK1TS_ThanhVien_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
                         }
                         else
                         {
-                            kskiihV0hK.Update(nhanVienPhuluc);
-                            T3NiBW51kQ.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
+                            tk1ts_thanhvienService.Update(nhanVienPhuluc);
+                            tk1ts_ITK1TS_ThanhVien_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
                         }
                         nsLaoDong.ListTK1TS_PhuLuc_595.First().ListThanhVien_595[index].dot_ke_khai_id = nhanVienPhuluc.ID;
                         index++;
@@ -132,7 +132,7 @@ namespace JALRERO.Service595.Model
         #region SaveAll
         public bool UpdateAll(NsLaoDongModel nsLaoDongModel, List<Guid> dsIDThanhVienDelete, List<nsQuaTrinhDong595> listQuaTrinhDongJALRERO, List<Guid> listQuaTrinhDongDeleted)
         {
-            object tran = peqHJRPsJq.BeginTran();
+            object tran = dsInsLaoDongService.BeginTran();
             try
             {
                 nsLaoDongModel.DaDongBo = false;
@@ -140,48 +140,48 @@ namespace JALRERO.Service595.Model
                 nsLaoDong nsLaoDongInDb = null;
                 if (nsLaoDong.ID != Guid.Empty)
                 {
-                    nsLaoDongInDb = peqHJRPsJq.Getbykey(nsLaoDong.ID);
+                    nsLaoDongInDb = dsInsLaoDongService.Getbykey(nsLaoDong.ID);
                 }
                 if (nsLaoDongInDb == null)
                 {
                     nsLaoDongModel.ID = nsLaoDong.ID = Guid.NewGuid();
-                    peqHJRPsJq.CreateNew(nsLaoDong);
-                    exhiIdDMuX.TaoMoi(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDong));
+                    dsInsLaoDongService.CreateNew(nsLaoDong);
+                    InsLaoDongSynService.TaoMoi(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDong));
                 }
                 else
                 {
                     nsLaoDongModel.ID = nsLaoDong.ID = nsLaoDongInDb.ID;
                     ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDong>(nsLaoDong, nsLaoDongInDb, false, new string[0]);
-                    peqHJRPsJq.Update(nsLaoDong);
-                    exhiIdDMuX.CapNhat(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDong));
+                    dsInsLaoDongService.Update(nsLaoDong);
+                    InsLaoDongSynService.CapNhat(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDong));
                 }
 
                 foreach (var idQuaTrinhDong in listQuaTrinhDongDeleted)
                 {
-                    vQnHMdsHwT.Delete(idQuaTrinhDong);
+                    dsInsQuaTrinhDong595Service.Delete(idQuaTrinhDong);
                 }
                 foreach (var quaTrinhDong in listQuaTrinhDongJALRERO)
                 {
                     quaTrinhDong.NhanSuID = nsLaoDongModel.ID;
-                    if (vQnHMdsHwT.Getbykey(quaTrinhDong.ID) != null)
+                    if (dsInsQuaTrinhDong595Service.Getbykey(quaTrinhDong.ID) != null)
                     {
                         if (quaTrinhDong.NgayBatDau == DateTime.MinValue)
                             quaTrinhDong.NgayBatDau = DateTime.Now.Subtract(TimeSpan.FromDays(1));
-                        vQnHMdsHwT.Update(quaTrinhDong);
+                        dsInsQuaTrinhDong595Service.Update(quaTrinhDong);
                     }
                     else
                     {
                         quaTrinhDong.ID = Guid.NewGuid();
-                        vQnHMdsHwT.CreateNew(quaTrinhDong);
+                        dsInsQuaTrinhDong595Service.CreateNew(quaTrinhDong);
                     }
                 }
                 SavePhuLuc(nsLaoDongModel, nsLaoDong.ID, dsIDThanhVienDelete);
-                peqHJRPsJq.CommitTran(tran);
+                dsInsLaoDongService.CommitTran(tran);
                 return true;
             }
             catch (Exception ex)
             {
-                peqHJRPsJq.RolbackTran(tran);
+                dsInsLaoDongService.RolbackTran(tran);
                 LogFile.LogExceptionToFile(ex, LogFileType.NET, "");
                 return false;
             }
@@ -255,7 +255,7 @@ namespace JALRERO.Service595.Model
             {
                 return tenTinh;
             }
-            dmTinh tinh = (dmTinh)tenHdMjkpv.GetByTen(tenTinh, false);
+            dmTinh tinh = (dmTinh)dmTinhService.GetByTen(tenTinh, false);
             if (tinh == null)
             {
                 return string.Empty;
@@ -273,7 +273,7 @@ namespace JALRERO.Service595.Model
             {
                 return tenHuyen;
             }
-            dmHuyen huyen = (dmHuyen)PqkHDDZQgU.GetByTen(maTinh, tenHuyen, false);
+            dmHuyen huyen = (dmHuyen)dmHuyenService.GetByTen(maTinh, tenHuyen, false);
             if (huyen == null)
             {
                 return string.Empty;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace JALRERO.Service595.Model
 {
-    public class NsLaoDongModel_Service
+    public partial class NsLaoDongModel_Service
     {
         private JALRERO.Interfaces595.IdmXaService _dmXaService;
         private string FindXa(string maXa, string maHuyen, string tenXa)

@@ -27,7 +27,7 @@ namespace JALRERO.Service595.Model
             overrideItem = 0;
             try
             {
-                var queryable = peqHJRPsJq.Query.Where(p => p.ToChucID == to_chuc_id);
+                var queryable = dsInsLaoDongService.Query.Where(p => p.ToChucID == to_chuc_id);
                 var lstFromDatabase = queryable.Select(p => new nsLaoDong
                 {
                     HoTen = p.HoTen,
@@ -60,7 +60,7 @@ namespace JALRERO.Service595.Model
                     mappingDic = currentMapping.ToDictionary(p => p.Key, p => p.Value.MappingName);
                 }
 
-                var databaseObject = peqHJRPsJq.BeginTran();
+                var databaseObject = dsInsLaoDongService.BeginTran();
                 int NSIndex = 0, TKIndex = 1;
                 foreach (var ns in dsConverted.Keys)
                 {
@@ -110,7 +110,7 @@ namespace JALRERO.Service595.Model
                         //Lấy tên thống nhất của đơn vị
                         if (string.IsNullOrEmpty(phongBanTrucThuoc))
                         {
-                            var nodeIdTopParent = MR4ia7Srem.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.parent_id == "-1").ID;
+                            var nodeIdTopParent = InsPhongBan595Service.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.parent_id == "-1").ID;
                             var tenPhongBanChuanHoa = ns.MaPhongBan.ToLower().Trim();
 
                             if (string.IsNullOrEmpty(tenPhongBanChuanHoa))
@@ -119,7 +119,7 @@ namespace JALRERO.Service595.Model
                             }
                             else
                             {
-                                var phongBanTrungTen = MR4ia7Srem.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.ten.ToLower().Trim() == tenPhongBanChuanHoa);
+                                var phongBanTrungTen = InsPhongBan595Service.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.ten.ToLower().Trim() == tenPhongBanChuanHoa);
                                 if (phongBanTrungTen != null)
                                 {
                                     ns.MaPhongBan = phongBanTrungTen.ID;
@@ -140,7 +140,7 @@ namespace JALRERO.Service595.Model
                                         ten = ns.MaPhongBan.Trim(),
                                         parent_id = nodeIdTopParent
                                     };
-                                    MR4ia7Srem.CreateNew(donViMoi);
+                                    InsPhongBan595Service.CreateNew(donViMoi);
                                     ns.MaPhongBan = id_unit;
                                 }
                             }
@@ -157,8 +157,8 @@ namespace JALRERO.Service595.Model
                             //Delete old and add new.
                             foreach (var item in lstFromExcelBeforeAddingToDatabase.ToList())
                             {
-                                peqHJRPsJq.Delete(item.ID);
-                                exhiIdDMuX.Xoa(item.ID);
+                                dsInsLaoDongService.Delete(item.ID);
+                                InsLaoDongSynService.Xoa(item.ID);
                                 var itemTemp = lstFromDatabase.FirstOrDefault(p => p.HoTen == item.HoTen && p.MasoJALRERO == item.MasoJALRERO
                                     && p.CMND == item.CMND && p.NgaySinh == item.NgaySinh);
                                 if (itemTemp != null)
@@ -170,24 +170,24 @@ namespace JALRERO.Service595.Model
                         }
 
 
-                        peqHJRPsJq.CreateNew(ns);
+                        dsInsLaoDongService.CreateNew(ns);
                         lstFromDatabase.Add(ns);
-                        exhiIdDMuX.TaoMoi(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(ns));
+                        InsLaoDongSynService.TaoMoi(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(ns));
                         var ngunhapvaotinh = dsConverted[ns];
                         ngunhapvaotinh.NgayBatDau = DateTime.Now;
-                        vQnHMdsHwT.CreateNew(ngunhapvaotinh);
+                        dsInsQuaTrinhDong595Service.CreateNew(ngunhapvaotinh);
                         if (NSIndex % 100 == 0)
                         {
-                            peqHJRPsJq.CommitTran(databaseObject);
-                            databaseObject = peqHJRPsJq.BeginTran();
+                            dsInsLaoDongService.CommitTran(databaseObject);
+                            databaseObject = dsInsLaoDongService.BeginTran();
                             successItem = NSIndex;
                         }
                     }
                     catch (Exception e)
                     {
                         LogFile.LogExceptionToFile(e, LogFileType.Importing, "");
-                        peqHJRPsJq.RolbackTran(databaseObject);
-                        databaseObject = peqHJRPsJq.BeginTran();
+                        dsInsLaoDongService.RolbackTran(databaseObject);
+                        databaseObject = dsInsLaoDongService.BeginTran();
                         throw;
                     }
 
@@ -198,22 +198,22 @@ namespace JALRERO.Service595.Model
                             var m = dr.CreateItemFromRow_ColumnToPropertyInfo<PhuLuc_TK1TS_Model>(mappingDic, null);
                             if (m.STT == TKIndex)
                             {
-                                var pl = PcqiHKDV29.GetByIDLaoDong(ns.ID);
+                                var pl = tk1ts_phulucService.GetByIDLaoDong(ns.ID);
                                 var tv = ConvertProcess.ConvertOneParent<PhuLuc_TK1TS_Model, TK1TS_ThanhVien_595>(m);
-                                var mphulu = PcqiHKDV29.BeginTran();
+                                var mphulu = tk1ts_phulucService.BeginTran();
                                 if (pl == null)
                                 {
                                     pl = ConvertProcess.ConvertOneParent<PhuLuc_TK1TS_Model, TK1TS_PhuLuc_595>(m);
                                     pl.ID = Guid.NewGuid();
                                     pl.ID_LaoDong_595 = ns.ID;
-                                    PcqiHKDV29.CreateNew(pl);
+                                    tk1ts_phulucService.CreateNew(pl);
                                 }
                                 tv.ID = Guid.NewGuid();
                                 tv.ID_LaoDong_595 = ns.ID;
                                 tv.ID_PhuLuc_595 = pl.ID;
                                 tv.NguoiThamGia = m.IS_NTG;
-                                kskiihV0hK.CreateNew(tv);
-                                PcqiHKDV29.CommitTran(mphulu);
+                                tk1ts_thanhvienService.CreateNew(tv);
+                                tk1ts_phulucService.CommitTran(mphulu);
 
                             }
 
@@ -225,13 +225,13 @@ namespace JALRERO.Service595.Model
 
                 try
                 {
-                    peqHJRPsJq.CommitTran(databaseObject);
+                    dsInsLaoDongService.CommitTran(databaseObject);
                     successItem = NSIndex;
                 }
                 catch (Exception e)
                 {
                     LogFile.LogExceptionToFile(e, LogFileType.Importing, "");
-                    peqHJRPsJq.RolbackTran(databaseObject);
+                    dsInsLaoDongService.RolbackTran(databaseObject);
                 }
                 return true;
             }

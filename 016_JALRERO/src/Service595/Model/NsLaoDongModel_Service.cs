@@ -2,12 +2,9 @@ using JALRERO.Core595;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.BienBan;
-using JALRERO.Core595.TK1_TS;
 using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Base;
-using JALRERO.Service.DanhMuc;
 using JALRERO.Utils;
 using FX.Core;
 using LORSANIA.Data;
@@ -22,6 +19,7 @@ using System.Web.Script.Services;
 namespace JALRERO.Service595.Model
 {
     public partial class NsLaoDongModel_Service 	{
+		public delegate int DelegateNotify(object obj);
 		public event Action<Object, ReadExcelEventArgs> Reading;
 		private CultureInfo culture;
 		public DelegateNotify OnGuiEvent;

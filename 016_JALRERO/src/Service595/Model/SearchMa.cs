@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using JALRERO.Core595.Datamodels.BaoHiem;
 using JALRERO.Core595.DanhMuc;
-using JALRERO.Core595.Datamodels.BaoHiem.QLT;
 using System.Data.SqlClient;
 using JALRERO.Interfaces595;
 

@@ -7,6 +7,7 @@ using JALRERO.Utils.Core;
 using System.Web.Script.Serialization;
 using System.IO;
 using System.ServiceModel;
+using System.Xml;
 
 namespace JALRERO.Utils
 {
@@ -46,7 +47,7 @@ namespace JALRERO.Utils
 
 		private static string _unusedCode1;
 
-		private static string _unusedCode2;
+		private static string _cmdLogin;
 
 		private static string _cmdGetSmsRegisters;
 
@@ -149,7 +150,7 @@ namespace JALRERO.Utils
 			_cmdItemAttach = GetString(1966);
 			_cmdFileKetQuaVN = GetString(1978);
 			_unusedCode1 = GetString(1990);
-			_unusedCode2 = GetString(2004);
+			_cmdLogin = GetString(2004);
 			_cmdGetSmsRegisters = GetString(2024);
 			_cmdUpdateSmsRegisters = GetString(2036);
 			_cmdListItemLSVN = GetString(2048);
@@ -344,7 +345,7 @@ namespace JALRERO.Utils
 				}
 				if (array[0].ToString().StartsWith(_successPrefix))
 				{
-					string[] z = array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+					string[] z = array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 					if (z.Length > 1)
 					{
 						MessageReturn outGW = new MessageReturn();
@@ -396,7 +397,9 @@ namespace JALRERO.Utils
 			{
 				if (File.Exists((string)filePath))
 				{
-					if (new FileInfo((string)filePath).Length > Convert.ToInt64(GetString(1042)))
+					// The size limit is a hidden string ("[id]" here): an unreadable limit limits nothing
+					long sizeLimit;
+					if (long.TryParse(GetString(1042), out sizeLimit) && new FileInfo((string)filePath).Length > sizeLimit)
 					{
 						messageReturn2.OutEnum = EnumMessageReturn.FileVuotQuaGioiHan;
 						return messageReturn2;
@@ -408,7 +411,7 @@ namespace JALRERO.Utils
 				{
 					if (array[0].ToString().StartsWith(_successPrefix))
 					{
-						string[] array2 = array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+						string[] array2 = array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 						if (array2.Length > 1)
 						{
 							MessageReturn success = new MessageReturn();
@@ -419,7 +422,7 @@ namespace JALRERO.Utils
 					}
 					else if (array[0].ToString().StartsWith(_interruptedPrefix))
 					{
-						if (array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR)).Length > 1)
+						if (array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None).Length > 1)
 						{
 							MessageReturn interrupted = new MessageReturn();
 							interrupted.OutEnum = EnumMessageReturn.KetNoiToiJALREROBiGianDoan;
@@ -483,7 +486,7 @@ namespace JALRERO.Utils
 				{
 					if (array[0].ToString().StartsWith(_successPrefix))
 					{
-						string[] array2 = array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+						string[] array2 = array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 						if (array2.Length > 1)
 						{
 							MessageReturn success = new MessageReturn();
@@ -496,7 +499,7 @@ namespace JALRERO.Utils
 					{
 						LogFile.LogService(array, LogFileType.Service);
 						LogFile.LogToFile(LogFileType.Service, GetString(956) + (string)content, "");
-						if (array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR)).Length > 1)
+						if (array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None).Length > 1)
 						{
 							MessageReturn interrupted = new MessageReturn();
 							interrupted.OutEnum = EnumMessageReturn.KetNoiToiJALREROBiGianDoan;
@@ -560,7 +563,7 @@ namespace JALRERO.Utils
 				{
 					if (array[0].ToString().StartsWith(_successPrefix))
 					{
-						string[] array2 = array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+						string[] array2 = array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 						if (array2.Length > 1)
 						{
 							MessageReturn success = new MessageReturn();
@@ -571,7 +574,7 @@ namespace JALRERO.Utils
 					}
 					else if (array[0].ToString().StartsWith(_interruptedPrefix))
 					{
-						if (array[0].ToString().Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR)).Length > 1)
+						if (array[0].ToString().Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None).Length > 1)
 						{
 							MessageReturn interrupted = new MessageReturn();
 							interrupted.OutEnum = EnumMessageReturn.KetNoiToiJALREROBiGianDoan;
@@ -616,6 +619,31 @@ namespace JALRERO.Utils
 				messageReturn2 = outMessage;
 			}
 			return messageReturn2;
+		}
+
+		/// <summary>
+		/// Đăng nhập: cổng kiểm tra tài khoản và trả về thông tin đơn vị (gói dịch vụ, hạn sử dụng).
+		/// messageReturn: Success và OutObject là đơn vị; Error và OutObject là câu trả lời từ chối của cổng;
+		/// Error và OutMessage null khi không có câu trả lời (mất kết nối).
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static DataObject.Organization DangNhap(string username, string passHashed, ref MessageReturn messageReturn)
+		{
+			MessageReturn answer = SendWithAccount(username, passHashed, username, _cmdLogin, true);
+			messageReturn = new MessageReturn();
+			if (answer.OutEnum == EnumMessageReturn.ThanhCong)
+			{
+				DataObject.Organization organization = _serializer.Deserialize<DataObject.Organization>(StringUtil.Base64Decode((string)answer.OutObject));
+				organization.user_name = username;
+				organization.password = passHashed;
+				messageReturn.OutEnum = EnumMessageReturn.Success;
+				messageReturn.OutObject = organization;
+				return organization;
+			}
+			messageReturn.OutEnum = EnumMessageReturn.Error;
+			messageReturn.OutObject = answer.OutObject;
+			messageReturn.OutMessage = answer.OutEnum == EnumMessageReturn.ServiceTraKetQuaKhongDung ? answer.OutObject as string : null;
+			return null;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -981,7 +1009,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			string[] array2 = obj.Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+			string[] array2 = obj.Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 			if (!array2[1].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{
 				return dangKyDichVu;
@@ -991,7 +1019,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			array2 = obj.Split(char.Parse(IVanConst.NEWLINE_SPLIT_CHAR));
+			array2 = obj.Split(new[] { IVanConst.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
 			if (!array2[0].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{
 				return dangKyDichVu;
@@ -1051,7 +1079,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			string[] array2 = obj.Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+			string[] array2 = obj.Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 			if (!array2[1].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{
 				return dangKyDichVu;
@@ -1061,7 +1089,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			array2 = obj.Split(char.Parse(IVanConst.NEWLINE_SPLIT_CHAR));
+			array2 = obj.Split(new[] { IVanConst.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
 			if (!array2[0].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{
 				return dangKyDichVu;
@@ -1125,7 +1153,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			string[] array2 = obj.Split(char.Parse(IVanConst.RETVAL_CODE_SPLIT_CHAR));
+			string[] array2 = obj.Split(new[] { IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
 			if (!array2[1].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{
 				return dangKyDichVu;
@@ -1135,7 +1163,7 @@ namespace JALRERO.Utils
 			{
 				return dangKyDichVu;
 			}
-			array2 = obj.Split(char.Parse(IVanConst.NEWLINE_SPLIT_CHAR));
+			array2 = obj.Split(new[] { IVanConst.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
 			LogFile.LogToFile(LogFileType.Info, obj, "");
 			if (!array2[0].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
 			{

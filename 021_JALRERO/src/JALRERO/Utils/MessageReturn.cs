@@ -46,6 +46,21 @@ namespace JALRERO.Utils
 			}
 		}
 
+		/// <summary>
+		/// The same state as OutEnum, under the name some callers use
+		/// </summary>
+		public EnumMessageReturn MsgReturnStatus
+		{
+			get
+			{
+				return this.OutEnum;
+			}
+			set
+			{
+				this.OutEnum = value;
+			}
+		}
+
 		public MessageReturn()
 		{
 			OutMessage = "";

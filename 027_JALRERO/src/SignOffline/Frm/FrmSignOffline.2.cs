@@ -26,18 +26,18 @@ namespace JALRERO.SignOffline.Frm
             switch (status)
             {
                 case 0:
-                    cVuFpsNmVI.Enabled = aBPFeHwWN7.Enabled = false;
+                    btnKy.Enabled = btnKyGui.Enabled = false;
                     break;
                 case 1:
-                    cVuFpsNmVI.Enabled = true;
+                    btnKy.Enabled = true;
                     break;
                 case 2:
-                    cVuFpsNmVI.Enabled = false;
-                    aBPFeHwWN7.Enabled = true;
+                    btnKy.Enabled = false;
+                    btnKyGui.Enabled = true;
                     break;
                 case 3:
-                    cVuFpsNmVI.Enabled = true;
-                    aBPFeHwWN7.Enabled = false;
+                    btnKy.Enabled = true;
+                    btnKyGui.Enabled = false;
                     break;
                 default:
                     return;
@@ -58,34 +58,34 @@ namespace JALRERO.SignOffline.Frm
 
         private void HeThongCtrl_Load(object sender, EventArgs e)
         {
-            jqkcQC2kJq.Title = ConstVariablesUpdate.M_Vi04_ChonFileCan_Ky;
-            jqkcQC2kJq.ShowDialog();
-            H2hFiTXwTh.Text = !string.IsNullOrWhiteSpace(jqkcQC2kJq.FileName) ? jqkcQC2kJq.FileName : string.Empty;
+            ofdFile.Title = ConstVariablesUpdate.M_Vi04_ChonFileCan_Ky;
+            ofdFile.ShowDialog();
+            txtFile.Text = !string.IsNullOrWhiteSpace(ofdFile.FileName) ? ofdFile.FileName : string.Empty;
         }
 
         private void btnOpenFile_Click(object sender, EventArgs e)
         {
             string fileOut = Application.StartupPath + ConstVariablesUpdate.UploadFolder;
             fileOut = fileOut + @"\GiaiNen_" + TextUtils.ToDate(DateTime.Now, "yyyyMMddHHmmssfff") + @"\";
-            if (string.IsNullOrWhiteSpace(H2hFiTXwTh.Text))
+            if (string.IsNullOrWhiteSpace(txtFile.Text))
             {
                 SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi20_ChuaChonFile);
                 return;
             }
-            if (!File.Exists(H2hFiTXwTh.Text))
+            if (!File.Exists(txtFile.Text))
             {
                 SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi20_ChuaChonFile);
                 return;
             }
             try
             {
-                T2cFJRngJk = new List<string>();
+                _danhSachCKS_Full = new List<string>();
                 IEnumerable rows;
                 try
                 {
                     if (!Directory.Exists(fileOut))
                         Directory.CreateDirectory(fileOut);
-                    using (var files = ZipFile.Read(H2hFiTXwTh.Text, Encoding.UTF8))
+                    using (var files = ZipFile.Read(txtFile.Text, Encoding.UTF8))
                     {
                         files.Encryption = EncryptionAlgorithm.WinZipAes256;
                         var basePath = Path.GetFullPath(fileOut);
@@ -146,16 +146,16 @@ namespace JALRERO.SignOffline.Frm
                     {
                         SetStatus(0);
                     }
-                    dqSF6vPDt3.DataSource = hoSoList;
-                    fULFGn91gE.DataSource = dqSF6vPDt3;
-                    fULFGn91gE.Rows.ExpandAll(true);
+                    _bs_FileToKhai.DataSource = hoSoList;
+                    grdHoSo.DataSource = _bs_FileToKhai;
+                    grdHoSo.Rows.ExpandAll(true);
                 }
                 catch (Exception ex)
                 {
                     LogFile.Error(ex, LogFileType.Error, "");
                 }
                 FormatGrid();
-                rows = fULFGn91gE.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+                rows = grdHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 if (rows == null)
                 {
                     return;
@@ -169,7 +169,7 @@ namespace JALRERO.SignOffline.Frm
                     MarkRow(row);
                     UpdateRow(row);
                 }
-                fULFGn91gE.Rows.ExpandAll(false);
+                grdHoSo.Rows.ExpandAll(false);
                 FormatGrid();
             }
             catch (Exception ex)
@@ -180,7 +180,7 @@ namespace JALRERO.SignOffline.Frm
             }
             try
             {
-                OU3FDiRALr = new KetXuatWinform(Program.ThongTinAdmin.MaDonVi, Program.ThongTinAdmin.MaNhanVien);
+                _ketxuat_Model = new KetXuatWinform(Program.ThongTinAdmin.MaDonVi, Program.ThongTinAdmin.MaNhanVien);
             }
             catch (Exception ex)
             {
@@ -191,22 +191,22 @@ namespace JALRERO.SignOffline.Frm
 
         private void SetIconLoiDaGui(UltraGridRow row)
         {
-            if (row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui)].Value == null)
+            if (row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui)].Value == null)
             {
-                row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = null;
+                row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = null;
                 return;
             }
-            var loiDaGui = (EGui)row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui)].Value;
+            var loiDaGui = (EGui)row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui)].Value;
             switch (loiDaGui)
             {
                 case EGui.DaGui:
-                    row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.success;
+                    row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.success;
                     break;
                 case EGui.Loi:
-                    row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.error;
+                    row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui_str)].Appearance.Image = Resources.error;
                     break;
             }
-            row.Cells[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui_str)].Value = "";
+            row.Cells[_obj_HoSo.NameProperty(x => x.loi_da_gui_str)].Value = "";
         }
     }
 }

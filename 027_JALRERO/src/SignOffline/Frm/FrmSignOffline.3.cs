@@ -25,56 +25,56 @@ namespace JALRERO.SignOffline.Frm
         #region Hàm hỗ trợ vẽ lưới
         private void DisplayFormatSignGrid(UltraGridRow c)
         {
-            if (c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky)].Value != null)
+            if (c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky)].Value != null)
             {
-                var value = (JALRERO.Service595.Model.CustomErr.EErrorSign)c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky)].Value;
+                var value = (JALRERO.Service595.Model.CustomErr.EErrorSign)c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky)].Value;
                 if (value == JALRERO.Service595.Model.CustomErr.EErrorSign.Success)
                 {
-                    c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = Properties.Resources.success;
+                    c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = Properties.Resources.success;
                 } else if (value == JALRERO.Service595.Model.CustomErr.EErrorSign.Failed)
                 {
-                    c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = Properties.Resources.error;
+                    c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = Properties.Resources.error;
                 }
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky_str)].Value = "";
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky_str)].Value = "";
             } else
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = null;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_da_ky_str)].Appearance.Image = null;
             }
         }
 
         private void DisplayFormatGrid(UltraGridRow c)
         {
-            if (c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat)].Value == null)
+            if (c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat)].Value == null)
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = null;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = null;
                 return;
             }
-            var value = (JALRERO.Enum.EKetXuat)c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat)].Value;
+            var value = (JALRERO.Enum.EKetXuat)c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat)].Value;
             if (value == JALRERO.Enum.EKetXuat.OK)
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
             } else if (value == JALRERO.Enum.EKetXuat.FAILED)
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
             } else if (value == JALRERO.Enum.EKetXuat.CONFIRM)
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
                 c.Refresh();
             }
-            c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.loi_ket_xuat_str)].Value = "";
+            c.Cells[_obj_HoSo.NameProperty(cc => cc.loi_ket_xuat_str)].Value = "";
         }
 
         private void DisplayFolderCell(UltraGridRow c)
         {
-            if (c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.folder_ket_xuat)].Value != null)
+            if (c.Cells[_obj_HoSo.NameProperty(cc => cc.folder_ket_xuat)].Value != null)
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.thu_muc)].Style = ColumnStyle.Button;
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.thu_muc)].Appearance.Image = Properties.Resources.folder;
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.thu_muc)].Appearance.ImageHAlign = HAlign.Center;
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.thu_muc)].Appearance.ImageVAlign = VAlign.Middle;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.thu_muc)].Style = ColumnStyle.Button;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.thu_muc)].Appearance.Image = Properties.Resources.folder;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.thu_muc)].Appearance.ImageHAlign = HAlign.Center;
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.thu_muc)].Appearance.ImageVAlign = VAlign.Middle;
             } else
             {
-                c.Cells[YpRFOR9Bh3.NameProperty(cc => cc.thu_muc)].Refresh();
+                c.Cells[_obj_HoSo.NameProperty(cc => cc.thu_muc)].Refresh();
             }
         }
         #endregion

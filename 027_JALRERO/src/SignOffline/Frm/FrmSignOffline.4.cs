@@ -28,40 +28,40 @@ namespace JALRERO.SignOffline.Frm
 
                 var bandHoSo = layout.Bands[0];
                 UIGrid.FixGrid((Infragistics.Win.UltraWinGrid.UltraGrid)sender, false, true);
-                fULFGn91gE.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.MultiBand;
+                grdHoSo.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.MultiBand;
 
                 var fileCauHinhHoSo = Path.Combine(Application.StartupPath, Path.Combine("UNREADABLE_DIR", "UNREADABLE_FILE_1"));
                 if (File.Exists(fileCauHinhHoSo))
                 {
                     var cauHinhHoSo = JsonUtils.GetFileListObjectJson<CauHinhCotGrid>(fileCauHinhHoSo);
                     string thongBaoHoSo;
-                    UIGrid.FixGridInTeamplate(fULFGn91gE, cauHinhHoSo.ToDictionary(x => x.propertyname), out thongBaoHoSo, false, 0);
+                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhHoSo.ToDictionary(x => x.propertyname), out thongBaoHoSo, false, 0);
 
-                    bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;
-                    bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.chon)].Header.CheckBoxAlignment = Infragistics.Win.UltraWinGrid.HeaderCheckBoxAlignment.Center;
-                    bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.chon)].Header.CheckBoxSynchronization = Infragistics.Win.UltraWinGrid.HeaderCheckBoxSynchronization.RowsCollection;
+                    bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;
+                    bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.chon)].Header.CheckBoxAlignment = Infragistics.Win.UltraWinGrid.HeaderCheckBoxAlignment.Center;
+                    bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.chon)].Header.CheckBoxSynchronization = Infragistics.Win.UltraWinGrid.HeaderCheckBoxSynchronization.RowsCollection;
 
-                    var colXemKetQua = bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.xem_ket_qua)];
+                    var colXemKetQua = bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.xem_ket_qua)];
                     colXemKetQua.CellButtonAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                     colXemKetQua.CellButtonAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                     colXemKetQua.CellButtonAppearance.Image = Properties.Resources.xem_ket_qua;
                     colXemKetQua.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                    var colThuMucNut = bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.thu_muc)];
+                    var colThuMucNut = bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.thu_muc)];
                     colThuMucNut.CellButtonAppearance.Image = null;
                     colThuMucNut.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                    var colLoiDaKy = bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.loi_da_ky)];
+                    var colLoiDaKy = bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.loi_da_ky)];
                     colLoiDaKy.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                     colLoiDaKy.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                     colLoiDaKy.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                    var colLoiDaGui = bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.loi_da_gui)];
+                    var colLoiDaGui = bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.loi_da_gui)];
                     colLoiDaGui.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                     colLoiDaGui.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                     colLoiDaGui.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                    var colThuMuc = bandHoSo.Columns[YpRFOR9Bh3.NameProperty(x => x.thu_muc)];
+                    var colThuMuc = bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.thu_muc)];
                     colThuMuc.CellAppearance.Image = Properties.Resources.thu_muc;
                     colThuMuc.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                     colThuMuc.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
@@ -73,23 +73,23 @@ namespace JALRERO.SignOffline.Frm
                 {
                     var cauHinhToKhai = JsonUtils.GetFileListObjectJson<CauHinhCotGrid>(fileCauHinhToKhai);
                     string thongBaoToKhai;
-                    UIGrid.FixGridInTeamplate(fULFGn91gE, cauHinhToKhai.ToDictionary(x => x.propertyname), out thongBaoToKhai, false, 1);
+                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhToKhai.ToDictionary(x => x.propertyname), out thongBaoToKhai, false, 1);
 
                     var candidateChildBand = layout.Bands[1];
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.chon)].Header.CheckBoxAlignment = Infragistics.Win.UltraWinGrid.HeaderCheckBoxAlignment.Center;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.chon)].Header.CheckBoxSynchronization = Infragistics.Win.UltraWinGrid.HeaderCheckBoxSynchronization.RowsCollection;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.chon)].Header.CheckBoxAlignment = Infragistics.Win.UltraWinGrid.HeaderCheckBoxAlignment.Center;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.chon)].Header.CheckBoxSynchronization = Infragistics.Win.UltraWinGrid.HeaderCheckBoxSynchronization.RowsCollection;
 
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_ky)].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_ky)].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_ky)].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_ky)].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_ky)].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_ky)].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_gui)].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_gui)].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
-                    candidateChildBand.Columns[NvRFmXPq01.NameProperty(x => x.loi_da_gui)].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_gui)].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_gui)].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
+                    candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.loi_da_gui)].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
                 }
 
-                fULFGn91gE.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
+                grdHoSo.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
             }
             catch (Exception ex)
             {
@@ -105,23 +105,23 @@ namespace JALRERO.SignOffline.Frm
                 if (!e.ReInitialize)
                 {
                     var columns = e.Row.Band.Columns;
-                    if (columns.Exists(NvRFmXPq01.NameProperty(x => x.LoaiXem)) && columns.Exists(NvRFmXPq01.NameProperty(x => x.xem)))
+                    if (columns.Exists(_obj_FileToKhai.NameProperty(x => x.LoaiXem)) && columns.Exists(_obj_FileToKhai.NameProperty(x => x.xem)))
                     {
-                        e.Row.Cells[NvRFmXPq01.NameProperty(x => x.xem)].Appearance.Image = Properties.Resources.xem;
-                        e.Row.Cells[NvRFmXPq01.NameProperty(x => x.xem)].Value = "";
+                        e.Row.Cells[_obj_FileToKhai.NameProperty(x => x.xem)].Appearance.Image = Properties.Resources.xem;
+                        e.Row.Cells[_obj_FileToKhai.NameProperty(x => x.xem)].Value = "";
                     }
 
                     var row = (Infragistics.Win.UltraWinGrid.UltraGridRow)(e.Row);
                     if (e.Row.Band.Index == 0)
                     {
-                        ikaFZrrL8m(row);
-                        GjUFAkK8p9(row);
-                        IpfFloD3Ey(row);
+                        DisplayFormatSignGrid(row);
+                        DisplayFormatGrid(row);
+                        DisplayFolderCell(row);
                     }
                     else if (e.Row.Band.Index == 1)
                     {
-                        ikaFZrrL8m(row);
-                        GjUFAkK8p9(row);
+                        DisplayFormatSignGrid(row);
+                        DisplayFormatGrid(row);
                     }
                 }
             }

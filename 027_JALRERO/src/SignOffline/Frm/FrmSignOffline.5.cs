@@ -28,11 +28,11 @@ namespace JALRERO.SignOffline.Frm
                 {
                     return;
                 }
-                if (e.Cell.Column.Key == YpRFOR9Bh3.NameProperty(c => c.thu_muc))
+                if (e.Cell.Column.Key == _obj_HoSo.NameProperty(c => c.thu_muc))
                 {
-                    string folderProperty = YpRFOR9Bh3.NameProperty(c => c.folder_ket_xuat);
+                    string folderProperty = _obj_HoSo.NameProperty(c => c.folder_ket_xuat);
                     object obj = e.Cell.Row.ListObject;
-                    if (obj.GetPropertyValue<HoSoModel, string>(YpRFOR9Bh3.NameProperty(c => c.folder_ket_xuat)) == null
+                    if (obj.GetPropertyValue<HoSoModel, string>(_obj_HoSo.NameProperty(c => c.folder_ket_xuat)) == null
                         || GlobalUtils.IsNull(e.Cell.Row.ListObject.GetPropertyValue<HoSoModel, string>(folderProperty).ToString()))
                     {
                         MessageBox.Show("");
@@ -50,7 +50,7 @@ namespace JALRERO.SignOffline.Frm
                     return;
                 }
 
-                if (e.Cell.Column.Key != NvRFmXPq01.NameProperty(c => c.xem))
+                if (e.Cell.Column.Key != _obj_FileToKhai.NameProperty(c => c.xem))
                 {
                     return;
                 }
@@ -58,17 +58,17 @@ namespace JALRERO.SignOffline.Frm
                 {
                     return;
                 }
-                string columnXem = NvRFmXPq01.NameProperty(c => c.xem);
+                string columnXem = _obj_FileToKhai.NameProperty(c => c.xem);
                 if (e.Cell.Column.Key != columnXem)
                 {
                     return;
                 }
 
                 string filexem = "";
-                if (GlobalUtils.IsNotNull(e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(NvRFmXPq01.NameProperty(c => c.fileExportSigned)))
-                    && File.Exists(e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(NvRFmXPq01.NameProperty(c => c.fileExportSigned)).ToString()))
+                if (GlobalUtils.IsNotNull(e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(_obj_FileToKhai.NameProperty(c => c.fileExportSigned)))
+                    && File.Exists(e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(_obj_FileToKhai.NameProperty(c => c.fileExportSigned)).ToString()))
                 {
-                    filexem = e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(NvRFmXPq01.NameProperty(c => c.fileExportSigned)).ToString();
+                    filexem = e.Cell.Row.ListObject.GetPropertyValue<FileToKhaiModel, string>(_obj_FileToKhai.NameProperty(c => c.fileExportSigned)).ToString();
                 }
                 else
                 {
@@ -89,7 +89,7 @@ namespace JALRERO.SignOffline.Frm
                         waitingForm.ShowDialog(this);
                         thread.Join();
                     }
-                    fULFGn91gE.Refresh();
+                    grdHoSo.Refresh();
                 }
 
                 if (File.Exists(filexem))
@@ -113,16 +113,16 @@ namespace JALRERO.SignOffline.Frm
 
         private void RefreshGrid()
         {
-            fULFGn91gE.UpdateData();
-            fULFGn91gE.DataBind();
-            fULFGn91gE.Refresh();
+            grdHoSo.UpdateData();
+            grdHoSo.DataBind();
+            grdHoSo.Refresh();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (bOSF267CZo != null))
+            if (disposing && (components != null))
             {
-                bOSF267CZo.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

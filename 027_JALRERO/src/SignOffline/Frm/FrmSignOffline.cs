@@ -58,7 +58,7 @@ namespace JALRERO.SignOffline.Frm
     public FrmSignOffline()
     {
       InitializeComponent();
-      ToButton(0);
+      SetStatus(0);
     }
 
     private void btnKyGui_Click(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace JALRERO.SignOffline.Frm
         else
         {
           ZMessageNotify.OkInformation("Ký và gửi hồ sơ hoàn tất!", "THÔNG BÁO");
-          ToButton(2);
+          SetStatus(2);
         }
 
         IEnumerable ieGrid = grdHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
@@ -214,7 +214,7 @@ namespace JALRERO.SignOffline.Frm
       else
       {
         ZMessageNotify.OkInformation("Ký và gửi hồ sơ hoàn tất!", "THÔNG BÁO");
-        ToButton(3);
+        SetStatus(3);
       }
 
       RefreshGrid();

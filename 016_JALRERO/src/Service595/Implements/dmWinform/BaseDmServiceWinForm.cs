@@ -80,7 +80,7 @@ namespace JALRERO.Service595.Implements.dmWinform
             name = string.IsNullOrEmpty(name) ? "" : unsignString ? name.UnsignString("-") : name;
             if (unsignString)
             {
-                return this.Query.FirstOrDefault(c => c.ten.Trim().ToLower().UnsignString("-").Contains(name.Trim().ToLower()));
+                return this.GetAll().FirstOrDefault(c => c.ten.Trim().ToLower().UnsignString("-").Contains(name.Trim().ToLower()));
             }
             else
             {
@@ -95,11 +95,11 @@ namespace JALRERO.Service595.Implements.dmWinform
             name = string.IsNullOrEmpty(name) ? "" : unsignString ? name.UnsignString("-") : name;
             if (unsignString)
             {
-                return this.Query.FirstOrDefault(c => c.ten.Trim().ToLower().UnsignString("-").Contains(name.Trim().ToLower()));
+                return lst.FirstOrDefault(c => c.ten.Trim().ToLower().UnsignString("-").Contains(name.Trim().ToLower()));
             }
             else
             {
-                return this.Query.FirstOrDefault(
+                return lst.FirstOrDefault(
                     c => c.ten.Trim().ToLower().Contains(name.Trim().ToLower()) ||
                         name.Trim().ToLower().Contains(c.ten.Trim().ToLower()));
             }

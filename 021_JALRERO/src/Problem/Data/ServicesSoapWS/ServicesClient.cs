@@ -1,10 +1,9 @@
-namespace Problem.Data.ServicesSoapWS {
-    using System;
-    
-    
+using System;
+
+// The callers name this class in the global namespace (global::ServicesClient), beside its contract IServices.
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    public class ServicesClient : System.ServiceModel.ClientBase<Problem.Data.ServicesSoapWS.IServices>, Problem.Data.ServicesSoapWS.IServices {
+    public class ServicesClient : System.ServiceModel.ClientBase<IServices>, IServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static ServicesClient GetServicesClient()
@@ -34,6 +33,16 @@ namespace Problem.Data.ServicesSoapWS {
             System.Net.ServicePointManager.Expect100Continue = false;
             LogFile.LogToFile(LogFileType.SYSTEM_INFO, "RETURN_CLIENT");
             return client;
+        }
+
+        public static ServicesClient Instance
+        {
+            get { return GetServicesClient(); }
+        }
+
+        public static ServicesClient InstandceServices()
+        {
+            return GetServicesClient();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -66,4 +75,3 @@ namespace Problem.Data.ServicesSoapWS {
         }
 
     }
-}

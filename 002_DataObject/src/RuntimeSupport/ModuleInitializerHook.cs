@@ -1,0 +1,10 @@
+namespace RuntimeSupport
+{
+    // Start-up hook the obfuscator left behind; it does nothing in this build.
+    internal partial class ModuleInitializer
+    {
+        private static void VISMj0qUvMMgyJE0QsY(object instance)
+        {
+        }
+    }
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace JALRERO.Frm
+{
+    /// <summary>
+    /// Form chờ xử lý: hiện trong lúc một luồng khác làm việc, nhận thông báo và đóng từ luồng bất kỳ.
+    /// </summary>
+    public class FLoading1 : Form
+    {
+        public Label lblProcess;
+        public int Begin;
+        public int End;
+        public bool RunVecter = true;
+
+        private Label lblTitle;
+        private Label lblMessage;
+        private Panel pnlProcess;
+        private ProgressBar progressBar;
+        private System.Windows.Forms.Timer timerProcess;
+        private bool _closeRequested;
+
+        public FLoading1()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Tạo và hiện form chờ (không chặn), trả về form để luồng xử lý cập nhật và đóng.
+        /// </summary>
+        public static FLoading1 ShowWaitingForm(string message)
+        {
+            FLoading1 waitingForm = new FLoading1();
+            waitingForm.Update(message);
+            waitingForm.TopMost = true;
+            waitingForm.Show();
+            Application.DoEvents();
+            return waitingForm;
+        }
+
+        /// <summary>
+        /// Cập nhật dòng thông báo
+        /// </summary>
+        public void Update(string message)
+        {
+            RunOnForm(() =>
+            {
+                lblMessage.Text = message ?? "";
+                lblMessage.Refresh();
+            });
+        }
+
+        public void Update(int index)
+        {
+            Update(index.ToString());
+        }
+
+        public void ChangeTitle(string title)
+        {
+            RunOnForm(() => lblTitle.Text = title ?? "");
+        }
+
+        public void ShowThongBao(string message)
+        {
+            Update(message);
+        }
+
+        public void SetOrderMessage(string message)
+        {
+            Update(message);
+        }
+
+        public void UpdateWaitingFile(string message)
+        {
+            Update(message);
+        }
+
+        public void SetMessageAndShow(string message)
+        {
+            Update(message);
+            RunOnForm(() =>
+            {
+                if (!Visible)
+                    Show();
+            });
+        }
+
+        public void SetProgress(int percent)
+        {
+            RunOnForm(() =>
+            {
+                progressBar.Visible = true;
+                progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, percent));
+            });
+        }
+
+        /// <summary>
+        /// Chạy công việc ở luồng riêng, hiện form chờ trên cùng đến khi công việc gọi Close.
+        /// </summary>
+        public DialogResult ShowOnTop(Action work, Func<bool> topMost = null, Func<bool> showInTaskbar = null)
+        {
+            TopMost = topMost == null || topMost();
+            ShowInTaskbar = showInTaskbar != null && showInTaskbar();
+            Thread thread = new Thread(() => work());
+            thread.IsBackground = true;
+            thread.Start();
+            return ShowDialog();
+        }
+
+        /// <summary>
+        /// Đóng form; gọi được từ luồng xử lý, kể cả trước khi form kịp hiện.
+        /// </summary>
+        public new void Close()
+        {
+            if (!IsHandleCreated)
+            {
+                _closeRequested = true;
+                return;
+            }
+            RunOnForm(() => base.Close());
+        }
+
+        public void StopRunning()
+        {
+            Close();
+        }
+
+        public void CloseWaiting()
+        {
+            Close();
+        }
+
+        public void CloseWaitDialog()
+        {
+            Close();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_closeRequested)
+                base.Close();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            timerProcess.Enabled = Visible;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            _closeRequested = false;
+            base.OnFormClosed(e);
+        }
+
+        private void RunOnForm(Action action)
+        {
+            if (IsDisposed)
+                return;
+            if (InvokeRequired)
+            {
+                try
+                {
+                    BeginInvoke(action);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        private void timerProcess_Tick(object sender, EventArgs e)
+        {
+            if (lblProcess.Left >= End)
+                RunVecter = false;
+            if (lblProcess.Left <= Begin)
+                RunVecter = true;
+            lblProcess.Left += RunVecter ? 5 : -5;
+        }
+
+        private void InitializeComponent()
+        {
+            lblTitle = new Label();
+            lblMessage = new Label();
+            pnlProcess = new Panel();
+            lblProcess = new Label();
+            progressBar = new ProgressBar();
+            timerProcess = new System.Windows.Forms.Timer();
+            SuspendLayout();
+            lblTitle.Dock = DockStyle.Top;
+            lblTitle.Height = 28;
+            lblTitle.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold);
+            lblTitle.ForeColor = Color.Navy;
+            lblTitle.TextAlign = ContentAlignment.MiddleCenter;
+            lblTitle.Text = "Đang xử lý";
+            lblMessage.Location = new Point(10, 32);
+            lblMessage.Size = new Size(380, 40);
+            lblMessage.TextAlign = ContentAlignment.MiddleCenter;
+            lblMessage.Text = "Vui lòng chờ trong giây lát...";
+            pnlProcess.Location = new Point(10, 78);
+            pnlProcess.Size = new Size(380, 8);
+            pnlProcess.BackColor = Color.Gainsboro;
+            lblProcess.BackColor = Color.SteelBlue;
+            lblProcess.Location = new Point(0, 0);
+            lblProcess.Size = new Size(60, 8);
+            pnlProcess.Controls.Add(lblProcess);
+            progressBar.Location = new Point(10, 92);
+            progressBar.Size = new Size(380, 12);
+            progressBar.Visible = false;
+            Begin = 0;
+            End = pnlProcess.Width - lblProcess.Width;
+            timerProcess.Interval = 50;
+            timerProcess.Tick += timerProcess_Tick;
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(400, 112);
+            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "";
+            Controls.Add(progressBar);
+            Controls.Add(pnlProcess);
+            Controls.Add(lblMessage);
+            Controls.Add(lblTitle);
+            Name = "FLoading1";
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace WuxFJRjaoOjGsFhpuH
+{
+    // String table of this assembly. The first commit hides its texts (function codes, answer prefixes,
+    // messages) behind ids and ships no table: each id is shown as "[id]", as the first commit itself
+    // shows hidden text. The stand-in gateway (stubs/GatewayServer) answers the codes in this form.
+    internal static class JUMxgZEIQNVWD9LmsP
+    {
+        internal static string mbgGSgWxoY(int id)
+        {
+            return "[" + id + "]";
+        }
+    }
+}
+
+namespace Jwnm3KWmA9vLclICZr
+{
+    // Start-up hook the obfuscator left behind; it does nothing in this build.
+    internal static class eF4MoadbXsKGMqE25s
+    {
+        internal static void D2xiWBfzGSPa4()
+        {
+        }
+    }
+}
+
+namespace GatewayRuntime
+{
+    internal partial class RuntimeHelper
+    {
+        private static void al15CsSXa4BvRZcbp99(object instance)
+        {
+        }
+    }
+}
