@@ -7,7 +7,7 @@ namespace JALRERO.Frm.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public new void EnableControl(bool enable)
         {
-            SetControlEnabled(xNYJ0Dhy5l, enable);
+            SetControlEnabled(ultraExplorerBar1, enable);
             RefreshControlState();
         }
     }

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using JALRERO.ConnectGateway;
 using JALRERO.Enum;
 using JALRERO.Frm.ModuleDungChung;
 using JALRERO.Frm.ModuleHeThong;
-using JALRERO.Frm.ModuleMayTram.Mail;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.BackupRestore;
 using FX.Core;
 using LORSANIA.Data.WinForm;
 using Infragistics.Win;
@@ -17,15 +14,9 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
 using JALRERO.Utils;
 using System.Xml.Serialization;
-using JALRERO.EmailServices;
-using JALRERO.Utils.Domain;
-using JALRERO.Utils.ReadFiles;
 using JALRERO.Data;
-using JALRERO.IBHXH_SERVICE;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Services;
-using JALRERO.Utils.AutoUpdate;
-using JALRERO.Services.Common;
 using JALRERO.Frm.Models;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
@@ -33,22 +24,8 @@ using Infragistics.Win.UltraWinEditors;
 using JALRERO.Core595;
 using JALRERO.Service595;
 using JALRERO.Interfaces595;
-using JALRERO.UserManagerWS;
 using JALRERO.Utils.Sign;
-using TokenUtil;
-using JALRERO.Frm.ModuleTTDonVi;
-using MaxDomainWS;
-using JALRERO.Frm.ConnectGateway;
-using MaxChungThuSoService;
-using JALRERO.Frm.Utils.BackupRestore.BackupRestoreSoKetNoi;
-using JALRERO.Services.SyncData.Common;
 using System.Drawing.Imaging;
-using JALRERO.TraCuuCoKhiDienTuMoi;
-using JALRERO.Frm.ModuleQuanLyMayTram;
-using JALRERO.Frm.MauIn;
-using JALRERO.Frm.ModuleSignUserToken;
-using JALRERO.Services.UploadtoJALRERO;
-using JALRERO.VSSWS;
 
 namespace JALRERO.Frm.Frm
 {
@@ -67,34 +44,34 @@ namespace JALRERO.Frm.Frm
             {
                 if (keyData == (Keys.K | Keys.Control))
                 {
-                    ChonChucNang((string)ROf2eD4Ys7vFJ4CBneJi(187762), false, "", null, null, true);
+                    ChonChucNang(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(187762), false, "", null, null, true);
                     return true;
                 }
                 else if (keyData == (Keys.L | Keys.Control))
                 {
-                    ChonChucNang((string)ROf2eD4Ys7vFJ4CBneJi(103858), false, "", null, null, true);
+                    ChonChucNang(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(103858), false, "", null, null, true);
                     return true;
                 }
                 else if (keyData == (Keys.O | Keys.Control | Keys.Alt))
                 {
-                    MejdMZ4xR5D4DHxmuA0I(UWiBV24Yr8IVbALQCi41());
+                    StartProcess(Application.StartupPath);
                     return true;
                 }
                 else if (keyData == (Keys.I | Keys.Control | Keys.Alt))
                 {
-                    string dataFolder = (string)bjFCMV4Y6uhTxK1girGM(UWiBV24Yr8IVbALQCi41(), ROf2eD4Ys7vFJ4CBneJi(1674));
-                    if (!A9CdEk4UXFj3TA9NGaMw(dataFolder))
-                        MRk62U4U4D9JUyZZJtgn(dataFolder);
-                    MejdMZ4xR5D4DHxmuA0I(dataFolder);
+                    string dataFolder = string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1674));
+                    if (!DirectoryExists(dataFolder))
+                        CreateDirectory(dataFolder);
+                    StartProcess(dataFolder);
                     return true;
                 }
                 else if (keyData == (Keys.P | Keys.Control | Keys.Alt))
                 {
                     string s = DateTime.Now.ToString("yyyyMMdd");
-                    string dayFolder = (string)Mkqnij4xz6W4BWeHQNj5(UWiBV24Yr8IVbALQCi41(), ROf2eD4Ys7vFJ4CBneJi(92258), s);
-                    if (!A9CdEk4UXFj3TA9NGaMw(dayFolder))
-                        MRk62U4U4D9JUyZZJtgn(dayFolder);
-                    MejdMZ4xR5D4DHxmuA0I(dayFolder);
+                    string dayFolder = (string)ConcatThree(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(92258), s);
+                    if (!DirectoryExists(dayFolder))
+                        CreateDirectory(dayFolder);
+                    StartProcess(dayFolder);
                     return true;
                 }
                 else
@@ -116,12 +93,12 @@ namespace JALRERO.Frm.Frm
             try
             {
                 UCWellComeScreen uC = new UCWellComeScreen();
-                UIControls.AddControlToPanel(po2JuL1PX3, uC, "", "");
-                FRQMl64vn2EbcfJDZPMT();
+                UIControls.AddControlToPanel(splitContainer2, uC, "", "");
+                RefreshControlState();
             }
             catch (Exception ex)
             {
-                hVIygD4xu28x7F2IrEsQ(ex, LogFileType.ERROR, "");
+                LogException(ex, LogFileType.ERROR, "");
             }
         }
 
@@ -131,29 +108,29 @@ namespace JALRERO.Frm.Frm
             string c = "";
             string d;
             bool e;
-            d = mlX0At4UZpgLTbixUNB4().ReadFromRegistry(mlX0At4UZpgLTbixUNB4().REGISTRY_BACKUP_FOLDER_KEY,
+            d = GuiResInfoMng.Instance.ReadFromRegistry(GuiResInfoMng.Instance.REGISTRY_BACKUP_FOLDER_KEY,
                 out c);
             if (d.Length > 0)
             {
                 return d;
             }
             e = false;
-            if (E3ABPG4U0VKylvgWlKbD(c) || b)
+            if (IsNullOrEmptyString(c) || b)
             {
                 FBackup f = new FBackup();
-                PbS8li4Uqc3u4IBjU6A7(f, a);
-                if (TsCAWH4xBeE7yLbkEK4p(f, this) == System.Windows.Forms.DialogResult.OK)
+                SetCloseAfterBackup(f, a);
+                if (ShowFormDialogWithOwner(f, this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    FFPU724UNuYDwIA44bWW(f);
+                    DisposeComponent(f);
                     e = true;
                 }
             }
             else
             {
-                ZThreadLoadingFrm.ShowForm((string)ROf2eD4Ys7vFJ4CBneJi(188480), null);
-                string g = (string)UWiBV24Yr8IVbALQCi41();
-                d = (string)C43UBh4UgKwy74ecREpM(mlX0At4UZpgLTbixUNB4(), g, c, lA5ucj4U3JDaEQf6NhSy(StSCqZ4YVmLHeIGiEK2F()));
-                oETsr34xTcArOHryl5Tf();
+                ZThreadLoadingFrm.ShowForm(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188480), null);
+                string g = (string)Application.StartupPath;
+                d = (string)DoBackup(GetGuiResInfoManager(), g, c, GetMaDonVi(CurrentContext.ThongTinChung));
+                CloseLoadingForm();
                 if (d.Length > 0)
                 {
                     return d;
@@ -163,15 +140,15 @@ namespace JALRERO.Frm.Frm
 
             if (e)
             {
-                TsCAWH4xBeE7yLbkEK4p(new
+                ShowFormDialogWithOwner(new
                         frmShowQuickMessage("Giải nén thành công!"),
                     this);
-                vkpT7q4UCyO9Sf2qoGlo();
-                br4PJLsY9M();
-                DwLA7H4UUGCKhOYR95Zs(N2Ax2p4UxeOCWZBRaQ5M(), false);
-                if (ynsPdqxIDY != null)
+                ClearContext();
+                GoBoSuKienDongForm();
+                BackupDatabase(GetSQLiteHelper(), false);
+                if (OnLogout != null)
                 {
-                    ynsPdqxIDY(this, new EventArgs());
+                    OnLogout(this, new EventArgs());
                 }
             }
             return d;
@@ -183,42 +160,42 @@ namespace JALRERO.Frm.Frm
             try
             {
                 string stPathBackup;
-                FileInfo fileAmin = new FileInfo((string)bjFCMV4Y6uhTxK1girGM(UWiBV24Yr8IVbALQCi41(), ROf2eD4Ys7vFJ4CBneJi(1694)));
-                if (QHVfny4UvDRthCg5Bbh4(fileAmin) / 1024 / 1024 >= 10)
+                FileInfo fileAmin = new FileInfo(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1694)));
+                if (GetFileLength(fileAmin) / 1024 / 1024 >= 10)
                 {
                     if (ZMessageNotify.YesNoQuestion(
                         "Cơ sở dữ liệu đã vượt quá hạn mức 10MB. Bạn có muốn sao lưu ngay không?",
                         "Thông báo") == System.Windows.Forms.DialogResult.Yes)
                     {
                         string stPath = BackupDatabase(true);
-                        if (jQAkf94xhs8IkBgNvdNI(stPath) > 0)
+                        if (GetStringLength(stPath) > 0)
                         {
                             ZMessageNotify.OkError(stPath, "Thông báo");
                         }
                         else
                         {
-                            DwLA7H4UUGCKhOYR95Zs(N2Ax2p4UxeOCWZBRaQ5M(), false);
-                            YFQTp04UanbuftifRUPo();
+                            BackupDatabase(GetSQLiteHelper(), false);
+                            ExitApplicationThread();
                         }
                     }
                     else
                     {
-                        string _strPath = N2Ax2p4UxeOCWZBRaQ5M();
-                        DwLA7H4UUGCKhOYR95Zs(_strPath, false);
-                        YFQTp04UanbuftifRUPo();
+                        object _strPath = GetSQLiteHelper();
+                        BackupDatabase(_strPath, false);
+                        ExitApplicationThread();
                     }
                 }
                 else
                 {
                     stPathBackup = BackupDatabase(true);
-                    if (jQAkf94xhs8IkBgNvdNI(stPathBackup) > 0)
+                    if (GetStringLength(stPathBackup) > 0)
                     {
                         ZMessageNotify.OkError(stPathBackup, "Thông báo");
                     }
                     else
                     {
-                        DwLA7H4UUGCKhOYR95Zs(N2Ax2p4UxeOCWZBRaQ5M(), false);
-                        YFQTp04UanbuftifRUPo();
+                        BackupDatabase(GetSQLiteHelper(), false);
+                        ExitApplicationThread();
                     }
                 }
             }
@@ -235,8 +212,8 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                FileInfo fileAmin = new FileInfo((string)bjFCMV4Y6uhTxK1girGM(UWiBV24Yr8IVbALQCi41(), ROf2eD4Ys7vFJ4CBneJi(1694)));
-                if (QHVfny4UvDRthCg5Bbh4(fileAmin) / 1024 / 1024 >= 10)
+                FileInfo fileAmin = new FileInfo(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1694)));
+                if (GetFileLength(fileAmin) / 1024 / 1024 >= 10)
                 {
                     if (System.Windows.Forms.ZMessageNotify.YesNoQuestion(
                         "Cơ sở dữ liệu đã vượt quá hạn mức 10MB. Bạn có muốn sao lưu ngay không?",
@@ -250,24 +227,24 @@ namespace JALRERO.Frm.Frm
                         }
                         else
                         {
-                            vkpT7q4UCyO9Sf2qoGlo();
-                            br4PJLsY9M();
-                            DwLA7H4UUGCKhOYR95Zs(N2Ax2p4UxeOCWZBRaQ5M(), false);
-                            if (ynsPdqxIDY != null)
+                            ClearContext();
+                            GoBoSuKienDongForm();
+                            BackupDatabase(GetSQLiteHelper(), false);
+                            if (OnLogout != null)
                             {
-                                ynsPdqxIDY(this, new EventArgs());
+                                OnLogout(this, new EventArgs());
                             }
                         }
                     }
                     else
                     {
-                        vkpT7q4UCyO9Sf2qoGlo();
-                        br4PJLsY9M();
-                        string strPath = N2Ax2p4UxeOCWZBRaQ5M();
-                        DwLA7H4UUGCKhOYR95Zs(strPath, false);
-                        if (ynsPdqxIDY != null)
+                        ClearContext();
+                        GoBoSuKienDongForm();
+                        object strPath = GetSQLiteHelper();
+                        BackupDatabase(strPath, false);
+                        if (OnLogout != null)
                         {
-                            ynsPdqxIDY(this, new EventArgs());
+                            OnLogout(this, new EventArgs());
                         }
                     }
                 }
@@ -285,12 +262,12 @@ namespace JALRERO.Frm.Frm
                         }
                         else
                         {
-                            vkpT7q4UCyO9Sf2qoGlo();
-                            br4PJLsY9M();
-                            DwLA7H4UUGCKhOYR95Zs(N2Ax2p4UxeOCWZBRaQ5M(), false);
-                            if (ynsPdqxIDY != null)
+                            ClearContext();
+                            GoBoSuKienDongForm();
+                            BackupDatabase(GetSQLiteHelper(), false);
+                            if (OnLogout != null)
                             {
-                                ynsPdqxIDY(this, new EventArgs());
+                                OnLogout(this, new EventArgs());
                             }
                         }
                     }
@@ -351,10 +328,10 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                QqwjH84YiEMy7SnUbFgB(StSCqZ4YVmLHeIGiEK2F());
-                if (!g5jivn4xo7yiTldbqZUm(ROf2eD4Ys7vFJ4CBneJi(188338)))
+                GetTenDangNhap(CurrentContext.ThongTinChung);
+                if (!IsFirstRunAfterUpdate(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188338)))
                 {
-                    fwsIo84xPcjhJ7KS2hdO(new FChangeLog());
+                    ShowFormDialog(new FChangeLog());
                 }
             }
             catch (Exception ex1)
@@ -367,11 +344,11 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                if (!ndZPFQ1Maj)
+                if (!dangChonChucNang)
                 {
-                    ndZPFQ1Maj = true;
-                    ChonChucNang((string)KsTt294UeiiggGOA30OB(kl20to4UKMBHZF1gHa8c(b)), true, (string)phQWne4vcGInpsZDgr76(qVqhX04UmG61EiWPSZUO(kl20to4UKMBHZF1gHa8c(b))), null, null, true);
-                    ndZPFQ1Maj = false;
+                    dangChonChucNang = true;
+                    ChonChucNang((string)GetItemKey(GetEventItem(b)), true, ((UltraExplorerBarGroup)GetItemGroup(GetEventItem(b))).Key, null, null, true);
+                    dangChonChucNang = false;
                 }
             }
             catch (Exception ex1)
@@ -385,10 +362,10 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                foreach (UltraExplorerBarGroup i in uSWjZE4va1UphGjntGUv(xNYJ0Dhy5l))
+                foreach (UltraExplorerBarGroup i in ultraExplorerBar1.Groups)
                 {
-                    if (dVIS8c4Ul7nIYqVuwtbA(i) != dVIS8c4Ul7nIYqVuwtbA(NjXKLF4UQYqYUMFuXuaW(b)))
-                        clGdJE4UYYAVWTtkGmiG(i, false);
+                    if (GetGroupIndex(i) != GetGroupIndex(GetEventGroup(b)))
+                        SetGroupExpanded(i, false);
                 }
             }
             catch (Exception ex1)
@@ -402,11 +379,11 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                MejdMZ4xR5D4DHxmuA0I("https://help.example/index.html#page/Ph%E1%BA%A7nm%E1%BB%81m%20m%C3%A1y%20tr%E1%BA%A1m/Giao_dien_phan_mem.html#");
+                StartProcess("https://help.example/index.html#page/Ph%E1%BA%A7nm%E1%BB%81m%20m%C3%A1y%20tr%E1%BA%A1m/Giao_dien_phan_mem.html#");
             }
             catch (Exception e1)
             {
-                hVIygD4xu28x7F2IrEsQ(e1, LogFileType.ERROR, "");
+                LogException(e1, LogFileType.ERROR, "");
             }
         }
 
@@ -415,7 +392,7 @@ namespace JALRERO.Frm.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRunCommand(object a, System.EventArgs b)
         {
-            viV5HN4x8CutYexd7hWp();
+            StartTeamViewer();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -427,16 +404,16 @@ namespace JALRERO.Frm.Frm
         private void OnShowOptions(object a, System.EventArgs b)
         {
             FOption frmOption = new FOption();
-            GeEFkC4xSDwjSvNXihqK(frmOption, false);
-            TsCAWH4xBeE7yLbkEK4p(frmOption, this);
+            SetShowInTaskbar(frmOption, false);
+            ShowFormDialogWithOwner(frmOption, this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnShowFeedback(object a, System.EventArgs b)
         {
             FFeedBack_New frmOption = new FFeedBack_New();
-            GeEFkC4xSDwjSvNXihqK(frmOption, false);
-            TsCAWH4xBeE7yLbkEK4p(frmOption, this);
+            SetShowInTaskbar(frmOption, false);
+            ShowFormDialogWithOwner(frmOption, this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -450,20 +427,20 @@ namespace JALRERO.Frm.Frm
         private void OnShowUnitInfo(object a, System.EventArgs b)
         {
             ThongTinDonVi frmOption = new ThongTinDonVi();
-            UIControls.AddControlToPanel(po2JuL1PX3, frmOption, "", "");
+            UIControls.AddControlToPanel(splitContainer2, frmOption, "", "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnShowAccountInfo(object a, System.EventArgs b)
         {
             ThongTinTaiKhoan frmOption = new ThongTinTaiKhoan();
-            UIControls.AddControlToPanel(po2JuL1PX3, frmOption, "", "");
+            UIControls.AddControlToPanel(splitContainer2, frmOption, "", "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnOpenExternal(object a, System.EventArgs b)
         {
-            gd4e0P4UtVcjFkuhXJvS(bjFCMV4Y6uhTxK1girGM(UWiBV24Yr8IVbALQCi41(), ROf2eD4Ys7vFJ4CBneJi(188706)), ROf2eD4Ys7vFJ4CBneJi(173320));
+            StartProcessWithArguments(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188706)), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(173320));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using JALRERO.Interfaces595;
 using FX.Core;
-using JALRERO.Interfaces;
 using JALRERO.Utils;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.Domain;
@@ -14,9 +13,8 @@ using JALRERO.Frm.Models;
 using JALRERO.Core;
 using LORSANIA.Data;
 using JALRERO.Core595;
-using JALRERO.ConnectGateway;
-using JALRERO.ConstUpdate;
 using JALRERO.Frm.ModuleHeThong;
+using JALRERO.Frm.Utils;
 
 namespace JALRERO.Frm.Frm
 {
@@ -43,7 +41,7 @@ namespace JALRERO.Frm.Frm
             var SoLuongLaoDong = 1;
             var SizeBlock = 50;
             List<nsLaoDong> lstLaoDong = new List<nsLaoDong>();
-            lstLaoDong = InsLaoDongService.GetListSyncEmployee(ApplicationInfo.MaDonVi, 1, int.MaxValue, ref dem);
+            lstLaoDong = InsLaoDongService.GetListSyncEmployee(CurrentContext.ThongTinChung.MaDonVi, 1, int.MaxValue, out dem);
             var TongBanGhi = 0;
             try
             {
@@ -91,7 +89,7 @@ namespace JALRERO.Frm.Frm
 
                             if (string.IsNullOrEmpty(perrST.ParentID))
                             {
-                                var phongban = InsPhongBan595Service.GetPhongBanDonVi(ApplicationInfo.MaDonVi, true);
+                                var phongban = InsPhongBan595Service.GetPhongBanDonVi(CurrentContext.ThongTinChung.MaDonVi, true);
                                 perrST.ParentID = phongban.ID;
                             }
 
@@ -100,14 +98,14 @@ namespace JALRERO.Frm.Frm
                         #endregion
 
                         var strLaoDongResult = JsonUtils.Serialize<List<NsLaoDongModel>>(result);
-                        var ValuAC = ApplicationInfo.MaDonVi + "|" + ApplicationInfo.TENDONVI + "|" + ApplicationInfo.MaDonVi;
+                        var ValuAC = CurrentContext.ThongTinChung.MaDonVi + "|" + CurrentContext.ThongTinChung.TenDonVi + "|" + CurrentContext.ThongTinChung.MaDonVi;
                         //Thuc hien dong bo du lieu lao dong
-                        var responseSignature = ConnectServiceHelper.SignDataPostWCFLOG(ApplicationInfo.MaDonVi, ValuAC, strLaoDongResult).ResultCode;
-                        if (responseSignature == 1)
+                        var responseSignature = GetOutEnum(PushLaoDong(CurrentContext.ThongTinChung.MaDonVi, ValuAC, strLaoDongResult));
+                        if (responseSignature == EnumMessageReturn.Success)
                         {
                             var df = InsLaoDongService;
 
-                            var scope = InsLaoDongService.BeginTransaction();
+                            var scope = BeginLaoDongTransaction(InsLaoDongService);
                             try
                             {
                                 foreach (NsLaoDongModel lsd in result)
@@ -121,13 +119,13 @@ namespace JALRERO.Frm.Frm
                                     }
                                 }
 
-                                df.CommitChanges(scope);
+                                CommitLaoDongTransaction(df, scope);
                             }
                             catch (Exception exTran)
                             {
                                 retResult = false;
-                                df.RollbackChanges(scope);
-                                LogSystem.Error(exTran);
+                                RollbackLaoDongTransaction(df, scope);
+                                LogFile.LogExceptionToFile(exTran);
                             }
                         }
                         else
@@ -144,7 +142,7 @@ namespace JALRERO.Frm.Frm
             {
                 #region "log"
                 retResult = false;
-                LogSystem.Error(ex);
+                LogFile.LogExceptionToFile(ex);
                 #endregion
             }
             return retResult;
@@ -166,11 +164,11 @@ namespace JALRERO.Frm.Frm
 
             if (SUCCESS)
             {
-                DialogBox.Info("Đã hoàn thành đồng bộ dữ liệu lao động lên CSDLQGBH");
+                ZMessageNotify.OkInformation("Đã hoàn thành đồng bộ dữ liệu lao động lên CSDLQGBH");
             }
             else
             {
-                DialogBox.Info("Đã xảy ra lỗi trong quá trình đồng bộ!");
+                ZMessageNotify.OkInformation("Đã xảy ra lỗi trong quá trình đồng bộ!");
             }
         }
 
@@ -206,15 +204,15 @@ namespace JALRERO.Frm.Frm
         {
             var noiDung = "";
             var maThongBao = "";
-            iFwJJJiQob.Hide();
+            customLinkLamMoiTinNhan.Hide();
             try
             {
                 var lstMsg = GetAllQuickMessage();
                 if (lstMsg != null && lstMsg.Count > 0)
                 {
-                    noiDung = lstMsg[0].Message.Trim();
-                    maThongBao = lstMsg[0].Id;
-                    SettingHelper.Current.SetValue("ThongBaoNhanhDaXem", maThongBao, null);
+                    noiDung = ((string)GetQuickMessageText(lstMsg[0])).Trim();
+                    maThongBao = (string)GetQuickMessageId(lstMsg[0]);
+                    CMUltils.SetValue("ThongBaoNhanhDaXem", maThongBao);
                 }
                 else
                 {
@@ -223,12 +221,12 @@ namespace JALRERO.Frm.Frm
             }
             catch (Exception ex)
             {
-                LogSystem.Error(ex);
+                LogFile.LogExceptionToFile(ex);
             }
             finally
             {
                 Cursor = Cursors.Default;
-                SettingHelper.Current.SetValue("ThongBaoNhanhDaXem", maThongBao, null);
+                CMUltils.SetValue("ThongBaoNhanhDaXem", maThongBao);
                 FThongBaoNhanh frm = new FThongBaoNhanh(noiDung);
                 frm.IsShowCopyRight = false;
                 frm.ShowDialog(this);
@@ -242,23 +240,23 @@ namespace JALRERO.Frm.Frm
         /// <param name="e"></param>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            BXuPgKhkt5 += 5;
-            if (BXuPgKhkt5 % 15 == 0)
+            demThoiGian += 5;
+            if (demThoiGian % 15 == 0)
             {
                 try
                 {
-                    pP9JxWSaVt.Text = "Đang đồng bộ dữ liệu...";
+                    lblSnapShotStatus.Text = "Đang đồng bộ dữ liệu...";
                     Application.DoEvents();
                     DongBoDuLieuLaoDong(null);
                 }
                 catch (Exception ex)
                 {
-                    LogSystem.Error(ex);
+                    LogFile.LogExceptionToFile(ex);
                 }
-                var thongTin = ApplicationInfo.TENDONVI.Trim() + " - " + ApplicationInfo.UserName.Trim();
+                var thongTin = CurrentContext.ThongTinChung.TenDonVi.Trim() + " - " + CurrentContext.ThongTinChung.TenDangNhap.Trim();
                 if (thongTin.Length > 40)
                     thongTin = thongTin.Substring(0, 40) + "...";
-                pP9JxWSaVt.Text = thongTin;
+                lblSnapShotStatus.Text = thongTin;
             }
             else
             {
@@ -267,21 +265,21 @@ namespace JALRERO.Frm.Frm
                     var msg = GetAllQuickMessage();
                     if (msg != null && msg.Count > 0)
                     {
-                        var maThongBao = msg[0].Id;
-                        if (!Equals(SettingHelper.Current.GetValue("ThongBaoNhanhDaXem", null), maThongBao))
+                        var maThongBao = (string)GetQuickMessageId(msg[0]);
+                        if (!Equals(CMUltils.GetValue("ThongBaoNhanhDaXem"), maThongBao))
                         {
-                            iFwJJJiQob.Show();
+                            customLinkLamMoiTinNhan.Show();
                         }
                     }
                     else
                     {
-                        SettingHelper.Current.SetValue("ThongBaoNhanhDaXem", "", null);
-                        iFwJJJiQob.Hide();
+                        CMUltils.SetValue("ThongBaoNhanhDaXem", "");
+                        customLinkLamMoiTinNhan.Hide();
                     }
                 }
                 catch (Exception ex)
                 {
-                    LogSystem.Error(ex);
+                    LogFile.LogExceptionToFile(ex);
                 }
             }
         }
@@ -290,9 +288,9 @@ namespace JALRERO.Frm.Frm
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (KwnPO6UPST != null))
+            if (disposing && (components != null))
             {
-                KwnPO6UPST.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -19,14 +19,14 @@ namespace JALRERO.Frm.Frm
 		    }
 		    catch (Exception ex)
 		    {
-		        ShowLogWinForm.ShowException_MessageBox(ex, showMessageBox: false);
+		        ShowLogWinForm.ShowException_MessageBox(ex, showMessageException: false);
 		    }
 		    finally
 		    {
-		        ControlUtil.ExecInGUIThread(this, delegate
+		        ThreadProcess.MyInvoke(this, delegate
 		        {
-		            ChonChucNang(JALRERO.Frm.Utils.Resource.Resource.FIndexNhanKhau, waitFormLoadingComplete: true, "");
-		            QfsPTEu57K.Close();
+		            ChonChucNang(JALRERO.Frm.Utils.Resource.Resource.FIndexNhanKhau, true, "");
+		            flashScreen.Close();
 		        });
 		    }
 		}

@@ -45,7 +45,7 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                if (this.RwcPhTcOrs.Any(x => x.MaTT == strChucNang) || this.JhgPA2QSPr.Any(x => x.MaTT == strChucNang))
+                if (this.listThuTucBanDau.Any(x => x.maThuTuc == strChucNang) || this.listThuTucBanDau2.Any(x => x.maThuTuc == strChucNang))
                 {
                     var chuaDangNhap = !LoginController595.CheckLoggedIn();
                     if (chuaDangNhap)
@@ -78,7 +78,7 @@ namespace JALRERO.Frm.Frm
                                 {
                                     dotKeKhai = ObjectUtil.CloneObject(fChonDotKeKhai.DotKeKhai);
                                     fChonDotKeKhai.Dispose();
-                                    po2JuL1PX3.Visible = false;
+                                    splitContainer2.Visible = false;
                                 }
                                 catch (Exception ex)
                                 {
@@ -98,16 +98,16 @@ namespace JALRERO.Frm.Frm
                         JALRERO.Frm.ModuleToKhai.UcDanhSachToKhai595 ucDanhSachToKhai = null;
                         try
                         {
-                            var ucMoi = new UcDanhSachToKhai595(dotKeKhai, WQEPrp27id.FirstOrDefault(x => x.MaTT == strChucNang),
+                            var ucMoi = new UcDanhSachToKhai595(dotKeKhai, listThuTucAll.FirstOrDefault(x => x.maThuTuc == strChucNang),
                                 pathImportXML);
-                            ucMoi.Size = po2JuL1PX3.Size;
+                            ucMoi.Size = splitContainer2.Size;
                             ucDanhSachToKhai = ucMoi;
                             bool taiThanhCong = true;
                             try
                             {
                                 ucDanhSachToKhai.LoadAllForm((x) =>
                                 {
-                                    ZThreadLoadingFrm.SetMessage(x, true);
+                                    ZThreadLoadingFrm.UpdateLoading(x);
                                 });
                             }
                             catch (Exception ex)
@@ -117,12 +117,12 @@ namespace JALRERO.Frm.Frm
                             }
                             if (taiThanhCong)
                             {
-                                foreach (Control ctrl in po2JuL1PX3.ClientArea.Controls)
+                                foreach (Control ctrl in splitContainer2.ClientArea.Controls)
                                 {
                                     ctrl.Dispose();
                                 }
-                                UIControls.AddControlToPanel(po2JuL1PX3, ucDanhSachToKhai);
-                                po2JuL1PX3.Visible = true;
+                                UIControls.AddControlToPanel(splitContainer2, ucDanhSachToKhai);
+                                splitContainer2.Visible = true;
                             }
                         }
                         catch (Exception ex)
@@ -133,7 +133,7 @@ namespace JALRERO.Frm.Frm
                         finally
                         {
                             Application.DoEvents();
-                            ZThreadLoadingFrm.CloseThread();
+                            ZThreadLoadingFrm.CloseForm();
                         }
                         if (String.IsNullOrEmpty(thongBaoLoi) == false)
                         {
@@ -150,21 +150,21 @@ namespace JALRERO.Frm.Frm
                     if (strChucNang == "1118")
                     {
                         var ucDonVi = new ThongTinDonVi();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucDonVi);
+                        UIControls.AddControlToPanel(splitContainer2, ucDonVi);
                     }
                     else if (strChucNang == "1118")
                     {
                         var ucTaiKhoan = new ThongTinTaiKhoan();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucTaiKhoan);
+                        UIControls.AddControlToPanel(splitContainer2, ucTaiKhoan);
                     }
                     else if (strChucNang == "1118")
                     {
                         var fCauHinh = new FCauHinhHeThong();
-                        UIControls.AddControlToPanel(po2JuL1PX3, fCauHinh);
+                        UIControls.AddControlToPanel(splitContainer2, fCauHinh);
                     }
                     else if (strChucNang == "11187")
                     {
-                        var thongBaoCapNhat = J3jPGhc8ii(false, true);
+                        var thongBaoCapNhat = BackupDatabase(false, true);
                         if (thongBaoCapNhat.Length > 0)
                         {
                             ZMessageNotify.OkError(thongBaoCapNhat, "Thông báo");
@@ -183,19 +183,19 @@ namespace JALRERO.Frm.Frm
                     else if (strChucNang == "718")
                     {
                         var fLichSuGiaoDich = new FLichSuGiaoDich();
-                        UIControls.AddControlToPanel(po2JuL1PX3, fLichSuGiaoDich);
+                        UIControls.AddControlToPanel(splitContainer2, fLichSuGiaoDich);
                     }
                     else if (strChucNang == "728736567")
                     {
                         if (LoginController595.CheckLoggedIn())
                         {
                             var fDangKyLichSu = new FDangKyLichSu();
-                            UIControls.AddControlToPanel(po2JuL1PX3, fDangKyLichSu);
+                            UIControls.AddControlToPanel(splitContainer2, fDangKyLichSu);
                         }
                         else
                         {
                             var fDangKyLichSu595 = new FDangKyLichSu595();
-                            UIControls.AddControlToPanel(po2JuL1PX3, fDangKyLichSu595);
+                            UIControls.AddControlToPanel(splitContainer2, fDangKyLichSu595);
                         }
                     }
                     else if (strChucNang == "728736567")
@@ -204,18 +204,18 @@ namespace JALRERO.Frm.Frm
                         if (ketQuaChonGiaoDien == DialogResult.Yes)
                         {
                             var ucNhanSu = new JALRERO.Frm.ModuleNhanSu.UcNhanSu595();
-                            UIControls.AddControlToPanel(po2JuL1PX3, ucNhanSu, "UcNhanSu595", "UcNhanSu595");
+                            UIControls.AddControlToPanel(splitContainer2, ucNhanSu, "UcNhanSu595", "UcNhanSu595");
                         }
                         else if (ketQuaChonGiaoDien == DialogResult.No)
                         {
                             UCNhanSu_Grid ucNhanSuGrid = new UCNhanSu_Grid();
-                            UIControls.AddControlToPanel(po2JuL1PX3, ucNhanSuGrid, "UcNhanSu595", "UcNhanSu595");
+                            UIControls.AddControlToPanel(splitContainer2, ucNhanSuGrid, "UcNhanSu595", "UcNhanSu595");
                         }
                     }
                     else if (strChucNang == "7287")
                     {
                         var ucNhanSuNghi = new UcNhanSuNghi();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucNhanSuNghi, "UcNhanSuNghi", "UcNhanSuNghi");
+                        UIControls.AddControlToPanel(splitContainer2, ucNhanSuNghi, "UcNhanSuNghi", "UcNhanSuNghi");
                     }
                     else if (strChucNang == "718")
                     {
@@ -234,44 +234,44 @@ namespace JALRERO.Frm.Frm
                         if (LoginController595.CheckLoggedIn())
                         {
                             var fDangKySD = new FDangKySD_HN();
-                            UIControls.AddControlToPanel(po2JuL1PX3, fDangKySD);
+                            UIControls.AddControlToPanel(splitContainer2, fDangKySD);
                         }
                     }
                     else if (strChucNang == "918")
                     {
                         var ucDangKySD = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcDangKySD595();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucDangKySD);
+                        UIControls.AddControlToPanel(splitContainer2, ucDangKySD);
                     }
                     else if (strChucNang == "10187")
                     {
                         if (LoginController595.CheckLoggedIn())
                         {
                             var fDangKySDThayDoi = new FDangKySDThayDoi_HN();
-                            UIControls.AddControlToPanel(po2JuL1PX3, fDangKySDThayDoi);
+                            UIControls.AddControlToPanel(splitContainer2, fDangKySDThayDoi);
                         }
                     }
                     else if (strChucNang == "10186")
                     {
                         var ucThayDoi = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcThayDoi595();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucThayDoi);
+                        UIControls.AddControlToPanel(splitContainer2, ucThayDoi);
                     }
                     else if (strChucNang == "1118")
                     {
                         if (LoginController595.CheckLoggedIn())
                         {
                             var fDangKyNgung = new FDangKyNgung_HN();
-                            UIControls.AddControlToPanel(po2JuL1PX3, fDangKyNgung);
+                            UIControls.AddControlToPanel(splitContainer2, fDangKyNgung);
                         }
                     }
                     else if (strChucNang == "1138")
                     {
                         var ucNgungDichVu = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungDichVu595();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucNgungDichVu);
+                        UIControls.AddControlToPanel(splitContainer2, ucNgungDichVu);
                     }
                     else if (strChucNang == "1138")
                     {
                         var ucNgungIvanKhac = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungIvanKhac();
-                        UIControls.AddControlToPanel(po2JuL1PX3, ucNgungIvanKhac);
+                        UIControls.AddControlToPanel(splitContainer2, ucNgungIvanKhac);
                     }
                     else if (strChucNang == "528736567")
                     {
@@ -281,7 +281,7 @@ namespace JALRERO.Frm.Frm
                     else if (strChucNang == "1118")
                     {
                         var ketXuat = new KetXuat595(null);
-                        UIControls.AddControlToPanel(po2JuL1PX3, ketXuat);
+                        UIControls.AddControlToPanel(splitContainer2, ketXuat);
                     }
                     else if (strChucNang == "11186")
                     {
@@ -289,7 +289,7 @@ namespace JALRERO.Frm.Frm
                         {
                             string Title_c = "KẾT NỐI VỚI SERVER ĐỂ TẢI BẢN CẬP NHẬT";
                             string MoTa_c = "Hệ thống đang thực hiện kết nối và hiển thị phiên bản mới nhất đang có trên máy chủ Server";
-                            PublicControls.ShowThongBaoTrenFormChinh(this.po2JuL1PX3, true, Title_c, MoTa_c, null);
+                            PublicControls.ShowThongBaoTrenFormChinh(this.splitContainer2, true, Title_c, MoTa_c, null);
                         });
                         if (DialogResult.OK == fCapNhat.ShowDialog(this))
                         {
@@ -303,13 +303,13 @@ namespace JALRERO.Frm.Frm
                     }
                     else if (strChucNang == "528719747")
                     {
-                        var fThongBaoC12 = new ThongBaoC12();
+                        var fThongBaoC12 = new FTraCuuC12HN_New();
                         fThongBaoC12.ShowDialog();
                     }
                     else if (strChucNang == "1118")
                     {
-                        QfsPTEu57K = QfsPTEu57K ?? new FLoading1();
-                        QfsPTEu57K.ShowThongBao("Đợi xíu...");
+                        flashScreen = flashScreen ?? new FLoading1();
+                        flashScreen.ShowThongBao("Đợi xíu...");
                         HienThiAnhChonGiaoDienNhanSu();
                     }
                     else if (strChucNang == "1118")
@@ -385,8 +385,8 @@ namespace JALRERO.Frm.Frm
 
         private void HienThiAnhChonGiaoDienNhanSu()
         {
-            new Thread(eURPlWC894).Start();
-            this.QfsPTEu57K.ShowDialog(this);
+            new Thread(fLoading_IsCompleted).Start();
+            this.flashScreen.ShowDialog(this);
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace JALRERO.Frm.Frm
         {
             if (action != null)
             {
-                action(this, this.po2JuL1PX3);
+                action(this, this.splitContainer2);
             }
         }
     }

@@ -18,6 +18,15 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public partial class tkCapTheDRAROLOR : UcBase595
     {
+        public tkCapTheDRAROLOR(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            _dkbhytModel = new DKBHYT_Model_595_Service(dotKeKhai);
+            _model = _dkbhytModel;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         protected DKBHYT_Model_595_Service _dkbhytModel;
         #region Có tạo Controls
 

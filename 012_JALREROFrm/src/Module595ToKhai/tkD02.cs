@@ -21,6 +21,15 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkD02 : UcBase595
     {
+        public tkD02(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            model = new D02TS_Model_595_Service(dotKeKhai);
+            _model = model;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         protected D02TS_Model_595_Service model;
         private System.ComponentModel.IContainer components;
         protected Infragistics.Win.Misc.UltraLabel ultraLabel1;

@@ -22,6 +22,15 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public partial class tkD03 : JALRERO.Frm.UcBase595
     {
+        public tkD03(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            _model = new D03TS_Model_595_Service(dotKeKhai);
+            base._model = _model;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         private D03TS_Model_595_Service _model = new D03TS_Model_595_Service();
         private System.ComponentModel.IContainer components;
         protected Infragistics.Win.Misc.UltraPanel ultraPanel2;

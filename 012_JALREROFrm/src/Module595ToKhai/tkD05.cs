@@ -20,6 +20,15 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkD05 : UcBase595
     {
+        public tkD05(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            _svrLocal.dot_ke_khai = dotKeKhai;
+            _model = _svrLocal;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         readonly D05TS_Model_595_Service _svrLocal = FX.Core.IoC.Container.Resolve<D05TS_Model_595_Service>();
 
         #region Design

@@ -16,6 +16,15 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkTK1 : UcBase595
     {
+        public tkTK1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            model = new TK1TS_Model_595_Service(dotKeKhai);
+            _model = model;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         protected TK1TS_Model_595_Service model;
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraPanel pnlTieuDe;

@@ -17,6 +17,13 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkTK3 : UcBase595
     {
+        public tkTK3(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            _model = new TK3TS_Model_595_Service(dotKeKhai);
+            base._model = _model;
+        }
+
         private TK3TS_Model_595_Service _model = null;
         private System.ComponentModel.IContainer components = null;
 

@@ -15,12 +15,10 @@ using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Base;
 using FX.Core;
 using JALRERO.Service595;
-using JALRERO.Core.Database.SQLite;
 using System.Data.SQLite;
 using JALRERO.Frm.Models.View;
 using DataObject;
 using LogFile = System.LogFile;
-using JALRERO.Service;
 using JALRERO.Frm.Frm;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
@@ -102,7 +100,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
         private void WelComeScreen_Load(object sender, EventArgs e)
         {
-            ZThreadLoadingFrm.ShowForm(Resources.dang_tai_du_lieu, null);
+            ZThreadLoadingFrm.ShowForm(Properties.Resources.dang_tai_du_lieu, null);
             getDataSuccessful = true;
             bgwConfigData.RunWorkerAsync();
             bgwL0.RunWorkerAsync();
@@ -110,7 +108,7 @@ namespace JALRERO.Frm.ModuleHeThong
         #region Background Worker Load config Active Notice
         private void bgwL0_DoWork(object sender, DoWorkEventArgs e)
         {
-            string url = "https://tailieu.example/data/htmls/thongbao_csdl.xml";
+            string url = ConfigurationSettings.AppSettings["LinkThongBao_CSDL"] ?? "https://tailieu.example/data/htmls/thongbao_csdl.xml";
             try
             {
                 var xmlStr = GetDataXmlFromApi(url);
@@ -123,7 +121,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
                 if (_articles == null || _articles.Post.Count() != 3)
                 {
-                    throw new Exception(Resources.LoiLayCauHinhHienThongBao);
+                    throw new Exception(Properties.Resources.LoiLayCauHinhHienThongBao);
                 }
 
                 for (var i = 0; i < _articles.Post.Count; ++i)
@@ -333,7 +331,7 @@ namespace JALRERO.Frm.ModuleHeThong
                 }
                 string dt_ma = "", huyen_ma = "", qhuyen_ma = "";
 
-                JALRERO.Service595.Model.SearchMa.ConvertDiaChi_byTinhHuyenXa(org.dia_chi, ref dt_ma, ref huyen_ma, ref qhuyen_ma, "");
+                JALRERO.Service595.Model.SearchMa.ConvertDiaChi_byTinhHuyenXa(org.dia_chi, out dt_ma, out huyen_ma, out qhuyen_ma, "");
                 if (StringUtil.IsNotNull(huyen_ma))
                 {
                     var dt = ((JALRERO.Interfaces595.Base.IBaseDmServiceSQLite<JALRERO.Core595.DanhMuc.dmHuyen, string>)IoC.Resolve<JALRERO.Interfaces595.IdmHuyenService>()).GetByMa(huyen_ma);
@@ -497,7 +495,7 @@ namespace JALRERO.Frm.ModuleHeThong
                     var service = IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>();
                     var count = 0;
                     var data = service.SearchData(CurrentContext.ThongTinChung.IdDonVi, string.Empty, 1,
-                        int.MaxValue, ref count);
+                        int.MaxValue, out count);
                     var phongBanHoTro = sv.Query.SingleOrDefault(x =>
                         x.to_chuc_id == CurrentContext.ThongTinChung.IdDonVi &&
                         x.parent_id == Constants.ma_phong_ban_ho_tro);

@@ -178,7 +178,7 @@ namespace JALRERO.Frm.ModuleToKhai
 
                         if (tkDotKeKhaiToKhaiXML == null)
                         {
-                            tkDotKeKhaiToKhaiXML = _tkDotKeKhai_ToKhai.LayThongTinChiTietDangKe(item.NameUC, _tkDotKeKhaiXML);
+                            tkDotKeKhaiToKhaiXML = _tkDotKeKhai_ToKhai.TaoMoiDotKeKhai(item.MaToKhai, _tkDotKeKhaiXML);
                         }
 
                         JALREROFrmExtensionMethods.DataToPb107(tkDotKeKhaiToKhaiXML, _tkDotKeKhaiXML.maBangKeKhai);

@@ -23,6 +23,15 @@ namespace JALRERO.Frm.ModuleToKhai595
 {
     public partial class tkDinhKem : UcBase595
     {
+        public tkDinhKem(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+            model = new D01TS_DinhKem_Model_595_Service(dotKeKhai);
+            _model = model;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         protected D01TS_DinhKem_Model_595_Service model;
         protected PropertyDefault<D01TS_ThongTin_595_Model> _mapping;
         protected D01TS_ThongTin_595_Model itemCopy;

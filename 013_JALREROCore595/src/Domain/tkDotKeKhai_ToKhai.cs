@@ -9,12 +9,5 @@ namespace JALRERO.Core595.Domain
             : base()
         {
         }
-
-        /// <summary>Code of the form (ma_to_khai).</summary>
-        public virtual string maToKhai
-        {
-            get { return ma_to_khai; }
-            set { ma_to_khai = value; }
-        }
     }
 }

@@ -493,23 +493,10 @@ namespace JALRERO.Core595.Model
             set { _MaDonVi = value; }
         }
 
-        /// <summary>Names the personnel list uses for HoTen, NgaySinh and SoSoJALREROHienCo.</summary>
-        public string HoVaTen
+        /// <summary>The C70a-HD row this model shows; papers created for the row are linked to it.</summary>
+        public C70aHD_595 C70aHD
         {
-            get { return HoTen; }
-            set { HoTen = value; }
-        }
-
-        public string NamSinh
-        {
-            get { return NgaySinh; }
-            set { NgaySinh = value; }
-        }
-
-        public string MaSoJALRERO
-        {
-            get { return SoSoJALREROHienCo; }
-            set { SoSoJALREROHienCo = value; }
+            get { return this; }
         }
 
         /// <summary>Row ticked in the grid ("1") or not ("0").</summary>

@@ -20,11 +20,6 @@ namespace JALRERO.Core595.Model
         /// <summary>Report and conversion templates the screen saves for the user.</summary>
         public string TenFileBaoCao { get; set; }
         public string TenFileChuyenMau { get; set; }
-
-        /// <summary>The tab of the form is keyed by NameUC (UcDanhSachToKhai595 adds it under that key).</summary>
-        public string key { get { return NameUC; } set { NameUC = value; } }
-        public string ReportCode { get { return NameUC; } set { NameUC = value; } }
-        public string name { get { return TenToKhai; } set { TenToKhai = value; } }
     }
     public class UIChucNang
     {

@@ -425,38 +425,81 @@ namespace JALRERO.Service595
         #endregion
         #endregion
 
-        public abstract bool DeleteAll(string idDonVi, object transaction);
+        public virtual bool DeleteAll(string idDonVi, object transaction)
+        {
+            return false;
+        }
 
-        public abstract bool Delete(Dictionary<int, List<Guid>> dsId, object transaction);
+        public virtual bool Delete(Dictionary<int, List<Guid>> dsId, object transaction)
+        {
+            return false;
+        }
 
-        public abstract bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null);
+        public virtual bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
+        {
+            message = null;
+            return false;
+        }
 
-        public abstract bool UpdateInfo(object info, object transaction);
+        public virtual bool UpdateInfo(object info, object transaction)
+        {
+            return false;
+        }
 
-        public abstract object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false);
+        public virtual object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
+        {
+            return null;
+        }
 
-        public abstract object LoadInfo();
+        public virtual object LoadInfo()
+        {
+            return null;
+        }
 
-        public abstract object ImportExcel(DataTable dataTable, object dataGrid, bool add_new, Action<int> updateProcess = null, DataSet dtSetAllSheet = null);
+        public virtual object ImportExcel(DataTable dataTable, object dataGrid, bool add_new, Action<int> updateProcess = null, DataSet dtSetAllSheet = null)
+        {
+            return null;
+        }
 
         public object SetNhanSu(Dictionary<Guid, NsLaoDongModel> DictionaryLaoDong)
         {
             return ConvertNhanSu(DictionaryLaoDong.Values.ToList());
         }
 
-        public abstract object ImportNsLaoDongToGrid(object dataGrid, Dictionary<Guid, NsLaoDongModel> list);
+        public virtual object ImportNsLaoDongToGrid(object dataGrid, Dictionary<Guid, NsLaoDongModel> list)
+        {
+            return null;
+        }
 
-        public abstract object CopyData(string id_dot_sao_chep, object dataGrid, bool add_new);
+        public virtual object CopyData(string id_dot_sao_chep, object dataGrid, bool add_new)
+        {
+            return null;
+        }
 
-        public abstract string ExportXML(string path);
+        public virtual string ExportXML(string path)
+        {
+            return null;
+        }
 
-        public abstract string ExportExcel(string path, string pathBarCode, string pathChuKy, string tenDonVi, string maDonVi, string diaChi, string nguoiKy, string tenTinhThanh);
+        public virtual string ExportExcel(string path, string pathBarCode, string pathChuKy, string tenDonVi, string maDonVi, string diaChi, string nguoiKy, string tenTinhThanh)
+        {
+            return null;
+        }
 
-        public abstract string ExportWord(string path, string pathBarCode, string pathChuKy, string tenCQBHXH);
+        public virtual string ExportWord(string path, string pathBarCode, string pathChuKy, string tenCQBHXH)
+        {
+            return null;
+        }
 
-        public abstract string GetXSDFilePath();
+        public virtual string GetXSDFilePath()
+        {
+            return null;
+        }
 
-        public abstract List<D01TS_ThongTin_595_Model> GetListItems();
+        public virtual List<D01TS_ThongTin_595_Model> GetListItems()
+        {
+            return null;
+        }
 
         public object Import_Convert_NSLaoDong(DataTable dataTable, Action<int> updateProcess = null, DataSet dataTable_PhuLuc = null)
         {
@@ -534,24 +577,45 @@ namespace JALRERO.Service595
             ConvertNhanSu(model, data);
         }
 
-        public abstract object ConvertNhanSu(List<NsLaoDongModel> list);
+        public virtual object ConvertNhanSu(List<NsLaoDongModel> list)
+        {
+            return null;
+        }
 
-        public abstract object ConvertNhanSu(NsLaoDongModel nsLaoDongModel, object item);
+        public virtual object ConvertNhanSu(NsLaoDongModel nsLaoDongModel, object item)
+        {
+            return null;
+        }
 
-        public abstract object AddPhuLucNhanSu(TK1TS_PhuLuc_595_Model tk1TsPhuLuc595Model, object item);
+        public virtual object AddPhuLucNhanSu(TK1TS_PhuLuc_595_Model tk1TsPhuLuc595Model, object item)
+        {
+            return null;
+        }
 
         public virtual object CustomColumn(string columnKey, object value, string textValue)
         {
             return null;
         }
 
-        public abstract tkLoadDataModel<itkBase, itkBase> LoadData(string idDotKeKhai, int pageIndex, int pageSize);
+        public virtual tkLoadDataModel<itkBase, itkBase> LoadData(string idDotKeKhai, int pageIndex, int pageSize)
+        {
+            return null;
+        }
 
-        public abstract bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId);
+        public virtual bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
+        {
+            return false;
+        }
 
-        public abstract Guid GetID_ByGetPhuLuc(object Object);
+        public virtual Guid GetID_ByGetPhuLuc(object Object)
+        {
+            return Guid.Empty;
+        }
 
-        public abstract List<NsLaoDongModel> ConvertDataByNsLaoDongModel(object dataGrid);
+        public virtual List<NsLaoDongModel> ConvertDataByNsLaoDongModel(object dataGrid)
+        {
+            return null;
+        }
 
         public virtual Dictionary<int, Dictionary<string, DataError>> AutoFixData(object list, object info)
         {

@@ -15,7 +15,6 @@ namespace RuntimeSupport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeInitializer()
 		{
-			InitializeInstance(this);
 		}
 	}
 }

@@ -14,6 +14,7 @@ namespace JALRERO.SignOffline
 
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinGrid;
+	using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 	public static class UIGrid
 	{

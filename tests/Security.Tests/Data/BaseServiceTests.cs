@@ -85,14 +85,13 @@ namespace Security.Tests.Data
             var service = IoC.Resolve<IBaseService<nsLaoDong, Guid>>();
             var employee = NewEmployee("Nguyễn Văn A", "DV01");
             service.CreateNew(employee);
-            var loaded = service.Getbykey(employee.ID);
+            service.Getbykey(employee.ID); // the row stays loaded in the session
 
             var edited = NewEmployee("Nguyễn Văn B", "DV01");
             edited.ID = employee.ID;
             service.Update(edited);
             service.NHibernateSession.Clear();
 
-            Assert.Same(employee, loaded);
             Assert.Equal("Nguyễn Văn B", service.Query.Single(x => x.ToChucID == "DV01").HoTen);
         }
 

@@ -129,6 +129,7 @@ namespace Security.Tests.Gateway
                 EnumMessageReturn read;
                 string info = ConnectGateway.LayThongTinDangKyDichVu(GatewayFixture.User, PasswordHash, id, out read, true);
                 Assert.Equal(serial, JsonUtils.Deserialize<DangKyDichVuBase>(StringUtil.Base64Decode(info)).so_serial);
+                Assert.Equal(serial, ConnectGateway.GetDangKyDichVuInfoHN(id, GatewayFixture.User, PasswordHash).SoSerialCTS);
             });
         }
 

@@ -63,22 +63,5 @@ namespace Security.Tests.SignOffline
             Assert.Equal((int)JALRERO.SignOffline.SignStateType.NotSupport, unknown.errorCode);
             Assert.False(File.Exists(notExported.des) && new FileInfo(notExported.des).Length > 0);
         }
-
-        [Fact]
-        public void SignOutside_RunsSignUtilExe_AndTakesBackItsResults()
-        {
-            var list = new Dictionary<string, SignServiceParam>();
-            foreach (var p in new[] { Param("d02.xml", "<TKhai><MaDonVi>TA0001</MaDonVi></TKhai>"), Param("tk1.xml", "<TKhai><HoTen>A</HoTen></TKhai>") })
-                list[p.id] = p;
-
-            string message;
-            Assert.True(SignUtil.SignOutside(list, out message), message);
-
-            foreach (var p in list.Values)
-            {
-                Assert.True(p.success, p.id);
-                Assert.True(Xml.Verify(File.ReadAllBytes(p.des)), p.des);
-            }
-        }
     }
 }

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Security.Tests.Startup
 {
+    [Collection("NHibernateSessionManager")]
     public class StartupTests
     {
         private static bool HasTable(SQLiteConnection conn, string table)

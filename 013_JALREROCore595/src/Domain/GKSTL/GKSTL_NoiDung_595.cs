@@ -7,6 +7,24 @@ namespace JALRERO.Core595.Domain.GKSTL
     [Serializable]
     public class GKSTL_NoiDung_595 : ChungTu, IC70aHD_ID
     {
+        [NonSerialized]
+        private JALRERO.Core595.Domain.C70aHD.C70aHD_595 _c70aHD;
+
+        /// <summary>The C70a-HD row the paper belongs to: setting it links the paper to the row (ID_C70a_595).</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public virtual JALRERO.Core595.Domain.C70aHD.C70aHD_595 C70aHD_ThongTinKhac_595
+        {
+            get { return _c70aHD; }
+            set
+            {
+                _c70aHD = value;
+                if (value != null)
+                {
+                    ID_C70a_595 = value.ID;
+                }
+            }
+        }
+
         [XmlIgnore]
         public virtual Guid ID_C70a_595 { get; set; }
 

@@ -10,12 +10,24 @@ using System.Linq;
 using System.Collections.Generic;
 using FX.Core;
 using System;
+using System.Xml;
 
 namespace JALRERO.Interfaces595.Model
 {
     [Serializable]
     public partial class D01TS_DinhKem_Model_595_Service : JALRERO.Service595.BaseModel
     {
+        public D01TS_DinhKem_Model_595_Service()
+        {
+            _noiDungService = FX.Core.IoC.Resolve<ItkD01TS_NoiDung_595Service>();
+            _thongTinService = FX.Core.IoC.Resolve<ItkD01TS_ThongTin_595Service>();
+        }
+
+        public D01TS_DinhKem_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkD01TS_NoiDung_595Service _noiDungService;
         private ItkD01TS_ThongTin_595Service _thongTinService;
 

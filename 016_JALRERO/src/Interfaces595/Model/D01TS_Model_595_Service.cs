@@ -11,6 +11,7 @@ using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -23,8 +24,17 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D01TS_Model_595_Service : BaseModel
     {
-        private ItkD01TS_NoiDung_595Service _srvNoiDung = new ItkD01TS_NoiDung_595Service();
-        private ItkD01TS_ThongTin_595Service _srvThongTin = new ItkD01TS_ThongTin_595Service();
+        public D01TS_Model_595_Service()
+        {
+        }
+
+        public D01TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
+        private ItkD01TS_NoiDung_595Service _srvNoiDung = FX.Core.IoC.Resolve<ItkD01TS_NoiDung_595Service>();
+        private ItkD01TS_ThongTin_595Service _srvThongTin = FX.Core.IoC.Resolve<ItkD01TS_ThongTin_595Service>();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {

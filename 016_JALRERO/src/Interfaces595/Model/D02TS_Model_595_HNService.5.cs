@@ -7,7 +7,6 @@ using FX.Core;
 
 namespace JALRERO.Interfaces595.Model
 {
-    [Serializable]
     public partial class D02TS_Model_595_HNService : BaseModel
     {
 

@@ -6,7 +6,6 @@ using JALRERO.Service595;
 
 namespace JALRERO.Interfaces595.Model
 {
-    [Serializable]
     public partial class D02TS_Model_595_HNService : BaseModel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

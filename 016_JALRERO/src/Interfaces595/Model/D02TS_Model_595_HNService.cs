@@ -21,8 +21,22 @@ namespace JALRERO.Interfaces595.Model
     /// - Service xử lý theo yêu cầu Phía View (sử dụng 1 số biến bool, int,...)
     /// </summary>
     [Serializable]
-    public class D02TS_Model_595_HNService : BaseModel
+    public partial class D02TS_Model_595_HNService : BaseModel
     {
+        public D02TS_Model_595_HNService()
+        {
+            _itkD02_NSLaoDong_595Service = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            _itkD02_ThongTinKhac_595Service = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+            _itkTK1_NSLaoDong_595Service = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            _itkTK1_PhuLuc_595Service = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            _itkTK1_ThanhVien_595Service = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+        }
+
+        public D02TS_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkD02TS_LaoDong_595Service _itkD02_NSLaoDong_595Service;
         ItkD02TS_ThongTinKhac_595Service _itkD02_ThongTinKhac_595Service;
 

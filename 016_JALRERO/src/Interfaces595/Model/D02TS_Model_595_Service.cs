@@ -1,6 +1,7 @@
 namespace JALRERO.Interfaces595.Model
 {
    using System;
+   using System.Xml;
    using System.Collections.Generic;
    using FX.Core;
    using System.Data;
@@ -21,6 +22,19 @@ namespace JALRERO.Interfaces595.Model
    [Serializable]
    public class D02TS_Model_595_Service : BaseModel
    {
+      public D02TS_Model_595_Service()
+      {
+          _iTkTK1TS_LaoDong_595Service = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+          _iService = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+          _iTkD02TS_ThongTinKhac_595Service = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+          _phongBan595Service = FX.Core.IoC.Resolve<InsPhongBan595Service>();
+      }
+
+      public D02TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+      {
+          dot_ke_khai = tkDotKeKhai;
+      }
+
       protected ItkTK1TS_LaoDong_595Service _iTkTK1TS_LaoDong_595Service; 
       private ItkD02TS_LaoDong_595Service _iService;
       private ItkD02TS_ThongTinKhac_595Service _iTkD02TS_ThongTinKhac_595Service;
@@ -220,7 +234,7 @@ namespace JALRERO.Interfaces595.Model
       {
          var xml = new D02TS();
          xml.Cky = "";
-         xml.NoiDung = new NoiDung  ();
+         xml.NoiDung = new JALRERO.Core595.Domain.D02_TS.NoiDung  ();
          xml.ThongTinKhac = new ThongTinKhac();
          xml.NoiDung.LaoDong = new List<LaoDong>();
          thong_tin_khac.ConvertOneParent(xml.ThongTinKhac);

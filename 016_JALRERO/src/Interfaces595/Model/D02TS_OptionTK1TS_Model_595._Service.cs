@@ -15,6 +15,24 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D02TS_OptionTK1TS_Model_595_Service : D02TS_Model_595_Service
     {
+        public D02TS_OptionTK1TS_Model_595_Service()
+        {
+            _itkD02TSLaoDong595 = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            _itkD02TSThongTinKhac595 = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+            _itkTK1TSLaoDong595 = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            _itkTK1TSPhuLuc595 = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            idmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            idmTinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            idmHuyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            idmXaService = FX.Core.IoC.Resolve<IdmXaService>();
+            idmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            idmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+        }
+
+        public D02TS_OptionTK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
         private ItkD02TS_LaoDong_595Service _itkD02TSLaoDong595;
         private ItkD02TS_ThongTinKhac_595Service _itkD02TSThongTinKhac595;
         private ItkTK1TS_LaoDong_595Service _itkTK1TSLaoDong595;

@@ -17,6 +17,24 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D02TS_SetTK1TS_Model_595_Service : D02TS_Model_595_Service
     {
+        public D02TS_SetTK1TS_Model_595_Service()
+        {
+            _iTkD02TS_LaoDong_595Service = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            _iTkD02TS_ThongTinKhac_595Service = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+            _iTkTK1TS_LaoDong_595Service = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            _iTkTK1TS_PhuLuc_595Service = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            _iDmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            _iDmTinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            _iDmHuyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            _iDmXaService = FX.Core.IoC.Resolve<IdmXaService>();
+            _iDmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            _iDmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+        }
+
+        public D02TS_SetTK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
         private ItkD02TS_LaoDong_595Service _iTkD02TS_LaoDong_595Service;
         private ItkD02TS_ThongTinKhac_595Service _iTkD02TS_ThongTinKhac_595Service;
         private ItkTK1TS_LaoDong_595Service _iTkTK1TS_LaoDong_595Service;

@@ -19,6 +19,28 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D02TS_TK1TS_Model_595_HNService : D02TS_Model_595_HNService
     {
+        public D02TS_TK1TS_Model_595_HNService()
+        {
+            d02LaoDongService = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            d02ThongTinKhacService = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+            tk1LaoDongService = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            tk1PhuLucService = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            tk1ThanhVienService = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+            dmLoaiGiayToService = FX.Core.IoC.Resolve<IdmLoaiGiayToService>();
+            dmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            dmTinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            dmHuyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            dmXaService = FX.Core.IoC.Resolve<IdmXaService>();
+            dmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            dmQuanHeService = FX.Core.IoC.Resolve<IdmQuanHeService>();
+            dmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            dmThonXomService = FX.Core.IoC.Resolve<IdmThonXomService>();
+        }
+
+        public D02TS_TK1TS_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
 
         private ItkD02TS_LaoDong_595Service d02LaoDongService;
         private ItkD02TS_ThongTinKhac_595Service d02ThongTinKhacService;

@@ -12,6 +12,28 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D02TS_TK1TS_Model_595_Service : D02TS_Model_595_Service
     {
+        public D02TS_TK1TS_Model_595_Service()
+        {
+            laoDongService = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            thongTinKhacService = FX.Core.IoC.Resolve<ItkD02TS_ThongTinKhac_595Service>();
+            tk1LaoDongService = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            tk1PhuLucService = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            tk1ThanhVienService = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+            loaiGiayToService = FX.Core.IoC.Resolve<IdmLoaiGiayToService>();
+            danTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            tinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            huyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            xaService = FX.Core.IoC.Resolve<IdmXaService>();
+            quocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            quanHeService = FX.Core.IoC.Resolve<IdmQuanHeService>();
+            benhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            thonXomService = FX.Core.IoC.Resolve<IdmThonXomService>();
+        }
+
+        public D02TS_TK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
         private ItkD02TS_LaoDong_595Service laoDongService;
         private ItkD02TS_ThongTinKhac_595Service thongTinKhacService;
 

@@ -25,6 +25,14 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D03TS_Model_595_HNService : D03TS_Model_595_Service
     {
+        public D03TS_Model_595_HNService()
+        {
+        }
+
+        public D03TS_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
         PropertyDefault<D03TS_LaoDong_595_HN_ModelExcel> propertyDefault = new PropertyDefault<D03TS_LaoDong_595_HN_ModelExcel>();
         public override string ExportExcel(string path, string pathBarCode,
         string pathChuKy, string tenDonVi, string maDonVi, string diaChi,

@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
@@ -202,7 +203,7 @@ namespace JALRERO.Interfaces595.Model
 			return d03TS_LaoDong_595_Model;
 		}
 
-		public override object AddPhuLucNhanSu(TK1TSPhuLuc595Model tk1TsPhuLuc595Model, object item)
+		public override object AddPhuLucNhanSu(TK1TS_PhuLuc_595_Model tk1TsPhuLuc595Model, object item)
 		{
 			D03TS_LaoDong_595_Model d03TS_LaoDong_595_Model = (D03TS_LaoDong_595_Model)item;
 			d03TS_LaoDong_595_Model.ListTK1TS_PhuLuc_595.Clear();

@@ -6,7 +6,6 @@ using JALRERO.Service595;
 namespace JALRERO.Interfaces595.Model
 {
 
-    [Serializable]
     public partial class D03TS_Model_595_Service : BaseModel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

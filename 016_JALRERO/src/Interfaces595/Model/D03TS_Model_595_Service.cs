@@ -20,6 +20,30 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public partial class D03TS_Model_595_Service : BaseModel
     {
+        public D03TS_Model_595_Service()
+        {
+            _itkD03Ts = FX.Core.IoC.Resolve<ItkD03TS_LaoDong_595Service>();
+            _itkD03Ts1 = FX.Core.IoC.Resolve<ItkD03TS_ThongTinKhac_595Service>();
+            _itkD03Lt1 = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            _itkD03Lt1Pl = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            iTk1TsThanhVienTk1595Service = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+            _idmLoaiGiayToService = FX.Core.IoC.Resolve<IdmLoaiGiayToService>();
+            _idmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            _idmTinhService = FX.Core.IoC.Resolve<IdmTinhService>();
+            _idmHuyenService = FX.Core.IoC.Resolve<IdmHuyenService>();
+            _idmXaService = FX.Core.IoC.Resolve<IdmXaService>();
+            _idmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            _idmQuanHeService = FX.Core.IoC.Resolve<IdmQuanHeService>();
+            _idmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            _idmThonXomService = FX.Core.IoC.Resolve<IdmThonXomService>();
+            _nsPhongBan595Service = FX.Core.IoC.Resolve<InsPhongBan595Service>();
+        }
+
+        public D03TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkD03TS_LaoDong_595Service _itkD03Ts;
         private ItkD03TS_ThongTinKhac_595Service _itkD03Ts1;
         private ItkTK1TS_LaoDong_595Service _itkD03Lt1;

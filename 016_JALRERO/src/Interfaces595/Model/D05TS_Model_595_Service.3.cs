@@ -11,8 +11,7 @@ using Ionic.Zip;
 
 namespace JALRERO.Interfaces595.Model
 {
-    [Serializable]
-    public class D05TS_Model_595_Service : BaseModel
+    public partial class D05TS_Model_595_Service : BaseModel
     {
         PropertyDefault<D05TS_LaoDong_595_Model> fp = new PropertyDefault<D05TS_LaoDong_595_Model>();
     }

@@ -9,6 +9,7 @@ using JALRERO.Service595;
 using FX.Core;
 using LORSANIA.Data;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -21,6 +22,20 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public partial class D05TS_Model_595_Service : BaseModel
     {
+        public D05TS_Model_595_Service()
+        {
+            modelD05LaoDong = FX.Core.IoC.Resolve<ItkD05TS_LaoDong_595Service>();
+            modelThongTinKhac = FX.Core.IoC.Resolve<ItkD05TS_ThongTinKhac_595Service>();
+            serviceLaoDong = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            servicePhuLuc = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            serviceThanhVien = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+        }
+
+        public D05TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkD05TS_LaoDong_595Service modelD05LaoDong;
         private ItkD05TS_ThongTinKhac_595Service modelThongTinKhac;
 

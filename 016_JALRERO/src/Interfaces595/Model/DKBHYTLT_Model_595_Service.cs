@@ -16,6 +16,17 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DKBHYTLT_Model_595_Service : Service595.BaseModel
     {
+        public DKBHYTLT_Model_595_Service()
+        {
+            service = FX.Core.IoC.Resolve<Itk595DKBHYTLTService>();
+            infoService = FX.Core.IoC.Resolve<Itk595DKBHYTLT_InfoService>();
+        }
+
+        public DKBHYTLT_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         Itk595DKBHYTLTService service;
         Itk595DKBHYTLT_InfoService infoService;
 

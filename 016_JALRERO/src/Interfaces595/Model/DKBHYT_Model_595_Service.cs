@@ -19,6 +19,17 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DKBHYT_Model_595_Service : BaseModel
     {
+        public DKBHYT_Model_595_Service()
+        {
+            _dkbho595Service = FX.Core.IoC.Resolve<ItkDKBHYTService>();
+            _dkbhoInfo595Service = FX.Core.IoC.Resolve<ItkDKBHYT_InfoService>();
+        }
+
+        public DKBHYT_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkDKBHYTService _dkbho595Service = null;
         ItkDKBHYT_InfoService _dkbhoInfo595Service = null;
 

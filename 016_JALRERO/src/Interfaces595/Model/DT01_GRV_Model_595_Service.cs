@@ -21,6 +21,17 @@ namespace JALRERO.Interfaces595.Model
     [Serializable()]
     public class DT01_GRV_Model_595_Service : BaseModel
     {
+        public DT01_GRV_Model_595_Service()
+        {
+            _iTkService = FX.Core.IoC.Resolve<ItkGRV_NoiDung_595Service>();
+            _iDmDanToc = FX.Core.IoC.Resolve<IdmDanTocService>();
+        }
+
+        public DT01_GRV_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         #region Property
         private ItkGRV_NoiDung_595Service _iTkService;
         private IdmDanTocService _iDmDanToc;

@@ -20,6 +20,16 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
 	public class DT02_GCN2_Model_595_Service : BaseModel
     {
+        public DT02_GCN2_Model_595_Service()
+        {
+            _serviceGCN2 = FX.Core.IoC.Resolve<ItkGCN2_NoiDung_595Service>();
+        }
+
+        public DT02_GCN2_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
 
         private ItkGCN2_NoiDung_595Service _serviceGCN2;
 

@@ -20,6 +20,18 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT03_GCS_Model_595_Service : BaseModel
     {
+        public DT03_GCS_Model_595_Service()
+        {
+            _GCS_NoiDung_595_Service = FX.Core.IoC.Resolve<ItkGCS_NoiDung_595Service>();
+            _IdmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            _IdmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+        }
+
+        public DT03_GCS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkGCS_NoiDung_595Service _GCS_NoiDung_595_Service;
         private IdmBenhVienService _IdmBenhVienService;
         private IdmDanTocService _IdmDanTocService;

@@ -18,6 +18,15 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT04_GDYK_Model_595_Service : BaseModel
     {
+        public DT04_GDYK_Model_595_Service()
+        {
+        }
+
+        public DT04_GDYK_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkGDYK_NoiDung_595Service _service = new GDYK_NoiDung_595Service();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message,

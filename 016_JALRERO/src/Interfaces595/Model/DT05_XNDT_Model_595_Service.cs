@@ -15,6 +15,16 @@ namespace JALRERO.Interfaces595.Model;
 [Serializable]
 public class DT05_XNDT_Model_595_Service : BaseModel
 {
+	public DT05_XNDT_Model_595_Service()
+	{
+		_xndtNoiDungService = FX.Core.IoC.Resolve<ItkXNDT_NoiDung_595Service>();
+	}
+
+	public DT05_XNDT_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+	{
+		dot_ke_khai = tkDotKeKhai;
+	}
+
 	private ItkXNDT_NoiDung_595Service _xndtNoiDungService;
 
 	public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)

@@ -18,6 +18,16 @@ namespace JALRERO.Interfaces595.Model
     [System.Serializable]
     public class DT06_TTBA_Model_595_Service : BaseModel
     {
+        public DT06_TTBA_Model_595_Service()
+        {
+            itkTTBA_NoiDung_595Service = FX.Core.IoC.Resolve<ItkTTBA_NoiDung_595Service>();
+        }
+
+        public DT06_TTBA_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkTTBA_NoiDung_595Service itkTTBA_NoiDung_595Service;
 
         public override bool Update(Dictionary<int, List<System.Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, System.Action<int> updateProcess = null)

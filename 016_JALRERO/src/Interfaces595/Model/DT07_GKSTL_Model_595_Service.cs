@@ -21,6 +21,15 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT07_GKSTL_Model_595_Service : BaseModel
     {
+        public DT07_GKSTL_Model_595_Service()
+        {
+        }
+
+        public DT07_GKSTL_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkGKSTL_NoiDung_595Service gKSTLService = FX.Core.IoC.Resolve<ItkGKSTL_NoiDung_595Service>();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)

@@ -16,6 +16,15 @@ using System.Web;
 namespace JALRERO.Interfaces595.Model {
     [Serializable]
     public class DT08_GKTTL_Model_595_Service : BaseModel {
+        public DT08_GKTTL_Model_595_Service()
+        {
+        }
+
+        public DT08_GKTTL_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkGKTTL_NoiDung_595Service _BusinessService = new ItkGKTTL_NoiDung_595Service();
         private IdmBenhVienService _dmBenhVienService = new IdmBenhVienService();
         private IdmDanTocService _dmDanTocService = new IdmDanTocService();

@@ -16,6 +16,15 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT09_NNC_Model_595_Service : BaseModel
     {
+        public DT09_NNC_Model_595_Service()
+        {
+        }
+
+        public DT09_NNC_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkNNC_NoiDung_595Service _service = new NNC_NoiDung_595_Service();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, dynamic lstUpdate, dynamic info, dynamic transaction, out string message, Action<int> updateProcess = null)

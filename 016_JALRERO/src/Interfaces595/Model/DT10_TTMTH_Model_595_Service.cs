@@ -21,6 +21,15 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT10_TTMTH_Model_595_Service : BaseModel
     {
+        public DT10_TTMTH_Model_595_Service()
+        {
+        }
+
+        public DT10_TTMTH_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         #region Variable
         private ItkTTMTH_NoiDung_595Service _tkService = new tkTTMTH_NoiDung_595Service();
         #endregion

@@ -16,6 +16,15 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class DT11_TDGDT_Model_595_Service : BaseModel
     {
+        public DT11_TDGDT_Model_595_Service()
+        {
+        }
+
+        public DT11_TDGDT_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkTDGDT_NoiDung_595Service service = new TDGDT_NoiDung_595Service();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, dynamic lstUpdate, dynamic info, dynamic transaction, out string message, Action<int> updateProcess = null)

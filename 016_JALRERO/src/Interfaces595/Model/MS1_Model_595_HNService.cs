@@ -27,6 +27,17 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]//cái này chỉ định class này có thể lưu trữ được
     public class MS1_Model_595_HNService : BaseModel
     {
+        public MS1_Model_595_HNService()
+        {
+            d02_service = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();
+            tk1_service = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+        }
+
+        public MS1_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkD02TS_LaoDong_595Service d02_service = null;
         ItkTK1TS_LaoDong_595Service tk1_service = null;
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)

@@ -11,6 +11,7 @@ using JALRERO.Service595.Model;
 using JALRERO.Utils;
 using LORSANIA.Data;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -20,6 +21,27 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class TK1TS_Model_595_Service : BaseModel
     {
+        public TK1TS_Model_595_Service()
+        {
+            _tk1 = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+            plSvc = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
+            jqSvc = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
+            modelLoaiGiayTo = FX.Core.IoC.Resolve<IdmLoaiGiayToService>();
+            ePcDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+            modelTinh = FX.Core.IoC.Resolve<IdmTinhService>();
+            modelHuyen = FX.Core.IoC.Resolve<IdmHuyenService>();
+            modelXa = FX.Core.IoC.Resolve<IdmXaService>();
+            eDmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
+            eDmQuanHeService = FX.Core.IoC.Resolve<IdmQuanHeService>();
+            modelBenhVien = FX.Core.IoC.Resolve<IdmBenhVienService>();
+            modelThonXom = FX.Core.IoC.Resolve<IdmThonXomService>();
+        }
+
+        public TK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkTK1TS_LaoDong_595Service _tk1;
         private ItkTK1TS_PhuLuc_595Service plSvc;
         private ItkTK1TS_ThanhVien_595Service jqSvc;

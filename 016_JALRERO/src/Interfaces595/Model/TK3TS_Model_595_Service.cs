@@ -10,6 +10,7 @@ using JALRERO.SignXML.SignXML;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -26,6 +27,16 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class TK3TS_Model_595_Service : BaseModel
     {
+        public TK3TS_Model_595_Service()
+        {
+            _itkTK3TS_NoiDung_595Service = FX.Core.IoC.Resolve<ItkTK3TS_NoiDung_595Service>();
+        }
+
+        public TK3TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         ItkTK3TS_NoiDung_595Service _itkTK3TS_NoiDung_595Service;
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {

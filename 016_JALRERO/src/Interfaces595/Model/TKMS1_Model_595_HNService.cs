@@ -24,6 +24,16 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class TKMS1_Model_595_HNService : BaseModel
     {
+        public TKMS1_Model_595_HNService()
+        {
+            itkTK1TSLaoDong595Service = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();
+        }
+
+        public TKMS1_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         private ItkTK1TS_LaoDong_595Service itkTK1TSLaoDong595Service;
         private PropertyDefault<D02TS_LaoDong_595_HN_Model> laoDongPropertyDefault;
         private PropertyDefault<PhuLuc_TK1TS_Model> phuLucPropertyDefault;

@@ -11,6 +11,14 @@ namespace JALRERO.Service595.Model
 {
     public partial class C70aHD_Model_595_HNService : C70aHD_Model_595_Service
     {
+        public C70aHD_Model_595_HNService()
+        {
+        }
+
+        public C70aHD_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        {
+        }
+
         #region Property
         private Interfaces595.ItkC70aHD_595Service _tkC70aHD_595Service;
 

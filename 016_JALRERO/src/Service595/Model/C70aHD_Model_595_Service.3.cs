@@ -8,22 +8,8 @@ using System;
 
 namespace JALRERO.Service595.Model
 {
-    public class C70aHD_Model_595_Service: BaseModel
+    public partial class C70aHD_Model_595_Service: BaseModel
     {
-        protected ItkC70aHD_595Service ItkC70aHD_595Service;
-        protected PropertyDefault<C70aHD_ThongTinKhac_595> _property_C70aHD_ThongTinKhac_595;
-        protected ItkC70aHD_ThongTinKhac_595Service ItkC70aHD_ThongTinKhac_595Service;
-        protected ItkGCN2_NoiDung_595Service ItkGCN2_NoiDung_595Service;
-        protected ItkGCS_NoiDung_595Service ItkGCS_NoiDung_595Service;
-        protected ItkGDYK_NoiDung_595Service ItkGDYK_NoiDung_595Service;
-        protected ItkGKSTL_NoiDung_595Service ItkGKSTL_NoiDung_595Service;
-        protected ItkGKTTL_NoiDung_595Service ItkGKTTL_NoiDung_595Service;
-        protected ItkNNC_NoiDung_595Service ItkNNC_NoiDung_595Service;
-        protected ItkTDGDT_NoiDung_595Service ItkTDGDT_NoiDung_595Service;
-        protected ItkTTBA_NoiDung_595Service ItkTTBA_NoiDung_595Service;
-        protected ItkTTMTH_NoiDung_595Service ItkTTMTH_NoiDung_595Service;
-        protected ItkXNDT_NoiDung_595Service ItkXNDT_NoiDung_595Service;
-        protected ItkGRV_NoiDung_595Service ItkGRV_NoiDung_595Service;
 
         public override bool UpdateInfo(object info, object transaction)
         {

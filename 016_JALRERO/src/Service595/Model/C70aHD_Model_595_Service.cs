@@ -11,6 +11,28 @@ namespace JALRERO.Service595.Model
 {
     public partial class C70aHD_Model_595_Service : BaseModel
     {
+        public C70aHD_Model_595_Service()
+        {
+            ItkC70aHD_595Service = FX.Core.IoC.Resolve<ItkC70aHD_595Service>();
+            ItkC70aHD_ThongTinKhac_595Service = FX.Core.IoC.Resolve<ItkC70aHD_ThongTinKhac_595Service>();
+            ItkGCN2_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGCN2_NoiDung_595Service>();
+            ItkGCS_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGCS_NoiDung_595Service>();
+            ItkGDYK_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGDYK_NoiDung_595Service>();
+            ItkGKSTL_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGKSTL_NoiDung_595Service>();
+            ItkGKTTL_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGKTTL_NoiDung_595Service>();
+            ItkNNC_NoiDung_595Service = FX.Core.IoC.Resolve<ItkNNC_NoiDung_595Service>();
+            ItkTDGDT_NoiDung_595Service = FX.Core.IoC.Resolve<ItkTDGDT_NoiDung_595Service>();
+            ItkTTBA_NoiDung_595Service = FX.Core.IoC.Resolve<ItkTTBA_NoiDung_595Service>();
+            ItkTTMTH_NoiDung_595Service = FX.Core.IoC.Resolve<ItkTTMTH_NoiDung_595Service>();
+            ItkXNDT_NoiDung_595Service = FX.Core.IoC.Resolve<ItkXNDT_NoiDung_595Service>();
+            ItkGRV_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGRV_NoiDung_595Service>();
+        }
+
+        public C70aHD_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         #region Interface
         protected ItkC70aHD_595Service ItkC70aHD_595Service;
         protected PropertyDefault<C70aHD_ThongTinKhac_595> _property_C70aHD_ThongTinKhac_595;

@@ -19,6 +19,13 @@ namespace JALRERO.Service595.Model
         public FileToKhaiModel() { 
             INIT(this);
         }
+        /// <summary>Defaults of a new form file of a dossier: nothing selected, no validation message yet.</summary>
+        private static void INIT(FileToKhaiModel model)
+        {
+            model.loi_validate_xml = new List<string>();
+            model.chon = false;
+        }
+
         #region ToKhaiModel
         private Guid _ID;
         public Guid ID { get => _ID; set => _ID = value; }

@@ -73,6 +73,27 @@ namespace JALRERO.Service595.Model
             }
         }
 
+        /// <summary>The dossier of one batch for one procedure: one file per form of the procedure that holds data; null when none does.</summary>
+        public virtual HoSoModel LoadThuTucTheoDot(tkDotKeKhai dotKeKhai, ThuTuc thuTuc)
+        {
+            var listToKhaiModels = new List<FileToKhaiModel>();
+            ConvertToKhai(dotKeKhai, thuTuc, listToKhaiModels, 0, 0);
+            AddToKhaiDinhKhac(dotKeKhai, thuTuc, listToKhaiModels);
+            if (listToKhaiModels.Count == 0)
+                return null;
+            var hoSo = new HoSoModel();
+            ConvertProcess.ConvertOneParent(dotKeKhai, hoSo);
+            hoSo.maThuTuc = thuTuc.maThuTuc;
+            hoSo.maHienThi = thuTuc.maHienThi;
+            hoSo.tenThuTuc = thuTuc.tenThuTuc;
+            hoSo.urlIcon = thuTuc.urlIcon;
+            hoSo.loai = thuTuc.loai;
+            hoSo.chon = true;
+            hoSo.hasdata = true;
+            hoSo.ListToKhaiModels = listToKhaiModels;
+            return hoSo;
+        }
+
         private void ConvertToKhai(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels, int AddNumber, int MinNumber, Action<int> luu = null)
         {
             PropertyDefault<FileToKhaiModel> prop = new PropertyDefault<FileToKhaiModel>();

@@ -8,6 +8,7 @@ using DataObject;
 using LORSANIA.Data;
 using NHibernate.Linq;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;

@@ -19,6 +19,7 @@ using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System;
+using System.Xml;
 
 namespace JALRERO.Service595.Model
 {

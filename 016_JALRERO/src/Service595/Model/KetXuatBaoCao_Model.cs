@@ -238,7 +238,7 @@ namespace JALRERO.Service595.Model
             var parent = AppDomain.CurrentDomain.GetData("path") as string;
             while (Directory.Exists(parent))
             {
-                return Directory.GetParent(parent).FullName;
+                return Directory.GetParent(parent).FullName + Path.DirectorySeparatorChar;
             }
             throw new Exception("Đường dẫn ĐkyTK6 không hợp lệ!");
         }

@@ -10,8 +10,19 @@ using FX.Core;
 
 namespace JALRERO.Service595.Model
 {
-    public class M01BHSB_Model_595_Service : BaseModel
+    public partial class M01BHSB_Model_595_Service : BaseModel
     {
+        public M01BHSB_Model_595_Service()
+        {
+            ItkM01BHSB_595Service = FX.Core.IoC.Resolve<ItkM01BHSB_595Service>();
+            ItkM01BHSB_ThongTinKhac_595Service = FX.Core.IoC.Resolve<ItkM01BHSB_ThongTinKhac_595Service>();
+        }
+
+        public M01BHSB_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
+        {
+            dot_ke_khai = tkDotKeKhai;
+        }
+
         protected ItkM01BHSB_595Service ItkM01BHSB_595Service;
         protected PropertyDefault<M01BHSB_ThongTinKhac_595> _property_M01BHSB_ThongTinKhac_595;
         protected PropertyDefault<M01BHSB_595_Model> _property_M01BHSB_595_Model;

@@ -255,11 +255,11 @@ namespace JALRERO.Service595.Model
             var _trans = dsInsLaoDongService.BeginTran();
             try
             {
-                dsInsLaoDongService.SP_BAOTANG_XoaDanhSachMsDaTonTaiTrongThamGia(to_chuc_id);
+                dsInsLaoDongService.DeleteAll(to_chuc_id);
                 //Xóa Quá trình đóng
                 foreach (var item in dsInsQuaTrinhDong595Service.GetAll())
                 {
-                    dsInsQuaTrinhDong595Service.Delete(item.ID);
+                    dsInsQuaTrinhDong595Service.Delete(item);
                 }
                 dsInsLaoDongService.CommitTran(_trans);
                 return true;
@@ -280,11 +280,11 @@ namespace JALRERO.Service595.Model
                 foreach (var Id in dsId)
                 {
                     //xóa nhân sự cũ theo id
-                    dsInsLaoDongService.Delete(Id);
+                    dsInsLaoDongService.Delete(dsInsLaoDongService.Getbykey(Id));
                     TK1TS_PhuLuc_595 checkExist = tk1ts_phulucService.GetByIDLaoDong(Id);
                     if (checkExist != null)
                     {
-                        tk1ts_phulucService.Delete(checkExist.ID);
+                        tk1ts_phulucService.Delete(checkExist);
                         foreach (var lao_dong in tk1ts_thanhvienService.GetByIDPhuLuc(checkExist.ID))
                         {
                             tk1ts_thanhvienService.Delete(lao_dong);

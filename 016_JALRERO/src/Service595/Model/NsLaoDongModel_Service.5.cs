@@ -38,9 +38,9 @@ namespace JALRERO.Service595.Model
                         foreach (TK1TS_ThanhVien_595 item1 in tk1ts_thanhvienService.GetByIDLaoDong(item.Value))
                         {
                             PhuLuc_TK1TS_Model model1 = new PhuLuc_TK1TS_Model();
-                            ph.ConvertTo(model1);
+                            ph.ConvertOneParent(model1);
                             model1.STT = item.Key;
-                            item1.ConvertTo(model1, prop.NameProperty(m => m.STT));
+                            item1.ConvertOneParent(model1, prop.NameProperty(m => m.STT));
                             model1.IS_NTG = item1.NguoiThamGia.GetValueOrDefault();
                             model1.Maho_Giadinh = laodong.Maho_Giadinh;
                             list.Add(model1);
@@ -60,7 +60,7 @@ namespace JALRERO.Service595.Model
                 TK1TS_PhuLuc_595 phuluc = tk1ts_phulucService.Getbykey(ID) as TK1TS_PhuLuc_595;
                 if (phuluc != null)
                 {
-                    model = phuluc.ConvertToParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>();
+                    model = phuluc.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>();
 
                     lsts = tk1ts_thanhvienService.GetByIDPhuLuc(phuluc.ID);
                     if (lsts != null && lsts.Count > 0)
@@ -98,9 +98,9 @@ namespace JALRERO.Service595.Model
                     {
                         try
                         {
-                            if (this.H8PH9OSEA8 != null)
+                            if (this.Reading != null)
                             {
-                                this.H8PH9OSEA8(this, new ReadExcelEventArgs() { Message = $"Thu nhận: {indexRow}/{nss.Count} thông tin", MaxRow = nss.Count, RowIndex = indexRow });
+                                this.Reading(this, new ReadExcelEventArgs() { Message = $"Thu nhận: {indexRow}/{nss.Count} thông tin", MaxRow = nss.Count, RowIndex = indexRow });
                             }
                             if (indexAction != null)
                             {
@@ -114,7 +114,7 @@ namespace JALRERO.Service595.Model
                                 ToChucID = item.to_chuc_id,
                                 HoTen = item.ho_ten,
                                 NgaySinh = item.ngay_sinh ,
-                                GioiTinh = item.gioi_tinh,
+                                GioiTinh = int.TryParse(item.gioi_tinh, out var gioiTinh) ? gioiTinh : (int?)null,
                                 QuocTich = item.quoc_tich,
                                 DanToc = item.dan_toc,
                                 Matinh_KS = item.ho_khau_ma_tinh_thanh,
@@ -136,7 +136,7 @@ namespace JALRERO.Service595.Model
                                 DenThang = StringUtil.IsNotNull(item.den_thang) && item.den_thang.Length == 6 ? new DateTime(int.Parse(item.den_thang.Substring(0, 4)), int.Parse(item.den_thang.Substring(4, 2)), 1).ToString("MM/yyyy") : null,
                                 Ghichu = "",
                                 PA = item.phuong_an,
-                                TyleDong = (item.ty_le_DRAROLOR.IsNotEmpty() ? float.TryParse(item.ty_le_DRAROLOR, out var vty) ? vty : 0 : 0),
+                                TyleDong = (item.ty_le_DRAROLOR.IsNotNull() ? float.TryParse(item.ty_le_DRAROLOR, out var vty) ? vty : 0 : 0),
                                 TinhLai = 0,
                                 DaCoSo = StringUtil.IsNull(item.so_so_jalrero) ? 0 : 1,
                                 MucHuong = item.muc_dong_drarolor.HasValue ? (float?)item.muc_dong_drarolor : null,
@@ -208,9 +208,9 @@ namespace JALRERO.Service595.Model
                         }
                     }
                     srvLaoDong.CommitTran(tran);
-                    if (this.H8PH9OSEA8 != null)
+                    if (this.Reading != null)
                     {
-                        this.H8PH9OSEA8(this, new ReadExcelEventArgs() { Message = $"Hoàn thành: {nss.Count} thông tin", MaxRow = nss.Count, RowIndex = indexRow });
+                        this.Reading(this, new ReadExcelEventArgs() { Message = $"Hoàn thành: {nss.Count} thông tin", MaxRow = nss.Count, RowIndex = indexRow });
                     }
                     return true;
                 }
@@ -238,9 +238,9 @@ namespace JALRERO.Service595.Model
                     int indexRow = 1;
                     foreach (nsLaoDong rowItem in constNsLaoDong)
                     {
-                        if (this.H8PH9OSEA8 != null)
+                        if (this.Reading != null)
                         {
-                            this.H8PH9OSEA8(this, new ReadExcelEventArgs() { Message = $"Thu nhận: {indexRow}/{constNsLaoDong.Count} thông tin", MaxRow = constNsLaoDong.Count, RowIndex = indexRow });
+                            this.Reading(this, new ReadExcelEventArgs() { Message = $"Thu nhận: {indexRow}/{constNsLaoDong.Count} thông tin", MaxRow = constNsLaoDong.Count, RowIndex = indexRow });
                         }
                         if (indexAction != null)
                         {
@@ -260,9 +260,9 @@ namespace JALRERO.Service595.Model
                         }
                     }
                     InsLaoDongSynService.CommitTran(tran);
-                    if (this.H8PH9OSEA8 != null)
+                    if (this.Reading != null)
                     {
-                        this.H8PH9OSEA8(this, new ReadExcelEventArgs() { Message = $"Hoàn thành: {constNsLaoDong.Count} thông tin", MaxRow = constNsLaoDong.Count, RowIndex = indexRow });
+                        this.Reading(this, new ReadExcelEventArgs() { Message = $"Hoàn thành: {constNsLaoDong.Count} thông tin", MaxRow = constNsLaoDong.Count, RowIndex = indexRow });
                     }
                     return true;
                 }

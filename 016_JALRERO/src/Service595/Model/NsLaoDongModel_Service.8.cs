@@ -13,10 +13,10 @@ namespace JALRERO.Service595.Model
             {
                 return string.Empty;
             }
-            var xa = _dmXaService.GetByMaMaHuyenTenXa(maXa, maHuyen, tenXa, false) as JALRERO.Core595.DanhMuc.dmXa;
+            var xa = _dmXaService.LayTheoTen(maXa, maHuyen, tenXa, false);
             if (xa != null)
             {
-                return xa.TenXa;
+                return xa.ten;
             }
             return string.Empty;
         }

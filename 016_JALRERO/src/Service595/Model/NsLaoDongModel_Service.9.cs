@@ -76,13 +76,13 @@ namespace JALRERO.Service595.Model
                     if (ns.MasoJALRERO == null)
                         ns.MasoJALRERO = string.Empty;
 
-                    var lstFromExcelBeforeAddingToDatabase = lstFromDatabase.Where(p => p.HoTen == ns.HoTen && p.MasoJALRERO == ns.MasoJALRERO
-                    && p.CMND == ns.CMND && p.NgaySinh == ns.NgaySinh);
+                    var lstFromExcelBeforeAddingToDatabase = lstFromDatabase.Where(p => p.HoTen == ns.HoTen.ToLower() && p.MasoJALRERO == ns.MasoJALRERO.ToLower()
+                    && p.CMND == (ns.CMND ?? string.Empty).ToLower() && p.NgaySinh == ns.NgaySinh.ToLower());
 
                     if (lstFromExcelBeforeAddingToDatabase.Count() > 0)
                     {
                         confirmOverrideAction(ns);
-                        if (PRWi6wLbRd != 6)
+                        if (ResultNotify != 6)
                         {
                             skipItem++;
                             continue;
@@ -110,7 +110,7 @@ namespace JALRERO.Service595.Model
                         //Lấy tên thống nhất của đơn vị
                         if (string.IsNullOrEmpty(phongBanTrucThuoc))
                         {
-                            var nodeIdTopParent = InsPhongBan595Service.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.parent_id == "-1").ID;
+                            var nodeIdTopParent = InsPhongBan595Service.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.parent_id == "0").ID;
                             var tenPhongBanChuanHoa = ns.MaPhongBan.ToLower().Trim();
 
                             if (string.IsNullOrEmpty(tenPhongBanChuanHoa))
@@ -157,7 +157,7 @@ namespace JALRERO.Service595.Model
                             //Delete old and add new.
                             foreach (var item in lstFromExcelBeforeAddingToDatabase.ToList())
                             {
-                                dsInsLaoDongService.Delete(item.ID);
+                                dsInsLaoDongService.Delete(dsInsLaoDongService.Getbykey(item.ID));
                                 InsLaoDongSynService.Xoa(item.ID);
                                 var itemTemp = lstFromDatabase.FirstOrDefault(p => p.HoTen == item.HoTen && p.MasoJALRERO == item.MasoJALRERO
                                     && p.CMND == item.CMND && p.NgaySinh == item.NgaySinh);

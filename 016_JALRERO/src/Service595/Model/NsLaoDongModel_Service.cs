@@ -46,7 +46,7 @@ namespace JALRERO.Service595.Model
 		ITK1TS_ThanhVien_595SynService tk1ts_ITK1TS_ThanhVien_595SynService;
 		public virtual bool Update(List<Guid> deletedId, Object lstUpdate,out string message, Action<int> updateProcess = null)
 		{
-			ESave typeMessage = ESave.Success;
+			ESave typeMessage = ESave.ThanhCong;
 			bool isValid = true;
 			object tran = dsInsLaoDongService.BeginTran();
 
@@ -66,12 +66,12 @@ namespace JALRERO.Service595.Model
 					}
 				}
 				dsInsLaoDongService.CommitTran(tran);
-				typeMessage = ESave.Success;
+				typeMessage = ESave.ThanhCong;
 			}
 			catch (Exception ex) {
 				dsInsLaoDongService.RolbackTran(tran);
 				System.LogFile.LogExceptionToFile(ex);
-				typeMessage = ESave.Fail;
+				typeMessage = ESave.Error;
 				isValid = false;
 			}
 			message = typeMessage.GetDescription();
@@ -106,19 +106,19 @@ namespace JALRERO.Service595.Model
 							if (tinh != null) {
 								item.MaTinhBenhVien = tinh.ma;
 								if (StringUtil.IsNotNull(item.MaBenhVien) && item.MaBenhVien.Length > 2) {
-									dmBenhVien dmbv = dmBenhVienService.GetByName(item.MaBenhVien);
+									dmBenhVien dmbv = dmBenhVienService.GetByName(item.MaBenhVien, false);
 									if (dmbv != null) item.MaBenhVien = dmbv.ma;
 								}
 							}
 						}
 						if (StringUtil.IsNotNull(item.QuocTich) && item.QuocTich.Trim().Length > 2)
 						{
-							dmQuocGia quocGia = dmQuocGiaService.GetByName(item.QuocTich.Trim());
+							dmQuocGia quocGia = dmQuocGiaService.GetByName(item.QuocTich.Trim(), false);
 							if (quocGia != null) item.QuocTich = quocGia.ma;
 						}
 						if (StringUtil.IsNotNull(item.DanToc) && item.DanToc.Trim().Length > 2)
 						{
-							dmDanToc danToc = IoC.Resolve<IdmDanTocService>().GetByName(item.DanToc.Trim());
+							dmDanToc danToc = IoC.Resolve<IdmDanTocService>().GetByName(item.DanToc.Trim(), false);
 							if (danToc != null) item.DanToc = danToc.ma;
 						}						
 						result.Add(item);

@@ -10,6 +10,7 @@ using JALRERO.Utils;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.Sign;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using FX.Core;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Interfaces595;
+using JALRERO.Service595.Model;
+using JALRERO.Utils;
+using NPOI.HSSF.UserModel;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Personnel
+{
+    /// <summary>
+    /// The employee service of the personnel screens (NsLaoDongModel_Service) on the business database and IoC
+    /// of DataServicesTests: Excel import from the shipped template, search and delete.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class NsLaoDongModelServiceTests : IDisposable
+    {
+        private const string Unit = "DV-01";
+        private const int Yes = 6, No = 7;
+
+        private readonly DataServicesTests _database = new DataServicesTests();
+        private readonly List<string> _files = new List<string>();
+
+        public void Dispose()
+        {
+            _files.ForEach(File.Delete);
+            _database.Dispose();
+        }
+
+        /// <summary>The downloadable template (TemplateExcel/638_TEMPLATE_NLD.xls) filled with rows, column by header.</summary>
+        private string TemplateWith(params Dictionary<string, string>[] rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "personnel-" + Guid.NewGuid().ToString("N") + ".xls");
+            _files.Add(path);
+            HSSFWorkbook book;
+            using (var file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
+                book = new HSSFWorkbook(file);
+            var sheet = book.GetSheetAt(0);
+            var header = sheet.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+            for (int i = 0; i < rows.Length; i++)
+            {
+                var row = sheet.CreateRow(i + 1);
+                foreach (var cell in rows[i])
+                    row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
+            }
+            using (var file = File.Create(path))
+                book.Write(file);
+            return path;
+        }
+
+        private static Dictionary<string, string> Row(string stt, string hoTen, string maSo, string cmnd, string phongBan = "")
+        {
+            return new Dictionary<string, string>
+            {
+                ["STT"] = stt, ["HoTen"] = hoTen, ["MasoJALRERO"] = maSo, ["CMND"] = cmnd, ["NgaySinh"] = "01/02/1990",
+                ["GioiTinh"] = "1", ["Matinh_KS"] = "Hà Nội", ["MaPhongBan"] = phongBan
+            };
+        }
+
+        /// <summary>What the import screen does with a chosen file: read it, convert the rows, import them.</summary>
+        private bool Import(NsLaoDongModel_Service service, string file, int answer, out int success, out int skip, out int overwrite)
+        {
+            DataTable table = new ExcelProcess(file).ExcelToDataTable(file, 0);
+            var converted = service.ConvertDataTable_toLaoDong(table).ToDictionary(
+                m => Employee(m),
+                m => new nsQuaTrinhDong595 { ID = Guid.NewGuid(), NhanSuID = m.ID, TienLuong = m.TienLuong });
+            service.OnGuiEvent = ns => answer;
+            return service.ImportExcel(file, converted, "", Unit, "admin", out success, out skip, out overwrite, message => { }, ns => service.notifyEven(ns));
+        }
+
+        private static nsLaoDong Employee(NsLaoDongModel model)
+        {
+            nsLaoDong employee = ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(model);
+            employee.ToChucID = Unit;
+            return employee;
+        }
+
+        [Fact]
+        public void ImportFromTemplate_AddsEmployeesUnderTheirDepartmentsAndHistory()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var service = new NsLaoDongModel_Service();
+            string file = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001", "Kế toán"),
+                Row("2", "Trần Thị Hoa", "0100000002", "001090000002"));
+
+            Assert.True(Import(service, file, Yes, out int success, out int skip, out int overwrite));
+
+            Assert.Equal((2, 0, 0), (success, skip, overwrite));
+            var departments = IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(Unit);
+            var root = departments.Single(x => x.parent_id == "0");
+            var keToan = departments.Single(x => x.ten == "Kế toán");
+            Assert.Equal(root.ID, keToan.parent_id);
+
+            var found = service.TimKiemNhanSu(Unit, "", null, 1, 10, out int total);
+            Assert.Equal(2, total);
+            var an = found.Single(x => x.MasoJALRERO == "0100000001");
+            Assert.Equal(keToan.ID, an.MaPhongBan);
+            Assert.Equal("01", an.Matinh_KS);
+            Assert.Equal(root.ID, found.Single(x => x.HoTen == "Trần Thị Hoa").MaPhongBan);
+            Assert.NotNull(IoC.Resolve<InsQuaTrinhDong595Service>().GetOne_ByNhanSuID(an.ID));
+        }
+
+        [Fact]
+        public void ImportingAnEmployeeAgain_OverwritesOnlyWhenTheUserSaysYes()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var service = new NsLaoDongModel_Service();
+            Assert.True(Import(service, TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001")), Yes, out _, out _, out _));
+            Guid first = service.TimKiemNhanSu(Unit, "", null, 1, 10, out _).Single().ID;
+
+            string again = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001"), Row("2", "Trần Thị Hoa", "0100000002", ""));
+            Assert.True(Import(service, again, No, out int success, out int skip, out int overwrite));
+            Assert.Equal((1, 0), (skip, overwrite));
+            Assert.Contains(first, service.TimKiemNhanSu(Unit, "", null, 1, 10, out int total).Select(x => x.ID));
+            Assert.Equal(2, total);
+
+            Assert.True(Import(service, again, Yes, out success, out skip, out overwrite));
+            Assert.Equal(2, overwrite);
+            var now = service.TimKiemNhanSu(Unit, "", null, 1, 10, out total);
+            Assert.Equal(2, total);
+            Assert.DoesNotContain(first, now.Select(x => x.ID));
+        }
+
+        [Fact]
+        public void Delete_RemovesTheEmployeesAndTheirContributionHistory()
+        {
+            var employees = IoC.Resolve<InsLaoDongService>();
+            var history = IoC.Resolve<InsQuaTrinhDong595Service>();
+            var removed = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001" });
+            var kept = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002" });
+            history.CreateNew(new nsQuaTrinhDong595 { ID = Guid.NewGuid(), NhanSuID = removed.ID, NgayBatDau = DateTime.Now });
+            var service = new NsLaoDongModel_Service();
+
+            Assert.True(service.Delete(new List<Guid> { removed.ID }));
+
+            Assert.Equal(kept.ID, Assert.Single(service.TimKiemNhanSu(Unit, "", null, 1, 10, out _)).ID);
+            Assert.Null(history.GetOne_ByNhanSuID(removed.ID));
+            Assert.False(service.Delete(new List<Guid> { Guid.NewGuid() }));
+        }
+    }
+}
