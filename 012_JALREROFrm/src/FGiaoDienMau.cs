@@ -1,5 +1,6 @@
 namespace JALRERO.Frm
 {
+    using System;
     using Infragistics.Win.Misc;
     using System.ComponentModel;
     using System.Drawing;

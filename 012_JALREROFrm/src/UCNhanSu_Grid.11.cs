@@ -6,26 +6,12 @@ using System.Reflection.Emit;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.ExceptionUtils;
 using JALRERO.ListOfItems;
-using JALRERO.PackSoft.CodeFrame.Designer;
-using JALRERO.TraCuuC12HN;
-using FX.Context;
 using LORSANIA.Data;
-using FX.Experiment;
-using FX.Extension;
 using Infragistics.Excel;
 using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
-using Premium.JALRERO.Application;
-using Premium.JALRERO.Enum;
-using JALRERO.Core595.Base.Model;
 using JALRERO.Utils;
-using Premium.JALRERO.Mapping;
-using Premium.JALRERO.Model595;
-using Premium.JALRERO.Service595;
-using Premium.JALRERO.Utils;
-using LORSANIA.Data.XmlMessage;
 using UltilsLog;
 
 namespace JALRERO.Frm

@@ -1,5 +1,4 @@
 using JALRERO;
-using JALRERO.DungChung;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Frm.Utils;
 using DataObject;

@@ -1,6 +1,5 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using LoggerAutoCost;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -11,15 +10,10 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Documents.Excel;
 using Infragistics.Shared;
 using JALRERO.Utils.Sign;
-using TokenUtil;
 using System.Linq.Expressions;
-using JALRERO.SignXML;
 using LORSANIA.Data;
-using FX.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Domain;
-using JALRERO.Trichdo595;
-using JALRERO.DRAROLOR.Parameter;
 using JALRERO.Core595.Model;
 
 namespace JALRERO.Frm

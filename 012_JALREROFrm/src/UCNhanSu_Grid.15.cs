@@ -8,7 +8,6 @@ using JALRERO.Interfaces595;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Utils;
 using System.Linq;
-using JALRERO.Interfaces;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using JALRERO.Frm.Utils;

@@ -9,7 +9,6 @@ using Resources = JALRERO.Frm.Properties.Resources;
 using LORSANIA.Data;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
-using JALRERO.Core595.Data;
 using JALRERO.Service595.Model;
 using JALRERO.Core595.Model;
 using System.Linq.Expressions;

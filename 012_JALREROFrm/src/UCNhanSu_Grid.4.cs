@@ -1,16 +1,9 @@
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Provider;
-using JALRERO.Core595.Const;
-using JALRERO.Core595.Enum;
-using JALRERO.Core595.Interface;
 using JALRERO.Core595.Model;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Windows.Forms;
-using JALRERO.Core595.Utils;
-using JALRERO.Core595.Auth;
-using FX.Core.Database;
 using JALRERO.Core595;
 
 namespace JALRERO.Frm

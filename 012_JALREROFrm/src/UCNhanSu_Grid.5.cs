@@ -5,16 +5,11 @@ using System.Windows.Forms;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.ModuleNhanSu;
-using JALRERO.Frm.ModuleNhanSu.Properties;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.TraCuuC12HN;
 using FX.Core;
 using LORSANIA.Data;
-using FX.Utils.Common;
-using FX.Utils.File;
-using FX.Utils.Messages;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 

@@ -13,13 +13,9 @@ using System.Reflection;
 using JALRERO.Frm.Utils;
 using JALRERO.Enum;
 using JALRERO.Frm;
-using JALRERO.Common;
-using JALRERO.Common.Config;
 using JALRERO.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.ListOfItems;
-using JALRERO.Model;
-using JALRERO.UIHelper;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.Domain;
 namespace JALRERO.Frm

@@ -2,7 +2,6 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Frm;
-using JALRERO.Frm.Forms;
 
 namespace JALRERO.Frm
 {

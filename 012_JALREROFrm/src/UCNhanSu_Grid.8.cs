@@ -13,7 +13,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Utils.Security;
 
 namespace JALRERO.Frm
 {

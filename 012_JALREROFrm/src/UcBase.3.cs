@@ -4,8 +4,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Core.Domain;
 using System.Linq;
 using System.Windows.Forms;
-using JALRERO.Frm.Controls;
-using JALRERO.Common;
 using System.Reflection;
 using JALRERO.Enum;
 using JALRERO.Services.CacheLayer;

@@ -18,7 +18,7 @@ namespace JALRERO.Frm
         {
             InitializeComponent();
             ugDanhSach.InitializeLayout += UgDanhSach_InitializeLayout;
-            Text = Text.ShouldConvertUnicodeToTCVN(SystemFonts.CaptionFont.SystemFontName);
+            Text = UnicodeConverter.ShouldConvertUnicodeToTCVN(Text, SystemFonts.CaptionFont.SystemFontName);
             InitializeFormAsyn(_bindingSource);
         }
 

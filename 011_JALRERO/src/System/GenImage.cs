@@ -43,7 +43,7 @@ namespace System
             PdfWriter.GetInstance(doc, new FileStream(pathFile, FileMode.Create));
 
             doc.Open();
-            HTMLWorker hw = new HTMLWorker(doc);
+            HtmlWorker hw = new HtmlWorker(doc);
             hw.Parse(new StringReader(html));
             doc.Close();
         }
@@ -62,8 +62,11 @@ namespace System
                     if (test[test.Count() - 1].ToUpper().Equals("TIFF"))
                     {
                         Stream strm = new FileStream(filepathImage, FileMode.Open);
-                        img = iTextSharp.text.Image.GetInstance(System.Drawing.Image.FromStream(strm),
-                            System.Drawing.Imaging.ImageFormat.Png);
+                        using (var png = new MemoryStream())
+                        {
+                            System.Drawing.Image.FromStream(strm).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                            img = iTextSharp.text.Image.GetInstance(png.ToArray());
+                        }
                         img.ScaleToFit(600f, 850f);
                         img.SpacingBefore = 50f;
                         img.SpacingAfter = 10f;

@@ -43,6 +43,11 @@ namespace System
         /// </summary>
         [Description("@")]
         NBText = 4,
+
+        // Callers' other spellings: whole number, decimal number, no number format.
+        Float_0 = DangSoNguyen,
+        Float_n0 = DangHeSo,
+        Normal = KhongCo,
     }
 
     /// <summary>
@@ -65,6 +70,9 @@ namespace System
         /// <summary>
         /// Chữ ký
         /// </summary>
-        ChuKy = 2
+        ChuKy = 2,
+
+        barcode = BarCode,
+        autograph = ChuKy
     }
 }

@@ -71,7 +71,7 @@ namespace JALRERO.Frm
         /// </summary>
         private void MoManHinhChinh()
         {
-            Type typeMain = GetType().Assembly.GetType("JALRERO.Frm.FMainNew");
+            Type typeMain = GetType().Assembly.GetType("JALRERO.Frm.Frm.FMainNew");
             if (typeMain == null)
             {
                 return;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using JALRERO.Utils;
-using JALRERO.ConnectGateway;
 
 namespace JALRERO.Frm.Frm
 {

@@ -1,4 +1,3 @@
-using JALRERO.OtherTools.Caching;
 using NHibernate;
 using System;
 

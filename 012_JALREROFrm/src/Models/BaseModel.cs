@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Implements;
-using JALRERO.Core595.Implements.Persister;
-using JALRERO.Core595.Interfaces;
 using JALRERO.Frm.Utils;
 
 namespace JALRERO.Frm.Models

@@ -7,6 +7,7 @@ using System.Web.Script.Serialization;
 using JALRERO.Frm;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
+using JALRERO.SignService;
 using DataObject;
 using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JALRERO.Frm.ModuleDungChung.CheckMd5;
 using JALRERO.Frm.ModuleHeThong;
 using JALRERO.Frm.Utils;
 

@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using System.Web.UI.WebControls;
 using JALRERO.Interfaces595;
 using FX.Core;
-using FX.Utils;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Frm.Utils;
 using System.Collections;
-using FX.Utilities;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.VisualStyles;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using JALRERO.Frm.Tables;
 using JALRERO.Frm.Utils;
 using LORSANIA.Data;
 using Infragistics.Win.UltraWinEditors;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using JALRERO.Core595;
 using JALRERO.Frm.ModuleGiaoDichDienTu;
-using JALRERO.Frm.ModuleGiaoDienDungChung.DanhMuc;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using DataObject;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Xml;
 using System.Web;
 using System.Threading;
 using System.Text.RegularExpressions;

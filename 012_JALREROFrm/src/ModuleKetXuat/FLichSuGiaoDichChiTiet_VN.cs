@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Xml;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;

@@ -2,9 +2,6 @@ using JALRERO.Core;
 using System.Windows.Forms;
 using JALRERO.Core.Domain;
 using JALRERO.Utils;
-using JALRERO.Core.Helper;
-using System.DataTableProcess;
-using JALRERO.Behaviors;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Core595.Domain;
 

@@ -1,7 +1,5 @@
-using JALRERO.Core595.Enums;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
-using JALRERO.Frm.AppInit595;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;

@@ -9,8 +9,6 @@ using NHibernate.Criterion;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.IRepository;
-using JALRERO.Core595.Repository;
 using JALRERO.Frm.Utils;
 
 namespace JALRERO.Frm.ModuleNhanSu

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using FX.Core;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Infrastructure;
 using JALRERO.Interfaces595;
 using JALRERO.Core595;
 using JALRERO.Core595.Model;

@@ -12,7 +12,6 @@ using FX.Core;
 using JALRERO.Interfaces595;
 using LORSANIA.Data;
 using JALRERO.Enum;
-using JALRERO.ConstUpdate;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.Domain;
 using JALRERO.Utils;
@@ -20,10 +19,8 @@ using JALRERO.Service595.Model;
 using Newtonsoft.Json;
 using System.Threading;
 using System.Web;
-using JALRERO.SignXML;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.IO;
-using JALRERO.AddIn;
 using System.Timers;
 using JALRERO.Frm.ModuleNhanSu595;
 

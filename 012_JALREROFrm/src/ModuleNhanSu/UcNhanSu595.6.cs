@@ -1,10 +1,6 @@
 using JALRERO.Frm.Utils;
 using System;
-using System.ApplicationService;
-using System.Application_Const_Label;
-using System.Config;
 using System.Windows.Forms;
-using JALRERO.Core595.Data;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;
@@ -18,8 +14,6 @@ using JALRERO.Core595.Domain.TK1_TS;
 using System.IO;
 using System.Diagnostics;
 using JALRERO.Frm.ModuleNhanSu595;
-using RmIkcajMnhGdLUcbCl;
-using GMoU7PkiaeWTE76MoE;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

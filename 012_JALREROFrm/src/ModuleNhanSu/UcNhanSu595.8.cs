@@ -4,29 +4,19 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FX.Core;
-using JALRERO.Core595.Frm;
-using JALRERO.Core595.Common;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Domain;
 using LORSANIA.Data;
 using JALRERO.Utils;
 using JALRERO.Core595.Model;
 using UltilsLog;
-using FX.Utils.MessageBoxs;
 using JALRERO.Service595;
-using JALRERO.Core595.RawData;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
-using JALRERO.Core595.Mapping;
 using DataObject;
-using FX.Context;
 using JALRERO.Core;
 using static TokenUtil.KeyToken;
-using JALRERO.Connect.ConnectGateway.ConfigManager;
-using JALRERO.ConnectGateway;
-using JALRERO.Service;
 using static FX.MessageBoxs.MessageBoxEx;
-using JALRERO.Core.Business.WebServic.AppSettings;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

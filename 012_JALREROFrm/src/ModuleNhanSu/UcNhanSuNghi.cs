@@ -10,9 +10,7 @@ using JALRERO.Core;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using JALRERO.Interfaces;
 using JALRERO.Interfaces595;
-using JALRERO.Resources;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

@@ -1,6 +1,4 @@
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Interfaces595.ConstInterface;
-using JALRERO.Interfaces.QuanLyDanhMuc;
 using System.Linq.Expressions;
 using JALRERO.Core595.Domain;
 using JALRERO.Frm.Utils;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using System.Web;
-using JALRERO.ConnectGateway;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Web.Script.Serialization;

@@ -1,19 +1,12 @@
-using JALRERO.Controls;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.ModuleDuLieu.ToKhaiHoGiaDinh;
-using JALRERO.Frm.ModuleDuLieu.ToKhaiKCB;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using JALRERO.Service595.Model;
 using DataObject;
-using DataObject.Config;
-using DataObject.DBContext;
-using FX.Context;
 using FX.Core;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using LibraryC;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -208,7 +201,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             foreach (NhanSu nhanSu in _dsDaChon)
             {
-                var emp = uService.GetByPrimaryKey(nhanSu.ID) as NsLaoDongModel;
+                var emp = uService.LayThongTinLaoDongVaPhuLuc(nhanSu.ID);
                 if (emp == null) continue;
                 if ((_tkDot != null && _tkDot.KeKhaiCode.Equals(DataObjectConfig.PhuLuc06.Code)))
                 {

@@ -10,6 +10,8 @@ using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using SOLDAZO;
+using LogFile = System.LogFile;
+using LogFileType = System.LogFileType;
 
 namespace JALRERO.Frm.Utils
 {
@@ -226,7 +228,7 @@ namespace JALRERO.Frm.Utils
                         switch (itemExt.ToLower())
                         {
                             case ".xml":
-                                SOLDAZO.SignXML.SimpleSignXML(param.src, param.des, cert, "Id", "Signature", "googleResetType");
+                                SOLDAZO.SignXML.SimpleSignXML(param.src, param.des, cert, "Id", "Signature");
                                 result = true;
                                 break;
                             case ".docx":
@@ -601,5 +603,11 @@ namespace JALRERO.Frm.Utils
                 return false;
             }
         }
+    }
+
+    /// <summary>Text a signer gives when the certificate's days of use are over (015 CertUtil.CheckQuaHan).</summary>
+    public static class RegisteredCert
+    {
+        public const string INFO_NHANHGIAHAN = "Chứng thư số đã hết hạn";
     }
 }

@@ -32,5 +32,14 @@ namespace JALRERO.Core595.XML
 
         [XmlElement(ElementName = "CoQuanQuanLy")] 
         public string CoQuanQuanLy { get; set; }
+
+        [XmlElement(ElementName = "MaDonVi")]
+        public string MaDonVi { get; set; }
+
+        [XmlElement(ElementName = "MaDonViTraCuu")]
+        public string MaDonViTraCuu { get; set; }
+
+        [XmlElement(ElementName = "MaDaiLy")]
+        public string MaDaiLy { get; set; }
     }
 }

@@ -32,5 +32,20 @@ namespace JALRERO.Core595.XML
 
         [XmlElement(ElementName = "ToKhais")] 
         public ToKhais ToKhais { get; set; }
+
+        [XmlElement(ElementName = "MaGiaoDich")]
+        public string MaGiaoDich { get; set; }
+
+        [XmlElement(ElementName = "MaHoSo")]
+        public string MaHoSo { get; set; }
+
+        [XmlElement(ElementName = "MaTiepNhan")]
+        public string MaTiepNhan { get; set; }
+
+        [XmlElement(ElementName = "ThongTinDonVi")]
+        public ThongTinDonVi ThongTinDonVi { get; set; }
+
+        [XmlElement(ElementName = "ThongTinIVAN")]
+        public ThongTinIVAN ThongTinIVAN { get; set; }
     }
 }

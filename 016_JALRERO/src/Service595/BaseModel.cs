@@ -549,7 +549,7 @@ namespace JALRERO.Service595
             return lstFileToKhai;
         }
 
-        protected object GetDataToKhai<T>(List<FileToKhai> lst) where T : class
+        protected T GetDataToKhai<T>(List<FileToKhai> lst) where T : class
         {
             foreach (var item in lst)
             {

@@ -10,6 +10,9 @@ namespace JALRERO.SignOffline
 {
     static class Program
     {
+        /// <summary>Người kết xuất file hồ sơ đang ký (đọc từ file XML đầu tiên của file hồ sơ).</summary>
+        public static JALRERO.Frm.ThongTin ThongTinAdmin;
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>

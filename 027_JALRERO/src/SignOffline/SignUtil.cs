@@ -182,17 +182,14 @@ namespace JALRERO.SignOffline
                         switch (item.fileType.ToLower().Replace(".", string.Empty))
                         {
                             case NorvovanSignMode.XML:
-                                SOLDAZO.SignXML.SimpleSignXML(item.src, item.des, (X509Certificate2)cert, "", "", "");
-                                state = SignStateType.Success;
+                                state = SOLDAZO.SignXML.SimpleSignXML(item.src, item.des, (X509Certificate2)cert, "", "", "") == 0 ? SignStateType.Success : SignStateType.OtherException;
                                 break;
                             case NorvovanSignMode.DOC:
                             case NorvovanSignMode.XLS:
-                                SignOffice.SimpleSignOffice(item.src, item.des, (X509Certificate2)cert);
-                                state = SignStateType.Success;
+                                state = SignOffice.SimpleSignOffice(item.src, item.des, (X509Certificate2)cert) == 0 ? SignStateType.Success : SignStateType.OtherException;
                                 break;
                             case NorvovanSignMode.PDF:
-                                SignPDF.SimpleSignPDF(item.src, item.des, (X509Certificate2)cert);
-                                state = SignStateType.Success;
+                                state = SignPDF.SimpleSignPDF(item.src, item.des, (X509Certificate2)cert) == 0 ? SignStateType.Success : SignStateType.OtherException;
                                 break;
                             default:
                                 state = SignStateType.NotSupport;
@@ -250,7 +247,7 @@ namespace JALRERO.SignOffline
                         case -9:
                         case -7:
                         case -6:
-                            return SignStateType.Done;
+                            return state;
                     }
                 }
                 return SignStateType.Done;

@@ -62,7 +62,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (View.InEvent)
                 {
-                    if (!rowsPosted && View.IsHandleCreated) { rowsPosted = true; View.BeginInvoke(new Action(() => { rowsPosted = false; RowsChanged(); })); }
+                    if (!rowsPosted && View.IsHandleCreated) { rowsPosted = true; View.BeginInvoke(new Action(() => { rowsPosted = false; if (!View.IsDisposed) RowsChanged(); })); }
                     return;
                 }
                 if (LayoutDirty) ApplyLayoutNow();

@@ -75,6 +75,13 @@ namespace Security.Tests.Personnel
             return service.ImportExcel(file, converted, "", Unit, "admin", out success, out skip, out overwrite, message => { }, ns => service.notifyEven(ns));
         }
 
+        /// <summary>The employee list's search: all departments, no keyword, first page.</summary>
+        private static List<NsLaoDongModel> Find(NsLaoDongModel_Service service, out int total)
+        {
+            total = 0;
+            return service.TimKiemNhanSu(Unit, "", null, 1, 10, ref total);
+        }
+
         private static nsLaoDong Employee(NsLaoDongModel model)
         {
             nsLaoDong employee = ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(model);
@@ -98,7 +105,7 @@ namespace Security.Tests.Personnel
             var keToan = departments.Single(x => x.ten == "Kế toán");
             Assert.Equal(root.ID, keToan.parent_id);
 
-            var found = service.TimKiemNhanSu(Unit, "", null, 1, 10, out int total);
+            var found = Find(service, out int total);
             Assert.Equal(2, total);
             var an = found.Single(x => x.MasoJALRERO == "0100000001");
             Assert.Equal(keToan.ID, an.MaPhongBan);
@@ -113,17 +120,17 @@ namespace Security.Tests.Personnel
             IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
             var service = new NsLaoDongModel_Service();
             Assert.True(Import(service, TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001")), Yes, out _, out _, out _));
-            Guid first = service.TimKiemNhanSu(Unit, "", null, 1, 10, out _).Single().ID;
+            Guid first = Find(service, out _).Single().ID;
 
             string again = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001"), Row("2", "Trần Thị Hoa", "0100000002", ""));
             Assert.True(Import(service, again, No, out int success, out int skip, out int overwrite));
             Assert.Equal((1, 0), (skip, overwrite));
-            Assert.Contains(first, service.TimKiemNhanSu(Unit, "", null, 1, 10, out int total).Select(x => x.ID));
+            Assert.Contains(first, Find(service, out int total).Select(x => x.ID));
             Assert.Equal(2, total);
 
             Assert.True(Import(service, again, Yes, out success, out skip, out overwrite));
             Assert.Equal(2, overwrite);
-            var now = service.TimKiemNhanSu(Unit, "", null, 1, 10, out total);
+            var now = Find(service, out total);
             Assert.Equal(2, total);
             Assert.DoesNotContain(first, now.Select(x => x.ID));
         }
@@ -140,7 +147,7 @@ namespace Security.Tests.Personnel
 
             Assert.True(service.Delete(new List<Guid> { removed.ID }));
 
-            Assert.Equal(kept.ID, Assert.Single(service.TimKiemNhanSu(Unit, "", null, 1, 10, out _)).ID);
+            Assert.Equal(kept.ID, Assert.Single(Find(service, out _)).ID);
             Assert.Null(history.GetOne_ByNhanSuID(removed.ID));
             Assert.False(service.Delete(new List<Guid> { Guid.NewGuid() }));
         }

@@ -44,14 +44,16 @@ namespace Security.Tests.SignOffline
         }
 
         [Fact]
-        public void Sign_DamagedOrUnsupportedFile_GetsErrorState_OthersStillSigned()
+        public void Sign_DamagedUnsupportedOrUnsignableFile_GetsErrorState_OthersStillSigned()
         {
             SignServiceParam good = Param("good.xml", "<TKhai><MaDonVi>TA0001</MaDonVi></TKhai>");
             SignServiceParam damaged = Param("damaged.xml", "<TKhai><MaDonVi>TA0001</Ma");
             SignServiceParam unknown = Param("note.txt", "text");
             SignServiceParam notExported = Param("skip.xml", "<a/>");
             notExported.exportSuccess = false;
-            var list = new Dictionary<string, SignServiceParam> { { damaged.id, damaged }, { unknown.id, unknown }, { good.id, good }, { notExported.id, notExported } };
+            SignServiceParam sameOutput = Param("same.xml", "<TKhai/>");
+            sameOutput.des = sameOutput.src;
+            var list = new Dictionary<string, SignServiceParam> { { damaged.id, damaged }, { unknown.id, unknown }, { good.id, good }, { notExported.id, notExported }, { sameOutput.id, sameOutput } };
 
             string message;
             Assert.True(SignUtil.Sign(list, fixture.Certificate, out message));
@@ -62,6 +64,8 @@ namespace Security.Tests.SignOffline
             Assert.False(unknown.success);
             Assert.Equal((int)JALRERO.SignOffline.SignStateType.NotSupport, unknown.errorCode);
             Assert.False(File.Exists(notExported.des) && new FileInfo(notExported.des).Length > 0);
+            Assert.False(sameOutput.success);
+            Assert.Equal((int)JALRERO.SignOffline.SignStateType.OtherException, sameOutput.errorCode);
         }
     }
 }

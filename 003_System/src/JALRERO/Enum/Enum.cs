@@ -165,7 +165,8 @@ namespace JALRERO.Enum
         ToKhaiDinhKem,
         PhieuGiaoNhan,
         PhieuGiaoNhanXML,
-        CamKetThuHoiThe
+        CamKetThuHoiThe,
+        CamKet = CamKetThuHoiThe
     }
 
     /// <summary>
@@ -233,7 +234,11 @@ namespace JALRERO.Enum
         [Description("D02-TS-HN.xlsx")]
         D02_HN,
         [Description("DK04-HN-12.xlsx")]
-        DK04_HN_12
+        DK04_HN_12,
+        [Description("TK3TS_595.xlsx")]
+        TK3TS_595,
+        [Description("error.xlsx")]
+        error
     }
 
     /// <summary>
@@ -348,7 +353,26 @@ namespace JALRERO.Enum
         [Description("")]
         None = 1,
         [Description("Lỗi khi save")]
-        Error = 2
+        Error = 2,
+        // Callers' other spellings of the same outcomes.
+        Success = ThanhCong,
+        SUCCESS = ThanhCong,
+        SaveSuccess = ThanhCong,
+        SuccessfulUpdate = ThanhCong,
+        Fail = Error,
+        CantSave = Error,
+        SaveError = Error,
+        eError = Error,
+        ERR_INSERT = Error,
+        // A row saved as new or as a change (stored in amnd_type).
+        Add = 3,
+        Update = 4
+    }
+
+    /// <summary>Keys of BaseModel.IdDelete: the table whose rows are to be deleted.</summary>
+    public enum EnumDeleteTreeList
+    {
+        TK3TS_NoiDung = 0
     }
 
     public enum EKetXuat
@@ -359,7 +383,14 @@ namespace JALRERO.Enum
         VuotGioiHan = 3,
         NenZipLoi = 4,
         KhongDungDinhDang = 5,
-        XMLError = 6
+        XMLError = 6,
+        // Callers' other spellings of the same outcomes.
+        Khongketxuat = None,
+        KETXUATTHANHCONG = ThanhCong,
+        Ketxuatthanhcong = ThanhCong,
+        BaoLoi = Loi,
+        KETXUATTHATBAI = Loi,
+        Loiketxuat = Loi
     }
 
     public enum EGui
@@ -367,6 +398,7 @@ namespace JALRERO.Enum
         None = 0,
         ThanhCong = 1,
         Loi = 2,
+        DaGui = ThanhCong,
     }
    
     public enum EHoSoError

@@ -138,7 +138,7 @@ namespace System.Xml
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteFile<T>(T lstT, string duongDan)
+        public static string WriteFile<T>(T lstT, string duongDan)
         {
             try
             {
@@ -168,6 +168,7 @@ namespace System.Xml
             {
                 LogFile.LogExceptionToFile(ex);
             }
+            return duongDan;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ListObjectToXML<T>(List<T> lstObject, string outFileName)

@@ -31,6 +31,16 @@ namespace JALRERO.Interfaces595.Model
         private ItkD01TS_NoiDung_595Service _noiDungService;
         private ItkD01TS_ThongTin_595Service _thongTinService;
 
+        public event Action<object, WriteExcelEventArgs> Reading;
+
+        private void OnExcelReading(object sender, WriteExcelEventArgs e)
+        {
+            if (Reading != null && StringUtil.IsNotNull(e.Message))
+            {
+                Reading(this, new WriteExcelEventArgs() { Message = e.Message });
+            }
+        }
+
         #region properties
         public Guid ID
         {

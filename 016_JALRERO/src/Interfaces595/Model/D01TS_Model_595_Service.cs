@@ -24,6 +24,9 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D01TS_Model_595_Service : BaseModel
     {
+        /// <summary>Folder and name of the D01-TS schema under Files.</summary>
+        protected string FileNameXSD = "D01-TS";
+
         public D01TS_Model_595_Service()
         {
         }

@@ -12,6 +12,7 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class D02TS_TK1TS_Model_595_Service : D02TS_Model_595_Service
     {
+        private const LogFileType FileType_SERVICE = LogFileType.Service;
         public D02TS_TK1TS_Model_595_Service()
         {
             laoDongService = FX.Core.IoC.Resolve<ItkD02TS_LaoDong_595Service>();

@@ -12,9 +12,7 @@ using JALRERO.Service595;
 using JALRERO.Core595;
 
 using System.Runtime.CompilerServices;
-using JALRERO.SignXML;
 using System.Security.Cryptography.X509Certificates;
-using JALRERO.ConnectGateway.Tools;
 
 namespace JALRERO.Interfaces595.Model
 {

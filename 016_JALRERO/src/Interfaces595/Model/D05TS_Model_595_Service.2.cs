@@ -6,7 +6,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using JALRERO.Core595;
-using SharedProcess = JALRERO.Core595.Process.SharedProcess;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Core595.Domain;

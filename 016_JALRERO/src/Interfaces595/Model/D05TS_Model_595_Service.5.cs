@@ -7,11 +7,7 @@ using JALRERO.Core595.XML;
 using JALRERO.Service595;
 using System;
 using System.Collections.Generic;
-using System.DictionaryExtensions;
-using System.IOFuntion;
 using System.Linq;
-using System.LogFileServices;
-using System.LogProcess;
 using System.Runtime.CompilerServices;
 
 namespace JALRERO.Interfaces595.Model

@@ -1,5 +1,4 @@
 using JALRERO.Utils;
-using JALRERO.ConnectGateway;
 using FX.Core;
 using JALRERO.Core.Domain;
 using JALRERO.Enum;

@@ -144,7 +144,7 @@ namespace JALRERO.Interfaces595.Model
                 list_dgrd.Clear();
             }
 
-            list_dgrd.AddRange(dataTable.ToList<tk595_DKBHYT>(null));
+            list_dgrd.AddRange(dataTable.ToList<tk595_DKBHYT>());
             return list_dgrd;
         }
 

@@ -21,6 +21,12 @@ namespace JALRERO.Interfaces595.Model
     [Serializable]
     public class TK1TS_Model_595_Service : BaseModel
     {
+        /// <summary>Folder and name of the TK1-TS schema under SchemaXSD.</summary>
+        public string XSD_Path { get; set; } = "TK1-TS";
+
+        /// <summary>Word template of the TK1-TS form.</summary>
+        public string Path_Template_Word { get; set; } = "TK1.docx";
+
         public TK1TS_Model_595_Service()
         {
             _tk1 = FX.Core.IoC.Resolve<ItkTK1TS_LaoDong_595Service>();

@@ -1,12 +1,10 @@
 using LORSANIA.Data;
-using JALRERO.ConnectGateway.Domain;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TK3_TS;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.XML;
 using JALRERO.Enum;
 using JALRERO.Service595;
-using JALRERO.SignXML.SignXML;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using System;

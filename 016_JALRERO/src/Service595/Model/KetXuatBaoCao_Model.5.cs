@@ -1,6 +1,5 @@
 using JALRERO.Core595;
 using JALRERO.Interfaces595;
-using JALRERO.SignXML;
 using JALRERO.Utils;
 using DataObject;
 using Ionic.Zip;

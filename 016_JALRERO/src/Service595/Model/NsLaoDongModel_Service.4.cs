@@ -304,7 +304,7 @@ namespace JALRERO.Service595.Model
                 return false;
             }
         }
-        public List<NsLaoDongModel> TimKiemNhanSu(string to_chuc_id, string keyword, string ma_phong_ban, int page, int pageSize, out int total)
+        public List<NsLaoDongModel> TimKiemNhanSu(string to_chuc_id, string keyword, string ma_phong_ban, int page, int pageSize, ref int total)
         {
             var lstLaoDong = dsInsLaoDongService.SearchDataActive(to_chuc_id, keyword, ma_phong_ban, page, pageSize, out total);
             List<NsLaoDongModel> lst = new List<NsLaoDongModel>();

@@ -27,9 +27,9 @@ namespace JALRERO.Service595.Model
                 }
 
                 // Tìm theo mã số.
-                if (nsLaoDongDb == null && !String.IsNullOrWhiteSpace(laoDong.MaSoJALRERO))
+                if (nsLaoDongDb == null && !String.IsNullOrWhiteSpace(laoDong.MasoJALRERO))
                 {
-                    nsLaoDongDb = dsInsLaoDongService.Searchby(laoDong.MaSoJALRERO, nsLaoDongModel.DonViID);
+                    nsLaoDongDb = dsInsLaoDongService.Searchby(laoDong.MasoJALRERO, nsLaoDongModel.DonViID);
                 }
 
                 if (nsLaoDongDb == null)
@@ -131,7 +131,7 @@ namespace JALRERO.Service595.Model
             // update thanh vien delete.
             foreach (var id in dsIDThanhVienDelete)
             {
-                tk1ts_thanhvienService.Delete(id);
+                tk1ts_thanhvienService.Delete(tk1ts_thanhvienService.Getbykey(id));
             }
 
             Guid id595;

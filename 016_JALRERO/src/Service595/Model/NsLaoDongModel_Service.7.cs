@@ -30,7 +30,7 @@ namespace JALRERO.Service595.Model
                 {
                     return;
                 }
-                TK1TS_PhuLuc_595 TK1TS_PhuLuc = (TK1TS_PhuLuc_595)tk1ts_phulucService.GetByIdLaoDong(ID_LaoDong_595);
+                TK1TS_PhuLuc_595 TK1TS_PhuLuc = (TK1TS_PhuLuc_595)tk1ts_phulucService.GetByIDLaoDong(ID_LaoDong_595);
                 if (TK1TS_PhuLuc == null)
                 {
                     TK1TS_PhuLuc = tk1ts_phulucService.Getbykey(nv_phuluc.ID);
@@ -43,7 +43,7 @@ namespace JALRERO.Service595.Model
                     TK1TS_PhuLuc.ID_LaoDong_595 = ID_LaoDong_595;
                     TK1TS_PhuLuc.ID_HoSoChuyen = Guid.Empty;
                     tk1ts_phulucService.Update(TK1TS_PhuLuc);
-                    ITK1TS_PhuLuc_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(TK1TS_PhuLuc));
+                    ITK1TS_PhuLuc_595SynService.CapNhat(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(TK1TS_PhuLuc));
                 }
                 else
                 {
@@ -74,20 +74,20 @@ namespace JALRERO.Service595.Model
                             nhanVienPhuluc = new TK1TS_ThanhVien_595();
                         }
                         ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595_Model, TK1TS_ThanhVien_595>(nhanvien, nhanVienPhuluc, false, new string[] { propertyDefault.NameProperty(x => x.ID), propertyDefault.NameProperty(x => x.dot_ke_khai_id) });
-                        nhanVienPhuluc.tk1ts_id = TK1TS_PhuLucID;
-                        nhanVienPhuluc.NhanSuID = ID_LaoDong_595;
+                        nhanVienPhuluc.ID_PhuLuc_595 = TK1TS_PhuLucID;
+                        nhanVienPhuluc.ID_LaoDong_595 = ID_LaoDong_595;
                         nhanVienPhuluc.ID_HoSoChuyen = Guid.Empty;
                         nhanVienPhuluc.dot_ke_khai_id = Guid.Empty;
                         if (isNew)
                         {
                             nhanVienPhuluc.ID = Guid.NewGuid();
                             tk1ts_thanhvienService.CreateNew(nhanVienPhuluc);
-                            tk1ts_ITK1TS_ThanhVien_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
+                            tk1ts_ITK1TS_ThanhVien_595SynService.CapNhat(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
                         }
                         else
                         {
                             tk1ts_thanhvienService.Update(nhanVienPhuluc);
-                            tk1ts_ITK1TS_ThanhVien_595SynService.Sua(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
+                            tk1ts_ITK1TS_ThanhVien_595SynService.CapNhat(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
                         }
                         nsLaoDong.ListTK1TS_PhuLuc_595.First().ListThanhVien_595[index].dot_ke_khai_id = nhanVienPhuluc.ID;
                         index++;
@@ -158,7 +158,7 @@ namespace JALRERO.Service595.Model
 
                 foreach (var idQuaTrinhDong in listQuaTrinhDongDeleted)
                 {
-                    dsInsQuaTrinhDong595Service.Delete(idQuaTrinhDong);
+                    dsInsQuaTrinhDong595Service.Delete(dsInsQuaTrinhDong595Service.Getbykey(idQuaTrinhDong));
                 }
                 foreach (var quaTrinhDong in listQuaTrinhDongJALRERO)
                 {
@@ -196,7 +196,7 @@ namespace JALRERO.Service595.Model
             {
                 var lstNsLaoDongModel = new List<NsLaoDongModel>();
                 total = 0;
-                var result = JALRERO.Utils.ConnectGateway.LayLaoDongTuServer(username, matKhauMaHoa, pageIndex, pageSize, ref total, 1);
+                var result = JALRERO.Utils.ConnectGateway.LayLaoDongTuServer(username, matKhauMaHoa, pageIndex, pageSize, out total, 1);
                 if (result.OutEnum == EnumMessageReturn.Success)
                 {
                     return JsonUtils.Deserialize<NsLaoDongModePaging>(StringUtil.Base64Decode((string)result.OutObject)).LstNsLaoDongModels;
@@ -255,12 +255,12 @@ namespace JALRERO.Service595.Model
             {
                 return tenTinh;
             }
-            dmTinh tinh = (dmTinh)dmTinhService.GetByTen(tenTinh, false);
+            dmTinh tinh = dmTinhService.LayTheoTen(tenTinh, false);
             if (tinh == null)
             {
                 return string.Empty;
             }
-            return tinh.Ma;
+            return tinh.ma;
         }
 
         private string GetMaHuyen(string maTinh, string tenHuyen)
@@ -273,12 +273,12 @@ namespace JALRERO.Service595.Model
             {
                 return tenHuyen;
             }
-            dmHuyen huyen = (dmHuyen)dmHuyenService.GetByTen(maTinh, tenHuyen, false);
+            dmHuyen huyen = dmHuyenService.LayTheoTen(maTinh, tenHuyen, false);
             if (huyen == null)
             {
                 return string.Empty;
             }
-            return huyen.Ma;
+            return huyen.ma;
         }
 
         #endregion

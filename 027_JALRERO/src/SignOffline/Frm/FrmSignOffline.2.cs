@@ -9,6 +9,7 @@ using System.Linq;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using Ionic.Zip;
 using JALRERO.Service595.Model;
 using JALRERO.Service595.Model.KetXuatWinform;
@@ -85,7 +86,7 @@ namespace JALRERO.SignOffline.Frm
                 {
                     if (!Directory.Exists(fileOut))
                         Directory.CreateDirectory(fileOut);
-                    using (var files = ZipFile.Read(txtFile.Text, Encoding.UTF8))
+                    using (var files = ZipFile.Read(txtFile.Text, new ReadOptions { Encoding = Encoding.UTF8 }))
                     {
                         files.Encryption = EncryptionAlgorithm.WinZipAes256;
                         var basePath = Path.GetFullPath(fileOut);
@@ -114,7 +115,7 @@ namespace JALRERO.SignOffline.Frm
                     var hoSoList = new List<HoSoModel>();
                     foreach (var i in files_Export)
                     {
-                        var hoSo = (HoSoModel)GenerateXML.GetObject<HoSoModel>(i);
+                        var hoSo = (HoSoModel)GenerateXML.GetObjectToFile<HoSoModel>(i);
                         var path_file = Path.GetDirectoryName(i);
                         //xu ly trong thu muc ket xuat
                         if (path_file != null)

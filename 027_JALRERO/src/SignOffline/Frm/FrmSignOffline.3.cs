@@ -9,14 +9,11 @@ using JALRERO.ConstUpdate;
 using JALRERO.Service595;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Service595.Service;
-using JALRERO.SignXML595;
 using Ionic.Zip;
-using JALRERO.ConnectGateway.Services;
 using JALRERO.Service595.Model;
 using JALRERO.Utils.Sign;
 using JALRERO.Enum;
-using SOLDAZO.Utils.Extensions;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace JALRERO.SignOffline.Frm
 {

@@ -1,10 +1,7 @@
-using JALRERO.ConfigGrid;
 using JALRERO.ConnectGateway;
 using JALRERO.Enum;
 using JALRERO.Service595;
 using JALRERO.Service595.Model;
-using JALRERO.SignXML.Utils;
-using JALRERO.SignXML.Wrapper;
 using Ionic.Zip;
 using System;
 using System.IO;

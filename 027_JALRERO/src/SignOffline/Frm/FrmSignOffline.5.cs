@@ -5,16 +5,13 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using JALRERO.Core595;
-using JALRERO.Enum.Model;
 using JALRERO.Frm;
-using JALRERO.SignOffline.BLL.SignOffline;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using UltilsLog;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using JALRERO.Service595.DTO;
 using JALRERO.Service595.Model;
 namespace JALRERO.SignOffline.Frm
 {
@@ -83,7 +80,7 @@ namespace JALRERO.SignOffline.Frm
                         FLoading waitingForm = new FLoading();
                         Thread thread = new Thread(() =>
                         {
-                            filexem = KetXuatFileXem(toKhaiKetXuat, waitingForm);
+                            filexem = LayFileXem(toKhaiKetXuat, waitingForm);
                         });
                         thread.Start();
                         waitingForm.ShowDialog(this);

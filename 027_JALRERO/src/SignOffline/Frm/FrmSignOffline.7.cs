@@ -1,4 +1,3 @@
-using JALRERO.Properties;
 using JALRERO.SignOffline.Properties;
 using JALRERO.Service595.Model;
 using Infragistics.Win;
@@ -30,7 +29,7 @@ namespace JALRERO.SignOffline.Frm
                 LogFile.LogToFile(LogFileType.WARN, DateTime.Now.ChuanHoaNgayThangNamGioPhutGiay() + " - Bắt đầu ký số kết xuất báo cáo", string.Empty);
                 waitingForm.Update("Đang thực hiện ký số...");
                 List<HoSoModel> lstSoToKhaiKys = lstHoSoModels.Where(p => p.DU_LIEU_GIAM_DINH == 0).ToList();
-                ketXuatBaoCaoModel.KySoToKhai(lstSoToKhaiKys, certUtil, GlobalValue.FILENAME_LOG_DANG_KY, false);
+                _ketxuat_Model.KySoToKhai(lstSoToKhaiKys, certUtil, GlobalValue.FILENAME_LOG_DANG_KY, false);
                 LogFile.LogToFile(LogFileType.WARN, "Kết thúc ký số kết xuất báo cáo", string.Empty);
 
             }

@@ -1,5 +1,3 @@
-using JALRERO.Core.Helpers;
-using JALRERO.Core.Infrastructure;
 using JALRERO.Frm;
 using JALRERO.Service595.Model;
 using Infragistics.Win.UltraWinGrid;
@@ -19,7 +17,7 @@ namespace JALRERO.SignOffline.Frm
       try
       {
         LogFile.LogToFile(LogFileType.Info, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + "Kết xuất & ký HS ...", "");
-        KetXuatBaoCao_Model model = (KetXuatBaoCao_Model) this.ketXuatBaoCaoModel;
+        KetXuatBaoCao_Model model = (KetXuatBaoCao_Model) this._ketxuat_Model;
         ThongTin thongTin = CurrentContext.ThongTinChung;
         model.XuatBoHoSo(lstHoSoModels, thongTin.TaiKhoan);
         model.KyHoSo(lstHoSoModels, certUtil, thongTin.TaiKhoan, false);

@@ -1,8 +1,5 @@
 using JALRERO.Frm;
-using JALRERO.KetXuat;
-using JALRERO.KySO;
 using JALRERO.Service595;
-using JALRERO.Service595.JALRERO.ThuThuatJALRERO;
 using JALRERO.Service595.Model;
 using JALRERO.Service595.Model.KetXuatWinform;
 using JALRERO.Utils;
@@ -23,6 +20,7 @@ using System.Threading;
 using System.Windows.Forms;
 using UltilsLog;
 using SOLDAZO;
+using LogFileType = System.LogFileType;
 
 namespace JALRERO.SignOffline.Frm
 {
@@ -90,7 +88,7 @@ namespace JALRERO.SignOffline.Frm
         }).Select((item) => item).ToList();
         CertUtil certUtil = new CertUtil();
         string message = "";
-        if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, ref message, _ketxuat_Model.dangkydichvu.NhaCungCap))
+        if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.NhaCungCap))
         {
           ZMessageNotify.OkStop(string.IsNullOrEmpty(message) ? ("Chứng thư số chưa chính xác!") : (message), "CẢNH BÁO");
           return;
@@ -176,7 +174,7 @@ namespace JALRERO.SignOffline.Frm
           }).Select((item) => item).ToList();
       CertUtil certUtil = new CertUtil();
       string message = "";
-      if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, ref message, _ketxuat_Model.dangkydichvu.NhaCungCap))
+      if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.NhaCungCap))
       {
         if (!string.IsNullOrEmpty(message))
         {
@@ -196,8 +194,7 @@ namespace JALRERO.SignOffline.Frm
       FLoading waitingForm = new FLoading();
       Thread td = new Thread(() =>
           {
-            SignOnPhieu(lstHoSoModels, certUtil.cert);
-            this.Invoke(new Action(() => waitingForm.Close()));
+            KetchuyenBangke(waitingForm, lstHoSoModels, certUtil);
           });
       td.Start();
       waitingForm.ShowDialog(this);

@@ -232,6 +232,11 @@ namespace JALRERO.Frm.Utils
         }
         #endregion
         #region Head
+        /// <summary>Header without barcode or signature image (D02-TS export).</summary>
+        public string WriteHead(string path, string nameSheet, List<DictonaryWriteExcel> lstMapping)
+        {
+            return WriteHead(path, nameSheet, lstMapping, null, null);
+        }
         public string WriteHead(string path, string nameSheet, List<DictonaryWriteExcel> lstMapping, ImageExcel pathBarcode, ImageExcel pathChuKy, int sheetNo = -1, string sheetDisplayName = null, bool lastIndex = false)
         {
             try

@@ -17,7 +17,6 @@ using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Services595;
-using JALRERO.SignXML;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.Sign;

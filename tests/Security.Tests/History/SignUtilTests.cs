@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using JALRERO.Utils.Sign;
+using Security.Tests.Signing;
+using Xunit;
+
+namespace Security.Tests.History
+{
+    /// <summary>012 SignUtil, which signs an exported dossier with the user's certificate before it is sent.</summary>
+    [Collection("Signing")]
+    public class SignUtilTests
+    {
+        private readonly SigningFixture fixture;
+
+        public SignUtilTests(SigningFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void Sign_SignsDossierXml_WithLocalCertificate()
+        {
+            string src = fixture.NewFile("hoso.xml");
+            string des = fixture.NewFile("hoso_signed.xml");
+            File.WriteAllText(src, "<Hoso><NoiDung><ThongTinHoSo><MaThuTuc>600</MaThuTuc></ThongTinHoSo></NoiDung></Hoso>");
+            Dictionary<string, SignServiceParam> items = new Dictionary<string, SignServiceParam>
+            {
+                { "1", new SignServiceParam("1", src, des, fixture.Serial, "xml") }
+            };
+
+            string message;
+            Assert.True(JALRERO.Frm.Utils.SignUtil.Sign(items, fixture.Certificate, out message), message);
+            Assert.True(PrivoRio.Signatures.Xml.Verify(File.ReadAllBytes(des)));
+        }
+
+        [Fact]
+        public void Sign_RefusesEmptyBatch()
+        {
+            string message;
+            Assert.False(JALRERO.Frm.Utils.SignUtil.Sign(new Dictionary<string, SignServiceParam>(), fixture.Certificate, out message));
+            Assert.False(string.IsNullOrEmpty(message));
+        }
+    }
+}

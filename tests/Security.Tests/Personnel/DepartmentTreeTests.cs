@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FX.Core;
+using JALRERO.Core595.Domain;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleNhanSu;
+using JALRERO.Interfaces595;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Personnel
+{
+    /// <summary>
+    /// The department tree of the personnel screens (UcPhongBan) and its add/rename dialog (FUpdatePhongBan), under Xvfb,
+    /// on the business database and IoC of DataServicesTests.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class DepartmentTreeTests : IDisposable
+    {
+        private const string Unit = "DV-01";
+
+        private readonly DataServicesTests _database = new DataServicesTests();
+        private readonly InsPhongBan595Service _departments;
+
+        public DepartmentTreeTests()
+        {
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", TenDangNhap = "donvi01", IdDonVi = Unit, MaDonVi = "TA0001A" });
+            _departments = IoC.Resolve<InsPhongBan595Service>();
+        }
+
+        public void Dispose()
+        {
+            CurrentContext.Clear();
+            _database.Dispose();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Save(FUpdatePhongBan dialog, string name)
+        {
+            Field<Control>(dialog, "txtTen").Text = name;
+            typeof(FUpdatePhongBan).GetMethod("UpdateBtnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Tree_ShowsTheUnitsDepartmentsUnderItsRoot()
+        {
+            string keToan = _departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            string nhanSu = _departments.TaoPhongBanTheoTen(Unit, "admin", "Nhân sự");
+            _departments.CreateNew(new nsPhongBan595 { ID = Guid.NewGuid().ToString(), ten = "Công nợ", to_chuc_id = Unit, parent_id = keToan, amnd_date = DateTime.Now });
+            _departments.TaoPhongBanTheoTen("DV-02", "admin", "Kho");
+
+            using (var tree = new UcPhongBan())
+            {
+                TreeView view = Field<TreeView>(tree, "treePhongBan");
+                TreeNode root = Assert.Single(view.Nodes.Cast<TreeNode>());
+                Assert.Equal(_departments.Getbykey(keToan).parent_id, root.Tag);
+                Assert.Equal(new[] { "Kế toán", "Nhân sự" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(x => x));
+                TreeNode keToanNode = root.Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == keToan);
+                Assert.Equal("Công nợ", Assert.Single(keToanNode.Nodes.Cast<TreeNode>()).Text);
+                Assert.Equal(root.Tag, tree.GetPhongBanSelectId());
+                Assert.Equal(nhanSu, root.Nodes.Cast<TreeNode>().Single(n => n.Text == "Nhân sự").Tag);
+            }
+        }
+
+        [Fact]
+        public void Dialog_AddsAChildDepartmentAndRenamesIt()
+        {
+            string keToan = _departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+
+            string thue;
+            using (var add = new FUpdatePhongBan(keToan, false))
+            {
+                Assert.Equal("Kế toán", Field<Control>(add, "lbError").Text);
+                Save(add, "  Thuế ");
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+                thue = add.PhongBanNew.ID;
+            }
+            nsPhongBan595 saved = _departments.Getbykey(thue);
+            Assert.Equal(("Thuế", keToan, Unit), (saved.ten, saved.parent_id, saved.to_chuc_id));
+
+            using (var rename = new FUpdatePhongBan(thue, true))
+            {
+                Assert.Equal("Thuế", Field<Control>(rename, "txtTen").Text);
+                Save(rename, "Thuế TNCN");
+                Assert.Equal("Thuế TNCN", rename.PhongBanUpdateStr);
+            }
+            Assert.Equal("Thuế TNCN", _departments.Getbykey(thue).ten);
+            Assert.Equal(new[] { thue }, _departments.LayDanhSachPhongBanCon(Unit, keToan).Select(x => x.ID));
+        }
+    }
+}
