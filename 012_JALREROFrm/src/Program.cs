@@ -88,6 +88,7 @@ namespace JALRERO.Frm
 			{
 				if (JALRERO.Frm.Utils.UpdateFrm.CapNhatPhanMem(true) == KhoiChayUpdateEnum.PhienBanMoi)
 				{
+					AppDomain.CurrentDomain.SetData("path", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data")); // the procedure catalogues lie in its parent
 					Program.InitializeDatabase();
 					Program.CheckMissingFiles();
 					FSplashScreen.CloseForm();

@@ -51,7 +51,7 @@ namespace JALRERO.Frm
                     if (fLuaChonThaoTac.ShowDialog(this) == DialogResult.Yes)
                     {
                         isOverride = true;
-                        doNotShowMessageConfirm = fLuaChonThaoTac.DoNotShowMessageConfirm;
+                        doNotShowMessageConfirm = fLuaChonThaoTac.DoNotShowAgain;
 
                         // lưu vào danh sách người bị xung đột
                         List<NsLaoDongModel> ctx = GetListNsErrorDataException();

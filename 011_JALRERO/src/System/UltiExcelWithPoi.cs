@@ -44,8 +44,11 @@ namespace System
         [Description("@")]
         NBText = 4,
 
-        // Callers' other spellings: whole number, decimal number, no number format.
+        // Callers' other spellings: whole number, decimal number, no number format
+        // (same description, whichever name ToString picks).
+        [Description("###,###,###,###,##0")]
         Float_0 = DangSoNguyen,
+        [Description("#0.00##")]
         Float_n0 = DangHeSo,
         Normal = KhongCo,
     }

@@ -262,7 +262,7 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             ((UltraGridOverride)a).FixedHeaderIndicator = b;
         }
-        internal static void SetColumnStyle(object a, ColumnStyle b)
+        internal static void SetColumnStyle(object a, Infragistics.Win.UltraWinGrid.ColumnStyle b)
         {
             ((UltraGridColumn)a).Style = b;
         }

@@ -238,7 +238,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetColumnStyle(object column, ColumnStyle style)
+		internal static void SetColumnStyle(object column, Infragistics.Win.UltraWinGrid.ColumnStyle style)
 		{
 			((UltraGridColumn)column).Style = style;
 		}

@@ -45,6 +45,12 @@ namespace JALRERO.Frm.ModuleNhanSu595
 			}
 		}
 
+		public FLuaChonThaoTac(string message)
+		{
+			this.InitializeComponent();
+			this.lblMessage.Text = message;
+		}
+
 		private void btnYes_Click(object sender, EventArgs e)
 		{
 			this.DialogResult = DialogResult.Yes;

@@ -228,17 +228,14 @@ namespace JALRERO.Frm.Utils
                         switch (itemExt.ToLower())
                         {
                             case ".xml":
-                                SOLDAZO.SignXML.SimpleSignXML(param.src, param.des, cert, "Id", "Signature");
-                                result = true;
+                                result = SOLDAZO.SignXML.SimpleSignXML(param.src, param.des, cert, "Id", "Signature") == 0;
                                 break;
                             case ".docx":
                             case ".doc":
-                                SOLDAZO.SignOffice.SimpleSignOffice(param.src, param.des, cert);
-                                result = true;
+                                result = SOLDAZO.SignOffice.SimpleSignOffice(param.src, param.des, cert) == 0;
                                 break;
                             case ".pdf":
-                                SOLDAZO.SignPDF.SimpleSignPDF(param.src, param.des, cert);
-                                result = true;
+                                result = SOLDAZO.SignPDF.SimpleSignPDF(param.src, param.des, cert) == 0;
                                 break;
                         }
                     }

@@ -11,6 +11,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
+using Message = JALRERO.Frm.Utils.Resources.Message;
+using customizer = Infragistics.Win.UltraWinGrid.Resources.Customizer;
 
 namespace JALRERO.Frm.Utils
 {
@@ -485,7 +488,6 @@ namespace JALRERO.Frm.Utils
 
         private static void CustomizeResourceStrings()
         {
-            var customizer = Infragistics.Win.UltraWinGrid.Resources.Customizer;
             customizer.SetCustomizedString(ActionResource.FIRST_CELL, ActionResource.FIRST_CELL);
             customizer.SetCustomizedString(ActionResource.PERFORM_EDIT, ActionResource.PERFORM_EDIT);
             customizer.SetCustomizedString(ActionResource.LAST_CELL, ActionResource.LAST_CELL);

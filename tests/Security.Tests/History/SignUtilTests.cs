@@ -35,11 +35,21 @@ namespace Security.Tests.History
         }
 
         [Fact]
-        public void Sign_RefusesEmptyBatch()
+        public void Sign_IsNoSuccess_ForAnEmptyBatch_OrWithoutCertificate()
         {
             string message;
             Assert.False(JALRERO.Frm.Utils.SignUtil.Sign(new Dictionary<string, SignServiceParam>(), fixture.Certificate, out message));
             Assert.False(string.IsNullOrEmpty(message));
+
+            string src = fixture.NewFile("hoso.xml");
+            string des = fixture.NewFile("hoso_signed.xml");
+            File.WriteAllText(src, "<Hoso><NoiDung /></Hoso>");
+            Dictionary<string, SignServiceParam> items = new Dictionary<string, SignServiceParam>
+            {
+                { "1", new SignServiceParam("1", src, des, "00", "xml") }
+            };
+            Assert.False(JALRERO.Frm.Utils.SignUtil.Sign(items, null, out message));
+            Assert.False(File.Exists(des));
         }
     }
 }

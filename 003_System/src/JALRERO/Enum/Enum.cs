@@ -166,6 +166,11 @@ namespace JALRERO.Enum
         PhieuGiaoNhan,
         PhieuGiaoNhanXML,
         CamKetThuHoiThe,
+        // Callers' other spellings: a file the user attaches, a declaration of the batch, the commitment.
+        DinhKemApp = DinhKem,
+        PhuLucKhac = DinhKem,
+        To_khai = ToKhai,
+        BoSung = ToKhai,
         CamKet = CamKetThuHoiThe
     }
 
@@ -354,15 +359,24 @@ namespace JALRERO.Enum
         None = 1,
         [Description("Lỗi khi save")]
         Error = 2,
-        // Callers' other spellings of the same outcomes.
+        // Callers' other spellings of the same outcomes (same description, whichever name ToString picks).
+        [Description("Thành công")]
         Success = ThanhCong,
+        [Description("Thành công")]
         SUCCESS = ThanhCong,
+        [Description("Thành công")]
         SaveSuccess = ThanhCong,
+        [Description("Thành công")]
         SuccessfulUpdate = ThanhCong,
+        [Description("Lỗi khi save")]
         Fail = Error,
+        [Description("Lỗi khi save")]
         CantSave = Error,
+        [Description("Lỗi khi save")]
         SaveError = Error,
+        [Description("Lỗi khi save")]
         eError = Error,
+        [Description("Lỗi khi save")]
         ERR_INSERT = Error,
         // A row saved as new or as a change (stored in amnd_type).
         Add = 3,

@@ -7,6 +7,7 @@ using JALRERO.Service595;
 using JALRERO.Utils;
 using FX.Core;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;

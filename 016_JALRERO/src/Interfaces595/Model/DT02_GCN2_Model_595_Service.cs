@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -12,7 +13,6 @@ using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using JALRERO.Interfaces595;
 using FX.Core;
-using JALRERO.SignXML;
 using System.Xml.Serialization;
 
 namespace JALRERO.Interfaces595.Model
@@ -93,7 +93,7 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {
-            var status = ESave.No;
+            var status = ESave.None;
             var result = true;
             var modelTran = _serviceGCN2.BeginTran();
             try
@@ -121,7 +121,7 @@ namespace JALRERO.Interfaces595.Model
                     _serviceGCN2.Update(model);
                 }
                 _serviceGCN2.CommitTran(modelTran);
-                status = ESave.Yes;
+                status = ESave.Success;
             }
             catch (Exception ex)
             {

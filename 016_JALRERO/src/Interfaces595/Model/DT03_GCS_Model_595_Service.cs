@@ -10,6 +10,7 @@ using JALRERO.Utils;
 using FX.Core;
 using LORSANIA.Data;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;

@@ -8,6 +8,7 @@ using LORSANIA.Data;
 using NHibernate;
 using NHibernate.Linq;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -27,7 +28,7 @@ namespace JALRERO.Interfaces595.Model
             dot_ke_khai = tkDotKeKhai;
         }
 
-        ItkGDYK_NoiDung_595Service _service = new GDYK_NoiDung_595Service();
+        ItkGDYK_NoiDung_595Service _service = FX.Core.IoC.Resolve<ItkGDYK_NoiDung_595Service>();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message,
             Action<int> updateProcess = null)

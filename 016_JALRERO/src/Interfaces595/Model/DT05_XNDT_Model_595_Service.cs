@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -55,13 +56,13 @@ public class DT05_XNDT_Model_595_Service : BaseModel
 				_xndtNoiDungService.Update(current);
 			}
 			_xndtNoiDungService.CommitTran(tran);
-			saveState = ESave.SAVE_DONE;
+			saveState = ESave.Success;
 		}
 		catch (Exception ex)
 		{
 			_xndtNoiDungService.RolbackTran(tran);
 			ex.LogExceptionToFile(LogFileType.Error, "");
-			saveState = ESave.SAVE_NULL;
+			saveState = ESave.Error;
 			result = false;
 		}
 		message = saveState.GetDescription();
@@ -111,7 +112,7 @@ public class DT05_XNDT_Model_595_Service : BaseModel
 		xNDT.NoiDung.ChungTu = new List<ChungTu>();
 		list.ConvertParent(xNDT.NoiDung.ChungTu);
 		string text = path + "595_XNDT.xml";
-		xNDT.WriteFile(text);
+		GenerateXML.WriteFile(xNDT, text);
 		return text;
 	}
 

@@ -11,6 +11,7 @@ using JALRERO.Core595;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
 using System;
+using System.Xml;
 using JALRERO.Core595.DanhMuc;
 
 namespace JALRERO.Interfaces595.Model

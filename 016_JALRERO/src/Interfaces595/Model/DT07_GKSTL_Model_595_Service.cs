@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Data;
 using FX.Core;
 using JALRERO.Core595.Domain;
@@ -66,7 +67,7 @@ namespace JALRERO.Interfaces595.Model
             {
                 gKSTLService.RolbackTran(_transaction);
                 LogFile.LogExceptionToFile(ex, LogFileType.ExceptionService);
-                result = ESave.SaveFail;
+                result = ESave.Error;
                 isUpdate = false;
             }
             message = EnumHelper.GetDescription(result);
@@ -139,11 +140,14 @@ namespace JALRERO.Interfaces595.Model
             return gKSTLService.HasData(dotKeKhaiId, maQuyTrinh, maToKhai, toChucId);
         }
 
+        /// <summary>Folder, XSD and Word template name of the DT07 paper.</summary>
+        private const string TKGKSTLDT07_GKSTL595 = "GKSTL_595";
+
         public override string GetXSDFilePath()
         {
             AppDomain curDomain = AppDomain.CurrentDomain;
             string path = (curDomain.RelativeSearchPath ?? curDomain.BaseDirectory)
-                + string.Format(@"{0}\{1}", TKGKSTLDT07_GKSTL595, TKGKSTLDT07_GKSTL595);
+                + string.Format(@"{0}\{1}.xsd", TKGKSTLDT07_GKSTL595, TKGKSTLDT07_GKSTL595);
             return path;
         }
 
@@ -189,7 +193,7 @@ namespace JALRERO.Interfaces595.Model
                     var danTocCha = danTocService.GetByMa(item.DanTocCha);
                     item.TenDanTocCha = danTocCha != null ? danTocCha.ten : "";
                 }
-                item.TenGioiTinh = item.GioiTinh == 1 ? Gender.Boy.GetDescription() : GioiTinh.Gai__.GetDescription();
+                item.TenGioiTinh = item.GioiTinh == 1 ? GioiTinh.Nam.GetDescription() : GioiTinh.Nu.GetDescription();
             }
 
             inforExportWord.TenCQBHXH = tenCQBHXH;

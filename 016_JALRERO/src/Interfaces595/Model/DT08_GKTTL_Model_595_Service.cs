@@ -8,6 +8,7 @@ using JALRERO.Service595;
 using JALRERO.Utils;
 using LORSANIA.Data;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -25,10 +26,10 @@ namespace JALRERO.Interfaces595.Model {
             dot_ke_khai = tkDotKeKhai;
         }
 
-        private ItkGKTTL_NoiDung_595Service _BusinessService = new ItkGKTTL_NoiDung_595Service();
-        private IdmBenhVienService _dmBenhVienService = new IdmBenhVienService();
-        private IdmDanTocService _dmDanTocService = new IdmDanTocService();
-        private IdmQuocGiaService _dmQuocGiaService = new IdmQuocGiaService();
+        private ItkGKTTL_NoiDung_595Service _BusinessService = FX.Core.IoC.Resolve<ItkGKTTL_NoiDung_595Service>();
+        private IdmBenhVienService _dmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
+        private IdmDanTocService _dmDanTocService = FX.Core.IoC.Resolve<IdmDanTocService>();
+        private IdmQuocGiaService _dmQuocGiaService = FX.Core.IoC.Resolve<IdmQuocGiaService>();
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null) {
             var msg = ESave.ThanhCong;
             var result = true;
@@ -55,7 +56,7 @@ namespace JALRERO.Interfaces595.Model {
             catch (Exception ex) {
                 _BusinessService.RolbackTran(tran);
                 LogFile.LogExceptionToFile(ex);
-                msg = ESave.Loi;
+                msg = ESave.Error;
                 result = false;
             }
             message = EnumHelper.GetDescription(msg);
@@ -108,7 +109,7 @@ namespace JALRERO.Interfaces595.Model {
             var dataDB = (List<GKTTL_NoiDung_595>)this.LoadData("");
             data = new GKTTL();
             data.Cky = "";
-            data.NoiDung = new NoiDung();
+            data.NoiDung = new JALRERO.Core595.Domain.GKTTL.NoiDung();
             data.NoiDung.ChungTu = new List<ChungTu>();
             ConvertProcess.ConvertParent(dataDB, data.NoiDung.ChungTu, new string[] { });
 

@@ -7,6 +7,7 @@ using JALRERO.Service595;
 using JALRERO.Utils;
 using LORSANIA.Data;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.Web.Script.Serialization;
@@ -25,7 +26,7 @@ namespace JALRERO.Interfaces595.Model
             dot_ke_khai = tkDotKeKhai;
         }
 
-        ItkNNC_NoiDung_595Service _service = new NNC_NoiDung_595_Service();
+        ItkNNC_NoiDung_595Service _service = FX.Core.IoC.Resolve<ItkNNC_NoiDung_595Service>();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, dynamic lstUpdate, dynamic info, dynamic transaction, out string message, Action<int> updateProcess = null)
         {
@@ -115,7 +116,7 @@ namespace JALRERO.Interfaces595.Model
             };
             ds.ConvertParent(nnc.NoiDung.ChungTu);
             pathFile = path + "\\" + "3198.xml";
-            nnc.WriteFile(pathFile);
+            GenerateXML.WriteFile(nnc, pathFile);
             return pathFile;
         }
 

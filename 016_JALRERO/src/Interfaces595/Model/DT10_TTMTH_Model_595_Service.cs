@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -31,13 +32,13 @@ namespace JALRERO.Interfaces595.Model
         }
 
         #region Variable
-        private ItkTTMTH_NoiDung_595Service _tkService = new tkTTMTH_NoiDung_595Service();
+        private ItkTTMTH_NoiDung_595Service _tkService = FX.Core.IoC.Resolve<ItkTTMTH_NoiDung_595Service>();
         #endregion
         #region internal methods
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction,
             out string message, Action<int> updateProcess = null)
         {
-            ESave eSave = ESave.Lưu_thành_công;
+            ESave eSave = ESave.Success;
             bool bResult = true;
             var objectTran = _tkService.BeginTran();
             try
@@ -68,7 +69,7 @@ namespace JALRERO.Interfaces595.Model
             {
                 _tkService.RolbackTran(objectTran);
                 LogFile.LogExceptionToFile(ex);
-                eSave = ESave.Lưu_không_thành_công;
+                eSave = ESave.Error;
                 bResult = false;
             }
 
@@ -127,7 +128,7 @@ namespace JALRERO.Interfaces595.Model
             string result = null;
             var obj = (List<TTMTH_NoiDung_595>)LoadData("");
             xml.Cky = "";
-            xml.NoiDung = new NoiDung();
+            xml.NoiDung = new JALRERO.Core595.Domain.TTMTH.NoiDung();
             xml.NoiDung.ChungTu = new List<ChungTu>();
             obj.ConvertParent(xml.NoiDung.ChungTu);
             result = path + "DT10_TS_TTMTH.xml";

@@ -7,6 +7,7 @@ using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -25,7 +26,7 @@ namespace JALRERO.Interfaces595.Model
             dot_ke_khai = tkDotKeKhai;
         }
 
-        private ItkTDGDT_NoiDung_595Service service = new TDGDT_NoiDung_595Service();
+        private ItkTDGDT_NoiDung_595Service service = FX.Core.IoC.Resolve<ItkTDGDT_NoiDung_595Service>();
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, dynamic lstUpdate, dynamic info, dynamic transaction, out string message, Action<int> updateProcess = null)
         {
@@ -168,7 +169,7 @@ namespace JALRERO.Interfaces595.Model
         {
             return (AppDomain.CurrentDomain.RelativeSearchPath
                 ?? AppDomain.CurrentDomain.BaseDirectory)
-                + string.Format("\\{0}\\{0}.xsd", typeof(D01_TS).Name);
+                + string.Format("\\{0}\\{0}.xsd", typeof(TDGDT).Name);
         }
 
         public override Guid GetID_ByGetPhuLuc(dynamic Object)

@@ -101,7 +101,7 @@ namespace JALRERO.Service595.Model
         public override bool Update(Dictionary<int, List<Guid>> deletedId, dynamic lstUpdate, dynamic info, dynamic transaction, out string message, Action<int> updateProcess = null)
         {
             bool result = true;
-            ESave eSave = ESave.LuuThanhCong;
+            ESave eSave = ESave.Success;
             dynamic transaction2 = ItkC70aHD_595Service.BeginTran();
             try
             {
@@ -153,13 +153,13 @@ namespace JALRERO.Service595.Model
                     }
                 }
                 ItkC70aHD_595Service.CommitTran(transaction2);
-                eSave = ESave.LuuThanhCong;
+                eSave = ESave.Success;
             }
             catch (Exception ex)
             {
                 ItkC70aHD_595Service.RolbackTran(transaction2);
                 LogFile.LogExceptionToFile(ex);
-                eSave = ESave.KhongLuuDuoc;
+                eSave = ESave.Error;
                 result = false;
             }
             message = eSave.GetDescription();

@@ -5,7 +5,6 @@ using System.Linq;
 
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
-using JALRERO.SignXML;
 using UltilsLog;
 
 #endregion

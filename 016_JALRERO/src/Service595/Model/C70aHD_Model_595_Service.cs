@@ -61,7 +61,7 @@ namespace JALRERO.Service595.Model
         }
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {
-            ESave result = ESave.Default;
+            ESave result = ESave.None;
             bool success = true;
             object tran = ItkC70aHD_595Service.BeginTran();
             try
@@ -118,7 +118,7 @@ namespace JALRERO.Service595.Model
             {
                 ItkC70aHD_595Service.RolbackTran(tran);
                 LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
-                result = ESave.Faile;
+                result = ESave.Error;
                 success = false;
             }
             message = EnumHelper.GetDescription(result);

@@ -31,7 +31,7 @@ namespace JALRERO.Service595.Model
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {
-            JALRERO.Enum.ESave eSave = ESave.ErrorSave;
+            JALRERO.Enum.ESave eSave = ESave.Error;
             bool saveOk = true;
 
             object thisTransaction = ItkC70aHD_595Service.BeginTran();
@@ -77,13 +77,13 @@ namespace JALRERO.Service595.Model
                     }
                 }
                 ItkC70aHD_595Service.CommitTran(thisTransaction);
-                eSave = ESave.SaveSuccessful;
+                eSave = ESave.Success;
             }
             catch (Exception ex)
             {
                 ItkC70aHD_595Service.RolbackTran(thisTransaction);
                 LogFile.LogExceptionToFile(ex);
-                eSave = ESave.ErrorSave;
+                eSave = ESave.Error;
                 saveOk = false;
             }
             message = JALRERO.Enum.EnumHelper.GetDescription(eSave);

@@ -119,7 +119,7 @@ namespace JALRERO.Service595.Model
             {
                 EnumMessageReturn trangThai = EnumMessageReturn.Exceptions;
                 DataObject.DangKyDichVuBase dangky = null;
-                var result = JALRERO.Utils.ConnectGateway.LayThongTinDangKyDichVu(taikhoan, matkhau, _organization.Ma, ref trangThai, true);
+                var result = JALRERO.Utils.ConnectGateway.LayThongTinDangKyDichVu(taikhoan, matkhau, _organization.to_chuc_id, out trangThai, true);
                 if (result != null)
                 {
                     try
@@ -131,7 +131,7 @@ namespace JALRERO.Service595.Model
                         LogFile.LogExceptionToFile(ex);
                         try 
                         {
-                            result = JALRERO.Utils.ConnectGateway.LayThongTinDangKyDichVu(taikhoan, matkhau, _organization.Ma, ref trangThai, false);
+                            result = JALRERO.Utils.ConnectGateway.LayThongTinDangKyDichVu(taikhoan, matkhau, _organization.to_chuc_id, out trangThai, false);
                             if (result.Contains("SoDienThoaiDaiDien"))
                             {
                                 dangky = System.Xml.GenerateXML.Deserialize<DataObject.DangKyDichVu>(result);
@@ -271,7 +271,7 @@ namespace JALRERO.Service595.Model
             foreach (var item in dsThuTuc)
             {
                 var dotKekhai = itkDotKeKhaiService.LayDotKeKhai(IdDonVi, item.maHienThi, thang, nam)
-                    .ToDictionary(t => t.Id);
+                    .ToDictionary(t => t.ID);
                 if (dotKekhai.Values.Count > 0)
                 {
                     int ProcessItem = Percen / dotKekhai.Values.Count;

@@ -6,7 +6,6 @@ using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using DataObject;
 using FX.Core;
-using FX.Core.BaseDmService;
 using LORSANIA.Data;
 using NHibernate.Transform;
 using System;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
-using JALRERO.ConnectGateway;
 using JALRERO.Core595;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain.M01BHSB;

@@ -1,5 +1,4 @@
 using System;
-using JALRERO.ConnectGateway;
 using JALRERO.Core595.Domain.M01BHSB;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
