@@ -32,7 +32,7 @@ namespace System
 
         #region Mặc định
 
-        private readonly Dictionary<string, object> _mDefaultValues;
+        private readonly Dictionary<string, object> _mDefaultValues = new Dictionary<string, object>();
 
         public Dictionary<string, object> Get()
         {

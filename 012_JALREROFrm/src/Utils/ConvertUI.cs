@@ -12,7 +12,7 @@ namespace JALRERO.Frm.Utils
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             string mask = (StringUtil.IsNull(s) ? "n" : s);
-            double value = input.ConvertStringToDoubleVN();
+            double value = input.ConvertStringToDoubleVN() ?? 0;
             UltraMaskedEdit modUltraMaskedEdit;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
             {

@@ -385,7 +385,7 @@ namespace JALRERO.Frm.Utils
             if (ultraGridBand.Columns.Exists(columnName))
             {
                 ultraGridBand.Columns[columnName].ValueList =
-                    UIValueList.GetValueListEnum<TEnum>(startFrom: 0);
+                    UIValueList.GetValueListEnum<TEnum>(loai: 0);
             }
         }
         /// <summary>

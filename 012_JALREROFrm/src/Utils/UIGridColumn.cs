@@ -85,6 +85,18 @@ namespace JALRERO.Frm.Utils
             ultraGridColumn.MaskInput = "-" + fm2.Replace('#', 'n').Replace('0', 'n');
         }
 
+        /// <summary>Money: whole numbers grouped by thousands.</summary>
+        public static void FormatTien(this UltraGridColumn ultraGridColumn)
+        {
+            ultraGridColumn.FormatTienHeSo(15, 0);
+        }
+
+        /// <summary>Percentage: up to 100.</summary>
+        public static void FormatPhanTram(this UltraGridColumn ultraGridColumn, int doDaiTuNhien = 3, int doDaiThapPhan = 0)
+        {
+            ultraGridColumn.FormatTienHeSo(doDaiTuNhien, doDaiThapPhan, 100);
+        }
+
         public static void FormatTienThapPhan(this UltraGridColumn ultraGridColumn)
         {
             ultraGridColumn.FormatTienHeSo(15, 3);

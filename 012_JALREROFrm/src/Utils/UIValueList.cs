@@ -117,7 +117,7 @@ namespace JALRERO.Frm.Utils
             }
 
             //Lay quan huyen
-            if (cap == Cap.HuyenHC)
+            if (cap == Cap.CapHuyen)
             {
                 var lstquanhuyen = CacheLayer.QuanHuyenCL.LayTheoMaTinhThanh(matinhthanh.ToString());
                 //Tao value list custom để add value và text name khác
@@ -132,7 +132,7 @@ namespace JALRERO.Frm.Utils
                 return;
             }
 
-            if (cap == Cap.Xa)
+            if (cap == Cap.CapXa)
             {
                 object maquanhuyen = quanhuyenORbenhvienCell.Value;
                 if (maquanhuyen != null && StringUtil.IsNotNull(maquanhuyen.ToString()) && phuongxaCell != null)
@@ -147,7 +147,7 @@ namespace JALRERO.Frm.Utils
                 }
             }
 
-            if (cap == Cap.BenhVien)
+            if (cap == Cap.CapBenhVien)
             {
                 var lstbenhvien = CacheLayer.BenhVienCL.LayDmBenhVien(matinhthanh.ToString());
                 quanhuyenORbenhvienCell.ValueList = CreateValueList(lstbenhvien
@@ -177,7 +177,7 @@ namespace JALRERO.Frm.Utils
             object maphuongxa;
             object maquanhuyen;
 
-            if (cap == Cap.HuyenHC)
+            if (cap == Cap.CapHuyen)
             {
                 var lstHuyen = ResourceFactory.Instance.GetListQuanHuyenByMa(matinhthanh.ToString());
                 //Tao value list custom để add value và text name khác
@@ -192,7 +192,7 @@ namespace JALRERO.Frm.Utils
                 return;
             }
 
-            if (cap == Cap.Xa)
+            if (cap == Cap.CapXa)
             {
                 maquanhuyen = quanhuyenORbenhvienCell.Value;
                 if (maquanhuyen != null && StringUtil.IsNotNull(maquanhuyen.ToString()) && phuongxaCell != null)
@@ -207,7 +207,7 @@ namespace JALRERO.Frm.Utils
                 }
             }
 
-            if (cap == Cap.ThonXom && phuongxaCell != null)
+            if (cap == Cap.CapThon && phuongxaCell != null)
             {
                 maquanhuyen = quanhuyenORbenhvienCell.Value;
                 maphuongxa = phuongxaCell.Value;
@@ -229,7 +229,7 @@ namespace JALRERO.Frm.Utils
                 }
             }
 
-            if (cap == Cap.BenhVien)
+            if (cap == Cap.CapBenhVien)
             {
                 var lstBenhVien = ResourceFactory.Instance.GetListBenhVienByMa(matinhthanh.ToString());
                 quanhuyenORbenhvienCell.ValueList = CreateValueList(lstBenhVien
@@ -242,7 +242,7 @@ namespace JALRERO.Frm.Utils
                 return;
             }
 
-            if (cap == Cap.NhomHuong)
+            if (cap == Cap.CapLoaiCheDo)
             {
                 var lstNhomHuong = ResourceFactory.Instance.GetListNhomHuongByMa(matinhthanh.ToString());
                 //Tao value list custom để add value và text name khác
@@ -257,7 +257,7 @@ namespace JALRERO.Frm.Utils
                 return;
             }
 
-            if (cap == Cap.NganHang)
+            if (cap == Cap.CapNganHang)
             {
                 var lstNganHang = ResourceFactory.Instance.GetListNganHangByMa(matinhthanh.ToString());
                 //Tao value list custom để add value và text name khác

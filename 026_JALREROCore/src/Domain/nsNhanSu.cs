@@ -36,5 +36,21 @@ namespace JALRERO.Core.Domain
         public virtual string den_thang { get; set; }
         public virtual string ty_le_dong { get; set; }
         public virtual double? muc_dong_drarolor { get; set; }
+        public virtual string quoc_tich { get; set; }
+        public virtual string ho_khau_ma_tinh_thanh { get; set; }
+        public virtual string ho_khau_ma_quan_huyen { get; set; }
+        public virtual string ho_khau_ma_phuong_xa { get; set; }
+        public virtual string dia_chi_ma_tinh_thanh { get; set; }
+        public virtual string dia_chi_ma_quan_huyen { get; set; }
+        public virtual string dia_chi_ma_phuong_xa { get; set; }
+        public virtual string cha_me_nguoi_giam_ho { get; set; }
+        public virtual string so_so_jalrero { get; set; }
+        public virtual string dien_thoai { get; set; }
+        public virtual string cmnd_so { get; set; }
+        public virtual string kcb_ma_tinh_thanh { get; set; }
+        public virtual string kcb_ma_benh_vien { get; set; }
+        public virtual string phuong_an { get; set; }
+        public virtual string ty_le_DRAROLOR { get; set; }
+        public virtual string ma_vung { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using JALRERO.Core.Domain;
 using LORSANIA.Data;
 
@@ -5,5 +6,6 @@ namespace JALRERO.Core.Interfaces
 {
     public interface InsNhanSuService : IBaseService<nsNhanSu, string>
     {
+        List<nsNhanSu> LayTheoPhongBan(string toChucId, string maPhongBan, string keyword, int pageIndex, int pageSize, out int total);
     }
 }

@@ -17,7 +17,7 @@ namespace JALRERO.Service595.Model
 
             var data = (C70aHD_ThongTinKhac_595)info;
 
-            var id_dot_ke_khai = new Guid(dot_ke_khai);
+            var id_dot_ke_khai = new Guid(dot_ke_khai.ID);
             var item = ItkC70aHD_ThongTinKhac_595Service.GetInfoByDotID(id_dot_ke_khai, 0, 0);
             var status = false;
             if (item == null)
@@ -76,7 +76,7 @@ namespace JALRERO.Service595.Model
             }
             catch (Exception ex)
             {
-                LogFile.LogExceptionToFile(ex, LogFileType.Error, debugFile: "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
             }
 
             #endregion
@@ -164,28 +164,28 @@ namespace JALRERO.Service595.Model
 
         public override bool DeleteAll(string idDonVi, object transaction)
         {
-            var id_dot_ke_khai = new Guid(dot_ke_khai);
-            var tr = ItkC70aHD_595Service.GetTransaction();
+            var id_dot_ke_khai = new Guid(dot_ke_khai.ID);
+            var tr = ItkC70aHD_595Service.BeginTran();
             try
             {
-                ItkC70aHD_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkC70aHD_ThongTinKhac_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkGCN2_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkGCS_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkGDYK_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkGKSTL_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkGKTTL_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkNNC_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkTDGDT_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkTTBA_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkTTMTH_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkXNDT_NoiDung_595Service.ClearCache(id_dot_ke_khai, idDonVi);
-                ItkC70aHD_595Service.CommitTransaction(tr);
+                ItkC70aHD_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkC70aHD_ThongTinKhac_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGCN2_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGCS_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGDYK_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGKSTL_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGKTTL_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkNNC_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkTDGDT_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkTTBA_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkTTMTH_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkXNDT_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkC70aHD_595Service.CommitTran(tr);
                 return true;
             }
             catch (Exception ex)
             {
-                ItkC70aHD_595Service.RollBackTransaction(tr);
+                ItkC70aHD_595Service.RolbackTran(tr);
                 LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 return false;
             }

@@ -18,7 +18,7 @@ namespace JALRERO.Service595.Model
             string result = string.Concat(path, "", NameToKhai ?? pathTemplate, fileSuffix);
             ExcelWrite excelWrite = new ExcelWrite();
             result = excelWrite.SaveAsAndRelease(result, string.Concat(pathTemplate, fileSuffix), "xls");
-            List<C70aHD_595_Model> models = (List<C70aHD_595_Model>)LoadData(dot_ke_khai.Id, false);
+            List<C70aHD_595_Model> models = (List<C70aHD_595_Model>)LoadData(dot_ke_khai.ID, false);
 
             foreach (C70aHD_595_Model model in models)
             {
@@ -39,7 +39,7 @@ namespace JALRERO.Service595.Model
 
             #region ----------Ghi thông tin khác-------
 
-            C70aHD_ThongTinKhac_595 thongTinKhacModels = (C70aHD_ThongTinKhac_595)GetThongTinKhac();
+            C70aHD_ThongTinKhac_595 thongTinKhacModels = (C70aHD_ThongTinKhac_595)LoadInfo();
             List<DictonaryWriteExcel> listThongTinKhac = new List<DictonaryWriteExcel>();
             listThongTinKhac.Add(new DictonaryWriteExcel
             {
@@ -63,7 +63,7 @@ namespace JALRERO.Service595.Model
                 Bold = true,
                 WrapText = true
             });
-            string dotKeKhai = string.Concat(new object[] { "", dot_ke_khai.Dot, "", dot_ke_khai.Thang, "", dot_ke_khai.Nam });
+            string dotKeKhai = string.Concat(new object[] { "", dot_ke_khai.Dot, "", dot_ke_khai.thang, "", dot_ke_khai.nam });
             listThongTinKhac.Add(new DictonaryWriteExcel
             {
                 Cell = CellExcel.A,

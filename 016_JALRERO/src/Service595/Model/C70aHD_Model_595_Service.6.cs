@@ -15,6 +15,7 @@ using JALRERO.Core595.Model;
 using DataObject;
 using NHibernate;
 using System;
+using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -27,15 +28,15 @@ namespace JALRERO.Service595.Model
         public override string ExportXML(string path)
         {
             List<C70aHD_595_Model> list = LoadData("", false) as List<C70aHD_595_Model>;
-            C70aHD_ThongTinKhac_595 thongTinKhac = (C70aHD_ThongTinKhac_595)getThongTinKhac();
+            C70aHD_ThongTinKhac_595 thongTinKhac = (C70aHD_ThongTinKhac_595)LoadInfo();
             C70aHD xml = new C70aHD();
-            xml.CreateXML("");
+            xml.Cky = "";
             List<C70aHD_595_Model> nsLaoDongTST = list.Where(x => x.Type == 1).ToList();
             List<C70aHD_595_Model> nsLaoDongOD = list.Where(x => x.Type == 2).ToList();
             List<C70aHD_595_Model> nsLaoDongDS = list.Where(x => x.Type == 3).ToList();
-            nsLaoDongTST.ConvertParent(xml.LaoDong_CheDoThaiSan.LaoDong);
-            nsLaoDongOD.ConvertParent(xml.LaoDong_CheDoOmDau.LaoDong);
-            nsLaoDongDS.ConvertParent(xml.LaoDong_CheDoDuongSuc.LaoDong);
+            nsLaoDongTST.ConvertParent(xml.NoiDung.PhatSinh.CheDoThaiSan.LaoDong);
+            nsLaoDongOD.ConvertParent(xml.NoiDung.PhatSinh.CheDoOmDau.LaoDong);
+            nsLaoDongDS.ConvertParent(xml.NoiDung.PhatSinh.CheDoDuongSuc.LaoDong);
 
             List<C70aHD_595_Model> nsLaoDongTSTDC =
                 list.Where(x => x.Type == 8).ToList();
@@ -43,9 +44,9 @@ namespace JALRERO.Service595.Model
                 list.Where(x => x.Type == 5).ToList();
             List<C70aHD_595_Model> nsLaoDongDSDC =
                 list.Where(x => x.Type == 4).ToList();
-            nsLaoDongTSTDC.ConvertParent(xml.LaoDong_CheDoThaiSan_DieuChinh.LaoDong);
-            nsLaoDongODDC.ConvertParent(xml.LaoDong_CheDoOmDau_DieuChinh.LaoDong);
-            nsLaoDongDSDC.ConvertParent(xml.LaoDong_CheDoDuongSuc_DieuChinh.LaoDong);
+            nsLaoDongTSTDC.ConvertParent(xml.NoiDung.DieuChinh.CheDoThaiSan.LaoDong);
+            nsLaoDongODDC.ConvertParent(xml.NoiDung.DieuChinh.CheDoOmDau.LaoDong);
+            nsLaoDongDSDC.ConvertParent(xml.NoiDung.DieuChinh.CheDoDuongSuc.LaoDong);
 
             thongTinKhac.ConvertOneParent(xml.ThongTinKhac);
             string filePath = path + "XML_82" + ".xml";
@@ -61,8 +62,8 @@ namespace JALRERO.Service595.Model
 
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
-            var id_dot_ke_khai = new Guid(dot_ke_khai.ToString());
-            return ItkC70aHD_595Service.Hasdata(id_dot_ke_khai, maQuyTrinh, maToKhai, toChucId);
+            var id_dot_ke_khai = new Guid(dot_ke_khai.ID);
+            return ItkC70aHD_595Service.HasData(id_dot_ke_khai, maQuyTrinh, maToKhai, toChucId);
         }
         public override object ImportNsLaoDongToGrid(object dataGrid, Dictionary<Guid, NsLaoDongModel> list)
         {
@@ -203,9 +204,9 @@ namespace JALRERO.Service595.Model
                     item.GRV_NoiDung_595.Add(items);
                 }
             }
-            if(this.KEnHyZWBkR!=null)
+            if(this.OnImportExcelProgress!=null)
             {
-                this.KEnHyZWBkR(lstCas, null);
+                this.OnImportExcelProgress(lstCas, null);
             }
             _dataView.AddRange(lstCas);
             return _dataView;

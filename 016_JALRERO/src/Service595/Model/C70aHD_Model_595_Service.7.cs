@@ -171,12 +171,12 @@ namespace JALRERO.Service595.Model
                 {
                     var tk = (C70aHD)fileToKhai;
                     tk.ThongTinKhac.ConvertOneParent(ct70thongTinKhac, new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoOmDau = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoOmDau, C70aHD_595_Model>(tk.NoiDung.PhanA.CheDoOmDau.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoThaiSan = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoThaiSan, C70aHD_595_Model>(tk.NoiDung.PhanA.CheDoThaiSan.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoDuongSuc = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoDuongSuc, C70aHD_595_Model>(tk.NoiDung.PhanA.CheDoDuongSuc.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoOmDau_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoOmDau_DieuChinh, C70aHD_595_Model>(tk.NoiDung.PhanB.CheDoOmDau_DieuChinh.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoThaiSan_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoThaiSan_DieuChinh, C70aHD_595_Model>(tk.NoiDung.PhanB.CheDoThaiSan_DieuChinh.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
-                    List<C70aHD_595_Model> c70aLaoDongCheDoDuongSuc_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoDuongSuc_DieuChinh, C70aHD_595_Model>(tk.NoiDung.PhanB.CheDoDuongSuc_DieuChinh.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoOmDau = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoOmDau, C70aHD_595_Model>(tk.NoiDung.PhatSinh.CheDoOmDau.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoThaiSan = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoThaiSan, C70aHD_595_Model>(tk.NoiDung.PhatSinh.CheDoThaiSan.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoDuongSuc = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoDuongSuc, C70aHD_595_Model>(tk.NoiDung.PhatSinh.CheDoDuongSuc.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoOmDau_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoOmDau_DieuChinh, C70aHD_595_Model>(tk.NoiDung.DieuChinh.CheDoOmDau.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoThaiSan_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoThaiSan_DieuChinh, C70aHD_595_Model>(tk.NoiDung.DieuChinh.CheDoThaiSan.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
+                    List<C70aHD_595_Model> c70aLaoDongCheDoDuongSuc_DieuChinh = ConvertProcess.ConvertParent<C70aHD_LaoDong_CheDoDuongSuc_DieuChinh, C70aHD_595_Model>(tk.NoiDung.DieuChinh.CheDoDuongSuc.LaoDong, new List<C70aHD_595_Model>(), new string[0]);
                     listDatatAll.AddRange(c70aLaoDongCheDoOmDau);
                     listDatatAll.AddRange(c70aLaoDongCheDoThaiSan);
                     listDatatAll.AddRange(c70aLaoDongCheDoDuongSuc);

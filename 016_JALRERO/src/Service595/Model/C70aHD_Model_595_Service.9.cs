@@ -17,50 +17,50 @@ namespace JALRERO.Service595.Model
 
         private bool CheckTraCuu_GCN2(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GCN2SrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGCN2_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
 
         private bool CheckTraCuu_GCS(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GCSSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGCS_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
 
         private bool CheckTraCuu_GDYK(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GDYKSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGDYK_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
 
         private bool CheckTraCuu_GKSTL(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GKSTLSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGKSTL_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_GKTTL(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GKTTLSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGKTTL_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_TDGDT(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new TDGDTSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkTDGDT_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_NNC(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new NNCSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkNNC_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_TTBA(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new TTBASrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkTTBA_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_TTMTH(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new TTMTHSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkTTMTH_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_XNDT(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new XNDTSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkXNDT_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         private bool CheckTraCuu_GRV(C70aHD_595_Model c70aHD_595_Model)
         {
-            return new GRVSrcBiz().GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
+            return ItkGRV_NoiDung_595Service.GetAll().Any(c => c.ID_C70a_595_Str != null && c.ID_C70a_595_Str == c70aHD_595_Model.ID_C70a_595_Str);
         }
         #endregion
     }

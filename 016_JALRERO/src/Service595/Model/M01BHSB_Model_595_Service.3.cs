@@ -36,7 +36,7 @@ namespace JALRERO.Service595.Model
             string pathFileName = path + "[1004]" + (NameToKhai ?? "[7102]") + str;
             ExcelWrite excelWrite = new ExcelWrite();
             pathFileName = excelWrite.GetPathFileName(pathFileName, "[7102]" + str, "[1422]");
-            IList list2 = LoadData(dot_ke_khai.Id, false);
+            IList list2 = LoadData(dot_ke_khai.ID, false);
             List<M01BHSB_595_Model> list3 = (List<M01BHSB_595_Model>)list2;
             foreach (M01BHSB_595_Model item in list3)
             {
@@ -74,7 +74,7 @@ namespace JALRERO.Service595.Model
             dictonary.SetIsMell(true);
             dictonary.SetIsBold(true);
             list.Add(dictonary);
-            string dotKeKhai = string.Concat(new object[] { "[7122]", dot_ke_khai.Dot, "[1892]", dot_ke_khai.Thang, "[1910]", dot_ke_khai.Nam });
+            string dotKeKhai = string.Concat(new object[] { "[7122]", dot_ke_khai.Dot, "[1892]", dot_ke_khai.thang, "[1910]", dot_ke_khai.nam });
             dictonary = new DictonaryWriteExcel();
             dictonary.SetCellExcel(CellExcel.A);
             dictonary.SetIndex(6);

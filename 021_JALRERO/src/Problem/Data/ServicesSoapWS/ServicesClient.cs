@@ -71,7 +71,17 @@ using System;
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string SendRequest(string token, string userId, string password, string serviceId, string functionCode, string inputParams, byte[] fileAttachment, ref object[] outputVal) {
-            return base.Channel.SendRequest(token, userId, password, serviceId, functionCode, inputParams, fileAttachment, ref outputVal);
+            // The call waits for its answer on this thread. Under Mono the web request's continuations are posted to the
+            // thread's SynchronizationContext: on a form's thread (WindowsFormsSynchronizationContext) they would wait for
+            // the message loop this call blocks, and the call would hang until its timeout. The call runs without it.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return base.Channel.SendRequest(token, userId, password, serviceId, functionCode, inputParams, fileAttachment, ref outputVal);
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
     }

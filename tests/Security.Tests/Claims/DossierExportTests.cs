@@ -1,0 +1,122 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml.Linq;
+using Castle.Core.Resource;
+using Castle.Windsor;
+using Castle.Windsor.Configuration.Interpreters;
+using FluentNHibernate.Cfg;
+using FX.Core;
+using JALRERO.Core595.Domain;
+using JALRERO.Frm;
+using JALRERO.Interfaces595.Model;
+using JALRERO.Service595;
+using LORSANIA.Data;
+using NHibernate.Cfg;
+using NHibernate.Connection;
+using NHibernate.Dialect;
+using NHibernate.Driver;
+using Xunit;
+
+namespace Security.Tests.Claims
+{
+    /// <summary>
+    /// The supporting dossiers of a claim row (DT01-DT11): each model saves its paper for a batch in the program's own
+    /// database (schema, mappings and castle services as the program joins them) and exports it to its XML file.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class DossierExportTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-claims-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-claims-" + Guid.NewGuid().ToString("N"));
+
+        public DossierExportTests()
+        {
+            Assembly frm = typeof(AutoSQLiteHelper).Assembly;
+            var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
+                .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            File.WriteAllBytes(_db, schema);
+            Directory.CreateDirectory(_dir);
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = path =>
+            {
+                var configuration = new Configuration();
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, typeof(DriverConnectionProvider).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(SQLite20Driver).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + _db + ";Version=3");
+                return Fluently.Configure(configuration)
+                    .Mappings(m => m.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
+                    .BuildConfiguration().BuildSessionFactory();
+            };
+            XElement castle = XDocument.Load(frm.Location + ".config").Root.Element("castle");
+            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
+        }
+
+        public void Dispose()
+        {
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>Saves one paper through the model of its kind, reads it back in a new session and exports the batch's XML.</summary>
+        private string SaveReopenExport(Type modelType, object paper, string property, string value)
+        {
+            var batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01" };
+            paper.GetType().GetProperty(property).SetValue(paper, value);
+            var model = (BaseModel)Activator.CreateInstance(modelType, batch);
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), null, paper, null, out message), message);
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            model = (BaseModel)Activator.CreateInstance(modelType, batch);
+            var saved = (IList)model.LoadData("");
+            Assert.Single(saved);
+            Assert.Equal(value, saved[0].GetType().GetProperty(property).GetValue(saved[0]));
+
+            string file = model.ExportXML(_dir + Path.DirectorySeparatorChar);
+            Assert.True(File.Exists(file), file);
+            Assert.Contains(value, File.ReadAllText(file));
+            return file;
+        }
+
+        [Fact]
+        public void DT03_BirthCertificate_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT03_GCS_Model_595_Service), new JALRERO.Core595.Domain.GCS.GCS_NoiDung_595(), "HoTenMe", "Nguyen Thi Me");
+        }
+
+        [Fact]
+        public void DT04_MedicalAssessment_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT04_GDYK_Model_595_Service), new JALRERO.Core595.Domain.GDYK.GDYK_NoiDung_595(), "SoGDYK", "GDYK-0042");
+        }
+
+        [Fact]
+        public void DT08_DeathRegistration_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT08_GKTTL_Model_595_Service), new JALRERO.Core595.Domain.GKTTL.GKTTL_NoiDung_595(), "HoTen", "Tran Van Mat");
+        }
+
+        [Fact]
+        public void DT09_Adoption_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT09_NNC_Model_595_Service), new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595(), "SoTrichLuc", "TL-3198");
+        }
+
+        [Fact]
+        public void DT10_SurrogacyAgreement_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT10_TTMTH_Model_595_Service), new JALRERO.Core595.Domain.TTMTH.TTMTH_NoiDung_595(), "ChungThuc", "CT-10");
+        }
+
+        [Fact]
+        public void DT11_SurrogacyHandOver_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT11_TDGDT_Model_595_Service), new JALRERO.Core595.Domain.TDGDT.TDGDT_NoiDung_595(), "TenVoNMTH", "Le Thi Vo");
+        }
+    }
+}
