@@ -35,6 +35,11 @@ namespace JALRERO.Utils
             {
                 installed_versions = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP");
             }
+            if (installed_versions == null)
+            {
+                // no .NET setup key in the registry (Mono): running on CLR 4 means .NET 4 is there
+                return Environment.Version.Major >= 4;
+            }
             bool isInstalled = false;
 
             // Only subkeys whose names contain "v4" are checked, and the first with an installed
