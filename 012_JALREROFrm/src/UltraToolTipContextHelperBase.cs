@@ -87,7 +87,7 @@ public abstract class UltraToolTipContextHelperBase : IDisposable
         lastElement = null;
     }
 
-    void IDisposable.Dispose()
+    public void Dispose()
     {
         UnHookControlEvents();
     }

@@ -80,5 +80,7 @@ namespace DataObject
         /// thông tin token
         /// </summary>
         public virtual string token_info { get; set; }
+        public virtual string masoquanlydonvi { get; set; }
+        public virtual string lastupdated_by { get; set; }
     }
 }

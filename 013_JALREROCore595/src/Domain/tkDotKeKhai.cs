@@ -41,5 +41,7 @@ namespace JALRERO.Core595.Domain
         public virtual string ma_to_khai { get; set; }
         public virtual string so_ho_so_ao { get; set; }
         public virtual string trang_thai { get; set; }
+        public virtual string loaiDotKeKhai { get; set; }
+        public virtual bool? isChot { get; set; }
     }
 }

@@ -149,15 +149,15 @@ namespace JALRERO.Service595.Model
                 }
                 if (dangky != null)
                 {
-                    dangkydichvu = new dangky_dichvu() { noidangky = dangky.noidangkydichvu, macoquanbhxh = dangky.macoquanbhxh, masoquanlydonvi = dangky.masoquanlydonvi};
-                    dangkydichvu.lastupdated_at = dangky.lastupdated_at;
+                    dangkydichvu = new dangky_dichvu() { DiaChi = dangky.dia_chi_dang_ky, macoquanql = dangky.ma_co_quan_ql, masoquanlydonvi = dangky.masoquanlydonvi};
+                    dangkydichvu.lastupdated_at = dangky.ngay_cap_nhat;
                     dangkydichvu.lastupdated_by = dangky.lastupdated_by;
                 }
             }
             if (dangkydichvu != null)
             {
-                var donVi = IoC.Resolve<IdmCQBHXHService>().GetByMa(dangkydichvu.macoquanbhxh);
-                if (donVi != null) dangkydichvu.masoquanlydonvi = donVi.MaSoQuanLyDonVi;
+                var donVi = IoC.Resolve<IdmCQBHXHService>().GetByMa(dangkydichvu.macoquanql);
+                if (donVi != null) dangkydichvu.masoquanlydonvi = donVi.ma_quan_ly;
             }
             return _organization;
         }
@@ -201,7 +201,7 @@ namespace JALRERO.Service595.Model
         }
         public List<tkDotKeKhai> GetDotKeKhai(string IdDonVi, string[] listMaQuyTrinh)
         {
-            return itkDotKeKhaiService.LayDotKeKhai(IdDonVi, listMaQuyTrinh).Where(t => t.isChot == null || t.isChot == false).GroupBy(x => new { x.loaiDotKeKhai, x.MaQuyTrinh })
+            return itkDotKeKhaiService.LayDotKeKhai(IdDonVi, listMaQuyTrinh).Where(t => t.isChot == null || t.isChot == false).GroupBy(x => new { x.loaiDotKeKhai, x.ma_quy_trinh })
                 .Select(p => p.FirstOrDefault()).ToList();
         }
         public virtual List<ThuTuc> LayDanhSachThuTuc(bool checkHN = true)

@@ -34,5 +34,8 @@ namespace JALRERO.Utils
         public string DiaChiLHE { get; set; }
         public string DiaChi { get; set; }
         public string NhanKetQua { get; set; }
+        public string masoquanlydonvi { get; set; }
+        public string lastupdated_at { get; set; }
+        public string lastupdated_by { get; set; }
     }
 }
