@@ -25,6 +25,13 @@ namespace JALRERO.Frm.ModuleHeThong
         private Infragistics.Win.Misc.UltraGroupBox gbTraCuu;
         private System.Windows.Forms.Button bntDong;
 
+        public FTroGiup()
+        {
+            InitializeComponent();
+            lbmoi.Text = GetNewVersion().ToString();
+            lb.Text = CurrentContext.ThongTinChung?.TaiKhoan ?? "";
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double GetNewVersion()
         {

@@ -119,7 +119,7 @@ namespace JALRERO.Frm.Utils
             //Lay quan huyen
             if (cap == Cap.CapHuyen)
             {
-                var lstquanhuyen = CacheLayer.QuanHuyenCL.LayTheoMaTinhThanh(matinhthanh.ToString());
+                var lstquanhuyen = ResourceFactory.Instance.GetListQuanHuyenByMa(matinhthanh.ToString());
                 //Tao value list custom để add value và text name khác
                 quanhuyenORbenhvienCell.ValueList = CreateValueList(
                                     lstquanhuyen,
@@ -137,7 +137,7 @@ namespace JALRERO.Frm.Utils
                 object maquanhuyen = quanhuyenORbenhvienCell.Value;
                 if (maquanhuyen != null && StringUtil.IsNotNull(maquanhuyen.ToString()) && phuongxaCell != null)
                 {
-                    var lstphuongxa = CacheLayer.PhuongXaCL.LayDmPhuongXa(matinhthanh.ToString(), maquanhuyen.ToString());
+                    var lstphuongxa = ResourceFactory.Instance.GetListXaPhuongByMa(matinhthanh.ToString(), maquanhuyen.ToString());
                     phuongxaCell.ValueList = CreateValueList(lstphuongxa, "ma", "ten");
                     if (lstphuongxa.All(t => UIGrid.CheckValueCell(phuongxaCell) && t.ma != phuongxaCell.Value.ToString()))
                     {
@@ -149,7 +149,7 @@ namespace JALRERO.Frm.Utils
 
             if (cap == Cap.CapBenhVien)
             {
-                var lstbenhvien = CacheLayer.BenhVienCL.LayDmBenhVien(matinhthanh.ToString());
+                var lstbenhvien = ResourceFactory.Instance.GetListBenhVienByMa(matinhthanh.ToString());
                 quanhuyenORbenhvienCell.ValueList = CreateValueList(lstbenhvien
                     , "ma"
                     , "ten");

@@ -30,6 +30,7 @@ namespace JALRERO.Service595.Model
         {
         }
 
+#if TOKHAIDEFINE // left out: CommonConsts.Utils.GetSubXml and ToKhaiDefine are in no file of the tree, and nothing calls this private method
         private void DinhKemHaNoi(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels)
         {
             var list = ItkD01TS_ThongTin_595Service.GetDinhKem(new Guid(dotKeKhai.ID), 0, int.MaxValue);
@@ -71,6 +72,14 @@ namespace JALRERO.Service595.Model
                 ConvertProcess.ConvertOneParent(dotKeKhai, model);
                 listToKhaiModels.Add(model);
             }
+        }
+#endif
+
+        /// <summary>The model of a form by its class name, looked up in this assembly (used when scanning the loaded assemblies fails).</summary>
+        protected BaseModel SetProp(string nameModel, tkDotKeKhai dotKeKhai)
+        {
+            var type = typeof(BaseModel).Assembly.GetType(nameModel);
+            return type == null ? null : (BaseModel)Activator.CreateInstance(type, dotKeKhai);
         }
 
         /// <summary>The dossier of one batch for one procedure: one file per form of the procedure that holds data; null when none does.</summary>

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Castle.Core.Resource;
+using Castle.Windsor;
+using Castle.Windsor.Configuration.Interpreters;
+using FluentNHibernate.Cfg;
+using FX.Core;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.D01_TS;
+using JALRERO.Core595.Domain.TK3_TS;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Interfaces595.Model;
+using LORSANIA.Data;
+using NHibernate.Cfg;
+using NHibernate.Connection;
+using NHibernate.Dialect;
+using NHibernate.Driver;
+using Xunit;
+
+namespace Security.Tests.Declarations
+{
+    /// <summary>
+    /// The declaration models of a batch (BaseModel): rows saved in the program's own database (schema, mappings and
+    /// castle services as the program joins them), reloaded by a fresh model of the batch and exported to XML.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class DeclarationModelTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-decl-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-decl-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly tkDotKeKhai _dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", ma_quy_trinh = "600", thang = 5, nam = 2024 };
+
+        public DeclarationModelTests()
+        {
+            Assembly frm = typeof(AutoSQLiteHelper).Assembly;
+            var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
+                .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            File.WriteAllBytes(_db, schema);
+            Directory.CreateDirectory(_dir);
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = path =>
+            {
+                var configuration = new Configuration();
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, typeof(DriverConnectionProvider).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(SQLite20Driver).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + _db + ";Version=3");
+                return Fluently.Configure(configuration)
+                    .Mappings(m => m.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
+                    .BuildConfiguration().BuildSessionFactory();
+            };
+            XElement castle = XDocument.Load(frm.Location + ".config").Root.Element("castle");
+            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
+        }
+
+        public void Dispose()
+        {
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static void NewSession()
+        {
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+        }
+
+        [Fact]
+        public void D01TS_RowsFromPersonnelAreSavedReloadedDeletedAndExported()
+        {
+            var model = new D01TS_Model_595_Service(_dot);
+            var picked = new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001" },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002" },
+            };
+            var rows = (List<D01TS_ThongTin_595_Model>)model.ConvertNhanSu(picked);
+            rows.ForEach(r => r.TenLoaiVanBan = "Quyết định");
+            var info = new D01TS_NoiDung_595 { TenBangKe = "Bảng kê thông tin", KemTheo = "02 bản" };
+
+            string message;
+            Assert.True(model.Update(null, rows, info, null, out message), message);
+            NewSession();
+
+            var reopened = new D01TS_Model_595_Service(_dot);
+            var saved = (List<D01TS_ThongTin_595_Model>)reopened.LoadData("");
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(r => r.HoTen).OrderBy(x => x));
+            Assert.Equal(picked.Select(p => p.ID).OrderBy(x => x), saved.Select(r => r.ID_LaoDong_595).OrderBy(x => x));
+            Assert.Equal("02 bản", ((D01TS_NoiDung_595)reopened.LoadInfo()).KemTheo);
+            Assert.True(reopened.Hasdata("", "", ""));
+
+            // A second save of the reloaded rows updates them, and a deleted row is gone.
+            var an = saved.Single(r => r.HoTen == "Nguyễn Văn An");
+            Assert.True(reopened.Update(new Dictionary<int, List<Guid>> { { 0, new List<Guid> { an.ID } } }, saved.Where(r => r != an).ToList(), info, null, out message), message);
+            NewSession();
+
+            string file = new D01TS_Model_595_Service(_dot).ExportXML(_dir + "D01-TS.xml");
+            XDocument xml = XDocument.Load(file);
+            Assert.Equal("Bảng kê thông tin", xml.Descendants("TenBangKe").Single().Value);
+            Assert.Equal(new[] { "Trần Thị Hoa" }, xml.Descendants("ThongTin").Select(t => t.Element("HoTen").Value));
+        }
+
+        [Fact]
+        public void TK3TS_ContentIsSavedOnceUpdatedAndExported()
+        {
+            var model = new TK3TS_Model_595_Service(_dot);
+            Assert.False(model.Hasdata("", "", ""));
+            string message;
+            Assert.True(model.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "DV-01", TenDonVi = "Công ty A", NoiDungs = "Đổi địa chỉ" }, null, out message), message);
+            NewSession();
+            Assert.True(model.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "DV-01", TenDonVi = "Công ty B", NoiDungs = "Đổi tên" }, null, out message), message);
+            NewSession();
+
+            var reopened = new TK3TS_Model_595_Service(_dot);
+            Assert.Equal("Công ty B", ((TK3TS_NoiDung_595)reopened.LoadInfo()).TenDonVi);
+            XDocument xml = XDocument.Load(reopened.ExportXML(_dir));
+            Assert.Equal("TK3-TS", xml.Root.Name.LocalName);
+            Assert.Equal("Đổi tên", xml.Root.Element("NoiDung").Element("NoiDung").Value);
+            Assert.Single(xml.Root.Elements("NoiDung"));
+        }
+    }
+}
