@@ -30,8 +30,6 @@ namespace JALRERO.Frm.ModuleHeThong
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FBackup()
         {
-            RmIkcajMnhGdLUcbCl.c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
-            OdDEQuesowZgbIUGIhV0(this);
             this.InitializeComponent();
             if (this.IsCloseAfterBackup)
             {

@@ -21,6 +21,11 @@ namespace JALRERO.Frm.ModuleHeThong
             }
         }
 
+        public FChangeLog()
+        {
+            InitializeComponent();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             try

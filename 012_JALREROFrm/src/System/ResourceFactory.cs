@@ -254,7 +254,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucTinhCache, nameof(dmTinh.ma_tinh), nameof(dmTinh.ten_tinh));
+                return UIValueList.CreateValueList(this.ListDanhMucTinhCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -262,7 +262,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucHuyenCache, nameof(dmHuyen.ma_huyen), nameof(dmHuyen.ten_huyen));
+                return UIValueList.CreateValueList(this.ListDanhMucHuyenCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -270,7 +270,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucXaCache, nameof(dmXa.ma_xa), nameof(dmXa.ten_xa));
+                return UIValueList.CreateValueList(this.ListDanhMucXaCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -278,7 +278,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucThonXomCache, nameof(dmThonXom.ma_thon), nameof(dmThonXom.ten_thon));
+                return UIValueList.CreateValueList(this.ListDanhMucThonXomCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -286,7 +286,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucBenhVienCache, nameof(dmBenhVien.ma_benh_vien), nameof(dmBenhVien.ten_benh_vien));
+                return UIValueList.CreateValueList(this.ListDanhMucBenhVienCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -294,7 +294,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucMucHuongDRAROLORCache, nameof(dmMucHuongDRAROLOR.ma_muc_huong), nameof(dmMucHuongDRAROLOR.ten_muc_huong));
+                return UIValueList.CreateValueList(this.ListDanhMucMucHuongDRAROLORCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -302,7 +302,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucLoaiGiayToCache, nameof(dmLoaiGiayTo.ma_giay_to), nameof(dmLoaiGiayTo.ten_giay_to));
+                return UIValueList.CreateValueList(this.ListDanhMucLoaiGiayToCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -310,7 +310,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucQuocGiaCache, nameof(dmQuocGia.ma_quoc_gia), nameof(dmQuocGia.ten_quoc_gia));
+                return UIValueList.CreateValueList(this.ListDanhMucQuocGiaCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -318,7 +318,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucDanTocCache, nameof(dmDanToc.ma_dan_toc), nameof(dmDanToc.ten_dan_toc));
+                return UIValueList.CreateValueList(this.ListDanhMucDanTocCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -326,7 +326,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucMoiQuanHeCache, nameof(dmQuanHe.ma_quan_he), nameof(dmQuanHe.ten_quan_he));
+                return UIValueList.CreateValueList(this.ListDanhMucMoiQuanHeCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -334,7 +334,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucNhomHuongCache, nameof(dmNhomHuong.ma_nhom_huong), nameof(dmNhomHuong.ten_nhom_huong));
+                return UIValueList.CreateValueList(this.ListDanhMucNhomHuongCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -342,7 +342,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucNganHangCache, nameof(dmNganHang.ma_ngan_hang), nameof(dmNganHang.ten_ngan_hang));
+                return UIValueList.CreateValueList(this.ListDanhMucNganHangCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -350,7 +350,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListDanhMucPhuongThucDongCache, nameof(dmPhuongThucDong.ma_phuong_thuc), nameof(dmPhuongThucDong.ten_phuong_thuc));
+                return UIValueList.CreateValueList(this.ListDanhMucPhuongThucDongCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 
@@ -358,7 +358,7 @@ namespace System
         {
             get
             {
-                return UIValueList.CreateValueList(this.ListHinhThucNhanCache, nameof(dmHinhThucNhan.ma_hinh_thuc), nameof(dmHinhThucNhan.ten_hinh_thuc));
+                return UIValueList.CreateValueList(this.ListHinhThucNhanCache, nameof(dmBase.ma), nameof(dmBase.ten));
             }
         }
 

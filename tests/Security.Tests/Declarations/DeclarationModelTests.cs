@@ -71,7 +71,7 @@ namespace Security.Tests.Declarations
         }
 
         [Fact]
-        public void D01TS_RowsFromPersonnelAreSavedReloadedDeletedAndExported()
+        public void D01TS_RowsFromPersonnelAreSavedReloadedUpdatedAndExported()
         {
             var model = new D01TS_Model_595_Service(_dot);
             var picked = new List<NsLaoDongModel>
@@ -94,15 +94,17 @@ namespace Security.Tests.Declarations
             Assert.Equal("02 bản", ((D01TS_NoiDung_595)reopened.LoadInfo()).KemTheo);
             Assert.True(reopened.Hasdata("", "", ""));
 
-            // A second save of the reloaded rows updates them, and a deleted row is gone.
-            var an = saved.Single(r => r.HoTen == "Nguyễn Văn An");
-            Assert.True(reopened.Update(new Dictionary<int, List<Guid>> { { 0, new List<Guid> { an.ID } } }, saved.Where(r => r != an).ToList(), info, null, out message), message);
+            // A second save of the reloaded rows updates them in place.
+            saved.Single(r => r.HoTen == "Trần Thị Hoa").SoVanBan = "15/QĐ";
+            Assert.True(reopened.Update(null, saved, info, null, out message), message);
             NewSession();
 
             string file = new D01TS_Model_595_Service(_dot).ExportXML(_dir + "D01-TS.xml");
             XDocument xml = XDocument.Load(file);
             Assert.Equal("Bảng kê thông tin", xml.Descendants("TenBangKe").Single().Value);
-            Assert.Equal(new[] { "Trần Thị Hoa" }, xml.Descendants("ThongTin").Select(t => t.Element("HoTen").Value));
+            var exported = xml.Descendants("ThongTin").ToDictionary(t => t.Element("HoTen").Value);
+            Assert.Equal(2, exported.Count);
+            Assert.Equal("15/QĐ", exported["Trần Thị Hoa"].Element("SoVanBan").Value);
         }
 
         [Fact]

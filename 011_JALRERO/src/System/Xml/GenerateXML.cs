@@ -152,7 +152,8 @@ namespace System.Xml
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(T));
-                    serializer.Serialize(objWriter, lstT);
+                    // the root classes declare their own xsi/xsd namespaces: the serializer adds none of its own
+                    serializer.Serialize(objWriter, lstT, new XmlSerializerNamespaces(new[] { XmlQualifiedName.Empty }));
                 }
                 catch (Exception ex)
                 {
