@@ -97,7 +97,7 @@ namespace JALRERO.Frm.ModuleHeThong
             }
             string missHeader = "";
             UIGrid.FixGrid(ugDanhSach);
-            var dicHeader = UIGrid.FixGridInTeamplate(ugDanhSach, dicTemplateCauHinhChuan[0], out missHeader, true);
+            UIGrid.FixGridInTeamplate(ugDanhSach, dicTemplateCauHinhChuan[0], out missHeader, true);
 
             var Layout = e.Layout.Bands[0];
             missHeader = string.Empty;
@@ -229,7 +229,7 @@ namespace JALRERO.Frm.ModuleHeThong
             {
                 if (!e.ReInitialize)
                 {
-                    e.Row.Cells["view"].ButtonAppearance.Image = Frm.Properties.Resources.ChiTiet;
+                    e.Row.Cells["view"].ButtonAppearance.Image = Properties.Resources.ChiTiet;
                 }
             }
             catch (Exception ex)

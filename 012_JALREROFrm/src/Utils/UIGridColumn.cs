@@ -11,7 +11,7 @@ namespace JALRERO.Frm.Utils
 {
     public static partial class UIGridColumn
     {
-        public static void CheckColumn_And_SetData(UltraGrid ultraGrid, string nameCloumn, Infragistics.Win.ValueList valueList, int band = 0)
+        public static void CheckColumn_And_SetData(this UltraGrid ultraGrid, string nameCloumn, Infragistics.Win.ValueList valueList, int band = 0)
         {
             if (ultraGrid.CheckUltraGridColumn(band, nameCloumn) != null)
             {
@@ -23,7 +23,7 @@ namespace JALRERO.Frm.Utils
         {
         }
 
-        public static void CheckColumn_And_SetData(UltraGrid ultraGrid, string nameCloumn, UltraCombo ultraCombo, int band = 0)
+        public static void CheckColumn_And_SetData(this UltraGrid ultraGrid, string nameCloumn, UltraCombo ultraCombo, int band = 0)
         {
             if (ultraGrid.CheckUltraGridColumn(band, nameCloumn) != null)
             {

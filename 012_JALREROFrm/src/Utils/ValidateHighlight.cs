@@ -137,7 +137,7 @@ namespace JALRERO.Frm.Utils
                                         {
                                             string tooltip = " chỉ có " + d.Maxleng + " ký tự";
                                             rowInvalid = true;
-                                            OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.EXCEPTION, d.KeyCot, "");
+                                            LogFile.LogToFile(LogFileType.EXCEPTION, d.KeyCot, "");
                                             HighlightGrid_Cell(UgDanhSach, cell, d.TenCot + tooltip);
                                             message = message + d.TenCot + tooltip + "\r";
                                         }
@@ -155,7 +155,7 @@ namespace JALRERO.Frm.Utils
                                             {
                                                 //xac dinh smallcolumn
                                                 CauHinhCotGrid cauHinhCot = dictionaryOneBand[d.SmallerThan];
-                                                OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.EXCEPTION, d.KeyCot, "");
+                                                LogFile.LogToFile(LogFileType.EXCEPTION, d.KeyCot, "");
                                                 var tooltip = " cũ hơn " + cauHinhCot.TenCot;
                                                 rowInvalid = true;
                                                 HighlightGrid_Cell(UgDanhSach, cell, d.TenCot + tooltip);
@@ -170,7 +170,7 @@ namespace JALRERO.Frm.Utils
                                     if (d.CheckNotNull)
                                     {
                                         rowInvalid = true;
-                                        OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.EXCEPTION, d.KeyCot, "");
+                                        LogFile.LogToFile(LogFileType.EXCEPTION, d.KeyCot, "");
                                         HighlightGrid_Cell(UgDanhSach, cell, d.TenCot + tooltip);
                                         message = message + d.TenCot + tooltip + "\r";
                                     }
@@ -185,7 +185,7 @@ namespace JALRERO.Frm.Utils
                                             if (valueCha!=null && lstValueCha != null && lstValueCha.Contains(valueCha.Trim()))
                                             {
                                                 rowInvalid = true;
-                                                OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.EXCEPTION, d.KeyCot, "");
+                                                LogFile.LogToFile(LogFileType.EXCEPTION, d.KeyCot, "");
                                                 HighlightGrid_Cell(UgDanhSach, cell, d.TenCot + tooltip);
                                                 message = message + d.TenCot + tooltip + "\r";
                                             }
@@ -211,7 +211,7 @@ namespace JALRERO.Frm.Utils
                 if (vl.ValueListItems.Cast<ValueListItem>().All(c => c.DataValue != null && !c.DataValue.ToString().Trim().Equals(data.ToString().Trim())))
                 {
                     rowInvalid = true;
-                    OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.EXCEPTION, cauHinhCotGrid.KeyCot, "");
+                    LogFile.LogToFile(LogFileType.EXCEPTION, cauHinhCotGrid.KeyCot, "");
                     HighlightGrid_Cell(ugDanhSach, cell, cauHinhCotGrid.TenCot + tooltip);
                     message = message + cauHinhCotGrid.TenCot + tooltip + "\r";
                 }
@@ -423,7 +423,7 @@ namespace JALRERO.Frm.Utils
         public bool ValidateToCauHinhCot(string pathCauHinhCot, List<Control> lstControls, bool trueClear = true)
         {
             IDictionary<Control, InputType> input = new Dictionary<Control, InputType>();
-            Dictionary<string, CauHinhCotGrid> CauHinhCot = Frm.Utils.GetList.LoadCauHinhGrid(pathCauHinhCot);
+            Dictionary<string, CauHinhCotGrid> CauHinhCot = GetList.LoadCauHinhGrid(pathCauHinhCot);
             foreach (var item in lstControls)
             {
                 if (!input.ContainsKey(item))
@@ -447,10 +447,10 @@ namespace JALRERO.Frm.Utils
                     }
                     else
                     {
-                        OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.ERROR, "không tìm thấy cau hinh: " + item.Name, "");
+                        LogFile.LogToFile(LogFileType.ERROR, "không tìm thấy cau hinh: " + item.Name, "");
                         foreach (KeyValuePair<Control, InputType> keyValuePair in input)
                         {
-                            OBVENEX.Frame.LogFile.LogToFile(OBVENEX.Frame.LogFileType.ERROR, "cau hinh: " + keyValuePair.Key.Name, "");
+                            LogFile.LogToFile(LogFileType.ERROR, "cau hinh: " + keyValuePair.Key.Name, "");
                         }
                     }
                 }
@@ -544,7 +544,7 @@ namespace JALRERO.Frm.Utils
                     if (value != null && StringUtil.IsNotNull(value.ToString()) && comboEditor.Enabled)
                     {
                         var ok = true;
-                        foreach (var value1 in comboEditor.Items)
+                        foreach (ValueListItem value1 in comboEditor.Items)
                         {
                             if (value1.DataValue == value)
                             {

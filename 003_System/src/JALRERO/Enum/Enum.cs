@@ -298,7 +298,11 @@ namespace JALRERO.Enum
         KhongCap = 0,
         CapThon = 8,
         CapLoaiCheDo,
-        CapNganHang
+        CapNganHang,
+        // Other names the callers use for the same levels.
+        None = KhongCap, Tinh = CapTinh, Three = CapHuyen, Huyen = CapHuyen, QuanHuyen = CapHuyen,
+        Five = CapXa, Xa = CapXa, XaPhuong = CapXa, Seven = CapBenhVien, BenhVien = CapBenhVien,
+        Eight = CapThon, Thon = CapThon, CheDo = CapLoaiCheDo, NhomHuong = CapLoaiCheDo, NganHang = CapNganHang
     }
 
     public enum MucHuongDRAROLOR

@@ -91,6 +91,7 @@ namespace JALRERO.Interfaces595.Model
                 }
 
                 #endregion
+                _iTkService.CommitTran(_transaction);
 
             }
 

@@ -68,6 +68,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     _GCS_NoiDung_595_Service.Update(_object);
                 }
+                _GCS_NoiDung_595_Service.CommitTran(trans);
             }
             catch (Exception ex)
             {

@@ -52,6 +52,7 @@ namespace JALRERO.Interfaces595.Model {
                 } else {
                     _BusinessService.Update(dataDb);
                 }
+                _BusinessService.CommitTran(tran);
             }
             catch (Exception ex) {
                 _BusinessService.RolbackTran(tran);

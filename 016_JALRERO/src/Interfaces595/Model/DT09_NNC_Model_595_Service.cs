@@ -55,6 +55,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     _service.Update(noi_dung_modal);
                 }
+                _service.CommitTran(Transation);
             }
             catch (Exception ex)
             {

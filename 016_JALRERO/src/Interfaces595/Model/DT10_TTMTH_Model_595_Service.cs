@@ -64,6 +64,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     _tkService.Update(obj);
                 }
+                _tkService.CommitTran(objectTran);
             }
             catch (Exception ex)
             {

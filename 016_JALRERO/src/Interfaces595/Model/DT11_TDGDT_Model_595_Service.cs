@@ -55,6 +55,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     service.Update(oldItem);
                 }
+                service.CommitTran(tran);
             }
             catch (Exception ex)
             {
