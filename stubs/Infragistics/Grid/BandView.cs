@@ -136,7 +136,7 @@ namespace Infragistics.Win.UltraWinGrid
                 View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 if (fit == AutoFitStyle.ExtendLastColumn && View.Columns.Count > 0) View.Columns[View.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 View.RowHeadersVisible = band.Resolve(o => o.RowSelectors, DefaultableBoolean.Default) != DefaultableBoolean.False;
-                View.ColumnHeadersVisible = band.ColHeadersVisible != DefaultableBoolean.False;
+                View.ColumnHeadersVisible = band.ColHeadersVisible;
                 View.ColumnHeadersHeightSizeMode = wrap ? DataGridViewColumnHeadersHeightSizeMode.AutoSize : DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
                 View.MultiSelect = band.Resolve(o => o.SelectTypeRow, SelectType.Default) != SelectType.Single;
                 var click = band.Resolve(o => o.CellClickAction, CellClickAction.Default);

@@ -185,7 +185,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index => Layout?.Bands.IndexOf(this) ?? 0;
         public UltraGridOverride Override => ovr ?? (ovr = new UltraGridOverride());
         internal bool HasOverride => ovr != null;
-        public DefaultableBoolean ColHeadersVisible { get; set; }
+        public bool ColHeadersVisible { get; set; } = true;
         public bool Expandable { get; set; } = true;
         public int Indentation { get; set; }
         public int MaxRows { get; set; }
