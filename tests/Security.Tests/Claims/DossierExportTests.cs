@@ -18,6 +18,7 @@ using NHibernate.Cfg;
 using NHibernate.Connection;
 using NHibernate.Dialect;
 using NHibernate.Driver;
+using Security.Tests.Services;
 using Xunit;
 
 namespace Security.Tests.Claims
@@ -34,25 +35,8 @@ namespace Security.Tests.Claims
 
         public DossierExportTests()
         {
-            Assembly frm = typeof(AutoSQLiteHelper).Assembly;
-            var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
-                .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            File.WriteAllBytes(_db, schema);
             Directory.CreateDirectory(_dir);
-            NHibernateSessionManager.Instance.Reset();
-            NHibernateSessionManager.Instance.CustomConfigHandler = path =>
-            {
-                var configuration = new Configuration();
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, typeof(DriverConnectionProvider).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(SQLite20Driver).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + _db + ";Version=3");
-                return Fluently.Configure(configuration)
-                    .Mappings(m => m.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
-                    .BuildConfiguration().BuildSessionFactory();
-            };
-            XElement castle = XDocument.Load(frm.Location + ".config").Root.Element("castle");
-            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
+            DataServicesTests.OpenProgramDatabase(_db);
         }
 
         public void Dispose()

@@ -14,6 +14,7 @@ using NHibernate.Cfg;
 using NHibernate.Connection;
 using NHibernate.Dialect;
 using NHibernate.Driver;
+using Security.Tests.Services;
 using Xunit;
 
 namespace Security.Tests.MainWindow
@@ -29,24 +30,7 @@ namespace Security.Tests.MainWindow
 
         public DeclarationPeriodTests()
         {
-            Assembly frm = typeof(AutoSQLiteHelper).Assembly;
-            var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
-                .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            File.WriteAllBytes(_db, schema);
-            NHibernateSessionManager.Instance.Reset();
-            NHibernateSessionManager.Instance.CustomConfigHandler = path =>
-            {
-                var configuration = new Configuration();
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, typeof(DriverConnectionProvider).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(SQLite20Driver).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + _db + ";Version=3");
-                return Fluently.Configure(configuration)
-                    .Mappings(m => m.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
-                    .BuildConfiguration().BuildSessionFactory();
-            };
-            XElement castle = XDocument.Load(frm.Location + ".config").Root.Element("castle");
-            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
+            DataServicesTests.OpenProgramDatabase(_db);
             CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A" });
         }
 

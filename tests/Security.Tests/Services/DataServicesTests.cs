@@ -37,10 +37,19 @@ namespace Security.Tests.Services
 
         public DataServicesTests()
         {
+            OpenProgramDatabase(_db);
+        }
+
+        /// <summary>
+        /// The program's empty business database (its embedded schema) at <paramref name="db"/>, a session factory on it
+        /// with the 595 mappings (as Bootstrapper builds it), and IoC from the castle section of the program's App.config.
+        /// </summary>
+        internal static void OpenProgramDatabase(string db)
+        {
             Assembly frm = typeof(AutoSQLiteHelper).Assembly;
             var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
                 .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            File.WriteAllBytes(_db, schema);
+            File.WriteAllBytes(db, schema);
             NHibernateSessionManager.Instance.Reset();
             NHibernateSessionManager.Instance.CustomConfigHandler = path =>
             {
@@ -48,7 +57,7 @@ namespace Security.Tests.Services
                 configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, typeof(DriverConnectionProvider).AssemblyQualifiedName);
                 configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(SQLite20Driver).AssemblyQualifiedName);
                 configuration.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
-                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + _db + ";Version=3");
+                configuration.SetProperty(NHibernate.Cfg.Environment.ConnectionString, "Data Source=" + db + ";Version=3");
                 return Fluently.Configure(configuration)
                     .Mappings(m => m.FluentMappings.AddFromAssemblyOf<JALRERO.Mapping595.nsLaoDongMap>())
                     .BuildConfiguration().BuildSessionFactory();
