@@ -10,5 +10,8 @@ namespace JALRERO.Interfaces595
     public interface IcfgThongTinChungService : IBaseService<cfgThongTinChung, string>
     {
         cfgThongTinChung GetByIdDonVi(string IdDonVi);
+
+        /// <summary>Print settings of a declaration batch: the row keyed by the batch id.</summary>
+        cfgThongTinChung GetEntityById(System.Guid dotKeKhaiId);
     }
 }

@@ -64,6 +64,12 @@ namespace JALRERO.Frm
 
         #region methods
 
+        /// <summary>Writes a trace line for a user action (method, action, value) to the program's log.</summary>
+        public static void ShowLdgClickMark(System.Reflection.MethodBase method, string action, string value, object data)
+        {
+            LogFile.LogToFile(LogFileType.TRACE, string.Format("{0}.{1}: {2} {3}", method == null ? "" : method.DeclaringType?.Name + "." + method.Name, action, value, data));
+        }
+
         public static void StartTeamViewer()
         {
             try

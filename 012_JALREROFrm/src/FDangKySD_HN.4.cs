@@ -154,10 +154,6 @@ namespace JALRERO.Frm
 			((Form)form).ClientSize = size;
 		}
 
-		internal static object GetControls(object control)
-		{
-			return ((Control)control).Controls;
-		}
 
 		internal static object GetResourceObject(object resourceManager, object name)
 		{
@@ -169,10 +165,6 @@ namespace JALRERO.Frm
 			((Form)form).Icon = (Icon)icon;
 		}
 
-		internal static void SetName(object control, object name)
-		{
-			((Control)control).Name = (string)name;
-		}
 
 		internal static void ResumeControlLayout(object control, bool performLayout)
 		{

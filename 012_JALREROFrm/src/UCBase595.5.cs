@@ -19,9 +19,9 @@ namespace JALRERO.Frm
         {
             UltraGridRow row = null;
 
-            if (GlobalStore.IsGridSortSingle)
+            if (UgDanhSach.DisplayLayout.Override.HeaderClickAction == HeaderClickAction.SortSingle)
             {
-                List<UltraGridRow> list = UgDanhSach.GetRows(GridRowType.FilterRow).Cast<UltraGridRow>().ToList();
+                List<UltraGridRow> list = UgDanhSach.Rows.Cast<UltraGridRow>().ToList();
                 if (list.Count() > 0)
                 {
                     row = list[UgDanhSach.DisplayLayout.Bands[0].Rows.Count - 1];
@@ -38,7 +38,7 @@ namespace JALRERO.Frm
                     }
                     else
                     {
-                        List<UltraGridRow> listFilter = UgDanhSach.GetRows(GridRowType.FilterRow).Cast<UltraGridRow>().ToList();
+                        List<UltraGridRow> listFilter = UgDanhSach.Rows.Cast<UltraGridRow>().ToList();
                         if (listFilter.Count() > 0)
                         {
                             row = listFilter[listFilter.Count - 1];
@@ -59,7 +59,7 @@ namespace JALRERO.Frm
 
             if (row != null && UgDanhSach.ActiveCell != null)
             {
-                Utils.UIGrid.ChiToiDong(UgDanhSach, row.Cells[UgDanhSach.ActiveCell.Column.Key]);
+                Utils.UIGrid.ChiToiDong(UgDanhSach, row, UgDanhSach.ActiveCell.Column.Index);
             }
             return row;
         }
@@ -73,20 +73,20 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Dictionary<int, Dictionary<string, CauHinhCotGrid>> LoadCauHinhGrid()
         {
-            if (v93558S053 == null)
+            if (_cauHinhCotGrid == null)
             {
-                v93558S053 = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
+                _cauHinhCotGrid = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
                 foreach (KeyValuePair<int, List<string>> item in GetTeamplate())
                 {
                     Dictionary<string, CauHinhCotGrid> grid = null;
-                    if (v93558S053.ContainsKey(item.Key))
+                    if (_cauHinhCotGrid.ContainsKey(item.Key))
                     {
-                        grid = v93558S053[item.Key];
+                        grid = _cauHinhCotGrid[item.Key];
                     }
                     else
                     {
                         grid = new Dictionary<string, CauHinhCotGrid>();
-                        v93558S053.Add(item.Key, grid);
+                        _cauHinhCotGrid.Add(item.Key, grid);
                     }
                     //load các file cấu hình vào 1 grid
                     foreach (string path in item.Value)
@@ -105,7 +105,7 @@ namespace JALRERO.Frm
 
                 }
             }
-            return v93558S053;
+            return _cauHinhCotGrid;
         }
         #endregion
     }

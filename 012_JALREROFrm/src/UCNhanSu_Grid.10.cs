@@ -21,12 +21,12 @@ namespace JALRERO.Frm
             var result = new Dictionary<string, string>();
             if (newRow != null && update)
             {
-                result.Add(cULRq0IaPq.NameProperty(o=>o.HoTen), ynTR2prlOm.NameProperty(o=>o.HoTen));
-                result.Add(cULRq0IaPq.NameProperty(o=>o.MasoJALRERO), ynTR2prlOm.NameProperty(o=>o.MasoJALRERO));
-                result.Add(cULRq0IaPq.NameProperty(o=>o.CCNS), ynTR2prlOm.NameProperty(o=>o.CCNS));
-                result.Add(cULRq0IaPq.NameProperty(o=>o.NgaySinh), ynTR2prlOm.NameProperty(o=>o.NgaySinh));
-                result.Add(cULRq0IaPq.NameProperty(o=>o.GioiTinh), ynTR2prlOm.NameProperty(o=>o.GioiTinh));
-                result.Add(cULRq0IaPq.NameProperty(o=>o.CMND), ynTR2prlOm.NameProperty(o=>o.CMND));
+                result.Add(Property.NameProperty(o=>o.HoTen), PropertyTK1TSThanhVien.NameProperty(o=>o.HoTen));
+                result.Add(Property.NameProperty(o=>o.MasoJALRERO), PropertyTK1TSThanhVien.NameProperty(o=>o.MasoJALRERO));
+                result.Add(Property.NameProperty(o=>o.CCNS), PropertyTK1TSThanhVien.NameProperty(o=>o.CCNS));
+                result.Add(Property.NameProperty(o=>o.NgaySinh), PropertyTK1TSThanhVien.NameProperty(o=>o.NgaySinh));
+                result.Add(Property.NameProperty(o=>o.GioiTinh), PropertyTK1TSThanhVien.NameProperty(o=>o.GioiTinh));
+                result.Add(Property.NameProperty(o=>o.CMND), PropertyTK1TSThanhVien.NameProperty(o=>o.CMND));
             }
 
             return result;
@@ -40,17 +40,17 @@ namespace JALRERO.Frm
             if (newRow != null)
             {
                 var cells = newRow.Cells;
-                if ((bool)cells[ih1RZ2vB40.NameProperty(o=>o.LayDiaChiHKTheoNN)].Value)
+                if ((bool)cells[PropertyTK1.NameProperty(o=>o.LayDiaChiHKTheoNN)].Value)
                 {
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Matinh_NN), ih1RZ2vB40.NameProperty(o=>o.MaTinh));
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Mahuyen_NN), ih1RZ2vB40.NameProperty(o=>o.MaHuyen));
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Maxa_NN), ih1RZ2vB40.NameProperty(o=>o.MaXa));
+                    result.Add(Property.NameProperty(o=>o.Matinh_NN), PropertyTK1.NameProperty(o=>o.MaTinh));
+                    result.Add(Property.NameProperty(o=>o.Mahuyen_NN), PropertyTK1.NameProperty(o=>o.MaHuyen));
+                    result.Add(Property.NameProperty(o=>o.Maxa_NN), PropertyTK1.NameProperty(o=>o.MaXa));
                 }
-                if ((bool)cells[ih1RZ2vB40.NameProperty(o=>o.LayDiaChiHKTheoKS)].Value)
+                if ((bool)cells[PropertyTK1.NameProperty(o=>o.LayDiaChiHKTheoKS)].Value)
                 {
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Matinh_KS), ih1RZ2vB40.NameProperty(o=>o.MaTinh));
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Mahuyen_KS), ih1RZ2vB40.NameProperty(o=>o.MaHuyen));
-                    result.Add(cULRq0IaPq.NameProperty(o=>o.Maxa_KS), ih1RZ2vB40.NameProperty(o=>o.MaXa));
+                    result.Add(Property.NameProperty(o=>o.Matinh_KS), PropertyTK1.NameProperty(o=>o.MaTinh));
+                    result.Add(Property.NameProperty(o=>o.Mahuyen_KS), PropertyTK1.NameProperty(o=>o.MaHuyen));
+                    result.Add(Property.NameProperty(o=>o.Maxa_KS), PropertyTK1.NameProperty(o=>o.MaXa));
                 }
             }
             return result;

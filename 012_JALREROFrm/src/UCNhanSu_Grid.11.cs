@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 using Newtonsoft.Json;
 using JALRERO.Utils;
 using UltilsLog;
+using Resources = JALRERO.Frm.Properties.Resources;
 
 namespace JALRERO.Frm
 {
@@ -23,11 +24,11 @@ namespace JALRERO.Frm
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             if (row != null)
             {
-                if ((bool)row.Cells[this.ynTR2prlOm.NameProperty((TK1TS_ThanhVien_595_Model x) => x.LayDiaChiKSTheoKS_TV)].Value)
+                if ((bool)row.Cells[this.PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model x) => x.LayDiaChiKSTheoKS_TV)].Value)
                 {
-                    dictionary.Add(this.cULRq0IaPq.NameProperty((NsLaoDongModel x) => x.Matinh_KS), this.ynTR2prlOm.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Matinh_KS));
-                    dictionary.Add(this.cULRq0IaPq.NameProperty((NsLaoDongModel x) => x.Mahuyen_KS), this.ynTR2prlOm.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Mahuyen_KS));
-                    dictionary.Add(this.cULRq0IaPq.NameProperty((NsLaoDongModel x) => x.Maxa_KS), this.ynTR2prlOm.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Maxa_KS));
+                    dictionary.Add(this.Property.NameProperty((NsLaoDongModel x) => x.Matinh_KS), this.PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Matinh_KS));
+                    dictionary.Add(this.Property.NameProperty((NsLaoDongModel x) => x.Mahuyen_KS), this.PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Mahuyen_KS));
+                    dictionary.Add(this.Property.NameProperty((NsLaoDongModel x) => x.Maxa_KS), this.PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model x) => x.Maxa_KS));
                 }
             }
             return dictionary;
@@ -68,20 +69,20 @@ namespace JALRERO.Frm
 
         private Dictionary<int, Dictionary<string, CauHinhCotGrid>> GetCauHinhCotGrid()
         {
-            if (this.au4R1ixeyp == null)
+            if (this._dicCauHinhTruong == null)
             {
-                this.au4R1ixeyp = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
+                this._dicCauHinhTruong = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
                 foreach (KeyValuePair<int, List<string>> current in this.PostPath())
                 {
                     Dictionary<string, CauHinhCotGrid> dictionary = null;
-                    if (this.au4R1ixeyp.ContainsKey(current.Key))
+                    if (this._dicCauHinhTruong.ContainsKey(current.Key))
                     {
-                        dictionary = this.au4R1ixeyp[current.Key];
+                        dictionary = this._dicCauHinhTruong[current.Key];
                     }
                     else
                     {
                         dictionary = new Dictionary<string, CauHinhCotGrid>();
-                        this.au4R1ixeyp.Add(current.Key, dictionary);
+                        this._dicCauHinhTruong.Add(current.Key, dictionary);
                     }
                     foreach (string current2 in current.Value)
                     {
@@ -98,7 +99,7 @@ namespace JALRERO.Frm
                     }
                 }
             }
-            return this.au4R1ixeyp;
+            return this._dicCauHinhTruong;
         }
 
         public List<NsLaoDongModel> GetEmployeeFromServer(string username, string matKhauMaHoa, int pageIndex,
@@ -109,7 +110,7 @@ namespace JALRERO.Frm
                 var ds = new List<NsLaoDongModel>();
                 total = 0;
                 var msgReturn = ConnectGateway.LayLaoDongTuServer(username, matKhauMaHoa, pageIndex, pageSize,
-                    ref total, 1);
+                    out total, 1);
                 if (msgReturn.OutEnum == EnumMessageReturn.Success)
                 {
                     return
@@ -126,24 +127,24 @@ namespace JALRERO.Frm
 
         public void SaveDataBeforeClose()
         {
-            if (!this.kovRLlQ759)
+            if (!this.isDataChanged)
             {
                 return;
             }
 
             this.SaveData();
-            this.kovRLlQ759 = false;
-            this.HArRXSAjcH.Clear();
-            this.vkwRB8pOVR.Clear();
-            this.VVQRpKoWQj.Clear();
+            this.isDataChanged = false;
+            this.lstNsLaoDongXoa.Clear();
+            this.lstNsPhuLucXoa.Clear();
+            this.lstNsThanhVienXoa.Clear();
             GC.Collect();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.b4tRll4eHr != null)
+            if (disposing && this.components != null)
             {
-                this.b4tRll4eHr.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

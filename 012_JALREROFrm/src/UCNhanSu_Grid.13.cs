@@ -35,12 +35,12 @@ namespace JALRERO.Frm
                 nsLaoDongService.Update(xuatBienBan);
                 nsLaoDongService.CommitTran(service);
                 updateSuccess = true;
-                hasUnsavedChanges = false;
+                isDataChanged = false;
             }
             catch (Exception ex)
             {
                 nsLaoDongService.RoolbackTran(service);
-                LogSystem.Error(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 this.StartNewAction(() =>
                 {
                     frmWaiting.Close();

@@ -23,55 +23,55 @@ namespace JALRERO.Frm
 				if (row.Band.Index == 1 && row.ParentRow != null)
 				{
 					UltraGridRow parent = row.ParentRow;
-					string laChuHo = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.LaChuHo);
-					string hoTenChuHo = _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.Hoten_Chuho);
+					string laChuHo = Property.NameProperty((NsLaoDongModel Item) => Item.LaChuHo);
+					string hoTenChuHo = PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.Hoten_Chuho);
 					if (parent.Cells.Exists(laChuHo) && (bool)parent.Cells[laChuHo].Value && row.Cells.Exists(hoTenChuHo) && row.Cells[hoTenChuHo].Value == null)
 					{
-						row.Cells[hoTenChuHo].Value = parent.Cells[_laoDongProps.NameProperty((NsLaoDongModel Item) => Item.HoTen)].Value;
+						row.Cells[hoTenChuHo].Value = parent.Cells[Property.NameProperty((NsLaoDongModel Item) => Item.HoTen)].Value;
 					}
-					string loaiGiayTo = _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.LoaiGiayTo_);
+					string loaiGiayTo = PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.LoaiGiayTo_);
 					if (row.Cells.Exists(loaiGiayTo))
 					{
 						row.Cells[loaiGiayTo].Value = "";
 					}
-					string maTinh = _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaTinh);
-					string maHuyen = _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaHuyen);
-					string maXa = _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaXa);
-					string maTinhKS = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Matinh_KS);
-					string maHuyenKS = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Mahuyen_KS);
-					string maXaKS = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Maxa_KS);
+					string maTinh = PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaTinh);
+					string maHuyen = PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaHuyen);
+					string maXa = PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaXa);
+					string maTinhKS = Property.NameProperty((NsLaoDongModel Item) => Item.Matinh_KS);
+					string maHuyenKS = Property.NameProperty((NsLaoDongModel Item) => Item.Mahuyen_KS);
+					string maXaKS = Property.NameProperty((NsLaoDongModel Item) => Item.Maxa_KS);
 					CopyCellIfEmpty(parent, maTinhKS, row, maTinh);
 					CopyCellIfEmpty(parent, maHuyenKS, row, maHuyen);
 					CopyCellIfEmpty(parent, maXaKS, row, maXa);
-					CopyCellIfEmpty(parent, _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Matinh_NN), row, maTinh);
-					CopyCellIfEmpty(parent, _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Mahuyen_NN), row, maHuyen);
-					CopyCellIfEmpty(parent, _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.Maxa_NN), row, maXa);
+					CopyCellIfEmpty(parent, Property.NameProperty((NsLaoDongModel Item) => Item.Matinh_NN), row, maTinh);
+					CopyCellIfEmpty(parent, Property.NameProperty((NsLaoDongModel Item) => Item.Mahuyen_NN), row, maHuyen);
+					CopyCellIfEmpty(parent, Property.NameProperty((NsLaoDongModel Item) => Item.Maxa_NN), row, maXa);
 					CopyCellIfEmpty(parent, maTinhKS, row, maTinh);
 					CopyCellIfEmpty(parent, maHuyenKS, row, maHuyen);
 					CopyCellIfEmpty(parent, maXaKS, row, maXa);
 				}
 				if (row.Band.Index == 2)
 				{
-					row.Cells[_thanhVienProps.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.NguoiThamGia)].Value = 0;
+					row.Cells[PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.NguoiThamGia)].Value = 0;
 					UltraGridRow parent = row.ParentRow;
-					CopyCellIfEmpty(parent, _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaTinh), row, _thanhVienProps.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Matinh_KS));
-					CopyCellIfEmpty(parent, _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaHuyen), row, _thanhVienProps.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Mahuyen_KS));
-					CopyCellIfEmpty(parent, _phuLucProps.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaXa), row, _thanhVienProps.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Maxa_KS));
+					CopyCellIfEmpty(parent, PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaTinh), row, PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Matinh_KS));
+					CopyCellIfEmpty(parent, PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaHuyen), row, PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Mahuyen_KS));
+					CopyCellIfEmpty(parent, PropertyTK1.NameProperty((TK1TS_PhuLuc_595_Model Item) => Item.MaXa), row, PropertyTK1TSThanhVien.NameProperty((TK1TS_ThanhVien_595_Model Item) => Item.Maxa_KS));
 				}
 				if (row.Band.Index == 0)
 				{
-					string quocTich = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.QuocTich);
+					string quocTich = Property.NameProperty((NsLaoDongModel Item) => Item.QuocTich);
 					if (row.Cells.Exists(quocTich))
 					{
 						row.Cells[quocTich].Value = "";
 					}
-					string danToc = _laoDongProps.NameProperty((NsLaoDongModel Item) => Item.DanToc);
+					string danToc = Property.NameProperty((NsLaoDongModel Item) => Item.DanToc);
 					if (row.Cells.Exists(danToc))
 					{
 						row.Cells[danToc].Value = "";
 					}
-					row.Cells[_laoDongProps.NameProperty((NsLaoDongModel Item) => Item.GioiTinh)].Value = 1;
-					row.Cells[_laoDongProps.NameProperty((NsLaoDongModel Item) => Item.CCNS)].Value = 0;
+					row.Cells[Property.NameProperty((NsLaoDongModel Item) => Item.GioiTinh)].Value = 1;
+					row.Cells[Property.NameProperty((NsLaoDongModel Item) => Item.CCNS)].Value = 0;
 				}
 			}
 			catch (Exception ex)

@@ -29,15 +29,15 @@ namespace JALRERO.Frm
             var cells = e.Cell.Row.Cells;
             string key = e.Cell.Column.Key;
 
-            string matinhKS = propertyDefault.NameProperty(x => x.Matinh_KS);
-            string mahuyenKS = propertyDefault.NameProperty(x => x.Mahuyen_KS);
-            string maxaKS = propertyDefault.NameProperty(x => x.Maxa_KS);
-            string matinhNN = propertyDefault.NameProperty(x => x.Matinh_NN);
-            string mahuyenNN = propertyDefault.NameProperty(x => x.Mahuyen_NN);
-            string maxaNN = propertyDefault.NameProperty(x => x.Maxa_NN);
-            string matinhHK = propertyDefault.NameProperty(x => x.Matinh_HK);
-            string mahuyenHK = propertyDefault.NameProperty(x => x.Mahuyen_HK);
-            string maxaHK = propertyDefault.NameProperty(x => x.Maxa_HK);
+            string matinhKS = Property.NameProperty(x => x.Matinh_KS);
+            string mahuyenKS = Property.NameProperty(x => x.Mahuyen_KS);
+            string maxaKS = Property.NameProperty(x => x.Maxa_KS);
+            string matinhNN = Property.NameProperty(x => x.Matinh_NN);
+            string mahuyenNN = Property.NameProperty(x => x.Mahuyen_NN);
+            string maxaNN = Property.NameProperty(x => x.Maxa_NN);
+            string matinhHK = Property.NameProperty(x => x.Matinh_HK);
+            string mahuyenHK = Property.NameProperty(x => x.Mahuyen_HK);
+            string maxaHK = Property.NameProperty(x => x.Maxa_HK);
 
             if (key == matinhKS)
             {

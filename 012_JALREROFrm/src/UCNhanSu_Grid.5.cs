@@ -19,7 +19,7 @@ namespace JALRERO.Frm
     {
         private void uGridDanhSachNhanVien_GotFocus(object sender, EventArgs e)
         {
-            kovRLlQ759 = true;
+            isDataChanged = true;
         }
 
         private void uGridAList_AfterRowActivate(object sender, EventArgs e)
@@ -48,38 +48,38 @@ namespace JALRERO.Frm
         {
             if (e.KeyCode == Keys.Return)
             {
-                MsORjWIX2c = 1;
-                r2aRM1AouZ();
+                _thePage = 1;
+                RefreshGrid();
             }
         }
 
         private void txtPageIndex_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
-            r2aRM1AouZ();
+            RefreshGrid();
         }
 
         private void btnFirstPage_Click(object sender, EventArgs e)
         {
-            MsORjWIX2c = 1;
-            r2aRM1AouZ();
+            _thePage = 1;
+            RefreshGrid();
         }
 
         private void btnPreviousPage_Click(object sender, EventArgs e)
         {
-            MsORjWIX2c--;
-            r2aRM1AouZ();
+            _thePage--;
+            RefreshGrid();
         }
 
         private void btnNextPage_Click(object sender, EventArgs e)
         {
-            MsORjWIX2c++;
-            r2aRM1AouZ();
+            _thePage++;
+            RefreshGrid();
         }
 
         private void btnLastPage_Click(object sender, EventArgs e)
         {
-            MsORjWIX2c = P2sRmqPdvJ();
-            r2aRM1AouZ();
+            _thePage = TotalPage;
+            RefreshGrid();
         }
 
         private void InsToolImportEx_Click(object sender, EventArgs e)
@@ -99,12 +99,12 @@ namespace JALRERO.Frm
                 return;
             }
 
-            MsORjWIX2c = 1;
-            NVsR6qioP7();
+            _thePage = 1;
+            RefreshGrid();
 
             Utils.UIGridColumn.CheckColumn_And_SetData(
-                A1908PTbA9,
-                cULRq0IaPq.NameProperty(lp => lp.MaPhongBan),
+                ultraGrid1,
+                Property.NameProperty(lp => lp.MaPhongBan),
                 Utils.UIValueList.CreateValueList(
                     FX.Core.IoC.Resolve<InsPhongBan595Service>()
                     .LayDanhSachPhongBan(LoginInfo.MaDonVi), "TenPhongBan", "MaPhongBan", false),
@@ -129,7 +129,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                LogError.LogErrorToFile(ex);
+                LogFile.LogExceptionToFile(ex);
                 ZMessageNotify.OkInformation("Có lỗi trong quá trình tải file mẫu import", "Thông báo");
             }
         }
@@ -166,9 +166,9 @@ namespace JALRERO.Frm
                 return;
             }
 
-            if (A1908PTbA9.Selected.Rows.Count > 0)
+            if (ultraGrid1.Selected.Rows.Count > 0)
             {
-                foreach (UltraGridRow row in A1908PTbA9.Selected.Rows)
+                foreach (UltraGridRow row in ultraGrid1.Selected.Rows)
                 {
                     int bandIndex = row.Band.Index;
                     if (bandIndex == 0)
@@ -176,7 +176,7 @@ namespace JALRERO.Frm
                         var nhanVien = row.ListObject as NsLaoDongModel;
                         if (nhanVien != null)
                         {
-                            HArRXSAjcH.Add(nhanVien);
+                            lstNsLaoDongXoa.Add(nhanVien);
                         }
                     }
                     else if (bandIndex == 1)
@@ -184,7 +184,7 @@ namespace JALRERO.Frm
                         var phuLuc = row.ListObject as TK1TS_PhuLuc_595_Model;
                         if (phuLuc != null)
                         {
-                            vkwRB8pOVR.Add(phuLuc);
+                            lstNsPhuLucXoa.Add(phuLuc);
                         }
                     }
                     else if (bandIndex == 2)
@@ -192,28 +192,28 @@ namespace JALRERO.Frm
                         var thanhVien = row.ListObject as TK1TS_ThanhVien_595_Model;
                         if (thanhVien != null)
                         {
-                            VVQRpKoWQj.Add(thanhVien);
+                            lstNsThanhVienXoa.Add(thanhVien);
                         }
                     }
                 }
 
-                A1908PTbA9.DeleteSelectedRows(false);
+                ultraGrid1.DeleteSelectedRows(false);
                 return;
             }
 
-            if (A1908PTbA9.ActiveCell == null)
+            if (ultraGrid1.ActiveCell == null)
             {
                 return;
             }
 
-            UltraGridRow activeRow = A1908PTbA9.ActiveCell.Row;
-            int activeBandIndex = A1908PTbA9.ActiveCell.Band.Index;
+            UltraGridRow activeRow = ultraGrid1.ActiveCell.Row;
+            int activeBandIndex = ultraGrid1.ActiveCell.Band.Index;
             if (activeBandIndex == 0)
             {
                 var nhanVien = activeRow.ListObject as NsLaoDongModel;
                 if (nhanVien != null)
                 {
-                    HArRXSAjcH.Add(nhanVien);
+                    lstNsLaoDongXoa.Add(nhanVien);
                 }
             }
             else if (activeBandIndex == 1)
@@ -221,7 +221,7 @@ namespace JALRERO.Frm
                 var phuLuc = activeRow.ListObject as TK1TS_PhuLuc_595_Model;
                 if (phuLuc != null)
                 {
-                    vkwRB8pOVR.Add(phuLuc);
+                    lstNsPhuLucXoa.Add(phuLuc);
                 }
             }
             else if (activeBandIndex == 2)
@@ -229,18 +229,18 @@ namespace JALRERO.Frm
                 var thanhVien = activeRow.ListObject as TK1TS_ThanhVien_595_Model;
                 if (thanhVien != null)
                 {
-                    VVQRpKoWQj.Add(thanhVien);
+                    lstNsThanhVienXoa.Add(thanhVien);
                 }
             }
 
             activeRow.Selected = true;
             activeRow.Activated = true;
-            A1908PTbA9.DeleteSelectedRows(false);
+            ultraGrid1.DeleteSelectedRows(false);
         }
 
         private void btnLamMoi_Click(object sender, EventArgs e)
         {
-            r2aRM1AouZ();
+            RefreshGrid();
         }
 
         private void button_SuaCot_Click(object sender, EventArgs e)
@@ -248,10 +248,10 @@ namespace JALRERO.Frm
             try
             {
                 new FPhongBan595().ShowDialog(this);
-                NVsR6qioP7();
+                RefreshGrid();
 
-                UltraGrid ultraGrid = A1908PTbA9;
-                PropertyDefault<NsLaoDongModel> lambdaProperty = cULRq0IaPq;
+                UltraGrid ultraGrid = ultraGrid1;
+                PropertyDefault<NsLaoDongModel> lambdaProperty = Property;
 
                 Utils.UIGridColumn.CheckColumn_And_SetData(ultraGrid, lambdaProperty.NameProperty(lp => lp.MaPhongBan),
                     Utils.UIValueList.CreateValueList(
@@ -262,7 +262,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                LogError.LogErrorToFile(ex);
+                LogFile.LogExceptionToFile(ex);
                 ZMessageNotify.OkError("Có lỗi trong quá trình lưu lại dữ liệu: " + LogError.GetMessage(ex),
                     "Thông báo");
             }
@@ -306,7 +306,7 @@ namespace JALRERO.Frm
 
                 if (success)
                 {
-                    r2aRM1AouZ();
+                    RefreshGrid();
                 }
                 else
                 {
@@ -315,7 +315,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                LogError.LogErrorToFile(ex);
+                LogFile.LogExceptionToFile(ex);
                 MessageBox.Show("Có lỗi trong quá trình xóa dữ liệu", "Thông báo",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

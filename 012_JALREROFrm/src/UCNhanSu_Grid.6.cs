@@ -33,22 +33,22 @@ namespace JALRERO.Frm
       string filename = saveFileDialog.FileName;
       if(string.Equals(Path.GetExtension(filename), string.Empty))
         filename += ".xls";
-      this.fqWRP9NhoB(filename);
+      this.ExportToFile(filename);
     }
 
     private void btnReload_Click(object sender, EventArgs e)
     {
-      this.aDkRyM8Xl7();
+      this.SaveData();
     }
 
     private void cboPageSize_SelectedIndexChanged(object sender, EventArgs e)
     {
       int num1 = 50;
-      int.TryParse(this.Ol3RdWyMA2.Text, out num1);
+      int.TryParse(this.cboSoBanGhi.Text, out num1);
       if(num1 <= 0)
         num1 = 50;
       CurrentContext.ShowLdgClickMark(MethodBase.GetCurrentMethod(), "PageChanged", num1.ToString(), null);
-      this.YogRYJwqds = num1;
+      this._maxRecord = num1;
       this.RefreshGrid();
     }
 
@@ -60,35 +60,35 @@ namespace JALRERO.Frm
     public UltraGridRow InsertRowGrid()
     {
       UltraGridRow row = null;
-      if(this.A1908PTbA9.ActiveRow != null)
+      if(this.ultraGrid1.ActiveRow != null)
       {
-        UltraGridBand band = this.A1908PTbA9.ActiveRow.Band;
-        if(band.Index != 1 || !this.A1908PTbA9.Rows.GetRowEnumerator(GridRowType.DataRow, band, null).Cast<UltraGridRow>().Any<UltraGridRow>())
+        UltraGridBand band = this.ultraGrid1.ActiveRow.Band;
+        if(band.Index != 1 || !this.ultraGrid1.Rows.GetRowEnumerator(GridRowType.DataRow, band, null).Cast<UltraGridRow>().Any<UltraGridRow>())
           row = band.AddNew();
         return row;
       }
-      if(this.A1908PTbA9.ActiveCell == null)
+      if(this.ultraGrid1.ActiveCell == null)
         return row;
-      UltraGridBand cellBand = this.A1908PTbA9.ActiveCell.Row.Band;
-      if(cellBand.Index != 1 || !this.A1908PTbA9.Rows.GetRowEnumerator(GridRowType.DataRow, cellBand, null).Cast<UltraGridRow>().Any<UltraGridRow>())
+      UltraGridBand cellBand = this.ultraGrid1.ActiveCell.Row.Band;
+      if(cellBand.Index != 1 || !this.ultraGrid1.Rows.GetRowEnumerator(GridRowType.DataRow, cellBand, null).Cast<UltraGridRow>().Any<UltraGridRow>())
         row = cellBand.AddNew();
       if(row != null)
-        UIGrid.ChiToiDong(this.A1908PTbA9, row.Index, this.A1908PTbA9.ActiveCell.Column.Index);
+        UIGrid.ChiToiDong(this.ultraGrid1, row.Index, this.ultraGrid1.ActiveCell.Column.Index);
       return row;
     }
 
     private void LoadPhongBan()
     {
       InsPhongBan595Service phongBanService = IoC.Resolve<InsPhongBan595Service>();
-      this.AELRTRy6t4.DataSource = null;
-      this.AELRTRy6t4.Items.Clear();
-      phongBanService.SetDonVi(BaseAppConfig.MaDonVi, BaseAppConfig.MaCoQuan, BaseAppConfig.TenDonVi);
-      List<nsPhongBan595> list = phongBanService.LayDanhSachPhongBan(BaseAppConfig.MaDonVi);
-      this.AELRTRy6t4.DataSource = list;
-      this.AELRTRy6t4.DisplayMember = "Đội 2 - Khu Mẫu";
-      this.AELRTRy6t4.ValueMember = "Chi nhánh Ví Dụ";
+      this.ultraComboEditor1.DataSource = null;
+      this.ultraComboEditor1.Items.Clear();
+      phongBanService.KhoiTaoPhongBanMacDinh(CurrentContext.ThongTinChung.IdDonVi, CurrentContext.ThongTinChung.TenDangNhap, CurrentContext.ThongTinChung.TenDonVi);
+      List<nsPhongBan595> list = phongBanService.LayDanhSachPhongBan(CurrentContext.ThongTinChung.MaDonVi);
+      this.ultraComboEditor1.DataSource = list;
+      this.ultraComboEditor1.DisplayMember = "Đội 2 - Khu Mẫu";
+      this.ultraComboEditor1.ValueMember = "Chi nhánh Ví Dụ";
       GC.Collect();
-      this.AELRTRy6t4.SelectedIndex = 0;
+      this.ultraComboEditor1.SelectedIndex = 0;
     }
 
     private void RefreshGrid()
@@ -97,13 +97,13 @@ namespace JALRERO.Frm
       {
         UCNhanSu_Grid.az loader = new UCNhanSu_Grid.az();
         loader.rw = this;
-        if(this.kovRLlQ759)
+        if(this.isDataChanged)
         {
-          this.aDkRyM8Xl7();
-          this.kovRLlQ759 = false;
-          this.HArRXSAjcH.Clear();
-          this.vkwRB8pOVR.Clear();
-          this.VVQRpKoWQj.Clear();
+          this.SaveData();
+          this.isDataChanged = false;
+          this.lstNsLaoDongXoa.Clear();
+          this.lstNsPhuLucXoa.Clear();
+          this.lstNsThanhVienXoa.Clear();
           GC.Collect();
         }
         loader.lstNhanSu = new List<NsLaoDongModel>();
@@ -112,16 +112,16 @@ namespace JALRERO.Frm
         thread.Start();
         loader.waitingForm.ShowDialog(this);
         thread.Join();
-        this.NrLR9hbf0G = true;
-        this.GehR8Xmkuj(this.MsORjWIX2c, this.YogRYJwqds, this.dlpRnZKUWY);
-        this.K9URWU7MFM.DataSource = loader.lstNhanSu;
-        this.A1908PTbA9.DataSource = this.K9URWU7MFM;
-        this.A1908PTbA9.Refresh();
-        this.NrLR9hbf0G = false;
+        this.isLoading = true;
+        this.SetPageInfo(this._thePage, this._maxRecord, this._totalRecord);
+        this.bll.DataSource = loader.lstNhanSu;
+        this.ultraGrid1.DataSource = this.bll;
+        this.ultraGrid1.Refresh();
+        this.isLoading = false;
       }
       catch(Exception ex)
       {
-        BaseLogger.LogError(ex, LogFileType.Error, "");
+        LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
       }
     }
   }

@@ -20,7 +20,7 @@ namespace JALRERO.Frm
     {        
         private void InDanhSachSvDinhDanh()
         {
-            A1908PTbA9.PerformAction(UltraGridAction.ExitEditMode, false, false);
+            ultraGrid1.PerformAction(UltraGridAction.ExitEditMode, false, false);
             Application.DoEvents();
             bool updateSuccess = false;
             var frmWaiting = new FLoading1();

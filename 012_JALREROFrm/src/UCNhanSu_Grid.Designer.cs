@@ -12,25 +12,25 @@ namespace JALRERO.Frm
             int extraPage = totalRecord % recordPerPage == 0 ? 0 : 1;
             totalPage = totalRecord / recordPerPage + extraPage;
 
-            this.LlU03o8Kng.Enabled = true;
-            this.CqB05lpxUk.Enabled = true;
-            this.kcr0DXMCof.Enabled = true;
-            this.Ed20t5JOsj.Enabled = true;
+            this.ultraButton2.Enabled = true;
+            this.ultraButton3.Enabled = true;
+            this.ultraButton4.Enabled = true;
+            this.ultraButton5.Enabled = true;
 
             if (currentPage == 1)
             {
-                this.LlU03o8Kng.Enabled = false;
-                this.CqB05lpxUk.Enabled = false;
+                this.ultraButton2.Enabled = false;
+                this.ultraButton3.Enabled = false;
             }
 
             if (currentPage == totalPage)
             {
-                this.kcr0DXMCof.Enabled = false;
-                this.Ed20t5JOsj.Enabled = false;
+                this.ultraButton4.Enabled = false;
+                this.ultraButton5.Enabled = false;
             }
 
-            this.cDC0VCcfqa.Text = string.Concat(currentPage.ToString(), hkO3UOJqNODqsxkW5Lh(107020), (object)totalPage);
-            this.p6M0x8peCH.Text = hkO3UOJqNODqsxkW5Lh(107026) + totalRecord.ToString();
+            this.ultraLabel2.Text = string.Concat(currentPage.ToString(), hkO3UOJqNODqsxkW5Lh(107020), (object)totalPage);
+            this.ultraLabel1.Text = hkO3UOJqNODqsxkW5Lh(107026) + totalRecord.ToString();
         }
     }
 }

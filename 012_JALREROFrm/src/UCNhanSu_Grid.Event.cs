@@ -58,7 +58,7 @@ namespace JALRERO.Frm
                 }
                 catch (Exception ex)
                 {
-                    FileLogger.WriteLog(ex, LogFileType.ERROR);
+                    LogFile.LogExceptionToFile(ex, LogFileType.ERROR);
                     isErrorGetData = true;
                 }
 
@@ -270,7 +270,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                FileLogger.WriteLog(ex, LogFileType.ERROR);
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR);
                 Invoke(new Action(() =>
                 {
                     MessageBoxClient.ShowWarningMessage("L?i trong quá trěnh ??ng b? d? li?u!");

@@ -130,7 +130,7 @@ namespace JALRERO.Frm
             ultraGrid1.AfterRowActivate += new EventHandler(ultraGrid1_AfterRowActivate);
             ultraGrid1.AfterCellActivate += new EventHandler(ultraGrid1_AfterCellActivate);
             ultraGrid1.AfterRowUpdate += new RowEventHandler(ultraGrid1_AfterRowUpdate);
-            cboSoBanGhi.SelectedIndexChanged += new EventHandler(cboSoBanGhi_SelectedIndexChanged);
+            cboSoBanGhi.SelectedIndexChanged += new EventHandler(cboPageSize_SelectedIndexChanged);
 
             ultraGrid1.DisplayLayout.Override.ActiveRowAppearance.BackColor = Color.LightBlue;
             ultraGrid1.DisplayLayout.Override.SelectTypeRow = SelectType.Single;

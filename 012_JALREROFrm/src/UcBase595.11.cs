@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Core595.Common.CBCCLogger;
 
 namespace JALRERO.Frm
 {

@@ -24,7 +24,7 @@ namespace JALRERO.Frm
 			}
 			catch (Exception ex)
 			{
-				DataUtils.SaveLog(ex, LogFileType.Error, "");
+				LogFile.LogExceptionToFile(ex);
 			}
 
 			try
@@ -33,7 +33,7 @@ namespace JALRERO.Frm
 			}
 			catch (Exception ex)
 			{
-				DataUtils.SaveLog(ex, LogFileType.Error, "");
+				LogFile.LogExceptionToFile(ex);
 			}
 		}
 	}

@@ -6,14 +6,7 @@ namespace JALRERO.Frm
     using global::JALRERO.Core595;
     using global::JALRERO.Core595.Model;
     using global::JALRERO.Enum;
-    using global::JALRERO.Frm.Dialog.Nsld;
     using global::JALRERO.Frm.Properties;
-    using global::JALRERO.Frm.Resources;
-    using global::JALRERO.Frm.Utils.Common;
-    using global::JALRERO.Frm.Utils.NsldKecThua;
-    using global::JALRERO.Frm.Utils.UI;
-    using global::JALRERO.Interfaces595.Temp;
-    using global::JALRERO.Service;
     using global::JALRERO.Service595;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
@@ -40,11 +33,11 @@ namespace JALRERO.Frm
         /// <param name="e"></param>
         private void UgDanhSach_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
-            Wav5RBZF6X.DisplayLayout.ScrollBounds = ScrollBounds.ScrollToLastItem;
-            Wav5RBZF6X.LimitToList = true;
-            Wav5RBZF6X.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-            Wav5RBZF6X.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
-            Wav5RBZF6X.MaxDropDownItems = 10;
+            ultraComboBoxNhansu.DisplayLayout.ScrollBounds = ScrollBounds.ScrollToLastItem;
+            ultraComboBoxNhansu.LimitToList = true;
+            ultraComboBoxNhansu.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            ultraComboBoxNhansu.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
+            ultraComboBoxNhansu.MaxDropDownItems = 10;
 
             var band = e.Layout.Bands[0];
             band.RowLayoutStyle = RowLayoutStyle.ColumnLayout;
@@ -57,7 +50,7 @@ namespace JALRERO.Frm
             var layoutWidth = 0;
             var dropDownWidth = 0;
 
-            foreach (UltraGridColumn column in Wav5RBZF6X.DisplayLayout.Bands[0].Columns)
+            foreach (UltraGridColumn column in ultraComboBoxNhansu.DisplayLayout.Bands[0].Columns)
             {
                 if (NhanSu().All(x => x.KeyCot != column.Key))
                 {
@@ -73,9 +66,9 @@ namespace JALRERO.Frm
 
                 column.Header.Caption = cauHinh.TenCot;
 
-                if (cauHinh.DoDaiToiThieu > 0)
+                if (cauHinh.DoDaiNhoNhat > 0)
                 {
-                    column.MinWidth = cauHinh.DoDaiToiThieu;
+                    column.MinWidth = cauHinh.DoDaiNhoNhat;
                 }
                 if (cauHinh.DoDai > 0)
                 {
@@ -84,9 +77,9 @@ namespace JALRERO.Frm
                 cauHinh.DoDai = column.Width;
                 dropDownWidth += cauHinh.DoDai;
 
-                if (cauHinh.DoDaiToiDa > 0)
+                if (cauHinh.DoDaiLonNhat > 0)
                 {
-                    column.MaxWidth = cauHinh.DoDaiToiDa;
+                    column.MaxWidth = cauHinh.DoDaiLonNhat;
                 }
 
                 if (column.Key == CotTieuDe)
@@ -98,7 +91,7 @@ namespace JALRERO.Frm
                 layoutWidth = Math.Max(layoutWidth, column.RowLayoutColumnInfo.OriginX + column.RowLayoutColumnInfo.SpanX);
             }
 
-            Wav5RBZF6X.DropDownWidth = dropDownWidth + 3;
+            ultraComboBoxNhansu.DropDownWidth = dropDownWidth + 3;
             band.Columns[CotTieuDe].RowLayoutColumnInfo.SpanX = layoutWidth;
             band.Columns[CotTieuDe].RowLayoutColumnInfo.LabelPosition = LabelPosition.LabelOnly;
             band.Columns[CotTieuDe].Hidden = false;
@@ -115,13 +108,13 @@ namespace JALRERO.Frm
             {
                 if (e.Row != null)
                 {
-                    EPm5wCTmPs = (NsLaoDongModel)e.Row.ListObject;
-                    if (EPm5wCTmPs != null)
+                    _currentNhanSu = (NsLaoDongModel)e.Row.ListObject;
+                    if (_currentNhanSu != null)
                     {
-                        var nhanSu = (NsLaoDongModel)xA55cNQ2rF.GetById(EPm5wCTmPs.ID);
+                        var nhanSu = (NsLaoDongModel)nsLaoDongModel_Service.LayThongTinLaoDongVaPhuLuc(_currentNhanSu.ID);
                         if (nhanSu != null)
                         {
-                            if (mYR5VHJs49 != null && mYR5VHJs49.MaThuTuc == MaThuTucDieuChinh)
+                            if (_dotKeKhai != null && _dotKeKhai.ma_quy_trinh == MaThuTucDieuChinh)
                             {
                                 nhanSu.TienLuong_DK = nhanSu.TienLuong;
                                 nhanSu.PhuCapCV_DK = nhanSu.PhuCapCV;
@@ -136,26 +129,26 @@ namespace JALRERO.Frm
                             var phuLuc = nhanSu.ListTK1TS_PhuLuc_595.FirstOrDefault();
                             if (phuLuc != null)
                             {
-                                phuLuc.IDGoc = phuLuc.ID;
+                                phuLuc.ID_PhuLuc_In_DB = phuLuc.ID;
                                 phuLuc.ID = Guid.NewGuid();
                                 foreach (TK1TS_ThanhVien_595_Model thanhVien in phuLuc.ListThanhVien_595)
                                 {
-                                    thanhVien.IDGoc = thanhVien.ID;
+                                    thanhVien.ID_ThanhVien_In_DB = thanhVien.ID;
                                     thanhVien.ID = Guid.NewGuid();
-                                    thanhVien.IDPhuLuc = phuLuc.ID;
-                                    thanhVien.IDPhuLuc = phuLuc.IDGoc;
+                                    thanhVien.ID_PhuLuc_Binding = phuLuc.ID;
+                                    thanhVien.ID_PhuLuc_Binding = phuLuc.ID_PhuLuc_In_DB;
                                 }
                             }
 
                             ListResult.Add(Guid.NewGuid(), nhanSu);
-                            EPm5wCTmPs = nhanSu;
+                            _currentNhanSu = nhanSu;
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 
@@ -168,11 +161,11 @@ namespace JALRERO.Frm
         {
             try
             {
-                new ModuleNhanSu.FNhanSuChiTiet595(null).ShowDialog();
+                TaoForm("JALRERO.Frm.ModuleNhanSu.FNhanSuChiTiet595", (object)null).ShowDialog();
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 
@@ -229,17 +222,17 @@ namespace JALRERO.Frm
         {
             try
             {
-                if (Wav5RBZF6X.DataSource.GetType() == typeof(BindingList<NsLaoDongModel>))
+                if (ultraComboBoxNhansu.DataSource.GetType() == typeof(BindingList<NsLaoDongModel>))
                 {
-                    if (EPm5wCTmPs != null && q1m50aeo4O != null)
+                    if (_currentNhanSu != null && ultraGridMain != null)
                     {
-                        AutoFillAccoutingObject(q1m50aeo4O, EPm5wCTmPs, null);
+                        AutoFillAccoutingObject(ultraGridMain, _currentNhanSu, null);
                     }
                 }
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 
@@ -263,7 +256,7 @@ namespace JALRERO.Frm
 
                 if (cell == null)
                 {
-                    cell = uGrid.CellInEditModeOrNull();
+                    cell = uGrid.ActiveCell;
                 }
                 if (cell == null)
                 {
@@ -272,15 +265,15 @@ namespace JALRERO.Frm
 
                 cell.Row.Update();
                 object nhanvien = cell.Row.ListObject;
-                _model.ConvertNsLaoDongModelByNsLaoDongModel(model, nhanvien);
+                _model.ConvertDataToSelectNsLaoDongModel(model, nhanvien);
 
-                L543VxkubP();
+                Utils.UIGrid.RefreshData(ultraGridMain, false);
 
-                q1m50aeo4O.ActiveRow.Refresh(RefreshRow.FireInitializeRow);
+                ultraGridMain.ActiveRow.Refresh(RefreshRow.FireInitializeRow);
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 
@@ -297,7 +290,7 @@ namespace JALRERO.Frm
             if (e.Button.Key == "MoiThem")
             {
                 var ngS = bindingSource.Current;
-                var f = new FTraCuuHoGiaDinh(_model.ConvertDataByNsLaoDongModel(ngS));
+                var f = TaoForm("JALRERO.FTraCuuHoGiaDinh", _model.ConvertDataByNsLaoDongModel(ngS));
                 f.ShowDialog();
             }
         }
@@ -319,7 +312,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 
@@ -341,7 +334,7 @@ namespace JALRERO.Frm
 
                 row = uGrid.ActiveCell.Row;
 
-                if (rIe3z75dlN && uGrid.ActiveCell != null
+                if (_daTaiNhanSu && uGrid.ActiveCell != null
                     && uGrid.ActiveCell.Column.Key == _mapName.NameProperty(x => x.HoTen))
                 {
                     LoadDataControl();
@@ -353,7 +346,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
 

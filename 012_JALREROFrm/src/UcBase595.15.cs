@@ -25,12 +25,12 @@ namespace JALRERO.Frm
             _mapName_TK1TS_ThanhVien_595_Model = new PropertyDefault<TK1TS_ThanhVien_595_Model>();
             _mapName_TK1TS_LaoDong_595_Model = new PropertyDefault<TK1TS_LaoDong_595_Model>();
             uq = new Dictionary<string, object>();
-            GP93IkwU8s = true;
-            Cxq5up8bPM = new BindingList<NsLaoDongModel>();
-            EPm5wCTmPs = new NsLaoDongModel();
+            _isInitialized = true;
+            dsNhanSu = new BindingList<NsLaoDongModel>();
+            _currentNhanSu = new NsLaoDongModel();
             ListResult = new Dictionary<Guid, NsLaoDongModel>();
             bindingSource = new BindingSource();
-            Lvg5KOwNij = "";
+            _textValue = "";
         }
 
         void UgDanhSach_DoubleClickHeader(object sender, DoubleClickHeaderEventArgs e)
@@ -42,7 +42,7 @@ namespace JALRERO.Frm
                     if (e.Header.Column.Key == _mapName.NameProperty(m => m.HoTen))
                     {
                         UltraGrid grid = (UltraGrid)sender;
-                        if (GP93IkwU8s == true)
+                        if (_isInitialized == true)
                         {
                             grid.Rows.ExpandAll(true);
                         }
@@ -51,7 +51,7 @@ namespace JALRERO.Frm
                             grid.Rows.CollapseAll(true);
                         }
 
-                        GP93IkwU8s = !GP93IkwU8s;
+                        _isInitialized = !_isInitialized;
                     }
                 }
             }
@@ -87,7 +87,7 @@ namespace JALRERO.Frm
                         return;
                     }
 
-                    if (_model.Save(e.Row.ListObject))
+                    if (_model.Update(null, new List<object> { e.Row.ListObject }, null, null, out _))
                     {
                         bindingSource.ResetBindings(true);
                     }
@@ -143,7 +143,7 @@ namespace JALRERO.Frm
         {
             try
             {
-                UcBase.HienThiCellbiLoi((UltraGrid)sender);
+                HienThiCellbiLoi((UltraGrid)sender);
                 if (e.ErrorText.Contains("ERROR_TEXT_IGNORED"))
                 {
                     e.Cancel = true;
@@ -246,7 +246,7 @@ namespace JALRERO.Frm
                                 {
                                     continue;
                                 }
-                                dic.Add(item1.Key, item1.Value.sChuoiHienThi);
+                                dic.Add(item1.Key, item1.Value.TieuDeCot);
                             }
                         }
                     }

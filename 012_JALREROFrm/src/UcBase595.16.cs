@@ -20,15 +20,15 @@ namespace JALRERO.Frm
             this._mapName = new PropertyDefault<NsLaoDongModel>();
             this._mapNameTK1 = new PropertyDefault<TK1TS_LaoDong_595_Model>();
             this.uq = new Dictionary<string, object>();
-            this.GP93IkwU8s = true;
+            this._isInitialized = true;
 
-            this.Cxq5up8bPM = new BindingList<NsLaoDongModel>();
-            this.EPm5wCTmPs = new NsLaoDongModel();
+            this.dsNhanSu = new BindingList<NsLaoDongModel>();
+            this._currentNhanSu = new NsLaoDongModel();
             this.ListResult = new Dictionary<Guid, NsLaoDongModel>();
             this.bindingSource = new BindingSource();
 
-            this.Lvg5KOwNij = "";
-            this.mYR5VHJs49 = dotKeKhai;
+            this._textValue = "";
+            this._dotKeKhai = dotKeKhai;
         }
 
         private void contextMenuStrip_Opened(object sender, EventArgs e)
@@ -75,9 +75,9 @@ namespace JALRERO.Frm
         /// <inheritdoc />
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.jYy5DnkqZe != null)
+            if (disposing && this.components != null)
             {
-                this.jYy5DnkqZe.Dispose();
+                this.components.Dispose();
             }
 
             base.Dispose(disposing);
@@ -85,26 +85,26 @@ namespace JALRERO.Frm
 
         private void InitializeComponent()
         {
-            this.jYy5DnkqZe = new Container();
-            this.CE55t3JOLT
-                = new ContextMenuStrip(this.jYy5DnkqZe);
-            this.yTp5aFDTDZ
+            this.components = new Container();
+            this.contextMenuStrip
+                = new ContextMenuStrip(this.components);
+            this.toolStripMenuItem
                 = new ToolStripMenuItem();
-            this.CE55t3JOLT.SuspendLayout();
+            this.contextMenuStrip.SuspendLayout();
             this.SuspendLayout();
-            this.CE55t3JOLT.Items.AddRange(
+            this.contextMenuStrip.Items.AddRange(
                 new ToolStripItem[]
                 {
-                    this.yTp5aFDTDZ
+                    this.toolStripMenuItem
                 });
-            this.CE55t3JOLT.Name = "contextMenu_Termes";
-            this.CE55t3JOLT.Size = new Size(139, 26);
-            this.yTp5aFDTDZ.Name = "injectLuongToolStripMenuItem";
-            this.yTp5aFDTDZ
+            this.contextMenuStrip.Name = "contextMenu_Termes";
+            this.contextMenuStrip.Size = new Size(139, 26);
+            this.toolStripMenuItem.Name = "injectLuongToolStripMenuItem";
+            this.toolStripMenuItem
                 .ShortcutKeys
                 = (Keys.T | Keys.Control);
-            this.yTp5aFDTDZ.Size = new Size(138, 22);
-            this.yTp5aFDTDZ.Text = "Chèn dữ liệu";
+            this.toolStripMenuItem.Size = new Size(138, 22);
+            this.toolStripMenuItem.Text = "Chèn dữ liệu";
             this.AutoScaleDimensions =
                 new SizeF(7F, 17F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -115,7 +115,7 @@ namespace JALRERO.Frm
             this.Margin = new Padding(3, 4, 3, 4);
             this.Name = "UcTK1_TS_595";
             this.Size = new Size(642, 359);
-            this.CE55t3JOLT.ResumeLayout(false);
+            this.contextMenuStrip.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

@@ -1,9 +1,6 @@
-using JALRERO.Const;
-using JALRERO.ConstDungChung;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using JALRERO.Utils;
-using JALRERO.Utils.Excel;
 using FX.Core;
 using Infragistics.Documents.Excel;
 using Infragistics.Shared;
@@ -23,7 +20,7 @@ namespace JALRERO.Frm
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool GetCopyDataAddNew(object a) {
-            return ((FCopyData)a).AddNew;
+            return ((dynamic)a).AddNew;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,34 +16,14 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
 using File = System.IO.File;
 using FileInfo = System.IO.FileInfo;
-using Lib.Utils;
 using Point = System.Drawing.Point;
-using System.FuncUsing;
-using System.FileUtil;
-using System.ApplicationUtil;
-using JALRERO.Frm.Forms;
-using System.KeyFormUtil;
-using System.Renderer;
-using Lib.PMRenderer;
 using Infragistics.Win.UltraWinEditors;
-using JALRERO.Frm.XuLyDanVien595;
 using Infragistics.Win;
 using Infragistics.Documents.Excel;
 using Object = System.Object;
 using Infragistics.Win.UltraWinToolbars;
-using JALRERO.Frm.RptViewer;
-using JALRERO.Core595.MasterCallSearch;
 using System.IO.Compression;
-using JALRERO.Frm.ModuleChuyenDuLieu;
-using JALRERO.Frm.ModuleKyHieuNganChan;
-using JALRERO.Frm.ModuleKyHieuNganChan.DanhSachCSD;
-using JALRERO.Frm.ChiTieuPhatTuyen;
-using JALRERO.Frm.Services.DanhGiaChiTieuPhatTuyen;
 using Infragistics.Win.UltraWinExplorerBar;
-using JALRERO.Core595.Interface;
-using System.ApplicationUtil595;
-using JALRERO.Core595.Domain.TK2_TK3;
-using JALRERO.Core595.Domain.TK1_TS_UsingAudit;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 
@@ -468,7 +448,7 @@ namespace JALRERO.Frm
 
         internal static void AddInitializeRowHandler(object grid, object handler)
         {
-            ((UltraGrid)grid).InitializeRow += (InitializeRowEventHandler)handler;
+            ((UltraGrid)grid).InitializeRow += (Infragistics.Win.UltraWinGrid.InitializeRowEventHandler)handler;
         }
 
         internal static void AddAfterCellUpdateHandler(object grid, object handler)
@@ -483,7 +463,7 @@ namespace JALRERO.Frm
 
         internal static void AddGridErrorHandler(object grid, object handler)
         {
-            ((UltraGrid)grid).Error += (ErrorEventHandler)handler;
+            ((UltraGrid)grid).Error += (Infragistics.Win.UltraWinGrid.ErrorEventHandler)handler;
         }
 
         internal static void AddCellDataErrorHandler(object grid, object handler)

@@ -4,7 +4,6 @@ namespace JALRERO.Frm
     using JALRERO.Core595.Model;
     using JALRERO.Frm.ModuleToKhai595;
     using JALRERO.Frm.Utils;
-    using JALRERO.Properties;
     using JALRERO.Service595;
     using JALRERO.Service595.Model;
     using Infragistics.Documents.Excel;
@@ -12,6 +11,7 @@ namespace JALRERO.Frm
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Runtime.CompilerServices;
@@ -22,19 +22,20 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ExportXML(string path)
         {
-            return _model.ExportXML(bindingSource.DataSource, path);
+            return _model.ExportXML(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ExportExcel(string path, string pathBarCode, string pathChuKy)
         {
-            return _model.ExportExcel(bindingSource.DataSource, path, pathBarCode, pathChuKy, ThongTinDonVi.Instance.TenDonVi, ThongTinDonVi.Instance.MaDonVi, ThongTinDonVi.Instance.DiaChi, ThongTinDonVi.Instance.DienThoai, ThongTinDonVi.Instance.NguoiLapBieu);
+            ThongTin donVi = CurrentContext.ThongTinChung ?? new ThongTin();
+            return _model.ExportExcel(path, pathBarCode, pathChuKy, donVi.TenDonVi, donVi.MaDonVi, donVi.DiaChi, donVi.NguoiKy, donVi.TenTinhThanh);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ExportWord(string path, string pathBarCode, string pathChuKy, string tenCQBHXH)
         {
-            return _model.ExportWord(bindingSource.DataSource, path, pathBarCode, pathChuKy, tenCQBHXH);
+            return _model.ExportWord(path, pathBarCode, pathChuKy, tenCQBHXH);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,13 +54,13 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CopyDataClick()
         {
-            FCopyData data = new FCopyData(this._model.dot_ke_khai);
+            dynamic data = TaoForm("JALRERO.Frm.FCopyData", this._model.dot_ke_khai);
             if (data.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             object dataGrid = this.bindingSource.DataSource;
-            BindingList<NsLaoDongModel> list = this._model.CopyData(data.ListResult, dataGrid, data.add_new);
+            object list = this._model.CopyData(data.ListResult, dataGrid, data.add_new);
             this.bindingSource.EndEdit();
             this.bindingSource.DataSource = list;
             UIGrid.RefreshData(this.UgDanhSach, true);
@@ -101,12 +102,12 @@ namespace JALRERO.Frm
         protected virtual void LayLaoDong(UltraGrid ultraGrid)
         {
             object dataGrid = this.bindingSource.DataSource;
-            frmChonNhanSu595 frmChonNhanSu = new frmChonNhanSu595(dataGrid, this._model.dot_ke_khai);
+            dynamic frmChonNhanSu = TaoForm("JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595", dataGrid, this._model.dot_ke_khai);
             if (frmChonNhanSu.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            object list = this._model.ImportNsLaoDongToGrid(dataGrid, frmChonNhanSu.ListResult);
+            object list = this._model.ImportNsLaoDongToGrid(dataGrid, (Dictionary<Guid, NsLaoDongModel>)frmChonNhanSu.ListResult);
             this.bindingSource.EndEdit();
             this.bindingSource.DataSource = list;
             this.SauKhiNapDuLieu();
@@ -116,7 +117,7 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Hasdata()
         {
-            return this._model.CheckHasData("", "", ThongTinDonVi.Instance.MaCoQuanQuanLy);
+            return this._model.Hasdata(this._model.dot_ke_khai?.ma_quy_trinh, "", CurrentContext.ThongTinChung?.IdDonVi);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,7 +286,7 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void HuongDanSuDung()
         {
-            AppTools.OpenWithSystemDefault(TempFileCollection.GetTempFileName(TempFileType.HUONGDANSUDUNG));
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "HUONGDANSUDUNG.pdf"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -325,11 +326,11 @@ namespace JALRERO.Frm
                             continue;
                         }
                         flag2 = true;
-                        this.Highlight.HighlightValidationErrorCell(this.UgDanhSach, oValidateCell, pair2.Value);
+                        this.Highlight.HighlightGrid_Cell(this.UgDanhSach, oValidateCell, pair2.Value.Message);
                     }
                     if (flag2)
                     {
-                        this.Highlight.AddQueue(this.UgDanhSach, this.UgDanhSach.Rows[pair.Key], Resources.BaseModel);
+                        this.Highlight.HighlightGrid_Row(this.UgDanhSach, this.UgDanhSach.Rows[pair.Key], Properties.Resources.BaseModel);
                         flag = true;
                     }
                 }

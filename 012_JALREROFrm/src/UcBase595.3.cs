@@ -17,38 +17,38 @@ namespace JALRERO.Frm
             try
             {
                 var formartGre = WorkbookFormat.Excel97To2003;
-                OiR5soh2o1.DisplayLayout.ViewStyle = ViewStyle.SingleBand;
+                UgDanhSach.DisplayLayout.ViewStyle = ViewStyle.SingleBand;
 
                 var exporter = new UltraGridExcelExporter();
-                exporter.CellExported += u8E3aNdVMY;
-                exporter.HeaderRowExporting += yUk3bRYXdi;
-                exporter.RowExporting += Tpk3M5IDbM;
-                exporter.InitializeRow += ay63vZvb0R;
-                exporter.InitializeColumn += a9X3y0pKLD;
-                exporter.HeaderCellExporting += AXm3JAq82B;
-                exporter.ExportStarted += d9A3PtCvFo;
-                exporter.Export(OiR5soh2o1, filepath, formartGre);
+                exporter.CellExported += Exporter_CellExportedXoaBandCon;
+                exporter.HeaderRowExporting += Exporter_HeaderRowExporting;
+                exporter.RowExporting += Exporter_RowExporting;
+                exporter.InitializeRow += OnInitializeRow;
+                exporter.InitializeColumn += OnInitializeColumn;
+                exporter.HeaderCellExporting += OnHeaderCellExporting;
+                exporter.ExportStarted += OnExportStarted;
+                exporter.Export(UgDanhSach, filepath, formartGre);
 
-                exporter.HeaderRowExporting -= yUk3bRYXdi;
-                exporter.CellExported -= u8E3aNdVMY;
-                exporter.CellExported += kDv369aEoq;
-                exporter.CellExporting += Ksl3Ny2RI3;
-                exporter.HeaderRowExporting += OET3kgKFtZ;
-                exporter.ExportEnding += eeb3DIVFpe;
-                exporter.ExportStarted += gyS3ttjAVX;
+                exporter.HeaderRowExporting -= Exporter_HeaderRowExporting;
+                exporter.CellExported -= Exporter_CellExportedXoaBandCon;
+                exporter.CellExported += Exporter_CellExported;
+                exporter.CellExporting += OnCellExporting;
+                exporter.HeaderRowExporting += Exporter_HeaderRowExportingTheoGhiChu;
+                exporter.ExportEnding += Exporter_ExportEnding;
+                exporter.ExportStarted += Exporter_ExportStarted;
 
                 var workbook = Workbook.Load(filepath);
                 workbook.WindowOptions.ScrollBars = Infragistics.Documents.Excel.ScrollBars.None;
                 var worksheet = workbook.Worksheets[0];
                 workbook.WindowOptions.SelectedWorksheet = worksheet;
-                exporter.Export(OiR5soh2o1, workbook, 2, 0);
+                exporter.Export(UgDanhSach, workbook, 2, 0);
 
-                OiR5soh2o1.DisplayLayout.ViewStyle = GetTeamplate().Keys.Count > 1 ? ViewStyle.MultiBand : ViewStyle.SingleBand;
+                UgDanhSach.DisplayLayout.ViewStyle = GetTeamplate().Keys.Count > 1 ? ViewStyle.MultiBand : ViewStyle.SingleBand;
 
-                for (int rowNumber = 3; rowNumber < OiR5soh2o1.Rows.Count + 3; rowNumber++)
+                for (int rowNumber = 3; rowNumber < UgDanhSach.Rows.Count + 3; rowNumber++)
                 {
                     for (int colNumber = 0;
-                         colNumber < OiR5soh2o1.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Count(column => !column.Hidden);
+                         colNumber < UgDanhSach.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Count(column => !column.Hidden);
                          colNumber++)
                     {
                         var cellFormat = worksheet.Rows[rowNumber].Cells[colNumber].CellFormat;
@@ -66,7 +66,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                LogUtils.WriteLog(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex);
             }
         }
 

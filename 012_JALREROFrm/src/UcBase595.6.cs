@@ -8,7 +8,6 @@ using JALRERO.Core595.Model;
 using System.Linq.Expressions;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;
-using JALRERO.Core595.Domain.ChungTu;
 
 namespace JALRERO.Frm
 {
@@ -43,9 +42,9 @@ namespace JALRERO.Frm
                                 Utils.UIValueList.GetVlstAuto(ultraRow.Cells[maTinhKS], ultraRow.Cells[maHuyenKS], Cap.Five, ultraRow.Cells[maXaKS], null);
                             }
 
-                        SetNameFromCode(ultraRow, maTinhKS, tenTinhKS);
-                        SetNameFromCode(ultraRow, maHuyenKS, tenHuyenKS);
-                        SetNameFromCode(ultraRow, maXaKS, tenXaKS);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maTinhKS, tenTinhKS);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maHuyenKS, tenHuyenKS);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maXaKS, tenXaKS);
 
                         string maTinhNN = _mapName.NameProperty(p => p.Matinh_NN);
                         string tenTinhNN = _mapName_TK1TS_LaoDong_595_Model.NameProperty(p => p.TenTinh_NN);
@@ -66,9 +65,9 @@ namespace JALRERO.Frm
                                 Utils.UIValueList.GetVlstAuto(ultraRow.Cells[maTinhNN], ultraRow.Cells[maHuyenNN], Cap.Five, ultraRow.Cells[maXaNN], null);
                             }
 
-                        SetNameFromCode(ultraRow, maTinhNN, tenTinhNN);
-                        SetNameFromCode(ultraRow, maHuyenNN, tenHuyenNN);
-                        SetNameFromCode(ultraRow, maXaNN, tenXaNN);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maTinhNN, tenTinhNN);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maHuyenNN, tenHuyenNN);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maXaNN, tenXaNN);
 
                         string maTinhHK = _mapName.NameProperty(p => p.Matinh_HK);
                         string maHuyenHK = _mapName.NameProperty(p => p.Mahuyen_HK);
@@ -97,8 +96,8 @@ namespace JALRERO.Frm
                                 Utils.UIValueList.GetVlstAuto(ultraRow.Cells[maTinhBenhVien], ultraRow.Cells[maBenhVien], Cap.Seven);
                             }
 
-                        SetNameFromCode(ultraRow, maTinhBenhVien, tenTinhBenhVien);
-                        SetNameFromCode(ultraRow, maBenhVien, tenBenhVien);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maTinhBenhVien, tenTinhBenhVien);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maBenhVien, tenBenhVien);
 
                         string maTinh = _mapName_TK1TS_PhuLuc_595_Model.NameProperty(p => p.MaTinh);
                         string tenTinh = _mapName_TK1TS_PhuLuc_595_Model.NameProperty(p => p.TenTinh);
@@ -127,17 +126,17 @@ namespace JALRERO.Frm
                                 Utils.UIValueList.GetVlstAuto(ultraRow.Cells[maTinh], ultraRow.Cells[maHuyen], Cap.Eight, ultraRow.Cells[maXa], ultraRow.Cells[maThon]);
                             }
 
-                        SetNameFromCode(ultraRow, maTinh, tenTinh);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maTinh, tenTinh);
 
-                        SetNameFromCode(ultraRow, maHuyen, tenHuyen);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maHuyen, tenHuyen);
 
-                        SetNameFromCode(ultraRow, maXa, tenXa);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maXa, tenXa);
 
-                        SetNameFromCode(ultraRow, maThon, tenThon);
+                        Utils.UIGrid.GetTextToComboRow(ultraRow, maThon, tenThon);
                     }
                     catch (Exception ex)
                     {
-                        LogFile.LogToFileErr(ex);
+                        LogFile.LogExceptionToFile(ex);
                     }
 
                     try
@@ -146,23 +145,23 @@ namespace JALRERO.Frm
                         {
                             if (ultraRow.Cells.Exists(_mapName.NameProperty(p => p.CCNS)) && ultraRow.Cells[_mapName.NameProperty(p => p.CCNS)].Value != null && ultraRow.Cells[_mapName.NameProperty(p => p.CCNS)].Value.ToString() != "")
                             {
-                                ECCNS cap_thap = ultraRow.Cells[_mapName.NameProperty(p => p.CCNS)].Value.ToInt32().ToEnum<ECCNS>();
+                                ECCNS cap_thap = (ECCNS)Convert.ToInt32(ultraRow.Cells[_mapName.NameProperty(p => p.CCNS)].Value);
 
                                 if (ultraRow.Cells.Exists(_mapName.NameProperty(p => p.NgaySinh)))
                                 {
                                     switch (cap_thap)
                                     {
-                                        case ECCNS.Thang:
+                                        case ECCNS.ThangNam:
                                             if (ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value != null && ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value.ToString() != "")
                                             {
-                                                DateTime toDate4 = Utils.UtilsCommon.ToDate(ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value, false);
+                                                DateTime toDate4 = (System.StringUtil.ConvertStringToDateVN(Convert.ToString(ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value)) ?? DateTime.MinValue);
                                                 ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value = new DateTime(toDate4.Year, toDate4.Month, 1);
                                             }
                                             break;
                                         case ECCNS.Nam:
                                             if (ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value != null && ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value.ToString() != "")
                                             {
-                                                DateTime toDate5 = Utils.UtilsCommon.ToDate(ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value, false);
+                                                DateTime toDate5 = (System.StringUtil.ConvertStringToDateVN(Convert.ToString(ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value)) ?? DateTime.MinValue);
                                                 ultraRow.Cells[_mapName.NameProperty(p => p.NgaySinh)].Value = new DateTime(toDate5.Year, 1, 1);
                                             }
                                             break;
@@ -175,7 +174,7 @@ namespace JALRERO.Frm
                     }
                     catch (Exception ex)
                     {
-                        LogFile.LogToFileErr(ex);
+                        LogFile.LogExceptionToFile(ex);
                     }
 
                     try
@@ -194,7 +193,7 @@ namespace JALRERO.Frm
                     }
                     catch (Exception ex)
                     {
-                        LogFile.LogToFileErr(ex);
+                        LogFile.LogExceptionToFile(ex);
                     }
 
                     try
@@ -203,13 +202,13 @@ namespace JALRERO.Frm
                     }
                     catch (Exception ex)
                     {
-                        LogFile.LogToFileErr(ex);
+                        LogFile.LogExceptionToFile(ex);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogFile.LogToFileErr(ex);
+                LogFile.LogExceptionToFile(ex);
             }
         }
 

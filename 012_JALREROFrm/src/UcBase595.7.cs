@@ -1,4 +1,3 @@
-using JALRERO.Frm.Base595.Interface;
 using JALRERO.Utils;
 using System;
 using System.Collections.Generic;
@@ -25,14 +24,14 @@ namespace JALRERO.Frm
             ToolStripMenuItem copyColValue = new ToolStripMenuItem();
 
 
-            UgDanhSach.CellDataError += UggridDSThuTucData_CellDataError;
-            UgDanhSach.InitializeRow += UggridDSThuTucData_InitializeRow;
-            UgDanhSach.KeyPress += UgridDSThuTucData_KeyPress;
-            UgDanhSach.DoubleClickHeader += UggridDSThuTucDSLoaiData_DoubleClickHeader;
+            UgDanhSach.CellDataError += UgDanhSach_CellDataError;
+            UgDanhSach.InitializeRow += grdData_IndexRowCombo_InitializeRow;
+            UgDanhSach.KeyPress += uGrid_KeyPress;
+            UgDanhSach.DoubleClickHeader += UgDanhSach_DoubleClickHeader;
             UgDanhSach.BeforeRowInsert += UgDanhSach_BeforeRowInsert;
-            UgDanhSach.CellChange += UgDanhSach_CellChange;
-            UgDanhSach.AfterRowActivate += UgDanhSach_AfterRowActivate;
-            UgDanhSach.AfterRowInsert += UgDanhSach_AfterRowInsert;
+            UgDanhSach.CellChange += SyncDiaBanCells;
+            UgDanhSach.AfterRowActivate += UgDanhSach_AfterCellActivate;
+            UgDanhSach.AfterRowInsert += uGrid_XuatExcel_RowListChanged;
             UgDanhSach.BeforePerformAction += UgDanhSach_BeforePerformAction;
             UgDanhSach.InitializeLayout += Ug_InitializeLayout;
             UgDanhSach.Error += UgDanhSach_Error;

@@ -10,15 +10,10 @@ using Infragistics.Documents.Excel;
 using Ionic.Zip;
 
 using FX.Core;
-using CorpUtil595;
-using Toan595.Toan;
 
-using Toan595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using CommonFunction595;
 
-using xFrm595.User;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
 using DataObject;
@@ -111,11 +106,11 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                CheckForLogFile.ErrorLog_595(ex);
+                LogFile.LogExceptionToFile(ex);
             }
             try
             {
-                thayDoiLuoiHienThi(sender, e);
+                AfterRowInsert(sender, e);
             }
             catch (Exception ex)
             {

@@ -2,7 +2,6 @@ using JALRERO.Core595.Domain;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595.Model;
-using FX.Utils;
 using Infragistics.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -18,13 +17,7 @@ using System.Threading;
 using System.Windows.Forms;
 using JALRERO.Service595;
 using JALRERO.Utils;
-using JALRERO.Utils.XML;
 using JALRERO.Core595.Model;
-using agsXMPP.Xml.Dom;
-using agsXMPP.protocol.extensions.filetransfer;
-using JALRERO.Core.FX;
-using JALRERO.Interfaces;
-using JALRERO.Frm.ChucNangTongHop;
 using Ionic.Zlib;
 using JALRERO.Core595;
 using System.Xml.Serialization;
@@ -32,11 +25,8 @@ using NPOI.SS.UserModel;
 using System.Security.AccessControl;
 using Castle.Core.Internal;
 using Newtonsoft.Json;
-using JALRERO.Core595.Model.ChuyenDoi;
-using JALRERO.Core595.Domain.models;
 using System.Collections.Concurrent;
 using System.Data.SqlClient;
-using JALRERO.Service595.Domain;
 using Infragistics.Win.UltraWinExplorerBar;
 
 namespace JALRERO.Frm
@@ -129,12 +119,12 @@ namespace JALRERO.Frm
             {
                 if (this.customCreationFilter2 != null)
                 {
-                    this.customCreationFilter2.RefreshButtonClick -= new CustomCreationFilter2.RefreshButtonClickEventHandler(this.customCreationFilter2_RefreshButtonClick);
+                    this.customCreationFilter2.RefreshButtonClick -= new CustomCreationFilter2.RefreshButtonClickEventHandler(this.BtnThemNhanSu_ElementClick);
                 }
                 this.customCreationFilter2 = value;
                 if (this.customCreationFilter2 != null)
                 {
-                    this.customCreationFilter2.RefreshButtonClick += new CustomCreationFilter2.RefreshButtonClickEventHandler(this.customCreationFilter2_RefreshButtonClick);
+                    this.customCreationFilter2.RefreshButtonClick += new CustomCreationFilter2.RefreshButtonClickEventHandler(this.BtnThemNhanSu_ElementClick);
                 }
             }
         }
@@ -142,7 +132,7 @@ namespace JALRERO.Frm
         {
             if (this.Highlight != null)
             {
-                this.Highlight.ClearHighlight();
+                this.Highlight.ClearAllHighlight();
             }
             if (this._model != null && this._model.IdDelete != null)
             {
@@ -152,35 +142,34 @@ namespace JALRERO.Frm
             {
                 int max = 0;
                 this.nsLaoDongModel_Service = new NsLaoDongModel_Service();
-                if (this._dotKeKhai != null && this._dotKeKhai.IdKyKeKhai != null
-                    && Convert.ToString(GlobalProperty.Instance.GetValue("", null)) == "")
+                if (this._dotKeKhai != null && this._dotKeKhai.to_chuc_id != null)
                 {
-                    this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.IdKyKeKhai, "", "", 1, 2, ref max);
+                    this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.to_chuc_id, "", "", 1, 2, ref max);
                     if (max <= 100 && max >= 1)
                     {
                         this._daTaiNhanSu = true;
                         this.dsNhanSu = new BindingList<NsLaoDongModel>(
-                            this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.IdKyKeKhai, "", "", 1, int.MaxValue, ref max)
+                            this.nsLaoDongModel_Service.TimKiemNhanSu(this._dotKeKhai.to_chuc_id, "", "", 1, int.MaxValue, ref max)
                         );
                     }
                 }
                 this.customCreationFilter = new CustomCreationFilter2();
                 this.ultraComboBoxNhansu = new UltraCombo();
-                this.ultraComboBoxNhansu.InitializeLayout -= new InitializeLayoutEventHandler(this.ultraComboBoxNhansu_InitializeLayout);
-                this.ultraComboBoxNhansu.InitializeLayout += new InitializeLayoutEventHandler(this.ultraComboBoxNhansu_InitializeLayout);
+                this.ultraComboBoxNhansu.InitializeLayout -= new InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
+                this.ultraComboBoxNhansu.InitializeLayout += new InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
                 this.ultraComboBoxNhansu.DataSource = this.dsNhanSu;
                 this.ultraComboBoxNhansu.ValueMember = _mapName.NameProperty(o => o.HoTen);
                 this.ultraComboBoxNhansu.DisplayMember = _mapName.NameProperty(o => o.HoTen);
                 this.ultraComboBoxNhansu.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
                 this.ultraComboBoxNhansu.Visible = false;
                 this.ultraComboBoxNhansu.CreationFilter = this.customCreationFilter;
-                this.ultraComboBoxNhansu.RowSelected -= new RowSelectedEventHandler(this.ultraComboBoxNhansu_RowSelected);
-                this.ultraComboBoxNhansu.RowSelected += new RowSelectedEventHandler(this.ultraComboBoxNhansu_RowSelected);
+                this.ultraComboBoxNhansu.RowSelected -= new RowSelectedEventHandler(this.CboNhanSu_RowSelected);
+                this.ultraComboBoxNhansu.RowSelected += new RowSelectedEventHandler(this.CboNhanSu_RowSelected);
                 this.Controls.Add(this.ultraComboBoxNhansu);
             }
             catch (Exception ex)
             {
-                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex);
             }
             if (this.bindingSource == null)
             {
@@ -211,7 +200,7 @@ namespace JALRERO.Frm
         private void BindingGrid()
         {
             this.bindingSource.ResetBindings(true);
-            FormUtil.BindingData(this.UgDanhSach, this.bindingSource, "");
+            this.UgDanhSach.DataSource = this.bindingSource;
             Utils.UIGrid.RefreshData(this.UgDanhSach, false);
         }
         protected virtual bool LoadData()
@@ -226,7 +215,7 @@ namespace JALRERO.Frm
             this.CommitGridEdit();
             if (this._model != null && !string.IsNullOrWhiteSpace(pathImportXML))
             {
-                this._model.Save(EnvironmentExtensions.GetUser(), null);
+                this._model.DeleteAll(this._model.dot_ke_khai.to_chuc_id, null);
             }
             bool flag = this.SaveData();
             if (flag && this._model != null)
@@ -251,7 +240,7 @@ namespace JALRERO.Frm
         {
             if (this._model != null)
             {
-                if (this._model.Save(EnvironmentExtensions.GetUser(), null))
+                if (this._model.DeleteAll(this._model.dot_ke_khai.to_chuc_id, null))
                 {
                     this.bindingSource.Clear();
                     this.LoadForm(null);
@@ -264,25 +253,25 @@ namespace JALRERO.Frm
         {
             try
             {
-                FReadExcel freadxl = new FReadExcel(this.GetBindingSource, this.DefaulNameSheetExcel());
+                FReadExcel freadxl = new FReadExcel(this.DefaulStartRowData(), this.DefaulNameSheetExcel());
                 DialogResult rs = freadxl.ShowDialog();
                 if (rs == DialogResult.OK)
                 {
-                    BindingList<NsLaoDongModel> data = null;
+                    object data = null;
                     var dataTable = freadxl.dt;
                     var dtSetAllSheet = freadxl.dtSetAllSheet;
-                    var add_new = freadxl.ADD_NEW_DATA;
+                    var add_new = freadxl.AddNew;
                     bool check_nap = true;
                     FLoading1 waitingForm = new FLoading1();
                     Thread newThread = new Thread(delegate ()
                     {      
-                        data = Utils.ReadExcel.GetDataToBindingListNsLaoDongModelByDataTable(dtSetAllSheet, this.DefaulStartRowData());
+                        data = this._model.ImportExcel(dataTable, this.bindingSource.DataSource, add_new, null, dtSetAllSheet);
                         if (data == null)
                         {
                             check_nap = false;
                         }
 
-                        MessageUtils.HideLoading();
+                        waitingForm.Close();
                     });
                     newThread.Start();
                     waitingForm.ShowDialog(this);
@@ -293,13 +282,12 @@ namespace JALRERO.Frm
                         this.bindingSource.DataSource = data;
                         this.BindingGrid();
                         this.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
-                        System.Service595.Instance.saveAction(this.TO_KHAI_ID, System.ActionId.ImportExcelSuccess, data);
                     }
                 }
             }
             catch (Exception ex)
             {
-                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex);
                 throw ex;
             }
         }
@@ -316,7 +304,7 @@ namespace JALRERO.Frm
             try
             {
                 string pathFileName = pathImportXML;
-                BindingList<NsLaoDongModel> data = null;
+                object data = null;
                 object info = null;
                 bool check_nap = false;
                 bool add_new = false;
@@ -326,7 +314,7 @@ namespace JALRERO.Frm
                     if (freadxml.ShowDialog() == DialogResult.OK)
                     {
                         pathFileName = (string)freadxml.Filename;
-                        add_new = freadxml.ADD_NEW_DATA;
+                        add_new = freadxml.AddNew;
                     }
                 }
 
@@ -336,15 +324,13 @@ namespace JALRERO.Frm
                     FLoading1 waitingForm = new FLoading1();
                     Thread newThread = new Thread(delegate ()
                     {
-                        Tuple<BindingList<NsLaoDongModel>, object> tuple = ReadXMLUtils.ReadXMLDanhSachTK1DaGui(pathFileName);
-                        data = tuple.Item1;
-                        info = tuple.Item2;
+                        data = this._model.ImportXML(pathFileName, this.bindingSource.DataSource, add_new);
                         if (data == null)
                         {
                             check_nap = false;
                         }
 
-                        MessageUtils.HideLoading();
+                        waitingForm.Close();
                     });
                     newThread.Start();
                     waitingForm.ShowDialog(this);
@@ -364,7 +350,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                XmlLogFile.Logger.LogMessage(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex);
                 throw ex;
             }
 

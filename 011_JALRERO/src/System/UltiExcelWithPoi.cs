@@ -76,6 +76,8 @@ namespace System
         ChuKy = 2,
 
         barcode = BarCode,
-        autograph = ChuKy
+        autograph = ChuKy,
+        Barcode = BarCode,
+        ChuKySo = ChuKy
     }
 }

@@ -362,6 +362,31 @@ namespace System
             this.ColorCell = System.Drawing.Color.Empty;
             this.HorizontalAlignment = 1;
         }
+
+        // The claim models (C70a-HD, M01B-HSB) fill the same mapping under these names.
+        [XmlIgnore]
+        public string Key { get { return NameProperty; } set { NameProperty = value; } }
+        [XmlIgnore]
+        public CellExcel Cell { get { return CellIndex; } set { CellIndex = value; } }
+        [XmlIgnore]
+        public CellExcel ToCell { get { return ToCellIndex; } set { ToCellIndex = value; } }
+        [XmlIgnore]
+        public int Row { get { return RowIndex; } set { RowIndex = value; } }
+        /// <summary>Column of a list template, counted from A.</summary>
+        [XmlIgnore]
+        public int Index { get { return (int)CellIndex; } set { CellIndex = (CellExcel)value; } }
+
+        public void SetNameProperty(string value) { NameProperty = value; }
+        public void SetCellExcel(CellExcel value) { CellIndex = value; }
+        public void SetCellExcelEnd(CellExcel value) { ToCellIndex = value; }
+        public void SetIndex(int value) { RowIndex = value; }
+        public void SetIndexColumn(int value) { Index = value; }
+        public void SetValueShow(object value) { Value = value; }
+        public void SetIsBold(bool value) { Bold = value; }
+        public void SetIsMerge(bool value) { Merge = value; }
+        public void SetIsMell(bool value) { Merge = value; }
+        public void SetIsWrapText(bool value) { WrapText = value; }
+        public void SetAlignment(int value) { HorizontalAlignment = value; }
     }
 
     [Serializable]
@@ -446,6 +471,24 @@ namespace System
         {
             this.WriteFirt = true;
         }
+
+        // The claim models (C70a-HD, M01B-HSB) place their images under these names.
+        [XmlIgnore]
+        public CellExcel Cell { get { return CellIndexStart; } set { CellIndexStart = value; } }
+        [XmlIgnore]
+        public CellExcel ToCell { get { return CellIndexEnd; } set { CellIndexEnd = value; } }
+        [XmlIgnore]
+        public int Row { get { return RowIndexStart; } set { RowIndexStart = value; } }
+        [XmlIgnore]
+        public string Path { get { return PathImage; } set { PathImage = value; } }
+        /// <summary>Kind of image (LoaiImageExcel name).</summary>
+        public string Type { get; set; }
+
+        public void SetCellExcel(CellExcel value) { Cell = value; }
+        public void SetCellExcelEnd(CellExcel value) { ToCell = value; }
+        public void SetIndex(int value) { Row = value; }
+        public void SetLoaiImageExcel(string value) { Type = value; }
+        public void SetPathFileName(string value) { PathImage = value; }
     }
 
     public static class Utils

@@ -1,10 +1,7 @@
-using JALRERO.ConnectGateway;
-using JALRERO.ConnectGateway.Object;
 using JALRERO.Core.Domain;
 using JALRERO.Enum;
 using JALRERO.Frm.Models;
 using JALRERO.Frm.Utils;
-using JALRERO.Services.BusinessLayer;
 using JALRERO.Services.CacheLayer;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;

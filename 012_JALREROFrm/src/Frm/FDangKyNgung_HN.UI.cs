@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using JALRERO.Frm.Models;
-using JALRERO.Frm.PagesGD2n;
 using JALRERO.Frm.Utils;
 using JALRERO.Frm.Properties;
 using Infragistics.Win;

@@ -1,7 +1,6 @@
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Windows.Forms;
-using JALRERO.Utils.UC;
 using JALRERO.Frm.Models;
 using System.IO;
 using JALRERO.Utils;

@@ -1,12 +1,9 @@
-using JALRERO.Core.AppCore;
 using JALRERO.Core.Domain;
 using JALRERO.Frm.Frm;
-using JALRERO.Frm.Frm.BaseForm;
 using JALRERO.Frm.Utils;
 using JALRERO.ListOfItems;
 using JALRERO.Services.CacheLayer;
 using JALRERO.Utils;
-using DataObject.DAL;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using System;
@@ -29,7 +26,6 @@ namespace JALRERO.Frm.Frm
 
         private dangky_dichvu _model = null;
 
-        private IContainer components;
         private Panel panel1;
         private UltraLabel ultraLabel1;
         private UltraLabel ultraLabel2;

@@ -15,7 +15,6 @@ using JALRERO.Enum;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
-using JALRERO.SignXML.Models;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
 using DataObject;
@@ -23,7 +22,6 @@ using FX.Core;
 using LORSANIA.Data;
 using System.Diagnostics;
 using System.Xml.Schema;
-using TokenUtil;
 using ZMessageBoxToast = JALRERO.Frm.Utils.ZMessageBoxToast;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595

@@ -1,19 +1,9 @@
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 {
-    using JALRERO.BaseControl;
-    using JALRERO.ConnectGateway;
     using JALRERO.Core595.DanhMuc;
-    using JALRERO.Core595.DataAccess;
-    using JALRERO.Core595.Helpers;
-    using JALRERO.Core595.Schemas;
     using JALRERO.Enum;
     using JALRERO.Frm.Models;
     using JALRERO.Frm.Utils;
-    using JALRERO.Interfaces595.Services.DanhMuc;
-    using JALRERO.Interfaces595.Services.GiaoDichDienTu;
-    using JALRERO.Services595.DanhMuc;
-    using JALRERO.Services595.GiaoDichDienTu;
-    using JALRERO.SignXML;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;

@@ -4,7 +4,6 @@ using System;
 using JALRERO.Core595;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.XML.Ngung;
-using JALRERO.Frm.Helpers595;
 using JALRERO.Utils;
 using DataObject;
 

@@ -5,32 +5,22 @@ using System.Windows.Forms;
 using System.Linq;
 using JALRERO.Core.Domain;
 using System.Web;
-using JALRERO.Resource.Classes;
-using JALRERO.Resource;
 using JALRERO.Utils;
 using JALRERO.Enum;
 using System.Web.Script.Serialization;
 using Ionic.Zip;
-using JALRERO.ConnectGateway595;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Utils.Sign;
-using JALRERO.Core595.Utils;
 using JALRERO.Interfaces595;
 using DataObject;
-using TokenUtil;
 using norvovan.tokenutil;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 //------
-using JALRERO.Core595.DanhMuc.GhepMa;
-using JALRERO.Core595.DuLieuGoc;
 
 using JALRERO.Core595;
-using JALRERO.Frm.TraCuu595;
-using JALRERO.SignXML;
-using JALRERO.TraCuuC12;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 {

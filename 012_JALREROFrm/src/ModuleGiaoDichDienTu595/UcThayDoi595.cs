@@ -19,7 +19,6 @@ using static FX.Core.IoC;
 using JALRERO.Interfaces595;
 using JALRERO.Data.Validate;
 using LORSANIA.Data;
-using JALRERO.ConstUpdate;
 using norvovan.tokenutil;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595

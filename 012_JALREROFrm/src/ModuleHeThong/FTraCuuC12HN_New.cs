@@ -1,7 +1,6 @@
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.TraCuuC12HN;
 using FX.Core;
 using OfficeOpenXml;
 using System;

@@ -94,11 +94,6 @@ namespace JALRERO.Frm.ModuleToKhai
             ((FileToKhai)a).LoaiFile = (string)b;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static long GetFileLength(object a)
-        {
-            return ((FileInfo)a).Length;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDoDaiFile(object a, long b)
@@ -448,11 +443,6 @@ namespace JALRERO.Frm.ModuleToKhai
             ((Form)a).ClientSize = b;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object a)
-        {
-            return ((Control)a).Controls;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormBorderStyle(object a, FormBorderStyle b)

@@ -11,23 +11,15 @@ using LORSANIA.Data;
 using JALRERO.Core595.DanhMuc;
 using Infragistics.Win.UltraWinTree;
 using JALRERO.Enum;
-using JALRERO.Core595.KhaiBao;
 using JALRERO.Utils;
 using JALRERO.Core595;
 using FX.Core;
 using JALRERO.Services;
 using Ionic.Zip;
-using JALRERO.Core595.Models;
-using JALRERO.Connect;
 using Newtonsoft.Json;
 using Infragistics.Win.UltraWinExplorerBar;
-using JALRERO.Core595.NghiepVu;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using JALRERO.Core595.DanhMuc.TraCuu;
-using NORVOVAN.COMMON.DATA;
-using JALRERO.ConstUpdate;
-using JALRERO.SignXML;
 
 namespace JALRERO.Frm.ModuleToKhai
 {

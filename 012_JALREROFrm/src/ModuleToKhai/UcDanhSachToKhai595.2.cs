@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using System.IO;
-using JALRERO.Frm.ModuleDanhMuc;
 using JALRERO.Frm.Utils;
 using System.Linq;
 using System.Drawing;
@@ -28,10 +27,10 @@ namespace JALRERO.Frm.ModuleToKhai
             {
                 ZThreadLoadingFrm.ShowForm("Xin chờ trong giây lát", null);
                 Application.DoEvents();
-                foreach (UCcontrolToKhai ucControlToKhai in this.mkF11lUOWM.danhSachToKhaiGiaoDien)
+                foreach (UCcontrolToKhai ucControlToKhai in this._thuTuc.danhSachToKhaiGiaoDien)
                 {
-                    ZThreadLoadingFrm.SetText("Đang lưu " + ucControlToKhai.name);
-                    UltraTab tab = this.GetTab(ucControlToKhai.key);
+                    ZThreadLoadingFrm.UpdateLoading("Đang lưu " + ucControlToKhai.TenToKhai);
+                    UltraTab tab = this.GetTab(ucControlToKhai.NameUC);
                     if (tab == null)
                         continue;
 
@@ -40,44 +39,44 @@ namespace JALRERO.Frm.ModuleToKhai
                     if (ultraPanel == null)
                         continue;
 
-                    this.pEV1Y3HtyE =
+                    this.ucBase =
                         JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
 
-                    if (this.pEV1Y3HtyE == null || !tab.Visible)
+                    if (this.ucBase == null || !tab.Visible)
                         continue;
-                    this.pEV1Y3HtyE.Print();
-                    flag = flag && this.pEV1Y3HtyE.Save(this.vZ11jMVWkM);
+                    this.ucBase.Print();
+                    flag = flag && this.ucBase.Save(this._pathImportXML);
                 }
 
-                this.KgW1XAmKSN = this.zkc1Z33vDu.Getbykey(this.KgW1XAmKSN.id);
-                this.KgW1XAmKSN.isUpload = false;
-                this.KgW1XAmKSN.isKhaiMoi = false;
-                this.KgW1XAmKSN.hasSalary = false;
-                this.KgW1XAmKSN.khaiMoiLastTkSend = "";
-                this.KgW1XAmKSN.khaiMoiMaGd = "";
-                this.KgW1XAmKSN.trangThai = "NHAP";
-                var transaction = this.zkc1Z33vDu.BeginTran();
+                this._tkDotKeKhaiXML = this._tkDotKeKhai.Getbykey(this._tkDotKeKhaiXML.ID);
+                this._tkDotKeKhaiXML.da_gui = false;
+                this._tkDotKeKhaiXML.da_ky = false;
+                this._tkDotKeKhaiXML.isChot = false;
+                this._tkDotKeKhaiXML.so_ho_so_ao = "";
+                this._tkDotKeKhaiXML.so_ho_so = "";
+                this._tkDotKeKhaiXML.trang_thai = "NHAP";
+                var transaction = this._tkDotKeKhai.BeginTran();
                 try
                 {
-                    this.zkc1Z33vDu.Update(this.KgW1XAmKSN);
-                    this.zkc1Z33vDu.CommitTran(transaction);
+                    this._tkDotKeKhai.Update(this._tkDotKeKhaiXML);
+                    this._tkDotKeKhai.CommitTran(transaction);
                 }
                 catch (Exception ex)
                 {
                     flag = false;
-                    this.zkc1Z33vDu.RollbackTran(transaction);
-                    LogFile.Error(ex, LogFileType.File, "");
+                    this._tkDotKeKhai.RolbackTran(transaction);
+                    LogFile.LogExceptionToFile(ex);
                 }
             }
             catch (Exception ex)
             {
                 flag = false;
                 ZMessageNotify.OkError("Có lỗi khi lưu Tờ khai", "Thông báo");
-                LogFile.Error(ex, LogFileType.File, "");
+                LogFile.LogExceptionToFile(ex);
             }
             finally
             {
-                ZThreadLoadingFrm.ThreadClose();
+                ZThreadLoadingFrm.CloseForm();
                 Application.DoEvents();
             }
 
@@ -88,8 +87,8 @@ namespace JALRERO.Frm.ModuleToKhai
         private UltraTabPageControl GetTabPage(string key)
         {
             UltraTabPageControl ultraTabPageControl = null;
-            if (this.AsGYwlgt3s.Tabs.Exists(key))
-                ultraTabPageControl = (UltraTabPageControl)this.AsGYwlgt3s.Tabs[key].TabPage;
+            if (this.tabsKhaiXML.Tabs.Exists(key))
+                ultraTabPageControl = (UltraTabPageControl)this.tabsKhaiXML.Tabs[key].TabPage;
             else
                 ZMessageNotify.OkWarning("Tờ khai không tồn tại trong hệ thống.", "Thông báo");
             return ultraTabPageControl;
@@ -100,8 +99,8 @@ namespace JALRERO.Frm.ModuleToKhai
         private UltraTab GetTab(string key)
         {
             UltraTab ultraTab = null;
-            if (this.AsGYwlgt3s.Tabs.Exists(key))
-                ultraTab = (UltraTab)this.AsGYwlgt3s.Tabs[key];
+            if (this.tabsKhaiXML.Tabs.Exists(key))
+                ultraTab = (UltraTab)this.tabsKhaiXML.Tabs[key];
             else
                 ZMessageNotify.OkWarning("Tờ khai không tồn tại trong hệ thống.", "Thông báo");
             return ultraTab;
@@ -111,16 +110,16 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (AsGYwlgt3s.ActiveTab == null) return;
+                if (tabsKhaiXML.ActiveTab == null) return;
                 UltraPanel ultraPanel =
-                    JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+                    JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
                 if (ultraPanel != null)
                 {
-                    pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
-                    pEV1Y3HtyE.SpecialShow();
+                    ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
+                    ucBase.SpecialShow();
                 }
 
-                this.p1Z1yba15S(false, "Đã lưu");
+                this.HienThiDanhSachLoi(false, "Đã lưu");
             }
             catch (Exception ex)
             {
@@ -132,16 +131,16 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (AsGYwlgt3s.ActiveTab == null) return;
+                if (tabsKhaiXML.ActiveTab == null) return;
                 UltraPanel ultraPanel =
-                    JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+                    JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
                 if (ultraPanel != null)
                 {
-                    pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
-                    pEV1Y3HtyE.ShowXML();
+                    ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
+                    ucBase.ShowXML();
                 }
 
-                this.p1Z1yba15S(false, "Đã lưu");
+                this.HienThiDanhSachLoi(false, "Đã lưu");
             }
             catch (Exception ex)
             {
@@ -153,7 +152,7 @@ namespace JALRERO.Frm.ModuleToKhai
         /// </summary>
         private void Tabs_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
-            AeU1zPFdTU.ResumeLayout(true);
+            ultraPanel2.ResumeLayout(true);
         }
 
         /// <summary>
@@ -163,22 +162,22 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (this.AsGYwlgt3s.ActiveTab == null) return;
-                UltraTab activeTab = (UltraTab)this.AsGYwlgt3s.ActiveTab;
-                var tkgd = mkF11lUOWM.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.key == activeTab.Key);
+                if (this.tabsKhaiXML.ActiveTab == null) return;
+                UltraTab activeTab = (UltraTab)this.tabsKhaiXML.ActiveTab;
+                var tkgd = _thuTuc.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.NameUC == activeTab.Key);
                 if (tkgd != null)
                 {
-                    if (tkgd.allowPrint == true)
+                    if (tkgd.Active != null && tkgd.Active.lbInsert)
                     {
-                        MZjYtuqPPw.Visible = true;
+                        toolStripMenuItem1.Visible = true;
                     }
-                    if (tkgd.enableShowXML == true)
+                    if (tkgd.Active != null && tkgd.Active.linkXuatExcel)
                     {
-                        xDpYDjaYtA.Visible = true;
+                        toolStripMenuItem2.Visible = true;
                     }
                 }
-                Point p = new Point(eiE1SUvH7q.Location.X + eiE1SUvH7q.Width - 5, eiE1SUvH7q.Location.Y + eiE1SUvH7q.Height - 5);
-                QlSYVTx7l5.Show(eiE1SUvH7q, p);
+                Point p = new Point(linkLabelDangKy.Location.X + linkLabelDangKy.Width - 5, linkLabelDangKy.Location.Y + linkLabelDangKy.Height - 5);
+                contextMenuStrip1.Show(linkLabelDangKy, p);
             }
             catch (Exception ex)
             {
@@ -195,7 +194,7 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                UltraTab tab = (UltraTab)this.AsGYwlgt3s.ActiveTab;
+                UltraTab tab = (UltraTab)this.tabsKhaiXML.ActiveTab;
                 bool isClosed = false;
                 if (tab != null && System.Windows.Forms.ZMessageNotify.YesNoQuestion("Bạn có chắc muốn đóng lại Tờ khai này không?", "Xác nhân") == DialogResult.Yes)
                 {
@@ -204,22 +203,22 @@ namespace JALRERO.Frm.ModuleToKhai
                     UltraPanel ultraPanel = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(tab.TabPage);
                     if (ultraPanel != null)
                     {
-                        this.pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
+                        this.ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
                         try
                         {
-                            isClosed = pEV1Y3HtyE.DanhSachToKhai_RemoveButton();
+                            isClosed = ucBase.DanhSachToKhai_RemoveButton();
                         }
                         catch (Exception ex)
                         {
-                            LogFile.Error(ex, LogFileType.File, "");
+                            LogFile.LogExceptionToFile(ex);
                         }
                     }
-                    ZThreadLoadingFrm.ThreadClose();
+                    ZThreadLoadingFrm.CloseForm();
                     Application.DoEvents();
                     if (isClosed)
                     {
                         System.Windows.Forms.ZMessageNotify.OkInformation("Đóng Tờ khai thành công.", "Thông báo");
-                        this.p1Z1yba15S(false, "Đã lưu");
+                        this.HienThiDanhSachLoi(false, "Đã lưu");
                     }
                     else
                     {
@@ -240,9 +239,9 @@ namespace JALRERO.Frm.ModuleToKhai
             try
             {
                 bool flag = true;
-                UltraTab tab = (UltraTab)this.AsGYwlgt3s.ActiveTab;
-                if (KgW1XAmKSN.isUpload && KgW1XAmKSN.isKhaiMoi &&
-                    dKg1EQc3dE.Text == "100")
+                UltraTab tab = (UltraTab)this.tabsKhaiXML.ActiveTab;
+                if (_tkDotKeKhaiXML.da_gui && _tkDotKeKhaiXML.da_ky &&
+                    btnbosung.Text == "100")
                 {
                     string str = "Tờ khai của bạn tạo rồi và được gửi lên cơ quan JALRERO";
                     string text1 = str + "\n Bạn có muốn xoá Tờ khai của bạn không ? ";
@@ -251,19 +250,19 @@ namespace JALRERO.Frm.ModuleToKhai
                     string text4 = text3 + "\n\nNên bạn chý ý kích hoạt trước nhé.\n Tuy nhiên bạn cần phải bấm vào nút Yes để tiếp tục";
                     if (tab != null && DialogResult.Yes == System.Windows.Forms.ZMessageNotify.YesNoQuestion(text4, "Xác nhân"))
                     {
-                        dKg1EQc3dE.Text = "Xin vui lòng chờ...";
-                        this.Lq41lRZuIg.ResumeLayout(true);
-                        this.ssIY3PErvX.ResumeLayout(true);
-                        this.NLR1d1youX.ResumeLayout(true);
-                        this.xKC1hgor6v.ResumeLayout(true);
-                        this.dGO1TAs7Vl.ResumeLayout(true);
-                        this.hlc1AXnybR.ResumeLayout(true);
-                        this.MLu1rbaADE.ResumeLayout(true);
-                        foreach (UCcontrolToKhai ucControlToKhai in this.mkF11lUOWM.danhSachToKhaiGiaoDien)
+                        btnbosung.Text = "Xin vui lòng chờ...";
+                        this.btnRollBack.ResumeLayout(true);
+                        this.btntothanhphan.ResumeLayout(true);
+                        this.btnXemMauHoSo.ResumeLayout(true);
+                        this.btnThemToKhai.ResumeLayout(true);
+                        this.btnGuiHoSo.ResumeLayout(true);
+                        this.btnF2ReadFile.ResumeLayout(true);
+                        this.lblDeleteRow.ResumeLayout(true);
+                        foreach (UCcontrolToKhai ucControlToKhai in this._thuTuc.danhSachToKhaiGiaoDien)
                         {
                             try
                             {
-                                UltraTab tabItem = (UltraTab)this.AsGYwlgt3s.Tabs[ucControlToKhai.key];
+                                UltraTab tabItem = (UltraTab)this.tabsKhaiXML.Tabs[ucControlToKhai.NameUC];
                                 UltraPanel ultraPanel =
                                     JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(tabItem.TabPage);
                                 if (ultraPanel != null)
@@ -271,7 +270,7 @@ namespace JALRERO.Frm.ModuleToKhai
                             }
                             catch (Exception ex)
                             {
-                                LogFile.Error(ex, LogFileType.File, "");
+                                LogFile.LogExceptionToFile(ex);
                             }
                         }
                     }
@@ -285,19 +284,19 @@ namespace JALRERO.Frm.ModuleToKhai
                     UltraPanel ultraPanel = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(tab.TabPage);
                     if (ultraPanel != null)
                     {
-                        this.pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
+                        this.ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ultraPanel);
                         try
                         {
-                            this.pEV1Y3HtyE.LoadForm(vZ11jMVWkM);
+                            this.ucBase.LoadForm(_pathImportXML);
                         }
                         catch (Exception ex)
                         {
-                            LogFile.Error(ex, LogFileType.File, "");
+                            LogFile.LogExceptionToFile(ex);
                             flag = false;
-                            ShowLogWinForm.ShowException(ex);
+                            ShowLogWinForm.ShowException_MessageBox(ex);
                         }
                     }
-                    ZThreadLoadingFrm.ThreadClose();
+                    ZThreadLoadingFrm.CloseForm();
                     Application.DoEvents();
                     if (!flag)
                     {

@@ -1,41 +1,6 @@
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Enum;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.AttachedUtils;
 using JALRERO.Frm.ModuleDungChung;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD01TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD02TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD03TS_TK02TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD04TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD05TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD06TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD07TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD08;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD08_THEO_THANG;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD09TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD10;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD11;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD14TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD15TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD18TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD19TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD20TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD21TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD22TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD23TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD26TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD30TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD31TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD32TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD33TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD34TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD35TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD41TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD42TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD43TS_ND72;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD49TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD56TS;
-using JALRERO.Frm.ModuleToKhai.ToKhaiD87_HD01;
 using JALRERO.Frm.Properties;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
@@ -67,27 +32,27 @@ namespace JALRERO.Frm.ModuleToKhai
 				List<DataError> list = new List<DataError>();
 				bool flag3 = false;
 				int num = 1;
-				foreach (UCcontrolToKhai uccontrolToKhai in this.mkF11lUOWM.danhSachToKhaiGiaoDien)
+				foreach (UCcontrolToKhai uccontrolToKhai in this._thuTuc.danhSachToKhaiGiaoDien)
 				{
-					UltraTab ultraTab = this.GetUltraTabByKey(uccontrolToKhai.MaToKhai);
+					UltraTab ultraTab = this.GetUltraTabByKey(uccontrolToKhai.NameUC);
 					if (ultraTab != null)
 					{
 						UltraPanel ucControlFromPanel = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(ultraTab.TabPage);
 						if (ucControlFromPanel != null)
 						{
-							this.pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ucControlFromPanel);
-							if (this.pEV1Y3HtyE != null && ultraTab.Visible)
+							this.ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ucControlFromPanel);
+							if (this.ucBase != null && ultraTab.Visible)
 							{
 								this.SetLogText("Saving:" + uccontrolToKhai.MaToKhai);
 								try
 								{
-									if (!this.pEV1Y3HtyE.Save(this.vZ11jMVWkM))
+									if (!this.ucBase.Save(this._pathImportXML))
 									{
 										flag = false;
 									}
 									else
 									{
-										bool safeCheckedValue = this.pEV1Y3HtyE.GetSafeCheckedValue<bool>();
+										bool safeCheckedValue = this.ucBase.ValidateData();
 										if (safeCheckedValue)
 										{
 											flag4 = true;
@@ -104,14 +69,14 @@ namespace JALRERO.Frm.ModuleToKhai
 								}
 								catch (Exception ex2)
 								{
-									ShowLogWinForm.ShowException_SQLite_ShowLog(ex2);
+									ShowLogWinForm.ShowException_MessageBox(ex2);
 									flag = false;
 								}
-								if (flag && num == this.mkF11lUOWM.danhSachToKhaiGiaoDien.Count<UCcontrolToKhai>() && !flag4 && AppSettingUtils.Instance.GetValue(ConstantManagement.KhyaKichVN, null).Contains(ConstantManagement.GiaTriKhyaKichVN) && !flag3 && !KetXuatSetting.Current.BoQuaKiemTra)
+								if (flag && num == this._thuTuc.danhSachToKhaiGiaoDien.Count<UCcontrolToKhai>() && !flag4 && AppSettingUtils.Instance.GetValue(ConstantManagement.KhyaKichVN, null).Contains(ConstantManagement.GiaTriKhyaKichVN) && !flag3 && !KetXuatSetting.Current.BoQuaKiemTra)
 								{
 									JALRERO.Service595.Model.KetXuatBaoCao_Model ketXuatBaoCao_Model = new JALRERO.Service595.Model.KetXuatBaoCao_Model();
 									ketXuatBaoCao_Model = new JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform(KetXuatSetting.Current.FileName, KetXuatSetting.Current.Folder);
-									list.AddRange(this.pEV1Y3HtyE.GenerateAndValidateXML(this.mkF11lUOWM, ketXuatBaoCao_Model));
+									list.AddRange(this.ucBase.GenerateAndValidateXML(this._thuTuc, ketXuatBaoCao_Model));
 									flag3 = true;
 								}
 								num++;
@@ -123,30 +88,30 @@ namespace JALRERO.Frm.ModuleToKhai
 				{
 					this.listViewErrorList.Items.Clear();
 					foreach (DataError dataError in from et in list
-					orderby et.ToKhai, et.MaChuoi
+					orderby et.IndexData, et.PropertyName
 					select et)
 					{
 						listViewItem = new ListViewItem(new string[]
 						{
-							dataError.Description
+							dataError.Message
 						});
-						listViewItem.Name = (string.IsNullOrEmpty(dataError.FieldName) || dataError.FieldName.Contains("_Logic")) ? "" : dataError.FieldName;
+						listViewItem.Name = (string.IsNullOrEmpty(dataError.PropertyName) || dataError.PropertyName.Contains("_Logic")) ? "" : dataError.PropertyName;
 						listViewItem.ToolTipText = string.Concat("ToKhai", " / ", listViewItem.Text.Replace(Environment.NewLine, ""));
 						this.listViewErrorList.Items.Add(listViewItem);
 						this.listViewErrorList.Visible = true;
 					}
-					this.AAkYkRULcU.Visible = true;
+					this.panelError.Visible = true;
 				}
 				else
 				{
 					this.listViewErrorList.Items.Clear();
-					this.AAkYkRULcU.Visible = false;
+					this.panelError.Visible = false;
 				}
 				Application.DoEvents();
 			}
 			catch (Exception ex3)
 			{
-				ShowLogWinForm.ShowException_SQLite_ShowLog(ex3);
+				ShowLogWinForm.ShowException_MessageBox(ex3);
 				flag = false;
 			}
 			finally
@@ -172,26 +137,23 @@ namespace JALRERO.Frm.ModuleToKhai
 
 		private void ProcessGhi(bool isExistDaGhi, string phieuMaGv)
 		{
-			object trans = this.zkc1Z33vDu.GetTransaction();
+			object trans = this._tkDotKeKhai.BeginTran();
 			try
 			{
-				this.KgW1XAmKSN = this.zkc1Z33vDu.Getbykey(this.KgW1XAmKSN.MadotKK);
-				this.KgW1XAmKSN.IsExistDaGhi = isExistDaGhi;
-				this.KgW1XAmKSN.IsNotValidate = false;
-				this.KgW1XAmKSN.IsDaKy = false;
-				this.KgW1XAmKSN.MaLoi = "";
-				this.KgW1XAmKSN.MoTaLoi = "";
+				this._tkDotKeKhaiXML = this._tkDotKeKhai.Getbykey(this._tkDotKeKhaiXML.ID);
+				this._tkDotKeKhaiXML.hasdata = isExistDaGhi;
+				this._tkDotKeKhaiXML.da_ky = false;
 				if (!string.IsNullOrEmpty(phieuMaGv))
 				{
-					this.KgW1XAmKSN.PhieuMaGv = phieuMaGv;
+					this._tkDotKeKhaiXML.trang_thai = phieuMaGv;
 				}
-				this.zkc1Z33vDu.Update(this.KgW1XAmKSN);
-				this.zkc1Z33vDu.Commit(trans);
+				this._tkDotKeKhai.Update(this._tkDotKeKhaiXML);
+				this._tkDotKeKhai.CommitTran(trans);
 			}
 			catch (Exception ex)
 			{
-				this.zkc1Z33vDu.Rollback(trans);
-				ShowLogWinForm.ShowException_SQLite_ShowLog(ex);
+				this._tkDotKeKhai.RolbackTran(trans);
+				ShowLogWinForm.ShowException_MessageBox(ex);
 			}
 		}
 
@@ -205,94 +167,94 @@ namespace JALRERO.Frm.ModuleToKhai
 					switch (keyData)
 					{
 					case Keys.F2:
-						if (this.hlc1AXnybR.Visible && this.hlc1AXnybR.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btnF2ReadFile.Visible && this.btnF2ReadFile.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
 							this.ClickF2();
 						}
 						break;
 					case Keys.F3:
-						if (this.NLR1d1youX.Visible && this.NLR1d1youX.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btnXemMauHoSo.Visible && this.btnXemMauHoSo.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
-							this.NLR1d1youX.PerformClick();
+							this.btnXemMauHoSo.PerformClick();
 						}
 						break;
 					case Keys.F4:
 					case Keys.F10:
 						return base.ProcessCmdKey(ref msg, keyData);
 					case Keys.F5:
-						this.Lq41lRZuIg.PerformClick();
+						this.btnRollBack.PerformClick();
 						break;
 					case Keys.F6:
-						if (this.ssIY3PErvX.Visible && this.ssIY3PErvX.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btntothanhphan.Visible && this.btntothanhphan.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
-							this.ssIY3PErvX.PerformClick();
+							this.btntothanhphan.PerformClick();
 						}
 						break;
 					case Keys.F7:
-						if (this.xKC1hgor6v.Visible && this.xKC1hgor6v.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btnThemToKhai.Visible && this.btnThemToKhai.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
-							this.xKC1hgor6v.PerformClick();
+							this.btnThemToKhai.PerformClick();
 						}
 						break;
 					case Keys.F8:
-						if (this.dGO1TAs7Vl.Visible && this.dGO1TAs7Vl.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btnGuiHoSo.Visible && this.btnGuiHoSo.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
-							this.dGO1TAs7Vl.PerformClick();
+							this.btnGuiHoSo.PerformClick();
 						}
 						break;
 					case Keys.F9:
-						if (this.dKg1EQc3dE.Visible && this.dKg1EQc3dE.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.btnbosung.Visible && this.btnbosung.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
-							this.dKg1EQc3dE.PerformClick();
+							this.btnbosung.PerformClick();
 						}
 						break;
 					case Keys.F11:
-						if (this.MLu1rbaADE.Visible && this.MLu1rbaADE.Enabled && this.AeU1zPFdTU.Enabled && this.AeU1zPFdTU.Visible)
+						if (this.lblDeleteRow.Visible && this.lblDeleteRow.Enabled && this.ultraPanel2.Enabled && this.ultraPanel2.Visible)
 						{
 							this.ClickDelete();
 						}
 						break;
 					case Keys.F12:
-						new FTraCuuMa().ShowDialog(this);
+						TaoForm("JALRERO.Frm.ModuleDungChung.FTraCuuMa").ShowDialog(this);
 						break;
 					default:
 						if (keyData != (Keys.LButton | Keys.Back | Keys.Control))
 						{
 							return base.ProcessCmdKey(ref msg, keyData);
 						}
-						if (this.AsGYwlgt3s.SelectedTab != null && this.AsGYwlgt3s.ActiveTab != null)
+						if (this.tabsKhaiXML.SelectedTab != null && this.tabsKhaiXML.ActiveTab != null)
 						{
-							if (this.AsGYwlgt3s.ActiveTab.Index + 1 >= this.AsGYwlgt3s.Tabs.Count)
+							if (this.tabsKhaiXML.ActiveTab.Index + 1 >= this.tabsKhaiXML.Tabs.Count)
 							{
-								this.AsGYwlgt3s.PerformAction(UltraTabControlAction.ActivateFirstTab);
+								this.tabsKhaiXML.PerformAction(UltraTabControlAction.ActivateFirstTab);
 							}
 							else
 							{
-								this.AsGYwlgt3s.PerformAction(UltraTabControlAction.ActivateNextTab);
+								this.tabsKhaiXML.PerformAction(UltraTabControlAction.ActivateNextTab);
 							}
-							this.AsGYwlgt3s.PerformAction(UltraTabControlAction.SelectActiveTab);
+							this.tabsKhaiXML.PerformAction(UltraTabControlAction.SelectActiveTab);
 						}
 						break;
 					}
 				}
 				else if (keyData == (Keys.G | Keys.Control))
 				{
-					UltraPanel ucControlFromPanel = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(this.AsGYwlgt3s.SelectedTab.TabPage);
+					UltraPanel ucControlFromPanel = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UltraPanel>(this.tabsKhaiXML.SelectedTab.TabPage);
 					if (ucControlFromPanel != null)
 					{
-						this.pEV1Y3HtyE = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ucControlFromPanel);
-						if (this.pEV1Y3HtyE != null && this.pEV1Y3HtyE.GridData != null)
+						this.ucBase = JALRERO.Frm.Utils.UIControls.GetUcControlFromPanel<UcBase595>(ucControlFromPanel);
+						if (this.ucBase != null && this.ucBase.UgDanhSach != null)
 						{
-							this.pEV1Y3HtyE.GridData.Focus();
-							this.pEV1Y3HtyE.GridData.PerformAction(UltraGridAction.FirstRowInGrid, false, false);
-							this.pEV1Y3HtyE.GridData.PerformAction(UltraGridAction.FirstCellInRow, false, false);
-							this.pEV1Y3HtyE.GridData.PerformAction(UltraGridAction.EnterEditMode, false, false);
+							this.ucBase.UgDanhSach.Focus();
+							this.ucBase.UgDanhSach.PerformAction(UltraGridAction.FirstRowInGrid, false, false);
+							this.ucBase.UgDanhSach.PerformAction(UltraGridAction.FirstCellInRow, false, false);
+							this.ucBase.UgDanhSach.PerformAction(UltraGridAction.EnterEditMode, false, false);
 						}
 					}
 				}
 				else if (keyData == (Keys.F6 | Keys.Control))
 				{
-					this.ssIY3PErvX.PerformClick();
+					this.btntothanhphan.PerformClick();
 				}
 				else
 				{

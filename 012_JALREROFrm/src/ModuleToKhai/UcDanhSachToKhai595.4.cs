@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Service;
-using JALRERO.Core595.Service.tkDotKeKhaiService;
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.ModuleDungChung;
 using JALRERO.Frm.Utils;
@@ -20,7 +18,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using LORSANIA.Data.SessionManagement;
-using JALRERO.Frm.Trigger;
 
 namespace JALRERO.Frm.ModuleToKhai
 {
@@ -31,32 +28,32 @@ namespace JALRERO.Frm.ModuleToKhai
         private void LbXetDuyet_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             UltraPanel ultraPanelBase = null;
-            if (mkF11lUOWM == null)
+            if (_thuTuc == null)
             {
                 return;
             }
-            if (AsGYwlgt3s.ActiveTab == null)
+            if (tabsKhaiXML.ActiveTab == null)
             {
                 return;
             }
-            ultraPanelBase = UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+            ultraPanelBase = UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
             if (ultraPanelBase != null)
             {
-                pEV1Y3HtyE = UIControls.GetUcControlFromPanel<UcBase595>(ultraPanelBase);
-                ShowXetDuyet(pEV1Y3HtyE);
+                ucBase = UIControls.GetUcControlFromPanel<UcBase595>(ultraPanelBase);
+                ShowXetDuyet(ucBase);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lbKetXuatToKhai_LinkClicked(object sender, EventArgs e)
         {
-            tkDotKeKhai tkDotKeKhai = zkc1Z33vDu.Getbykey(KgW1XAmKSN.Id);
+            tkDotKeKhai tkDotKeKhai = _tkDotKeKhai.Getbykey(_tkDotKeKhaiXML.ID);
             if (tkDotKeKhai == null)
             {
                 ZMessageNotify.OkStop("Không tìm thấy đợt kê khai", "Thông báo!");
                 return;
             }
-            FKetXuat595_Dialog frmKetXuat = new FKetXuat595_Dialog(tkDotKeKhai);
+            dynamic frmKetXuat = TaoForm("JALRERO.Frm.FKetXuat595_Dialog", tkDotKeKhai);
             try
             {
                 frmKetXuat.ShowInTaskbar = false;
@@ -65,10 +62,10 @@ namespace JALRERO.Frm.ModuleToKhai
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (form is FMainNew)
+                        if (form.GetType().Name == "FMainNew")
                         {
                             ZThreadLoadingFrm.ShowForm("Chọn chức năng: Lịch sử tham chiếu", null);
-                            ((FMainNew)form).ChonChucNang(ReportConst.REPORT_TT1_DSTK, true, "", null, null, true);
+                            ((dynamic)form).ChonChucNang(ReportConst.REPORT_TT1_DSTK, true, "", null, null, true);
                             ZThreadLoadingFrm.CloseForm();
                             break;
                         }
@@ -78,23 +75,23 @@ namespace JALRERO.Frm.ModuleToKhai
                 {
                     if (frmKetXuat.IsDisableGridAfterSendToJALRERO)
                     {
-                        KgW1XAmKSN.LastReboot = true;
-                        KgW1XAmKSN.LastSubmit = true;
+                        _tkDotKeKhaiXML.da_ky = true;
+                        _tkDotKeKhaiXML.da_gui = true;
 
-                        dKg1EQc3dE.Text = "Tờ khai đã nộp";
-                        Lq41lRZuIg.Enabled = false;
-                        ssIY3PErvX.Enabled = false;
-                        NLR1d1youX.Enabled = false;
-                        xKC1hgor6v.Enabled = false;
-                        dGO1TAs7Vl.Enabled = false;
-                        hlc1AXnybR.Enabled = false;
-                        MLu1rbaADE.Enabled = false;
+                        btnbosung.Text = "Tờ khai đã nộp";
+                        btnRollBack.Enabled = false;
+                        btntothanhphan.Enabled = false;
+                        btnXemMauHoSo.Enabled = false;
+                        btnThemToKhai.Enabled = false;
+                        btnGuiHoSo.Enabled = false;
+                        btnF2ReadFile.Enabled = false;
+                        lblDeleteRow.Enabled = false;
 
-                        foreach (UCcontrolToKhai ucToKhai in mkF11lUOWM.danhSachToKhaiGiaoDien)
+                        foreach (UCcontrolToKhai ucToKhai in _thuTuc.danhSachToKhaiGiaoDien)
                         {
                             try
                             {
-                                UltraPanel uCcontrolToKhai = UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.Tabs[ucToKhai.ReportCode].TabPage);
+                                UltraPanel uCcontrolToKhai = UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.Tabs[ucToKhai.NameUC].TabPage);
                                 if (uCcontrolToKhai != null)
                                 {
                                     uCcontrolToKhai.Enabled = false;
@@ -102,7 +99,7 @@ namespace JALRERO.Frm.ModuleToKhai
                             }
                             catch (Exception ex)
                             {
-                                ConstUtils.WriteLog(ex);
+                                LogFile.LogExceptionToFile(ex);
                             }
                         }
                     }
@@ -122,15 +119,15 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (AsGYwlgt3s.ActiveTab == null)
+                if (tabsKhaiXML.ActiveTab == null)
                 {
                     return;
                 }
-                UltraPanel uPanelBaoCao = UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+                UltraPanel uPanelBaoCao = UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
                 if (uPanelBaoCao != null)
                 {
-                    pEV1Y3HtyE = UIControls.GetUcControlFromPanel<UcBase595>(uPanelBaoCao);
-                    pEV1Y3HtyE.DocDuLIeuClick(vZ11jMVWkM);
+                    ucBase = UIControls.GetUcControlFromPanel<UcBase595>(uPanelBaoCao);
+                    ucBase.DocDuLIeuClick(_pathImportXML);
                 }
             }
             catch (Exception ex)
@@ -144,17 +141,17 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (AsGYwlgt3s.ActiveTab == null)
+                if (tabsKhaiXML.ActiveTab == null)
                 {
                     return;
                 }
-                UltraTab activeTab = AsGYwlgt3s.ActiveTab;
-                UCcontrolToKhai toKhai = mkF11lUOWM.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.ReportCode == activeTab.Key);
+                UltraTab activeTab = tabsKhaiXML.ActiveTab;
+                UCcontrolToKhai toKhai = _thuTuc.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.NameUC == activeTab.Key);
                 if (toKhai == null) return;
                 if (string.IsNullOrEmpty(toKhai.TenFileBaoCao)) return;
-                string fileName = FilePathProcess.SaveDialogCopyFile(toKhai.TenFileBaoCao, "Lưu Báo cáo", AppInfo.PHAN_MEM_HO_SO + @"\Baocao\Temp" + toKhai.TenFileBaoCao + "Lưu Báo cáo");
+                string fileName = FilePathProcess.SaveDialogCopyFile(toKhai.TenFileBaoCao, "Lưu Báo cáo", Application.StartupPath + @"\Baocao\Temp" + toKhai.TenFileBaoCao + "Lưu Báo cáo");
                 if (string.IsNullOrEmpty(fileName)) return;
-                FilePathProcess.OpenFileOrFolder(fileName);
+                FilePathProcess.OpenFile(fileName);
             }
             catch (Exception ex)
             {
@@ -167,17 +164,17 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             try
             {
-                if (AsGYwlgt3s.ActiveTab == null)
+                if (tabsKhaiXML.ActiveTab == null)
                 {
                     return;
                 }
-                UltraTab activeTab = AsGYwlgt3s.ActiveTab;
-                UCcontrolToKhai toKhai = mkF11lUOWM.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.ReportCode == activeTab.Key);
+                UltraTab activeTab = tabsKhaiXML.ActiveTab;
+                UCcontrolToKhai toKhai = _thuTuc.danhSachToKhaiGiaoDien.FirstOrDefault(x => x.NameUC == activeTab.Key);
                 if (toKhai == null) return;
                 if (string.IsNullOrEmpty(toKhai.TenFileChuyenMau)) return;
-                string fileName = FilePathProcess.SaveDialogCopyFile(toKhai.TenFileChuyenMau, "Chuyển mẫu Báo cáo", AppInfo.PHAN_MEM_HO_SO + @"\Baocao\Temp" + toKhai.TenFileChuyenMau + "Chuyển mẫu Báo cáo");
+                string fileName = FilePathProcess.SaveDialogCopyFile(toKhai.TenFileChuyenMau, "Chuyển mẫu Báo cáo", Application.StartupPath + @"\Baocao\Temp" + toKhai.TenFileChuyenMau + "Chuyển mẫu Báo cáo");
                 if (string.IsNullOrEmpty(fileName)) return;
-                FilePathProcess.OpenFileOrFolder(fileName);
+                FilePathProcess.OpenFile(fileName);
             }
             catch (Exception ex)
             {
@@ -188,21 +185,21 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lbXuatExcel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (mkF11lUOWM == null)
+            if (_thuTuc == null)
             {
                 return;
             }
-            if (AsGYwlgt3s.ActiveTab == null)
+            if (tabsKhaiXML.ActiveTab == null)
             {
                 return;
             }
-            UltraPanel uPanelBaoCao = UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+            UltraPanel uPanelBaoCao = UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
             if (uPanelBaoCao == null)
             {
                 return;
             }
-            pEV1Y3HtyE = UIControls.GetUcControlFromPanel<UcBase595>(uPanelBaoCao);
-            if (pEV1Y3HtyE.ugdToKhai == null)
+            ucBase = UIControls.GetUcControlFromPanel<UcBase595>(uPanelBaoCao);
+            if (ucBase.UgDanhSach == null)
             {
                 return;
             }
@@ -210,7 +207,7 @@ namespace JALRERO.Frm.ModuleToKhai
             saveFileDialog.RestoreDirectory = true;
             saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             saveFileDialog.Filter = "Excel files (*.xls)|*.xls";
-            saveFileDialog.FileName = string.Format("{0}_{1:ddMMyyyyHHmmss}", AsGYwlgt3s.ActiveTab.Text, DateTime.Now);
+            saveFileDialog.FileName = string.Format("{0}_{1:ddMMyyyyHHmmss}", tabsKhaiXML.ActiveTab.Text, DateTime.Now);
             saveFileDialog.Title = "Xuất Excel";
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
             {
@@ -221,31 +218,31 @@ namespace JALRERO.Frm.ModuleToKhai
             {
                 File.Delete(fileName);
             }
-            pEV1Y3HtyE.ExportToExcel(fileName);
+            ucBase.ExportToGrid(fileName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HideListView(object sender, EventArgs e)
         {
-            AAkYkRULcU.Visible = false;
+            panelError.Visible = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DuongDanLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AAkYkRULcU.Visible = !AAkYkRULcU.Visible;
+            panelError.Visible = !panelError.Visible;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ultraSplitter3_SplitterMoved(object sender, EventArgs e)
         {
-            SCLY6e1VGr.Visible = AAkYkRULcU.Visible;
+            ultraSplitter1.Visible = panelError.Visible;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ucHome_Resize(object sender, EventArgs e)
         {
-            AAkYkRULcU.Visible = false;
+            panelError.Visible = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -267,29 +264,29 @@ namespace JALRERO.Frm.ModuleToKhai
                     }
                     if (rowIndex >= 0)
                     {
-                        UltraPanel uCPanel = UIControls.GetUcControlFromPanel<UltraPanel>(AsGYwlgt3s.ActiveTab.TabPage);
+                        UltraPanel uCPanel = UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
                         if (uCPanel == null)
                         {
                             return;
                         }
-                        pEV1Y3HtyE = UIControls.GetUcControlFromPanel<UcBase595>(uCPanel);
-                        if (pEV1Y3HtyE.ugdToKhai == null)
+                        ucBase = UIControls.GetUcControlFromPanel<UcBase595>(uCPanel);
+                        if (ucBase.UgDanhSach == null)
                         {
                             return;
                         }
-                        if (pEV1Y3HtyE.ReportCode == YqK1Lni8eF)
+                        if (ucBase.Name == _tenTabHoSo)
                         {
-                            ValidateHighlight validateHighlight = new ValidateHighlight(this, (UltraGrid)pEV1Y3HtyE.ugdToKhai);
-                            UltraGridRow selectedRow = (UltraGridRow)pEV1Y3HtyE.ugdToKhai.Rows[rowIndex - 1];
-                            validateHighlight.SelectCellHighlight();
-                            validateHighlight.CheckConstantColumns(pEV1Y3HtyE.ugdToKhai, selectedRow, "Hàng không xác định");
+                            ValidateHighlight validateHighlight = new ValidateHighlight(this, (UltraGrid)ucBase.UgDanhSach);
+                            UltraGridRow selectedRow = (UltraGridRow)ucBase.UgDanhSach.Rows[rowIndex - 1];
+                            validateHighlight.ClearAllHighlight();
+                            validateHighlight.HighlightGrid_Row(ucBase.UgDanhSach, selectedRow, "Hàng không xác định");
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                ConstUtils.WriteLog(ex);
+                LogFile.LogExceptionToFile(ex);
                 throw;
             }
 
@@ -298,7 +295,7 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lbThongTinToKhai_LinkClicked(object sender, EventArgs e)
         {
-            new FTraCuuMa().ShowDialog(this);
+            TaoForm("JALRERO.Frm.ModuleDungChung.FTraCuuMa").ShowDialog(this);
         }
 
         #endregion
@@ -309,9 +306,9 @@ namespace JALRERO.Frm.ModuleToKhai
         {
             if (disposing)
             {
-                if (P3I19tVqkC != null)
+                if (components != null)
                 {
-                    P3I19tVqkC.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -1,27 +1,13 @@
 #define TRACE
-using JALRERO.ChuKy;
-using JALRERO.ConnectGateway;
-using JALRERO.ConnectGateway.Model.nhanDuLieu;
-using JALRERO.ConnectGateway.Model.nhanDuLieu.Param;
-using JALRERO.ConnectGateway.Model.nhanDuLieu.Result_GetXML;
 using JALRERO.Core;
-using JALRERO.Core595.Class;
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.DTO;
 using JALRERO.Core595.Model;
-using JALRERO.DM;
-using JALRERO.Export;
 using JALRERO.Frm.Utils;
-using JALRERO.Import;
-using JALRERO.Interfaces;
 using JALRERO.Interfaces595;
 using JALRERO.ListOfItems;
-using JALRERO.MA;
-using JALRERO.Service;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using FX.Core;
-using FX.Core.MasterDetail;
 using LORSANIA.Data;
 using LORSANIA.Data.SessionManagement;
 using Infragistics.Shared;
@@ -50,7 +36,7 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            RuntimeInitializer.Instance.Initialize();
+            // The obfuscator's runtime initializer (RuntimeSupport/RuntimeInitializer.cs) is not built.
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +72,7 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int a)
         {
-            return StringResourceDecoder.Instance.GetString(a);
+            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -164,13 +150,13 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetIniFile()
         {
-            return IniFile.Instance;
+            return JALRERO.Frm.Utils.IniFile.Instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadIniValue(object a, object b, object c)
         {
-            return ((IniFile) a).Read((string) b, (string) c);
+            return ((JALRERO.Frm.Utils.IniFile) a).Read((string) b, (string) c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,15 +6,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.Modules;
 using JALRERO.Frm.Utils;
 using Infragistics.Win.UltraWinTabControl;
 using JALRERO.Core595.Domain;
-using JALRERO.Utils.EMail;
-using JALRERO.Frm.Modal;
 using JALRERO.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.Utils.Password;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using LORSANIA.Data.SessionManagement;
@@ -90,7 +86,8 @@ namespace JALRERO.Frm.ModuleToKhai
                 btnXemMauHoSo.Click += new EventHandler(btnXemMauHoSo_Click);
                 btnthemmoihoso.Click += new EventHandler(btnthemmoihoso_Click);
                 linkLabelHuyDieuChinh.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabelHuyDieuChinh_LinkClicked);
-                tabsKhaiXML.SelectedTabChanged += new SelectedTabChangedEventHandler(tabsKhaiXML_SelectedTabChanged);
+                tabsKhaiXML.SelectedTabChanged += new SelectedTabChangedEventHandler(Tabs_SelectedTabChanged);
+                GanSuKienNut();
 
                 _pathImportXML = pathImportXML;
 
@@ -117,7 +114,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     btnF2ReadFile.Visible = false;
                     btntothanhphan.Visible = false;
                 }
-                lblTitleNameToKhai.Text = "Mã thủ tục: " + thuTuc.maThuTuc + ", tên kế khai: " + thuTuc.tenThuTuc + ", mã đăng ký: " + tkDotKeKhai.maDangKy + ", ngày: " + tkDotKeKhai.ngay + ", tháng: " + tkDotKeKhai.thang;
+                lblTitleNameToKhai.Text = "Mã thủ tục: " + thuTuc.maThuTuc + ", tên kế khai: " + thuTuc.tenThuTuc + ", mã đăng ký: " + tkDotKeKhai.ma + ", ngày: " + tkDotKeKhai.amnd_date.ToString("dd/MM/yyyy") + ", tháng: " + tkDotKeKhai.thang;
                 GetAll_DanhSachThu();
 
                 foreach (var itemtobeRemoved in tabsKhaiXML.KeyActionMappings.Cast<UltraTabControlKeyActionMapping>().Where(x => x.KeyCode == Keys.Left || x.KeyCode == Keys.Right).Where(x => x.SpecialKeysDisallowed == SpecialKeys.All).Cast<KeyActionMappingBase>().ToList())
@@ -169,19 +166,19 @@ namespace JALRERO.Frm.ModuleToKhai
             UcBase595 ucBase = null;
             try
             {
-                var alltKhaiXML = _tkDotKeKhai_ToKhai.LayDotKeKhaiCon(_tkDotKeKhaiXML.maBangKeKhai, _tkDotKeKhaiXML.maDotKeKhai, UtilsDanhSachToKhai.Get_maThuTuc_byDanhSachKeKhai(_tkDotKeKhaiXML), _tkDotKeKhaiXML.ngay, _tkDotKeKhaiXML.thang);
+                var alltKhaiXML = _tkDotKeKhai_ToKhai.LayDotKeKhaiCon(_tkDotKeKhaiXML.ID, _tkDotKeKhaiXML.to_chuc_id, UtilsDanhSachToKhai.Get_maThuTuc_byDanhSachKeKhai(_tkDotKeKhaiXML), _tkDotKeKhaiXML.thang, _tkDotKeKhaiXML.nam);
                 foreach (var item in _thuTuc.danhSachToKhaiGiaoDien)
                 {
                     try
                     {
-                        var tkDotKeKhaiToKhaiXML = alltKhaiXML.FirstOrDefault(x => x.maToKhai == item.MaToKhai);
+                        var tkDotKeKhaiToKhaiXML = alltKhaiXML.FirstOrDefault(x => x.ma_to_khai == item.MaToKhai);
 
                         if (tkDotKeKhaiToKhaiXML == null)
                         {
                             tkDotKeKhaiToKhaiXML = _tkDotKeKhai_ToKhai.TaoMoiDotKeKhai(item.MaToKhai, _tkDotKeKhaiXML);
                         }
 
-                        JALREROFrmExtensionMethods.DataToPb107(tkDotKeKhaiToKhaiXML, _tkDotKeKhaiXML.maBangKeKhai);
+                        JALREROFrmExtensionMethods.DataToPb107(tkDotKeKhaiToKhaiXML, _tkDotKeKhaiXML.ID);
 
                         type = (from assembly in AppDomain.CurrentDomain.GetAssemblies()
                                 from t in assembly.GetTypes()
@@ -198,7 +195,7 @@ namespace JALRERO.Frm.ModuleToKhai
                             {
                                 ucBase = (UcBase595)Activator.CreateInstance(type, _tkDotKeKhaiXML, tkDotKeKhaiToKhaiXML);
 
-                                _bindingSource.Add(ucBase.bindingsourceData);
+                                _bindingSource.Add(ucBase.GetBindingSource);
                             }
 
                             _tabs.AddTabControl(ucBase, item.TenToKhai, item.NameUC, item);
@@ -323,7 +320,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     ucBase = UIControls.GetUcControlFromPanel<UcBase595>(panel);
                     if (ucBase != null)
                     {
-                        ucBase.Method_ReadFile();
+                        ucBase.DocDuLIeuClick();
                     }
                 }
 

@@ -8,5 +8,8 @@ namespace JALRERO.Frm.Properties
     internal partial class Resources
     {
         internal static Bitmap x0nkTWAWV4() => new Bitmap(16, 16);
+
+        // Employee grid (UCNhanSu_Grid): file of the grid's column settings under ConstUpdate\ (hidden in the first commit)
+        internal static string TBL_THONG_KE_LAO_DONG_GROLD => "[TBL_THONG_KE_LAO_DONG_GROLD]";
     }
 }

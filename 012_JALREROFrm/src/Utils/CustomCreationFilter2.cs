@@ -52,7 +52,7 @@ namespace JALRERO.Frm.Utils
 
                         refreshButton.Rect = parent.Rect;
                         refreshButton.Text = "Xóa";
-                        refreshButton.Image = Resources.xoaDong;
+                        refreshButton.Image = JALRERO.Frm.Properties.Resources.xoaDong;
                         refreshButton.Appearance = new Infragistics.Win.Appearance();
                         refreshButton.Appearance.TextHAlign = HAlign.Center;
                         refreshButton.Appearance.TextVAlign = VAlign.Middle;

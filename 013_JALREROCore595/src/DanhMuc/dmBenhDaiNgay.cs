@@ -10,5 +10,8 @@ namespace JALRERO.Core595.DanhMuc
 
         public virtual string ma_benh_tt46 { get; set; }
 
+        /// <summary>Days of leave that count as long-term for this illness (M01B-HSB list).</summary>
+        public virtual int? SoNgayDuocQuyDoiLaDaiNgayGioiHan { get; set; }
+
     }
 }

@@ -149,5 +149,25 @@ namespace JALRERO.Core595.Domain
 			get { return _LuuLoaiD03; }
 			set { _LuuLoaiD03 = value; }
 		}
+
+		// Print settings of a declaration batch (the row keyed by the batch id): the claim forms write them.
+		public virtual string TrangThai { get; set; }
+		public virtual string MaToKhai { get; set; }
+		public virtual System.DateTime NgayCapNhat { get; set; }
+		public virtual System.Guid dot_ke_khai_id { get; set; }
+		public virtual string GhiChu { get; set; }
+		public virtual string NguoiKy { get; set; }
+		public virtual string ChucVu { get; set; }
+		public virtual bool QuanLy_DeNghiHuongCheDoOmDauNgaySinhRang { get; set; }
+		public virtual bool IsSignDigital { get; set; }
+		public virtual bool IsSignDigitalCCCD { get; set; }
+
+		// Social-insurance office a unit moves to, written with an M01B-HSB batch.
+		public virtual string DauMaDonVi { get; set; }
+		public virtual string TenDonVi { get; set; }
+		public virtual string TinhID { get; set; }
+		public virtual string MaCSKCB { get; set; }
+		public virtual string MaDaiLy { get; set; }
+		public virtual string MaJALRERO { get; set; }
 	}
 }

@@ -45,6 +45,49 @@ namespace JALRERO.Core595.Model
 
         public string so_jalrero { get; set; }
 
+        /// <summary>Employee the row was picked from, as text (ID_LaoDong_595).</summary>
+        public string ID_LaoDong
+        {
+            get { return ID_LaoDong_595.ToString(); }
+            set { ID_LaoDong_595 = string.IsNullOrEmpty(value) ? Guid.Empty : Guid.Parse(value); }
+        }
+
+        // Personal and card data of the worker, shown and used for the list's notes (GenGhiChu).
+        public string NgaySinh { get; set; }
+        public int? GioiTinh { get; set; }
+        public string MaTinh { get; set; }
+        public string MaTheCu { get; set; }
+        public string MaTheMoi { get; set; }
+        public string M01B_MaPhuongXaNhanTheCu { get; set; }
+        public string M01B_MaPhuongXaNhanTheMoi { get; set; }
+        public string NoiDKKCB { get; set; }
+        public string MaDKBD { get; set; }
+        public string HanSDTuNgay { get; set; }
+        public string HanSDDenNgay { get; set; }
+        public int? SoThangDN { get; set; }
+        public string NgayDen { get; set; }
+        public string NgayDenDN { get; set; }
+
+        // Groups and codes of the Excel list (ExportExcel).
+        public string MaCheDo { get; set; }
+        public string MaDieuKienHuong { get; set; }
+        public string MaDieuKienLamViec { get; set; }
+        public string MaTuyenBenhVien { get; set; }
+        public string MaBenhVien { get; set; }
+        public string MaBenh { get; set; }
+
+        // Paper the claim rests on, that fills the "criteria" column (GenChiTieuXD).
+        public string MaLoaiHSo { get; set; }
+        public string LoaiTo { get; set; }
+        public string MaDKXK { get; set; }
+        public string NgayCapSo { get; set; }
+        public string NgayLapPhieu { get; set; }
+        public string NgayXacDinhBenh { get; set; }
+        public string TenCoQuanBanSo { get; set; }
+        public string CoQuanJALREROBanSo { get; set; }
+        public string BenhVienBanSoKCB { get; set; }
+        public string GiamDinhYKHoc { get; set; }
+
         /// <summary>Long-term illness code (MaBenhDaiNgay) and the days it counts as long-term.</summary>
         public string BenhDaiStr
         {

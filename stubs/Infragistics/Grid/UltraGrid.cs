@@ -58,6 +58,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string NullText { get; set; }
         public int DropDownWidth { get; set; } = -1;
         public int MaxDropDownItems { get => box.MaxDropDownItems; set => box.MaxDropDownItems = Math.Max(1, value); }
+        public bool LimitToList { get; set; }
         public bool AlwaysInEditMode { get; set; }
         public UltraComboStyle DropDownStyle
         {

@@ -10,5 +10,10 @@ namespace JALRERO.Core595.Domain.C70aHD
         public virtual string MaHoSo_595 { get; set; }
         public virtual string NgayNopHoSo { get; set; }
         public virtual string SoBienNhan { get; set; }
+
+        // Print settings of the batch, kept in its cfgThongTinChung row (C70aHD_Model_595_Service.UpdateInfo).
+        public virtual bool QuanLy_DeNghiHuongCheDoOmDauNgaySinhRang { get; set; }
+        public virtual bool IsSignDigital { get; set; }
+        public virtual bool IsSignDigitalCCCD { get; set; }
     }
 }

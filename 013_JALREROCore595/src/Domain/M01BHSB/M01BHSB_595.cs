@@ -72,6 +72,8 @@ namespace JALRERO.Core595.Domain.M01BHSB
         public virtual string SoCMNDCuaMe { get; set; }
         public virtual double? PhiGiamDinhYKhoa { get; set; }
         public virtual string TenBenh { get; set; }
+        /// <summary>Employee the row was picked from (not stored).</summary>
+        public virtual string LaoDong_ID { get; set; }
 
 
         public M01BHSB_595() : base() { }

@@ -1,10 +1,8 @@
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D03_TS;
 using JALRERO.Core595.Model;
-using JALRERO.ConnectGateway;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.SignXML;
 using DataObject;
 using FX.Core;
 using LORSANIA.Data;

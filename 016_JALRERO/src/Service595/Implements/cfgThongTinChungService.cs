@@ -12,5 +12,10 @@ namespace JALRERO.Service595.Implements
         {
             return Query.Where(x => x.to_chuc_id == IdDonVi).FirstOrDefault();
         }
+
+        public cfgThongTinChung GetEntityById(System.Guid dotKeKhaiId)
+        {
+            return Getbykey(dotKeKhaiId.ToString());
+        }
     }
 }

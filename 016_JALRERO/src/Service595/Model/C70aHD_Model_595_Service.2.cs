@@ -256,19 +256,19 @@ namespace JALRERO.Service595.Model
                     itemView.CatTo(gRV_NoiDung_595, c => c.C70aHD_ThongTinKhac_595.ID);
                     if (checl)
                     {
-                        if (gRV_NoiDung_595.MA_JALRERO != null)
+                        if (gRV_NoiDung_595.SoTheDRAROLOR != null)
                         {
-                            if (gRV_NoiDung_595.MA_JALRERO.Length > 16)
+                            if (gRV_NoiDung_595.SoTheDRAROLOR.Length > 16)
                             {
-                                gRV_NoiDung_595.MA_JALRERO = gRV_NoiDung_595.MA_JALRERO.Substring(0, 16);
+                                gRV_NoiDung_595.SoTheDRAROLOR = gRV_NoiDung_595.SoTheDRAROLOR.Substring(0, 16);
                             }
                         }
 
-                        if (gRV_NoiDung_595.MA_BV != null)
+                        if (gRV_NoiDung_595.MaBenhVien != null)
                         {
-                            if (gRV_NoiDung_595.MA_BV.Length > 16)
+                            if (gRV_NoiDung_595.MaBenhVien.Length > 16)
                             {
-                                gRV_NoiDung_595.MA_BV = gRV_NoiDung_595.MA_BV.Substring(0, 16);
+                                gRV_NoiDung_595.MaBenhVien = gRV_NoiDung_595.MaBenhVien.Substring(0, 16);
                             }
                         }
                         gRV_NoiDung_595.ID = Guid.NewGuid();
@@ -277,19 +277,19 @@ namespace JALRERO.Service595.Model
                     }
                     else
                     {
-                        if (gRV_NoiDung_595.MA_JALRERO != null)
+                        if (gRV_NoiDung_595.SoTheDRAROLOR != null)
                         {
-                            if (gRV_NoiDung_595.MA_JALRERO.Length > 16)
+                            if (gRV_NoiDung_595.SoTheDRAROLOR.Length > 16)
                             {
-                                gRV_NoiDung_595.MA_JALRERO = gRV_NoiDung_595.MA_JALRERO.Substring(0, 16);
+                                gRV_NoiDung_595.SoTheDRAROLOR = gRV_NoiDung_595.SoTheDRAROLOR.Substring(0, 16);
                             }
                         }
 
-                        if (gRV_NoiDung_595.MA_BV != null)
+                        if (gRV_NoiDung_595.MaBenhVien != null)
                         {
-                            if (gRV_NoiDung_595.MA_BV.Length > 16)
+                            if (gRV_NoiDung_595.MaBenhVien.Length > 16)
                             {
-                                gRV_NoiDung_595.MA_BV = gRV_NoiDung_595.MA_BV.Substring(0, 16);
+                                gRV_NoiDung_595.MaBenhVien = gRV_NoiDung_595.MaBenhVien.Substring(0, 16);
                             }
                         }
                         ItkGRV_NoiDung_595Service.Update(gRV_NoiDung_595);

@@ -57,7 +57,7 @@ namespace JALRERO.Service595.Model
 
                 if (isNew)
                 {
-                    cg.ID = Guid.NewGuid().ToString();
+                    cg.ID = item.dot_ke_khai_id.ToString();
                     cg.TrangThai = "TRANG_THAI_TAO_MOI";
                     cg.MaToKhai = "MA_TO_KHAI";
                     cg.NgayCapNhat = DateTime.Now;
@@ -106,8 +106,8 @@ namespace JALRERO.Service595.Model
             var c70AhD595Model = (C70aHD_595_Model) item;
             ConvertProcess.ConvertOneParent(nsLaoDongModel, c70AhD595Model);
             c70AhD595Model.ID = nsLaoDongModel.ID;
-            c70AhD595Model.NamSinh = c70AhD595Model.NamSinh ?? nsLaoDongModel.NgaySinhSo ?? nsLaoDongModel.NgaySinh;
-            c70AhD595Model.HoVaTen = c70AhD595Model.HoVaTen ?? nsLaoDongModel.HoVaTen;
+            c70AhD595Model.NgaySinh = c70AhD595Model.NgaySinh ?? nsLaoDongModel.NgaySinh;
+            c70AhD595Model.HoTen = c70AhD595Model.HoTen ?? nsLaoDongModel.HoTen;
             return c70AhD595Model;
         }
 

@@ -22,13 +22,13 @@ namespace JALRERO.Service595.Model
 
             foreach (C70aHD_595_Model model in models)
             {
-                if (!string.IsNullOrEmpty(model.IdBenhMan))
+                if (!string.IsNullOrEmpty(model.MaBenhDaiNgay))
                 {
-                    if (IoC.Resolve<IdmBenhDaiNgayService>().GetById(model.IdBenhMan) == null)
+                    if (IoC.Resolve<IdmBenhDaiNgayService>().LayTheoMa(model.MaBenhDaiNgay) == null)
                     {
                         continue;
                     }
-                    model.TenBenhDaiNgay = IoC.Resolve<IdmBenhDaiNgayService>().GetById(model.IdBenhMan).Ten;
+                    model.TenBenhDaiNgay = IoC.Resolve<IdmBenhDaiNgayService>().LayTheoMa(model.MaBenhDaiNgay).ten;
                 }
             }
 
@@ -63,7 +63,7 @@ namespace JALRERO.Service595.Model
                 Bold = true,
                 WrapText = true
             });
-            string dotKeKhai = string.Concat(new object[] { "", dot_ke_khai.Dot, "", dot_ke_khai.thang, "", dot_ke_khai.nam });
+            string dotKeKhai = string.Concat(new object[] { "", dot_ke_khai.ma, "", dot_ke_khai.thang, "", dot_ke_khai.nam });
             listThongTinKhac.Add(new DictonaryWriteExcel
             {
                 Cell = CellExcel.A,

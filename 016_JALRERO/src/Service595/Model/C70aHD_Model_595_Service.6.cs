@@ -215,7 +215,7 @@ namespace JALRERO.Service595.Model
         private List<N> GetPhuLuc<N>(DataSet dataTable_PhuLuc, List<MappingDataExcel> mapping)
         {
             List<N> data = new List<N>();
-            var item = mapping.FirstOrDefault(x => x.dataEntity == typeof(N));
+            var item = mapping.FirstOrDefault(x => x.nameTypeof == typeof(N));
             if (item != null)
             {
                 if (dataTable_PhuLuc != null && dataTable_PhuLuc.Tables.Contains(item.nameShetExcel))

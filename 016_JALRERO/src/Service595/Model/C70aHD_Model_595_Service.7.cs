@@ -23,6 +23,25 @@ namespace JALRERO.Service595.Model
 {
     public partial class C70aHD_Model_595_Service : BaseModel
     {
+        #region Xml output
+        /// <summary>
+        /// Class import excel
+        /// </summary>
+        public class MappingDataExcel
+        {
+            /// <summary>
+            /// Name sheet excel
+            /// </summary>
+            public String nameShetExcel { get; set; }
+            public Type nameTypeof { get; set; }
+            /// <summary>
+            /// upper Row to data
+            /// </summary>
+            public int indexRowData { get; set; }
+
+            public MappingDataExcel() { }
+        }
+        #endregion
         public List<MappingDataExcel> GetNameSheet()
         {
             return new List<MappingDataExcel>()
@@ -45,7 +64,7 @@ namespace JALRERO.Service595.Model
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
         {
             C70aHD_595_Model modelNew;
-            var dotKeKhaiId = new Guid(string.IsNullOrEmpty(dotKeKhai_ID) ? dot_ke_khai.ToString() : dotKeKhai_ID);
+            var dotKeKhaiId = new Guid(string.IsNullOrEmpty(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID);
             var listC70aHD = ItkC70aHD_595Service.GetDataByDotID(dotKeKhaiId, 0, int.MaxValue, "");
             var listModel = new List<C70aHD_595_Model>();
             int stt = 1;

@@ -17,25 +17,6 @@ namespace JALRERO.Service595.Model
 {
     public partial class C70aHD_Model_595_Service : BaseModel
     {
-        #region Xml output
-        /// <summary>
-        /// Class import excel
-        /// </summary>
-        public class MappingDataExcel
-        {
-            /// <summary>
-            /// Name sheet excel
-            /// </summary>
-            public String nameShetExcel { get; set; }
-            public Type nameTypeof { get; set; }
-            /// <summary>
-            /// upper Row to data
-            /// </summary>
-            public int indexRowData { get; set; }
-
-            public MappingDataExcel() { }
-        }
-        #endregion
         public bool HasData(JALRERO.Core595.Model.C70aHD_595_Model item)
         {
             if (StringUtil.IsNull(item.MaSoJALRERO) && StringUtil.IsNull(item.HoTen) && StringUtil.IsNull(item.NgayBatDau))

@@ -35,8 +35,8 @@ namespace JALRERO.Service595.Model
 
         #region Interface
         protected ItkC70aHD_595Service ItkC70aHD_595Service;
-        protected PropertyDefault<C70aHD_ThongTinKhac_595> _property_C70aHD_ThongTinKhac_595;
-        protected PropertyDefault<C70aHD_595_Model> _property_C70aHD_595_Model;
+        protected PropertyDefault<C70aHD_ThongTinKhac_595> _property_C70aHD_ThongTinKhac_595 = new PropertyDefault<C70aHD_ThongTinKhac_595>();
+        protected PropertyDefault<C70aHD_595_Model> _property_C70aHD_595_Model = new PropertyDefault<C70aHD_595_Model>();
         protected ItkC70aHD_ThongTinKhac_595Service ItkC70aHD_ThongTinKhac_595Service;
         protected ItkGCN2_NoiDung_595Service ItkGCN2_NoiDung_595Service;
         protected ItkGCS_NoiDung_595Service ItkGCS_NoiDung_595Service;

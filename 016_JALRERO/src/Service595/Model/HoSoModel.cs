@@ -81,5 +81,11 @@ namespace JALRERO.Service595.Model
         public string fileAttach { get; set; }
         public string fileExportSigned { get; set; }
         public string fileExport { get; set; }
+        // copied from the batch (tkDotKeKhai) with the other fields of the same name
+        public string to_chuc_id { get; set; }
+        public string ma_quy_trinh { get; set; }
+        /// <summary>Name of the dossier's envelope file; its schema is the .xsd of the same name in BoMaXML (KetXuatBaoCao_Model.ValidateXML).</summary>
+        [XmlIgnore]
+        public string FileName { get { return "Hoso.xml"; } }
     }
 }

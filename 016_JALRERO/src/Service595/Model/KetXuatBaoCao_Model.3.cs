@@ -23,6 +23,7 @@ namespace JALRERO.Service595.Model
 {
 	public partial class KetXuatBaoCao_Model
 	{
+#if KETXUAT_GETMODEL // left out: nothing calls this private method, and most of the models it names are not in the build yet
 		private BaseModel GetModel(string maThuTuc, tkDotKeKhai dotKeKhai)
 		{
 			switch (maThuTuc)
@@ -73,15 +74,19 @@ namespace JALRERO.Service595.Model
 					return null;
 			}
 		}
+#endif
 
 		public virtual void KetXuatHoSo(List<HoSoModel> dsHoSoKetXuat, string sessionID, string taikhoan, Action<string> updateProcess = null)
 		{
-			foreach (var hoSo in dsHoSoKetXuat.Where(x => x.recordState != RecordStatus.RECORD_DELETED))
+			foreach (var hoSo in dsHoSoKetXuat.Where(x => x.chon))
 			{
                 hoSo.maThuTuc = hoSo.maThuTuc.Replace("_GHTK", "");
                 hoSo.ma_quy_trinh = hoSo.ma_quy_trinh.Replace("_GHTK", "");
 
                 hoSo.so_ho_so = "";
+                if (string.IsNullOrEmpty(hoSo.folder_ket_xuat))
+                    hoSo.folder_ket_xuat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TKHAI_NOIKY", taikhoan, hoSo.maThuTuc + "_" + StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString())) + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(hoSo.folder_ket_xuat);
 				KetXuat_TheoHoSoKetXuat(hoSo, sessionID);
 
                 var dotKeKhai = itkDotKeKhaiService.Getbykey(hoSo.dot_ke_khai_id.ToString());
@@ -115,12 +120,15 @@ namespace JALRERO.Service595.Model
 				long totalFileSize = 0;
 				foreach (var toKhaiKetXuat in hoSoKetXuat.ListToKhaiModels)
 				{
-					if (((BaseModel)toKhaiKetXuat).trangthai_ke_khai == RecordStatus.RECORD_DELETED) continue;
+					if (!toKhaiKetXuat.chon) continue;
 
-					KetXuatToKhai(toKhaiKetXuat, hoSoKetXuat.folder_ket_xuat, out taoToKhaiThatBai, ref totalFileSize, loai);
+					bool thatBai;
+					KetXuatToKhai(toKhaiKetXuat, hoSoKetXuat.folder_ket_xuat, out thatBai, ref totalFileSize, loai);
+					taoToKhaiThatBai |= thatBai;
 				}
 
-				CapNhatTrangThai((BaseModel)hoSoKetXuat, taoToKhaiThatBai ? EKetXuat.KETXUATTHATBAI : EKetXuat.KETXUATTHANHCONG);
+				CapNhatTrangThai(hoSoKetXuat, taoToKhaiThatBai ? EKetXuat.KETXUATTHATBAI : EKetXuat.KETXUATTHANHCONG);
+				hoSoKetXuat.loi_ket_xuat_all_tokhai = hoSoKetXuat.loi_ket_xuat;
 			}
 			catch (Exception exc)
 			{
@@ -141,59 +149,24 @@ namespace JALRERO.Service595.Model
 			{
 				var fileName = string.Empty;
 				var res = true;
-				var maHoSo_tuongduong = string.Empty;
-				var maThuTuc = (loai == 0 ? ((BaseModel)toKhaiKetXuat).maThuTuc : ((BaseModel)toKhaiKetXuat).maThuTuc_xml);
-				var maTTHC = (dangkydichvu != null) ? dangkydichvu.ma_tthc : "";
-				var maThutuc_QuanHuyen = "";
-				if (!DiaBanHN())
-                {
-					maThutuc_QuanHuyen = (((BaseModel)toKhaiKetXuat).ToKhai_TK_QuanHuyen != null) ? ((BaseModel)toKhaiKetXuat).ToKhai_TK_QuanHuyen.maThuTuc : "";
-				}				
-				if (maThuTuc != null)
+				// 0 = the file sent (LoaiKetXuat), 1 = the file to view (LoaiXem); each form's model writes it
+				var loaiKetXuat = (loai == 0 ? toKhaiKetXuat.LoaiKetXuat : toKhaiKetXuat.LoaiXem);
+				var model = toKhaiKetXuat.BaseModel;
+				if (model == null || loaiKetXuat == null)
 				{
-					switch (maThuTuc)
-					{
-						case "TS_D02_HN":
-							{
-								maHoSo_tuongduong = toKhaiKetXuat.ho_so_tuong_duong ? TBXKUtil.TaoMaHoSoTuongDuong(((Organization)_organization).tax_code, dangkydichvu.so_bien_nhan) : "";
-								if (toKhaiKetXuat.loaiToKhai == LoaiToKhai595.HN)
-								{
-									fileName = ((D02TS_Model_595_HNService)toKhaiKetXuat.ToKhai)
-										.CreateXml(folder, maThutuc_QuanHuyen, maHoSo_tuongduong, ((Organization)_organization).tax_code, ((Organization)_organization).organization_code, ((Organization)_organization).district_code, ((Organization)_organization).province_code, ((Organization)_organization).OrganizationFullCode, maTTHC);
-								}
-								else
-								{
-									fileName = toKhaiKetXuat.ToKhai
-										.CreateXml(folder, maThutuc_QuanHuyen, maHoSo_tuongduong, ((Organization)_organization).tax_code, ((Organization)_organization).organization_code, ((Organization)_organization).district_code, ((Organization)_organization).province_code, ((Organization)_organization).organization_name);
-								}
-								break;
-							}
-						case "MS_BENH_AN":
-							{
-								fileName = toKhaiKetXuat.ToKhai
-									.CreateXml(folder);
-								break;
-							}
-						default:
-							{
-								res = false;
-								break;
-							}
-							case "TS_D03" :
-							{
-								maHoSo_tuongduong = toKhaiKetXuat.ho_so_tuong_duong ? TBXKUtil.TaoMaHoSoTuongDuong(((Organization)_organization).tax_code, dangkydichvu.so_bien_nhan) : "";
-								fileName = toKhaiKetXuat.ToKhai
-									.CreateXml(folder, maThutuc_QuanHuyen, maHoSo_tuongduong, maTTHC);
-								
-								break;
-							}
-						case "TS_D01_DINHKEM":
-							{
-								fileName = ((D01TS_DinhKem_Model_595_Service)toKhaiKetXuat.ToKhai)
-									.CreateXml(folder, "", "");
-								break;
-							}
-					}
+					res = false;
+				}
+				else if (loaiKetXuat.Equals(xml, StringComparison.OrdinalIgnoreCase))
+				{
+					fileName = model.ExportXML(folder);
+				}
+				else if (loaiKetXuat.TrimStart('.').StartsWith("xls", StringComparison.OrdinalIgnoreCase) || loaiKetXuat.Equals(excel, StringComparison.OrdinalIgnoreCase))
+				{
+					fileName = model.ExportExcel(folder, "", "", _organization?.ten_to_chuc, _organization?.ma_don_vi, _organization?.dia_chi, _organization?.ten_nguoi_ky, "");
+				}
+				else if (loaiKetXuat.TrimStart('.').StartsWith("doc", StringComparison.OrdinalIgnoreCase) || loaiKetXuat.Equals(word, StringComparison.OrdinalIgnoreCase))
+				{
+					fileName = model.ExportWord(folder, "", "", dangkydichvu?.TenCoQuanJALRERO);
 				}
 				else
 				{
@@ -205,20 +178,20 @@ namespace JALRERO.Service595.Model
 					if (!string.IsNullOrEmpty(fileName))
 					{
 						List<DataError> errors = new List<DataError>();
-						if (maThuTuc == "MS_BENH_AN")
+						if (loaiKetXuat.Equals(xml, StringComparison.OrdinalIgnoreCase))
 						{
-							errors = ((BaseModel)toKhaiKetXuat.ToKhai).ValidateXML(fileName);
+							errors = model.ValidateXML(fileName);
                         }
                         if (DiaBanHN())
                         {
-							totalFileSize = totalFileSize + FileKetXuat.GetSize(new FileInfo(fileName));
+							totalFileSize = totalFileSize + new FileInfo(fileName).Length;
 
 							if (totalFileSize > TBXKUtil.DungLuongFileMax())
 							{
 								string msg = "Hồ sơ chưa được xuất do dung lượng tệp vượt quá mức lưu trữ của hệ thống!";
-								if (errors.Where(x => x.ErrorContent == msg).Count() == 0)
+								if (errors.Where(x => x.Message == msg).Count() == 0)
 								{
-									errors.Add(new DataError { MaThuTuc = TBXKUtil.MA_ND_KEKHAI, ErrorContent = msg });
+									errors.Add(new DataError { Message = msg });
 								}
 							}
 						}
@@ -228,43 +201,44 @@ namespace JALRERO.Service595.Model
 
 							foreach (var error in errors)
 							{
-								msgs.Add(error.ToString());
+								msgs.Add(error.Message);
 							}
 
-							CapNhatTrangThai((BaseModel)toKhaiKetXuat, EKetXuat.KETXUATDULIEULOI);
-							((BaseModel)toKhaiKetXuat).fileExport = "";
+							CapNhatTrangThai(toKhaiKetXuat, EKetXuat.XMLError);
+							toKhaiKetXuat.fileExport = "";
 							toKhaiKetXuat.loi_validate_xml = msgs;
+							taoToKhaiThatBai = true;
 						}
 						else
 						{
-							CapNhatTrangThai((BaseModel)toKhaiKetXuat, EKetXuat.KETXUATTHANHCONG);
+							CapNhatTrangThai(toKhaiKetXuat, EKetXuat.KETXUATTHANHCONG);
 							if (loai == 1)
 							{
-								((BaseModel)toKhaiKetXuat).fileExport_gui = fileName;
+								toKhaiKetXuat.fileXem = fileName;
 							}
 							else
 							{
-								((BaseModel)toKhaiKetXuat).fileExport = fileName;
+								toKhaiKetXuat.fileExport = fileName;
 							}
 						}
 					}					
 					else
 					{
-						CapNhatTrangThai((BaseModel)toKhaiKetXuat, EKetXuat.KETXUATTHATBAI);
-						((BaseModel)toKhaiKetXuat).fileExport = "";
+						CapNhatTrangThai(toKhaiKetXuat, EKetXuat.KETXUATTHATBAI);
+						toKhaiKetXuat.fileExport = "";
 						taoToKhaiThatBai = true;
 					}
 				}
 				else
 				{
-					CapNhatTrangThai((BaseModel)toKhaiKetXuat, EKetXuat.KHONGKETXUAT);
-					((BaseModel)toKhaiKetXuat).fileExport = "";
+					CapNhatTrangThai(toKhaiKetXuat, EKetXuat.KhongDungDinhDang);
+					toKhaiKetXuat.fileExport = "";
 					taoToKhaiThatBai = true;
 				}
 			}
 			catch (Exception exx)
 			{
-				CapNhatTrangThai((BaseModel)toKhaiKetXuat, EKetXuat.KETXUATTHATBAI);
+				CapNhatTrangThai(toKhaiKetXuat, EKetXuat.KETXUATTHATBAI);
 				taoToKhaiThatBai = true;
 				LogFile.LogExceptionToFile(exx, LogFileType.ERROR, "");
 			}
@@ -282,13 +256,14 @@ namespace JALRERO.Service595.Model
 
 		public virtual void XuatBoHoSo(List<HoSoModel> dsHoSoKetXuat, string taikhoan)
 		{
-			foreach (var hoSo in dsHoSoKetXuat.Where(x => x.recordState != RecordStatus.RECORD_DELETED))
+			foreach (var hoSo in dsHoSoKetXuat.Where(x => x.chon))
 			{
 				if (dangkydichvu != null && _organization != null && hoSo.loi_da_ky_all_tokhai == EKy.DA_KY)
 				{
-					Hoso dulieu = New_Hoso(hoSo);
+					Hoso dulieu = ConvertToObjectHoso(hoSo);
 					dulieu.Xsd = null;
 					dulieu.Xsi = null;
+					dulieu.CKy_Dvi = "";
 					hoSo.fileExport = hoSo.folder_ket_xuat + "/" + taikhoan
 						+ "_" + hoSo.nam.ToString("0000")
 						+ "_" + hoSo.thang.ToString("00") + "_" + hoSo.maThuTuc + "_" + Path.GetRandomFileName() + ".xml";

@@ -34,43 +34,50 @@ namespace JALRERO.Service595.Model
 
             hs.ThongTinHoSo = new ThongTinHoSo
             {
-                MaGiaoDich = hoSo.maGiaoDich,
-                MaHoSo = hoSo.maHoSo,
+                TenThuTuc = hoSo.tenThuTuc,
+                MaThuTuc = hoSo.maThuTuc,
+                KyKeKhai = hoSo.dot_so,
+                NgayLap = DateTime.Now.ToString("dd/MM/yyyy"),
+                MaGiaoDich = hoSo.so_ho_so_ao,
+                MaHoSo = hoSo.so_ho_so,
                 MaTiepNhan = "",
             };
-            hs.ThongTinHoSo.FileHoSoKems = hoSo.filehoso;
 
             hs.ThongTinHoSo.ToKhais = new ToKhais();
             hs.ThongTinHoSo.ToKhais.FileToKhai = new System.Collections.Generic.List<FileToKhai>();
-            foreach (FileToKhaiModel item in hoSo.ListToKhaiModels)
+            foreach (FileToKhaiModel item in hoSo.ListToKhaiModels.Where(x => x.chon))
             {
                 FileToKhai itemFile = new FileToKhai();
-                byte[] content = (byte[])item.noidung;
-                itemFile.KyHieuMauHoSo = item.kyhieumauhoso;
-                itemFile.KyHieuThongTinHoSo = item.kyhieuthongtinhoso;
-                itemFile.KyHieuThongTinHoSo = item.kyhieuthongtinhoso;
-                itemFile.MaHoSoThue = hoSo.SoHSThue;
-                itemFile.MaToKhai = item.ma_to_khai;
-                itemFile.Loai = item.loai;
+                // the signed file of the form, as it was signed
+                string file = string.IsNullOrEmpty(item.fileExportSigned) ? item.fileExport : item.fileExportSigned;
+                byte[] content = File.ReadAllBytes(file);
+                itemFile.MoTaToKhai = item.MoTaToKhai;
+                itemFile.TenFile = Path.GetFileName(file);
+                itemFile.LoaiFile = Path.GetExtension(file);
+                itemFile.DoDaiFile = content.Length;
+                itemFile.KyHieuMauHoSo = item.KyHieuMauHoSo;
+                itemFile.KyHieuThongTinHoSo = item.KyHieuThongTinHoSo;
+                itemFile.MaHoSoThue = item.MaHoSoThue;
+                itemFile.MaToKhai = item.MaToKhai;
+                itemFile.Loai = item.Loai;
                 itemFile.TenLoaiHoSo = item.TenLoaiHoSo;
                 itemFile.NoiDungFile = Convert.ToBase64String(content);
                 itemFile.size = content.Length;
-                itemFile.isPDF = item.ispdf;
-                itemFile.MaChungThucDienTu = item.machungthucdientu;
+                itemFile.isPDF = item.isPDF;
+                itemFile.MaChungThucDienTu = item.MaChungThucDienTu;
                 hs.ThongTinHoSo.ToKhais.FileToKhai.Add(itemFile);
             }
+            hs.ThongTinHoSo.SoLuongFile = hs.ThongTinHoSo.ToKhais.FileToKhai.Count;
 
             hs.ThongTinHoSo.ThongTinDonVi = new ThongTinDonVi();
             hs.ThongTinHoSo.ThongTinDonVi.MaDonViTraCuu = dangkydichvu.madonvi;
-            hs.ThongTinHoSo.ThongTinDonVi.MaDaiLy = _organization.ma_dai_ly;
             hs.ThongTinHoSo.ThongTinDonVi.MaDonVi = _organization.ma_don_vi;
+            hs.ThongTinHoSo.ThongTinDonVi.MaSoThue = _organization.tax_code;
+            hs.ThongTinHoSo.ThongTinDonVi.TenDoiTuong = _organization.ten_to_chuc;
 
             hs.ThongTinHoSo.ThongTinIVAN = new ThongTinIVAN { SoHoSo = "" };
             hs.ThongTinHoSo.ThongTinIVAN.CongDan = new CongDan();
-            hs.ThongTinHoSo.ThongTinIVAN.CongDan.MaDinhDanh = dangkydichvu.matinh;
-            hs.ThongTinHoSo.ThongTinIVAN.CongDan.NgaySinh = hoSo.Ngay.ToString("dd/MM/yyyy");
-            hs.ThongTinHoSo.ThongTinIVAN.CongDan.SoDienThoai = (string.IsNullOrEmpty(hoSo.DienThoai) ? (dangkydichvu.dienthoai ?? "") : hoSo.DienThoai);
-            hs.ThongTinHoSo.ThongTinIVAN.CongDan.SoDinhDanh = hoSo.SoDinhDanh;
+            hs.ThongTinHoSo.ThongTinIVAN.CongDan.SoDienThoai = string.IsNullOrEmpty(dangkydichvu.SoDienThoai) ? (_organization.dien_thoai ?? "") : dangkydichvu.SoDienThoai;
 
             return hs;
         }
@@ -127,10 +134,9 @@ namespace JALRERO.Service595.Model
                 if (dangkydichvu != null && _organization != null)
                 {
                     h.so_ho_so_ao = Guid.NewGuid().ToString();
-                    string thongTinDLDT = Convert.ToBase64String(Encoding.UTF8.GetBytes(JsonUtils.Serialize(new TransactionInfo
+                    string thongTinDLDT = Convert.ToBase64String(Encoding.UTF8.GetBytes(JsonUtils.Serialize(new JALRERO.Utils.Core.TransactionInfo
                     {
                         ten_file_ho_so = Path.GetFileNameWithoutExtension(h.fileExportSigned),
-                        amnd_date = DateTime.Now,
                         loai_file = Path.GetExtension(h.fileExportSigned),
                         ma_don_vi = dangkydichvu.madonvi,
                         ma_quy_trinh = h.maThuTuc,
@@ -146,12 +152,14 @@ namespace JALRERO.Service595.Model
                         so_ho_so_bs = StringUtil.IsNull(h.so_ho_so_ao) ? h.dot_ke_khai_id.ToString() : h.so_ho_so_ao
                     })));
                     EnumMessageReturn hidden = default(EnumMessageReturn);
-                    JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTu(
-                        taiKhoan, matKhauMaHoa, thongTinDLDT, h.fileExportSigned, ref hidden
+                    // the gateway answers the dossier number of the transaction
+                    string soHoSo = JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTu(
+                        taiKhoan, matKhauMaHoa, thongTinDLDT, h.fileExportSigned, out hidden
                     );
                     if (hidden == EnumMessageReturn.Success)
                     {
-                        h.loi_da_gui = EGui.Guitc;
+                        h.so_ho_so = soHoSo;
+                        h.loi_da_gui = EGui.ThanhCong;
                         //cap nhat trang thai da gui trong csdl
                         if (updateDotKeKhai)
                         {
@@ -166,6 +174,7 @@ namespace JALRERO.Service595.Model
                                     amnd_officer = taiKhoan,
                                     to_chuc_id = h.to_chuc_id,
                                     so_ho_so_ao = h.so_ho_so_ao,
+                                    so_ho_so = h.so_ho_so,
                                     dot_ke_khai_id = h.dot_ke_khai_id,
                                     folder_ket_xuat = h.folder_ket_xuat,
                                     file_export_signed = h.fileExportSigned
@@ -173,7 +182,7 @@ namespace JALRERO.Service595.Model
                                 iLichSuGuiGiaoDichService.CreateNew(lichSu);
                                 foreach (var t in h.ListToKhaiModels)
                                 {
-                                    var lichSuChiTiet = iLichSuGuiGiaoDichService.CreateNew(new LichSuGuiGiaoDich
+                                    iLichSuGuiGiaoDichService.CreateNew(new LichSuGuiGiaoDich
                                     {
                                         ID = Guid.NewGuid(),
                                         amnd_date = DateTime.Now,
@@ -184,9 +193,8 @@ namespace JALRERO.Service595.Model
                                         folder_ket_xuat = t.folder_ket_xuat,
                                         file_export_signed = t.fileExportSigned,
                                         LichSuGuiGiaoDich_ID = lichSu.ID.ToString(),
-                                        ma_to_khai = t.ma_to_khai
+                                        ma_to_khai = t.MaToKhai
                                     });
-                                    iLichSuGuiGiaoDichService.CreateNew(lichSuChiTiet);
                                 }
                                 item.da_ky = true;
                                 item.da_gui = true;
@@ -194,6 +202,7 @@ namespace JALRERO.Service595.Model
                                 item.trang_thai = "Gửi hồ sơ thành công";
                                 item.folder_ket_xuat = h.folder_ket_xuat;
                                 item.so_ho_so_ao = h.so_ho_so_ao;
+                                item.so_ho_so = h.so_ho_so;
                                 itkDotKeKhaiService.Update(item);
                                 itkDotKeKhaiService.CommitTran(tranDot);
                             }
@@ -206,7 +215,7 @@ namespace JALRERO.Service595.Model
                     }
                     else
                     {
-                        h.loi_da_gui = EGui.Guikhongtc;
+                        h.loi_da_gui = EGui.Loi;
                     }
                 }
             }
@@ -256,7 +265,7 @@ namespace JALRERO.Service595.Model
                             Hoso hs = ConvertToObjectHoso(model);
 
                             model.fileExport = model.folder_ket_xuat + "\\" + thongTin.TaiKhoan + "--" + model.nam.ToString("D2") + "--" + model.thang.ToString("##") + "--" + model.maThuTuc + "--" + Path.GetRandomFileName() + "." + "xml";
-                            GenerateXML.CreateObject(model, model.fileExport);
+                            GenerateXML.CreateObject(hs, model.fileExport);
                         }
                         else
                         {
@@ -288,7 +297,7 @@ namespace JALRERO.Service595.Model
 
                 DataTable table = DataTableProcess.ToDataTable(new List<ThongTin> { thongTin });
                 var fileThongTinDangNhap = thumuc + $"ThongTinDangNhap-{thongTin.TaiKhoan}-{DateTime.Now.ToString("dd-MM-yyyy-hh-mm-ss")}.xml";
-                DataTable dt = table.AsEnumerable().CopyToDataTable();
+                DataTable dt = table.Copy();
                 dt.TableName = "ThongTinDangNhap";
                 dt.WriteXml(fileThongTinDangNhap, XmlWriteMode.WriteSchema);
                 ZipListHoSo(lstToKhai, filename, false, fileThongTinDangNhap, activePass);
@@ -349,9 +358,11 @@ namespace JALRERO.Service595.Model
         public void ValidateXML(List<HoSoModel> lstHoSoModels)
         {
             var dirCenter = StringUtil.GetConfig("dirCenter");
+            if (dirCenter.Length == 0)
+                dirCenter = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             var dirBoMaXSD = dirCenter + "\\BoMaXML";
             var dirLocalizationXSD = dirBoMaXSD + "\\language_vi.json";
-            translateResource = JsonUtils.DeserializeFromFile<List<TranslateLanguage>>(dirLocalizationXSD);
+            translateResource = File.Exists(dirLocalizationXSD) ? JsonUtils.DeserializeFromFile<List<TranslateLanguage>>(dirLocalizationXSD) : new List<TranslateLanguage>();
             elementReplaceToLocalName = new[] { "GiaTriDRAROLOR", "ThongTinBaoHiemYTe" };
             foreach (var hosmodel in lstHoSoModels.Where(x => true))
             {

@@ -18,8 +18,8 @@ namespace JALRERO.Service595.Model
     {
         static KetXuatBaoCao_Model()
         {
-            MLFHOyrJF1 = new List<JALRERO.Core595.Model.ThuTuc>();
-            LK3H4BwUac = new List<JALRERO.Core595.Model.ToKhai>();
+            dsThuTucGoc = new List<JALRERO.Core595.Model.ThuTuc>();
+            dsToKhaiGoc = new List<JALRERO.Core595.Model.ToKhai>();
         }
 
         /// <summary>
@@ -107,10 +107,9 @@ namespace JALRERO.Service595.Model
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateCTS(String taikhoan, String matkhau, String serial, String IDDangKy)
         {
-            String message = JALRERO.Utils.ConnectGateway.GetCertSerial("RSA", serial);
             int errorCode = 0;
-            LogFile.LogExceptionToFile(LogFileType.Ws, "Đăng ký username: " + taikhoan + " nhưng chữ ký số có seril là: " + serial + " đã hết hạn !. Mã lỗi: " + errorCode + ". Chi tiết lỗi: " + message);
-            JALRERO.Utils.ConnectGateway.UpdateDangKyDichVu(taikhoan, IDDangKy, matkhau);
+            LogFile.LogToFile(LogFileType.Ws, "Đăng ký username: " + taikhoan + " nhưng chữ ký số có seril là: " + serial + " đã hết hạn !. Mã lỗi: " + errorCode, "");
+            JALRERO.Utils.ConnectGateway.UpdateInfo(serial, IDDangKy, taikhoan, matkhau);
         }
     }
 }

@@ -124,7 +124,7 @@ namespace JALRERO.Service595.Model
                 {
                     try
                     {
-                        dangky = System.JsonUtils.Deserialize<DataObject.DangKyDichVuBase>(result);
+                        dangky = System.JsonUtils.Deserialize<DataObject.DangKyDichVuBase>(StringUtil.Base64Decode(result));
                     }
                     catch(Exception ex)
                     {
@@ -150,6 +150,13 @@ namespace JALRERO.Service595.Model
                 if (dangky != null)
                 {
                     dangkydichvu = new dangky_dichvu() { DiaChi = dangky.dia_chi_dang_ky, macoquanql = dangky.ma_co_quan_ql, masoquanlydonvi = dangky.masoquanlydonvi};
+                    // what the export and the send read from the registration
+                    dangkydichvu.ID = dangky.ID;
+                    dangkydichvu.madonvi = dangky.ma_don_vi;
+                    dangkydichvu.Email = dangky.email;
+                    dangkydichvu.SoDienThoai = dangky.so_dien_thoai;
+                    dangkydichvu.SoSerialCTS = dangky.so_serial;
+                    dangkydichvu.TenCongTy = dangky.ten_to_chuc;
                     dangkydichvu.lastupdated_at = dangky.ngay_cap_nhat;
                     dangkydichvu.lastupdated_by = dangky.lastupdated_by;
                 }

@@ -19,25 +19,25 @@ namespace JALRERO.Service595.Model
 
             Object iTransaction = null;
 
-            ID_Master = new Guid(dot_ke_khai.ToString());
+            ID_Master = new Guid(dot_ke_khai.ID);
 
-            iTransaction = ItkM01BHSB_595Service.CreateTransaction();
+            iTransaction = ItkM01BHSB_595Service.BeginTran();
 
             try
             {
-                ItkM01BHSB_595Service.DeleteByIdMaster(ID_Master, idDonVi);
+                ItkM01BHSB_595Service.DeleteByDotID(ID_Master, idDonVi);
 
                 // xóa thông tin khác 
-                ItkM01BHSB_ThongTinKhac_595Service.DeleteByIdMaster(ID_Master, idDonVi);
+                ItkM01BHSB_ThongTinKhac_595Service.DeleteByDotID(ID_Master, idDonVi);
 
-                ItkM01BHSB_595Service.CommitTransaction(iTransaction);
+                ItkM01BHSB_595Service.CommitTran(iTransaction);
 
                 return true;
             }
             catch (Exception ex)
             {
-                ItkM01BHSB_595Service.RollbackTransaction(iTransaction);
-                ex.LogError();
+                ItkM01BHSB_595Service.RolbackTran(iTransaction);
+                ex.LogExceptionToFile();
 
                 return false;
             }

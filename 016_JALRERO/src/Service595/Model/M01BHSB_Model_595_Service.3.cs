@@ -36,13 +36,13 @@ namespace JALRERO.Service595.Model
             string pathFileName = path + "[1004]" + (NameToKhai ?? "[7102]") + str;
             ExcelWrite excelWrite = new ExcelWrite();
             pathFileName = excelWrite.GetPathFileName(pathFileName, "[7102]" + str, "[1422]");
-            IList list2 = LoadData(dot_ke_khai.ID, false);
+            IList list2 = (IList)LoadData(dot_ke_khai.ID, false);
             List<M01BHSB_595_Model> list3 = (List<M01BHSB_595_Model>)list2;
             foreach (M01BHSB_595_Model item in list3)
             {
-                if (!string.IsNullOrEmpty(item.BenhDaiStr) && IoC.Resolve<IdmBenhDaiNgayService>().GetById(item.BenhDaiStr) != null)
+                if (!string.IsNullOrEmpty(item.BenhDaiStr) && IoC.Resolve<IdmBenhDaiNgayService>().LayTheoMa(item.BenhDaiStr) != null)
                 {
-                    item.SoNgayDuocQuyDoiLaDaiNgayGioiHan = IoC.Resolve<IdmBenhDaiNgayService>().GetById(item.BenhDaiStr).SoNgayDuocQuyDoiLaDaiNgayGioiHan;
+                    item.SoNgayDuocQuyDoiLaDaiNgayGioiHan = IoC.Resolve<IdmBenhDaiNgayService>().LayTheoMa(item.BenhDaiStr).SoNgayDuocQuyDoiLaDaiNgayGioiHan;
                 }
             }
             if (list3 == null || list3.Count <= 0)
@@ -51,7 +51,7 @@ namespace JALRERO.Service595.Model
             }
 
             string pathTemplate = "[7102]";
-            M01BHSB_ThongTinKhac_595 thongTinKhac = ThongTinKhac;
+            M01BHSB_ThongTinKhac_595 thongTinKhac = (M01BHSB_ThongTinKhac_595)LoadInfo();
 
             List<DictonaryWriteExcel> list = new List<DictonaryWriteExcel>();
             DictonaryWriteExcel dictonary;
@@ -74,7 +74,7 @@ namespace JALRERO.Service595.Model
             dictonary.SetIsMell(true);
             dictonary.SetIsBold(true);
             list.Add(dictonary);
-            string dotKeKhai = string.Concat(new object[] { "[7122]", dot_ke_khai.Dot, "[1892]", dot_ke_khai.thang, "[1910]", dot_ke_khai.nam });
+            string dotKeKhai = string.Concat(new object[] { "[7122]", dot_ke_khai.ma, "[1892]", dot_ke_khai.thang, "[1910]", dot_ke_khai.nam });
             dictonary = new DictonaryWriteExcel();
             dictonary.SetCellExcel(CellExcel.A);
             dictonary.SetIndex(6);
@@ -89,13 +89,13 @@ namespace JALRERO.Service595.Model
             dictonary = new DictonaryWriteExcel();
             dictonary.SetCellExcel(CellExcel.D);
             dictonary.SetIndex(7);
-            dictonary.SetValueShow(thongTinKhac.MoTaiNganHang);
+            dictonary.SetValueShow(thongTinKhac.MoTai);
             dictonary.SetIsMell(true);
             list.Add(dictonary);
             dictonary = new DictonaryWriteExcel();
             dictonary.SetCellExcel(CellExcel.H);
             dictonary.SetIndex(7);
-            dictonary.SetValueShow(thongTinKhac.DienThoai);
+            dictonary.SetValueShow(thongTinKhac.SoDienThoai);
             dictonary.SetIsMell(true);
             list.Add(dictonary);
             dictonary = new DictonaryWriteExcel();
@@ -526,7 +526,7 @@ namespace JALRERO.Service595.Model
                         }
                         if ((!m.PhiGiamDinhYKhoa.HasValue || m.PhiGiamDinhYKhoa == 0d)
                             && string.IsNullOrEmpty(m.MaBenhVien) && string.IsNullOrEmpty(m.MaBenh)
-                            && !string.IsNullOrEmpty(m.NgayKetLuan) && !string.IsNullOrEmpty(m.TyLeSuyGiam))
+                            && !string.IsNullOrEmpty(m.NgayKetLuan) && m.TyLeSuyGiam.HasValue)
                         {
                             if (soCCHoacThaiCL == 0)
                             {
@@ -562,7 +562,7 @@ namespace JALRERO.Service595.Model
                                 }
                             }
                         }
-                        else if (string.IsNullOrEmpty(m.NgayKetLuan) && string.IsNullOrEmpty(m.TyLeSuyGiam))
+                        else if (string.IsNullOrEmpty(m.NgayKetLuan) && !m.TyLeSuyGiam.HasValue)
                         {
                             listNhom5_4.Add(m);
                         }

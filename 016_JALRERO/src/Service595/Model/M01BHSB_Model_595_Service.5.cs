@@ -43,16 +43,16 @@ namespace JALRERO.Service595.Model
         public override string ExportXML(string path)
         {
             var data = (List<M01BHSB_595_Model>)LoadData(string.Empty);
-            var thongTinKhac = (M01BHSB_ThongTinKhac_595)this.ThongTinKhac;
+            var thongTinKhac = (M01BHSB_ThongTinKhac_595)LoadInfo();
             var mm = new M01BHSB();
-            mm.Id = string.Empty;
+            mm.Cky = string.Empty;
 
             var listThaiSan = data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_THAI_SAN).ToString()).ToList();
             var listOmDau = data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_OM_DAU).ToString()).ToList();
             var listDuongSuc = data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_DUONG_SUC).ToString()).ToList();
-            ConvertProcess.ConvertParent(listThaiSan, mm.DanhSach.DeNghiMoi.CheDoThaiSan.LaoDong);
-            ConvertProcess.ConvertParent(listOmDau, mm.DanhSach.DeNghiMoi.CheDoOmDau.LaoDong);
-            ConvertProcess.ConvertParent(listDuongSuc, mm.DanhSach.DeNghiMoi.CheDoDuongSuc.LaoDong);
+            ConvertProcess.ConvertParent(listThaiSan, mm.NoiDung.PhatSinh.CheDoThaiSan.LaoDong);
+            ConvertProcess.ConvertParent(listOmDau, mm.NoiDung.PhatSinh.CheDoOmDau.LaoDong);
+            ConvertProcess.ConvertParent(listDuongSuc, mm.NoiDung.PhatSinh.CheDoDuongSuc.LaoDong);
 
             var listThaiSan_DieuChinh =
                 data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_THAI_SAN_DIEU_CHINH).ToString()).ToList();
@@ -60,13 +60,13 @@ namespace JALRERO.Service595.Model
                 data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_OM_DAU_DIEU_CHINH).ToString()).ToList();
             var listDuongSuc_DieuChinh =
                 data.Where(i => i.LoaiCheDo == ((int)LoaiDNMauBieu.TANG_DUONG_SUC_DIEU_CHINH).ToString()).ToList();
-            ConvertProcess.ConvertParent(listThaiSan_DieuChinh, mm.DanhSach.DieuChinh.CheDoThaiSan_DieuChinh.LaoDong);
-            ConvertProcess.ConvertParent(listOmDau_DieuChinh, mm.DanhSach.DieuChinh.CheDoOmDau_DieuChinh.LaoDong);
-            ConvertProcess.ConvertParent(listDuongSuc_DieuChinh, mm.DanhSach.DieuChinh.CheDoDuongSuc_DieuChinh.LaoDong);
+            ConvertProcess.ConvertParent(listThaiSan_DieuChinh, mm.NoiDung.DieuChinh.CheDoThaiSan.LaoDong);
+            ConvertProcess.ConvertParent(listOmDau_DieuChinh, mm.NoiDung.DieuChinh.CheDoOmDau.LaoDong);
+            ConvertProcess.ConvertParent(listDuongSuc_DieuChinh, mm.NoiDung.DieuChinh.CheDoDuongSuc.LaoDong);
 
             ConvertProcess.ConvertOneParent(thongTinKhac, mm.ThongTinKhac);
             var savePath = path + "M01BHSB.xml";
-            GenerateXML.WriteFile(mm, savePath);
+            System.Xml.GenerateXML.WriteFile(mm, savePath);
             return savePath;
         }
 
@@ -79,8 +79,8 @@ namespace JALRERO.Service595.Model
 
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
-            var _dot_ke_khai_id=new Guid(this.dot_ke_khai);
-            var has = ItkM01BHSB_595Service.Hasdata(_dot_ke_khai_id, maQuyTrinh,maToKhai,toChucId);
+            var _dot_ke_khai_id=new Guid(this.dot_ke_khai.ID);
+            var has = ItkM01BHSB_595Service.HasData(_dot_ke_khai_id, maQuyTrinh,maToKhai,toChucId);
             return has;
         }
 
@@ -95,7 +95,7 @@ namespace JALRERO.Service595.Model
             }
             if (dataGrid != null && dataGrid is List<M01BHSB_595_Model> && ((List<M01BHSB_595_Model>)dataGrid).Count > 0)
             {
-                list_model = (from i in list_model where i.Id == null select i).ToList();
+                list_model = (from i in list_model where i.ID == Guid.Empty select i).ToList();
                 list_new_update.AddRange(list_model);
             }
             list_new_update.AddRange((List<M01BHSB_595_Model>)SetNhanSu(list));
@@ -107,7 +107,7 @@ namespace JALRERO.Service595.Model
             var grid = dataGrid != null ? ((List<M01BHSB_595_Model>)dataGrid).CloneObject() : new List<M01BHSB_595_Model>();
             if (!add_new)
             {
-                AddDictoryDelete((from i in grid select i.Id).ToList());
+                AddDictoryDelete((from i in grid select i.ID).ToList());
                 grid.Clear();
             }
 
@@ -115,9 +115,9 @@ namespace JALRERO.Service595.Model
                 (List<M01BHSB_595_Model>)
                 ConvertNhanSu_M01B((List<NsLaoDongModel_M01bHSB>)this.Import_Convert_NSLaoDong_M01B_HSB(dataTable,updateProcess));
             var mapdataExcel = GetNameSheet();
-            if (this.phxqZoqKWF!=null)
+            if (this.OnImportExcelProgress!=null)
             {
-                this.phxqZoqKWF(dataNsLaodong, null);
+                this.OnImportExcelProgress(dataNsLaodong, null);
             }
             grid.AddRange(dataNsLaodong);
             return grid;

@@ -72,7 +72,7 @@ namespace JALRERO.Service595.Model
                 if (data_tk != null)
                 {
                     var data_tk1ts = (M01BHSB)data_tk;
-                    ConvertProcess.ConvertOneParent<ThongTinKhac, M01BHSB_ThongTinKhac_595>(data_tk1ts.TT_Khac, tt_khac);
+                    ConvertProcess.ConvertOneParent<ThongTinKhac, M01BHSB_ThongTinKhac_595>(data_tk1ts.ThongTinKhac, tt_khac);
 
                     List<M01BHSB_595_Model> plts_om = ConvertProcess.ConvertParent<M01BHSB_LaoDong_CheDoOmDau, M01BHSB_595_Model>
                         (data_tk1ts.NoiDung.PhatSinh.CheDoOmDau.LaoDong, new List<M01BHSB_595_Model>());

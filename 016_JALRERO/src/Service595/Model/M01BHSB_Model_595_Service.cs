@@ -24,8 +24,8 @@ namespace JALRERO.Service595.Model
         }
 
         protected ItkM01BHSB_595Service ItkM01BHSB_595Service;
-        protected PropertyDefault<M01BHSB_ThongTinKhac_595> _property_M01BHSB_ThongTinKhac_595;
-        protected PropertyDefault<M01BHSB_595_Model> _property_M01BHSB_595_Model;
+        protected PropertyDefault<M01BHSB_ThongTinKhac_595> _property_M01BHSB_ThongTinKhac_595 = new PropertyDefault<M01BHSB_ThongTinKhac_595>();
+        protected PropertyDefault<M01BHSB_595_Model> _property_M01BHSB_595_Model = new PropertyDefault<M01BHSB_595_Model>();
         protected ItkM01BHSB_ThongTinKhac_595Service ItkM01BHSB_ThongTinKhac_595Service;
 
         public event EventHandler OnImportExcelProgress;
@@ -90,7 +90,7 @@ namespace JALRERO.Service595.Model
             {
                 ItkM01BHSB_595Service.RolbackTran(t);
                 LogFile.LogExceptionToFile(ex);
-                Flag = ESave.ExceptionSave;
+                Flag = ESave.Error;
                 bResult = false;
             }
 
@@ -131,7 +131,7 @@ namespace JALRERO.Service595.Model
             try
             {
                 var service = IoC.Resolve<IcfgThongTinChungService>();
-                var thongtinchung = service.GetInfoByDotId(new Guid(M01BHSB_ThongTinKhac_595.dot_ke_khai_id.ToString()));
+                var thongtinchung = service.GetEntityById(new Guid(M01BHSB_ThongTinKhac_595.dot_ke_khai_id.ToString()));
                 bool them_moi = thongtinchung == null;
                 thongtinchung = thongtinchung ?? new cfgThongTinChung();
                 thongtinchung.DauMaDonVi = item.MaJalreroDieuChuyen;
@@ -139,6 +139,7 @@ namespace JALRERO.Service595.Model
                 thongtinchung.TinhID = item.TinhJalreroDieuChuyen;
                 if (them_moi)
                 {
+                    thongtinchung.ID = M01BHSB_ThongTinKhac_595.dot_ke_khai_id.ToString();
                     thongtinchung.GhiChu = "";
                     thongtinchung.MaCSKCB = "";
                     thongtinchung.MaDaiLy = "";
@@ -178,7 +179,7 @@ namespace JALRERO.Service595.Model
             M01BHSB_595_Model M01BHSB_595_Model;
             M01BHSB_595_Model = (M01BHSB_595_Model)item;
             ConvertProcess.ConvertOneParent(nsLaoDongModel, M01BHSB_595_Model);
-            M01BHSB_595_Model.so_jalrero = M01BHSB_595_Model.so_jalrero ?? nsLaoDongModel.so_jalrero;
+            M01BHSB_595_Model.so_jalrero = M01BHSB_595_Model.so_jalrero ?? nsLaoDongModel.SoSoJALRERO;
             return M01BHSB_595_Model;
         }
 
@@ -202,7 +203,7 @@ namespace JALRERO.Service595.Model
             M01BHSB_595_Model M01BHSB_595_Model;
             M01BHSB_595_Model = (M01BHSB_595_Model)item;
             ConvertProcess.ConvertOneParent(nsLaoDongModel, M01BHSB_595_Model);
-            M01BHSB_595_Model.so_jalrero = M01BHSB_595_Model.so_jalrero ?? nsLaoDongModel.so_jalrero;
+            M01BHSB_595_Model.so_jalrero = M01BHSB_595_Model.so_jalrero ?? nsLaoDongModel.SoSoJALRERO;
             return M01BHSB_595_Model;
         }
 

@@ -43,6 +43,17 @@ namespace JALRERO.Frm.Utils
             LogFile.LogToFile(LogFileType.Error, "Đã tạo tệp: " + fileName, "");
             return fileOutput;
         }
+
+        /// <summary>Copies the template (its path under the program folder) to the output file: CreateTeamplate as the claim models call it.</summary>
+        public string SaveAsAndRelease(string fileOutput, string fileName, string extension)
+        {
+            return CreateTeamplate(fileOutput, fileName, System.IO.Path.DirectorySeparatorChar.ToString());
+        }
+
+        public string GetPathFileName(string fileOutput, string fileName, string pathDefaul)
+        {
+            return CreateTeamplate(fileOutput, fileName, pathDefaul);
+        }
         /// <summary>
         /// Ghi list
         /// </summary>

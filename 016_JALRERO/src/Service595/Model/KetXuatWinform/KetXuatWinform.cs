@@ -3,6 +3,7 @@ using JALRERO.Enum;
 using LORSANIA.Data;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using JALRERO.Interfaces595;
 using System.Security;
@@ -13,6 +14,26 @@ namespace JALRERO.Service595.Model.KetXuatWinform
 {
     public class KetXuatWinform : KetXuatBaoCao_Model
     {
+        /// <summary>
+        /// Signs an XML file with the user's certificate into "name_signed.xml" beside it (under signNode, or the root).
+        /// SignAllUtil.SignToKhai names its nodes and output by hidden strings, so SOLDAZO's SignXML does the signing.
+        /// </summary>
+        private static System.Security.EKy SignXml(string file, System.CertUtil certUtil, string signNode, out string fileSigned)
+        {
+            fileSigned = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_signed" + Path.GetExtension(file));
+            try
+            {
+                if (SOLDAZO.SignXML.SimpleSignXML(file, fileSigned, certUtil.certificate, "sigid", "proid", signNode) == 0)
+                    return System.Security.EKy.ky_ok;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+            }
+            fileSigned = "";
+            return System.Security.EKy.ky_loi;
+        }
+
         public KetXuatWinform(string taikhoan, string matkhau, bool isHaNoi) : base(taikhoan,matkhau,isHaNoi)
         {
         }
@@ -24,7 +45,6 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         /// </summary>
         public override void KySoToKhai(List<HoSoModel> dsHoSoKetXuat, System.CertUtil certUtil, string taikhoan, bool updateDot = true)
         {
-            System.Security.SignAllUtil signUtil = new System.Security.SignAllUtil();
             foreach (var _hs in dsHoSoKetXuat)
             {
                 string fileSigned = "";
@@ -35,11 +55,11 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     {
 
                         case "XML":
-                            _tk.loi_da_ky = signUtil.SignToKhai(_tk.fileExport, certUtil.certificate, ref fileSigned, _tk.MaToKhai, "D01", false);
+                            _tk.loi_da_ky = SignXml(_tk.fileExport, certUtil, null, out fileSigned);
                             break;
                         case "PDF":
                             fileSigned = certUtil.SignPdf(_tk.fileExport);
-                            _tk.loi_da_ky = certUtil.eky;
+                            _tk.loi_da_ky = File.Exists(fileSigned) ? System.Security.EKy.ky_ok : System.Security.EKy.ky_loi;
                             break;
                         default:
                             continue;
@@ -54,7 +74,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     _hs.loi_da_ky_all_tokhai = System.Security.EKy.ky_ok;
                     if (updateDot)
                     {
-                        JALRERO.Core595.Domain.tkDotKeKhai d = itkDotKeKhaiService.Getbykey(((tkBase)_hs).dot_ke_khai_id.ToString());
+                        JALRERO.Core595.Domain.tkDotKeKhai d = itkDotKeKhaiService.Getbykey(_hs.dot_ke_khai_id.ToString());
                         object _tran = itkDotKeKhaiService.BeginTran();
                         try
                         {
@@ -82,18 +102,18 @@ namespace JALRERO.Service595.Model.KetXuatWinform
 
         public override void KyHoSo(List<HoSoModel> dsHoSoKetXuat, CertUtil certUtil, string taikhoan, bool updateDot = true)
         {
-            System.Security.SignAllUtil signUtil = new System.Security.SignAllUtil();
-            foreach (var d in dsHoSoKetXuat)
+            foreach (var d in dsHoSoKetXuat.Where(x => x.loi_da_ky_all_tokhai == System.Security.EKy.ky_ok && File.Exists(x.fileExport)))
             {
                 string fileSigned = "";
-                d.loi_da_ky = signUtil.SignToKhai(d.fileExport, certUtil.certificate, ref fileSigned);
+                d.loi_da_ky = SignXml(d.fileExport, certUtil, "/Hoso/CKy_Dvi", out fileSigned);
                 d.fileExportSigned = fileSigned;
-                d.da_ky = true;
-                d.loi_da_ky = System.Security.EKy.ky_ok;
+                d.da_ky = d.loi_da_ky == System.Security.EKy.ky_ok;
                 d.loi_da_gui = 0;
+                if (!d.da_ky)
+                    continue;
                 if (updateDot)
                 {
-                    JALRERO.Core595.Domain.tkDotKeKhai t = itkDotKeKhaiService.Getbykey(((tkBase)d).dot_ke_khai_id.ToString());
+                    JALRERO.Core595.Domain.tkDotKeKhai t = itkDotKeKhaiService.Getbykey(d.dot_ke_khai_id.ToString());
                     object _tran = itkDotKeKhaiService.BeginTran();
                     try
                     {

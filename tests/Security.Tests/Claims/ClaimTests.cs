@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.C70aHD;
+using JALRERO.Core595.Model;
+using JALRERO.Service595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Claims
+{
+    /// <summary>
+    /// The claim lists of a batch: rows saved through their model in the program's own database, read back in a new
+    /// session and exported to the XML the batch sends.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class ClaimTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-claim-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-claim-" + Guid.NewGuid().ToString("N"));
+        private readonly tkDotKeKhai _batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", thang = 5, nam = 2024 };
+
+        public ClaimTests()
+        {
+            Directory.CreateDirectory(_dir);
+            DataServicesTests.OpenProgramDatabase(_db);
+        }
+
+        public void Dispose()
+        {
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static void NewSession()
+        {
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+        }
+
+        private static C70aHD_595_Model C70aRow(string name, string number, string cheDo, string deNghi)
+        {
+            return new C70aHD_595_Model
+            {
+                HoTen = name, SoSoJALREROHienCo = number, LoaiCheDo = cheDo, LoaiDeNghi = deNghi,
+                TuNgayDonViDeNghi = "06/05/2024", DenNgayDonViDeNghi = "10/05/2024", SoNgayDonViDeNghi = 5
+            };
+        }
+
+        [Fact]
+        public void C70a_TwoEmployees_SavedReopenedAndExportedByRegime()
+        {
+            var model = new C70aHD_Model_595_Service(_batch);
+            var rows = new List<C70aHD_595_Model>
+            {
+                C70aRow("Nguyen Van Om", "0101000001", "1", "1"),
+                C70aRow("Tran Thi Sinh", "0101000002", "2", "1")
+            };
+            var info = new C70aHD_ThongTinKhac_595 { SoDienThoai = "0243123456" };
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, info, null, out message), message);
+
+            NewSession();
+            model = new C70aHD_Model_595_Service(_batch);
+            var saved = (List<C70aHD_595_Model>)model.LoadData("");
+            Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal("0243123456", ((C70aHD_ThongTinKhac_595)model.LoadInfo()).SoDienThoai);
+
+            XElement xml = XElement.Load(model.ExportXML(_dir + Path.DirectorySeparatorChar));
+            XElement phatSinh = xml.Element("NoiDung").Element("PhatSinh");
+            Assert.Equal("Nguyen Van Om", (string)phatSinh.Element("CheDoOmDau").Element("LaoDong").Element("HoTen"));
+            Assert.Equal("Tran Thi Sinh", (string)phatSinh.Element("CheDoThaiSan").Element("LaoDong").Element("HoTen"));
+        }
+    }
+}
