@@ -63,7 +63,7 @@ namespace JALRERO.Frm
         /// Creates a screen of another part of the program by its full name: the personnel pickers
         /// (frmChonNhanSu595, FCopyData, FTraCuuHoGiaDinh) are not yet in this build.
         /// </summary>
-        private static dynamic TaoForm(string typeName, params object[] args)
+        protected static dynamic TaoForm(string typeName, params object[] args)
         {
             Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(t => t != null);
             if (type == null)

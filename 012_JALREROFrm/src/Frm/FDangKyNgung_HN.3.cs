@@ -15,7 +15,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Ionic.Zip;
-using ThongTin = JALRERO.Services.CacheLayer.ThongTin;
+using ThongTin = JALRERO.Frm.ThongTin;
 
 namespace JALRERO.Frm.Frm
 {

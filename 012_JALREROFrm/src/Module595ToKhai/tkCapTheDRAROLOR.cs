@@ -12,7 +12,6 @@ using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
 using JALRERO.Enum;
 using System.Linq.Expressions;
-using JALRERO.Data.DAO;
 
 namespace JALRERO.Frm.Module595ToKhai
 {

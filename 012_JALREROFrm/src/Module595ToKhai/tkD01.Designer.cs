@@ -222,7 +222,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             try
             {
-                var frmChonNhanSuToKhai = new JALRERO.Frm.Module595ToKhai.frmChonNhanSuToKhai(_listBindingSource);
+                var frmChonNhanSuToKhai = TaoForm("JALRERO.Frm.frmChonNhanSuToKhai", _listBindingSource);
                 if (frmChonNhanSuToKhai.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     var list = (System.Collections.Generic.List<JALRERO.Core595.Domain.D01TS_ThongTin_595_Model>)bindingSource.DataSource;
@@ -249,7 +249,7 @@ namespace JALRERO.Frm.Module595ToKhai
         protected override void AfterRowInsert(object sender, Infragistics.Win.UltraWinGrid.RowEventArgs e)
         {
             e.Row.Cells[_mapName.NameProperty(c => c.CoQuanBanHanh)].Value = CurrentContext.ThongTinChung.TenDonVi;
-            e.Row.Cells[_mapping.NameProperty(c => c.Loai)].Value = JALRERO.Enum.LoaiToKhai.D01TS_TS_MOI;
+            e.Row.Cells[_mapping.NameProperty(c => c.Loai)].Value = (int)JALRERO.Enum.LoaiToKhai.ToKhai;
         }
         #endregion cac event
 

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JALRERO.Business;
 using JALRERO.Data.Validate;
-using JALRERO.Frm.Module595ToKhai.Model;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
 using JALRERO.Utils;
@@ -115,7 +113,7 @@ namespace JALRERO.Frm.Module595ToKhai
             ((JALRERO.Core595.Domain.TK3_TS.NoiDung)chungTu).NoiDungs = txtNoiDung.Text;
             ((JALRERO.Core595.Domain.TK3_TS.NoiDung)chungTu).HoSoKemTheo = txtHoSoKemTheo.Text;
             string str = "";
-            return ((BaseModel)_model).Update(_model.IdDelete, null, chungTu, null, ref str, null);
+            return ((BaseModel)_model).Update(_model.IdDelete, null, chungTu, null, out str, null);
         }
 
         protected override void Dispose(bool disposing)
@@ -359,7 +357,7 @@ private void InitializeComponent()
             this.label17.Location = new System.Drawing.Point(0, 0);
             this.label17.Margin = new System.Windows.Forms.Padding(4);
             this.label17.Name = "label17";
-            this.label17.Padding = new System.Drawing.Size(5, 5);
+            this.label17.Padding = new System.Windows.Forms.Padding(5);
             this.label17.Size = new System.Drawing.Size(1135, 48);
             this.label17.TabIndex = 70;
             this.label17.Text = "Áp dụng đối với đối tượng là người LĐ tham gia JALRERO bắt buộc làm việc theo hợp đồ" +

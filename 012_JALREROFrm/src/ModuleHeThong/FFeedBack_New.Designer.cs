@@ -258,7 +258,7 @@ namespace JALRERO.Frm.ModuleHeThong
             this.huyBTN.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.huyBTN.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.huyBTN.ForeColor = System.Drawing.Color.White;
-            this.huyBTN.Image = global::JALRERO.Frm.Properties.Resources.FwikYV9bli;
+            this.huyBTN.Image = global::JALRERO.Frm.Properties.Resources.FwikYV9bli();
             this.huyBTN.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.huyBTN.Location = new System.Drawing.Point(276, 261);
             this.huyBTN.Name = "IUuzsR2aIK";
@@ -274,7 +274,7 @@ namespace JALRERO.Frm.ModuleHeThong
             this.guiBTN.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.guiBTN.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.guiBTN.ForeColor = System.Drawing.Color.White;
-            this.guiBTN.Image = global::JALRERO.Frm.Properties.Resources.RIBbsUyl2c;
+            this.guiBTN.Image = global::JALRERO.Frm.Properties.Resources.RIBbsUyl2c();
             this.guiBTN.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.guiBTN.Location = new System.Drawing.Point(152, 261);
             this.guiBTN.Name = "VkGz0j4JMe";

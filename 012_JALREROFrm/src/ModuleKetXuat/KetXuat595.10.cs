@@ -5,7 +5,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using JALRERO.Service595.Model;
 using LORSANIA.Data;
-using FX.Utils.Extensions;
 using Infragistics.Documents.Excel;
 using Infragistics.Shared;
 using Infragistics.Win;

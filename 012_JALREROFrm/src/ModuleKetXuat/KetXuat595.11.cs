@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using JALRERO.Service595;
-using JALRERO.ConstUpdate;
 using JALRERO.Core595.Domain;
 using JALRERO.Data;
 using JALRERO.Frm;

@@ -1,7 +1,7 @@
+using ZConstMoi = JALRERO.Enum.ZConstMoi;
 using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.Core;
 using JALRERO.Frm.Utils;
 using JALRERO.Utils;
 using JALRERO.Service595.Model;
@@ -18,9 +18,6 @@ using System.Linq;
 using System.Security;
 using System.Windows.Forms;
 using System.Runtime.Remoting.Contexts;
-using JALRERO.Frm.ImportExport;
-using JALRERO.Frm.ModuleTraCuu;
-using JALRERO.Frm.ModuleCaiDat;
 using JALRERO.Enum;
 using Infragistics.Win.UltraWinEditors;
 

@@ -10,13 +10,11 @@ using JALRERO.Core595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.Controls;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils.Sign;
 using FX.Core;
-using FX.Utils.Message;
 using System.Security;
 
 namespace JALRERO.Frm.ModuleKetXuat

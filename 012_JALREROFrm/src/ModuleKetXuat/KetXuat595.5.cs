@@ -6,13 +6,11 @@ using System.Threading;
 using System.Windows.Forms;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
-using JALRERO.Frm.Control;
 using JALRERO.Frm.Utils;
 using JALRERO.Mapping595;
 using JALRERO.Service595.Model;
 using FX.Core;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Utils.Json;
 
 namespace JALRERO.Frm.ModuleKetXuat
 {

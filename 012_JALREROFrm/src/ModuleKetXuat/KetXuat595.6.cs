@@ -1,13 +1,8 @@
 using JALRERO.Core595.Model;
-using JALRERO.Core595.ProcessHandle;
-using JALRERO.Enums;
-using JALRERO.Frm.ModuleDinhDanh;
 using JALRERO.Frm.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Interfaces;
 using JALRERO.Utils;
-using JALRERO.Utils.Sign.CreateXml595;
 using System;
 using System.Drawing;
 using System.Linq;

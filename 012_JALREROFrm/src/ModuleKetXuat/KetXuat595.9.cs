@@ -9,21 +9,13 @@ using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Data;
-using JALRERO.ConstUpdate;
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.SoLieuBanDau;
-using JALRERO.Frm.SQLite.Domain;
-using JALRERO.Frm.SQLite.Repository.Implementing;
-using JALRERO.Frm.SQLite.Repository.Interface;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Services.CacheLayer;
 using JALRERO.Service595;
-using JALRERO.Service595.ConvertXML;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;
-using JALRERO.Utils.Config;
-using JALRERO.XML595;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -47,12 +39,9 @@ using System.Windows.Forms;
 
 using norvovan.tokenutil;
 
-using Status = JALRERO.Services.SignLayer.HTKy.Status;
 
 
 
-using JALRERO.Service595.Model.SkeSZXML;
-using JALRERO.Frm.Forms.Pilot;
 
 
 

@@ -1,3 +1,4 @@
+using ZConstMoi = JALRERO.Enum.ZConstMoi;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,9 +7,7 @@ using System.Linq;
 using Newtonsoft.Json;
 
 using System.Windows.Forms;
-using JALRERO.ConnectGateway;
 using JALRERO.Core595;
-using JALRERO.Core595.CMD;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.XML;
@@ -29,20 +27,13 @@ using LORSANIA.Data;
 
 using JALRERO.Service595.Model;
 using JALRERO.Data;
-using JALRERO.SignXML;
 using Castle.Core.Internal;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
 using System.Diagnostics;
 using System.Web;
-using JALRERO.Core595.CMD.Send;
 using NPOI.HSSF.Util;
-using JALRERO.Core595.Domain.D16;
-using JALRERO.Frm.ModuleDanhMuc;
-using JALRERO.Frm.ModuleKetXuat.TraCuu;
-using JALRERO.Core595.Domain.Model;
-using JALRERO.TraCuuC12HN;
 using JALRERO.Services;
 
 namespace JALRERO.Frm.ModuleKetXuat

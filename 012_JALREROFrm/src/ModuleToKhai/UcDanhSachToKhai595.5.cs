@@ -92,6 +92,7 @@ namespace JALRERO.Frm.ModuleToKhai
             this.btnRollBack.Text = "";
 
             this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            Properties.Resources.AnhTrang(this.imageList1, 10);
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "image1");
             this.imageList1.Images.SetKeyName(1, "image2");
@@ -137,6 +138,7 @@ namespace JALRERO.Frm.ModuleToKhai
             this.toolStripMenuItem2.Click += new EventHandler(this.ShowXmlMenu_Click);
 
             this.imageList2.ImageStream = (ImageListStreamer)resources.GetObject("imageList2.ImageStream");
+            Properties.Resources.AnhTrang(this.imageList2, 9);
             this.imageList2.TransparentColor = Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "image8");
             this.imageList2.Images.SetKeyName(1, "image9");

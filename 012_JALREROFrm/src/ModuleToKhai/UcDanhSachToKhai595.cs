@@ -182,7 +182,7 @@ namespace JALRERO.Frm.ModuleToKhai
 
                         type = (from assembly in AppDomain.CurrentDomain.GetAssemblies()
                                 from t in assembly.GetTypes()
-                                where t.Name == item.NameUC
+                                where t.Name == item.NameUC && typeof(UcBase595).IsAssignableFrom(t)
                                 select t).FirstOrDefault();
 
                         if (type != null)

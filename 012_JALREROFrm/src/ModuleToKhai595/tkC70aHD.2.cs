@@ -4,7 +4,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using FX.Core;
-using FX.Utils.Validator;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Windows.Forms;
@@ -19,7 +18,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             cfgThongTinChung ttc = null;
             try
             {
-                tTHSRTUKuS.CheckedIndex = 0;
+                optLuaChon.CheckedIndex = 0;
 
                 // Load Info
                 eSLl9j12x0 = (C70aHD_ThongTinKhac_595)(data ?? model.TraCuu_Soan_C70aHD_ThongTinKhac_595());
@@ -42,11 +41,11 @@ namespace JALRERO.Frm.ModuleToKhai595
 
                 if (eSLl9j12x0.Loai == 1)
                 {
-                    tTHSRTUKuS.CheckedIndex = 0;
+                    optLuaChon.CheckedIndex = 0;
                 }
                 else
                 {
-                    tTHSRTUKuS.CheckedIndex = 1;
+                    optLuaChon.CheckedIndex = 1;
                 }
             }
             catch (Exception ex)

@@ -1,15 +1,12 @@
 using JALRERO.Core595;
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Report.Mappers;
-using JALRERO.Core595.Report;
 using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
 using JALRERO.Frm;
-using JALRERO.Frm.Utils.Excel;
 using Infragistics.Win.UltraWinEditors;
 using JALRERO.Data;
 using JALRERO.Data.Validate;
@@ -21,7 +18,6 @@ using System.Windows.Forms;
 using NHibernate.SqlCommand;
 using System.Runtime.CompilerServices;
 using JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo;
-using JALRERO.Frm.Utils.InternetConnect;
 using System.Data.SQLite;
 
 namespace JALRERO.Frm.ModuleToKhai595

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using JALRERO.Config.Properties;
 using JALRERO.Core595;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.Binding;
-using JALRERO.Frm.Utils.Extensions;
 using JALRERO.Service595;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -15,7 +12,6 @@ using JALRERO.Service595.Model;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Model;
 using LORSANIA.Data;
-using JALRERO.Services.ResultMessages;
  
 namespace JALRERO.Frm.ModuleToKhai595
 {
@@ -33,7 +29,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             string mesage = "";
             eSLl9j12x0 = eSLl9j12x0 ?? new C70aHD_ThongTinKhac_595_Model();
             ControlUtils.LayDuLieuTuControl(this, eSLl9j12x0);
-            if ((bool)tTHSRTUKuS.Value)
+            if ((bool)optLuaChon.Value)
             {
                 eSLl9j12x0.ThangBaoHongSRT = 1;
             }

@@ -2,7 +2,6 @@ using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;
-using FX.Utils.Logger;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System;

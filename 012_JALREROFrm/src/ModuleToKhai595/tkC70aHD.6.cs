@@ -1,12 +1,11 @@
 using System.Drawing;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.ControlsToKhai;
 using JALRERO.Interfaces595;
 using Infragistics.Win.UltraWinGrid;
 
 namespace JALRERO.Frm.ModuleToKhai595
 {
-    public class tkC70aHD : UcBase595
+    public partial class tkC70aHD : UcBase595
     {
         protected override void InitializeRow(object sender, InitializeRowEventArgs e)
         {

@@ -67,7 +67,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 						}
 						if (ultraGridColumn.ToolTipText.ToString().Equals("Vô hiệu lực"))
 						{
-							ultraGridColumn.Hidden = !(bool)tTHSRTUKuS.Value;
+							ultraGridColumn.Hidden = !(bool)optLuaChon.Value;
 						}
 					}
 				}
@@ -180,9 +180,9 @@ namespace JALRERO.Frm.ModuleToKhai595
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && eRDlSwXtbn != null)
+			if (disposing && components != null)
 			{
-				eRDlSwXtbn.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -1,8 +1,6 @@
-using JALRERO.Core595.Config;
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo;
-using JALRERO.Frm.ModuleToKhai595.PageNavigation;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;

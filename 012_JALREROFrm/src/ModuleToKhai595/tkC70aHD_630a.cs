@@ -2,17 +2,13 @@ using JALRERO.Core.Domain;
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using System.Linq.Expressions;
-using Cmd595 = JALRERO.Core.Command595.C70aHD;
 using Domain = JALRERO.Core595.Domain.C70aHD;
 using Model = JALRERO.Core595.Model.C70aHD_595_Model;
-using WM595 = JALRERO.MauBieu595.ViewModel.C70aHD;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Collections.Generic;
-using JALRERO.Frm.KetNoi595;
-using JALRERO.Frm.KetNoi595.HandleC12;
 
 namespace JALRERO.Frm.ModuleToKhai595
 {

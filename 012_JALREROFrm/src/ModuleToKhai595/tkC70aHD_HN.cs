@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using JALRERO.Core595.Domain.C70aHD;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo;
-using JALRERO.Frm.ModuleToKhai595.tkBHTNLD_HN;
 using JALRERO.Frm.Properties;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;

@@ -11,7 +11,6 @@ using JALRERO.Enum;
 using FX.Core;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
-using JALRERO.Core595.Utils;
 namespace JALRERO.Frm.ModuleToKhai595
 {
     public partial class tkDinhKem : UcBase595
@@ -22,7 +21,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 			try
 			{
 				UltraGrid grid = (UltraGrid)sender;
-				this.KPVSaWAWsY.DisplayLayout.TabNavigation = TabNavigation.NextCell;
+				this.ugDanhSach.DisplayLayout.TabNavigation = TabNavigation.NextCell;
 				grid.DisplayLayout.Override.AllowMultiCellOperations = AllowMultiCellOperation.Copy | AllowMultiCellOperation.Paste;
 				grid.DisplayLayout.Override.CellClickAction = CellClickAction.CellSelect;
 				UltraGridBand band = e.Layout.Bands[0];
@@ -68,14 +67,14 @@ namespace JALRERO.Frm.ModuleToKhai595
 				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.CoQuanBanHanh)].Value = (object)"Cơ quan JALRERO";
 				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.HoTen)].Value = (object)string.Empty;
 				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.SoVanBan)].Value = (object)"NORVOVAN-VNP-VN/CV-HTHN-19786";
-				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.NgayBanHanh)].Value = DateTime.Now.ToString(JALRERO.Core595.Utils.Utils2.DefaultDateTimeDisplayFormat);
-				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.NgayHieuLuc)].Value = DateTime.Now.ToString(JALRERO.Core595.Utils.Utils2.DefaultDateTimeDisplayFormat);
+				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.NgayBanHanh)].Value = DateTime.Now.ToString(NgayHienThi);
+				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.NgayHieuLuc)].Value = DateTime.Now.ToString(NgayHienThi);
 				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.Loai)].Value = (object)default(LoaiToKhai);
 				UgDanhSach.ActiveRow.Update();
 			}
 			catch (Exception exception)
 			{
-				this.ShowErrorMessageBox(exception);
+				ShowLogWinForm.ShowException_MessageBox(exception);
 			}
 		}
     }

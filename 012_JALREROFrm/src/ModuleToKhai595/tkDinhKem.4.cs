@@ -3,22 +3,13 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using FX.Core;
-using FX.Utils;
-using FX.Utils.ScreenFlasher;
-using FX.Utils.Status;
-using FX.Utils.Validation;
-using FX.Utils.Validators;
 using System.Linq;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using JALRERO.Frm.Utils;
 using System.IO;
-using JALRERO.Frm.UcDanhSachHoSo;
-using JALRERO.OTher.Utils;
 using Newtonsoft.Json;
-using JALRERO.Core595.Data;
-using JALRERO.OTher.ModelXML;
 using JALRERO.Core595.Domain;
 using JALRERO.Enum;
 using JALRERO.Core595.Domain.D01_TS;
@@ -26,12 +17,9 @@ using JALRERO.Utils;
 using LORSANIA.Data;
 using JALRERO.Mapping595;
 using JALRERO.ListOfItems;
-using JALRERO.ConstUpdate;
 using JALRERO.Frm.ModuleToKhai;
 using JALRERO.Core;
 using NHibernate.Linq;
-using SOLDAZO.ServiceReference;
-using JALRERO.TraCuuC12HN;
 
 namespace JALRERO.Frm.ModuleToKhai595
 {
@@ -128,7 +116,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                 }
                                 else
                                 {
-                                    ZMessageNotify.OkError("Đính kèm file không thành công", EnumLoaiThongDiep.Error.GetDescription());
+                                    ZMessageNotify.OkError("Đính kèm file không thành công", "Thông báo");
                                 }
                             }
                         }
@@ -170,7 +158,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     {
                         e.Cell.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value = string.Empty;
                         e.Cell.Row.Cells[_mapping.NameProperty(x => x.xem)].Appearance.Image = null;
-                        ZMessageBoxToast.Show("Đã xóa file đính kèm", ZMessageBoxToast.FormBaseId.FormMain, 3, false, ZMessageBoxToast.ToastType.Normal);
+                        new frmShowQuickMessage("Đã xóa file đính kèm").Show(this);
                     }
                     else
                     {

@@ -3,9 +3,7 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D01_TS;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleToKhai;
-using JALRERO.Frm.ModuleToKhai595.UI;
 using JALRERO.Interfaces595.Model;
-using JALRERO.Interfaces595.Services;
 using JALRERO.Service595;
 using JALRERO.Utils;
 using Infragistics.Win;
@@ -95,7 +93,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogSystem.Error(ex);
+                LogFile.LogExceptionToFile(ex);
             }
         }
         public override bool SaveData()
@@ -104,7 +102,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             D01TS_NoiDung_595 noiDungModel = null;
             string err = "";
             listUpdate = (List<D01TS_ThongTin_595_Model>)bindingSource.DataSource;
-            return ((BaseModel)model).Update(_model.IdDelete, listUpdate, noiDungModel, null, ref err, null);
+            return ((BaseModel)model).Update(_model.IdDelete, listUpdate, noiDungModel, null, out err, null);
         }
         public override bool ValidateData()
         {
@@ -146,7 +144,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogSystem.Error(ex);
+                LogFile.LogExceptionToFile(ex);
                 return false;
             }
         }
@@ -159,12 +157,12 @@ namespace JALRERO.Frm.ModuleToKhai595
             try
             {
 
-                bindingSource.DataSource = (List<D01TS_ThongTin_595_Model>)model.GetListFile("", false);
+                bindingSource.DataSource = (List<D01TS_ThongTin_595_Model>)model.LoadData("", false);
                 return true;
             }
             catch (Exception ex)
             {
-                LogSystem.Error(ex);
+                LogFile.LogExceptionToFile(ex);
                 return false;
             }
         }

@@ -498,3 +498,21 @@ namespace Infragistics.Win.Misc
         public void EndInit() { }
     }
 }
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>Result of UltraValidator.Validate.</summary>
+    public class Validation
+    {
+        public bool IsValid { get; internal set; } = true;
+    }
+
+    /// <summary>A component validating the controls given conditions; with no condition set, every control is valid.</summary>
+    public class UltraValidator : System.ComponentModel.Component
+    {
+        public UltraValidator() { }
+        public UltraValidator(System.ComponentModel.IContainer container) { container?.Add(this); }
+
+        public Validation Validate(bool showMessageBox, bool setFocusToFirstInvalidControl) => new Validation();
+    }
+}

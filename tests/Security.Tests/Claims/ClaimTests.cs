@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.C70aHD;
+using JALRERO.Core595.Domain.M01BHSB;
 using JALRERO.Core595.Model;
 using JALRERO.Service595.Model;
 using LORSANIA.Data;
@@ -74,6 +75,30 @@ namespace Security.Tests.Claims
             XElement phatSinh = xml.Element("NoiDung").Element("PhatSinh");
             Assert.Equal("Nguyen Van Om", (string)phatSinh.Element("CheDoOmDau").Element("LaoDong").Element("HoTen"));
             Assert.Equal("Tran Thi Sinh", (string)phatSinh.Element("CheDoThaiSan").Element("LaoDong").Element("HoTen"));
+        }
+
+        [Fact]
+        public void M01B_TwoEmployees_SavedReopenedAndExportedByPart()
+        {
+            var model = new M01BHSB_Model_595_Service(_batch);
+            var rows = new List<M01BHSB_595_Model>
+            {
+                new M01BHSB_595_Model { HoTen = "Le Van Om", SoSoJALREROHienCo = "0101000003", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024", TongSoNgay = 3 },
+                new M01BHSB_595_Model { HoTen = "Pham Thi Con", SoSoJALREROHienCo = "0101000004", LoaiCheDo = "8", LyDoDieuChinh = "Sai ngay sinh con", TongSoNgay = 1 }
+            };
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new M01BHSB_ThongTinKhac_595 { SoDienThoai = "0243654321" }, null, out message), message);
+
+            NewSession();
+            model = new M01BHSB_Model_595_Service(_batch);
+            var saved = (List<M01BHSB_595_Model>)model.LoadData("");
+            Assert.Equal(new[] { "Le Van Om", "Pham Thi Con" }, saved.Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal("0243654321", ((M01BHSB_ThongTinKhac_595)model.LoadInfo()).SoDienThoai);
+
+            XElement xml = XElement.Load(model.ExportXML(_dir + Path.DirectorySeparatorChar));
+            XElement noiDung = xml.Element("NoiDung");
+            Assert.Equal("Le Van Om", (string)noiDung.Element("PhatSinh").Element("CheDoOmDau").Element("LaoDong").Element("HoTen"));
+            Assert.Equal("Pham Thi Con", (string)noiDung.Element("DieuChinh").Element("CheDoThaiSan").Element("LaoDong").Element("HoTen"));
         }
     }
 }

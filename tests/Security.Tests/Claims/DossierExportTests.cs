@@ -68,6 +68,36 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void DT01_DischargePaper_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT01_GRV_Model_595_Service), new JALRERO.Core595.Domain.GRV.GRV_NoiDung_595(), "HoTen", "Vu Van Vien");
+        }
+
+        [Fact]
+        public void DT02_LeaveCertificate_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT02_GCN2_Model_595_Service), new JALRERO.Core595.Domain.GCN2.GCN2_NoiDung_595(), "HoTen", "Do Thi Nghi");
+        }
+
+        [Fact]
+        public void DT05_TreatmentConfirmation_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT05_XNDT_Model_595_Service), new JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595(), "HoTen", "Ngo Van Dieu");
+        }
+
+        [Fact]
+        public void DT06_RecordSummary_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT06_TTBA_Model_595_Service), new JALRERO.Core595.Domain.TTBA.TTBA_NoiDung_595(), "HoTen", "Bui Thi Benh");
+        }
+
+        [Fact]
+        public void DT07_BirthRegistration_SavedWithItsBatchAndExported()
+        {
+            SaveReopenExport(typeof(DT07_GKSTL_Model_595_Service), new JALRERO.Core595.Domain.GKSTL.GKSTL_NoiDung_595(), "HoTenMe", "Ha Thi Me");
+        }
+
+        [Fact]
         public void DT03_BirthCertificate_SavedWithItsBatchAndExported()
         {
             SaveReopenExport(typeof(DT03_GCS_Model_595_Service), new JALRERO.Core595.Domain.GCS.GCS_NoiDung_595(), "HoTenMe", "Nguyen Thi Me");

@@ -34,10 +34,16 @@ namespace Security.Tests.Export
     {
         // the schemas the export reads: the TK3-TS form's (TK3TS_Model_595_Service.GetXSDFilePath) and the envelope's (BoMaXML\Hoso.xsd)
         private const string Tk3Xsd =
-            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"TK3-TS\"><xs:complexType><xs:sequence>" +
-            "<xs:element name=\"Cky\" type=\"xs:string\" minOccurs=\"0\"/><xs:element name=\"NoiDung\"><xs:complexType><xs:sequence>" +
+            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"TK3-TS\"><xs:complexType><xs:all>" +
+            "<xs:element name=\"Cky\" minOccurs=\"0\">{0}</xs:element><xs:element name=\"NoiDung\"><xs:complexType><xs:sequence>" +
             "<xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>" +
-            "</xs:sequence><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
+            "</xs:all><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
+
+        private static readonly string Tk3XsdValid = string.Format(Tk3Xsd, "");
+
+        // the form's signature block may not be empty: the export leaves it empty, so the form fails its schema
+        private static readonly string Tk3XsdCkyRequired = string.Format(Tk3Xsd,
+            "<xs:simpleType><xs:restriction base=\"xs:string\"><xs:minLength value=\"1\"/></xs:restriction></xs:simpleType>");
 
         private const string HosoXsd =
             "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"Hoso\"><xs:complexType><xs:sequence>" +
@@ -94,6 +100,7 @@ namespace Security.Tests.Export
             ThuTuc tk3 = export.LayDanhSachThuTuc(false).Single(t => t.maThuTuc == "TK3_TS");
             HoSoModel hoSo = export.LoadThuTucTheoDot(dot, tk3);
             Assert.Equal(new[] { "TK3-TS" }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
+            hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             return new List<HoSoModel> { hoSo };
         }
 
@@ -104,7 +111,7 @@ namespace Security.Tests.Export
             {
                 using (var signing = new SigningFixture())
                 {
-                    tkDotKeKhai dot = OpenBatch(Tk3Xsd, signing.Serial);
+                    tkDotKeKhai dot = OpenBatch(Tk3XsdValid, signing.Serial);
                     var export = new KetXuatWinform(GatewayFixture.User, PasswordHash);
                     List<HoSoModel> dossier = LoadDossier(export, dot);
                     var cert = new CertUtil();
@@ -142,6 +149,29 @@ namespace Security.Tests.Export
                     Assert.Equal(hoSo.so_ho_so, sent.so_ho_so);
                     Assert.True(IoC.Resolve<ItkDotKeKhaiService>().Getbykey(dot.ID).da_gui);
                 }
+            });
+        }
+    
+        [Fact]
+        public void FormFailingItsSchema_IsReported_AndTheDossierIsNeitherPackedNorSent()
+        {
+            gateway.Run(() =>
+            {
+                tkDotKeKhai dot = OpenBatch(Tk3XsdCkyRequired, "00");
+                var export = new KetXuatWinform(GatewayFixture.User, PasswordHash);
+                List<HoSoModel> dossier = LoadDossier(export, dot);
+
+                export.KetXuatHoSo(dossier, Guid.NewGuid().ToString(), GatewayFixture.User);
+                FileToKhaiModel form = dossier[0].ListToKhaiModels[0];
+                Assert.Equal(EKetXuat.XMLError, form.loi_ket_xuat);
+                Assert.Contains(form.loi_validate_xml, m => m.Contains("Cky"));
+                Assert.Equal(EKetXuat.BaoLoi, dossier[0].loi_ket_xuat_all_tokhai);
+                Assert.Equal("", form.fileExport);
+
+                export.KySoToKhai(dossier, new CertUtil(), GatewayFixture.User);
+                export.XuatBoHoSo(dossier, GatewayFixture.User);
+                Assert.Null(dossier[0].fileExport);
+                Assert.Empty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)));
             });
         }
     }

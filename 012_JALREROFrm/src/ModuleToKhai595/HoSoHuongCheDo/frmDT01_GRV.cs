@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain.GRV;
 using JALRERO.Enum;
-using JALRERO.Frm.CtrlToKhai595.HoSoHuongCheDo;
 using JALRERO.Interfaces595;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -15,8 +14,17 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public partial class frmDT01_GRV : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT01_GRV(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter);
+            LoadForm();
+        }
+
         #region Khai báo
-        ItkGRV_NoiDung_595Service GRVNoiDungService = new GRV_NoiDung_595Service();
+        ItkGRV_NoiDung_595Service GRVNoiDungService = new JALRERO.Service595.Implements.tkGRV_NoiDung_595Service();
         ucGRV ucGRV = null;
         public enum HinhThucSinhEnum
         {

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.Domain.GDYK;
 using JALRERO.Data.Validate;
-using JALRERO.Frm.Resources;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Utils;
@@ -21,6 +20,15 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public class frmDT04_GDYK : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT04_GDYK(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model) : this()
+        {
+            _gDYK_NoiDung_595Service = FX.Core.IoC.Resolve<ItkGDYK_NoiDung_595Service>();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter1);
+            LoadForm();
+        }
+
         private ItkGDYK_NoiDung_595Service _gDYK_NoiDung_595Service;
         public frmDT04_GDYK()
         {
@@ -45,10 +53,10 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             {
                 bool pass = false;
                 IDictionary<Control, InputType> lstvalid = new Dictionary<Control, InputType>{
-                    {txtJALRERO_SO,InputType.Mỗi_năm_kê_khai},
-                    {dtmNgay2,InputType.Mỗi_năm_kê_khai },
-                    {txtSo_CMND,InputType.Mỗi_năm_kê_khai },
-                    {txtHU_DEN_THANG,InputType.Mỗi_năm_kê_khai }
+                    {txtJALRERO_SO,InputType.NotEmpty},
+                    {dtmNgay2,InputType.NotEmpty },
+                    {txtSo_CMND,InputType.NotEmpty },
+                    {txtHU_DEN_THANG,InputType.NotEmpty }
                 };
                 if (!ValidateHighlight.TextBox(lstvalid, true))
                 {

@@ -2,7 +2,6 @@ using JALRERO.Core595.Domain.XNDT;
 using JALRERO.Core595.Model;
 using JALRERO.Data.Validate;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.PhimTat;
 using JALRERO.Interfaces595;
 using Infragistics.Win.UltraWinEditors;
 using System;
@@ -14,6 +13,16 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public class frmDT05_XNDT : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT05_XNDT(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            xndtNoiDungService = FX.Core.IoC.Resolve<ItkXNDT_NoiDung_595Service>();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ultraPanel1);
+            LoadForm();
+        }
+
         private ItkXNDT_NoiDung_595Service xndtNoiDungService;
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraLabel label_10;

@@ -16,6 +16,15 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public class frmDT06_TTBA : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT06_TTBA(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model) : this()
+        {
+            _NoiDungService = FX.Core.IoC.Resolve<ItkTTBA_NoiDung_595Service>();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter);
+            LoadForm();
+        }
+
         #region Khai báo
         ItkTTBA_NoiDung_595Service _NoiDungService;
         #endregion

@@ -1,29 +1,26 @@
-using JALRERO.Biz.Business;
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Domain.Common;
-using JALRERO.Core595.Domain.DMHC;
-using JALRERO.Core595.Domain.GGTMatTich;
 using JALRERO.Core595.Domain.GKSTL;
-using JALRERO.Core595.Domain.Patient;
-using JALRERO.Frm.ModuleToKhai595.TraCuu;
-using JALRERO.Core595.Domain.ToKhaiGiamDinh;
-using JALRERO.Core595.Domain.TonThat;
 using JALRERO.Enum;
-using JALRERO.Frm.ModuleToKhai595.Common;
-using JALRERO.Frm.ModuleToKhai595.HoSoHuongSocHuHai;
 using JALRERO.Interfaces595;
-using JALRERO.Utils.ConnectionProvider;
 using FX.Core;
 using Infragistics.Win.UltraWinEditors;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using JALRERO.Core595.Domain.USOC;
 namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public class frmDT07_GKSTL : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT07_GKSTL(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter);
+            LoadForm();
+        }
+
         ItkGKSTL_NoiDung_595Service itkGKSTL_NoiDung_595Service = IoC.Resolve<ItkGKSTL_NoiDung_595Service>();
 
         public enum HinhThucSinhEnum

@@ -16,7 +16,16 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public partial class frmDT08_GKTTL : FormDialogBase
     {
-        ItkGKTTL_NoiDung_595Service _gktService = Base.Core.SmartDI.GetInstance<ItkGKTTL_NoiDung_595Service>();
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT08_GKTTL(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(uscControl);
+            LoadForm();
+        }
+
+        ItkGKTTL_NoiDung_595Service _gktService = FX.Core.IoC.Resolve<ItkGKTTL_NoiDung_595Service>();
 
         #region base
         protected override void LoadData()

@@ -13,6 +13,16 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
     public class frmDT09_NNC : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT09_NNC(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            nncNoiDungService = FX.Core.IoC.Resolve<ItkNNC_NoiDung_595Service>();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter);
+            LoadForm();
+        }
+
         private ItkNNC_NoiDung_595Service nncNoiDungService;
 
         private IContainer components;

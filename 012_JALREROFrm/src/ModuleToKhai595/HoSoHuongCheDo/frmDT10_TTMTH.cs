@@ -11,8 +11,18 @@ using System.Windows.Forms;
 
 namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 {
-    public class frmDT10_TTMTH : JALRERO.Frm.FormDialogBase
+    public class frmDT10_TTMTH : FormDialogBase
     {
+        /// <summary>Opened from a C70a-HD row (tkC70aHD creates each dialog of this namespace with the row): shows and keeps the row's paper.</summary>
+        public frmDT10_TTMTH(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
+        {
+            InitializeComponent();
+            _tkService = FX.Core.IoC.Resolve<ItkTTMTH_NoiDung_595Service>();
+            C70aHd595Model = c70aHD_595_Model;
+            AddButton(ucFooter);
+            LoadForm();
+        }
+
         ItkTTMTH_NoiDung_595Service _tkService;
         private System.ComponentModel.IContainer components = null;
 
@@ -40,7 +50,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 
         protected override bool Delete()
         {
-            _tkService.DeleteByIDC70a(C70aHd595Model.TTMTH_NoiDung_595.ID);
+            _tkService.DeleteByIDC70a(C70aHd595Model.ID);
             C70aHd595Model.TTMTH_NoiDung_595 = null;
             ControlUtils.ResetAllControls<TTMTH_NoiDung_595>(this, C70aHd595Model.TTMTH_NoiDung_595);
             return true;
@@ -116,7 +126,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             this.lblTrai4 = new Infragistics.Win.Misc.UltraLabel();
             this.lblNgay = new Infragistics.Win.Misc.UltraLabel();
             this.grpMain = new Infragistics.Win.Misc.UltraGroupBox();
-            this.ucFooter = new JALRERO.Frm.UcFooter();
+            this.ucFooter = new UcFooter();
             this.grpChung = new Infragistics.Win.Misc.UltraGroupBox();
             this.lblNgayBatBuoc = new Infragistics.Win.Misc.UltraLabel();
             this.dtpNgay = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -685,6 +695,6 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
         private Infragistics.Win.Misc.UltraLabel lblPhai3;
         private Infragistics.Win.Misc.UltraLabel lblPhai2;
         private Infragistics.Win.Misc.UltraLabel lblNgayBatBuoc;
-        private Frm.UcFooter ucFooter;
+        private UcFooter ucFooter;
     }
 }

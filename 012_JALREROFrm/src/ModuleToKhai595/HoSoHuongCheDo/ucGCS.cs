@@ -3,10 +3,7 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.GCS;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
-using JALRERO.Frm.Ctrl.BindSource;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.Forms;
-using JALRERO.Frm.Utils.Runtime.Caches;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Base;
 using JALRERO.Service595;
@@ -207,7 +204,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             try
             {
                 ultraGridBand.Columns[dungCu.NameProperty(c => c.GioiTinhCon)].ValueList = UIValueList.GetValueListEnum<GioiTinh>();
-                ultraGridBand.Columns[dungCu.NameProperty(c => c.HinhThucSinh)].ValueList = UIValueList.GetValueListEnum<frmDT03_GCS.HinhThucSinhEnum>();
+                ultraGridBand.Columns[dungCu.NameProperty(c => c.HinhThucSinh)].ValueList = UIValueList.GetValueListEnum<frmDT07_GKSTL.HinhThucSinhEnum>();
                 ultraGridBand.Columns[dungCu.NameProperty(c => c.MaTinhBenhVien)].ValueList = UIValueList.CreateValueList(((IBaseDmService<dmTinh, string>)IoC.Resolve<IdmTinhService>()).GetAll(), "MaTinh", "TenTinh", false);
                 ultraGridBand.Columns[dungCu.NameProperty(c => c.MaDanToc)].ValueList = UIValueList.CreateValueList(((IBaseDmService<dmDanToc, string>)IoC.Resolve<IdmDanTocService>()).GetAll(), "MaDanToc", "TenDanToc", false);
                 ultraGridBand.Columns[dungCu.NameProperty(c => c.HoTenCha)].ValueList = UIValueList.CreateValueList(new List<C70aHD_595_Model>() { _chungTuGoc }, "HoTen", "HoTen", false);

@@ -308,7 +308,7 @@ namespace JALRERO.Interfaces595.Model
 
             exportData.Add(item);
             string fileOut = string.Concat(pathTempFile, "TK3TS_DRAROLOR.docx");
-            OpenXMLGenerateWord.ExportWord(fileOut, $@"{AppDomain.CurrentDomain.BaseDirectory}Templates\Word\{Bien.Cache.MauBaoCao.file_mau_bao_cao_dkbhyt_file_mau_to_khai}", inforExportWord, exportData);
+            new OpenXMLGenerateWord().ExportWord(fileOut, "TK3TS_DRAROLOR.docx", inforExportWord, exportData);
             return fileOut;
         }
 
@@ -325,7 +325,7 @@ namespace JALRERO.Interfaces595.Model
                 dieuChinh.ID = Guid.NewGuid();
                 dieuChinh.ho_ten = item.Value.HoTen;                
                 dieuChinh.so_so_jalrero = string.IsNullOrEmpty(item.Value.SoSoJALRERO) ? item.Value.MasoJALRERO : item.Value.SoSoJALRERO;
-                dieuChinh.loai = (int)DKBHYTTK595LoaiEnum.DIEUCHINHKHAC;
+                dieuChinh.loai = (int)DKBHYT_Enum.DieuChinhKhac;
                 list_tk595_DKBHYT.Add(dieuChinh);
             }            
             return list_tk595_DKBHYT;

@@ -42,7 +42,7 @@ namespace JALRERO.Interfaces595.Model
         ItkTK1TS_LaoDong_595Service tk1_service = null;
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
         {
-            Guid dotKeKhaiGuid = new Guid((IsNull(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID));
+            Guid dotKeKhaiGuid = new Guid((StringUtil.IsNull(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID));
             var lstD02 = d02_service.GetDataByDotID(dotKeKhaiGuid, 0, int.MaxValue, "");
             var lstTK1 = tk1_service.GetDataByDotID(dotKeKhaiGuid, 0, int.MaxValue, "");
             var result = new Dictionary<D02TS_LaoDong_595_HN_Model, List<PhuLuc_TK1TS_Model>>();
@@ -107,7 +107,7 @@ namespace JALRERO.Interfaces595.Model
                     modelDirectory.NameProperty = item.destination;
                     ListD02TS.Add(modelDirectory);
                 }
-                CheckExcelColumn(pathTemplate, ListD02TS, 0, 0, 0, 0);
+                ExcelProcess.CheckExcelColumn(pathTemplate, ListD02TS, 0, 0, 0, 0);
                 ListD02TS = ListD02TS.Where(c => c._CellIndex != -1 && (typeof(D02TS_LaoDong_595_HN_Model)).HasProperty(c.NameProperty)).OrderBy(c => c._CellIndex).ToList();
 
                 var mapping1 = DeserializeFromFile<List<MappingItem>>(Path.Combine(baseDirectory, "Template//TemplateExcelMapping//CheckColumnPHAN_II_HN.json"));
@@ -120,7 +120,7 @@ namespace JALRERO.Interfaces595.Model
                     phulod.NameProperty = item.destination;
                     ListPhuLucI.Add(phulod);
                 }
-                CheckExcelColumn(pathTemplate, ListPhuLucI, 1, 0, 0, 0);
+                ExcelProcess.CheckExcelColumn(pathTemplate, ListPhuLucI, 1, 0, 0, 0);
                 ListPhuLucI = ListPhuLucI.Where(c => c._CellIndex != -1 && (typeof(D02TS_LaoDong_595_HN_Model)).HasProperty(c.NameProperty)).OrderBy(c => c._CellIndex).ToList();
 
                 var d02_Dic = (Dictionary<D02TS_LaoDong_595_HN_Model, List<PhuLuc_TK1TS_Model>>)LoadData("", true);
@@ -131,10 +131,10 @@ namespace JALRERO.Interfaces595.Model
                 }
                 if (d02_Dic != null && d02_Dic.Any()) {
                     var listData = ListD02TS;
-                    pathTemplate = excelWrite.WriteList(pathTemplate, "D02_HN", d02_Dic.Keys.ToList(), listData, 2);
+                    pathTemplate = excelWrite.WriteList(pathTemplate, "D02_HN", d02_Dic.Keys.ToList(), listData, 2, null, null);
 
                     var listPhuLuc595 = ListPhuLucI;
-                    pathTemplate = excelWrite.WriteList(pathTemplate, "II_HN", d02_Dic.Keys.ToList(), listPhuLuc595, 2);
+                    pathTemplate = excelWrite.WriteList(pathTemplate, "II_HN", d02_Dic.Keys.ToList(), listPhuLuc595, 2, null, null);
 
                     var mappingIII = DeserializeFromFile<List<MappingItem>>(Path.Combine(baseDirectory, "Template//TemplateExcelMapping//CheckColumnTK1_595_HN.json"));
                     List<DictonaryWriteExcel> ListphuLucIII = new List<DictonaryWriteExcel>();
@@ -147,19 +147,19 @@ namespace JALRERO.Interfaces595.Model
                         ListphuLucIII.Add(phulocd);
                     }
 
-                    CheckExcelColumn(pathTemplate, ListphuLucIII, 2, 0, 0, 0);
+                    ExcelProcess.CheckExcelColumn(pathTemplate, ListphuLucIII, 2, 0, 0, 0);
                     ListphuLucIII = ListphuLucIII.Where(c => c._CellIndex != -1 && (typeof(PhuLuc_TK1TS_Model)).HasProperty(c.NameProperty)).OrderBy(c => c._CellIndex).ToList();
 
                     LogToFile(LogFileType.Error, "Export_ThongKe_595_17_NV_584_ListTk1TsLaoDong595", "");
                     if (d02_Dic.Values.Count() > 0) {
                         List<PhuLuc_TK1TS_Model> listTK1 = d02_Dic.SelectMany(c => c.Value).ToList();
-                        pathTemplate = excelWrite.WriteList(pathTemplate, "III_HN", listTK1, ListphuLucIII, 2);
+                        pathTemplate = excelWrite.WriteList(pathTemplate, "III_HN", listTK1, ListphuLucIII, 2, null, null);
                     }
                     return pathTemplate;
                 }
                 return "";
             } catch (Exception ex) {
-                LogExceptionToFile(ex);
+                ex.LogExceptionToFile();
                 return "";
             }
         }

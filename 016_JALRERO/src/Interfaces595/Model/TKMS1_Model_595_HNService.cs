@@ -37,6 +37,10 @@ namespace JALRERO.Interfaces595.Model
         private ItkTK1TS_LaoDong_595Service itkTK1TSLaoDong595Service;
         private PropertyDefault<D02TS_LaoDong_595_HN_Model> laoDongPropertyDefault;
         private PropertyDefault<PhuLuc_TK1TS_Model> phuLucPropertyDefault;
+        // sheets of the template, as MS1_Model_595_HNService writes them
+        private readonly string sheetLaoDongName = "D02_HN";
+        private readonly string sheetChiTietLD = "II_HN";
+        private readonly string sheetPhuLuc = "III_HN";
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
@@ -133,9 +137,9 @@ namespace JALRERO.Interfaces595.Model
                 if (ds.Any())
                 {
                     var dsLaoDong1 = lstColumnsDSLaoDong;
-                    fileName = excelWrite.WriteList<D02TS_LaoDong_595_HN_Model>(fileName, sheetLaoDongName, ds.Keys.ToList(), dsLaoDong1, 2);
+                    fileName = excelWrite.WriteList<D02TS_LaoDong_595_HN_Model>(fileName, sheetLaoDongName, ds.Keys.ToList(), dsLaoDong1, 2, null, null);
                     var dsLaoDong2 = lstColumnsDSLaoDongCT;
-                    fileName = excelWrite.WriteList<D02TS_LaoDong_595_HN_Model>(fileName, sheetChiTietLD, ds.Keys.ToList(), dsLaoDong2, 2);
+                    fileName = excelWrite.WriteList<D02TS_LaoDong_595_HN_Model>(fileName, sheetChiTietLD, ds.Keys.ToList(), dsLaoDong2, 2, null, null);
 
                     var lstMapingPhuLuc = JsonUtils.DeserializeFromFile<List<MappingItem>>(Path.Combine(baseDirectory, Constanst.Mapping595MS1PhuLuc));
                     var lstColumnsPhuLuc = new List<DictonaryWriteExcel>();
@@ -154,7 +158,7 @@ namespace JALRERO.Interfaces595.Model
                     if (ds.Values.Count > 0)
                     {
                         var dsPhuLuc1 = ds.SelectMany(x => x.Value).ToList();
-                        fileName = excelWrite.WriteList<PhuLuc_TK1TS_Model>(fileName, sheetPhuLuc, dsPhuLuc1, lstColumnsPhuLuc, 2);
+                        fileName = excelWrite.WriteList<PhuLuc_TK1TS_Model>(fileName, sheetPhuLuc, dsPhuLuc1, lstColumnsPhuLuc, 2, null, null);
                     }
                     return fileName;
                 }

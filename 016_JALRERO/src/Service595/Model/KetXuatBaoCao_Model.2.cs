@@ -92,6 +92,7 @@ namespace JALRERO.Service595.Model
                 return null;
             var hoSo = new HoSoModel();
             ConvertProcess.ConvertOneParent(dotKeKhai, hoSo);
+            hoSo.dot_ke_khai_id = new Guid(dotKeKhai.ID);
             hoSo.maThuTuc = thuTuc.maThuTuc;
             hoSo.maHienThi = thuTuc.maHienThi;
             hoSo.tenThuTuc = thuTuc.tenThuTuc;

@@ -29,7 +29,7 @@ namespace JALRERO.Service595.Model
                 // Tìm theo mã số.
                 if (nsLaoDongDb == null && !String.IsNullOrWhiteSpace(laoDong.MasoJALRERO))
                 {
-                    nsLaoDongDb = dsInsLaoDongService.Searchby(laoDong.MasoJALRERO, nsLaoDongModel.DonViID);
+                    nsLaoDongDb = dsInsLaoDongService.GetItem_ByMaSoJALRERO(laoDong.MasoJALRERO, nsLaoDongModel.ToChucID);
                 }
 
                 if (nsLaoDongDb == null)
@@ -38,7 +38,7 @@ namespace JALRERO.Service595.Model
                     var gioiTinh = nsLaoDongModel.GioiTinh;
                     if (gioiTinh.HasValue)
                     {
-                        nsLaoDongDb = dsInsLaoDongService.Searchby(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
+                        nsLaoDongDb = dsInsLaoDongService.SearchByHoTenVaNgaySinh(nsLaoDongModel.HoTen, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.ToChucID);
                     }
 
                     if (nsLaoDongDb == null)
@@ -46,7 +46,7 @@ namespace JALRERO.Service595.Model
                         gioiTinh = nsLaoDongModel.GioiTinh;
                         if (gioiTinh.HasValue)
                         {
-                            nsLaoDongDb = dsInsLaoDongService.SearchbyThongTin(nsLaoDongModel.CCCD_PASSPORT, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.DonViID);
+                            nsLaoDongDb = dsInsLaoDongService.SearchByHoTenaNgaySinh_GanDung(nsLaoDongModel.HoTen, nsLaoDongModel.NgaySinh, gioiTinh.Value, nsLaoDongModel.ToChucID);
                         }
                     }
                 }
@@ -70,18 +70,18 @@ namespace JALRERO.Service595.Model
 
                     double? tienLuong = nsLaoDongDb.TienLuong;
 
-                    if (String.IsNullOrWhiteSpace(laoDong.MaNhanVien))
+                    if (String.IsNullOrWhiteSpace(nsLaoDongModel.MaNhanVien))
                         ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDong>(laoDong, nsLaoDongDb, false, new string[] { "MaNhanVien" });
                     else
                         ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDong>(laoDong, nsLaoDongDb, false, new string[0]);
 
-                    if (String.IsNullOrWhiteSpace(nsLaoDongModel.GiaiDoanThamGia))
+                    if (String.IsNullOrWhiteSpace(nsLaoDongModel.TuThang))
                     {
                         capNhatLuong = true;
                     }
                     else
                     {
-                        string[] thoi_gian = nsLaoDongModel.GiaiDoanThamGia.Split('/');
+                        string[] thoi_gian = nsLaoDongModel.TuThang.Split('/');
                         if (thoi_gian.Count() > 1)
                         {
                             int thang = 0;
@@ -110,7 +110,7 @@ namespace JALRERO.Service595.Model
             }
             catch (Exception ex)
             {
-                ex.LogFile(LogFileType.Error, "");
+                ex.LogExceptionToFile(LogFileType.Error, "");
                 return false;
             }
         }

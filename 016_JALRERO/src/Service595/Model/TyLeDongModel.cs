@@ -10,7 +10,7 @@ namespace JALRERO.Service595.Model
         public string TenTyLe { set; get; }
         public string ChuThich { set; get; }        
         public string _TyLe { set; get; }
-        public double TyLe { set { _TyLe = value.ToString(); } get { return _TyLe.ConvertStringToDoubleVN(); } }
+        public double TyLe { set { _TyLe = value.ToString(); } get { return _TyLe.ConvertStringToDoubleVN() ?? 0; } }
         public string _ThoiGianBatDau { set; get; }
         public DateTime ThoiGianBatDau { set { _ThoiGianBatDau = value.ToString(); } get { return _ThoiGianBatDau.ConvertStringToDateVN()??DateTime.Now; } }
         public string _ThoiGianKetThuc { set; get; }

@@ -20,6 +20,9 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         /// </summary>
         private static System.Security.EKy SignXml(string file, System.CertUtil certUtil, string signNode, out string fileSigned)
         {
+            fileSigned = "";
+            if (!File.Exists(file))
+                return System.Security.EKy.ky_loi;
             fileSigned = Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_signed" + Path.GetExtension(file));
             try
             {
