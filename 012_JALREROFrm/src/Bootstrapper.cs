@@ -10,6 +10,7 @@ using NHibernate.Connection;
 using NHibernate.Driver;
 using NHibernate.Dialect;
 using FluentNHibernate.Cfg;
+using System.Data.SQLite;
 using System.IO;
 using System.Runtime.CompilerServices;
 
@@ -32,6 +33,45 @@ namespace JALRERO.Frm
                 LogFile.LogExceptionToFile(ex, LogFileType.DATABASE, "");
             }
             
+        }
+
+        /// <summary>
+        /// Reference-list database Data\DanhMuc.sdb beside the program (the session factory below opens it for every
+        /// config path outside BaoHiem_2in1): created on first start from the schema DanhMuc.sql embedded in 001.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void InitializeDanhMuc()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "DanhMuc.sdb");
+            if (File.Exists(file))
+            {
+                return;
+            }
+            string temp = file + ".new";
+            try
+            {
+                string schema;
+                using (Stream stream = typeof(JALRERO.ListOfItems.dmHuyenMap).Assembly.GetManifestResourceStream("JALRERO.ListOfItems.DanhMuc.sql"))
+                using (var reader = new StreamReader(stream))
+                {
+                    schema = reader.ReadToEnd();
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.Delete(temp);
+                using (var connection = new SQLiteConnection("Data Source=" + temp + ";Version=3"))
+                {
+                    connection.Open();
+                    using (var command = new SQLiteCommand(schema, connection))
+                    {
+                        command.ExecuteNonQuery();
+                    }
+                }
+                File.Move(temp, file);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogExceptionToFile(ex, LogFileType.DATABASE, "");
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

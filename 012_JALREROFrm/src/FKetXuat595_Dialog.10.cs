@@ -3,25 +3,20 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using JALRERO.Frm.Controls;
 using System.IO;
 using DataObject;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using JALRERO.Utils;
-using JALRERO.Enums;
 using JALRERO.Frm.Utils;
 using System.Security;
-using JALRERO.SignXML;
 using JALRERO.Utils.Sign;
 using FX.Core;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
-using JALRERO.Frm.ThongBaoLoi;
 using JALRERO.Service595.Model;
 using LORSANIA.Data;
 using JALRERO.Core595.Domain;
-using JALRERO.Core595.Services;
 
 namespace JALRERO.Frm
 {

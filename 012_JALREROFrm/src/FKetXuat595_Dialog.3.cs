@@ -1,10 +1,8 @@
-using JALRERO.Util;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using JALRERO.Frm.Utils.Thongbao;
 using JALRERO.Frm.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 using JALRERO.Service595.Model.KetXuatWinform;
 using JALRERO.Enum;
-using JALRERO.Service595.Helper;
 using System.Threading;
 using JALRERO.Service595;
 using JALRERO.Utils;

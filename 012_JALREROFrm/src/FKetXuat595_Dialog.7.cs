@@ -1,12 +1,8 @@
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Util;
 using JALRERO.Core595.XML;
-using JALRERO.Enums;
-using JALRERO.Enums595;
 using JALRERO.Frm.Properties;
-using JALRERO.Frm.Services;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;

@@ -6,7 +6,6 @@ using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using JALRERO.Service595.Model;
 using JALRERO.Service595.Model.KetXuatWinform;
-using JALRERO.TraCuuC12HN;
 using JALRERO.Utils.Sign;
 using FX.Core;
 using LORSANIA.Data;

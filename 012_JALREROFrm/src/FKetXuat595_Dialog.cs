@@ -1,6 +1,3 @@
-using AG.Utils;
-using JALRERO.Common;
-using JALRERO.Common.Control;
 using JALRERO.Core595.Domain;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;

@@ -178,6 +178,7 @@ namespace JALRERO.Frm
 			{
 				FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173690));
 				Bootstrapper.InitializeContainer();
+				Bootstrapper.InitializeDanhMuc();
 				Bootstrapper.InitializeNhibernate(text2);
 			}
 			catch (Exception ex2)

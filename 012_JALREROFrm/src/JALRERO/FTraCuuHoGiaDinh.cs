@@ -67,7 +67,7 @@ namespace JALRERO
 
                         string[] arrNgaySinh = ngaySinh.Split('/');
                         if (arrNgaySinh.Length == 2) lao_dong.CCNS = (int)ECCNS.ThangNam;
-                        if (arrNgaySinh.Length == 3) lao_dong.CCNS = (int)ECCNS.NgayThangNam;
+                        if (arrNgaySinh.Length == 3) lao_dong.CCNS = (int)ECCNS.DayDu;
                     }
                 }
 
@@ -212,7 +212,7 @@ namespace JALRERO
                                     }
                                 }
                                 break;
-                            case ECCNS.NgayThangNam:
+                            case ECCNS.DayDu:
                                 if (row.Cells[keyCCNS].Band.Columns.Exists(keyNgaySinh))
                                 {
                                     UIGridColumn.FixColumnDate(row.Cells[keyNgaySinh].Column);
@@ -354,7 +354,7 @@ namespace JALRERO
             switch (item.CCNS)
             {
                 //Ngày tháng năm
-                case (int)ECCNS.NgayThangNam:
+                case (int)ECCNS.DayDu:
                     valueDate = StringUtil.ConvertStringToDateVN(item.NgaySinh);
                     if (valueDate.HasValue)
                     {
@@ -385,7 +385,7 @@ namespace JALRERO
             #endregion
             #region Kết quả tra cứu
             List<TST_GetMaSoJalreroTheoTieuChiResponse> xls = new List<TST_GetMaSoJalreroTheoTieuChiResponse>();
-            if (JALRERO.Utils.ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi(collection, ref xls) != JALRERO.Utils.EnumMessageReturn.KetNoiXML79Thanhcong)
+            if (JALRERO.Utils.ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi(collection, out xls) != JALRERO.Utils.EnumMessageReturn.KetNoiXML79Thanhcong)
             {
                 resu = "Không tìm thấy kết quả!";
                 return resu;

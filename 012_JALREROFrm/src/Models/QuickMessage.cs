@@ -59,7 +59,6 @@ namespace JALRERO.Frm.Models
         public QuickMessage()
         {
             SetDefaultValues();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,7 +76,7 @@ namespace JALRERO.Frm.Models
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDefaultValues()
         {
-            RuntimeLoader.Startup.Initialize();
+            // The obfuscator's runtime start-up (RuntimeLoader.Startup.Initialize) was called here; it is not rebuilt.
         }
     }
 }

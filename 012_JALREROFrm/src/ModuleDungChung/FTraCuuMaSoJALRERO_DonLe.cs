@@ -224,7 +224,7 @@ namespace JALRERO.Frm.ModuleDungChung
                     try
                     {
                         enumMessageReturn =
-                            ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi(listRequest, ref lstKetQua);
+                            ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi(listRequest, out lstKetQua);
                     }
                     catch (Exception ex)
                     {

@@ -104,7 +104,7 @@ namespace JALRERO.Frm.ModuleHeThong {
 							waitingForm.Close();
 
 							if (success) {
-								IniFile.Instance.Write("DangNhap", "PhanAnhKienNghi", null);
+								Utils.IniFile.Instance.Write("DangNhap", "PhanAnhKienNghi", null);
 								ZMessageNotify.OkInformation(@"Gửi phiên bản mới vào Server thành công.", @"Thông báo");
 							} else {
 								ZMessageNotify.OkInformation(@"Gửi phiên bản mới vào Server không thành công.", @"Thông báo");

@@ -116,12 +116,12 @@ namespace JALRERO.Frm.ModuleHeThong
                             waitingForm.Close();
                             if (success == true)
                             {
-                                IniFile.Instance.Write("FeedBack", "Status", null);
-                                ZMessageNotify.OkInformation(JALRERO.Core.Properties.Resources.SAVE_SUCCESS, CommonUtilites.GetCaption(ResourceTitle.ThongTin));
+                                Utils.IniFile.Instance.Write("FeedBack", "Status", null);
+                                ZMessageNotify.OkInformation(NotifyResource.SaveSuccess, "Thông tin");
                             }
                             else
                             {
-                                ZMessageNotify.OkInformation("Lỗi kết nối máy chủ. Bạn vui lòng gửi lại ý kiến.", CommonUtilites.GetCaption(ResourceTitle.ThongTin));
+                                ZMessageNotify.OkInformation("Lỗi kết nối máy chủ. Bạn vui lòng gửi lại ý kiến.", "Thông tin");
                             }
                             this.Close();
                         });

@@ -11,17 +11,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using System.Linq;
-using JALRERO.TraCuuC12HN;
-using JALRERO.Utils.C12TemplatePath;
 using JALRERO.Enum;
 using JALRERO.Service595.Model.KetXuatWinform;
-using JALRERO.SignXML;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.View;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Domain;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.FDauTheDrarolor;
 using LORSANIA.Data;
 
 namespace JALRERO.Frm.ModuleKetXuat

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -6,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core;
 using JALRERO.Utils;
 using JALRERO.Utils.View;
-using FX.Context;
 
 namespace JALRERO.Frm.ModuleKetXuat
 {

@@ -21,25 +21,25 @@ namespace JALRERO.Frm.ModuleToKhai595
                 optLuaChon.CheckedIndex = 0;
 
                 // Load Info
-                eSLl9j12x0 = (C70aHD_ThongTinKhac_595)(data ?? model.TraCuu_Soan_C70aHD_ThongTinKhac_595());
-                eSLl9j12x0 = eSLl9j12x0 ?? new C70aHD_ThongTinKhac_595 { Loai = 1 };
+                C70aHDttk = (C70aHD_ThongTinKhac_595)(data ?? model.LoadInfo());
+                C70aHDttk = C70aHDttk ?? new C70aHD_ThongTinKhac_595 { ThangBaoHongSRT = 1 };
 
-                if (eSLl9j12x0.MaDV.IsNullOrEmpty())
-                    eSLl9j12x0.MaDV = HeSo.Value.MaDV;
+                if (C70aHDttk.MaDonVi.IsNullOrEmpty())
+                    C70aHDttk.MaDonVi = model.dot_ke_khai.to_chuc_id;
 
-                SMtllfrymL = IoC.Resolve<IcfgThongTinChungService>();
-                ttc = (cfgThongTinChung)SMtllfrymL.SelectByMaDV(HeSo.Value.MaDV);
+                _IcfgThongTinChungService = IoC.Resolve<IcfgThongTinChungService>();
+                ttc = _IcfgThongTinChungService.GetByIdDonVi(model.dot_ke_khai.to_chuc_id);
                 // Binding Info
                 if (ttc != null)
                 {
-                    eSLl9j12x0.MaDVPhHoiJALRERO = eSLl9j12x0.MaDVPhHoiJALRERO.IsNullOrEmpty() ? ttc.MaDV : eSLl9j12x0.MaDVPhHoiJALRERO;
-                    eSLl9j12x0.TenDVPhHoiJALRERO = eSLl9j12x0.TenDVPhHoiJALRERO.IsNullOrEmpty() ? ttc.TenDV : eSLl9j12x0.TenDVPhHoiJALRERO;
-                    eSLl9j12x0.NguoiThu = eSLl9j12x0.NguoiThu.IsNullOrEmpty() ? ttc.NguoiKy : eSLl9j12x0.NguoiThu;
+                    C70aHDttk.MaDVPhHoiJALRERO = C70aHDttk.MaDVPhHoiJALRERO.IsNullOrEmpty() ? ttc.DauMaDonVi : C70aHDttk.MaDVPhHoiJALRERO;
+                    C70aHDttk.TenDVPhHoiJALRERO = C70aHDttk.TenDVPhHoiJALRERO.IsNullOrEmpty() ? ttc.TenDonVi : C70aHDttk.TenDVPhHoiJALRERO;
+                    C70aHDttk.NguoiThu = C70aHDttk.NguoiThu.IsNullOrEmpty() ? ttc.NguoiKy : C70aHDttk.NguoiThu;
                 }
 
-                ControlUtils.DayDuLieuLenControl(this, eSLl9j12x0);
+                ControlUtils.DayDuLieuLenControl(this, C70aHDttk);
 
-                if (eSLl9j12x0.Loai == 1)
+                if (C70aHDttk.ThangBaoHongSRT == 1)
                 {
                     optLuaChon.CheckedIndex = 0;
                 }
@@ -50,7 +50,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.LogExceptionToFile();
             }
         }
         #endregion
@@ -60,11 +60,11 @@ namespace JALRERO.Frm.ModuleToKhai595
             string cl = "";
             if (cell.Text.Trim().IsNullOrEmpty() && cell.Activation == Activation.AllowEdit)
             {
-                HighlightLookMLS(Highlight, UgDanhSach, cell, cl);
+                Highlight.HighlightGrid_Cell(UgDanhSach, cell, cl);
                 return true;
             }
 
-            RemoveHighlightLookMLS(Highlight, UgDanhSach, cell);
+            Highlight.HighlightGrid_CellClear(UgDanhSach, cell);
             return false;
         }
 
@@ -78,11 +78,11 @@ namespace JALRERO.Frm.ModuleToKhai595
 
             if (cell.Text.Trim() != msg && cell.Activation == Activation.AllowEdit)
             {
-                HighlightLookMLS(Highlight, UgDanhSach, cell, cl);
+                Highlight.HighlightGrid_Cell(UgDanhSach, cell, cl);
                 return false;
             }
 
-            RemoveHighlightLookMLS(Highlight, UgDanhSach, cell);
+            Highlight.HighlightGrid_CellClear(UgDanhSach, cell);
             return true;
         }
         #endregion

@@ -34,9 +34,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 var inputTypeValidates = new Dictionary<System.Windows.Forms.Control, InputType>
                 {
-                    {cbDonViChuyen, InputType.SOSTOKGIAMDINH},
-                    {txtSoLuuHsoJalrero, InputType.SOSTOKGIAMDINH},
-                    {txtSoCT, InputType.SOSTOKGIAMDINH},
+                    {txtThongTin1, InputType.SOSTOKGIAMDINH},
+                    {txtThongTin2, InputType.SOSTOKGIAMDINH},
+                    {txtThongTin3, InputType.SOSTOKGIAMDINH},
                 };
 
                 foreach (UltraGridRow uRow in ugDanhSach.Rows)
@@ -167,11 +167,11 @@ namespace JALRERO.Frm.ModuleToKhai595
                         if (validConfig | rowError | dialogError)
                         {
                             hasError = true;
-                            Highlight.ErrorRow(UgDanhSach, uRow, "Dữ liệu dòng không hợp lệ");
+                            Highlight.HighlightGrid_Row(UgDanhSach, uRow, "Dữ liệu dòng không hợp lệ");
                         }
                         else
                         {
-                            Highlight.ResetRow(UgDanhSach, uRow);
+                            Highlight.HighlightGrid_RowClear(UgDanhSach, uRow);
                         }
                     }
                 }
@@ -183,7 +183,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogExtensions.ErrorExt(ex, LogFileType.Error, string.Empty);
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, string.Empty);
                 return true;
             }
 

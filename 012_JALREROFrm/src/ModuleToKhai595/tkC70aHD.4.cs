@@ -27,17 +27,17 @@ namespace JALRERO.Frm.ModuleToKhai595
                 list = (List<C70aHD_595_Model>)bindingSource.List,
             };
             string mesage = "";
-            eSLl9j12x0 = eSLl9j12x0 ?? new C70aHD_ThongTinKhac_595_Model();
-            ControlUtils.LayDuLieuTuControl(this, eSLl9j12x0);
+            C70aHDttk = C70aHDttk ?? new C70aHD_ThongTinKhac_595_Model();
+            ControlUtils.LayDuLieuTuControl(this, C70aHDttk);
             if ((bool)optLuaChon.Value)
             {
-                eSLl9j12x0.ThangBaoHongSRT = 1;
+                C70aHDttk.ThangBaoHongSRT = 1;
             }
             else
             {
-                eSLl9j12x0.ThangBaoHongSRT = 0;
+                C70aHDttk.ThangBaoHongSRT = 0;
             }
-            return model.Update(_model.IdDelete, listModel.list, eSLl9j12x0, null, ref mesage, c =>
+            return model.Update(_model.IdDelete, listModel.list, C70aHDttk, null, out mesage, c =>
              {
 
              });
@@ -59,20 +59,20 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected override void InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             ControlStyleUtils.UltraGrid_HideAllColumns(e.Layout);
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.TuyenBenhVien), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTuyenBenhVienService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.LoaiDeNghi), UIValueList.GetValueListEnum(LoaiDeNghi.Null));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.NghiDuongThai), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmNghiDuongThaiService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaBenhDaiNgay), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmBenhDaiNgayService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.BienPhapKHHGD), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmBienPhapKHHGDService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.PhauThuatThai32), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmPhauThuatThai32Service>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaTinh), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienLamViec), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienLamViecService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaNhomHuong), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmNhomHuongService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.LoaiCheDo), UIValueList.GetValueListEnum(LoaiCheDo.Null));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.ChaNghiChamCon), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmChaNghiChamConService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienSinhCon), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienSinhConService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienKhamThai), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienKhamThaiService>().GetAll(), "Ten", "ID", false));
-            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.HinhThucNhan), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmHinhThucNhanService>().GetAll(), "Ten", "ID", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.TuyenBenhVien), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTuyenBenhVienService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.LoaiDeNghi), UIValueList.GetValueListEnum<LoaiDeNghi>());
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.NghiDuongThai), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmNghiDuongThaiService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaBenhDaiNgay), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmBenhDaiNgayService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.BienPhapKHHGD), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmBienPhapKHHGDService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.PhauThuatThai32), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmPhauThuatThai32Service>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaTinh), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienLamViec), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienLamViecService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.MaNhomHuong), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmNhomHuongService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.LoaiCheDo), UIValueList.GetValueListEnum<LoaiCheDo>());
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.ChaNghiChamCon), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmChaNghiChamConService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienSinhCon), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienSinhConService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.DieuKienKhamThai), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDieuKienKhamThaiService>().GetAll(), "ID", "ten", false));
+            ugDanhSach.CheckColumn_And_SetData(_property_C70aHD_595_Model.NameProperty(f => f.HinhThucNhan), UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmHinhThucNhanService>().GetAll(), "ID", "ten", false));
         }
     }
 }

@@ -102,20 +102,20 @@ namespace JALRERO.Frm.ModuleToKhai595
                         else
                         {
                             cell.Activation = Activation.Disabled;
-                            cell.Appearance.BackColor = AppColor.LightGray_Readonly;
-                            cell.ActiveAppearance.BackColor = AppColor.LightGray_Readonly;
+                            cell.Appearance.BackColor = Color.LightGray;
+                            cell.ActiveAppearance.BackColor = Color.LightGray;
                             try
                             {
                                 if (!cell.Column.Hidden && cell.Value != null)
                                 {
                                     cell.Value = null;
-                                    cell.ActiveAppearance.ForeColor = AppColor.LightGray_Readonly;
+                                    cell.ActiveAppearance.ForeColor = Color.LightGray;
                                     cell.Appearance.BorderAlpha = Alpha.UseAlphaLevel;
                                 }
                             }
                             catch (Exception ex)
                             {
-                                LogFile.WriteLog(ex, LogFileType.Error, "");
+                                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                             }
                         }
                     }

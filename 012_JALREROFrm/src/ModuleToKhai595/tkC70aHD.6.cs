@@ -19,7 +19,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GCN2)].Appearance.BackColor = Color.LightGreen;
 
-            if (row.GCS_NoiDung_595 != null && row.GCS_NoiDung_595.Length > 0)
+            if (row.GCS_NoiDung_595 != null && row.GCS_NoiDung_595.Count > 0)
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GCS)].Appearance.BackColor = Color.LightGreen;
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GCS)].Appearance.BackColor = Color.White;
@@ -29,7 +29,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GDYK)].Appearance.BackColor = Color.LightGreen;
 
-            if (row.GKSTL_NoiDung_595 != null && row.GKSTL_NoiDung_595.Length > 0)
+            if (row.GKSTL_NoiDung_595 != null && row.GKSTL_NoiDung_595.Count > 0)
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GKSTL)].Appearance.BackColor = Color.LightGreen;
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GKSTL)].Appearance.BackColor = Color.White;
@@ -59,7 +59,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.XNDT)].Appearance.BackColor = Color.LightGreen;
 
-            if (row.GRV_NoiDung_595 != null && row.GRV_NoiDung_595.Length > 0)
+            if (row.GRV_NoiDung_595 != null && row.GRV_NoiDung_595.Count > 0)
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GRV)].Appearance.BackColor = Color.LightGreen;
             else
                 e.Row.Cells[_property_C70aHD_595_Model.NameProperty(x => x.GRV)].Appearance.BackColor = Color.White;

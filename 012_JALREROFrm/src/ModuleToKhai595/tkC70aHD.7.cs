@@ -36,6 +36,11 @@ namespace JALRERO.Frm.ModuleToKhai595
 				{
 					row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.TenNganHang)].Value = row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.MaNganHang)].Text;
 				}
+				else if (text == _property_C70aHD_595_Model.NameProperty(o => o.TuNgayDonViDeNghi) || text == _property_C70aHD_595_Model.NameProperty(o => o.DenNgayDonViDeNghi) || text == _property_C70aHD_595_Model.NameProperty(o => o.NgayNghiTuan))
+				{
+					// Leave days of the row: its dates less the weekly rest days.
+					row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.SoNgayDonViDeNghi)].Value = (int?)TinhSoNgayNghi(row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.TuNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.DenNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.NgayNghiTuan)].Text, null);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -48,7 +53,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 			base.LayLaoDong(ultraGrid);
 			foreach (C70aHD_595_Model item in (List<C70aHD_595_Model>)base.bindingSource.List)
 			{
-				item.IsChecked = true;
+				item.CHON = "1";
 			}
 			base.bindingSource.AllowNew = true;
 		}

@@ -26,6 +26,22 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         IcfgThongTinChungService _IcfgThongTinChungService;
 
+        public tkC70aHD()
+        {
+            _property_C70aHD_595_Model = new PropertyDefault<C70aHD_595_Model>();
+        }
+
+        /// <summary>Tab of a C70a-HD claim in the batch host (created with the batch and its form).</summary>
+        public tkC70aHD(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            _property_C70aHD_595_Model = new PropertyDefault<C70aHD_595_Model>();
+            InitializeComponent();
+            model = new C70aHD_Model_595_Service(dotKeKhai);
+            _model = model;
+            UgDanhSach = ugDanhSach;
+            LoadEvenGrid();
+        }
+
         private IContainer components;
         private Panel pnlThongTin;
         private UltraLabel lblThongTin1;
@@ -50,7 +66,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         #region [---METHODS---]
         protected override Dictionary<string, int> DefaulNameSheetExcel()
         {
-            return model.GetNameSheet().ToDictionary(s => s.NameSheet, s => s.IdxSheet);
+            return model.GetNameSheet().Select((s, i) => new { s.nameShetExcel, i }).ToDictionary(s => s.nameShetExcel, s => s.i + 1);
         }
 
         private System.Type[] GetTypesInNamespace(Assembly assembly, string nameSpace)
@@ -95,7 +111,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 if (type[i].BaseType == typeof(FormDialogBase))
                 {
                     var edit = ((UltraGridCell)e.Cell);
-                    var tkhai = (C70aHD_595_Model)GetRowDataBound(e.Cell.Row);
+                    var tkhai = (C70aHD_595_Model)e.Cell.Row.ListObject;
                     if (tkhai == null)
                     {
                         continue;
@@ -163,12 +179,12 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                bindingSource.DataSource = (List<C70aHD_595_Model>)model.GetList("", false);
+                bindingSource.DataSource = (List<C70aHD_595_Model>)model.LoadData("", false);
                 return true;
             }
             catch (Exception ex)
             {
-                ErrorLog.Show(ex, LogFileType.TEXT, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 return false;
             }
         }

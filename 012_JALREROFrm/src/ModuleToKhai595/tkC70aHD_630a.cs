@@ -14,6 +14,10 @@ namespace JALRERO.Frm.ModuleToKhai595
 {
     public class tkC70aHD_630a : tkC70aHD
     {
+
+        public tkC70aHD_630a(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+        }
         #region Property
         private System.ComponentModel.IContainer components;
         #endregion End

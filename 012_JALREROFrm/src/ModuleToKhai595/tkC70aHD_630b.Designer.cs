@@ -11,6 +11,10 @@ namespace JALRERO.Frm.ModuleToKhai595
 
     public class tkC70aHD_630b : tkC70aHD
     {
+
+        public tkC70aHD_630b(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+        }
         private IContainer components;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

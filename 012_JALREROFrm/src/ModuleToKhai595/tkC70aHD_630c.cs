@@ -12,6 +12,10 @@ namespace JALRERO.Frm.ModuleToKhai595
 {
     public partial class tkC70aHD_630c : tkC70aHD
     {
+
+        public tkC70aHD_630c(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+        }
         #region map dữ liệu sheet
         protected override Dictionary<int, System.Collections.Generic.List<string>> GetTeamplate()
         {
@@ -28,15 +32,15 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected override void AfterRowInsert(object sender, RowEventArgs e)
         {
             base.AfterRowInsert(sender, e);
-            e.Row.Cells[_property_C70aHD_595_Model.NameProperty<C70aHD_595_Model>(n => n.LoaiDeNghi)].Value = 1;
+            e.Row.Cells[_property_C70aHD_595_Model.NameProperty(n => n.LoaiDeNghi)].Value = 1;
         }
         protected override void ValueListToRowByActive(UltraGridRow ultraRow, UltraGridCell activeCell = null)
         {
             base.ValueListToRowByActive(ultraRow, activeCell);
-            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty<C70aHD_595_Model>(n => n.LoaiCheDo)].Value = 3;
-            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty<C70aHD_595_Model>(n => n.LoaiCheDo)].Activation = Activation.Disabled;
-            (ultraRow.Cells[_property_C70aHD_595_Model.NameProperty<C70aHD_595_Model>(n => n.LoaiCheDo)]).ActiveAppearance.BackColor = Color.DimGray;
-            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty<C70aHD_595_Model>(n => n.LoaiCheDo)].Appearance.BackColor = Color.DimGray;
+            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(n => n.LoaiCheDo)].Value = 3;
+            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(n => n.LoaiCheDo)].Activation = Activation.Disabled;
+            (ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(n => n.LoaiCheDo)]).ActiveAppearance.BackColor = Color.DimGray;
+            ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(n => n.LoaiCheDo)].Appearance.BackColor = Color.DimGray;
         }
 
         #region Resource

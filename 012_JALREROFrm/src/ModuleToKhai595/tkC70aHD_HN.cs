@@ -186,7 +186,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             _thongTinKhac.MaDonVi = CurrentContext.ThongTinChung.MaDonVi;
             _thongTinKhac.DotXetDuyet = string.Format("", int.Parse(_model.dot_ke_khai.ten)) + _model.dot_ke_khai.thang + _model.dot_ke_khai.nam;
             var error = "";
-            return model.Update(_model.IdDelete, ltData, _thongTinKhac, null, ref error, null);
+            return model.Update(_model.IdDelete, ltData, _thongTinKhac, null, out error, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,6 +7,12 @@ namespace JALRERO.Core595.Domain
     [Serializable]
     public class TK1TS_PhuLuc_595Base : TK1_TS.PhuLuc
     {
+        /// <summary>Dossier the row was last sent in; cleared when the employee's appendix is saved again (not stored).</summary>
+        public virtual Guid ID_HoSoChuyen { get; set; }
+
+        /// <summary>Dossier number of the employee the appendix belongs to (not stored).</summary>
+        public virtual string MaHoSo { get; set; }
+
         private Guid _ID_LaoDong_595;
         public virtual Guid ID_LaoDong_595
         {

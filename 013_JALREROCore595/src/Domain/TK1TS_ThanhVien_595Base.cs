@@ -11,6 +11,9 @@ namespace JALRERO.Core595.Domain
             get { return _ID_PhuLuc_595; }
             set { _ID_PhuLuc_595 = value; }
         }
+        /// <summary>Dossier the row was last sent in; cleared when the employee's appendix is saved again (not stored).</summary>
+        public virtual Guid ID_HoSoChuyen { get; set; }
+
         private Guid _ID_LaoDong_595;
         public virtual Guid ID_LaoDong_595
         {

@@ -29,6 +29,9 @@ namespace JALRERO.Core595.Model
         /// <summary>How the row came into the grid (2: kept when staff are picked again).</summary>
         public int Emp_ChangeType { get; set; }
 
+        /// <summary>Form code of the claim (1B, 2B, ... 11A): decides which cells of the row must be filled.</summary>
+        public string Mau { get; set; }
+
         /// <summary>Department confirmation: rows that carry one go to the adjustment part of the Excel list.</summary>
         public string XacNhanBoPhan { get; set; }
     }

@@ -362,6 +362,14 @@ namespace System
         public string TenToChucCapCKS { get; set; }
         public string MST { get; set; }
 
+        /// <summary>Thông tin chứng thư số đã lấy (GetCert): nhà cung cấp là tổ chức cấp chứng thư.</summary>
+        public ThongTinChungThuSo ThongTinCKS { get { return new ThongTinChungThuSo { NhaCungCap = TenToChucCapCKS }; } }
+
+        public class ThongTinChungThuSo
+        {
+            public string NhaCungCap { get; set; }
+        }
+
         public string SignPdf(string fileExport)
         {
             string fileExportSigned = Path.GetDirectoryName(fileExport) + "//" + Path.GetFileNameWithoutExtension(fileExport) + "_signed" + Path.GetExtension(fileExport);

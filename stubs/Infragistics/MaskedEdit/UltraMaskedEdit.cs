@@ -9,6 +9,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public enum MaskMode { Raw = 0, IncludeLiterals, IncludePromptChars, IncludeBoth, IncludeLiteralsWithPadding }
     public enum EditAsType { UseSpecifiedMask = 0, String, Integer, Double, Currency, Date, Time, DateTime }
     public enum MaskedEditTabNavigation { NextControl = 0, NextSection }
+    public enum AutoFillDate { None = 0, Month, MonthAndYear }
 
     public class UltraMaskedEdit : UltraWinEditorMaskedControlBase
     {
@@ -17,7 +18,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         private EditAsType editAs;
         /// <summary>The kind of value edited; changing it re-applies the mask.</summary>
         public EditAsType EditAs { get { return editAs; } set { editAs = value; MaskInput = MaskInput; } }
-        public bool AutoFillDate { get; set; }
+        public AutoFillDate AutoFillDate { get; set; }
         public int NonAutoSizeHeight { get; set; }
         public string InputMask { get { return MaskInput; } set { MaskInput = value; } }
 

@@ -15,5 +15,13 @@ namespace JALRERO.Core595.Domain.C70aHD
         public virtual bool QuanLy_DeNghiHuongCheDoOmDauNgaySinhRang { get; set; }
         public virtual bool IsSignDigital { get; set; }
         public virtual bool IsSignDigitalCCCD { get; set; }
+
+        /// <summary>Option of the C70a-HD screen (1 when its first choice is ticked).</summary>
+        public virtual int ThangBaoHongSRT { get; set; }
+
+        // Social-insurance office that answers the claim and the person who receives it (defaults from the unit's settings).
+        public virtual string MaDVPhHoiJALRERO { get; set; }
+        public virtual string TenDVPhHoiJALRERO { get; set; }
+        public virtual string NguoiThu { get; set; }
     }
 }

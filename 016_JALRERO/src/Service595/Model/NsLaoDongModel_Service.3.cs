@@ -33,17 +33,17 @@ namespace JALRERO.Service595.Model
             _Tinh = dmTinhService.GetByMa(maTinh);
             if (_Tinh != null)
             {
-                tinh = _Tinh.Ten;
+                tinh = _Tinh.ten;
                 result = 1;
-                _Huyen = dmHuyenService.GetByMa(_Tinh.ID.ToString(), maHuyen);
+                _Huyen = dmHuyenService.LayTheoMa(maTinh, maHuyen);
                 if (_Huyen != null)
                 {
-                    huyen = _Huyen.Ten;
+                    huyen = _Huyen.ten;
                     result = 2;
-                    _Xa = dmXaService.GetByMa(_Tinh.ID.ToString(), _Huyen.ID.ToString(), maXa);
+                    _Xa = dmXaService.LayTheoMa(maTinh, maHuyen, maXa);
                     if (_Xa != null)
                     {
-                        xa = _Xa.Ten;
+                        xa = _Xa.ten;
                         result = 3;
                     }
                 }
@@ -61,7 +61,7 @@ namespace JALRERO.Service595.Model
             try
             {
                 var data_json = JALRERO.Utils.ConnectGateway.GetStringJson_LaoDong(user, passwordMD5, id_don_vi);
-                var data_extra = data_json.Base64Decode();
+                var data_extra = System.StringUtil.Base64Decode(data_json);
                 List<DataObject.HosoCnExcel> data = data_extra.GetFromString<DataObject.HosoCnExcel>();
 
                 int count = 0;
@@ -202,7 +202,7 @@ namespace JALRERO.Service595.Model
             try
             {
                 var data_json = JALRERO.Utils.ConnectGateway.GetStringJson_LaoDong_HN(user, passwordMD5, ma_don_vi);
-                var data_extra = data_json.Base64Decode();
+                var data_extra = System.StringUtil.Base64Decode(data_json);
 
                 int count = 0;
                 if (data_extra.Contains(split2) && data_extra.Contains(split))

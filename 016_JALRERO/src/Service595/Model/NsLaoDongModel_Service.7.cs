@@ -53,7 +53,7 @@ namespace JALRERO.Service595.Model
                     TK1TS_PhuLucID = phuLucMoi.ID;
                     phuLucMoi.ID_HoSoChuyen = Guid.Empty;
                     phuLucMoi.ID_LaoDong_595 = ID_LaoDong_595;
-                    phuLucMoi.MaHoSo = nsLaoDong.MaHoSo;
+                    phuLucMoi.MaHoSo = nsLaoDong.so_ho_so;
                     tk1ts_phulucService.CreateNew(phuLucMoi);
                     ITK1TS_PhuLuc_595SynService.TaoMoi(ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595Syn>(phuLucMoi));
                 }
@@ -66,7 +66,7 @@ namespace JALRERO.Service595.Model
                         TK1TS_ThanhVien_595 nhanVienPhuluc = tk1ts_thanhvienService.Getbykey(nhanvien.ID);
                         if (nhanVienPhuluc == null)
                         {
-                            nhanVienPhuluc = (TK1TS_ThanhVien_595)tk1ts_thanhvienService.GetbykeyRef(TK1TS_PhuLucID, nhanvien.Id_X005);
+                            nhanVienPhuluc = tk1ts_thanhvienService.GetByIDPhuLuc(TK1TS_PhuLucID).FirstOrDefault(t => t.IDServer == nhanvien.ID.ToString());
                         }
                         bool isNew = nhanVienPhuluc == null;
                         if (nhanVienPhuluc == null)
@@ -111,7 +111,7 @@ namespace JALRERO.Service595.Model
             {
                 NsLaoDongModel model = new NsLaoDongModel();
                 ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(item, model, new string[0]);
-                var lstPhuLuc = (TK1TS_PhuLuc_595_Model)_serviceNhanSu.GetPhuLuc(model.ID);
+                var lstPhuLuc = _serviceNhanSu.GetPhuLucLaoDong(model.ID);
                 if (lstPhuLuc != null)
                 {
                     model.ListTK1TS_PhuLuc_595.Add(lstPhuLuc);

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleToKhai595;
+using JALRERO.Service595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Claims
+{
+    /// <summary>
+    /// The C70a-HD screen as the batch host creates it (with the batch and its form), on the program's database: its rows,
+    /// its save, and the leave-day count of a row (tkC70aHD.7.cs). Runs under Xvfb.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class ClaimScreenTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-claimscreen-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly tkDotKeKhai _batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", thang = 5, nam = 2024 };
+        private readonly Form _owner = new Form();
+
+        public ClaimScreenTests()
+        {
+            DataServicesTests.OpenProgramDatabase(_db);
+            // The screen's look-up lists come from the reference-list database the program's start makes.
+            NHibernateSessionManager.Instance.Reset();
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(_db);
+        }
+
+        public void Dispose()
+        {
+            _owner.Dispose();
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); } catch (IOException) { }
+        }
+
+        private tkC70aHD Open()
+        {
+            var screen = (tkC70aHD)Activator.CreateInstance(typeof(tkC70aHD), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
+            _owner.Controls.Add(screen);
+            return screen;
+        }
+
+        private byte? LeaveDays(tkC70aHD screen, string from, string to, string restDays)
+        {
+            MethodInfo count = typeof(tkC70aHD).GetMethod("TinhSoNgayNghi", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (byte?)count.Invoke(screen, new object[] { from, to, restDays, null });
+        }
+
+        [Fact]
+        public void Screen_RowsEnteredForTwoEmployeesAreSavedWithTheBatch()
+        {
+            tkC70aHD screen = Open();
+            screen.LoadForm();
+            var rows = (List<C70aHD_595_Model>)screen.GetBindingSource.DataSource;
+            Assert.Empty(rows);
+            rows.Add(new C70aHD_595_Model { HoTen = "Nguyen Van Om", LoaiCheDo = "1", LoaiDeNghi = "1", TuNgayDonViDeNghi = "06/05/2024", DenNgayDonViDeNghi = "08/05/2024", SoNgayDonViDeNghi = 3 });
+            rows.Add(new C70aHD_595_Model { HoTen = "Tran Thi Sinh", LoaiCheDo = "2", LoaiDeNghi = "1", TuNgayDonViDeNghi = "01/05/2024", DenNgayDonViDeNghi = "31/10/2024" });
+
+            Assert.True(screen.SaveData());
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            var saved = (List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("");
+            Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").SoNgayDonViDeNghi);
+        }
+
+        [Fact]
+        public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
+        {
+            tkC70aHD screen = Open();
+            // 06/05/2024 is a Monday, 12/05/2024 a Sunday.
+            Assert.Equal((byte)6, LeaveDays(screen, "06/05/2024", "12/05/2024", "CN"));
+            Assert.Equal((byte)5, LeaveDays(screen, "06/05/2024", "12/05/2024", "sat; cn"));
+            Assert.Equal((byte)7, LeaveDays(screen, "06/05/2024", "12/05/2024", "XX"));
+            Assert.Equal((byte)1, LeaveDays(screen, "12/05/2024", "12/05/2024", "SAT"));
+        }
+
+        [Fact]
+        public void LeaveDays_WithoutRestDaysTheDefaultCodeT2IsLeftOut()
+        {
+            tkC70aHD screen = Open();
+            Assert.Equal((byte)6, LeaveDays(screen, "06/05/2024", "12/05/2024", ""));
+        }
+
+        [Fact]
+        public void LeaveDays_NoneForBadOrReversedDatesOrMoreThan255Days()
+        {
+            tkC70aHD screen = Open();
+            Assert.Null(LeaveDays(screen, "31/02/2024", "12/05/2024", "CN"));
+            Assert.Null(LeaveDays(screen, "12/05/2024", "06/05/2024", "CN"));
+            Assert.Null(LeaveDays(screen, "01/01/2024", "31/12/2024", "CN"));
+            Assert.Null(LeaveDays(screen, "12/05/2024", "12/05/2024", "CN"));
+        }
+    }
+}
