@@ -33,8 +33,6 @@ namespace JALRERO.Frm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FChonGiaoDienCuHN()
 		{
-			RmIkcajMnhGdLUcbCl.c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
-			GPltA4glOc1HOyWWY5s(this);
 			InitializeComponent();
 			UIControls.MoveObj(lblTitle, this);
 		}

@@ -1,7 +1,3 @@
-using JALRERO.ConnectGateway;
-using JALRERO.Constant;
-using JALRERO.DungChung;
-using JALRERO.DungChung.Utilitys;
 using JALRERO.Frm.Utils;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -186,7 +186,7 @@ namespace JALRERO.Frm
             finally
             {
                 frmWaiting.StopRunning();
-                Invoke(new Action(RefreshGrid));
+                BeginInvoke(new Action(RefreshGrid));
             }
         }
 
@@ -200,6 +200,7 @@ namespace JALRERO.Frm
             ultraGrid1.DisplayLayout.ViewStyle = ViewStyle.MultiBand;
             bll.DataSource = lstNsLaoDong;
             ultraGrid1.DataSource = bll;
+            Load += (s, e) => RefreshGrid();
             ultraGrid1.CellChange += (s, e) => { if (!isLoading) isDataChanged = true; };
             ultraGrid1.AfterRowsDeleted += (s, e) => { if (!isLoading) isDataChanged = true; };
             ultraGrid1.AfterRowInsert += (s, e) => { if (!isLoading) isDataChanged = true; };

@@ -111,7 +111,7 @@ namespace JALRERO.Frm
                 this.ParentForm?.Close();
             } else
             {
-                Utils.UIGrid.DeleteRowGrid<Guid>(UgDanhSach, _model.IdDelete, "", "Phụ lục đã lập không có thao tác xóa.");
+                Utils.UIGrid.DeleteRowGrid<Guid>(UgDanhSach, _model.IdDelete, "", nameColumnId);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -31,6 +31,7 @@ namespace JALRERO.Frm
             UgDanhSach.BeforeRowInsert += UgDanhSach_BeforeRowInsert;
             UgDanhSach.CellChange += SyncDiaBanCells;
             UgDanhSach.AfterRowActivate += UgDanhSach_AfterCellActivate;
+            UgDanhSach.AfterCellActivate += UGrid_AfterCellActivate;
             UgDanhSach.AfterRowInsert += uGrid_XuatExcel_RowListChanged;
             UgDanhSach.BeforePerformAction += UgDanhSach_BeforePerformAction;
             UgDanhSach.InitializeLayout += Ug_InitializeLayout;

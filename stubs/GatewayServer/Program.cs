@@ -1,5 +1,5 @@
 // Stand-in gateway server (see GatewayHost): 
-//   mono GatewayServer.exe [--url http://127.0.0.1:8733/Services/] [--data GatewayData] [--account user:password[:ma_don_vi[:ten_to_chuc]]]...
+//   mono GatewayServer.exe [--url http://127.0.0.1:8733/Services/] [--data GatewayData] [--account user:password[:ma_don_vi[:ten_to_chuc]]]... [--lookups LookupData.json]
 // Defaults come from GatewayServer.exe.config (Url, DataFolder). Stops on Enter or Ctrl+C.
 using System;
 using System.Configuration;
@@ -14,10 +14,12 @@ namespace GatewayServer
             string url = ConfigurationManager.AppSettings["Url"] ?? "http://127.0.0.1:8733/Services/";
             string folder = ConfigurationManager.AppSettings["DataFolder"] ?? "GatewayData";
             GatewayStore store = null;
+            string lookups = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--url") url = args[i + 1];
                 else if (args[i] == "--data") folder = args[i + 1];
+                else if (args[i] == "--lookups") lookups = args[i + 1];
             }
             store = new GatewayStore(folder);
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -29,6 +31,7 @@ namespace GatewayServer
                     Console.WriteLine("Account " + account[0]);
                 }
             }
+            if (lookups != null) GatewayFunctions.ImportLookups(store, lookups);
             using (GatewayHost host = new GatewayHost(url, store))
             {
                 Console.WriteLine("Gateway stand-in: " + host.Url + " (store " + System.IO.Path.GetFullPath(folder) + ")");

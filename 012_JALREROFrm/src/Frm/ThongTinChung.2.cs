@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using FX.Context;
-using JALRERO.Utils.Common;
 using JALRERO.Frm.ModuleHeThong;
 
 namespace JALRERO.Frm.Frm

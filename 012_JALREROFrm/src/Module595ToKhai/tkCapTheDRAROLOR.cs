@@ -65,7 +65,7 @@ namespace JALRERO.Frm.Module595ToKhai
             };
             dkbhytItems = (List<tk595_DKBHYT>)bindingSource.DataSource;
             string sMessage = "";
-            bool b = _dkbhytModel.Update(_model.IdDelete, dkbhytItems, dkbhytInfoItem, null, ref sMessage);
+            bool b = _dkbhytModel.Update(_model.IdDelete, dkbhytItems, dkbhytInfoItem, null, out sMessage);
             return b;
         }
         public override bool ValidateData()

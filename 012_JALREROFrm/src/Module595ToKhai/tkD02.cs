@@ -2,9 +2,7 @@ using JALRERO.Core;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.Module595ToKhai.DialogForm;
 using JALRERO.Frm.Properties;
-using JALRERO.Frm.ToKhai595.Utils;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
@@ -31,6 +29,8 @@ namespace JALRERO.Frm.Module595ToKhai
         }
 
         protected D02TS_Model_595_Service model;
+        /// <summary>The row copied (Ctrl+C) by band key, pasted (Ctrl+V) onto the active row.</summary>
+        private readonly System.Collections.Generic.Dictionary<string, object> dicSyncValue = new System.Collections.Generic.Dictionary<string, object>();
         private System.ComponentModel.IContainer components;
         protected Infragistics.Win.Misc.UltraLabel ultraLabel1;
         protected Infragistics.Win.UltraWinEditors.UltraNumericEditor txtSoTheDRAROLOR;
@@ -84,7 +84,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 item.MaPhongBan = maPhongBan;
             }
             return ((BaseModel)model).Update(_model.IdDelete, data.list, GetInfo(),
-                null, ref mess, (index) =>
+                null, out mess, (index) =>
                 {
                     int amount = data.list.Count;
                     var progress = (index * 100) / amount;
@@ -186,10 +186,10 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             var band1 = e.Layout.Bands[0];
             var propertyName = new PropertyDefault<D02TS_LaoDong_595_Model>();
-            band1.Columns[propertyName.NameProperty(i => i.Loai)].ValueList = Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll(), "ma", "ten");
+            band1.Columns[propertyName.NameProperty(i => i.Loai)].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll(), "ma", "ten");
 
             var band0 = e.Layout.Bands[0];
-            band0.Columns[propertyName.NameProperty(i => i.MaPhongBan)].ValueList = Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi), "ma", "ten");
+            band0.Columns[propertyName.NameProperty(i => i.MaPhongBan)].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi), "ma", "ten");
             InitializeLayout_D02(sender, e);
         }
 
@@ -206,9 +206,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     var cellTuDong = ugDanhSach.ActiveCell.Row.Cells[_mapName.NameProperty(i => i.GhiChuTuDong)];
                     var ghiChuTuDong = !(bool)cellTuDong.Value;
                     cellTuDong.Value = ghiChuTuDong;
-                    ZMessageBoxToast.Show(
-                        (ghiChuTuDong ? "Đã bật ghi chú tự động" : "Đã tắt ghi chú tự động") + " cho dòng " + (ugDanhSach.ActiveCell.Row.Index + 1),
-                        ZMessageBoxToast.FormBaseId.FormMain, 2, false, ZMessageBoxToast.ToastType.Normal);
+                    new frmShowQuickMessage((ghiChuTuDong ? "Đã bật ghi chú tự động" : "Đã tắt ghi chú tự động") + " cho dòng " + (ugDanhSach.ActiveCell.Row.Index + 1)).Show(this);
                     Application.DoEvents();
                     e.Button.Appearance.Image = ghiChuTuDong ? Resources.NoActive : Resources.Active;
                 }
@@ -231,7 +229,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 var dmLoai = FX.Core.IoC.Resolve<IdmLoaiService>().GetAll().FirstOrDefault(c => c.ma == oldLoai);
                 var citySelectList = FX.Core.IoC.Resolve<IdmPhuongAnService>().GetAll()
                     .Where(c => dmLoai == null || dmLoai.ma_phuong_an.Any(d => d == c.ma)).ToList();
-                ultraRow.Cells[paKey].ValueList = Frm.Utils.UIValueList.CreateValueList(citySelectList, "ma", "ten");
+                ultraRow.Cells[paKey].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(citySelectList, "ma", "ten");
             }
 
             if (activeCell != null
@@ -239,7 +237,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 && UIGrid.CheckValueCell(activeCell))
             {
                 var cellTuDong = activeCell.Row.Cells[_mapName.NameProperty(i => i.GhiChuTuDong)];
-                if (UIGrid.CheckValueCell(cellTuDong) && !(bool)cellTuDong.Value)
+                if (UIGrid.CheckValueCell(cellTuDong) && (bool)cellTuDong.Value)
                 {
                     activeCell.Row.Cells[_mapName.NameProperty(i => i.Ghichu)].Value =
                         "Phương án " + activeCell.Row.Cells[paKey].Value.ToString() + ".";

@@ -12,7 +12,7 @@ namespace JALRERO.Frm.Module595ToKhai
     {
         private System.ComponentModel.IContainer components;
 
-        public tkD02TK1()
+        public tkD02TK1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
             

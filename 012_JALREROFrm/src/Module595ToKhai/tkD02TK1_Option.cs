@@ -16,6 +16,10 @@ namespace JALRERO.Frm.Module595ToKhai
         Dictionary<string, CauHinhCotGrid> _keysCot = new Dictionary<string, CauHinhCotGrid>();
         private IContainer components;
 
+        public tkD02TK1_Option(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+        }
+
         #region[SuKien tkd02tk1_option]
         private void ugDanhSachTK_ClickCell(object sender, ClickCellEventArgs e)
         {

@@ -20,7 +20,7 @@ namespace JALRERO.Frm.Module595ToKhai
 
         #region contructors
 
-        public tkD02TK1_Set()
+        public tkD02TK1_Set(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
         }
@@ -90,7 +90,7 @@ namespace JALRERO.Frm.Module595ToKhai
                         {
                             row.Cells["Delete"].ButtonAppearance.Image = ims;
                             isValiCell = true;
-                            Highlight.HighlightGrid_Cell(this.ugDanhSach, row.Cells["Delete"], Utils.UIGrid.DataValidation.ERROR_LAODONG_EMPTY);
+                            Highlight.HighlightGrid_Cell(this.ugDanhSach, row.Cells["Delete"], Properties.Resources.ERROR_LAODONG_EMPTY);
                         }
                         else
                         {
@@ -113,7 +113,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     if (isValiRow)
                     {
                         isVali = true;
-                        Highlight.HighlightGrid_Row(this.ugDanhSach, row, Utils.UIGrid.DataValidation.ERROR_LAODONG_EMPTY);
+                        Highlight.HighlightGrid_Row(this.ugDanhSach, row, Properties.Resources.ERROR_LAODONG_EMPTY);
                     }
                     #endregion
 
@@ -192,7 +192,7 @@ namespace JALRERO.Frm.Module595ToKhai
             }
             e.Layout.Bands[0].Columns["Delete"].Hidden = false;
             e.Layout.Bands[0].Columns["Delete"].Header.Caption = "Vi phạm";
-            e.Layout.Bands[0].Columns["Delete"].Style = ColumnStyle.Button;
+            e.Layout.Bands[0].Columns["Delete"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             e.Layout.Bands[0].Columns["Delete"].Layout.Override.CellButtonAppearance.ImageHAlign = HAlign.Center;
             e.Layout.Bands[0].Columns["Delete"].Layout.Override.CellButtonAppearance.ImageVAlign = VAlign.Middle;
             e.Layout.Bands[0].Columns["Delete"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;

@@ -16,6 +16,8 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkTK1 : UcBase595
     {
+        /// <summary>The row copied (Ctrl+C) by band key, pasted (Ctrl+V) onto the active row.</summary>
+        private readonly System.Collections.Generic.Dictionary<string, object> dicCopyData = new System.Collections.Generic.Dictionary<string, object>();
         public tkTK1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
@@ -112,7 +114,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             var list = (List<TK1TS_LaoDong_595_Model>)bindingSource.DataSource;
             var errorMsg = "";
-            return ((BaseModel)model).Update(_model.IdDelete, list, null, null, ref errorMsg, index =>
+            return ((BaseModel)model).Update(_model.IdDelete, list, null, null, out errorMsg, index =>
             {
                 var total = list.Count;
                 var percent = index * 100 / total;

@@ -38,7 +38,7 @@ namespace JALRERO.Frm.ModuleDungChung
                     {
                         continue;
                     }
-                    if (IniFile.Instance.Read(cb.Tag.ToString(), null).ToString().ToLower() == "true")
+                    if (Utils.IniFile.Instance.Read(cb.Tag.ToString(), null).ToString().ToLower() == "true")
                     {
                         cb.Checked = true;
                     }
@@ -59,7 +59,7 @@ namespace JALRERO.Frm.ModuleDungChung
             {
                 if (item is CheckBox && item.Tag != null)
                 {
-                    IniFile.Instance.Write(item.Tag.ToString(), (item as CheckBox).Checked.ToString().ToLower(), null);
+                    Utils.IniFile.Instance.Write(item.Tag.ToString(), (item as CheckBox).Checked.ToString().ToLower(), null);
                 }
             }
             System.Windows.Forms.ZMessageNotify.OkInformation("Đã thay đổi cấu hình ", "Thông báo");

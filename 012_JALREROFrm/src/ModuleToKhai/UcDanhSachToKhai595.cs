@@ -293,7 +293,7 @@ namespace JALRERO.Frm.ModuleToKhai
                         ucBase = UIControls.GetUcControlFromPanel<UcBase595>(panel);
                         if (ucBase != null)
                         {
-                            ucBase.DeleteRowGrid("État de mise en page local");
+                            ucBase.DeleteRowGrid();
                         }
                     }
                 }

@@ -5,7 +5,6 @@ using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Utils;
 using FX.Core;
-using FX.Types;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System;

@@ -1,5 +1,4 @@
 using JALRERO.Core595.Model;
-using JALRERO.Frm.CommonFunction;
 using JALRERO.Frm.Properties;
 using JALRERO.Utils;
 using Infragistics.Win;

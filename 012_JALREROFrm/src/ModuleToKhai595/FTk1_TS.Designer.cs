@@ -1,8 +1,6 @@
 #pragma warning disable
 namespace JALRERO.Frm.ModuleToKhai595
 {
-    using JALRERO.Frm.ModuleDanhMuc595;
-    using JALRERO.Frm.ModuleHoSoThuTuc;
     using JALRERO.Frm.Utils;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;

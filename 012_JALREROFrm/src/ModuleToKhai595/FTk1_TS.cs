@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using JALRERO.Enums.ModuleToKhai595;
-using JALRERO.Frm.DungChung;
 using JALRERO.Frm.Utils;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;

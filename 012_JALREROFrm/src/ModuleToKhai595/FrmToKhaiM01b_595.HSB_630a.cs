@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using Libs;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.Domain.M01BHSB;
 

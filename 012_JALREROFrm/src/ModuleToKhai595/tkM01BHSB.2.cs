@@ -1,13 +1,10 @@
 using JALRERO.Core595.Domain.M01BHSB;
-using JALRERO.Frm.ModuleDanhMuc595;
 using JALRERO.Core595.Model;
 using System;
 using System.Collections.Generic;
-using SOLDAZO.NORVOVANEnum;
 using System.Windows.Forms;
 using JALRERO.Data.Validate;
 using Infragistics.Win.UltraWinGrid;
-using SOLDAZO.Utils;
 using System.Linq.Expressions;
 using JALRERO.Core595.Domain;
 using SOLDAZO;

@@ -1,8 +1,6 @@
 using JALRERO.Enum;
-using JALRERO.Frm.Forms;
 using JALRERO.Frm.ModuleToKhai595;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.MessageBoxEx;
 using JALRERO.Interfaces595;
 using FX.Core;
 using Infragistics.Win;

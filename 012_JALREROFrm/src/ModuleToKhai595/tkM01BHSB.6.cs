@@ -1,5 +1,3 @@
-using JALRERO.Core595.Common;
-using JALRERO.Core595.Domain.TH01.NORVOVAN;
 using System;
 using System.Windows.Forms;
 using Infragistics.Win;

@@ -1,11 +1,9 @@
 using JALRERO.Core595;
 using JALRERO.Core595.Domain.GCN2;
 using JALRERO.Core595.Domain.M01BHSB;
-using JALRERO.Core595.Domain.NhanSu;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Frm.ModuleDungChung;
-using JALRERO.Frm.ModuleKetNoiKhaiThue;
 using JALRERO.Frm.Utils;
 using JALRERO.Service595.Model;
 using DataObject;

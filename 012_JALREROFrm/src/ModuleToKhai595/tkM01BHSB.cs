@@ -31,7 +31,6 @@ namespace JALRERO.Frm.ModuleToKhai595
         #endregion
 
         #region[Khai báo control]
-        private IContainer components;
         private Panel pan_DSKhamBenh;
         private UltraLabel lab_ParentTerm;
         private UltraTextEditor txt_ParentTerm;
@@ -47,7 +46,6 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraLabel ultraLabel8;
         private UltraLabel ultraLabel9;
         private UltraPanel pan_BHTaiNan;
-        protected UltraGrid ugDanhSach;
         private UltraPanel pan_BenhNgheNghiep;
         private UltraTextEditor txt_DcCuTru;
         private UltraTextEditor txt_DienThoai;

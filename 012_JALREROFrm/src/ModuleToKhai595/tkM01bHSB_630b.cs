@@ -1,12 +1,10 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
-using JALRERO.Frm.Controls;
 using System.Linq.Expressions;
 using Infragistics.Win.UltraWinGrid;
 using System.Drawing;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.Services;
 using JALRERO.Core595.Domain.M01BHSB;
 using Infragistics.Win;
 using JALRERO.Utils;

@@ -1,9 +1,7 @@
 using JALRERO.Core595.Model;
-using JALRERO.Core595.BusinessLogic.ModuleToKhai;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.Core595.Domain.ModuleToKhai;
 
 namespace JALRERO.Frm.ModuleToKhai595
 {

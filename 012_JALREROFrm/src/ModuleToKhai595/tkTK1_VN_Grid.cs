@@ -21,10 +21,13 @@ namespace JALRERO.Frm.ModuleToKhai595
         public Infragistics.Win.UltraWinGrid.UltraGrid ugDanhSach;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public tkTK1_VN_Grid()
-            : base()
+        public tkTK1_VN_Grid(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai)
+            : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
+            model = new TK1TS_Model_595_Service(dotKeKhai);
+            _model = model;
+            UgDanhSach = ugDanhSach;
             ugDanhSach.InitializeLayout += InitializeLayout;
             ugDanhSach.AfterExitEditMode += AfterExitEditMode;
             ugDanhSach.BeforePerformAction += UgDanhSach_BeforePerformAction;
@@ -70,7 +73,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             var listData = (List<TK1TS_LaoDong_595_Model>)this.bindingSource.DataSource;
             string msg = "";
-            bool result = ((BaseModel)model).Update(_model.IdDelete, listData, null, null, ref msg, null);
+            bool result = ((BaseModel)model).Update(_model.IdDelete, listData, null, null, out msg, null);
             return result;
         }
 

@@ -14,7 +14,7 @@ namespace JALRERO.Frm.Utils
             {
                 return benhVienCache[maTinh];
             }
-            ValueList valueList = ((IBaseDmServiceSQLite<dmBenhVien, string>)ServiceDanhMuc.IdmBenhVienService).GetListByMa(maTinh).CreateValueList("MaBV", "TenBV", false);
+            ValueList valueList = UIValueList.CreateValueList(((IBaseDmServiceSQLite<dmBenhVien, string>)ServiceDanhMuc.IdmBenhVienService).GetListByMa(maTinh), "ma", "ten", false);
             benhVienCache.Add(maTinh, valueList);
             return valueList;
         }
@@ -25,7 +25,7 @@ namespace JALRERO.Frm.Utils
             {
                 return huyenCache[maTinh];
             }
-            ValueList valueList = ((IBaseDmServiceSQLite<dmHuyen, string>)ServiceDanhMuc.IdmHuyenService).GetListByMa(maTinh).CreateValueList("MaHuyen", "TenHuyen", false);
+            ValueList valueList = UIValueList.CreateValueList(((IBaseDmServiceSQLite<dmHuyen, string>)ServiceDanhMuc.IdmHuyenService).GetListByMa(maTinh), "ma", "ten", false);
             huyenCache.Add(maTinh, valueList);
             return valueList;
         }
@@ -37,7 +37,7 @@ namespace JALRERO.Frm.Utils
             {
                 return xaCache[key];
             }
-            ValueList valueList = ((IdmXaService)ServiceDanhMuc.IdmXaService).GetListByMa(maTinh, maHuyen).CreateValueList("MaXa", "TenXa", false);
+            ValueList valueList = UIValueList.CreateValueList(((IdmXaService)ServiceDanhMuc.IdmXaService).GetListByMa(maTinh, maHuyen), "ma", "ten", false);
             xaCache.Add(key, valueList);
             return valueList;
         }
@@ -61,7 +61,7 @@ namespace JALRERO.Frm.Utils
             {
                 if (tinhList == null)
                 {
-                    tinhList = FX.Core.IoC.Resolve<IdmTinhService>().GetAll().CreateValueList("MaTinh", "TenTinh", false);
+                    tinhList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
                 }
                 return tinhList;
             }
@@ -72,7 +72,7 @@ namespace JALRERO.Frm.Utils
             {
                 if (danTocList == null)
                 {
-                    danTocList = FX.Core.IoC.Resolve<IdmDanTocService>().GetAll().CreateValueList("MaDanToc", "TenDanToc", false);
+                    danTocList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmDanTocService>().GetAll(), "ma", "ten", false);
                 }
                 return danTocList;
             }
@@ -94,7 +94,7 @@ namespace JALRERO.Frm.Utils
             {
                 if (quocTichList == null)
                 {
-                    quocTichList = FX.Core.IoC.Resolve<IdmQuocGiaService>().GetAll().CreateValueList("MaQuocGia", "TenQuocGia", false);
+                    quocTichList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmQuocGiaService>().GetAll(), "ma", "ten", false);
                 }
                 return quocTichList;
             }

@@ -87,6 +87,10 @@ namespace JALRERO.Core595.Model
         public string TenXa_NN { get; set; }
         public string TenTinhBenhVien { get; set; }
         public string TenBenhVien { get; set; }
+        /// <summary>The row changes the data of an insurance already issued (its TK1-TS is saved as a change).</summary>
+        public bool ThayDoiThongTinBaoHiemDaCap { get; set; }
+        /// <summary>Case of unemployment benefit.</summary>
+        public int? TruongHopHuongTN_ID { get; set; }
 
         public virtual bool LaChuHo { get; set; }
         public virtual bool LayDiaChiHKTheoKH { get; set; }

@@ -656,5 +656,8 @@ namespace JALRERO.Core595.Model
         /// </summary>
         public virtual int? NguoiThamGiaDRAROLORSo { get; set; }
         #endregion
+
+        /// <summary>Case of unemployment benefit (D03-TS copies it from the picked employee).</summary>
+        public virtual int? HuongTNLD_ID { get; set; }
     }
 }

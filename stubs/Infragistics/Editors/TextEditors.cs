@@ -73,7 +73,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); TextBox.Font = Font; }
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); TextBox.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (BackColor.A == 255) TextBox.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); TextBox.ForeColor = ForeColor; }
     }
 

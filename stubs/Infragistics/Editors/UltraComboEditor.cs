@@ -212,6 +212,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); box.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (BackColor.A == 255) box.BackColor = BackColor; }
     }
 }

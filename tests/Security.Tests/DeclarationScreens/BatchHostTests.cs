@@ -29,7 +29,7 @@ namespace Security.Tests.DeclarationScreens
         {
             AppDomain.CurrentDomain.SetData("path", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
             DataServicesTests.OpenProgramDatabase(_db);
-            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", MaLoaiHinhKD = "01", DiaChi = "Hà Nội", DienThoai = "0900000001", Email = "a@b.vn" });
         }
 
         public void Dispose()
@@ -42,11 +42,30 @@ namespace Security.Tests.DeclarationScreens
 
         private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot)
         {
-            ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == "TK3_TS");
+            ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
             var host = new UcDanhSachToKhai595(dot, thuTuc);
             owner.Controls.Add(host);
             host.LoadAllForm(null);
             return host;
+        }
+
+        /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
+        private static void AnswerYes(Form owner)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToList())
+            {
+                var buttons = box.Controls.OfType<Button>().ToList();
+                Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
+                if (yes != null)
+                    yes.PerformClick();
+            }
+        }
+
+        /// <summary>The host's "save all tabs" button.</summary>
+        private static void SaveAll(UcDanhSachToKhai595 host)
+        {
+            typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(host, new object[] { host, EventArgs.Empty });
         }
 
         [Fact]
@@ -61,11 +80,7 @@ namespace Security.Tests.DeclarationScreens
             using (var closeDialogs = new Timer { Interval = 200 })
             {
                 // message boxes the save may show are answered as a user would
-                closeDialogs.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
-                        box.Close();
-                };
+                closeDialogs.Tick += (s, e) => AnswerYes(form);
                 closeDialogs.Start();
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
@@ -77,8 +92,7 @@ namespace Security.Tests.DeclarationScreens
                 d01.GetBindingSource.Add(new D01TS_ThongTin_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0101000001", TenLoaiVanBan = "Quyết định", SoVanBan = "01/QĐ" });
                 d01.GetBindingSource.Add(new D01TS_ThongTin_595_Model { HoTen = "Trần Thị Bình", MasoJALRERO = "0101000002", TenLoaiVanBan = "Hợp đồng", SoVanBan = "02/HĐ" });
 
-                typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(host, new object[] { host, EventArgs.Empty });
+                SaveAll(host);
             }
 
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
@@ -89,6 +103,131 @@ namespace Security.Tests.DeclarationScreens
                 Assert.True(reopened.ThemToKhai("tkD01"));
                 var rows = ((IEnumerable<D01TS_ThongTin_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
                 Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen).OrderBy(n => n));
+            }
+        }
+        [Theory]
+        [InlineData("D02_TS", new[] { "tkD02", "tkTK1", "tkDinhKem", "tkD01" })]
+        [InlineData("D02_TK1_OPTION", new[] { "tkD02TK1_Option", "tkDinhKem", "tkD01" })]
+        [InlineData("TK1_TS", new[] { "tkTK1", "tkTK1_VN_Grid", "tkDinhKem", "tkD01" })]
+        [InlineData("DKBHYT", new[] { "tkCapTheDRAROLOR", "tkDinhKem" })]
+        public void EachFormOfTheProcedure_GetsItsTab(string maThuTuc, string[] forms)
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595(maThuTuc, null))
+            {
+                dot = chon.LayDotKeKhai(4, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.Equal(forms, host.TabToKhai.Select(t => t.Key));
+                Assert.True(host.ThemToKhai(forms[0]));
+                Assert.Equal(forms[0], host.ToKhaiDangChon.GetType().Name);
+            }
+        }
+        /// <summary>D02-TS: choosing a plan code writes the row's note "Phương án {PA}." when its auto-note is on.</summary>
+        [Fact]
+        public void D02_PlanCode_WritesTheAutoNote_OnlyWhenItIsOn()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(5, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD02"));
+                UcBase595 d02 = host.ToKhaiDangChon;
+                var on = new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", PA = "TM", GhiChuTuDong = true, Ghichu = "" };
+                var off = new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", PA = "GH", GhiChuTuDong = false, Ghichu = "ghi tay" };
+                d02.GetBindingSource.Add(on);
+                d02.GetBindingSource.Add(off);
+                d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+
+                d02.UgDanhSach.ActiveCell = d02.UgDanhSach.Rows[0].Cells["PA"];
+                d02.UgDanhSach.ActiveCell = d02.UgDanhSach.Rows[1].Cells["PA"];
+                d02.UgDanhSach.UpdateData();
+
+                Assert.Equal("Phương án TM.", on.Ghichu);
+                Assert.Equal("ghi tay", off.Ghichu);
+            }
+        }
+        /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
+        [Fact]
+        public void DeletingARow_TakesItOutOfTheForm_ForTheSave()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK3_TS", null))
+            {
+                dot = chon.LayDotKeKhai(6, 2026);
+            }
+            var model = new D01TS_Model_595_Service(dot);
+            string msg;
+            Assert.True(model.Update(model.IdDelete, new List<D01TS_ThongTin_595_Model>
+            {
+                new D01TS_ThongTin_595_Model { HoTen = "Nguyễn Văn An", SoVanBan = "01/QĐ" },
+                new D01TS_ThongTin_595_Model { HoTen = "Trần Thị Bình", SoVanBan = "02/HĐ" }
+            }, null, null, out msg));
+
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => AnswerYes(form);
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD01"));
+                UcBase595 d01 = host.ToKhaiDangChon;
+                var an = d01.UgDanhSach.Rows.Cast<global::Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => (string)r.Cells["HoTen"].Value == "Nguyễn Văn An");
+                Guid id = (Guid)an.Cells["ID"].Value;
+                d01.UgDanhSach.ActiveRow = an;
+
+                host.ClickDelete();
+
+                Assert.Equal(new[] { "Trần Thị Bình" }, ((IEnumerable<D01TS_ThongTin_595_Model>)d01.GetBindingSource.DataSource).Select(r => r.HoTen));
+                Assert.Equal(new[] { id }, d01._model.IdDelete[0]);
+            }
+        }
+        /// <summary>"Xuất Excel": the active form's grid is written to an .xls workbook, its rows under the headers.</summary>
+        [Fact]
+        public void ExportingTheGrid_WritesItsRowsToXls()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK3_TS", null))
+            {
+                dot = chon.LayDotKeKhai(7, 2026);
+            }
+            var model = new D01TS_Model_595_Service(dot);
+            string msg;
+            Assert.True(model.Update(model.IdDelete, new List<D01TS_ThongTin_595_Model>
+            {
+                new D01TS_ThongTin_595_Model { HoTen = "Nguyễn Văn An", SoVanBan = "01/QĐ" }
+            }, null, null, out msg));
+            string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Show();
+                    UcDanhSachToKhai595 host = OpenHost(form, dot);
+                    Assert.True(host.ThemToKhai("tkD01"));
+                    host.ToKhaiDangChon.ExportToGrid(xls);
+                }
+                using (var stream = File.OpenRead(xls))
+                {
+                    var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                    var texts = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                        .SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
+                    Assert.Contains("Nguyễn Văn An", texts);
+                    Assert.Contains("01/QĐ", texts);
+                }
+            }
+            finally
+            {
+                File.Delete(xls);
             }
         }
     }

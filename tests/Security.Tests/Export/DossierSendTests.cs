@@ -8,6 +8,8 @@ using DataObject;
 using FX.Core;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TK3_TS;
+using JALRERO.Core595.Domain.D02_TS;
+using JALRERO.Service595;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Interfaces595;
@@ -24,7 +26,7 @@ using Xunit;
 namespace Security.Tests.Export
 {
     /// <summary>
-    /// The dossier of a batch (KetXuatWinform): each form exported and checked by its XSD, signed with the local test
+    /// The dossier of a batch (KetXuatWinform) of D02-TS: each form exported and checked by its XSD, signed with the local test
     /// certificate, packed base64 into the Hoso envelope, signed again and sent to the stand-in gateway, which answers the
     /// transaction's number; the send is kept in LichSuGuiGiaoDich. The bodies run in the gateway client's domain, with
     /// the program's database and container opened there.
@@ -32,18 +34,18 @@ namespace Security.Tests.Export
     [Collection("Gateway")]
     public class DossierSendTests
     {
-        // the schemas the export reads: the TK3-TS form's (TK3TS_Model_595_Service.GetXSDFilePath) and the envelope's (BoMaXML\Hoso.xsd)
-        private const string Tk3Xsd =
+        // the schemas the export reads: each form's (its model's GetXSDFilePath) and the envelope's (BoMaXML\Hoso.xsd).
+        // A form's schema: its root with the signature block Cky and any other content
+        private const string FormXsd =
+            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"{0}\"><xs:complexType><xs:sequence>" +
+            "<xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
+
+        // TK3-TS whose signature block may not be empty: the export leaves it empty, so the form fails its schema
+        private const string Tk3XsdCkyRequired =
             "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"TK3-TS\"><xs:complexType><xs:all>" +
-            "<xs:element name=\"Cky\" minOccurs=\"0\">{0}</xs:element><xs:element name=\"NoiDung\"><xs:complexType><xs:sequence>" +
-            "<xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>" +
+            "<xs:element name=\"Cky\"><xs:simpleType><xs:restriction base=\"xs:string\"><xs:minLength value=\"1\"/></xs:restriction></xs:simpleType></xs:element>" +
+            "<xs:element name=\"NoiDung\"><xs:complexType><xs:sequence><xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>" +
             "</xs:all><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
-
-        private static readonly string Tk3XsdValid = string.Format(Tk3Xsd, "");
-
-        // the form's signature block may not be empty: the export leaves it empty, so the form fails its schema
-        private static readonly string Tk3XsdCkyRequired = string.Format(Tk3Xsd,
-            "<xs:simpleType><xs:restriction base=\"xs:string\"><xs:minLength value=\"1\"/></xs:restriction></xs:simpleType>");
 
         private const string HosoXsd =
             "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"Hoso\"><xs:complexType><xs:sequence>" +
@@ -61,8 +63,8 @@ namespace Security.Tests.Export
             get { return (string)AppDomain.CurrentDomain.GetData("password"); }
         }
 
-        /// <summary>The program's database, container and catalogues in this domain, the unit's registration at the gateway, and a TK3-TS batch with content.</summary>
-        private static tkDotKeKhai OpenBatch(string tk3Xsd, string serial)
+        /// <summary>The program's database, container and catalogues in this domain, and the unit's registration at the gateway.</summary>
+        private static string OpenProgram(string serial)
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -83,23 +85,29 @@ namespace Security.Tests.Export
             EnumMessageReturn sent;
             ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, PasswordHash, StringUtil.Base64Encode(JsonUtils.Serialize(registration)), signedForm, out sent);
             Assert.Equal(EnumMessageReturn.Success, sent);
+            return unit;
+        }
 
-            var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = "TK3_TS", thang = 5, nam = 2024, ten = "1" };
+        private static tkDotKeKhai NewBatch(string unit, string maQuyTrinh)
+        {
+            var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = maQuyTrinh, thang = 5, nam = 2024, ten = "1" };
             IoC.Resolve<ItkDotKeKhaiService>().CreateNew(dot);
-            string xsd = new TK3TS_Model_595_Service(dot).GetXSDFilePath();
-            Directory.CreateDirectory(Path.GetDirectoryName(xsd));
-            File.WriteAllText(xsd, tk3Xsd);
-            string error;
-            Assert.True(new TK3TS_Model_595_Service(dot).Update(null, null,
-                new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
             return dot;
         }
 
-        private static List<HoSoModel> LoadDossier(KetXuatWinform export, tkDotKeKhai dot)
+        private static void WriteSchema(BaseModel model, string xsd)
         {
-            ThuTuc tk3 = export.LayDanhSachThuTuc(false).Single(t => t.maThuTuc == "TK3_TS");
-            HoSoModel hoSo = export.LoadThuTucTheoDot(dot, tk3);
-            Assert.Equal(new[] { "TK3-TS" }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
+            string path = model.GetXSDFilePath();
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, xsd);
+        }
+
+        private static List<HoSoModel> LoadDossier(KetXuatWinform export, tkDotKeKhai dot, string maToKhai)
+        {
+            ThuTuc thuTuc = export.LayDanhSachThuTuc(false).Single(t => t.maThuTuc == dot.ma_quy_trinh);
+            HoSoModel hoSo = export.LoadThuTucTheoDot(dot, thuTuc);
+            // only the forms of the procedure that hold data
+            Assert.Equal(new[] { maToKhai }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
             hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             return new List<HoSoModel> { hoSo };
         }
@@ -111,9 +119,18 @@ namespace Security.Tests.Export
             {
                 using (var signing = new SigningFixture())
                 {
-                    tkDotKeKhai dot = OpenBatch(Tk3XsdValid, signing.Serial);
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TS");
+                    var d02 = new D02TS_Model_595_Service(dot);
+                    WriteSchema(d02, string.Format(FormXsd, "D02-TS"));
+                    var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 }
+                    });
+                    rows[0].PA = "TM";
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 1 }, null, out error), error);
                     var export = new KetXuatWinform(GatewayFixture.User, PasswordHash);
-                    List<HoSoModel> dossier = LoadDossier(export, dot);
+                    List<HoSoModel> dossier = LoadDossier(export, dot, "D02-TS");
                     var cert = new CertUtil();
                     string message;
                     Assert.True(cert.GetCert(out message, signing.Serial), message);
@@ -128,12 +145,12 @@ namespace Security.Tests.Export
                     export.XuatBoHoSo(dossier, GatewayFixture.User);
                     HoSoModel hoSo = dossier[0];
                     // {user}_{year}_{month}_{procedure}_{random}.xml in the dossier's folder
-                    Assert.Matches("^" + GatewayFixture.User + "_2024_05_TK3_TS_[a-z0-9]{8}\\.[a-z0-9]{3}\\.xml$", Path.GetFileName(hoSo.fileExport));
+                    Assert.Matches("^" + GatewayFixture.User + "_2024_05_D02_TS_[a-z0-9]{8}\\.[a-z0-9]{3}\\.xml$", Path.GetFileName(hoSo.fileExport));
                     XElement envelope = XDocument.Load(hoSo.fileExport).Root.Element("NoiDung").Element("ThongTinHoSo");
                     Assert.Equal("1", envelope.Element("SoLuongFile").Value);
                     XElement file = envelope.Element("ToKhais").Elements("FileToKhai").Single();
                     Assert.Equal(File.ReadAllBytes(form.fileExportSigned), Convert.FromBase64String(file.Element("NoiDungFile").Value));
-                    Assert.Equal("TK3-TS", file.Element("MaToKhai").Value);
+                    Assert.Equal("D02-TS", file.Element("MaToKhai").Value);
 
                     export.KyHoSo(dossier, cert, GatewayFixture.User);
                     export.ValidateXML(dossier);
@@ -157,9 +174,13 @@ namespace Security.Tests.Export
         {
             gateway.Run(() =>
             {
-                tkDotKeKhai dot = OpenBatch(Tk3XsdCkyRequired, "00");
+                tkDotKeKhai dot = NewBatch(OpenProgram("00"), "TK3_TS");
+                var tk3 = new TK3TS_Model_595_Service(dot);
+                WriteSchema(tk3, Tk3XsdCkyRequired);
+                string error;
+                Assert.True(tk3.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
                 var export = new KetXuatWinform(GatewayFixture.User, PasswordHash);
-                List<HoSoModel> dossier = LoadDossier(export, dot);
+                List<HoSoModel> dossier = LoadDossier(export, dot, "TK3-TS");
 
                 export.KetXuatHoSo(dossier, Guid.NewGuid().ToString(), GatewayFixture.User);
                 FileToKhaiModel form = dossier[0].ListToKhaiModels[0];

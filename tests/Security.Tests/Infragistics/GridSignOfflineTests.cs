@@ -1,3 +1,4 @@
+extern alias SignOffline;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using JALRERO.SignOffline;
+using SignOffline::JALRERO.SignOffline;
 using Xunit;
 
 namespace Security.Tests.InfragisticsGrid

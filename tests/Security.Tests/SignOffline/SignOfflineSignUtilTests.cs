@@ -1,10 +1,11 @@
+extern alias SignOffline;
 using System.Collections.Generic;
 using System.IO;
 using PrivoRio.Signatures;
 using Security.Tests.Signing;
 using Xunit;
-using SignServiceParam = JALRERO.SignOffline.SignServiceParam;
-using SignUtil = JALRERO.SignOffline.SignUtil;
+using SignServiceParam = SignOffline::JALRERO.SignOffline.SignServiceParam;
+using SignUtil = SignOffline::JALRERO.SignOffline.SignUtil;
 
 namespace Security.Tests.SignOffline
 {
@@ -60,12 +61,12 @@ namespace Security.Tests.SignOffline
 
             Assert.True(good.success);
             Assert.False(damaged.success);
-            Assert.Equal((int)JALRERO.SignOffline.SignStateType.OtherException, damaged.errorCode);
+            Assert.Equal((int)SignOffline::JALRERO.SignOffline.SignStateType.OtherException, damaged.errorCode);
             Assert.False(unknown.success);
-            Assert.Equal((int)JALRERO.SignOffline.SignStateType.NotSupport, unknown.errorCode);
+            Assert.Equal((int)SignOffline::JALRERO.SignOffline.SignStateType.NotSupport, unknown.errorCode);
             Assert.False(File.Exists(notExported.des) && new FileInfo(notExported.des).Length > 0);
             Assert.False(sameOutput.success);
-            Assert.Equal((int)JALRERO.SignOffline.SignStateType.OtherException, sameOutput.errorCode);
+            Assert.Equal((int)SignOffline::JALRERO.SignOffline.SignStateType.OtherException, sameOutput.errorCode);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace JALRERO.Enum
         public static string UnitShortModel_Name;
         static EnumHelper()
         {
-            UnitShortModel_ValueString = "UnitShortModel_ValueString";
-            UnitShortModel_ValueInt = "UnitShortModel_ValueInt";
-            UnitShortModel_Name = "UnitShortModel_Name";
+            UnitShortModel_ValueString = "ValueString";
+            UnitShortModel_ValueInt = "ValueInt";
+            UnitShortModel_Name = "Name";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

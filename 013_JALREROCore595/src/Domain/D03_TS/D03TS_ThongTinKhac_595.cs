@@ -6,5 +6,8 @@ namespace JALRERO.Core595.Domain.D03_TS
     [Serializable]
     public class D03TS_ThongTinKhac_595 : ThongTinKhac
     {
+        /// <summary>Province of the unit (from its settings), not stored.</summary>
+        [XmlIgnore]
+        public virtual string MaTinh { get; set; }
     }
 }

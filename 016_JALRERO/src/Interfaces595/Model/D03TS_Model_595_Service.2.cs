@@ -66,7 +66,7 @@ namespace JALRERO.Interfaces595.Model
 			}
 			catch (Exception ex)
 			{
-				LogFile.WriteLog(ex, LogFileType.Error, "");
+				LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
 				return null;
 			}
 		}
@@ -76,18 +76,17 @@ namespace JALRERO.Interfaces595.Model
 			List<D03TS_LaoDong_595_Model> list = (List<D03TS_LaoDong_595_Model>)LoadData("", false);
 			foreach (D03TS_LaoDong_595_Model item in list)
 			{
-				nsPhongBan595 val = _nsPhongBan595Service.Getbykey(item.ID_PhongBan_595);
+				nsPhongBan595 val = _nsPhongBan595Service.Getbykey(item.MaPhongBan);
 				if (val != null)
 				{
-					item.MA_PHONGBAN = val.MA_PHONGBAN;
+					item.MaPhongBan = val.ma;
 				}
 			}
 			D03TS_ThongTinKhac_595 thongtinkhac = (D03TS_ThongTinKhac_595)LoadInfo();
 			D03TS d03TS = new D03TS();
-			d03TS.ID = "";
-			d03TS.NoiDung = new NoiDung();
+			d03TS.NoiDung = new JALRERO.Core595.Domain.D03_TS.NoiDung();
 			d03TS.ThongTinKhac = new ThongTinKhac();
-			d03TS.NoiDung.LaoDong = new List<LaoDong>();
+			d03TS.NoiDung.LaoDong = new List<JALRERO.Core595.Domain.D03_TS.LaoDong>();
 			ConvertProcess.ConvertOneParent(thongtinkhac, d03TS.ThongTinKhac);
 			ConvertProcess.ConvertParent(list, d03TS.NoiDung.LaoDong);
 			string text = Path.Combine(path, "D03TS.xml");
@@ -97,8 +96,8 @@ namespace JALRERO.Interfaces595.Model
 
 		public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
 		{
-			List<D03TS_LaoDong_595> dataByDotID = XyYVaDmRCx.GetDataByDotID(new Guid((string)(dotKeKhai_ID.IsNullOrEmpty() ? dot_ke_khai : dotKeKhai_ID)), 0, int.MaxValue, "");
-			List<TK1TS_LaoDong_595> list = LfBVW5LTqp.GetDataByDotID_ByAll(new Guid((string)(dotKeKhai_ID.IsNullOrEmpty() ? dot_ke_khai : dotKeKhai_ID)), 0, int.MaxValue);
+			List<D03TS_LaoDong_595> dataByDotID = _itkD03Ts.GetDataByDotID(new Guid(dotKeKhai_ID.IsNullOrEmpty() ? dot_ke_khai.ID : dotKeKhai_ID), 0, int.MaxValue, "");
+			List<TK1TS_LaoDong_595> list = _itkD03Lt1.GetDataByDotID_ByAll(new Guid(dotKeKhai_ID.IsNullOrEmpty() ? dot_ke_khai.ID : dotKeKhai_ID), 0, int.MaxValue);
 			List<D03TS_LaoDong_595_Model> list2 = new List<D03TS_LaoDong_595_Model>();
 			DictionaryIDLaoDong.Clear();
 			int num = 1;
@@ -121,7 +120,7 @@ namespace JALRERO.Interfaces595.Model
 						maPropertyDefault.NameProperty((NsLaoDongModel x) => x.ID)
 						});
 					}
-					Add_NhanSu_Select(x2.ID_NhanSu);
+					Add_NhanSu_Select(x2.ID_LaoDong_595);
 					if (val != null)
 					{
 						d03TS_LaoDong_595_Model.ID = val.ID;
@@ -131,33 +130,36 @@ namespace JALRERO.Interfaces595.Model
 					if (dotKeKhai_ID.IsNullOrEmpty())
 					{
 						d03TS_LaoDong_595_Model.ID = ((val == null) ? Guid.Empty : val.ID);
+						// the saved rows, as Update looks them up
+						d03TS_LaoDong_595_Model.IDD03 = x2.ID;
+						d03TS_LaoDong_595_Model.IDTk1 = d03TS_LaoDong_595_Model.ID;
 						d03TS_LaoDong_595_Model.ID_LaoDong_595 = x2.ID_LaoDong_595;
-						d03TS_LaoDong_595_Model.ID_NhanSu = x2.ID_NhanSu;
+						d03TS_LaoDong_595_Model.ID_LaoDong_595 = x2.ID_LaoDong_595;
 					}
 					else
 					{
-						TK1TSPhuLuc595Model tK1TSPhuLuc595Model = d03TS_LaoDong_595_Model.ListTK1TS_PhuLuc_595.FirstOrDefault();
+						TK1TS_PhuLuc_595_Model tK1TSPhuLuc595Model = d03TS_LaoDong_595_Model.ListTK1TS_PhuLuc_595.FirstOrDefault();
 						if (tK1TSPhuLuc595Model != null)
 						{
 							tK1TSPhuLuc595Model.ID = Guid.Empty;
-							foreach (TK1TSThanhVien595Model listThanhVien_595 in tK1TSPhuLuc595Model.ListThanhVien_595)
+							foreach (TK1TS_ThanhVien_595_Model listThanhVien_595 in tK1TSPhuLuc595Model.ListThanhVien_595)
 							{
 								listThanhVien_595.ID = Guid.Empty;
 							}
 						}
 						d03TS_LaoDong_595_Model.ID = Guid.Empty;
 						d03TS_LaoDong_595_Model.ID_LaoDong_595 = Guid.Empty;
-						d03TS_LaoDong_595_Model.ID_NhanSu = Guid.Empty;
+						d03TS_LaoDong_595_Model.ID_LaoDong_595 = Guid.Empty;
 					}
-					if (!string.IsNullOrEmpty(d03TS_LaoDong_595_Model.MaTinhCap))
+					if (!string.IsNullOrEmpty(d03TS_LaoDong_595_Model.MaTinh_CMND))
 					{
-						dmTinh byMa = IoC.Resolve<IdmTinhService>().GetByMa(d03TS_LaoDong_595_Model.MaTinhCap);
+						dmTinh byMa = IoC.Resolve<IdmTinhService>().GetByMa(d03TS_LaoDong_595_Model.MaTinh_CMND);
 						if (byMa != null)
 						{
-							d03TS_LaoDong_595_Model.TenTinhCap = byMa.Ten;
+							d03TS_LaoDong_595_Model.NoiCapCMND = byMa.ten;
 						}
 					}
-					d03TS_LaoDong_595_Model.MA_PHONGBAN = x2.MA_PHONGBAN;
+					d03TS_LaoDong_595_Model.MaPhongBan = x2.MaPhongBan;
 					d03TS_LaoDong_595_Model.STT = num;
 					list2.Add(d03TS_LaoDong_595_Model);
 					num++;
@@ -168,17 +170,17 @@ namespace JALRERO.Interfaces595.Model
 
 		public override object LoadInfo()
 		{
-			Guid guid = new Guid((string)dot_ke_khai);
-			D03TS_ThongTinKhac_595 d03TS_ThongTinKhac_ = KLLVI3Mfbt.GetInfoByDotID(guid, 0, 0);
+			Guid guid = new Guid(dot_ke_khai.ID);
+			D03TS_ThongTinKhac_595 d03TS_ThongTinKhac_ = _itkD03Ts1.GetInfoByDotID(guid, 0, 0);
 			if (d03TS_ThongTinKhac_ != null)
 			{
 				return d03TS_ThongTinKhac_;
 			}
-			cfgThongTinChung cfgThongTinChung = IoC.Resolve<IcfgThongTinChungService>().GetByID((string)dot_ke_khai);
+			cfgThongTinChung cfgThongTinChung = IoC.Resolve<IcfgThongTinChungService>().GetEntityById(guid);
 			return new D03TS_ThongTinKhac_595
 			{
-				ID_DotKeKhai = guid,
-				MaTinh = ((cfgThongTinChung != null) ? cfgThongTinChung.MaTinh : null)
+				dot_ke_khai_id = guid,
+				MaTinh = ((cfgThongTinChung != null) ? cfgThongTinChung.TinhID : null)
 			};
 		}
 
@@ -216,8 +218,8 @@ namespace JALRERO.Interfaces595.Model
 
 		public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
 		{
-			Guid id_DotKeKhai = new Guid((string)dot_ke_khai);
-			return XyYVaDmRCx.HasData(id_DotKeKhai, maQuyTrinh, maToKhai, toChucId);
+			Guid id_DotKeKhai = new Guid(dot_ke_khai.ID);
+			return _itkD03Ts.HasData(id_DotKeKhai, maQuyTrinh, maToKhai, toChucId);
 		}
 
 		public override string GetXSDFilePath()
@@ -244,7 +246,7 @@ namespace JALRERO.Interfaces595.Model
 			if (dataGrid != null && dataGrid is List<D03TS_LaoDong_595_Model> && ((List<D03TS_LaoDong_595_Model>)dataGrid).Count > 0)
 			{
 				list3 = (from x in list3
-				where x.MaNhanSuTrung
+				where StringUtil.IsNotNull(x.HoTen)
 				select x).ToList();
 				list2.AddRange(list3);
 			}

@@ -7,6 +7,7 @@ using JALRERO.Service595;
 using JALRERO.Utils;
 using DataObject;
 using LORSANIA.Data;
+using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using JALRERO.Core595.Domain.D03_TS;

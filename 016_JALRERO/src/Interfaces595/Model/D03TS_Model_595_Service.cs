@@ -84,7 +84,7 @@ namespace JALRERO.Interfaces595.Model
             object Transaction, out string message, Action<int> updateProcess = null)
         {
 
-            ESave result = ESave.Edit;
+            ESave result = ESave.Update;
             bool _success = true;
             object _Transaction = _itkD03Ts.BeginTran();
             try
@@ -138,8 +138,8 @@ namespace JALRERO.Interfaces595.Model
                             newTK1.ID_TK1TS_STR = stt;
                             newTK1.ID_LaoDong_595 = CotLaoDongNS.ID;
                             newTK1.amnd_type = model.Tk1_Save //kiểu cập nhật
-                                ? (int?)EKieuCapNhat.Insert
-                                : (int?)EKieuCapNhat.Normal; //thì EKieuCapNhat.Insert ngược lại EKieuCapNhat.Normal
+                                ? (int?)ESave.Add
+                                : (int?)ESave.Update; //thì EKieuCapNhat.Insert ngược lại EKieuCapNhat.Normal
                             var sv = new TK1TS_Model_595_Service(dot_ke_khai);
                             sv.ChuyenMaThanhTen(newTK1);
                             _itkD03Lt1.CreateNew(newTK1);
@@ -165,8 +165,8 @@ namespace JALRERO.Interfaces595.Model
                             modelD03.ID_D03TS_STR = stt;
                             modelTK1.ID_TK1TS_STR = stt;
                             modelTK1.amnd_type = model.Tk1_Save //kiểu cập nhật
-                                ? (int?)EKieuCapNhat.Insert
-                                : (int?)EKieuCapNhat.Normal; //thì EKieuCapNhat.Insert ngược lại EKieuCapNhat.Normal
+                                ? (int?)ESave.Add
+                                : (int?)ESave.Update; //thì EKieuCapNhat.Insert ngược lại EKieuCapNhat.Normal
 
                             _itkD03Lt1.Update(modelTK1);
                             if (model.ListTK1TS_PhuLuc_595.FirstOrDefault() != null)
@@ -217,14 +217,14 @@ namespace JALRERO.Interfaces595.Model
             if (isNew)
             {
                 _Model = new D03TS_ThongTinKhac_595();
-                _Model.tkBase_ConvertTokD03newModel(newModel);
+                newModel.ConvertOneParent(_Model, false, maPropertyDefault.NameProperty(x => x.ID));
                 _Model.ID = Guid.NewGuid();
                 _Model.dot_ke_khai_id = ID;
                 _itkD03Ts1.CreateNew(_Model);
             }
             else
             {
-                _Model.tkBase_ConvertTokD03newModel(newModel);
+                newModel.ConvertOneParent(_Model, false, maPropertyDefault.NameProperty(x => x.ID), nameof(D03TS_ThongTinKhac_595.dot_ke_khai_id));
                 _itkD03Ts1.Update(_Model);
             }
             return true;
@@ -236,9 +236,9 @@ namespace JALRERO.Interfaces595.Model
             var _Transaction = _itkD03Ts.BeginTran();
             try
             {
-                _itkD03Ts.DeleteByDotKeKhaiId(id, idDonVi);
-                _itkD03Ts1.DeleteByDotKeKhai(id, idDonVi);
-                _itkD03Lt1.DeleteByDotKeKhai(id, idDonVi);
+                _itkD03Ts.DeleteByDotID(id, idDonVi);
+                _itkD03Ts1.DeleteByDotID(id, idDonVi);
+                _itkD03Lt1.DeleteByDotID(id, idDonVi);
                 _itkD03Ts.CommitTran(_Transaction);
                 return true;
             }
@@ -281,7 +281,7 @@ namespace JALRERO.Interfaces595.Model
                 (dataGrid != null ? ((List<D03TS_LaoDong_595_Model>)dataGrid).CloneObject() : new List<D03TS_LaoDong_595_Model>());
             if (!add_new)
             {
-                AddDictoryDelete(lstD03TsModel.Select(x => x.Id).ToList());
+                AddDictoryDelete(lstD03TsModel.Select(x => x.ID).ToList());
                 lstD03TsModel.Clear();
             }
             lstD03TsModel.AddRange((List<D03TS_LaoDong_595_Model>)Import_Convert_NSLaoDong(dataTable, updateProcess, dataTable_PhuLuc));
@@ -298,7 +298,7 @@ namespace JALRERO.Interfaces595.Model
             List<D03TS_LaoDong_595_Model> LaoDongModelCopyList = dataGrid != null ? ((List<D03TS_LaoDong_595_Model>)dataGrid).CloneObject() : new List<D03TS_LaoDong_595_Model>();
             if (!add_new)
             {
-                AddDictoryDelete(LaoDongModelCopyList.Select(x => x.Id).ToList());
+                AddDictoryDelete(LaoDongModelCopyList.Select(x => x.ID).ToList());
                 LaoDongModelCopyList.Clear();
             }
 

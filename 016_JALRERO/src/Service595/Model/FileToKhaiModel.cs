@@ -116,5 +116,16 @@ namespace JALRERO.Service595.Model
         private string _download;
         public string download { get => _download; set => _download = value; }
         #endregion
+        // read by the offline signer (027 FrmSignOffline) from the dossier files of the exported .zip
+        [XmlIgnore]
+        public System.Security.EKy TrangThaiKy { get; set; }
+        public EKetXuat TrangThai { get; set; }
+        /// <summary>Folder of the form's files (the dossier's folder).</summary>
+        public string FilePath { get; set; }
+        public string FilePath_BanSao { get; set; }
+        public string FilePath_LuuTru { get; set; }
+        /// <summary>Form file to show, and the file shown.</summary>
+        public string path { get; set; }
+        public string file { get; set; }
     }
 }

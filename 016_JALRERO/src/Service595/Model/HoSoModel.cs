@@ -87,5 +87,38 @@ namespace JALRERO.Service595.Model
         /// <summary>Name of the dossier's envelope file; its schema is the .xsd of the same name in BoMaXML (KetXuatBaoCao_Model.ValidateXML).</summary>
         [XmlIgnore]
         public string FileName { get { return "Hoso.xml"; } }
+        // read by the offline signer (027 FrmSignOffline) from the dossier files of the exported .zip
+        /// <summary>Folder of the dossier's files.</summary>
+        public string FilePath { get; set; }
+        /// <summary>Copy of the dossier file.</summary>
+        public string FilePath_BanSao { get; set; }
+        public EKetXuat LoaiKetXuat { get; set; }
+        public bool IsCheck { get; set; }
+        public TinhTrangKetXuat TinhTrangKx { get; set; }
+        /// <summary>0: the dossier's forms are signed (1: assessment data, not signed).</summary>
+        public int DU_LIEU_GIAM_DINH { get; set; }
+    }
+
+    /// <summary>State of a dossier in the offline signer (ChuaGui until it is signed or sent).</summary>
+    public enum TinhTrangKetXuat
+    {
+        ChuaGui = 0,
+        DangKy = 1,
+        KetXuatThanhCong = 2,
+        KetXuatThatBai = 3,
+        CheckKySoThatBai = 4,
+        KySaiDinhDangHoSo = 5,
+        KySaiChungThuSo = 6
+    }
+}
+
+namespace JALRERO.Service595.Model.CustomErr
+{
+    /// <summary>Signing result shown in the grid (same values as System.Security.EKy: DaKy = 1, KyLoi = 2).</summary>
+    public enum EErrorSign
+    {
+        None = 0,
+        Success = 1,
+        Failed = 2
     }
 }

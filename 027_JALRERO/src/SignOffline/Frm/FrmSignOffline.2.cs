@@ -153,7 +153,7 @@ namespace JALRERO.SignOffline.Frm
                 }
                 catch (Exception ex)
                 {
-                    LogFile.Error(ex, LogFileType.Error, "");
+                    LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 }
                 FormatGrid();
                 rows = grdHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
@@ -176,7 +176,7 @@ namespace JALRERO.SignOffline.Frm
             catch (Exception ex)
             {
                 SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi23_GiaiNenThatBai);
-                LogFile.Error(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 return;
             }
             try
@@ -185,7 +185,7 @@ namespace JALRERO.SignOffline.Frm
             }
             catch (Exception ex)
             {
-                LogFile.Error(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 SetTextLocal.MsgWar("Cấu hình chữ ký số không đúng, vui lòng kiểm tra lại ");
             }
         }

@@ -32,7 +32,7 @@ namespace JALRERO.SignOffline.Frm
                 {
                     var cauHinhHoSo = JsonUtils.GetFileListObjectJson<CauHinhCotGrid>(fileCauHinhHoSo);
                     string thongBaoHoSo;
-                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhHoSo.ToDictionary(x => x.propertyname), out thongBaoHoSo, false, 0);
+                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhHoSo.ToDictionary(x => x.TenCot), out thongBaoHoSo, false, 0);
 
                     bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;
                     bandHoSo.Columns[_obj_HoSo.NameProperty(x => x.chon)].Header.CheckBoxAlignment = Infragistics.Win.UltraWinGrid.HeaderCheckBoxAlignment.Center;
@@ -70,7 +70,7 @@ namespace JALRERO.SignOffline.Frm
                 {
                     var cauHinhToKhai = JsonUtils.GetFileListObjectJson<CauHinhCotGrid>(fileCauHinhToKhai);
                     string thongBaoToKhai;
-                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhToKhai.ToDictionary(x => x.propertyname), out thongBaoToKhai, false, 1);
+                    UIGrid.FixGridInTeamplate(grdHoSo, cauHinhToKhai.ToDictionary(x => x.TenCot), out thongBaoToKhai, false, 1);
 
                     var candidateChildBand = layout.Bands[1];
                     candidateChildBand.Columns[_obj_FileToKhai.NameProperty(x => x.chon)].Header.CheckBoxVisibility = Infragistics.Win.UltraWinGrid.HeaderCheckBoxVisibility.WhenUsingCheckEditor;

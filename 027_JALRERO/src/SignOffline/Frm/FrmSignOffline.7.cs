@@ -26,7 +26,7 @@ namespace JALRERO.SignOffline.Frm
         {
             try
             {
-                LogFile.LogToFile(LogFileType.WARN, DateTime.Now.ChuanHoaNgayThangNamGioPhutGiay() + " - Bắt đầu ký số kết xuất báo cáo", string.Empty);
+                LogFile.LogToFile(LogFileType.WARN, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + " - Bắt đầu ký số kết xuất báo cáo", string.Empty);
                 waitingForm.Update("Đang thực hiện ký số...");
                 List<HoSoModel> lstSoToKhaiKys = lstHoSoModels.Where(p => p.DU_LIEU_GIAM_DINH == 0).ToList();
                 _ketxuat_Model.KySoToKhai(lstSoToKhaiKys, certUtil, GlobalValue.FILENAME_LOG_DANG_KY, false);
@@ -35,7 +35,7 @@ namespace JALRERO.SignOffline.Frm
             }
             catch (System.Exception ex)
             {
-                LogFile.LogToFile(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
             }
             finally
             {

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.D02_TS;
+using JALRERO.Core595.Domain.D03_TS;
+using JALRERO.Core595.Model;
+using JALRERO.Interfaces595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Declarations
+{
+    /// <summary>
+    /// D02-TS (increase/decrease list) and D03-TS (health-insurance-only list) of a batch: rows picked from personnel,
+    /// saved in the program's database, reloaded by a fresh model, saved again in place and exported to XML.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class D02TSModelTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-d02-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-d02-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly tkDotKeKhai _dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", ma_quy_trinh = "600", thang = 5, nam = 2024 };
+
+        public D02TSModelTests()
+        {
+            Directory.CreateDirectory(_dir);
+            DataServicesTests.OpenProgramDatabase(_db);
+        }
+
+        public void Dispose()
+        {
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static void NewSession()
+        {
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+        }
+
+        [Fact]
+        public void D02TS_RowsFromPersonnelAreSavedReloadedUpdatedAndExported()
+        {
+            var model = new D02TS_Model_595_Service(_dot);
+            Assert.False(model.Hasdata("", "", ""));
+            var picked = new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002", NgaySinh = "03/04/1992", GioiTinh = 0 },
+            };
+            var rows = (List<D02TS_LaoDong_595_Model>)model.ConvertNhanSu(picked);
+            rows[0].PA = "TM";
+            rows[1].PA = "GH";
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+            NewSession();
+
+            var reopened = new D02TS_Model_595_Service(_dot);
+            var saved = (List<D02TS_LaoDong_595_Model>)reopened.LoadData("");
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(r => r.HoTen).OrderBy(x => x));
+            // each row points at the employee saved (or found) in personnel
+            var personnel = FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>();
+            Assert.All(saved, r => Assert.Equal(r.HoTen, personnel.Getbykey(r.ID_LaoDong_595).HoTen));
+            Assert.Equal(2, ((D02TS_ThongTinKhac_595)reopened.LoadInfo()).SoTheDRAROLOR);
+            Assert.True(reopened.Hasdata("", "", ""));
+
+            // The reloaded rows are saved again in place.
+            saved.Single(r => r.HoTen == "Nguyễn Văn An").Ghichu = "Phương án TM.";
+            Assert.True(reopened.Update(new Dictionary<int, List<Guid>>(), saved, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+            NewSession();
+            var last = (List<D02TS_LaoDong_595_Model>)new D02TS_Model_595_Service(_dot).LoadData("");
+            Assert.Equal(2, last.Count);
+            Assert.Equal("Phương án TM.", last.Single(r => r.HoTen == "Nguyễn Văn An").Ghichu);
+
+            XDocument xml = XDocument.Load(new D02TS_Model_595_Service(_dot).ExportXML(_dir));
+            var exported = xml.Descendants("LaoDong").ToDictionary(l => l.Element("HoTen").Value);
+            Assert.Equal(2, exported.Count);
+            Assert.Equal("TM", exported["Nguyễn Văn An"].Element("PA").Value);
+            Assert.Equal("GH", exported["Trần Thị Hoa"].Element("PA").Value);
+        }
+    
+        [Fact]
+        public void D03TS_RowsAreSavedReloadedSavedAgainInPlaceAndExported()
+        {
+            var model = new D03TS_Model_595_Service(_dot);
+            var picked = new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Bình", MasoJALRERO = "0100000011", NgaySinh = "01/02/1980", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Phạm Thị Cúc", MasoJALRERO = "0100000012", NgaySinh = "03/04/1982", GioiTinh = 0 },
+            };
+            var rows = (List<D03TS_LaoDong_595_Model>)model.ConvertNhanSu(picked);
+            for (int i = 0; i < rows.Count; i++)
+            {
+                rows[i].NguoiThamGiaDRAROLORSo = i + 1;
+                rows[i].Tiendong = i == 0 ? 1800000d : 1260000d;
+                rows[i].Sothang = 12;
+            }
+            var info = new D03TS_ThongTinKhac_595 { LuongCoSo = 1800000, LoaiDoiTuong = "HGD", SoTheDRAROLOR = 2 };
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, info, null, out message), message);
+            NewSession();
+
+            var reopened = new D03TS_Model_595_Service(_dot);
+            var saved = (List<D03TS_LaoDong_595_Model>)reopened.LoadData("");
+            Assert.Equal(new[] { "Lê Văn Bình", "Phạm Thị Cúc" }, saved.Select(r => r.HoTen).OrderBy(x => x));
+            Assert.Equal(1800000ul, ((D03TS_ThongTinKhac_595)reopened.LoadInfo()).LuongCoSo);
+
+            // Saving the reloaded rows updates them: no second copy of the household.
+            saved.Single(r => r.HoTen == "Phạm Thị Cúc").Ghichu = "Người thứ 2";
+            Assert.True(reopened.Update(new Dictionary<int, List<Guid>>(), saved, info, null, out message), message);
+            NewSession();
+            var last = (List<D03TS_LaoDong_595_Model>)new D03TS_Model_595_Service(_dot).LoadData("");
+            Assert.Equal(2, last.Count);
+            Assert.Equal("Người thứ 2", last.Single(r => r.HoTen == "Phạm Thị Cúc").Ghichu);
+
+            XDocument xml = XDocument.Load(new D03TS_Model_595_Service(_dot).ExportXML(_dir));
+            var exported = xml.Descendants("LaoDong").ToDictionary(l => l.Element("HoTen").Value);
+            Assert.Equal(2, exported.Count);
+            Assert.Equal("1260000", exported["Phạm Thị Cúc"].Element("Tiendong").Value);
+        }
+    }
+}
