@@ -138,12 +138,7 @@ namespace JALRERO.Frm
 						if (list2.Count > 0)
 						{
 							FSplashScreen.CloseForm();
-							// FAlertFileMissing joins the build with Utils/UIControls (which waits for UCNhanSu_Grid): until then it is found at run time
-							Type formType = typeof(Program).Assembly.GetType("JALRERO.Frm.ModuleHeThong.FAlertFileMissing");
-							if (formType != null)
-							{
-								((Form)Activator.CreateInstance(formType, list2)).ShowDialog();
-							}
+							new FAlertFileMissing(list2).ShowDialog();
 						}
 					}
 				}

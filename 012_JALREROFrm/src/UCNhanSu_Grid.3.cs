@@ -76,7 +76,7 @@ namespace JALRERO.Frm
 			}
 			catch (Exception ex)
 			{
-				LogError.Show(ex);
+				ShowLogWinForm.ShowException_MessageBox(ex);
 			}
 		}
 

@@ -201,7 +201,8 @@ namespace JALRERO.Frm
             bll.DataSource = lstNsLaoDong;
             ultraGrid1.DataSource = bll;
             Load += (s, e) => RefreshGrid();
-            ultraGrid1.CellChange += (s, e) => { if (!isLoading) isDataChanged = true; };
+            ultraGrid1.CellChange += grid_nsLaoDong_CellChange;
+            ultraGrid1.AfterRowInsert += Grid_InitializeRow;
             ultraGrid1.AfterRowsDeleted += (s, e) => { if (!isLoading) isDataChanged = true; };
             ultraGrid1.AfterRowInsert += (s, e) => { if (!isLoading) isDataChanged = true; };
         }

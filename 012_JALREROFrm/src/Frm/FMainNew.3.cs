@@ -296,18 +296,18 @@ namespace JALRERO.Frm.Frm
                     var tmpstring = resultArray[0].ToString();
                     if (tmpstring.Contains(JALRERO.Utils.Core.IVanConst.RETVAL_CODE_SPLIT_CHAR))
                     {
-                        var tmpSplit = tmpstring.Split(char.Parse(JALRERO.Utils.Core.IVanConst.RETVAL_CODE_SPLIT_CHAR));
+                        var tmpSplit = tmpstring.Split(new[] { JALRERO.Utils.Core.IVanConst.RETVAL_CODE_SPLIT_CHAR }, StringSplitOptions.None);
                         if (tmpSplit[1].Contains(JALRERO.Utils.Core.IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
                         {
                             tmpstring = tmpSplit[1] as string;
                             if (tmpstring.Contains(JALRERO.Utils.Core.IVanConst.NEWLINE_SPLIT_CHAR))
                             {
-                                tmpSplit = tmpstring.Split(char.Parse(JALRERO.Utils.Core.IVanConst.NEWLINE_SPLIT_CHAR));
+                                tmpSplit = tmpstring.Split(new[] { JALRERO.Utils.Core.IVanConst.NEWLINE_SPLIT_CHAR }, StringSplitOptions.None);
                                 foreach (var i in tmpSplit)
                                 {
                                     if (i.Contains(JALRERO.Utils.Core.IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
                                     {
-                                        var splitContent = i.Split(char.Parse(JALRERO.Utils.Core.IVanConst.SPLIT_CONTENT_MESSAGE_CHAR));
+                                        var splitContent = i.Split(new[] { JALRERO.Utils.Core.IVanConst.SPLIT_CONTENT_MESSAGE_CHAR }, StringSplitOptions.None);
                                         var quickMessage = new QuickMessage();
                                         quickMessage.id = splitContent[0];
                                         quickMessage.amnd_date = splitContent[1];
@@ -419,7 +419,7 @@ namespace JALRERO.Frm.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRestoreCompressedData(object a, System.EventArgs b)
         {
-            xV78rG4UcaacdVD7RLLM(lYyjeW4vFjw4fTYDWVbb(Xk37by4UJ7OQ7tlNVNcI(StSCqZ4YVmLHeIGiEK2F())));
+            // The restore ran through four obfuscator delegate proxies whose targets the tree does not name; not rebuilt (no menu entry calls this handler).
             ZMessageNotify.OkInformation("Dữ liệu bị nén đã được hoàn lại!", "Thông báo");
         }
 

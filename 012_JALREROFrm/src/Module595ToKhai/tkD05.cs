@@ -190,7 +190,7 @@ namespace JALRERO.Frm.Module595ToKhai
 
             var _data = (List<D05TS_LaoDong_595_Model>)bindingSource.DataSource;
             string error = "";
-            return _svrLocal.Update(_model.IdDelete, _data, _thongTinKhac, null, ref error, null);
+            return _svrLocal.Update(_model.IdDelete, _data, _thongTinKhac, null, out error, null);
         }
 
         public override bool ValidateData()

@@ -300,7 +300,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             List<TK1TS_LaoDong_595_Model> lstData = (List<TK1TS_LaoDong_595_Model>)bindingSource.DataSource;
             string errMessage = "";
-            return model.Update(_model.IdDelete, lstData, null, null, ref errMessage, null);
+            return model.Update(_model.IdDelete, lstData, null, null, out errMessage, null);
         }
 
         public override bool ValidateData()

@@ -81,7 +81,7 @@ namespace JALRERO.Core595.Model
         public string ID_TK1TS_STR { get { return _ID_TK1TS_STR; } set { _ID_TK1TS_STR = value; } }
         bool _da_sua;
         public bool da_sua { get { return _da_sua; } set { _da_sua = value; } }
-        List<TK1TS_PhuLuc_595_Model> _ListTK1TS_PhuLuc_595;
+        List<TK1TS_PhuLuc_595_Model> _ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
         public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get { return _ListTK1TS_PhuLuc_595; } set { _ListTK1TS_PhuLuc_595 = value; } }
         string _TenQuocTich;
         public string TenQuocTich { get { return _TenQuocTich; } set { _TenQuocTich = value; } }

@@ -76,7 +76,7 @@ namespace JALRERO.Core595.Model
         public string Matinh_KS { get; set; }
         public string Mahuyen_KS { get; set; }
         public string Maxa_KS { get; set; }
-        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; }
+        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; } = new List<TK1TS_PhuLuc_595_Model>();
         public string TenQuocTich { get; set; }
         public string TenDanToc { get; set; }
         public string TenTinh_KS { get; set; }

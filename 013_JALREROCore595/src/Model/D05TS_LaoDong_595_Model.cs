@@ -156,7 +156,7 @@ namespace JALRERO.Core595.Model
         /// </summary>
         public Guid IDTk1 { get; set; }
 
-        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; }
+        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; } = new List<TK1TS_PhuLuc_595_Model>();
 
         #endregion
         /// <summary>

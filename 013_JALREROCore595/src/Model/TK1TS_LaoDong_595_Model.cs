@@ -13,7 +13,7 @@ namespace JALRERO.Core595.Model
         public virtual string NgayTraMotLan { get; set; }
         public virtual string ThangTraMotLan { get; set; }
         public Guid IDLaoDong { get; set; }
-        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; }
+        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; } = new List<TK1TS_PhuLuc_595_Model>();
 
         #region Model Property
         public virtual string TenGioiTinh

@@ -110,6 +110,7 @@ namespace Security.Tests.DeclarationScreens
         [InlineData("D02_TK1_OPTION", new[] { "tkD02TK1_Option", "tkDinhKem", "tkD01" })]
         [InlineData("TK1_TS", new[] { "tkTK1", "tkTK1_VN_Grid", "tkDinhKem", "tkD01" })]
         [InlineData("DKBHYT", new[] { "tkCapTheDRAROLOR", "tkDinhKem" })]
+        [InlineData("D05_TS", new[] { "tkD05", "tkTK1", "tkDinhKem", "tkD01" })]
         public void EachFormOfTheProcedure_GetsItsTab(string maThuTuc, string[] forms)
         {
             tkDotKeKhai dot;
@@ -228,6 +229,38 @@ namespace Security.Tests.DeclarationScreens
             finally
             {
                 File.Delete(xls);
+            }
+        }
+        /// <summary>"Hoàn tác" (roll back): the active form drops its unsaved edits and shows the saved rows again.</summary>
+        [Fact]
+        public void RollingBack_DropsTheUnsavedEdits()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK3_TS", null))
+            {
+                dot = chon.LayDotKeKhai(8, 2026);
+            }
+            var model = new D01TS_Model_595_Service(dot);
+            string msg;
+            Assert.True(model.Update(model.IdDelete, new List<D01TS_ThongTin_595_Model>
+            {
+                new D01TS_ThongTin_595_Model { HoTen = "Nguyễn Văn An", SoVanBan = "01/QĐ" }
+            }, null, null, out msg));
+
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => AnswerYes(form);
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD01"));
+                host.ToKhaiDangChon.GetBindingSource.Add(new D01TS_ThongTin_595_Model { HoTen = "Chưa lưu" });
+
+                typeof(UcDanhSachToKhai595).GetMethod("ReloadToKhaiMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(host, new object[] { host, EventArgs.Empty });
+
+                Assert.Equal(new[] { "Nguyễn Văn An" }, ((IEnumerable<D01TS_ThongTin_595_Model>)host.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen));
             }
         }
     }

@@ -402,7 +402,11 @@ namespace JALRERO.Enum
         NenZipLoi = 4,
         KhongDungDinhDang = 5,
         XMLError = 6,
+        DaKyXong = 7,
+        CONFIRM = 8,
         // Callers' other spellings of the same outcomes.
+        OK = ThanhCong,
+        FAILED = Loi,
         Khongketxuat = None,
         KETXUATTHANHCONG = ThanhCong,
         Ketxuatthanhcong = ThanhCong,

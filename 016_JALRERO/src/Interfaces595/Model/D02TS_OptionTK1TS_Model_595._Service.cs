@@ -29,8 +29,9 @@ namespace JALRERO.Interfaces595.Model
             idmBenhVienService = FX.Core.IoC.Resolve<IdmBenhVienService>();
         }
 
-        public D02TS_OptionTK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        public D02TS_OptionTK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
         {
+            dot_ke_khai = tkDotKeKhai;
         }
 
         private ItkD02TS_LaoDong_595Service _itkD02TSLaoDong595;

@@ -37,8 +37,9 @@ namespace JALRERO.Interfaces595.Model
             dmThonXomService = FX.Core.IoC.Resolve<IdmThonXomService>();
         }
 
-        public D02TS_TK1TS_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        public D02TS_TK1TS_Model_595_HNService(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
         {
+            dot_ke_khai = tkDotKeKhai;
         }
 
 

@@ -31,8 +31,9 @@ namespace JALRERO.Interfaces595.Model
             thonXomService = FX.Core.IoC.Resolve<IdmThonXomService>();
         }
 
-        public D02TS_TK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : base(tkDotKeKhai)
+        public D02TS_TK1TS_Model_595_Service(JALRERO.Core595.Domain.tkDotKeKhai tkDotKeKhai) : this()
         {
+            dot_ke_khai = tkDotKeKhai;
         }
 
         private ItkD02TS_LaoDong_595Service laoDongService;

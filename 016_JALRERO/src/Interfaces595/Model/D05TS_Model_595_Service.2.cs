@@ -21,10 +21,10 @@ namespace JALRERO.Interfaces595.Model
         public override object LoadData(string dotKeKhai_ID, Boolean loadPhuLuc = false)
         {
             D05TS_LaoDong_595_Model item;
-            Guid dotID = new Guid(String.IsNullOrEmpty(dotKeKhai_ID) ? dot_ke_khai : dotKeKhai_ID);
-            List<D05_TS_Domain.D05TS_LaoDong_595> listData = YknA7j5mAH.GetDataByDotID(dotID, 0, int.MaxValue, "");
+            Guid dotID = new Guid(String.IsNullOrEmpty(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID);
+            List<D05_TS_Domain.D05TS_LaoDong_595> listData = modelD05LaoDong.GetDataByDotID(dotID, 0, int.MaxValue, "");
             TK1TS_LaoDong_595 TK1TS = null;
-            List<TK1TS_LaoDong_595> list = qvQAPq4o6U.GetDataByDotID(dotID, 0, int.MaxValue, "");
+            List<TK1TS_LaoDong_595> list = serviceLaoDong.GetDataByDotID(dotID, 0, int.MaxValue, "");
 
             List<D05TS_LaoDong_595_Model> retVal = new List<D05TS_LaoDong_595_Model>();
             Int32 stt = 1;
@@ -40,22 +40,22 @@ namespace JALRERO.Interfaces595.Model
 
                 if (TK1TS != null)
                 {
-                    item.ID_TK1TS = TK1TS.ID;
+                    item.IDTk1 = TK1TS.ID;
                     GetNsLaoDongModelByObject(item);
                 }
 
                 if (!String.IsNullOrEmpty(dotKeKhai_ID))
                 {
-                    item.ID_TK1TS = Guid.NewGuid();
+                    item.IDTk1 = Guid.NewGuid();
                     item.ID = Guid.NewGuid();
-                    item.ID_D05TS = Guid.NewGuid();
+                    item.IDD05 = Guid.NewGuid();
                 }
                 else
                 {
                     if (TK1TS != null)
-                        item.ID_TK1TS = TK1TS.ID;
+                        item.IDTk1 = TK1TS.ID;
                     item.ID = row.ID;
-                    item.ID_D05TS = row.ID;
+                    item.IDD05 = row.ID;
                 }
                 item.ID_LaoDong_595 = row.ID_LaoDong_595;
                 item.STT = stt;
@@ -67,12 +67,12 @@ namespace JALRERO.Interfaces595.Model
 
         public override object LoadInfo()
         {
-            var dotID = new Guid(dot_ke_khai);
-            D05TS_ThongTinKhac_595 item = zHOAFVt89A.GetInfoByDotID(dotID, 0, 0);
+            var dotID = new Guid(dot_ke_khai.ID);
+            D05TS_ThongTinKhac_595 item = modelThongTinKhac.GetInfoByDotID(dotID, 0, 0);
             if (item == null)
                 item = new D05TS_ThongTinKhac_595()
                 {
-                    ID_DotKeKhai_595 = dotID
+                    dot_ke_khai_id = dotID
                 };
             return item;
         }
@@ -110,8 +110,8 @@ namespace JALRERO.Interfaces595.Model
 
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
-            var dotID = new Guid(dot_ke_khai);
-            return YknA7j5mAH.CheckExist_ThamGia(dotID, maQuyTrinh, maToKhai, toChucId);
+            var dotID = new Guid(dot_ke_khai.ID);
+            return modelD05LaoDong.HasData(dotID, maQuyTrinh, maToKhai, toChucId);
         }
 
         public override string GetXSDFilePath()
@@ -144,17 +144,17 @@ namespace JALRERO.Interfaces595.Model
 
         public event Action<object, WriteExcelEventArgs> Reading
         {
-            add { vkoAd6G52Y += value; }
-            remove { vkoAd6G52Y -= value; }
+            add { writeExcelHandler += value; }
+            remove { writeExcelHandler -= value; }
         }
 
         public void excelWrite_Reading(object arg1, WriteExcelEventArgs arg2)
         {
             if (!maJALRERO_Common.IsList(arg2.Objects))
                 return;
-            if (vkoAd6G52Y == null)
+            if (writeExcelHandler == null)
                 return;
-            vkoAd6G52Y(this, new WriteExcelEventArgs() { Objects = arg2.Objects });
+            writeExcelHandler(this, new WriteExcelEventArgs() { Objects = arg2.Objects });
         }
         #endregion
 

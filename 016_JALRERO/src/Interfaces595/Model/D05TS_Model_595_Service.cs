@@ -89,8 +89,8 @@ namespace JALRERO.Interfaces595.Model
                         var lao_dong_moi = new D05TS_LaoDong_595();
                         var lao_dong_moi_TK1 = new TK1TS_LaoDong_595();
 
-                        item.ConvertTo<D05TS_LaoDong_595_Model, D05TS_LaoDong_595>(lao_dong_moi);
-                        item.ConvertTo<D05TS_LaoDong_595_Model, TK1TS_LaoDong_595>(lao_dong_moi_TK1);
+                        ConvertProcess.ConvertOneParent(item, lao_dong_moi);
+                        ConvertProcess.ConvertOneParent(item, lao_dong_moi_TK1);
 
                         var serviceTK1 = new TK1TS_Model_595_Service(dot_ke_khai);
                         serviceTK1.ChuyenMaThanhTen(lao_dong_moi_TK1);
@@ -160,7 +160,7 @@ namespace JALRERO.Interfaces595.Model
             {
                 modelD05LaoDong.RolbackTran(transaction);
                 ex.LogExceptionToFile();
-                _eSave = ESave.Unsuccess;
+                _eSave = ESave.Error;
                 kq = false;
             }
             message = EnumHelper.GetDescription(_eSave);
@@ -180,7 +180,7 @@ namespace JALRERO.Interfaces595.Model
                 isUpdate = false;
                 entity = new D05TS_ThongTinKhac_595();
             }
-            newInfo.ConvertTo(entity);
+            newInfo.ConvertOneParent(entity, nameof(entity.ID), nameof(entity.dot_ke_khai_id));
 
             if (isUpdate)
             {
@@ -202,9 +202,9 @@ namespace JALRERO.Interfaces595.Model
             transaction = modelD05LaoDong.BeginTran();
             try
             {
-                modelD05LaoDong.DeleteAllByDotKeKhai(dotKeKhaiId, idDonVi);
-                modelThongTinKhac.DeleteAllByDotKeKhai(dotKeKhaiId, idDonVi);
-                serviceLaoDong.DeleteAllByDotKeKhai(dotKeKhaiId, idDonVi);
+                modelD05LaoDong.DeleteByDotID(dotKeKhaiId, idDonVi);
+                modelThongTinKhac.DeleteByDotID(dotKeKhaiId, idDonVi);
+                serviceLaoDong.DeleteByDotID(dotKeKhaiId, idDonVi);
                 modelD05LaoDong.CommitTran(transaction);
 
                 return true;
@@ -264,15 +264,14 @@ namespace JALRERO.Interfaces595.Model
             var lstData = (List<D05TS_LaoDong_595_Model>)LoadData("", false);
 
             var xmlData = new D05TS();
-            xmlData.ID = "";
             xmlData.NoiDung = new NoiDung();
             xmlData.ThongTinKhac = new ThongTinKhac();
             xmlData.NoiDung.LaoDong = new List<LaoDong>();
-            var thongTinKhac = (D05TS_ThongTinKhac_595)ThongTinKhac;
+            var thongTinKhac = (D05TS_ThongTinKhac_595)LoadInfo();
             lstData.ConvertParent<D05TS_LaoDong_595_Model, LaoDong>(xmlData.NoiDung.LaoDong);
             ConvertProcess.ConvertOneParent(thongTinKhac, xmlData.ThongTinKhac, new string[0]);
 
-            string fileName = "D05_TS_" + dot_ke_khai.getkyKeKhaiNam;
+            string fileName = "D05_TS_" + dot_ke_khai.thang + "_" + dot_ke_khai.nam;
             path = path + "\\" + fileName + ".xml";
             GenerateXML.WriteFile(xmlData, path);
 

@@ -54,6 +54,7 @@ namespace JALRERO.SignOffline.Frm
             mnuMain.Dock = DockStyle.Top;
             pnlNoiDung.Dock = DockStyle.Fill;
             pnlNoiDung.Name = "pnlNoiDung";
+            pnlNoiDung.Controls.Add(new FrmSignOffline { Dock = DockStyle.Fill });
             Controls.Add(pnlNoiDung);
             Controls.Add(mnuMain);
             MainMenuStrip = mnuMain;

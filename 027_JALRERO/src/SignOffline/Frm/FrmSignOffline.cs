@@ -88,12 +88,12 @@ namespace JALRERO.SignOffline.Frm
         }).Select((item) => item).ToList();
         CertUtil certUtil = new CertUtil();
         string message = "";
-        if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.NhaCungCap))
+        if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.TenToChucCKS))
         {
           ZMessageNotify.OkStop(string.IsNullOrEmpty(message) ? ("Chứng thư số chưa chính xác!") : (message), "CẢNH BÁO");
           return;
         }
-        if (certUtil.ThongTinCKS.NhaCungCap != null && _ketxuat_Model.dangkydichvu.NhaCungCap.Trim().ToUpper() != certUtil.ThongTinCKS.NhaCungCap.Trim().ToUpper() && !lstNhaCungCap.Contains(certUtil.ThongTinCKS.NhaCungCap))
+        if (certUtil.ThongTinCKS.NhaCungCap != null && _ketxuat_Model.dangkydichvu.TenToChucCKS.Trim().ToUpper() != certUtil.ThongTinCKS.NhaCungCap.Trim().ToUpper() && !lstNhaCungCap.Contains(certUtil.ThongTinCKS.NhaCungCap))
         {
           ZMessageNotify.OkError("Sử dụng chứng thư số không đúng đơn vị ký gủi" + "\n" + "Cấu hình dịch vụ phải đúng theo cấu hình của Tổ chức phát hành chứng thư số đã có.", "THÔNG BÁO");
           return;
@@ -174,7 +174,7 @@ namespace JALRERO.SignOffline.Frm
           }).Select((item) => item).ToList();
       CertUtil certUtil = new CertUtil();
       string message = "";
-      if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.NhaCungCap))
+      if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.TenToChucCKS))
       {
         if (!string.IsNullOrEmpty(message))
         {
@@ -186,7 +186,7 @@ namespace JALRERO.SignOffline.Frm
         }
         return;
       }
-      if (certUtil.ThongTinCKS.NhaCungCap != null && _ketxuat_Model.dangkydichvu.NhaCungCap.Trim().ToUpper() != certUtil.ThongTinCKS.NhaCungCap.Trim().ToUpper() && !lstNhaCungCap.Contains(certUtil.ThongTinCKS.NhaCungCap))
+      if (certUtil.ThongTinCKS.NhaCungCap != null && _ketxuat_Model.dangkydichvu.TenToChucCKS.Trim().ToUpper() != certUtil.ThongTinCKS.NhaCungCap.Trim().ToUpper() && !lstNhaCungCap.Contains(certUtil.ThongTinCKS.NhaCungCap))
       {
         ZMessageNotify.OkError("Sử dụng chứng thư số không đúng đơn vị ký gủi" + "\n" + "Cấu hình dịch vụ phải đúng theo cấu hình của Tổ chức phát hành chứng thư số đã có.", "THÔNG BÁO");
         return;

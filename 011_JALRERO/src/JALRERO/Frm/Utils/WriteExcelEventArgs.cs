@@ -11,5 +11,8 @@ namespace JALRERO.Frm.Utils
         /// Nội dung cần thông báo
         /// </summary>
         public string Message { get; set; }
+
+        /// <summary>The rows being written (D05-TS passes them on to its own listeners).</summary>
+        public object Objects { get; set; }
     }
 }

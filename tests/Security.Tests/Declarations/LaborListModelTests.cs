@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Domain.D03_TS;
+using JALRERO.Core595.Domain.D05_TS;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595.Model;
 using LORSANIA.Data;
@@ -15,17 +16,17 @@ using Xunit;
 namespace Security.Tests.Declarations
 {
     /// <summary>
-    /// D02-TS (increase/decrease list) and D03-TS (health-insurance-only list) of a batch: rows picked from personnel,
+    /// D02-TS (increase/decrease list), D03-TS (health-insurance-only list) and D05-TS (voluntary insurance list) of a batch: rows picked from personnel,
     /// saved in the program's database, reloaded by a fresh model, saved again in place and exported to XML.
     /// </summary>
     [Collection("NHibernateSessionManager")]
-    public class D02TSModelTests : IDisposable
+    public class LaborListModelTests : IDisposable
     {
         private readonly string _db = Path.Combine(Path.GetTempPath(), "security-d02-" + Guid.NewGuid().ToString("N") + ".v6");
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-d02-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         private readonly tkDotKeKhai _dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", ma_quy_trinh = "600", thang = 5, nam = 2024 };
 
-        public D02TSModelTests()
+        public LaborListModelTests()
         {
             Directory.CreateDirectory(_dir);
             DataServicesTests.OpenProgramDatabase(_db);
@@ -122,6 +123,67 @@ namespace Security.Tests.Declarations
             var exported = xml.Descendants("LaoDong").ToDictionary(l => l.Element("HoTen").Value);
             Assert.Equal(2, exported.Count);
             Assert.Equal("1260000", exported["Phạm Thị Cúc"].Element("Tiendong").Value);
+        }
+    
+        [Fact]
+        public void D05TS_ModelFromTheContainerSavesReloadsAndExports()
+        {
+            // The screen takes its model from the container and hands it the batch.
+            var model = FX.Core.IoC.Container.Resolve<D05TS_Model_595_Service>();
+            Assert.NotSame(model, FX.Core.IoC.Container.Resolve<D05TS_Model_595_Service>());
+            model.dot_ke_khai = _dot;
+            var rows = (List<D05TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", NgaySinh = "01/02/1985", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Vũ Thị Mai", MasoJALRERO = "0100000022", NgaySinh = "03/04/1987", GioiTinh = 0 },
+            });
+            rows.ForEach(r => { r.MucTien = 1500000; r.TuThang = "05/2024"; });
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D05TS_ThongTinKhac_595 { SoSoJALRERO = 2 }, null, out message), message);
+            NewSession();
+
+            var reopened = new D05TS_Model_595_Service(_dot);
+            var saved = (List<D05TS_LaoDong_595_Model>)reopened.LoadData("");
+            Assert.Equal(new[] { "Vũ Thị Mai", "Đỗ Văn Dũng" }.OrderBy(x => x), saved.Select(r => r.HoTen).OrderBy(x => x));
+            Assert.Equal(2, ((D05TS_ThongTinKhac_595)reopened.LoadInfo()).SoSoJALRERO);
+            Assert.True(reopened.Update(new Dictionary<int, List<Guid>>(), saved, new D05TS_ThongTinKhac_595 { SoSoJALRERO = 3 }, null, out message), message);
+            NewSession();
+            Assert.Equal(2, ((List<D05TS_LaoDong_595_Model>)new D05TS_Model_595_Service(_dot).LoadData("")).Count);
+
+            XDocument xml = XDocument.Load(new D05TS_Model_595_Service(_dot).ExportXML(_dir.TrimEnd(Path.DirectorySeparatorChar)));
+            Assert.Equal("3", xml.Descendants("SoSoJALRERO").Single().Value);
+            Assert.Equal(new[] { "1500000", "1500000" }, xml.Descendants("LaoDong").Select(l => l.Element("MucTien").Value));
+        }
+    
+        [Fact]
+        public void D02TS_WithTK1_KeepsEachRowsTK1KindAcrossSaves()
+        {
+            var model = new D02TS_OptionTK1TS_Model_595_Service(_dot);
+            var rows = (List<D02TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Hoàng Văn Nam", MasoJALRERO = "0100000031", NgaySinh = "01/02/1991", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Bùi Thị Lan", MasoJALRERO = "0100000032", NgaySinh = "03/04/1993", GioiTinh = 0 },
+            });
+            rows[0].Tk1_Save = true;   // a new TK1-TS registration
+            rows[1].Tk1_Save = false;  // a change of one already registered
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595(), null, out message), message);
+            NewSession();
+
+            var saved = (List<D02TS_LaoDong_595_Model>)new D02TS_OptionTK1TS_Model_595_Service(_dot).LoadData("");
+            Assert.True(saved.Single(r => r.HoTen == "Hoàng Văn Nam").Tk1_Save);
+            Assert.False(saved.Single(r => r.HoTen == "Bùi Thị Lan").Tk1_Save);
+            Assert.All(saved, r => Assert.NotEqual(Guid.Empty, r.IDTk1));
+
+            // Turning the kind round on a second save updates the same TK1-TS rows.
+            saved.ForEach(r => r.Tk1_Save = !r.Tk1_Save);
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), saved, new D02TS_ThongTinKhac_595(), null, out message), message);
+            NewSession();
+            var again = (List<D02TS_LaoDong_595_Model>)new D02TS_OptionTK1TS_Model_595_Service(_dot).LoadData("");
+            Assert.Equal(2, again.Count);
+            Assert.False(again.Single(r => r.HoTen == "Hoàng Văn Nam").Tk1_Save);
+            Assert.True(again.Single(r => r.HoTen == "Bùi Thị Lan").Tk1_Save);
+            Assert.Equal(saved.Select(r => r.IDTk1).OrderBy(x => x), again.Select(r => r.IDTk1).OrderBy(x => x));
         }
     }
 }
