@@ -24,5 +24,8 @@ namespace JALRERO.Interfaces595
         /// Returns a string rather than the entity.
         /// </summary>
         string TaoPhongBanTheoTen(string toChucId, string amndOfficer, string tenPhongBan);
+
+        /// <summary>Makes the unit's department list ready for use: the default root is created when missing.</summary>
+        bool DongBoPhongBan(string toChucId, string maTinh, string dmMaTinh);
     }
 }

@@ -64,7 +64,7 @@ namespace JALRERO.Frm.Frm
                             NsLaoDongModel perrST = new NsLaoDongModel();
                             ConvertProcess.ConvertOneParent(perr, perrST, new string[0]);
 
-                            var ktk1ps = ItkTK1TS_PhuLuc_595Service.GetByMaNsLaoDong(perr.Ma);
+                            var ktk1ps = ItkTK1TS_PhuLuc_595Service.GetByIDLaoDong(perr.ID);
 
                             if (ktk1ps != null)
                             {
@@ -87,10 +87,10 @@ namespace JALRERO.Frm.Frm
 
                             }
 
-                            if (string.IsNullOrEmpty(perrST.ParentID))
+                            if (string.IsNullOrEmpty(perrST.MaPhongBan))
                             {
-                                var phongban = InsPhongBan595Service.GetPhongBanDonVi(CurrentContext.ThongTinChung.MaDonVi, true);
-                                perrST.ParentID = phongban.ID;
+                                var phongban = InsPhongBan595Service.LayDanhSachPhongBan(CurrentContext.ThongTinChung.MaDonVi).FirstOrDefault(x => x.parent_id == "0");
+                                perrST.MaPhongBan = phongban?.ID;
                             }
 
                             result.Add(perrST);

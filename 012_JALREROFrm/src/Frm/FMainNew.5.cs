@@ -15,7 +15,7 @@ namespace JALRERO.Frm.Frm
 		{
 		    try
 		    {
-		        new NsLaoDongModel_Service().ConvertNhanSu959To595(CurrentContext.ThongTinChung.MaDonVi);
+		        new NsLaoDongModel_Service().ConvertNhanSu959To595(CurrentContext.ThongTinChung.MaDonVi, null, null);
 		    }
 		    catch (Exception ex)
 		    {

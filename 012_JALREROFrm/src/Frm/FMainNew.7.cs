@@ -292,7 +292,7 @@ namespace JALRERO.Frm.Frm
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static int AddAppearance(object collection, object appearance)
 		{
-			return ((Infragistics.Win.AppearancesCollection)collection).Add(appearance);
+			return ((Infragistics.Win.AppearancesCollection)collection).Add((Infragistics.Win.Appearance)appearance);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

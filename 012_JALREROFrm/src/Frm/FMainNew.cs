@@ -84,14 +84,17 @@ namespace JALRERO.Frm.Frm
         /// </summary>
         internal static readonly string[][] MenuChucNang =
         {
-            new[] { "ultraExplorerBarGroup2", "NHÂN SỰ", "7287", "Lao động nghỉ việc" },
+            new[] { "ultraExplorerBarGroup2", "NHÂN SỰ", "UcNhanSu595", "Quản lý lao động", "7287", "Lao động nghỉ việc", "KetXuat595", "Kết xuất hồ sơ" },
             new[] { "ultraExplorerBarGroup3", "GIAO DỊCH ĐIỆN TỬ", "918", "Đăng ký sử dụng dịch vụ", "10186", "Thay đổi thông tin đăng ký",
                 "1138", "Ngừng sử dụng dịch vụ", "818", "Đăng ký sử dụng (Hà Nội)", "10187", "Thay đổi đăng ký (Hà Nội)",
-                "718", "Lịch sử giao dịch", "728736567", "Lịch sử đăng ký", "9187", "Gia hạn dịch vụ IVAN" },
+                "718", "Lịch sử giao dịch", "728736567", "Lịch sử đăng ký", "9187", "Gia hạn dịch vụ IVAN",
+                "FDangKyNgung_HN", "Ngừng sử dụng (Hà Nội)", "UcNgungIvanKhac", "Ngừng IVAN khác" },
             new[] { "ultraExplorerBarGroup4", "TRA CỨU", "528719747", "Thông báo C12", "11182", "Tra cứu giấy chứng nhận nghỉ việc",
-                "121", "Tra cứu hộ gia đình" },
-            new[] { "ultraExplorerBarGroup5", "HỆ THỐNG", "1118", "Thông tin đơn vị", "11187", "Sao lưu dữ liệu",
-                "528736567", "Nhập file XML", "11186", "Cập nhật phiên bản", "11185", "Nhật ký thay đổi" },
+                "121", "Tra cứu hộ gia đình", "FTraCuuMa", "Tra cứu mã" },
+            new[] { "ultraExplorerBarGroup5", "HỆ THỐNG", "1118", "Thông tin đơn vị", "ThongTinTaiKhoan", "Thông tin tài khoản",
+                "FCauHinhHeThong", "Cấu hình hệ thống", "11187", "Sao lưu dữ liệu", "FRestore", "Phục hồi dữ liệu", "FProxyConfig", "Cấu hình proxy",
+                "528736567", "Nhập file XML", "11186", "Cập nhật phiên bản", "11185", "Nhật ký thay đổi",
+                "FTroGiup", "Trợ giúp", "FFeedBack_New", "Góp ý" },
         };
 
         public void SetTextStatus(string str)

@@ -152,12 +152,12 @@ namespace JALRERO.Frm.Frm
                         var ucDonVi = new ThongTinDonVi();
                         UIControls.AddControlToPanel(splitContainer2, ucDonVi);
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "ThongTinTaiKhoan")
                     {
                         var ucTaiKhoan = new ThongTinTaiKhoan();
                         UIControls.AddControlToPanel(splitContainer2, ucTaiKhoan);
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FCauHinhHeThong")
                     {
                         var fCauHinh = new FCauHinhHeThong();
                         UIControls.AddControlToPanel(splitContainer2, fCauHinh);
@@ -170,13 +170,13 @@ namespace JALRERO.Frm.Frm
                             ZMessageNotify.OkError(thongBaoCapNhat, "Thông báo");
                         }
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FRestore")
                     {
                         var fRestore = new FRestore();
                         fRestore.HienThiNutSaoLuuTheoLan = true;
                         fRestore.ShowDialog(this);
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FProxyConfig")
                     {
                         new FProxyConfig().ShowDialog(this);
                     }
@@ -198,7 +198,7 @@ namespace JALRERO.Frm.Frm
                             UIControls.AddControlToPanel(splitContainer2, fDangKyLichSu595);
                         }
                     }
-                    else if (strChucNang == "728736567")
+                    else if (strChucNang == "UcNhanSu595")
                     {
                         var ketQuaChonGiaoDien = new JALRERO.Frm.ModuleNhanSu595.FChonGiaoDienNhanSu().ShowDialog(this);
                         if (ketQuaChonGiaoDien == DialogResult.Yes)
@@ -217,7 +217,7 @@ namespace JALRERO.Frm.Frm
                         var ucNhanSuNghi = new UcNhanSuNghi();
                         UIControls.AddControlToPanel(splitContainer2, ucNhanSuNghi, "UcNhanSuNghi", "UcNhanSuNghi");
                     }
-                    else if (strChucNang == "718")
+                    else if (strChucNang == "zk_yk_zl")
                     {
                         zk_yk_zl();
                     }
@@ -255,7 +255,7 @@ namespace JALRERO.Frm.Frm
                         var ucThayDoi = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcThayDoi595();
                         UIControls.AddControlToPanel(splitContainer2, ucThayDoi);
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FDangKyNgung_HN")
                     {
                         if (LoginController595.CheckLoggedIn())
                         {
@@ -268,17 +268,17 @@ namespace JALRERO.Frm.Frm
                         var ucNgungDichVu = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungDichVu595();
                         UIControls.AddControlToPanel(splitContainer2, ucNgungDichVu);
                     }
-                    else if (strChucNang == "1138")
+                    else if (strChucNang == "UcNgungIvanKhac")
                     {
                         var ucNgungIvanKhac = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungIvanKhac();
                         UIControls.AddControlToPanel(splitContainer2, ucNgungIvanKhac);
                     }
-                    else if (strChucNang == "528736567")
+                    else if (strChucNang == "FTroGiup")
                     {
                         var fTroGiup = new FTroGiup();
                         fTroGiup.ShowDialog();
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "KetXuat595")
                     {
                         var ketXuat = new KetXuat595(null);
                         UIControls.AddControlToPanel(splitContainer2, ketXuat);
@@ -306,13 +306,13 @@ namespace JALRERO.Frm.Frm
                         var fThongBaoC12 = new FTraCuuC12HN_New();
                         fThongBaoC12.ShowDialog();
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FChonGiaoDienNhanSu")
                     {
                         flashScreen = flashScreen ?? new FLoading1();
                         flashScreen.ShowThongBao("Đợi xíu...");
                         HienThiAnhChonGiaoDienNhanSu();
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "FTraCuuMa")
                     {
                         var fTraCuuMa = new FTraCuuMa();
                         fTraCuuMa.ShowDialog(this);
@@ -323,13 +323,13 @@ namespace JALRERO.Frm.Frm
                         fDangKyGiaHan.ShowInTaskbar = false;
                         fDangKyGiaHan.ShowDialog(this);
                     }
-                    else if (strChucNang == "918")
+                    else if (strChucNang == "FFeedBack_New")
                     {
                         var fFeedBack = new FFeedBack_New();
                         fFeedBack.ShowInTaskbar = false;
                         fFeedBack.ShowDialog(this);
                     }
-                    else if (strChucNang == "1118")
+                    else if (strChucNang == "yWSPLhfvBk")
                     {
                         yWSPLhfvBk();
                     }

@@ -16,11 +16,11 @@ namespace JALRERO.Frm.ModuleNhanSu
             waitingForm.Update("Đang tra cứu danh sách lao động...");
             try
             {
-                lstNhanSu = Vj2ZmGFEOr.TimKiemNhanSu(CurrentContext.ThongTinChung.IdDonVi, lSI2utV8wv.Text, SV820YNQhY.Value.ToString(), lEMZL1MbTT, gtpZn3iUTh, ref uv9Z9s2pFo);
+                lstNhanSu = nsLaoDongModelService.TimKiemNhanSu(CurrentContext.ThongTinChung.IdDonVi, txtKeyWord.Text, cbPhongBan.Value.ToString(), currentPage, pageSize, ref totalItem);
 
                 for (int i = 0; i < lstNhanSu.Count; i++)
                 {
-                    var ph = XPbZjFixsw.Getbykey(lstNhanSu[i].MaPhongBan);
+                    var ph = phongBanService.Getbykey(lstNhanSu[i].MaPhongBan);
                     if (ph != null)
                         lstNhanSu[i].MaPhongBan = ph.ten;
                 }
@@ -43,7 +43,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             waitingForm.Update("Đang xoá thông tin ...");
             try
             {
-                if (Vj2ZmGFEOr.Delete(listNhanSu.Select(t => t.ID).ToList()))
+                if (nsLaoDongModelService.Delete(listNhanSu.Select(t => t.ID).ToList()))
                 {
                     if (isDeleteFromServerNORVOVAN)
                     {

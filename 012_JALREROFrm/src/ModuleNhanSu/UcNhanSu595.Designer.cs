@@ -60,9 +60,9 @@ namespace JALRERO.Frm.ModuleNhanSu
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (xGVZlUwnUo != null))
+            if (disposing && (components != null))
             {
-                xGVZlUwnUo.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

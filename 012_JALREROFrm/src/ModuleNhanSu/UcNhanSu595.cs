@@ -141,8 +141,8 @@ namespace JALRERO.Frm.ModuleNhanSu
 			this.phongBanService.DongBoPhongBan(Global_595.valueAccounts.CMS_MA_DV, Global_595.valueAccounts.MA_TINH_DN, Global_595.valueAccounts.DM_MA_TINH_DN);
 			phongBanList = this.phongBanService.LayDanhSachPhongBan((string)Global_595.valueAccounts.CMS_MA_DV);
 			this.cbPhongBan.DataSource = phongBanList;
-			this.cbPhongBan.ValueMember = "ma_so_dv";
-			this.cbPhongBan.DisplayMember = "ten_phong_ban";
+			this.cbPhongBan.ValueMember = "ID";
+			this.cbPhongBan.DisplayMember = "ten";
 			Application.DoEvents();
 			this.cbPhongBan.SelectedIndex = 0;
 		}

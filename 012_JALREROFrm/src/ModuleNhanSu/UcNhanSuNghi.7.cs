@@ -20,13 +20,14 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             int total = 0;
             FLoading1 waitingForm = null;
-            waitingForm = new FLoading1(new Action(() =>
+            waitingForm = new FLoading1();
+            waitingForm.ShowOnTop(new Action(() =>
             {
                 try
                 {
                     string txt = txtSearch.Text.ToLower();
                     txt = string.IsNullOrEmpty(txt) ? "" : txt.Trim();
-                    var temp = _nsLaoDongService.Query.Where(n => n.ToChucID == CurrentContext.ThongTinChung.IdDonVi && n.amnd_state == ((int)LaoDongState.NghiLamDN).ToString());
+                    var temp = svLaoDong.Query.Where(n => n.ToChucID == CurrentContext.ThongTinChung.IdDonVi && n.amnd_state == "Nghi");
                     List<nsLaoDong> listFiltered = new List<nsLaoDong>();
                     foreach (var item in temp)
                     {
@@ -41,15 +42,16 @@ namespace JALRERO.Frm.ModuleNhanSu
                             listFiltered.Add(item);
                     }
                     total = listFiltered.Count();
-                    listFiltered = listFiltered.Skip((currentPage - 1) * numPerPage).Take(numPerPage).ToList();
-                    byHuong = new List<LaoDongView>();
+                    _iTotalPage = Math.Max(1, (total + _iMaxRow - 1) / _iMaxRow);
+                    listFiltered = listFiltered.Skip((iMinPage - 1) * _iMaxRow).Take(_iMaxRow).ToList();
+                    _lstSource = new List<LaoDongView>();
 
                     foreach (var item in listFiltered)
                     {
                         var itemView = new LaoDongView();
                         item.ConvertOneParent<nsLaoDong, LaoDongView>(itemView);
                         itemView.TienLuong = Math.Round(itemView.TienLuong, 4, MidpointRounding.ToEven);
-                        byHuong.Add(itemView);
+                        _lstSource.Add(itemView);
                     }
                 }
                 catch (Exception ex)
@@ -63,8 +65,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         waitingForm.Close();
                     });
                 }
-            }));
-            waitingForm.ShowDialog();
+            }), () => false);
         }
     }
     public class LaoDongView

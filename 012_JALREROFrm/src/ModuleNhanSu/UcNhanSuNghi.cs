@@ -117,10 +117,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                     var tran = svLaoDong.BeginTran();
                     try
                     {
-                        nsLaoDong lao = svLaoDong.Getbykey(_lstSource[e.Cell.Row.Index].nlaodongid);
+                        nsLaoDong lao = svLaoDong.Getbykey(_lstSource[e.Cell.Row.Index].ID);
                         if (lao != null)
                         {
-                            lao.TrangThai = "2";
+                            lao.amnd_state = "";
                             svLaoDong.Update(lao);
                             svLaoDong.CommitTran(tran);
                             LoadGrid();
@@ -128,8 +128,8 @@ namespace JALRERO.Frm.ModuleNhanSu
                     }
                     catch (Exception ex)
                     {
-                        svLaoDong.RollbackTran(tran);
-                        LogFile.WriteLog(ex, LogFileType.Error, "");
+                        svLaoDong.RolbackTran(tran);
+                        LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                         ZMessageNotify.OkError(S.TT.LaoDong.Er_Delete, S.TB.TieuDe);
                     }
                 }
@@ -140,12 +140,12 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     if (ZMessageNotify.YesNoQuestion(S.TT.LaoDong.UR_Delete, S.TB.TieuDe) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        item = svLaoDong.Getbykey(_lstSource[e.Cell.Row.Index].nlaodongid);
+                        item = svLaoDong.Getbykey(_lstSource[e.Cell.Row.Index].ID);
                         if (item == null)
                         {
                             return;
                         }
-                        if (_service.Delete(new List<Guid>() { item.nlaodongid }))
+                        if (_service.Delete(new List<Guid>() { item.ID }))
                         {
                             LoadGrid();
                         }

@@ -42,6 +42,11 @@ namespace Security.Tests.DeclarationScreens
 
         private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot)
         {
+            // message boxes the forms show are answered as a user would, as long as the owner is open
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) => AnswerYes(owner);
+            owner.Disposed += (s, e) => answer.Dispose();
+            answer.Start();
             ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
             var host = new UcDanhSachToKhai595(dot, thuTuc);
             owner.Controls.Add(host);

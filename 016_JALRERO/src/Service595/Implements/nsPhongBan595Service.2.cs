@@ -105,6 +105,11 @@ namespace JALRERO.Service595.Implements
             return Query.Where(x => x.to_chuc_id == toChucId && x.parent_id != null && x.parent_id != string.Empty).ToList();
         }
 
+        public bool DongBoPhongBan(string toChucId, string maTinh, string dmMaTinh)
+        {
+            return KhoiTaoPhongBanMacDinh(toChucId, string.Empty, "PHÒNG BAN GỐC");
+        }
+
         public List<nsPhongBan595> LayDanhSachPhongBanCon(string toChucId, string parent_id)
         {
             return Query.Where(x => x.to_chuc_id == toChucId && x.parent_id == parent_id).ToList();

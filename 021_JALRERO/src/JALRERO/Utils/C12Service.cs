@@ -1,5 +1,6 @@
 using JALRERO.Utils.C12;
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -19,9 +20,11 @@ namespace JALRERO.Utils
                 var lstEnums = Enum.EnumHelper.GetEnumListModels<EMessage>();
                 wc = new WebClient();
                 wc.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
-                wc.BaseAddress = "<base-address>";
-                wc.Headers.Add("<header-name>", "<header-value>");
-                string x = StringUtil.Base64Decode(Encoding.UTF8.GetString(wc.UploadData("<address>", "<method>", Encoding.Default.GetBytes((string)c))).Replace("Data=", ""));
+                // The service address and its key header are settings (C12ServiceURL, C12ServiceHeader, C12ServiceKey)
+                wc.BaseAddress = ConfigurationManager.AppSettings["C12ServiceURL"];
+                if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["C12ServiceHeader"]))
+                    wc.Headers.Add(ConfigurationManager.AppSettings["C12ServiceHeader"], ConfigurationManager.AppSettings["C12ServiceKey"]);
+                string x = StringUtil.Base64Decode(Encoding.UTF8.GetString(wc.UploadData("", "POST", Encoding.Default.GetBytes((string)c))).Replace("Data=", ""));
                 if (x.Contains("|"))
                 {
                     var arrs = x.Split('|');

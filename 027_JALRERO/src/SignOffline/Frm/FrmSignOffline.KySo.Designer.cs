@@ -28,6 +28,9 @@ namespace JALRERO.SignOffline.Frm
             this.btnKy = new UltraButton();
             this.btnKyGui = new UltraButton();
             this.ofdFile = new OpenFileDialog();
+            // Sized before their children are placed, so that right-anchored children keep their place.
+            this.pnlFile.Size = new Size(1008, 45);
+            this.pnlButton.Size = new Size(1008, 80);
             this.pnlFile.ClientArea.SuspendLayout();
             this.pnlFile.SuspendLayout();
             this.pnlMain.ClientArea.SuspendLayout();
@@ -45,7 +48,6 @@ namespace JALRERO.SignOffline.Frm
             this.pnlFile.ClientArea.Controls.Add(this.btnDocFile);
             this.pnlFile.Dock = DockStyle.Top;
             this.pnlFile.Name = "pnlFile";
-            this.pnlFile.Size = new Size(1008, 45);
             this.pnlFile.TabIndex = 0;
             // 
             // lblFile
@@ -109,7 +111,6 @@ namespace JALRERO.SignOffline.Frm
             this.pnlButton.ClientArea.Controls.Add(this.btnKyGui);
             this.pnlButton.Dock = DockStyle.Bottom;
             this.pnlButton.Name = "pnlButton";
-            this.pnlButton.Size = new Size(1008, 80);
             this.pnlButton.TabIndex = 2;
             // 
             // lblTrangThai

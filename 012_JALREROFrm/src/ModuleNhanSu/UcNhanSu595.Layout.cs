@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using JALRERO.Core595.Model;
+using JALRERO.Utils;
+
+namespace JALRERO.Frm.ModuleNhanSu
+{
+    // The parts of the employee list that its pieces call and none holds: the layout, the page loader state
+    // and the wiring of the search and paging buttons.
+    public partial class UcNhanSu595
+    {
+        /// <summary>Loads one page of employees on a worker thread while the waiting form is shown.</summary>
+        private class LoadGridState
+        {
+            public UcNhanSu595 Owner;
+            public List<NsLaoDongModel> lstNhanSu;
+            public FLoading1 waitingForm;
+
+            public void Run()
+            {
+                Owner.TimKiemNhanSu(waitingForm, ref lstNhanSu);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            imageList1 = new ImageList(components);
+            exceltooltip = new ToolTip(components);
+            pagingPanel_Top = new UltraPanel();
+            btnFirstPageTop = new UltraButton { Text = "<<" };
+            btnPrevPageTop = new UltraButton { Text = "<" };
+            btnNextPageTop = new UltraButton { Text = ">" };
+            label6 = new Label { Text = "Phòng ban", AutoSize = true };
+            cbPhongBan = new UltraComboEditor { Width = 200 };
+            label3 = new Label { Text = "Từ khóa", AutoSize = true };
+            txtKeyWord = new UltraTextEditor { Width = 200 };
+            btnSearch = new UltraButton { Text = "Tìm kiếm" };
+            btnDelete = new UltraButton { Text = "Xóa" };
+            ultraButton1 = new UltraButton { Text = "Thêm mới" };
+            label2 = new Label { AutoSize = true };
+            linkLabel1 = new LinkLabel { Text = "Nhập từ Excel", AutoSize = true };
+            linkLabel2 = new LinkLabel { Text = "Tải file mẫu", AutoSize = true };
+            lnlThuHoiChungThuSo = new LinkLabel { AutoSize = true };
+            lnlThongTinPhienBanOffline = new LinkLabel { AutoSize = true };
+            pictureBox1 = new PictureBox { Size = new Size(16, 16) };
+            pictureBox2 = new PictureBox { Size = new Size(16, 16) };
+            pbCauHinh = new PictureBox { Size = new Size(16, 16) };
+            textBox1 = new TextBox { Visible = false };
+            txtPesonalIdenKey = new TextBox { Visible = false };
+            grvPanel = new Panel { Dock = DockStyle.Fill };
+            grvDanhSach = new UltraGrid { Dock = DockStyle.Fill };
+            pagingPanel05 = new UltraPanel();
+            btnFirstPage = new UltraButton { Text = "<<" };
+            btnPrevPage = new UltraButton { Text = "<" };
+            btnNextPage = new UltraButton { Text = ">" };
+            btnLastPage = new UltraButton { Text = ">>" };
+            lblPageCount = new UltraLabel();
+            lbTitleCount = new UltraLabel();
+            flpCountItemsPerPage = new FlowLayoutPanel { AutoSize = true };
+            lbDisplay = new Label { Text = "Hiển thị", AutoSize = true };
+            pbDisplay = new PictureBox { Size = new Size(16, 16) };
+            label7 = new Label { Text = "dòng/trang", AutoSize = true };
+            cbPageSize = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 60 };
+            cbPageSize.Items.AddRange(new object[] { "20", "50", "100", "200", "500" });
+
+            var top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+            top.Controls.AddRange(new Control[] { label6, cbPhongBan, label3, txtKeyWord, btnSearch, ultraButton1, btnDelete,
+                pictureBox1, linkLabel1, pictureBox2, linkLabel2, label2, lnlThuHoiChungThuSo, pbCauHinh, lnlThongTinPhienBanOffline,
+                textBox1, txtPesonalIdenKey });
+            pagingPanel_Top.Dock = DockStyle.Top;
+            pagingPanel_Top.Height = 30;
+            pagingPanel_Top.ClientArea.Controls.AddRange(new Control[] { btnFirstPageTop, btnPrevPageTop, btnNextPageTop });
+            flpCountItemsPerPage.Controls.AddRange(new Control[] { pbDisplay, lbDisplay, cbPageSize, label7 });
+            var bottom = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            bottom.Controls.AddRange(new Control[] { lbTitleCount, btnFirstPage, btnPrevPage, lblPageCount, btnNextPage, btnLastPage, flpCountItemsPerPage });
+            pagingPanel05.Dock = DockStyle.Bottom;
+            pagingPanel05.Height = 34;
+            pagingPanel05.ClientArea.Controls.Add(bottom);
+            grvPanel.Controls.Add(grvDanhSach);
+            Controls.Add(grvPanel);
+            Controls.Add(pagingPanel05);
+            Controls.Add(pagingPanel_Top);
+            Controls.Add(top);
+            Name = "UcNhanSu595";
+            Size = new Size(1000, 600);
+        }
+
+        private void InitControls()
+        {
+            btnSearch.Click += (s, e) => { currentPage = 1; LoadGrid(); };
+            txtKeyWord.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { currentPage = 1; LoadGrid(); } };
+            cbPhongBan.ValueChanged += (s, e) => { currentPage = 1; LoadGrid(); };
+            EventHandler first = (s, e) => GoToPage(1);
+            EventHandler prev = (s, e) => GoToPage(currentPage - 1);
+            EventHandler next = (s, e) => GoToPage(currentPage + 1);
+            btnFirstPage.Click += first;
+            btnFirstPageTop.Click += first;
+            btnPrevPage.Click += prev;
+            btnPrevPageTop.Click += prev;
+            btnNextPage.Click += next;
+            btnNextPageTop.Click += next;
+            btnLastPage.Click += (s, e) => GoToPage(TotalPage);
+            Load += (s, e) => LoadGrid();
+        }
+
+        private void GoToPage(int page)
+        {
+            if (page < 1 || page > Math.Max(1, TotalPage))
+                return;
+            currentPage = page;
+            LoadGrid();
+        }
+
+        /// <summary>Settings of the unit signed in, read by the list.</summary>
+        private static class Global_595
+        {
+            internal static class valueAccounts
+            {
+                internal static bool IS_OFFLINE => "1".Equals(ConfigurationManager.AppSettings["IS_OFFLINE"]);
+                internal static string CMS_MA_DV => CurrentContext.ThongTinChung?.IdDonVi;
+                internal static string MA_TINH_DN => CurrentContext.ThongTinChung?.MaTinhThanh;
+                internal static string DM_MA_TINH_DN => CurrentContext.ThongTinChung?.MaTinhThanh;
+            }
+        }
+
+        /// <summary>The user's own settings of the list (page size), kept in a file beside the program's settings.</summary>
+        private class UserSettings
+        {
+            internal static readonly UserSettings Current = new UserSettings();
+            private readonly string path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(JALRERO.UltilsLog.AppSettingsDir), "UserSettings.txt");
+
+            internal object GetValue(string key, object defaultValue)
+            {
+                if (System.IO.File.Exists(path))
+                    foreach (string line in System.IO.File.ReadAllLines(path))
+                        if (line.StartsWith(key + "="))
+                            return line.Substring(key.Length + 1);
+                return defaultValue;
+            }
+
+            internal void SetValue(string key, string value, object unused)
+            {
+                var lines = new List<string>();
+                if (System.IO.File.Exists(path))
+                    lines.AddRange(System.IO.File.ReadAllLines(path));
+                lines.RemoveAll(l => l.StartsWith(key + "="));
+                lines.Add(key + "=" + value);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+                System.IO.File.WriteAllLines(path, lines);
+            }
+        }
+
+        private static class UiHelper
+        {
+            internal static void ApplyTheme(Control control)
+            {
+                control.BackColor = Color.White;
+            }
+        }
+
+        /// <summary>Log of the list: written to the program's error log.</summary>
+        private static class LogHelper
+        {
+            internal static void WriteLog(Exception ex, LogFileType type, string message)
+            {
+                LogFile.LogExceptionToFile(ex, type, message);
+            }
+        }
+    }
+}
