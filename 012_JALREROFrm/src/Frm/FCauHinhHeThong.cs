@@ -31,6 +31,14 @@ namespace JALRERO.Frm.Frm
 
         public object SelectMaDv { get; private set; }
         public bool ValidData { get; private set; }
+
+        public FCauHinhHeThong()
+        {
+            InitializeComponent();
+            validate = new JALRERO.Frm.Utils.ValidateHighlight(this);
+            LoadAllForm();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             try
@@ -184,7 +192,7 @@ namespace JALRERO.Frm.Frm
                         {
                             foreach (JALRERO.Frm.Base.MucLuongToiThieuVung item in JALRERO.Frm.Base.LstMucLuongToiThieuVung.lstLuong)
                             {
-                                index = int.Parse(Core595cfgThongTinChung_dll.ma_vung);
+                                index = JALRERO.Frm.Base.LstMucLuongToiThieuVung.lstLuong.IndexOf(item) + 1;
                                 if (item.MaVung.Equals(Core595cfgThongTinChung_dll.ma_vung))
                                 {
                                     cboMucLuongToiThieuVung.Text = item.TenVung;

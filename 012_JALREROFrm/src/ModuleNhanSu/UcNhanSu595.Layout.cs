@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core595.Model;
+using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Utils;
 
 namespace JALRERO.Frm.ModuleNhanSu
@@ -108,7 +110,34 @@ namespace JALRERO.Frm.ModuleNhanSu
             btnNextPage.Click += next;
             btnNextPageTop.Click += next;
             btnLastPage.Click += (s, e) => GoToPage(TotalPage);
+            btnDelete.Click += (s, e) => XoaNhanSuDaChon();
             Load += (s, e) => LoadGrid();
+        }
+
+        /// <summary>Deletes the ticked employees (or the selected rows), on the server too when the user asks for it.</summary>
+        private void XoaNhanSuDaChon()
+        {
+            List<NsLaoDongModel> listNhanSu = grvDanhSach.Rows.Cast<UltraGridRow>().Select(r => (NsLaoDongModel)r.ListObject).Where(x => x.chon).ToList();
+            if (listNhanSu.Count == 0)
+                listNhanSu = grvDanhSach.Selected.Rows.Cast<UltraGridRow>().Select(r => (NsLaoDongModel)r.ListObject).ToList();
+            if (listNhanSu.Count == 0 && grvDanhSach.ActiveRow != null)
+                listNhanSu.Add((NsLaoDongModel)grvDanhSach.ActiveRow.ListObject);
+            if (listNhanSu.Count == 0)
+                return;
+            using (var confirm = new FMessageConfirmWithCheckBox("Bạn có chắc chắn muốn xóa " + listNhanSu.Count + " lao động đã chọn?"))
+            {
+                confirm.ShowCheckBox(!Global_595.valueAccounts.IS_OFFLINE);
+                if (confirm.ShowDialog(this) != DialogResult.Yes)
+                    return;
+                bool success = true;
+                string messageResult = string.Empty;
+                bool isDeleteFromServer = confirm.IsChecked;
+                var waitingForm = new FLoading1();
+                waitingForm.ShowOnTop(() => XoaNhanSu(waitingForm, listNhanSu, isDeleteFromServer, ref success, ref messageResult), () => false);
+                if (!success)
+                    ZMessageNotify.OkError(messageResult);
+                LoadGrid();
+            }
         }
 
         private void GoToPage(int page)

@@ -73,5 +73,34 @@ namespace Security.Tests.Personnel
 
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Anh" }, Names(grid));
         }
+
+        [Fact]
+        public void Delete_RemovesTheTickedEmployeeAfterConfirmation()
+        {
+            nsLaoDong an = _employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", GioiTinh = 1 });
+            _employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Lê Văn Bình", NgaySinh = "01/02/1990", GioiTinh = 1 });
+            var list = new UcNhanSu595 { Dock = DockStyle.Fill };
+            _host.Controls.Add(list);
+            _host.Show();
+            Application.DoEvents();
+            UltraGrid grid = Field<UltraGrid>(list, "grvDanhSach");
+            grid.Rows.Cast<UltraGridRow>().Select(r => (NsLaoDongModel)r.ListObject).Single(x => x.HoTen == "Nguyễn Văn An").chon = true;
+
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Button yes = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Có");
+                if (yes == null) return;
+                timer.Stop();
+                yes.PerformClick();
+            };
+            timer.Start();
+            try { Field<UltraButton>(list, "btnDelete").PerformClick(); }
+            finally { timer.Dispose(); }
+            Application.DoEvents();
+
+            Assert.Equal(new[] { "Lê Văn Bình" }, Names(grid));
+            Assert.Equal(0, _employees.Query.Count(x => x.ID == an.ID));
+        }
     }
 }

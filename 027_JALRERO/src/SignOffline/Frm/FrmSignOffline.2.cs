@@ -109,7 +109,7 @@ namespace JALRERO.SignOffline.Frm
                     var ds = new DataSet();
                     ds.ReadXml(files_Xml[0]);
                     var row = ds.Tables[0].Rows[0];
-                    var ttinAdmin = DataTableProcess.CreateEntity<JALRERO.Frm.ThongTin>(row, TenCot.HoVaTen, TenCot.MaNhanVien, TenCot.MaDonVi);
+                    var ttinAdmin = DataTableProcess.CreateEntity<JALRERO.Frm.ThongTin>(row);
                     Program.ThongTinAdmin = ttinAdmin;
                     var files_Export = Directory.GetFiles(fileOut, Program.ThongTinAdmin.MaDonVi + "*.xml", SearchOption.AllDirectories);
                     var hoSoList = new List<HoSoModel>();

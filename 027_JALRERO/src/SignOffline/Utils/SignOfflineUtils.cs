@@ -26,14 +26,6 @@ namespace JALRERO.SignOffline
         }
     }
 
-    /// <summary>Tên cột thông tin người kết xuất trong file XML đầu tiên của file hồ sơ.</summary>
-    public static class TenCot
-    {
-        public const string HoVaTen = "HoVaTen";
-        public const string MaNhanVien = "MaNhanVien";
-        public const string MaDonVi = "MaDonVi";
-    }
-
     /// <summary>Khóa và giá trị cột của lưới hồ sơ.</summary>
     public static class DataGridHelper
     {
