@@ -82,7 +82,7 @@ namespace Security.Tests.SystemScreens
                 vung.SelectedRow = vung.Rows[2];
                 Field<UltraComboEditor>(f, "cboNganhNghe").Value = "Hợp tác xã";
                 UltraCombo lcs = Field<UltraCombo>(f, "cboLuongCoSo");
-                string err = ""; try { err = JALRERO.Service595.Model.LuongCoSoModel.LstTyLeDongModels.Count.ToString(); } catch (Exception ex) { err = ex.ToString(); }
+                string err = (AppDomain.CurrentDomain.RelativeSearchPath ?? "null") + "|" + AppDomain.CurrentDomain.BaseDirectory + "|" + File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Config\LuongCoSo.json") + "|"; try { err = JALRERO.Service595.Model.LuongCoSoModel.LstTyLeDongModels.Count.ToString(); } catch (Exception ex) { err = ex.ToString(); }
                 Assert.True(false, err + lcs.Rows.Count + "|" + lcs.SelectedRow + "|" + lcs.ValueMember + "|" + string.Join(";", _messages));
                 Save(f);
             }
