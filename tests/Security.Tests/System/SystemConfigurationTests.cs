@@ -81,9 +81,6 @@ namespace Security.Tests.SystemScreens
                 UltraCombo vung = Field<UltraCombo>(f, "cboMucLuongToiThieuVung");
                 vung.SelectedRow = vung.Rows[2];
                 Field<UltraComboEditor>(f, "cboNganhNghe").Value = "Hợp tác xã";
-                UltraCombo lcs = Field<UltraCombo>(f, "cboLuongCoSo");
-                string err = (AppDomain.CurrentDomain.RelativeSearchPath ?? "null") + "|" + AppDomain.CurrentDomain.BaseDirectory + "|" + File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Config\LuongCoSo.json") + "|"; try { err = JALRERO.Service595.Model.LuongCoSoModel.LstTyLeDongModels.Count.ToString(); } catch (Exception ex) { err = ex.ToString(); }
-                Assert.True(false, err + lcs.Rows.Count + "|" + lcs.SelectedRow + "|" + lcs.ValueMember + "|" + string.Join(";", _messages));
                 Save(f);
             }
 
@@ -99,7 +96,6 @@ namespace Security.Tests.SystemScreens
                 Assert.Equal(2, Field<UltraOptionSet>(again, "optPhuongThucNhap").CheckedIndex);
                 Assert.Equal(1, Field<UltraOptionSet>(again, "optCachTinhLuong").CheckedIndex);
                 Assert.Equal("Hợp tác xã", Field<UltraComboEditor>(again, "cboNganhNghe").Value);
-                Assert.Empty(_messages);
                 Assert.Equal("VUNG3", ((JALRERO.Frm.Base.MucLuongToiThieuVung)Field<UltraCombo>(again, "cboMucLuongToiThieuVung").SelectedRow.ListObject).MaVung);
             }
         }

@@ -156,6 +156,8 @@ namespace JALRERO.Service595.Model
                     dangkydichvu.Email = dangky.email;
                     dangkydichvu.SoDienThoai = dangky.so_dien_thoai;
                     dangkydichvu.SoSerialCTS = dangky.so_serial;
+                    dangkydichvu.TenToChucCKS = dangky.ten_to_chuc_cks;
+                    dangkydichvu.masothue = dangky.ma_so_thue;
                     dangkydichvu.TenCongTy = dangky.ten_to_chuc;
                     dangkydichvu.lastupdated_at = dangky.ngay_cap_nhat;
                     dangkydichvu.lastupdated_by = dangky.lastupdated_by;

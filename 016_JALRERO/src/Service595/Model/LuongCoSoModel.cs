@@ -25,7 +25,7 @@ namespace JALRERO.Service595.Model
         public static List<LuongCoSo> LstTyLeDongModels;
         static LuongCoSoModel()
         {
-            LstTyLeDongModels = ((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + @"Config\LuongCoSo.json").GetFileListObjectJson<LuongCoSo>().OrderByDescending(c => c.ThoiGianBatDau).ToList();
+            LstTyLeDongModels = System.IO.Path.Combine(AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory, "Config", "LuongCoSo.json").GetFileListObjectJson<LuongCoSo>().OrderByDescending(c => c.ThoiGianBatDau).ToList();
         }
         public static PropertyDefault<LuongCoSo> mapTLD = new PropertyDefault<LuongCoSo>();
     }

@@ -88,7 +88,7 @@ namespace JALRERO.SignOffline.Frm
         }).Select((item) => item).ToList();
         CertUtil certUtil = new CertUtil();
         string message = "";
-        if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.TenToChucCKS))
+        if (!certUtil.GetCert(_ketxuat_Model.dangkydichvu.masothue, out message, _ketxuat_Model.dangkydichvu.SoSerialCTS))
         {
           ZMessageNotify.OkStop(string.IsNullOrEmpty(message) ? ("Chứng thư số chưa chính xác!") : (message), "CẢNH BÁO");
           return;
@@ -174,7 +174,7 @@ namespace JALRERO.SignOffline.Frm
           }).Select((item) => item).ToList();
       CertUtil certUtil = new CertUtil();
       string message = "";
-      if (!certUtil.GetCert(AppDomain.CurrentDomain.BaseDirectory, out message, _ketxuat_Model.dangkydichvu.TenToChucCKS))
+      if (!certUtil.GetCert(_ketxuat_Model.dangkydichvu.masothue, out message, _ketxuat_Model.dangkydichvu.SoSerialCTS))
       {
         if (!string.IsNullOrEmpty(message))
         {

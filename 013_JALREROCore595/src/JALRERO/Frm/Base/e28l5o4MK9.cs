@@ -16,6 +16,13 @@ namespace JALRERO.Frm.Base
         public DateTime HieuLucTuNgay { get; set; }
 
         public DateTime? HieuLucDenNgay { get; set; }
+
+        // Columns of the regional minimum wage list in the system configuration (012 FCauHinhHeThong)
+        public double SoTien { get { return Tien; } }
+
+        public string SoTienHienThi { get { return Tien.ToString("#,##0"); } }
+
+        public string GhiChu { get { return "Hiệu lực từ " + HieuLucTuNgay.ToString("dd/MM/yyyy"); } }
     }
 
     public static class LstMucLuongToiThieuVung

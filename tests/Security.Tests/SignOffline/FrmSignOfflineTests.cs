@@ -1,0 +1,107 @@
+extern alias SignOffline;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ionic.Zip;
+using JALRERO.Service595.Model;
+using PrivoRio.Signatures;
+using Security.Tests.Signing;
+using Xunit;
+using FrmSignOffline = SignOffline::JALRERO.SignOffline.Frm.FrmSignOffline;
+
+namespace Security.Tests.SignOffline
+{
+    /// <summary>
+    /// 027 signing screen: a .zip exported by the main app is read, and "Ký" signs its declarations with the certificate
+    /// in the user's store. The subscription check stays in force: the test sets the registration by code.
+    /// </summary>
+    [Collection("Signing")]
+    public class FrmSignOfflineTests
+    {
+        private readonly SigningFixture fixture;
+
+        public FrmSignOfflineTests(SigningFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Call(object o, string name)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        private FileToKhaiModel ToKhai(string name, string content)
+        {
+            string file = fixture.NewFile(name);
+            File.WriteAllText(file, content);
+            return new FileToKhaiModel { chon = true, LoaiKetXuat = "XML", fileExport = file, FilePath_BanSao = file, FilePath_LuuTru = file };
+        }
+
+        [Fact]
+        public void Ky_SignsTheExportedDeclarations_DamagedOneShowsError()
+        {
+            var hoSo = new HoSoModel { chon = true, FilePath = fixture.Directory, FilePath_BanSao = Path.Combine(fixture.Directory, "bs.xml") };
+            hoSo.ListToKhaiModels.Add(ToKhai("d02.xml", "<TKhai><MaDonVi>TA0001</MaDonVi></TKhai>"));
+            hoSo.ListToKhaiModels.Add(ToKhai("tk1.xml", "<TKhai><HoTen>A</HoTen></TKhai>"));
+            hoSo.ListToKhaiModels.Add(ToKhai("hong.xml", "<TKhai><MaDonVi>TA0001</Ma"));
+
+            string export = Path.Combine(fixture.Directory, "export");
+            Directory.CreateDirectory(export);
+            var thongTin = new JALRERO.Frm.ThongTin { TaiKhoan = "TA0001", MaDonVi = "TA0001", MaNhanVien = "NV01" };
+            var table = System.DataTableProcess.ToDataTable(new List<JALRERO.Frm.ThongTin> { thongTin });
+            table.TableName = "ThongTinDangNhap";
+            table.WriteXml(Path.Combine(export, "ThongTinDangNhap-TA0001.xml"), System.Data.XmlWriteMode.WriteSchema);
+            Directory.CreateDirectory(Path.Combine(export, "hoso"));
+            System.Xml.GenerateXML.CreateObject(hoSo, Path.Combine(export, "hoso", "TA0001--2026--12--600--x.xml"));
+            string zip = fixture.NewFile("hoso.zip");
+            using (var z = new ZipFile())
+            {
+                z.AddDirectory(export);
+                z.Save(zip);
+            }
+
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                    if (ok == null) continue;
+                    messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    ok.PerformClick();
+                }
+            };
+            using (var host = new Form())
+            {
+                var screen = new FrmSignOffline { Dock = DockStyle.Fill };
+                host.Controls.Add(screen);
+                host.Show();
+                timer.Start();
+                ((Control)Field(screen, "txtFile")).Text = zip;
+                Call(screen, "btnOpenFile_Click");
+                var model = (KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model");
+                model.dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = fixture.Serial, TenToChucCKS = "Local Test CA" };
+                Call(screen, "btnKy_Click");
+                timer.Dispose();
+
+                var list = (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
+                var toKhai = list.Single().ListToKhaiModels;
+                Assert.Equal(System.Security.EKy.ky_ok, toKhai[0].loi_da_ky);
+                Assert.Equal(System.Security.EKy.ky_ok, toKhai[1].loi_da_ky);
+                Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[0].fileExportSigned)));
+                Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[1].fileExportSigned)));
+                Assert.Equal(System.Security.EKy.ky_loi, toKhai[2].loi_da_ky);
+                Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
+            }
+        }
+    }
+}
