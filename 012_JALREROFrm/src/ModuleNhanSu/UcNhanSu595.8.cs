@@ -15,6 +15,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
 using DataObject;
 using JALRERO.Core;
+using static TokenUtil.KeyToken;
+using static FX.MessageBoxs.MessageBoxEx;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

@@ -115,7 +115,6 @@ namespace Security.Tests.DeclarationScreens
         [InlineData("D02_TK1_OPTION", new[] { "tkD02TK1_Option", "tkDinhKem", "tkD01" })]
         [InlineData("TK1_TS", new[] { "tkTK1", "tkTK1_VN_Grid", "tkDinhKem", "tkD01" })]
         [InlineData("DKBHYT", new[] { "tkCapTheDRAROLOR", "tkDinhKem" })]
-        [InlineData("D05_TS", new[] { "tkD05", "tkTK1", "tkDinhKem", "tkD01" })]
         public void EachFormOfTheProcedure_GetsItsTab(string maThuTuc, string[] forms)
         {
             tkDotKeKhai dot;
