@@ -1,3 +1,4 @@
+using JALRERO.Frm.Utils;
 using JALRERO.Utils;
 using LORSANIA.Data;
 using System;
@@ -33,18 +34,18 @@ namespace JALRERO.Frm
             {
                 string serial = "";
                 CertUtil certUtil = new CertUtil();
-                certUtil.GetCert(ref serial, "");
-                if (certUtil.getCert() == null)
+                certUtil.GetCert(out serial, "");
+                if (certUtil.certificate == null)
                 {
                     return;
                 }
-                adBVYKGZab.Value = certUtil.GetRemainDate();
-                InFVWtf3bI.Value = certUtil.GetEffectDate();
-                WNEVpLlYFO.Text = certUtil.GetCertByNum();
-                JffV1pTOUH.Text = certUtil.getIssuer();
-                GV7Ve8Ex1R.Text = certUtil.getDisplayCttSigningDate();
-                TmbVBojVqi.Text = ThongTin.Instance.MaCoQuan ?? "";
-                xgSVGH57sI.Text = ThongTin.Instance.TenCoQuan.Trim();
+                adBVYKGZab.Value = certUtil.DenNgay;
+                InFVWtf3bI.Value = certUtil.TuNgay;
+                WNEVpLlYFO.Text = certUtil.SoSerialCTS;
+                JffV1pTOUH.Text = certUtil.TenToChucCapCKS;
+                GV7Ve8Ex1R.Text = certUtil.TenChuTheCTS;
+                TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
+                xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
             }
             catch (Exception ex)
             {
@@ -66,9 +67,10 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSaveClick(object sender, EventArgs e)
         {
-            if (ThongTin.Instance.XemGiaoDienCuHN)
+            if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
             {
-                new FThongBaoChuyenDoiHeThongHN().ShowDialog();
+                // FThongBaoChuyenDoiHeThongHN (the notice of the old Hà Nội screens) is in no file of the tree
+                ZMessageNotify.OkInformation("Đơn vị đang xem giao diện cũ của Hà Nội: hãy chuyển sang hệ thống mới để đăng ký.");
                 return;
             }
             try
@@ -98,19 +100,18 @@ namespace JALRERO.Frm
             {
                 dangky_dichvu registration = new dangky_dichvu();
                 registration.MaDonVi = bv9VVdA771.Text;
-                registration.TenDonVi = nfyVkfnwg3.Text;
-                registration.MaSoThue = xIHVJUuU46.Value.ToString();
-                registration.ThongTinChuKy = GV7Ve8Ex1R.Text;
-                registration.NhaCungCap = JffV1pTOUH.Text;
-                registration.SoSerial = WNEVpLlYFO.Text;
-                registration.NgayHieuLuc = (DateTime)InFVWtf3bI.Value;
-                registration.NgayHetHan = (DateTime)adBVYKGZab.Value;
-                registration.MaCoQuan = TmbVBojVqi.Text;
-                registration.TenCoQuan = xgSVGH57sI.Value.ToString().Trim();
+                registration.TenCongTy = nfyVkfnwg3.Text;
+                registration.masothue = RLsViHIOxM.Text;
+                registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
+                registration.TenToChucCKS = JffV1pTOUH.Text;
+                registration.SoSerialCTS = WNEVpLlYFO.Text;
+                registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
+                registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
+                registration.Email = TmbVBojVqi.Text;
+                registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
                 registration.NgayDangKy = DateTime.Now;
-                registration.TrangThai = true;
-                registration.NgayHetHanDichVu = (DateTime)adBVYKGZab.Value;
-                registration.GhiChu = "";
+                registration.DangHoatDong = true;
+                registration.LyDoNgung = "";
             }
             catch (Exception ex)
             {

@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
@@ -200,13 +201,14 @@ namespace JALRERO.Frm
 			{
 				try
 				{
-					dangky_dichvu dangKy = CurrentContext.ThongTinChung.DiaBanHN ? IVan.GetDangKyDichVuInfoHN(CurrentContext.ThongTinChung.IdDonVi.ToString()) : IVan.GetDangKyDichVuInfo(CurrentContext.ThongTinChung.IdDonVi.ToString());
+					ThongTin thongTin = CurrentContext.ThongTinChung;
+					dangky_dichvu dangKy = thongTin.DiaBanHN ? ConnectGateway.GetDangKyDichVuInfoHN(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa) : ConnectGateway.GetDangKyDichVuInfo(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
 					Owner.MxKVRMe38q = dangKy;
 					if (fillControlsAction == null)
 					{
 						fillControlsAction = FillControls;
 					}
-					ThreadProcess.MyInvoke(Owner, fillControlsAction);
+					ThreadProcess.MyInvoke(waitingForm, fillControlsAction);
 				}
 				catch (Exception ex)
 				{
@@ -218,68 +220,71 @@ namespace JALRERO.Frm
 					{
 						closeWaitingAction = CloseWaitingForm;
 					}
-					ThreadProcess.MyInvoke(Owner, closeWaitingAction);
+					ThreadProcess.MyInvoke(waitingForm, closeWaitingAction);
 				}
 			}
 
 			internal void FillControls()
 			{
+				ThongTin thongTin = CurrentContext.ThongTinChung;
+				dangky_dichvu dangKy = Owner.MxKVRMe38q;
 				Owner.bv9VVdA771.Text = "";
 				Owner.xIHVJUuU46.Text = "";
-				Owner.bv9VVdA771.Text = hWDf59mLctWiDMphqbMQ(CurrentContext.ThongTinChung);
-				if (Owner.MxKVRMe38q != null)
+				Owner.bv9VVdA771.Text = thongTin.MaDonVi;
+				if (dangKy != null)
 				{
-					Owner.nfyVkfnwg3.Text = LD4k2FmLteHSXE0VmUBO(Owner.MxKVRMe38q);
-					dmCQBHXH coQuan = IoC.Resolve<IdmCQBHXHService>().Query.Where(d => d.ma == Owner.MxKVRMe38q.macoquanql || d.ma_cu == Owner.MxKVRMe38q.macoquanql).FirstOrDefault();
+					Owner.nfyVkfnwg3.Text = dangKy.TenCongTy;
+					dmCQBHXH coQuan = IoC.Resolve<IdmCQBHXHService>().Query.Where(d => d.ma == dangKy.macoquanql || d.ma_cu == dangKy.macoquanql).FirstOrDefault();
 					if (coQuan != null)
 					{
-						Owner.xIHVJUuU46.Text = zYVVa3mLwsJAUSA01X6w(coQuan);
+						Owner.xIHVJUuU46.Text = coQuan.ten;
 					}
-					w8ZaKRmLnM2gB5nx8P2w(Owner.xIHVJUuU46, rn8RaumLAsmRqtrfIj0R(Owner.MxKVRMe38q));
-					Owner.GV7Ve8Ex1R.Text = Ej1E1SmLLcBupXlmjWnJ(Owner.MxKVRMe38q);
-					Owner.JffV1pTOUH.Text = vIwAY9mLWHxQEAHUGYcm(Owner.MxKVRMe38q);
-					Owner.WNEVpLlYFO.Text = D5C5cZmLTtLAhAeLAewj(Owner.MxKVRMe38q);
-					o1kxmhmLhcJ7OVbHsXO7(Owner.InFVWtf3bI, EJJHdsmLpC5i4XvIEWwx(Owner.MxKVRMe38q));
-					o1kxmhmLhcJ7OVbHsXO7(Owner.adBVYKGZab, SHMjXGmLs8K7uZUwLaNB(Owner.MxKVRMe38q));
-					Owner.TmbVBojVqi.Text = fAcW7QmLORA4VStcftM0(Owner.MxKVRMe38q);
-					MEaXjKmL8RKrwQXwr5q1(Owner.xgSVGH57sI, eYjL6JmL1idsNYZ3L4Rs(qAib4imLMmVofx9xF6xq(Owner.MxKVRMe38q)));
-					Owner.RLsViHIOxM.Text = EywIofmL53WMT77m5vNm(Owner.MxKVRMe38q);
-					if (CurrentContext.ThongTinChung.DiaBanHN)
+					Owner.xIHVJUuU46.Tag = dangKy.macoquanql;
+					Owner.GV7Ve8Ex1R.Text = dangKy.TenChuTheCTS;
+					Owner.JffV1pTOUH.Text = dangKy.TenToChucCKS;
+					Owner.WNEVpLlYFO.Text = dangKy.SoSerialCTS;
+					Owner.InFVWtf3bI.Value = dangKy.ThoiHanTuNgay;
+					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;
+					Owner.TmbVBojVqi.Text = dangKy.Email;
+					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
+					Owner.RLsViHIOxM.Text = dangKy.masothue;
+					if (thongTin.DiaBanHN)
 					{
-						o1kxmhmLhcJ7OVbHsXO7(Owner.WvuV8X0mWr, J6BSOMmLjgyy2VXhi1Uf(Owner.MxKVRMe38q));
-						Owner.EriVoEusZS.Text = u0efgumL2qVY6dJ3rQ86(Owner.MxKVRMe38q);
-						Owner.cjLVyN4ZBL.Text = MuJTj3mLbp2eucAiJkOR(Owner.MxKVRMe38q);
-						Owner.qKdVb0Z4Nl.Text = hL2BqmmLDVHrJj5NAELj(Owner.MxKVRMe38q);
+						Owner.WvuV8X0mWr.Value = dangKy.NgayCapCMND;
+						Owner.EriVoEusZS.Text = dangKy.NguoiGiaoDich;
+						Owner.cjLVyN4ZBL.Text = dangKy.SoCMND;
+						Owner.qKdVb0Z4Nl.Text = dangKy.TenTinhCapCMND;
 					}
 				}
 				else
 				{
-					Owner.xIHVJUuU46.Text = n3UttQmLR4kNdUwT9b9e(CurrentContext.ThongTinChung);
-					w8ZaKRmLnM2gB5nx8P2w(Owner.xIHVJUuU46, CIPJWamL94UxEH7KhMfZ(CurrentContext.ThongTinChung));
-					Owner.nfyVkfnwg3.Text = E13mFEmLVnk7X8gq1ajo(CurrentContext.ThongTinChung);
-					Owner.RLsViHIOxM.Text = jTjWqBmLij5D0iXii0On(CurrentContext.ThongTinChung);
-					if (CurrentContext.ThongTinChung.DiaBanHN)
+					Owner.xIHVJUuU46.Text = thongTin.TenCQBHXH;
+					Owner.xIHVJUuU46.Tag = thongTin.MaCQBHXH;
+					Owner.nfyVkfnwg3.Text = thongTin.TenDonVi;
+					Owner.RLsViHIOxM.Text = thongTin.MaSoThue;
+					if (thongTin.DiaBanHN)
 					{
-						PropertyDefault<JALRERO.Core.Domain.dmTinhThanh> property = new PropertyDefault<JALRERO.Core.Domain.dmTinhThanh>();
-						DKA3NSmLrpiwdYyyiYRn(Owner.qKdVb0Z4Nl, TinhThanhCL.LayDmTinhThanh());
-						yciHwUmLEylB7THa0exd(Owner.qKdVb0Z4Nl, property.NameProperty(d => d.ten));
-						jIZCs0mL6y3Fy61K8Otw(Owner.qKdVb0Z4Nl, property.NameProperty(d => d.ID));
-						if (MCach1mLHb6i6bgkEviD(TinhThanhCL.LayDmTinhThanh()) > 0)
+						PropertyDefault<dmTinh> property = new PropertyDefault<dmTinh>();
+						List<dmTinh> tinhThanh = IoC.Resolve<IdmTinhService>().GetAll();
+						Owner.qKdVb0Z4Nl.DataSource = tinhThanh;
+						Owner.qKdVb0Z4Nl.DisplayMember = property.NameProperty(d => d.ten);
+						Owner.qKdVb0Z4Nl.ValueMember = property.NameProperty(d => d.ID);
+						if (tinhThanh.Count > 0)
 						{
-							yNJJZ9mLohwUsZNAj1kQ(Owner.qKdVb0Z4Nl, 0);
+							Owner.qKdVb0Z4Nl.SelectedIndex = 0;
 						}
-						J85kgEmLzIhlShOftUgV(Owner.WvuV8X0mWr, aReTAUmLICLbdBoPs6Pu().AddDays(-1d));
+						Owner.WvuV8X0mWr.Value = DateTime.Now.AddDays(-1d);
 					}
 				}
-				q4o9QZmWXg1GOIMHwExg(Owner.M2YVQiDAPo, Owner.MxKVRMe38q == null);
-				q4o9QZmWXg1GOIMHwExg(Owner.uYKVC8n797, Owner.MxKVRMe38q == null);
-				Owner.OtA5gtiCE9(CurrentContext.ThongTinChung.DiaBanHN);
-				Owner.wpR5OVnXL8(CurrentContext.ThongTinChung.DiaBanHN && Owner.MxKVRMe38q == null);
+				Owner.M2YVQiDAPo.Enabled = dangKy == null;
+				Owner.uYKVC8n797.Enabled = dangKy == null;
+				Owner.SetExtraFieldsVisible(thongTin.DiaBanHN);
+				Owner.SetExtraFieldsEnabled(thongTin.DiaBanHN && dangKy == null);
 			}
 
 			internal void CloseWaitingForm()
 			{
-				uBpjWYmW4RuK4fVGlXIV(waitingForm);
+				waitingForm.Close();
 			}
 		}
 	}

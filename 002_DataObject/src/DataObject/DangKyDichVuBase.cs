@@ -82,5 +82,34 @@ namespace DataObject
         public virtual string token_info { get; set; }
         public virtual string masoquanlydonvi { get; set; }
         public virtual string lastupdated_by { get; set; }
+
+        // Fields of the 595 change and stop screens (ModuleGiaoDichDienTu595).
+        public virtual string dia_chi { get; set; }
+        public virtual string dien_thoai { get; set; }
+        public virtual string noi_dung_thay_doi { get; set; }
+        public virtual string so_giay_phep { get; set; }
+        public virtual string nguoi_dai_dien { get; set; }
+        public virtual string chuc_vu { get; set; }
+        public virtual string dien_thoai_nguoi_dai_dien { get; set; }
+        public virtual string loai_doi_tuong { get; set; }
+        public virtual string ten_chu_the { get; set; }
+        public virtual string nha_cung_cap { get; set; }
+        public virtual string ma_dang_ky { get; set; }
+        public virtual string nguoi_lien_he { get; set; }
+        public virtual string so_di_dong { get; set; }
+        public virtual string loai_ngung { get; set; }
+        public virtual string ten_co_quan { get; set; }
+        public virtual string ho_ten { get; set; }
+        public virtual string so_cmnd { get; set; }
+        public virtual string serial { get; set; }
+        public virtual string ho_ten_nlh_cd { get; set; }
+        public virtual string loai_dv { get; set; }
+        public virtual DateTime? ngay_cap { get; set; }
+        public virtual DateTime? ngay_lap { get; set; }
+        public virtual DateTime? tu_ngay { get; set; }
+        public virtual DateTime? den_ngay { get; set; }
+        public virtual DateTime? ngay_ngung { get; set; }
+        public virtual DateTime? ngay_batdau_bb { get; set; }
+        public virtual DateTime? ngay_ketthuc_bb { get; set; }
     }
 }

@@ -21,10 +21,13 @@ namespace JALRERO.Frm.Frm
 {
     public partial class FDangKyNgung_HN : FControl
     {
+#if PROTECTION_RUNTIME
+        // Obfuscator leftover (its runtime is not rebuilt, see README).
         internal static void InitializeRuntime()
         {
             ProtectionRuntime.Initialize();
         }
+#endif
 
         internal static object GetControlText(object a)
         {
@@ -143,7 +146,7 @@ namespace JALRERO.Frm.Frm
 
         internal static object GetString(int a)
         {
-            return StringTable.Get(a);
+            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
         }
 
         internal static void SetTenCongTy(object a, object b)
@@ -196,10 +199,13 @@ namespace JALRERO.Frm.Frm
             return ((dangky_dichvu)a).CoQuanJALREROQuanLy;
         }
 
+#if TINHTHANHCL
+        // The province cache TinhThanhCL is in no file of the tree (and nothing built calls this helper).
         internal static object LayTinhThanhTheoMa(object a)
         {
             return TinhThanhCL.LayTheoMa((string)a);
         }
+#endif
 
         internal static object GetTen(object a)
         {

@@ -22,22 +22,22 @@ namespace JALRERO.Frm.Frm
             }
             if (dangkyDichvu != null)
             {
-                txtTenCoQuan.Text = dangKyHienTai.TenCongTy;
-                txtMaCoQuan.Text = dangKyHienTai.masothue;
-                txtMaDonVi.Text = dangKyHienTai.MaDonVi;
-                dmCQBHXH coQuanQL = IoC.Resolve<IdmCQBHXHService>().Query.Where(c => c.ma == dangKyHienTai.macoquanql || c.ma_cu == dangKyHienTai.macoquanql).FirstOrDefault();
+                txtTenCoQuan.Text = dangkyDichvu.TenCongTy;
+                txtMaCoQuan.Text = dangkyDichvu.masothue;
+                txtMaDonVi.Text = dangkyDichvu.MaDonVi;
+                dmCQBHXH coQuanQL = IoC.Resolve<IdmCQBHXHService>().Query.Where(c => c.ma == dangkyDichvu.macoquanql || c.ma_cu == dangkyDichvu.macoquanql).FirstOrDefault();
                 if (coQuanQL != null)
                     txtCQBHXHQL.Text = coQuanQL.ten;
-                txtCQBHXHQL.Tag = dangKyHienTai.macoquanql;
-                txtTenChuTheCTS.Text = dangKyHienTai.TenChuTheCTS;
-                txtTenToChucCKS.Text = dangKyHienTai.TenToChucCKS;
-                txtSoSerialCTS.Text = dangKyHienTai.SoSerialCTS;
-                dtThoiHanTu.Value = dangKyHienTai.ThoiHanTuNgay;
-                dtThoiHanDen.Value = dangKyHienTai.ThoiHanDenNgay;
-                txtEmaiCO.Text = dangKyHienTai.Email;
-                txtSoDienThoai.Value = ControlUtils.ConvertPhoneNumber(dangKyHienTai.SoDienThoai);
-                dtpkNgayKy.Value = dangKyHienTai.NgayDangKy;
-                txtMaCoQuan.Text = dangKyHienTai.masothue;
+                txtCQBHXHQL.Tag = dangkyDichvu.macoquanql;
+                txtTenChuTheCTS.Text = dangkyDichvu.TenChuTheCTS;
+                txtTenToChucCKS.Text = dangkyDichvu.TenToChucCKS;
+                txtSoSerialCTS.Text = dangkyDichvu.SoSerialCTS;
+                dtThoiHanTu.Value = dangkyDichvu.ThoiHanTuNgay;
+                dtThoiHanDen.Value = dangkyDichvu.ThoiHanDenNgay;
+                txtEmaiCO.Text = dangkyDichvu.Email;
+                txtSoDienThoai.Value = ControlUtils.ConvertPhoneNumber(dangkyDichvu.SoDienThoai);
+                dtpkNgayKy.Value = dangkyDichvu.NgayDangKy;
+                txtMaCoQuan.Text = dangkyDichvu.masothue;
             }
             else
             {

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using JALRERO.Frm.Models;
 using JALRERO.Frm.Utils;
 using JALRERO.Frm.Properties;
+using JALRERO.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
@@ -15,15 +16,16 @@ namespace JALRERO.Frm.Frm
         public void TaoDuLieu()
         {
             var waitingForm = new FLoading1();
-            new Task(() =>
+            waitingForm.Shown += (s, e) => new Task(() =>
             {
                 try
                 {
-                    var dangkyDichvu = CurrentContext.ThongTinChung.DiaBanHN ?
-                   IVan.GetDangKyDichVuInfoHN(CurrentContext.ThongTinChung.IdDonVi.ToString())
-                   : IVan.GetDangKyDichVuInfo(CurrentContext.ThongTinChung.IdDonVi.ToString());
+                    ThongTin thongTin = CurrentContext.ThongTinChung;
+                    var dangkyDichvu = thongTin.DiaBanHN ?
+                   ConnectGateway.GetDangKyDichVuInfoHN(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa)
+                   : ConnectGateway.GetDangKyDichVuInfo(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
                     this.dangkyDichvu = dangkyDichvu;
-                    ThreadProcess.MyInvoke(this, new Action(() => HienThiDangKyDichVu(dangkyDichvu)));
+                    ThreadProcess.MyInvoke(waitingForm, new Action(() => HienThiDangKyDichVu(dangkyDichvu)));
                 }
                 catch (Exception er)
                 {
@@ -31,7 +33,7 @@ namespace JALRERO.Frm.Frm
                 }
                 finally
                 {
-                    ThreadProcess.MyInvoke(this, new Action(() => waitingForm.Close()));
+                    ThreadProcess.MyInvoke(waitingForm, new Action(() => waitingForm.Close()));
                 }
             }).Start();
 

@@ -1,12 +1,9 @@
-using JALRERO.Core595.Control;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
-using JALRERO.Core595.ModuleTaiLieu;
 using JALRERO.Enum;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
-using JALRERO.Prop;
 using JALRERO.Utils;
 using FX.Core;
 using Infragistics.Win;
@@ -19,7 +16,6 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using static JALRERO.Core595.Control.UcBase595;
 
 namespace JALRERO.Frm.Module595ToKhai
 {

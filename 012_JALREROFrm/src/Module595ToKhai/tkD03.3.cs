@@ -14,7 +14,6 @@ using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.Service595;
 using JALRERO.ListOfItems;
-using JALRERO.ConstUpdate;
 
 namespace JALRERO.Frm.Module595ToKhai
 {
@@ -53,11 +52,11 @@ namespace JALRERO.Frm.Module595ToKhai
                 ConvertProcess.ConvertOneParent((TK1TS_PhuLuc_595_Model)ObjectUtil.CloneObject<object>(oldObject),
                         (TK1TS_PhuLuc_595_Model)activeObject,
                         new string[] {
-                                Config_Grid.Config_Default.Grid.FullName                                        ,
-                                _mapName_TK1TS_PhuLuc_595_Model.NameProperty(p=>p.NgayThangHuongTu)        ,
-                                _mapName_TK1TS_PhuLuc_595_Model.NameProperty(p=>p.NgayThangHuongDen),
-                                _mapName_TK1TS_PhuLuc_595_Model.NameProperty(p=>p.ThangHuongXH),
-                                Config_Grid.Config_Default.Grid.STT
+                                "FullName"                                        ,
+                                "NgayThangHuongTu"        ,
+                                "NgayThangHuongDen",
+                                "ThangHuongXH",
+                                "STT"
                              });
                 ((TK1TS_PhuLuc_595_Model)activeObject).ListThanhVien_595.Clear();
             }
@@ -66,13 +65,13 @@ namespace JALRERO.Frm.Module595ToKhai
                 ConvertProcess.ConvertOneParent((TK1TS_ThanhVien_595_Model)oldObject,
                     (TK1TS_ThanhVien_595_Model)activeObject,
                     new string[] {
-                                Config_Grid.Config_Default.Grid.FullName                                        ,
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.TuNgay)        ,
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.DenNgay),
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.ThangHuongXH),
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.NoiDungThayDoi)      ,
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.XacNhanUyBan),
-                                Config_Grid.Config_Default.Grid.STT
+                                "FullName"                                        ,
+                                "TuNgay"        ,
+                                "DenNgay",
+                                "ThangHuongXH",
+                                "NoiDungThayDoi"      ,
+                                "XacNhanUyBan",
+                                "STT"
                              });
             }
             else if (key == typeof(TK1TS_LaoDong_595_Model).Name)
@@ -80,12 +79,12 @@ namespace JALRERO.Frm.Module595ToKhai
                 ConvertProcess.ConvertOneParent(ObjectUtil.CloneObject((D03TS_LaoDong_595_Model)oldObject),
                     (D03TS_LaoDong_595_Model)activeObject,
                     new string[] {
-                                Config_Grid.Config_Default.Grid.FullName,
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.TuNgay),
+                                "FullName",
+                                "TuNgay",
                                 "TuThang",
-                                _map_name_TK1TS_ThanhVien_595_Model.NameProperty(p=>p.ThangHuongXH),
+                                "ThangHuongXH",
                                 "DenThang",
-                                Config_Grid.Config_Default.Grid.STT
+                                "STT"
                              });
                 ((D03TS_LaoDong_595_Model)activeObject).ListTK1TS_PhuLuc_595.Clear();
             }
@@ -118,10 +117,10 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             if (ugDanhSach.Rows.Count > 0)
             {
-                if (ugDanhSach.Rows[0].Cells.Exists(wrrUxPqI3m.NameProperty(p => p.TiendongHienThi)))
+                if (ugDanhSach.Rows[0].Cells.Exists(_mapNameD03.NameProperty(p => p.TiendongHienThi)))
                 {
-                    ugDanhSach.Rows[0].Cells[wrrUxPqI3m.NameProperty(p => p.TiendongHienThi)].Hidden = !ValidateField(ketQua);
-                    ugDanhSach.Rows[0].Cells[wrrUxPqI3m.NameProperty(p => p.NguoiThamGiaDRAROLORSo)].Hidden = !ValidateField(ketQua);
+                    ugDanhSach.Rows[0].Cells[_mapNameD03.NameProperty(p => p.TiendongHienThi)].Hidden = !ValidateField(ketQua);
+                    ugDanhSach.Rows[0].Cells[_mapNameD03.NameProperty(p => p.NguoiThamGiaDRAROLORSo)].Hidden = !ValidateField(ketQua);
                     UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
                 }
             }
@@ -131,12 +130,12 @@ namespace JALRERO.Frm.Module595ToKhai
         private void BtnLuu_Click(object sender, EventArgs e)
         {
             var service = IoC.Resolve<IcfgThongTinChungService>();
-            var thongTin = service.GetByDotKeKhai(((BaseModel)TKwUKN4mHR).dot_ke_khai.ToString());
+            var thongTin = service.GetEntityById(Guid.Parse(_model.dot_ke_khai.ID));
             var isNew = thongTin == null;
             thongTin = thongTin ?? new cfgThongTinChung();
             if (cbbLoaiDoiTuong.Value != null)
             {
-                thongTin.GiaTri = cbbLoaiDoiTuong.Value.ToString();
+                thongTin.LuuLoaiD03 = cbbLoaiDoiTuong.Value.ToString();
             }
 
             var tran = service.BeginTran();
@@ -144,19 +143,14 @@ namespace JALRERO.Frm.Module595ToKhai
             {
                 if (isNew)
                 {
-                    thongTin.Id = Guid.NewGuid().ToString();
-                    thongTin.MoTa = "";
-                    thongTin.Ma = "";
+                    thongTin.ID = _model.dot_ke_khai.ID;
                     thongTin.NgayCapNhat = DateTime.Now;
-                    thongTin.DotKeKhai = ((BaseModel)TKwUKN4mHR).dot_ke_khai.ToString();
+                    thongTin.dot_ke_khai_id = Guid.Parse(_model.dot_ke_khai.ID);
                     thongTin.GhiChu = "";
-                    thongTin.ThamSo1 = "";
-                    thongTin.ThamSo2 = "";
                     service.CreateNew(thongTin);
                 }
                 else
                 {
-                    thongTin.MoTa = "";
                     thongTin.NgayCapNhat = DateTime.Now;
                     service.Update(thongTin);
                 }
@@ -166,7 +160,7 @@ namespace JALRERO.Frm.Module595ToKhai
             catch (Exception ex)
             {
                 service.RolbackTran(tran);
-                LogFile.WriteLogFile(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
             }
         }
 
@@ -184,9 +178,9 @@ namespace JALRERO.Frm.Module595ToKhai
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (ukvURrcAEu != null))
+            if (disposing && (components != null))
             {
-                ukvURrcAEu.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

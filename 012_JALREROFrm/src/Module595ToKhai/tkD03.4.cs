@@ -3,11 +3,9 @@ namespace JALRERO.Frm.Module595ToKhai
     using JALRERO.Core595.DanhMuc;
     using JALRERO.Core595.Domain.D03_TS;
     using JALRERO.Core595.Model;
-    using JALRERO.Core595.Service;
     using JALRERO.Enum;
     using JALRERO.Frm;
     using JALRERO.Frm.Properties;
-    using JALRERO.Frm.ucNhanSu;
     using JALRERO.Frm.Utils;
     using JALRERO.Interfaces595;
     using JALRERO.Service595;
@@ -163,7 +161,7 @@ namespace JALRERO.Frm.Module595ToKhai
 
         internal static double ConvertToDoubleVN(object text)
         {
-            return StringUtil.ConvertStringToDoubleVN((string) text);
+            return StringUtil.ConvertStringToDoubleVN((string) text).GetValueOrDefault();
         }
 
         internal static void SetLuongCoSo(object thongTinKhac, ulong value)
@@ -286,7 +284,7 @@ namespace JALRERO.Frm.Module595ToKhai
             return LogFile.LogExceptionToFile((Exception) exception, fileType, (string) message);
         }
 
-        internal static object LoadInfo(object model)
+        internal static object ModelLoadInfo(object model)
         {
             return ((BaseModel) model).LoadInfo();
         }
@@ -463,7 +461,7 @@ namespace JALRERO.Frm.Module595ToKhai
 
         internal static bool CheckValueCell(object cell)
         {
-            return Utils.UIGrid.CheckValueCell((UltraGridCell) cell);
+            return JALRERO.Frm.Utils.UIGrid.CheckValueCell((UltraGridCell) cell);
         }
 
         internal static bool IsChecked(object checkBox)

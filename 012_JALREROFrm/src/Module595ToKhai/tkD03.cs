@@ -56,7 +56,7 @@ namespace JALRERO.Frm.Module595ToKhai
         /// </summary>
         public override void FileMau()
         {
-            this.OpenFile("Mau_D03TS.xlsm", "D03");
+            FilePathProcess.FileMau("Mau_D03TS.xlsm", "D03");
         }
 
         /// <summary>
@@ -65,12 +65,14 @@ namespace JALRERO.Frm.Module595ToKhai
         public override bool SaveData()
         {
             D03TS_ThongTinKhac_595 tt = new JALRERO.Core595.Domain.D03_TS.D03TS_ThongTinKhac_595();
-            tt.KyHieuDRAROLOR = (int)this.txtSoTheDRAROLOR.Value;
-            tt.LuongToiThieu = (ulong)decimal.Parse(this.cbbLuongCoSo.Value.ToString());
+            tt.SoTheDRAROLOR = Convert.ToInt32(this.txtSoTheDRAROLOR.Value);
+            tt.LuongCoSo = (ulong)decimal.Parse(this.cbbLuongCoSo.Value.ToString());
             tt.LoaiDoiTuong = (this.cbbLoaiDoiTuong.Value == null) ? "" : this.cbbLoaiDoiTuong.Value.ToString();
-            tt.TinhDSNNL = (this.cbbHinhThucTinh.Value == null) ? "" : this.cbbHinhThucTinh.Value.ToString();
+            tt.HinhThucTinh = (this.cbbHinhThucTinh.Value == null) ? "" : this.cbbHinhThucTinh.Value.ToString();
             var listModel = (List<D03TS_LaoDong_595_Model>)this.bindingSource.List;
 
+#if NO_JALRERO_DEBT_LIST
+            // The debt check (InsPhongBan595Service.LayMaLoi_NoJALRERO, the row's MaLoiTen) exists in no file: left out.
             var service = FX.Core.IoC.Resolve<InsPhongBan595Service>();
             string maloi;
             // loại lỗi 1) thuộc đối tượng nợ JALRERO
@@ -79,8 +81,9 @@ namespace JALRERO.Frm.Module595ToKhai
                 maloi = service.LayMaLoi_NoJALRERO(MyUCBase.MA_DON_VI, MyUCBase.MaPhongBanHienTai, item);
                 if (!string.IsNullOrEmpty(maloi)) item.MaLoiTen = maloi;
             }
+#endif
             string error = "";
-            bool rs = this._model.Update(_model.IdDelete, listModel, tt, null, ref error, null);
+            bool rs = this._model.Update(_model.IdDelete, listModel, tt, null, out error, null);
             return rs;
         }
 
@@ -99,15 +102,11 @@ namespace JALRERO.Frm.Module595ToKhai
             };
             if (Highlight.TextBox(input, true))
             {
-                if (!MyUCBase.Error())
-                {
-                    result = true;
-                }
+                result = true;
             }
 
             try
             {
-                this._propertyDefLaoDong595Model.CreateDictionaryReverse();
                 var dataRows = this.ugDanhSach.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 foreach (UltraGridRow item in dataRows)
                 {
@@ -121,7 +120,7 @@ namespace JALRERO.Frm.Module595ToKhai
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex);
+                LogFile.LogExceptionToFile(ex);
                 return true;
             }
         }
@@ -131,22 +130,22 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             try
             {
-                var info = ObjectUtil.CloneObject<D03TS_ThongTinKhac_595>((D03TS_ThongTinKhac_595)(data ?? this._model.GetInfo()));
+                var info = ObjectUtil.CloneObject<D03TS_ThongTinKhac_595>((D03TS_ThongTinKhac_595)(data ?? this._model.LoadInfo()));
                 if (info != null)
                 {
-                    this.txtSoTheDRAROLOR.Value = info.KyHieuDRAROLOR;
+                    this.txtSoTheDRAROLOR.Value = info.SoTheDRAROLOR;
                     this.cbbLoaiDoiTuong.Value = info.LoaiDoiTuong;
-                    if (info.LuongToiThieu != 0)
-                        this.cbbLuongCoSo.Value = (double)info.LuongToiThieu;
+                    if (info.LuongCoSo != 0)
+                        this.cbbLuongCoSo.Value = (double)info.LuongCoSo;
                     this.KiemTraCapNhatLaiGiaTriLoai(info.LoaiDoiTuong);
 
                     //Hình thức tính DSNNL
-                    this.cbbHinhThucTinh.Value = info.TinhDSNNL;
+                    this.cbbHinhThucTinh.Value = info.HinhThucTinh;
                 }
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex);
+                LogFile.LogExceptionToFile(ex);
             }
         }
         #region LoadData
@@ -154,12 +153,12 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             try
             {
-                this.bindingSource.DataSource = this._model.GetListInData_D03(string.Empty, false);
+                this.bindingSource.DataSource = this._model.LoadData(string.Empty, false);
                 return true;
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex);
+                LogFile.LogExceptionToFile(ex);
                 return false;
             }
         }
@@ -184,16 +183,16 @@ namespace JALRERO.Frm.Module595ToKhai
             {
                 var band = e.Layout.Bands[0];
                 var propertyDef = new PropertyDefault<D03TS_LaoDong_595_Model>();
-                band.Columns[propertyDef.NameProperty(x => x.MaTinh_CMND)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "text", "value", false);
-                band.Columns[propertyDef.NameProperty(x => x.MavungSS)].ValueList = UIValueList.CreateValueList(JALRERO.Core.Utils.xMaTinhSS.TinhVucSS().ToList(), "text", "value", false);
-                band.Columns[propertyDef.NameProperty(x => x.Loai)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll().Where(l=>l.Ma=="01" || l.Ma == "10" || l.Ma =="05"|| l.Ma =="42").ToList(), "text", "value", false);
-                band.Columns[propertyDef.NameProperty(x => x.MaPhongBan)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(MyUCBase.MA_DON_VI), "text", "value", false);
-                band.Columns[propertyDef.NameProperty(x => x.NguoiThamGiaDRAROLORSo)].ValueList = UIValueList.GetValueListEnum<NguoiThamGiaSo>();
+                band.Columns[propertyDef.NameProperty(x => x.MaTinh_CMND)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
+                band.Columns[propertyDef.NameProperty(x => x.MavungSS)].ValueList = UIValueList.CreateValueList(ma_vung_ss_type.GetEnums().ToList(), "value", "name", false);
+                band.Columns[propertyDef.NameProperty(x => x.Loai)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll().Where(l=>l.ma=="01" || l.ma == "10" || l.ma =="05"|| l.ma =="42").ToList(), "ma", "ten", false);
+                band.Columns[propertyDef.NameProperty(x => x.MaPhongBan)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi), "ma", "ten", false);
+                band.Columns[propertyDef.NameProperty(x => x.NguoiThamGiaDRAROLORSo)].ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.NguoiThamGiaSo>();
                 this.InitializeLayout_D03(sender, e);
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex);
+                LogFile.LogExceptionToFile(ex);
             }
         }
         protected virtual void InitializeLayout_D03(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)

@@ -27,8 +27,7 @@ namespace JALRERO.Frm.Module595ToKhai
         /// <summary>
         /// PropertyDefault lấy mapping D03
         /// </summary>
-        protected PropertyDefault<D03TS_LaoDong_595_Model> _mapD03LaoDong = PropertyDefault
-                                    .Set<D03TS_LaoDong_595_Model>();
+        protected PropertyDefault<D03TS_LaoDong_595_Model> _mapD03LaoDong = new PropertyDefault<D03TS_LaoDong_595_Model>();
 
         private System.ComponentModel.IContainer components = null;
 
@@ -235,7 +234,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 }
                 catch (Exception ex)
                 {
-                    LogFile.LogExceptionAddMessage(ex);
+                    LogFile.LogExceptionToFile(ex);
                 }
             }
 
@@ -259,7 +258,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 }
                 catch (Exception ex)
                 {
-                    LogFile.LogExceptionAddMessage(ex);
+                    LogFile.LogExceptionToFile(ex);
                 }
             }
         }

@@ -17,6 +17,7 @@ using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
+using JALRERO.SignService;
 using DataObject;
 using FX.Core;
 using LORSANIA.Data;
@@ -268,10 +269,10 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                                 return;
                             }
 
-                            SignAllUtil signUtil = new SignAllUtil();
-
-                            String msg = "";
-                            if (signUtil.SignToKhai(dkIvan.FilePath, certUtil.certificate, out msg, "hdrRoot", CharacterSigning.SIGNATURE_VALUE, true) != EKy.Success)
+                            // SignAllUtil.SignToKhai names its output file and nodes by hidden strings: SOLDAZO's SignXML signs
+                            // the file into the unit's signature node CKy_Dvi (as KetXuatWinform does).
+                            String msg = Path.Combine(Path.GetDirectoryName(dkIvan.FilePath), Path.GetFileNameWithoutExtension(dkIvan.FilePath) + "_signed.xml");
+                            if (SOLDAZO.SignXML.SimpleSignXML(dkIvan.FilePath, msg, certUtil.certificate, "sigid", "proid", "/Hoso/CKy_Dvi") != 0)
                             {
                                 return;
                             }
@@ -414,6 +415,25 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         protected virtual bool ValidateData()
         {
             return false;
+        }
+
+        /// <summary>
+        /// Bố cục các màn hình đăng ký: đặt các cặp (nhãn, ô nhập) thành hàng trong khung từ dòng top; trả về dòng kế tiếp.
+        /// </summary>
+        protected static int XepHang(Control khung, int top, params Control[] capNhanO)
+        {
+            for (int i = 0; i < capNhanO.Length; i += 2)
+            {
+                capNhanO[i].SetBounds(10, top + 3, 200, 20);
+                khung.Controls.Add(capNhanO[i]);
+                if (i + 1 < capNhanO.Length && capNhanO[i + 1] != null)
+                {
+                    capNhanO[i + 1].SetBounds(215, top, 420, 22);
+                    khung.Controls.Add(capNhanO[i + 1]);
+                }
+                top += 27;
+            }
+            return top;
         }
 
         protected override void Dispose(bool disposing)

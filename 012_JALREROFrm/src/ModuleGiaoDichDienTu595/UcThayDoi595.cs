@@ -99,10 +99,10 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
             try
             {
                 MessageResult msg = default(MessageResult);
-                bool kyQuaToken = Convert.ToString(ConfigHelper.Instance.GetValue("CheDoKySo", null)) == "1";
+                bool kyQuaToken = Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["CheDoKySo"]) == "1";
                 if (kyQuaToken)
                 {
-                    msg = TokenHelper.CheckToken();
+                    msg = TokenUtil.CheckToken();
                     if (msg != default(MessageResult))
                     {
                         ZMessageNotify.OkError(JALRERO.Enum.EnumHelper.GetDescription(msg), "Thông báo!");
@@ -111,7 +111,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 }
                 certUtil = new CertUtil();
                 _text = "";
-                if (!certUtil.GetCert(Settings.Default.SerialChungThu, ref _text, ""))
+                if (!certUtil.GetCert(txtMaSoThue.Text, out _text, txtSerial.Text))
                 {
                     _text = string.IsNullOrWhiteSpace(_text) ? "Không thể kết nối tới USB Token!" : _text;
                     ZMessageNotify.OkStop(_text, "Lỗi!");
@@ -119,7 +119,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 }
                 if (kyQuaToken)
                 {
-                    msg = TokenHelper.CheckCertificate(certUtil.Certificate);
+                    msg = TokenUtil.IsValidCertificate(certUtil.Certificate);
                     if (msg != default(MessageResult))
                     {
                         ZMessageNotify.OkError(JALRERO.Enum.EnumHelper.GetDescription(msg), "Thông báo!");
@@ -188,9 +188,9 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 			panelChungThu.Enabled = true;
 			txtTenDonVi.Text = "";
 			txtCoQuanJALRERO.Text = "";
-			txtTenDonVi.Text = Settings.Default.TenDonVi;
-			txtMaDonVi.Text = Settings.Default.MaDonVi;
-			txtTenVietTat.Text = Settings.Default.TenVietTat.ToUpper();
+			txtTenDonVi.Text = CurrentContext.ThongTinChung.TenDonVi;
+			txtMaDonVi.Text = CurrentContext.ThongTinChung.MaDonVi;
+			txtTenVietTat.Text = (CurrentContext.ThongTinChung.TenDonVi ?? "").ToUpper();
 			txtMaSoThue.Text = _dangkyDichvu.ma_so_thue;
 			ccJalreRo = Resolve<IdmCQBHXHService>().Query
 				.Where(x => x.ma == _dangkyDichvu.ma_co_quan_ql || x.ma_cu == _dangkyDichvu.ma_co_quan_ql)

@@ -20,14 +20,14 @@ namespace JALRERO.Frm.ModuleNhanSu
         private void en7Z0IQbgU(object a, InitializeLayoutEventArgs b)
         {
             Dictionary<string, CauHinhCotGrid> cauHinhCot;
-            UIGrid.FixGrid(kN4ZrjLtA4, false, false);
+            UIGrid.FixGrid(grvDanhSach, false, false);
 
             cauHinhCot = GetList.LoadCauHinhGrid("hmmmdLvJ6WsFecfpgb9");
             UltraGridBand band = b.Layout.Bands[0];
 
-            UIGrid.FixGridInTeamplate(kN4ZrjLtA4, cauHinhCot, out _, true);
+            UIGrid.FixGridInTeamplate(grvDanhSach, cauHinhCot, out _, true);
 
-            UltraGridColumn colChon = band.Columns[PxIZW1yT98.NameProperty(x => x.chon)];
+            UltraGridColumn colChon = band.Columns[propertyDefault.NameProperty(x => x.chon)];
 
             colChon.Header.CheckBoxVisibility = HeaderCheckBoxVisibility.WhenUsingCheckEditor;
             colChon.Header.CheckBoxAlignment = HeaderCheckBoxAlignment.Center;
@@ -45,19 +45,19 @@ namespace JALRERO.Frm.ModuleNhanSu
             colChon.AllowRowFiltering = DefaultableBoolean.True;
             colChon.Header.Fixed = true;
 
-            band.Columns[PxIZW1yT98.NameProperty(x => x.QuocTich)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmQuocGiaService>().GetAll(), "MaQuocGia", "TenQuocGia", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.GioiTinh)].ValueList = UIValueList.GetValueListEnum<GioiTinh>();
-            band.Columns[PxIZW1yT98.NameProperty(x => x.DanToc)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmDanTocService>().GetAll(), "MaDanToc",
+            band.Columns[propertyDefault.NameProperty(x => x.QuocTich)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmQuocGiaService>().GetAll(), "MaQuocGia", "TenQuocGia", false);
+            band.Columns[propertyDefault.NameProperty(x => x.GioiTinh)].ValueList = UIValueList.GetValueListEnum<GioiTinh>();
+            band.Columns[propertyDefault.NameProperty(x => x.DanToc)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmDanTocService>().GetAll(), "MaDanToc",
                  "Ten", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Matinh_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Matinh_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Mahuyen_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Mahuyen_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Maxa_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.Maxa_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.MaTinhBenhVien)]
+            band.Columns[propertyDefault.NameProperty(x => x.Matinh_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Matinh_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Maxa_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Maxa_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
+            band.Columns[propertyDefault.NameProperty(x => x.MaTinhBenhVien)]
                 .ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[PxIZW1yT98.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "Mabenh",
+            band.Columns[propertyDefault.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "Mabenh",
                     "Tenbenh", false);
         }
         private void YbjZswNnms(object a, KeyEventArgs b)
@@ -65,7 +65,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             if (b.KeyCode == Keys.Return)
             {
-                lEMZL1MbTT = 1;
+                currentPage = 1;
                 LoadGrid();
             }
         }
@@ -80,22 +80,22 @@ namespace JALRERO.Frm.ModuleNhanSu
         }
         private void hFPZVSui5d(object a, EventArgs b)
         {
-            lEMZL1MbTT = 1;
+            currentPage = 1;
             LoadGrid();
         }
         private void QAWZDlailf(object a, EventArgs b)
         {
-            lEMZL1MbTT--;
+            currentPage--;
             LoadGrid();
         }
         private void aqhZttXFHl(object a, EventArgs b)
         {
-            lEMZL1MbTT++;
+            currentPage++;
             LoadGrid();
         }
         private void nFAZaKjekU(object a, EventArgs b)
         {
-            lEMZL1MbTT = TotalPages();
+            currentPage = TotalPages();
             LoadGrid();
         }
 
@@ -107,7 +107,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             {
                 if (new FImportExcel595(chonFile.FileImportNhanSu, chonFile.m_SqlConfig).ShowDialog() == DialogResult.OK)
                 {
-                    lEMZL1MbTT = 1;
+                    currentPage = 1;
                     LoadComboBoxPhongBan();
                 }
             }

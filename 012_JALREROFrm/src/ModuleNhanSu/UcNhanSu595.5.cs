@@ -30,12 +30,12 @@ namespace JALRERO.Frm.ModuleNhanSu
     {
         public void LoadValueKCB(UltraGridRow ultraRow)
         {
-            Utils.UIValueList.GetVlstAuto(ultraRow.Cells[PxIZW1yT98.NameProperty(p => p.MaTinhBenhVien)], ultraRow.Cells[PxIZW1yT98.NameProperty(p => p.MaBenhVien)], Cap.None, null, null);
+            Utils.UIValueList.GetVlstAuto(ultraRow.Cells[propertyDefault.NameProperty(p => p.MaTinhBenhVien)], ultraRow.Cells[propertyDefault.NameProperty(p => p.MaBenhVien)], Cap.None, null, null);
         }
 
         private void grLienQuan_DoubleClickCell(object sender, DoubleClickCellEventArgs e)
         {
-            if (e.Cell.Column.Key == PxIZW1yT98.NameProperty(p => p.chon))
+            if (e.Cell.Column.Key == propertyDefault.NameProperty(p => p.chon))
             {
                 return;
             }
@@ -50,19 +50,19 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             List<NsLaoDongModel> list;
             FMessageConfirmWithCheckBox fMessageConfirmWithCheckBox;
-            if (kN4ZrjLtA4.Rows.Count == 0)
+            if (grvDanhSach.Rows.Count == 0)
             {
                 return;
             }
             list = new List<NsLaoDongModel>();
-            UltraGrid ultraGrid = kN4ZrjLtA4;
+            UltraGrid ultraGrid = grvDanhSach;
             foreach (UltraGridRow row in ultraGrid.Rows)
             {
-                if (!("True".Equals(row.Cells[PxIZW1yT98.NameProperty(p => p.chon)].Value.ToString())))
+                if (!("True".Equals(row.Cells[propertyDefault.NameProperty(p => p.chon)].Value.ToString())))
                 {
                     continue;
                 }
-                Guid id = (Guid)row.Cells[PxIZW1yT98.NameProperty(p => p.ID)].Value;
+                Guid id = (Guid)row.Cells[propertyDefault.NameProperty(p => p.ID)].Value;
                 nsLaoDong nsLaoDong = JDvZYkAZSa.Getbykey(id);
                 NsLaoDongModel item = new NsLaoDongModel();
                 ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(nsLaoDong, item, new string[0]);

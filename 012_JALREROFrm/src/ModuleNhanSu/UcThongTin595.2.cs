@@ -18,112 +18,105 @@ namespace JALRERO.Frm.ModuleNhanSu
         #region Methods
         public nsLaoDong GetNsLaoDong()
         {
-            _nsLaoDongModel.HoTen = txtHoTen.Text;
+            _nsLaoDongModel.HoTen = HoTen;
             _nsLaoDongModel.NgaySinh = txtNgaySinh.Text;
             _nsLaoDongModel.GioiTinh = cboGioiTinh.EditValue == null ? 0 : Convert.ToInt32(cboGioiTinh.EditValue.ToString());
-            _nsLaoDongModel.SoCMND = txtSoCMND.Text;
-            _nsLaoDongModel.MaQuocTich = cboQuocTich.EditValue == null ? String.Empty : cboQuocTich.EditValue.ToString();
-            _nsLaoDongModel.MaDanToc = cboDanToc.EditValue == null ? String.Empty : cboDanToc.EditValue.ToString();
-            _nsLaoDongModel.QueQuan = txtQueQuan.Text;
-            _nsLaoDongModel.MaTonGiao = cboTonGiao.EditValue == null ? String.Empty : cboTonGiao.EditValue.ToString();
-            _nsLaoDongModel.CCNS = cboCCNS.EditValue == null ? 0 : Convert.ToInt32(cboCCNS.EditValue.ToString());
-            _nsLaoDongModel.NoiCapCCCD = cboNoiCapCCCD.EditValue == null ? String.Empty : cboNoiCapCCCD.EditValue.ToString();
-            _nsLaoDongModel.MaNgheNghiep = cboNgheNghiep.EditValue == null ? String.Empty : cboNgheNghiep.EditValue.ToString();
-            _nsLaoDongModel.MaNoiLamViec = cboNoiLamViec.EditValue == null ? String.Empty : cboNoiLamViec.EditValue.ToString().Trim();
-            _nsLaoDongModel.TenNoiLamViec = _nsLaoDongModel.MaNoiLamViec;
+            _nsLaoDongModel.CMND = txtCMND.Text;
+            _nsLaoDongModel.QuocTich = cboQuocTich.EditValue == null ? String.Empty : cboQuocTich.EditValue.ToString();
+            _nsLaoDongModel.DanToc = cboDanToc.EditValue == null ? String.Empty : cboDanToc.EditValue.ToString();
+            _nsLaoDongModel.CCNS = cboViTriLamViec.EditValue == null ? 0 : Convert.ToInt32(cboViTriLamViec.EditValue.ToString());
+            _nsLaoDongModel.NoiCapCMND = txtNoiCapCMND.Text;
 
             if (cboTinhHKTT.EditValue != null)
             {
-                _nsLaoDongModel.MaTinhHKTT = (string)cboTinhHKTT.EditValue;
+                _nsLaoDongModel.Matinh_HK = (string)cboTinhHKTT.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaTinhHKTT = "";
+                _nsLaoDongModel.Matinh_HK = "";
             }
 
             if (cboHuyenHKTT.EditValue != null)
             {
-                _nsLaoDongModel.MaHuyenHKTT = (string)cboHuyenHKTT.EditValue;
+                _nsLaoDongModel.Mahuyen_HK = (string)cboHuyenHKTT.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaHuyenHKTT = "";
+                _nsLaoDongModel.Mahuyen_HK = "";
             }
 
             if (cboXaHKTT.EditValue != null)
             {
-                _nsLaoDongModel.MaXaHKTT = (string)cboXaHKTT.EditValue;
+                _nsLaoDongModel.Maxa_HK = (string)cboXaHKTT.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaXaHKTT = "";
+                _nsLaoDongModel.Maxa_HK = "";
             }
 
-            if (cboTinhNoiO.EditValue != null)
+            if (cboTinhLienHe.EditValue != null)
             {
-                _nsLaoDongModel.MaTinhNoiO = (string)cboTinhNoiO.EditValue;
+                _nsLaoDongModel.Matinh_NN = (string)cboTinhLienHe.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaTinhNoiO = "";
+                _nsLaoDongModel.Matinh_NN = "";
             }
 
-            if (cboHuyenNoiO.EditValue != null)
+            if (cboHuyenLienHe.EditValue != null)
             {
-                _nsLaoDongModel.MaHuyenNoiO = (string)cboHuyenNoiO.EditValue;
+                _nsLaoDongModel.Mahuyen_NN = (string)cboHuyenLienHe.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaHuyenNoiO = "";
+                _nsLaoDongModel.Mahuyen_NN = "";
             }
 
             if (cboXaNoiO.EditValue != null)
             {
-                _nsLaoDongModel.MaXaNoiO = (string)cboXaNoiO.EditValue;
+                _nsLaoDongModel.Maxa_NN = (string)cboXaNoiO.EditValue;
             }
             else
             {
-                _nsLaoDongModel.MaXaNoiO = "";
+                _nsLaoDongModel.Maxa_NN = "";
             }
 
-            _nsLaoDongModel.SoDienThoai = txtSoDienThoai.Text;
-            _nsLaoDongModel.NgayCapNhat = Convert.ToString(DateTime.Now);
+            _nsLaoDongModel.SoDienThoai = txtDienThoai.Text;
 
-            if (cboNoiSinh.EditValue != null)
+            if (cboTinhKhaiSinh.EditValue != null)
             {
-                _nsLaoDongModel.NoiSinh = (string)cboNoiSinh.EditValue;
+                _nsLaoDongModel.Matinh_KS = (string)cboTinhKhaiSinh.EditValue;
             }
             else
             {
-                _nsLaoDongModel.NoiSinh = "";
+                _nsLaoDongModel.Matinh_KS = "";
             }
 
             if (cboTinh.EditValue != null)
             {
-                _nsLaoDongModel.Ma_TinhNganHang = (string)cboTinh.EditValue;
+                _nsLaoDongModel.MaTinhNganHang = (string)cboTinh.EditValue;
             }
             else
             {
-                _nsLaoDongModel.Ma_TinhNganHang = "";
+                _nsLaoDongModel.MaTinhNganHang = "";
             }
 
             if (cboNganHang.EditValue != null)
             {
-                _nsLaoDongModel.Ma_NganHang = (string)cboNganHang.EditValue;
+                _nsLaoDongModel.MaNganHang = (string)cboNganHang.EditValue;
             }
             else
             {
-                _nsLaoDongModel.Ma_NganHang = "";
+                _nsLaoDongModel.MaNganHang = "";
             }
 
-            _nsLaoDongModel.So_TK = txtTaiKhoan.Text;
-            _nsLaoDongModel.Email = txtEmail.Text;
+            _nsLaoDongModel.SoTaiKhoan = txtTaiKhoan.Text;
             return _nsLaoDongModel;
         }
 
         public bool ValidateNgayThangNamSinh()
         {
-            _nsLaoDongModel.CCNS = cboCCNS.EditValue == null ? 0 : Convert.ToInt32(cboCCNS.EditValue.ToString());
+            _nsLaoDongModel.CCNS = cboViTriLamViec.EditValue == null ? 0 : Convert.ToInt32(cboViTriLamViec.EditValue.ToString());
             _nsLaoDongModel.NgaySinh = txtNgaySinh.Text;
             bool isSuccess = true;
             int? CCNS = _nsLaoDongModel.CCNS;
@@ -220,10 +213,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                 }
             }
 
-            errorProvider1.Clear();
+            errorProvider.Clear();
             if (!isSuccess)
             {
-                errorProvider1.SetError(txtNgaySinh, "Ngày sinh không hợp lệ");
+                errorProvider.SetError(txtNgaySinh, "Ngày sinh không hợp lệ");
                 ZMessageNotify.OkInformation(@"Ngày sinh không hợp lệ", "Thông báo");
             }
             return isSuccess;
@@ -246,9 +239,9 @@ namespace JALRERO.Frm.ModuleNhanSu
             IdmHuyenService huyenService = IoC.Resolve<IdmHuyenService>();
             if (sender == cboTinhHKTT)
             {
-                if (cboTinhNoiO.EditValue == null)
+                if (cboTinhLienHe.EditValue == null)
                 {
-                    cboTinhNoiO.Value = cboTinhHKTT.EditValue;
+                    cboTinhLienHe.Value = cboTinhHKTT.EditValue;
                 }
                 if (cboTinhHKTT.EditValue != null)
                 {
@@ -259,19 +252,19 @@ namespace JALRERO.Frm.ModuleNhanSu
                     UICombo.SetDataSource(cboHuyenHKTT, huyenService.GetListByMa(cboTinhHKTT.EditValue.ToString()), "Ma", "Ten");
                 }
             }
-            else if (sender == cboTinhNoiO)
+            else if (sender == cboTinhLienHe)
             {
                 if (cboTinhHKTT.EditValue == null)
                 {
-                    cboTinhHKTT.Value = cboTinhNoiO.EditValue;
+                    cboTinhHKTT.Value = cboTinhLienHe.EditValue;
                 }
-                if (cboTinhNoiO.EditValue != null)
+                if (cboTinhLienHe.EditValue != null)
                 {
-                    cboHuyenNoiO.Value = null;
+                    cboHuyenLienHe.Value = null;
                     cboXaNoiO.Value = null;
                     cboXaNoiO.DataSource = null;
                     cboXaNoiO.ResetText();
-                    UICombo.SetDataSource(cboHuyenNoiO, huyenService.GetListByMa(cboTinhNoiO.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboHuyenLienHe, huyenService.GetListByMa(cboTinhLienHe.EditValue.ToString()), "Ma", "Ten");
                 }
             }
         }
@@ -281,9 +274,9 @@ namespace JALRERO.Frm.ModuleNhanSu
             IdmXaService xaService = IoC.Resolve<IdmXaService>();
             if (sender == cboHuyenHKTT)
             {
-                if (cboHuyenNoiO.EditValue == null)
+                if (cboHuyenLienHe.EditValue == null)
                 {
-                    cboHuyenNoiO.Value = cboHuyenHKTT.EditValue;
+                    cboHuyenLienHe.Value = cboHuyenHKTT.EditValue;
                 }
                 if (cboHuyenHKTT.EditValue != null)
                 {
@@ -291,16 +284,16 @@ namespace JALRERO.Frm.ModuleNhanSu
                     UICombo.SetDataSource(cboXaHKTT, xaService.GetListByMa(cboTinhHKTT.EditValue.ToString(), cboHuyenHKTT.EditValue.ToString()), "Ma", "Ten");
                 }
             }
-            else if (sender == cboHuyenNoiO)
+            else if (sender == cboHuyenLienHe)
             {
                 if (cboHuyenHKTT.EditValue == null)
                 {
-                    cboHuyenHKTT.Value = cboHuyenNoiO.EditValue;
+                    cboHuyenHKTT.Value = cboHuyenLienHe.EditValue;
                 }
-                if (cboHuyenNoiO.EditValue != null)
+                if (cboHuyenLienHe.EditValue != null)
                 {
                     cboXaNoiO.Value = null;
-                    UICombo.SetDataSource(cboXaNoiO, xaService.GetListByMa(cboTinhNoiO.EditValue.ToString(), cboHuyenNoiO.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboXaNoiO, xaService.GetListByMa(cboTinhLienHe.EditValue.ToString(), cboHuyenLienHe.EditValue.ToString()), "Ma", "Ten");
                 }
             }
         }

@@ -9,23 +9,23 @@ namespace JALRERO.Frm.ModuleNhanSu
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private void SyncCombo_ValueChanged(object obj, System.EventArgs args) {
-      if ((object)ANZX3h8o4d != obj) {
-        if ((object)I67Xx1WjGt != obj)
+      if ((object)cboTinhLienHe != obj) {
+        if ((object)cboTinhKhaiSinh != obj)
           return;
-        if (ANZX3h8o4d.Value != null)
+        if (cboTinhLienHe.Value != null)
           return;
-        ANZX3h8o4d.Value = I67Xx1WjGt.Value;
+        cboTinhLienHe.Value = cboTinhKhaiSinh.Value;
       } else {
-        if (I67Xx1WjGt.Value != null)
+        if (cboTinhKhaiSinh.Value != null)
           return;
-        I67Xx1WjGt.Value = ANZX3h8o4d.Value;
+        cboTinhKhaiSinh.Value = cboTinhLienHe.Value;
       }
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing) {
-      if (disposing && HOD2FbCf5v != null)
-        HOD2FbCf5v.Dispose();
+      if (disposing && components != null)
+        components.Dispose();
       base.Dispose(disposing);
     }
 

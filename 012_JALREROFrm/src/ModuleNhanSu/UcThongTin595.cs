@@ -69,11 +69,13 @@ namespace JALRERO.Frm.ModuleNhanSu
             _insPhongBan595Service = FX.Core.IoC.Resolve<InsPhongBan595Service>();
             errorProvider = new ErrorProvider();
             InitializeComponent();
+            InitializeThongTinKhac();
             _nsLaoDongModel = nsLaoDongModel;
             if (errorProvider != null) errorProvider.Clear();
             errorProvider.BlinkRate = 0;
             LoadComboBoxData();
             BindData();
+            BindThongTinKhac();
             errorProvider.BlinkRate = 5;
         }
         #endregion
@@ -82,11 +84,11 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             try
             {
-                UICombo.InitValueList(cboGioiTinh, UIValueList.GetValueListEnum<GioiTinh>());
+                cboGioiTinh.ValueList = UIValueList.GetValueListEnum<GioiTinh>();
                 List<nsPhongBan595> listPhongBan = _insPhongBan595Service.LayDanhSachPhongBan(JALRERO.Frm.SessionObject.ConfigObject.MaJALRERO);
 
                 UICombo.SetDataSource(cboTinhKhaiSinh, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
-                UICombo.SetDataSource(cboPhongBan, listPhongBan);
+                UICombo.SetDataSource(cboPhongBan, listPhongBan, "ID", "ten");
                 UICombo.SetDataSource(cboTinhLienHe, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
                 UICombo.SetDataSource(cboVung, FX.Core.IoC.Resolve<IdmVungLTTService>().GetAll(), "Ma", "Ten");
                 UICombo.SetDataSource(cboViTriLamViec, FX.Core.Common.EnumDropDown.ViTriLamViec._DropDown().ToList(), "id", "ten");
@@ -95,8 +97,6 @@ namespace JALRERO.Frm.ModuleNhanSu
                 UICombo.SetDataSource(cboQuocTich, FX.Core.IoC.Resolve<IdmQuocGiaService>().GetAll(), "Ma", "Ten");
                 UICombo.SetDataSource(cboHinhThucNhan, FX.Core.IoC.Resolve<IdmHinhThucNhanService>().GetAll(), "Ma", "Ten");
                 UICombo.SetDataSource(cboDanToc, FX.Core.IoC.Resolve<IdmDanTocService>().GetAll(), "Ma", "Ten");
-                cboPhongBan.DisplayMember = "Ten";
-                cboPhongBan.ValueMember = "Ma";
                 cboPhongBan.Value = JALRERO.Frm.SessionObject.ConfigObject.MaPhongBan;
             }
             catch (Exception ex)
@@ -118,42 +118,38 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     _nsLaoDongModel.GioiTinh = 1;
                 }
-                if (string.IsNullOrEmpty(_nsLaoDongModel.Toc))
+                if (string.IsNullOrEmpty(_nsLaoDongModel.DanToc))
                 {
-                    _nsLaoDongModel.Toc = "1";
+                    _nsLaoDongModel.DanToc = "1";
                 }
                 if (string.IsNullOrEmpty(_nsLaoDongModel.QuocTich))
                 {
                     _nsLaoDongModel.QuocTich = "MA_QUOC_TICH";
                 }
-                if (string.IsNullOrEmpty(_nsLaoDongModel.MaChucDanh))
+                if (string.IsNullOrEmpty(_nsLaoDongModel.ChucVu))
                 {
-                    _nsLaoDongModel.MaChucDanh = string.Empty;
+                    _nsLaoDongModel.ChucVu = string.Empty;
                 }
                 cboGioiTinh.Value = _nsLaoDongModel.GioiTinh;
-                txtHo.Text = _nsLaoDongModel.Ho;
-                txtTen.Text = _nsLaoDongModel.Ten;
-                cboEmail.Value = _nsLaoDongModel.Email;
-                txtCMND.Text = _nsLaoDongModel.CMND;
-                cboPhongBan.Text = _nsLaoDongModel.MaPhongBan;
-                cboDanToc.Value = _nsLaoDongModel.Toc;
-                cboMaViTri.Value = _nsLaoDongModel.MaViTri;
-                txtDienThoai.Value = _nsLaoDongModel.DienThoai;
+                txtHo.Text = TachHo(_nsLaoDongModel.HoTen);
+                txtTen.Text = TachTen(_nsLaoDongModel.HoTen);
+                                txtCMND.Text = _nsLaoDongModel.CMND;
+                cboPhongBan.Value = _nsLaoDongModel.MaPhongBan;
+                cboDanToc.Value = _nsLaoDongModel.DanToc;
+                                txtDienThoai.Value = _nsLaoDongModel.SoDienThoai;
                 cboViTriLamViec.Value = _nsLaoDongModel.CCNS;
-                cboVung.Value = _nsLaoDongModel.MaVung;
+                cboVung.Value = _nsLaoDongModel.MavungLTT;
                 txtNoiCapCMND.Value = _nsLaoDongModel.NoiCapCMND;
                 txtNgayCapCMND.Text = _nsLaoDongModel.NgayCapCMND;
-                cboChucDanh.Value = _nsLaoDongModel.MaChucDanh;
+                cboChucDanh.Value = _nsLaoDongModel.ChucVu;
                 cboQuocTich.Value = _nsLaoDongModel.QuocTich;
-                cboSoJALRERO.Value = _nsLaoDongModel.SoJALRERO;
-                cboToQuan.Value = _nsLaoDongModel.DqToQuan;
-                cboCapBac.Value = _nsLaoDongModel.DqMaCapBac;
-                cboHinhThucNhan.Value = _nsLaoDongModel.MaHinhThucNhan;
-                cboTinhLienHe.Value = _nsLaoDongModel.MaTinhLH;
-                cboHuyenLienHe.Value = _nsLaoDongModel.MaHuyenLH;
-                txtDiaChi.Text = _nsLaoDongModel.DiaChi;
-                cboTinhKhaiSinh.Value = _nsLaoDongModel.MaTinhKS;
-                txtGhiChu.Text = _nsLaoDongModel.GhiChu;
+                cboSoJALRERO.Value = _nsLaoDongModel.MasoJALRERO;
+                                                cboHinhThucNhan.Value = _nsLaoDongModel.HinhThucNhan;
+                cboTinhLienHe.Value = _nsLaoDongModel.Matinh_NN;
+                cboHuyenLienHe.Value = _nsLaoDongModel.Mahuyen_NN;
+                txtDiaChi.Text = _nsLaoDongModel.Diachi_NN;
+                cboTinhKhaiSinh.Value = _nsLaoDongModel.Matinh_KS;
+                txtGhiChu.Text = _nsLaoDongModel.Ghichu;
             }
             catch (Exception ex)
             {

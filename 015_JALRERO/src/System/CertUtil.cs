@@ -370,6 +370,31 @@ namespace System
             public string NhaCungCap { get; set; }
         }
 
+        // Thông tin chứng thư đã lấy (GetCert), theo tên các màn hình đăng ký 595 gọi.
+        public DateTime ValidFrom { get { return certificate.NotBefore; } }
+        public DateTime ValidTo { get { return certificate.NotAfter; } }
+        public string SerialNumber { get { return certificate.SerialNumber; } }
+        public string Subject { get { return TenChuTheCTS; } }
+        public string Issuer { get { return TenToChucCapCKS; } }
+        public string HoTen { get { return TenChuTheCTS; } }
+
+        /// <summary>Số CMND/CCCD trong chủ thể của chứng thư (phần "CMND:" hoặc "CCCD:"), rỗng khi không có.</summary>
+        public string SoCMND
+        {
+            get
+            {
+                var loai = new[] { "CMND:", "CCCD:" };
+                string part = (certificate.SubjectName.Name ?? "").Split(',').FirstOrDefault(x => loai.Any(l => x.ToUpper().Contains(l)));
+                return part == null ? "" : Regex.Replace(part.ToUpper().Split(loai, StringSplitOptions.None).Last(), @"[^0-9a-zA-Z]", "");
+            }
+        }
+
+        public DateTime GetExpirationDate() { return ValidTo; }
+        public DateTime GetSignDate() { return ValidFrom; }
+        public string GetIssuerName() { return Issuer; }
+        public string GetSubjectDisplayName() { return Subject; }
+        public string GetSerialNumber() { return SerialNumber; }
+
         public string SignPdf(string fileExport)
         {
             string fileExportSigned = Path.GetDirectoryName(fileExport) + "//" + Path.GetFileNameWithoutExtension(fileExport) + "_signed" + Path.GetExtension(fileExport);

@@ -10,6 +10,8 @@ namespace JALRERO.Core.Domain
     {
         public virtual string ma_so { get; set; }
         public virtual string ho_ten { get; set; }
+        public virtual string ho { get; set; }
+        public virtual string ten { get; set; }
         public virtual string ngay_sinh { get; set; }
         public virtual string gioi_tinh { get; set; }
         public virtual string dan_toc { get; set; }

@@ -10,5 +10,9 @@ namespace JALRERO.Utils
         public string dataType { get; set; }
         public string title { get; set; }
         public bool required { get; set; }
+        /// <summary>Thuộc tính nhận giá trị (khóa của bảng mapping khi nhập excel nhân sự).</summary>
+        public string PropertyName { get; set; }
+        /// <summary>Cột của lưới xem trước: Key = thuộc tính, Value = tiêu đề.</summary>
+        public MappingItem595.ColumnItem Column { get; set; }
     }
 }

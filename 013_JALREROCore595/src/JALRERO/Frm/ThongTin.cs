@@ -117,6 +117,14 @@ namespace JALRERO.Frm
         public String Email { get; set; }
 
         /// <summary>
+        /// Người đại diện, chức vụ, người liên hệ, điện thoại cố định (màn hình ngừng IVAN khác)
+        /// </summary>
+        public String NguoiDaiDien { get; set; }
+        public String ChucVu { get; set; }
+        public String NguoiLienHe { get; set; }
+        public String DienThoaiCoDinh { get; set; }
+
+        /// <summary>
         /// Năm tài chính
         /// </summary>
         public String NamTaiChinh { get; set; }

@@ -1,0 +1,389 @@
+namespace JALRERO.Frm
+{
+    // Designer code of the Hà Nội e-service registration screen (fields named as its handlers in .2/.4 use them).
+    partial class FDangKySD_HN
+    {
+        /// <summary>Required designer method.</summary>
+        private void InitializeComponent()
+        {
+            this.lblMaDonVi = new Infragistics.Win.Misc.UltraLabel();
+            this.bv9VVdA771 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblTenDonVi = new Infragistics.Win.Misc.UltraLabel();
+            this.nfyVkfnwg3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
+            this.RLsViHIOxM = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
+            this.xIHVJUuU46 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
+            this.GV7Ve8Ex1R = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
+            this.JffV1pTOUH = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
+            this.WNEVpLlYFO = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
+            this.InFVWtf3bI = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
+            this.adBVYKGZab = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
+            this.TmbVBojVqi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
+            this.xgSVGH57sI = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.nuKVv8xGjP = new Infragistics.Win.Misc.UltraLabel();
+            this.EriVoEusZS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.JvOVPJOyBd = new Infragistics.Win.Misc.UltraLabel();
+            this.cjLVyN4ZBL = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.A7yVMpE9gU = new Infragistics.Win.Misc.UltraLabel();
+            this.WvuV8X0mWr = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.xl9V48Ch0L = new Infragistics.Win.Misc.UltraLabel();
+            this.qKdVb0Z4Nl = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.uYKVC8n797 = new Infragistics.Win.Misc.UltraButton();
+            this.M2YVQiDAPo = new Infragistics.Win.Misc.UltraButton();
+            this.btnDong = new Infragistics.Win.Misc.UltraButton();
+            this.pnlMain = new System.Windows.Forms.Panel();
+            this.pnlMain.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // lblMaDonVi
+            //
+            this.lblMaDonVi.Location = new System.Drawing.Point(16, 19);
+            this.lblMaDonVi.Name = "lblMaDonVi";
+            this.lblMaDonVi.Size = new System.Drawing.Size(220, 20);
+            this.lblMaDonVi.TabIndex = 0;
+            this.lblMaDonVi.Text = "Mã đơn vị";
+            //
+            // bv9VVdA771
+            //
+            this.bv9VVdA771.Location = new System.Drawing.Point(240, 16);
+            this.bv9VVdA771.Name = "bv9VVdA771";
+            this.bv9VVdA771.Size = new System.Drawing.Size(460, 22);
+            this.bv9VVdA771.TabIndex = 1;
+            //
+            // lblTenDonVi
+            //
+            this.lblTenDonVi.Location = new System.Drawing.Point(16, 49);
+            this.lblTenDonVi.Name = "lblTenDonVi";
+            this.lblTenDonVi.Size = new System.Drawing.Size(220, 20);
+            this.lblTenDonVi.TabIndex = 2;
+            this.lblTenDonVi.Text = "Tên đơn vị";
+            //
+            // nfyVkfnwg3
+            //
+            this.nfyVkfnwg3.Location = new System.Drawing.Point(240, 46);
+            this.nfyVkfnwg3.Name = "nfyVkfnwg3";
+            this.nfyVkfnwg3.Size = new System.Drawing.Size(460, 22);
+            this.nfyVkfnwg3.TabIndex = 3;
+            //
+            // lblMaSoThue
+            //
+            this.lblMaSoThue.Location = new System.Drawing.Point(16, 79);
+            this.lblMaSoThue.Name = "lblMaSoThue";
+            this.lblMaSoThue.Size = new System.Drawing.Size(220, 20);
+            this.lblMaSoThue.TabIndex = 4;
+            this.lblMaSoThue.Text = "Mã số thuế";
+            //
+            // RLsViHIOxM
+            //
+            this.RLsViHIOxM.Location = new System.Drawing.Point(240, 76);
+            this.RLsViHIOxM.Name = "RLsViHIOxM";
+            this.RLsViHIOxM.Size = new System.Drawing.Size(460, 22);
+            this.RLsViHIOxM.TabIndex = 5;
+            //
+            // lblCoQuanQuanLy
+            //
+            this.lblCoQuanQuanLy.Location = new System.Drawing.Point(16, 109);
+            this.lblCoQuanQuanLy.Name = "lblCoQuanQuanLy";
+            this.lblCoQuanQuanLy.Size = new System.Drawing.Size(220, 20);
+            this.lblCoQuanQuanLy.TabIndex = 6;
+            this.lblCoQuanQuanLy.Text = "Cơ quan BHXH quản lý";
+            //
+            // xIHVJUuU46
+            //
+            this.xIHVJUuU46.Location = new System.Drawing.Point(240, 106);
+            this.xIHVJUuU46.Name = "xIHVJUuU46";
+            this.xIHVJUuU46.Size = new System.Drawing.Size(460, 22);
+            this.xIHVJUuU46.TabIndex = 7;
+            //
+            // lblTenChuThe
+            //
+            this.lblTenChuThe.Location = new System.Drawing.Point(16, 139);
+            this.lblTenChuThe.Name = "lblTenChuThe";
+            this.lblTenChuThe.Size = new System.Drawing.Size(220, 20);
+            this.lblTenChuThe.TabIndex = 8;
+            this.lblTenChuThe.Text = "Tên chủ thể chứng thư số";
+            //
+            // GV7Ve8Ex1R
+            //
+            this.GV7Ve8Ex1R.Location = new System.Drawing.Point(240, 136);
+            this.GV7Ve8Ex1R.Name = "GV7Ve8Ex1R";
+            this.GV7Ve8Ex1R.Size = new System.Drawing.Size(460, 22);
+            this.GV7Ve8Ex1R.TabIndex = 9;
+            //
+            // lblToChucCap
+            //
+            this.lblToChucCap.Location = new System.Drawing.Point(16, 169);
+            this.lblToChucCap.Name = "lblToChucCap";
+            this.lblToChucCap.Size = new System.Drawing.Size(220, 20);
+            this.lblToChucCap.TabIndex = 10;
+            this.lblToChucCap.Text = "Tổ chức cấp chứng thư số";
+            //
+            // JffV1pTOUH
+            //
+            this.JffV1pTOUH.Location = new System.Drawing.Point(240, 166);
+            this.JffV1pTOUH.Name = "JffV1pTOUH";
+            this.JffV1pTOUH.Size = new System.Drawing.Size(460, 22);
+            this.JffV1pTOUH.TabIndex = 11;
+            //
+            // lblSoSerial
+            //
+            this.lblSoSerial.Location = new System.Drawing.Point(16, 199);
+            this.lblSoSerial.Name = "lblSoSerial";
+            this.lblSoSerial.Size = new System.Drawing.Size(220, 20);
+            this.lblSoSerial.TabIndex = 12;
+            this.lblSoSerial.Text = "Số serial chứng thư số";
+            //
+            // WNEVpLlYFO
+            //
+            this.WNEVpLlYFO.Location = new System.Drawing.Point(240, 196);
+            this.WNEVpLlYFO.Name = "WNEVpLlYFO";
+            this.WNEVpLlYFO.Size = new System.Drawing.Size(460, 22);
+            this.WNEVpLlYFO.TabIndex = 13;
+            //
+            // lblTuNgay
+            //
+            this.lblTuNgay.Location = new System.Drawing.Point(16, 229);
+            this.lblTuNgay.Name = "lblTuNgay";
+            this.lblTuNgay.Size = new System.Drawing.Size(220, 20);
+            this.lblTuNgay.TabIndex = 14;
+            this.lblTuNgay.Text = "Hiệu lực từ ngày";
+            //
+            // InFVWtf3bI
+            //
+            this.InFVWtf3bI.Location = new System.Drawing.Point(240, 226);
+            this.InFVWtf3bI.Name = "InFVWtf3bI";
+            this.InFVWtf3bI.Size = new System.Drawing.Size(160, 22);
+            this.InFVWtf3bI.TabIndex = 15;
+            //
+            // lblDenNgay
+            //
+            this.lblDenNgay.Location = new System.Drawing.Point(16, 259);
+            this.lblDenNgay.Name = "lblDenNgay";
+            this.lblDenNgay.Size = new System.Drawing.Size(220, 20);
+            this.lblDenNgay.TabIndex = 16;
+            this.lblDenNgay.Text = "Hiệu lực đến ngày";
+            //
+            // adBVYKGZab
+            //
+            this.adBVYKGZab.Location = new System.Drawing.Point(240, 256);
+            this.adBVYKGZab.Name = "adBVYKGZab";
+            this.adBVYKGZab.Size = new System.Drawing.Size(160, 22);
+            this.adBVYKGZab.TabIndex = 17;
+            //
+            // lblEmail
+            //
+            this.lblEmail.Location = new System.Drawing.Point(16, 289);
+            this.lblEmail.Name = "lblEmail";
+            this.lblEmail.Size = new System.Drawing.Size(220, 20);
+            this.lblEmail.TabIndex = 18;
+            this.lblEmail.Text = "Email";
+            //
+            // TmbVBojVqi
+            //
+            this.TmbVBojVqi.Location = new System.Drawing.Point(240, 286);
+            this.TmbVBojVqi.Name = "TmbVBojVqi";
+            this.TmbVBojVqi.Size = new System.Drawing.Size(460, 22);
+            this.TmbVBojVqi.TabIndex = 19;
+            //
+            // lblSoDienThoai
+            //
+            this.lblSoDienThoai.Location = new System.Drawing.Point(16, 319);
+            this.lblSoDienThoai.Name = "lblSoDienThoai";
+            this.lblSoDienThoai.Size = new System.Drawing.Size(220, 20);
+            this.lblSoDienThoai.TabIndex = 20;
+            this.lblSoDienThoai.Text = "Số điện thoại";
+            //
+            // xgSVGH57sI
+            //
+            this.xgSVGH57sI.Location = new System.Drawing.Point(240, 316);
+            this.xgSVGH57sI.Name = "xgSVGH57sI";
+            this.xgSVGH57sI.Size = new System.Drawing.Size(460, 22);
+            this.xgSVGH57sI.TabIndex = 21;
+            //
+            // nuKVv8xGjP
+            //
+            this.nuKVv8xGjP.Location = new System.Drawing.Point(16, 349);
+            this.nuKVv8xGjP.Name = "nuKVv8xGjP";
+            this.nuKVv8xGjP.Size = new System.Drawing.Size(220, 20);
+            this.nuKVv8xGjP.TabIndex = 22;
+            this.nuKVv8xGjP.Text = "Người giao dịch";
+            //
+            // EriVoEusZS
+            //
+            this.EriVoEusZS.Location = new System.Drawing.Point(240, 346);
+            this.EriVoEusZS.Name = "EriVoEusZS";
+            this.EriVoEusZS.Size = new System.Drawing.Size(460, 22);
+            this.EriVoEusZS.TabIndex = 23;
+            //
+            // JvOVPJOyBd
+            //
+            this.JvOVPJOyBd.Location = new System.Drawing.Point(16, 379);
+            this.JvOVPJOyBd.Name = "JvOVPJOyBd";
+            this.JvOVPJOyBd.Size = new System.Drawing.Size(220, 20);
+            this.JvOVPJOyBd.TabIndex = 24;
+            this.JvOVPJOyBd.Text = "Số CMND/CCCD";
+            //
+            // cjLVyN4ZBL
+            //
+            this.cjLVyN4ZBL.Location = new System.Drawing.Point(240, 376);
+            this.cjLVyN4ZBL.Name = "cjLVyN4ZBL";
+            this.cjLVyN4ZBL.Size = new System.Drawing.Size(460, 22);
+            this.cjLVyN4ZBL.TabIndex = 25;
+            //
+            // A7yVMpE9gU
+            //
+            this.A7yVMpE9gU.Location = new System.Drawing.Point(16, 409);
+            this.A7yVMpE9gU.Name = "A7yVMpE9gU";
+            this.A7yVMpE9gU.Size = new System.Drawing.Size(220, 20);
+            this.A7yVMpE9gU.TabIndex = 26;
+            this.A7yVMpE9gU.Text = "Ngày cấp";
+            //
+            // WvuV8X0mWr
+            //
+            this.WvuV8X0mWr.Location = new System.Drawing.Point(240, 406);
+            this.WvuV8X0mWr.Name = "WvuV8X0mWr";
+            this.WvuV8X0mWr.Size = new System.Drawing.Size(160, 22);
+            this.WvuV8X0mWr.TabIndex = 27;
+            //
+            // xl9V48Ch0L
+            //
+            this.xl9V48Ch0L.Location = new System.Drawing.Point(16, 439);
+            this.xl9V48Ch0L.Name = "xl9V48Ch0L";
+            this.xl9V48Ch0L.Size = new System.Drawing.Size(220, 20);
+            this.xl9V48Ch0L.TabIndex = 28;
+            this.xl9V48Ch0L.Text = "Nơi cấp";
+            //
+            // qKdVb0Z4Nl
+            //
+            this.qKdVb0Z4Nl.Location = new System.Drawing.Point(240, 436);
+            this.qKdVb0Z4Nl.Name = "qKdVb0Z4Nl";
+            this.qKdVb0Z4Nl.Size = new System.Drawing.Size(460, 22);
+            this.qKdVb0Z4Nl.TabIndex = 29;
+            //
+            // uYKVC8n797
+            //
+            this.uYKVC8n797.Location = new System.Drawing.Point(240, 476);
+            this.uYKVC8n797.Name = "uYKVC8n797";
+            this.uYKVC8n797.Size = new System.Drawing.Size(140, 28);
+            this.uYKVC8n797.TabIndex = 100;
+            this.uYKVC8n797.Text = "Đọc chứng thư số";
+            this.uYKVC8n797.Click += new System.EventHandler(this.OnReadCertificateClick);
+            //
+            // M2YVQiDAPo
+            //
+            this.M2YVQiDAPo.Location = new System.Drawing.Point(390, 476);
+            this.M2YVQiDAPo.Name = "M2YVQiDAPo";
+            this.M2YVQiDAPo.Size = new System.Drawing.Size(140, 28);
+            this.M2YVQiDAPo.TabIndex = 101;
+            this.M2YVQiDAPo.Text = "Đăng ký";
+            this.M2YVQiDAPo.Click += new System.EventHandler(this.OnSaveClick);
+            //
+            // btnDong
+            //
+            this.btnDong.Location = new System.Drawing.Point(540, 476);
+            this.btnDong.Name = "btnDong";
+            this.btnDong.Size = new System.Drawing.Size(140, 28);
+            this.btnDong.TabIndex = 102;
+            this.btnDong.Text = "Đóng";
+            this.btnDong.Click += new System.EventHandler(this.OnCloseClick);
+            //
+            // pnlMain
+            //
+            this.pnlMain.AutoScroll = true;
+            this.pnlMain.BackColor = System.Drawing.Color.White;
+            this.pnlMain.Controls.Add(this.bv9VVdA771);
+            this.pnlMain.Controls.Add(this.lblMaDonVi);
+            this.pnlMain.Controls.Add(this.nfyVkfnwg3);
+            this.pnlMain.Controls.Add(this.lblTenDonVi);
+            this.pnlMain.Controls.Add(this.RLsViHIOxM);
+            this.pnlMain.Controls.Add(this.lblMaSoThue);
+            this.pnlMain.Controls.Add(this.xIHVJUuU46);
+            this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
+            this.pnlMain.Controls.Add(this.GV7Ve8Ex1R);
+            this.pnlMain.Controls.Add(this.lblTenChuThe);
+            this.pnlMain.Controls.Add(this.JffV1pTOUH);
+            this.pnlMain.Controls.Add(this.lblToChucCap);
+            this.pnlMain.Controls.Add(this.WNEVpLlYFO);
+            this.pnlMain.Controls.Add(this.lblSoSerial);
+            this.pnlMain.Controls.Add(this.InFVWtf3bI);
+            this.pnlMain.Controls.Add(this.lblTuNgay);
+            this.pnlMain.Controls.Add(this.adBVYKGZab);
+            this.pnlMain.Controls.Add(this.lblDenNgay);
+            this.pnlMain.Controls.Add(this.TmbVBojVqi);
+            this.pnlMain.Controls.Add(this.lblEmail);
+            this.pnlMain.Controls.Add(this.xgSVGH57sI);
+            this.pnlMain.Controls.Add(this.lblSoDienThoai);
+            this.pnlMain.Controls.Add(this.EriVoEusZS);
+            this.pnlMain.Controls.Add(this.nuKVv8xGjP);
+            this.pnlMain.Controls.Add(this.cjLVyN4ZBL);
+            this.pnlMain.Controls.Add(this.JvOVPJOyBd);
+            this.pnlMain.Controls.Add(this.WvuV8X0mWr);
+            this.pnlMain.Controls.Add(this.A7yVMpE9gU);
+            this.pnlMain.Controls.Add(this.qKdVb0Z4Nl);
+            this.pnlMain.Controls.Add(this.xl9V48Ch0L);
+            this.pnlMain.Controls.Add(this.uYKVC8n797);
+            this.pnlMain.Controls.Add(this.M2YVQiDAPo);
+            this.pnlMain.Controls.Add(this.btnDong);
+            this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlMain.Location = new System.Drawing.Point(0, 0);
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Size = new System.Drawing.Size(760, 526);
+            this.pnlMain.TabIndex = 0;
+            //
+            // FDangKySD_HN
+            //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 526);
+            this.Controls.Add(this.pnlMain);
+            this.Name = "FDangKySD_HN";
+            this.Text = "Đăng ký sử dụng dịch vụ giao dịch điện tử (Hà Nội)";
+            this.pnlMain.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.ComponentModel.IContainer iRCVsMsPvF = null;
+        private System.Windows.Forms.Panel pnlMain;
+        private Infragistics.Win.Misc.UltraLabel lblMaDonVi;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor bv9VVdA771;
+        private Infragistics.Win.Misc.UltraLabel lblTenDonVi;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor nfyVkfnwg3;
+        private Infragistics.Win.Misc.UltraLabel lblMaSoThue;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor RLsViHIOxM;
+        private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor xIHVJUuU46;
+        private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor GV7Ve8Ex1R;
+        private Infragistics.Win.Misc.UltraLabel lblToChucCap;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor JffV1pTOUH;
+        private Infragistics.Win.Misc.UltraLabel lblSoSerial;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor WNEVpLlYFO;
+        private Infragistics.Win.Misc.UltraLabel lblTuNgay;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor InFVWtf3bI;
+        private Infragistics.Win.Misc.UltraLabel lblDenNgay;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor adBVYKGZab;
+        private Infragistics.Win.Misc.UltraLabel lblEmail;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor TmbVBojVqi;
+        private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor xgSVGH57sI;
+        private Infragistics.Win.Misc.UltraLabel nuKVv8xGjP;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor EriVoEusZS;
+        private Infragistics.Win.Misc.UltraLabel JvOVPJOyBd;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor cjLVyN4ZBL;
+        private Infragistics.Win.Misc.UltraLabel A7yVMpE9gU;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor WvuV8X0mWr;
+        private Infragistics.Win.Misc.UltraLabel xl9V48Ch0L;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor qKdVb0Z4Nl;
+        private Infragistics.Win.Misc.UltraButton uYKVC8n797;
+        private Infragistics.Win.Misc.UltraButton M2YVQiDAPo;
+        private Infragistics.Win.Misc.UltraButton btnDong;
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using global::Infragistics.Win.UltraWinGrid;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleToKhai;
+using JALRERO.Service595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Declarations
+{
+    /// <summary>
+    /// The D03-TS and D05-TS forms inside the batch host (UcDanhSachToKhai595), on the program's database.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class DeclarationFormScreensTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-declforms-" + Guid.NewGuid().ToString("N") + ".v6");
+
+        public DeclarationFormScreensTests()
+        {
+            AppDomain.CurrentDomain.SetData("path", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
+            DataServicesTests.OpenProgramDatabase(_db);
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", MaLoaiHinhKD = "01", DiaChi = "Hà Nội", DienThoai = "0900000001", Email = "a@b.vn" });
+        }
+
+        public void Dispose()
+        {
+            CurrentContext.Clear();
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); } catch (IOException) { }
+        }
+
+        private static UcDanhSachToKhai595 OpenHost(Form owner, string maThuTuc, int thang)
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595(maThuTuc, null))
+            {
+                dot = chon.LayDotKeKhai(thang, 2026);
+            }
+            ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
+            var host = new UcDanhSachToKhai595(dot, thuTuc);
+            owner.Controls.Add(host);
+            host.LoadAllForm(null);
+            return host;
+        }
+
+        /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
+        private static void AnswerYes(Form owner)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToList())
+            {
+                var buttons = box.Controls.OfType<Button>().ToList();
+                Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
+                if (yes != null)
+                    yes.PerformClick();
+            }
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// D03-TS, household object type: each member pays the base salary times the rate of their order (1st 100 %,
+        /// 2nd 70 %, 3rd 60 %...), and the amount shown is 4.5 % of it times the months, less the state's share.
+        /// The rows are saved by the host and come back when the batch is opened again.
+        /// </summary>
+        [Fact]
+        public void D03_HouseholdMembers_PayByTheirOrder_AndAreSaved()
+        {
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => AnswerYes(form);
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TS", 9);
+                Assert.True(host.ThemToKhai("tkD03"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "05";
+                Field<UltraCombo>(d03, "cbbLuongCoSo").Value = 2340000d;
+                var first = new D03TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", NguoiThamGiaDRAROLORSo = 1, Tiendong = 0, Sothang = 12, TyleNSNN = 0, Loai = 5 };
+                var second = new D03TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", NguoiThamGiaDRAROLORSo = 2, Tiendong = 0, Sothang = 12, TyleNSNN = 30, Loai = 5 };
+                d03.GetBindingSource.Add(first);
+                d03.GetBindingSource.Add(second);
+                d03.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+
+                Assert.Equal(2340000d, first.Tiendong);
+                Assert.Equal(1263600, first.TiendongHienThi);
+                Assert.Equal(1638000d, second.Tiendong);
+                Assert.Equal(619164, second.TiendongHienThi);
+
+                typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(host, new object[] { host, EventArgs.Empty });
+            }
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, "D03_TS", 9);
+                Assert.True(reopened.ThemToKhai("tkD03"));
+                var rows = ((IEnumerable<D03TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).OrderBy(r => r.HoTen).ToList();
+                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen));
+                Assert.Equal(1638000d, rows[1].Tiendong);
+            }
+        }
+
+        [Fact]
+        public void D05_OpensItsTab()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D05_TS", 4);
+                Assert.True(host.ThemToKhai("tkD05"));
+                Assert.Equal("tkD05", host.ToKhaiDangChon.GetType().Name);
+            }
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FX.Core;
+using Infragistics.Win.UltraWinEditors;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleNhanSu;
+using JALRERO.Interfaces595;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Personnel
+{
+    /// <summary>
+    /// The employee detail form (FNhanSuChiTiet595 with its panels) under Xvfb, on the business database and IoC of
+    /// DataServicesTests: add, edit and the checks that keep a wrong employee from being saved.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class EmployeeDetailTests : IDisposable
+    {
+        private const string Unit = "DV-01";
+
+        private readonly DataServicesTests _database = new DataServicesTests();
+        private readonly InsLaoDongService _employees;
+
+        public EmployeeDetailTests()
+        {
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", TenDangNhap = "donvi01", IdDonVi = Unit, MaDonVi = "TA0001A" });
+            _employees = IoC.Resolve<InsLaoDongService>();
+        }
+
+        public void Dispose()
+        {
+            CurrentContext.Clear();
+            _database.Dispose();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Presses Ghi and, if a message box comes up, its OK button; returns the box's text (null if none).</summary>
+        private static string PressSave(FNhanSuChiTiet595 form)
+        {
+            string message = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    Button ok = box.Controls.OfType<Button>().FirstOrDefault();
+                    if (ok == null) continue;
+                    timer.Stop();
+                    message = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+                    ok.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+            try { Field<Button>(form, "btnGhi").PerformClick(); }
+            finally { timer.Dispose(); }
+            Application.DoEvents();
+            return message;
+        }
+
+        private static void FillGeneral(FNhanSuChiTiet595 form, string ho, string ten, string phone)
+        {
+            UcThongTin595 panel = Field<UcThongTin595>(form, "ucThongTin");
+            Field<UltraTextEditor>(panel, "txtHo").Text = ho;
+            Field<UltraTextEditor>(panel, "txtTen").Text = ten;
+            Field<UltraTextEditor>(panel, "txtDienThoai").Text = phone;
+            Field<UltraComboEditor>(panel, "cboQuocTich").SelectedIndex = 0;
+            Field<UltraComboEditor>(panel, "cboDanToc").SelectedIndex = 0;
+            Field<UltraComboEditor>(panel, "cboVung").SelectedIndex = 0;
+            Field<UltraComboEditor>(panel, "cboPhongBan").SelectedIndex = 0;
+        }
+
+        [Fact]
+        public void Add_SavesTheNewEmployeeOfTheUnitWithItsInsurance()
+        {
+            IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            using (var form = new FNhanSuChiTiet595(null))
+            {
+                form.Show();
+                FillGeneral(form, "Nguyễn Văn", "An", "0912345678");
+                Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtNgaySinh").Text = "1990";
+                Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboViTriLamViec").Value = 2;
+                Field<UltraTextEditor>(Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO"), "txtMaSo").Text = "0101234567";
+
+                Assert.Null(PressSave(form));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            nsLaoDong saved = Assert.Single(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
+            Assert.Equal("Nguyễn Văn An", saved.HoTen);
+            Assert.Equal("1990", saved.NgaySinh);
+            Assert.Equal("0101234567", saved.MasoJALRERO);
+            Assert.Equal("0912345678", saved.SoDienThoai);
+        }
+
+        [Fact]
+        public void Edit_ChangesTheStoredEmployeeNotTheListRow()
+        {
+            string keToan = IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            nsLaoDong an = _employees.CreateNew(new nsLaoDong
+            {
+                ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", NgaySinh = "1990", CCNS = 2, GioiTinh = 1, MaPhongBan = keToan,
+                QuocTich = "VN", DanToc = "01", MavungLTT = "1", SoDienThoai = "0912345678"
+            });
+            // The list shows the department's name in MaPhongBan.
+            var row = new NsLaoDongModel { ID = an.ID, HoTen = an.HoTen, MaPhongBan = "Kế toán" };
+
+            using (var form = new FNhanSuChiTiet595(row))
+            {
+                form.Show();
+                UcThongTin595 panel = Field<UcThongTin595>(form, "ucThongTin");
+                Assert.Equal("Nguyễn Văn", Field<UltraTextEditor>(panel, "txtHo").Text);
+                Assert.Equal("An", Field<UltraTextEditor>(panel, "txtTen").Text);
+                Field<UltraTextEditor>(panel, "txtTen").Text = "Anh";
+                Field<UltraComboEditor>(panel, "cboQuocTich").SelectedIndex = 0;
+                Field<UltraComboEditor>(panel, "cboDanToc").SelectedIndex = 0;
+                Field<UltraComboEditor>(panel, "cboVung").SelectedIndex = 0;
+
+                Assert.Null(PressSave(form));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            nsLaoDong saved = Assert.Single(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
+            Assert.Equal(an.ID, saved.ID);
+            Assert.Equal("Nguyễn Văn Anh", saved.HoTen);
+            Assert.Equal(keToan, saved.MaPhongBan);
+        }
+
+        [Fact]
+        public void Save_RefusesAMissingNameABadPhoneAndABadMonth()
+        {
+            IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            using (var form = new FNhanSuChiTiet595(null))
+            {
+                form.Show();
+                FillGeneral(form, "Nguyễn Văn", "", "0912345678");
+                Assert.Contains("Vui lòng nhập đầy đủ thông tin bắt buộc!", PressSave(form));
+
+                FillGeneral(form, "Nguyễn Văn", "An", "1111111111");
+                Assert.Contains("Số điện thoại không hợp lệ!", PressSave(form));
+
+                FillGeneral(form, "Nguyễn Văn", "An", "0912345678");
+                Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtNgaySinh").Text = "1990";
+                Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboViTriLamViec").Value = 2;
+                Field<Control>(Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO"), "txtThangTu").Text = "13/2020";
+                Assert.Contains("Thông tin không hợp lệ", PressSave(form));
+
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Empty(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
+        }
+    }
+}
