@@ -1,4 +1,5 @@
 using JALRERO;
+using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Frm.Utils;
 using DataObject;
@@ -14,6 +15,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using IniFile = JALRERO.Frm.Utils.IniFile;
 
 namespace JALRERO.Frm
 {

@@ -22,28 +22,6 @@ namespace JALRERO.Frm
             isDataChanged = true;
         }
 
-        private void uGridAList_AfterRowActivate(object sender, EventArgs e)
-        {
-            UltraGrid grid = (UltraGrid)sender;
-            if (grid.ActiveCell == null)
-            {
-                return;
-            }
-
-            UltraGridRow row = grid.ActiveCell.Row;
-            qONRiHLgyr(row, grid.ActiveCell);
-
-            Utils.UIGrid.RefreshData(grid, false);
-        }
-
-        private void uGridDanhSachNhanVien_InitializeRow(object sender, InitializeRowEventArgs e)
-        {
-            if (e.Row != null)
-            {
-                qONRiHLgyr(e.Row, null);
-            }
-        }
-
         private void txtPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
@@ -107,7 +85,7 @@ namespace JALRERO.Frm
                 Property.NameProperty(lp => lp.MaPhongBan),
                 Utils.UIValueList.CreateValueList(
                     FX.Core.IoC.Resolve<InsPhongBan595Service>()
-                    .LayDanhSachPhongBan(LoginInfo.MaDonVi), "TenPhongBan", "MaPhongBan", false),
+                    .LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi), "ID", "ten", false),
                 0
             );
         }
@@ -116,12 +94,12 @@ namespace JALRERO.Frm
         {
             try
             {
-                string saveFilePath = FilePathProcess.SaveDialogCopyFile(Resources.TAI_FILE_MAU_MESSAGE, "_BIEU_MAU2",
-                    LoginInfo.MaDonVi + Resources.FILE_MAU_EXTENSIONS);
-                if (ZMessageNotify.YesNoQuestion(Resources.HOI_HIEN_FILE_MAU_MESSAGE, "Thông báo") ==
+                string saveFilePath = FilePathProcess.SaveDialogCopyFile(Properties.Resources.TAI_FILE_MAU_MESSAGE, "_BIEU_MAU2",
+                    CurrentContext.ThongTinChung.MaDonVi + Properties.Resources.FILE_MAU_EXTENSIONS);
+                if (ZMessageNotify.YesNoQuestion(Properties.Resources.HOI_HIEN_FILE_MAU_MESSAGE, "Thông báo") ==
                     DialogResult.Yes)
                 {
-                    if (FX.Utils.File.FileIO.CheckExistsFile(saveFilePath))
+                    if (System.IO.File.Exists(saveFilePath))
                     {
                         Process.Start(saveFilePath);
                     }
@@ -149,7 +127,7 @@ namespace JALRERO.Frm
             thread9999.Join();
             if (success)
             {
-                new frmShowQuickMessage(Resources.CHO_XU_LY).ShowDialog();
+                new frmShowQuickMessage(Properties.Resources.CHO_XU_LY).ShowDialog();
                 return;
             }
 
@@ -255,22 +233,17 @@ namespace JALRERO.Frm
 
                 Utils.UIGridColumn.CheckColumn_And_SetData(ultraGrid, lambdaProperty.NameProperty(lp => lp.MaPhongBan),
                     Utils.UIValueList.CreateValueList(
-                        FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(LoginInfo.MaDonVi),
-                        "TenPhongBan",
-                        "MaPhongBan", false),
+                        FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi),
+                        "ID",
+                        "ten", false),
                     0);
             }
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
-                ZMessageNotify.OkError("Có lỗi trong quá trình lưu lại dữ liệu: " + LogError.GetMessage(ex),
+                ZMessageNotify.OkError("Có lỗi trong quá trình lưu lại dữ liệu: " + ex.Message,
                     "Thông báo");
             }
-        }
-
-        private void linkLabel_MauHopLe_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            NJYRNVMrZB();
         }
 
         private void linkLabel_HuongDan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -297,6 +270,7 @@ namespace JALRERO.Frm
 
                 var thread = new Thread(() =>
                 {
+                    success = new JALRERO.Service595.Model.NsLaoDongModel_Service().DeleteAll(CurrentContext.ThongTinChung.IdDonVi);
                     waitingForm.StopRunning();
                 });
                 thread.Start();

@@ -235,6 +235,8 @@ namespace JALRERO.Frm
             RefreshGrid();
         }
 
+        private UltraButton btnGhi, btnXoa, btnXoaTatCa, btnImportExcel;
+
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -376,6 +378,24 @@ namespace JALRERO.Frm
             ultraLabel2.AutoSize = true;
             ultraLabel1.AutoSize = true;
             flowLayoutPanel1.Controls.AddRange(new Control[] { ultraButton2, ultraButton3, ultraLabel2, ultraButton4, ultraButton5, ultraLabel1 });
+            ultraButton2.Click += btnFirstPage_Click;
+            ultraButton3.Click += btnPreviousPage_Click;
+            ultraButton4.Click += btnNextPage_Click;
+            ultraButton5.Click += btnLastPage_Click;
+            linkLabel3.LinkClicked += (s, e) => button_SuaCot_Click(s, e);
+            linkLabel4.LinkClicked += linkLabel_Download_LinkClicked;
+            linkLabel5.LinkClicked += linkLabel_HuongDan_LinkClicked;
+
+            // Save, delete, delete all and Excel import (UCNhanSu_Grid.5)
+            btnGhi = new UltraButton { Text = "Ghi", Size = new Size(70, 24), Name = "btnGhi" };
+            btnXoa = new UltraButton { Text = "Xóa", Size = new Size(70, 24), Name = "btnXoa" };
+            btnXoaTatCa = new UltraButton { Text = "Xóa tất cả", Size = new Size(80, 24), Name = "btnXoaTatCa" };
+            btnImportExcel = new UltraButton { Text = "Nhập Excel", Size = new Size(80, 24), Name = "btnImportExcel" };
+            btnGhi.Click += InsToolGhi_Click;
+            btnXoa.Click += InsToolXoa_Click;
+            btnXoaTatCa.Click += InsToolXoaTatCa_Click;
+            btnImportExcel.Click += InsToolImportEx_Click;
+            flowLayoutPanel1.Controls.AddRange(new Control[] { btnGhi, btnXoa, btnXoaTatCa, btnImportExcel });
 
             // Grid
             ultraPanel1.Dock = DockStyle.Fill;

@@ -44,7 +44,7 @@ namespace GatewayServer
             List<Dictionary<string, object>> insured = store.Read(() => store.Records("insured").ToList());
             var answers = criteria.Select(c =>
             {
-                Dictionary<string, object> person = insured.FirstOrDefault(p => Same(p, c, "hoTen") && Same(p, c, "ngaySinh") && Same(p, c, "gioiTinh")
+                Dictionary<string, object> person = insured.FirstOrDefault(p => Same(p, c, "hoTen") && SameBirthDate(p, c) && Same(p, c, "gioiTinh")
                     && Same(p, c, "maTinh") && (IsEmpty(c, "maHuyen") || Same(p, c, "maHuyen")) && (IsEmpty(c, "maXa") || Same(p, c, "maXa")));
                 return new Dictionary<string, object>
                 {
@@ -72,6 +72,19 @@ namespace GatewayServer
             }
             string fields = string.Join("`", ((IEnumerable)certificate["noiDung"]).Cast<object>().Select(f => Convert.ToString(f)));
             return Ok(Convert.ToBase64String(Encoding.UTF8.GetBytes(fields)));
+        }
+
+        /// <summary>Birth dates as the screens send them: "dd/MM/yyyy", "MM/yyyy", "yyyy" or the household look-up's
+        /// "yyyyMMdd" / "yyyyMM" (FTraCuuHoGiaDinh.GetKQTraCuu).</summary>
+        private static bool SameBirthDate(Dictionary<string, object> record, Dictionary<string, object> criteria)
+        {
+            return Same(record, criteria, "ngaySinh") || BirthDate(Text(record, "ngaySinh")) == BirthDate(Text(criteria, "ngaySinh"));
+        }
+
+        private static string BirthDate(string value)
+        {
+            string[] parts = (value ?? "").Trim().Split('/');
+            return parts.Length > 1 ? string.Concat(parts.Reverse()) : (value ?? "").Trim();
         }
 
         private static bool IsEmpty(Dictionary<string, object> record, string key)

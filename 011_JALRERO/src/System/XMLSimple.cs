@@ -69,6 +69,14 @@ namespace System
             get { return _cellIndex; }
             set { _cellIndex = value; }
         }
+
+        /// <summary>Tên thuộc tính dưới tên mà các mẫu excel dùng (UcNhanSuNghi.3).</summary>
+        [XmlIgnore]
+        public string Property
+        {
+            get { return NameProperty; }
+            set { NameProperty = value; }
+        }
         [XmlElement("CellIndex")]
         public int _CellIndex
         {

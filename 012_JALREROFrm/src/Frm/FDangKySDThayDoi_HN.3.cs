@@ -25,10 +25,11 @@ namespace JALRERO.Frm.Frm
             {
                 try
                 {
-                    this.dangkyDichvu = CurrentContext.ThongTinChung.DiaBanHN
-                        ? IVan.GetDangKyDichVuInfoHN(CurrentContext.ThongTinChung.IdDonVi.ToString())
-                        : IVan.GetDangKyDichVuInfo(CurrentContext.ThongTinChung.IdDonVi.ToString());
-                    this.form.tO2N6c4dWH = this.dangkyDichvu;
+                    ThongTin thongTin = CurrentContext.ThongTinChung;
+                    this.dangkyDichvu = thongTin.DiaBanHN
+                        ? ConnectGateway.GetDangKyDichVuInfoHN(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa)
+                        : ConnectGateway.GetDangKyDichVuInfo(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
+                    this.form._model = this.dangkyDichvu;
                 }
                 catch (Exception ex)
                 {
@@ -36,7 +37,7 @@ namespace JALRERO.Frm.Frm
                 }
                 finally
                 {
-                    JALRERO.Frm.Utils.ThreadProcess.MyInvoke(this.form, this.closeWaitingFormAction ?? (this.closeWaitingFormAction = new Action(this.CloseWaitingForm)));
+                    JALRERO.Frm.Utils.ThreadProcess.MyInvoke(this.waitingForm, this.closeWaitingFormAction ?? (this.closeWaitingFormAction = new Action(this.CloseWaitingForm)));
                 }
             }
 

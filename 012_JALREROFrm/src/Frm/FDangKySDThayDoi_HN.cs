@@ -1,4 +1,7 @@
-using JALRERO.Core.Domain;
+using System.Collections.Generic;
+using FX.Core;
+using JALRERO.Core595.DanhMuc;
+using JALRERO.Interfaces595;
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.Utils;
 using JALRERO.ListOfItems;
@@ -97,79 +100,72 @@ namespace JALRERO.Frm.Frm
         {
             InitializeComponent();
             ValidateHighlight = new ValidateHighlight(this, null);
-            TabIndexProcess.OderByTabIndexControlInControlContainer(this, enable: true);
-            if (!GetCurrentUser().da_dang_ky)
-            {
-                btnSave.Enabled = false;
-            }
-            if (ValidateHighlight != null)
-            {
-                ValidateHighlight.IsValidated();
-            }
+            TabIndexProcess.OderByTabIndexControlInControlContainer(this, true);
             LoadData();
         }
 
         protected void LoadData()
         {
-            ModelLoader loader = new ModelLoader();
-            loader.Owner = this;
-            loader.WaitingForm = new FLoading1();
-            loader.DangKyDichVu = null;
+            DangKyDichVuLoader loader = new DangKyDichVuLoader();
+            loader.form = this;
+            loader.waitingForm = new FLoading1();
+            loader.dangkyDichvu = null;
             Thread thread = new Thread(loader.Load);
-            thread.Start();
-            loader.WaitingForm.ShowDialog(this);
+            loader.waitingForm.Shown += (s, e) => thread.Start();
+            loader.waitingForm.ShowDialog(this);
             thread.Join();
 
             txtMaCoQuanJALRERO.Text = "";
             cboCoQuanJALRERO.DataSource = CQBHXHCL.LayDmCQBHXH();
             cboCoQuanJALRERO.DisplayMember = "ten";
-            cboCoQuanJALRERO.ValueMember = "ID";
+            cboCoQuanJALRERO.ValueMember = "ma";
 
-            var property = new PropertyDefault<dmTinhThanh>();
-            cboTinhThanh.DataSource = TinhThanhCL.LayDmTinhThanh();
+            var property = new PropertyDefault<dmTinh>();
+            List<dmTinh> tinhThanh = IoC.Resolve<IdmTinhService>().GetAll();
+            cboTinhThanh.DataSource = tinhThanh;
             cboTinhThanh.DisplayMember = property.NameProperty(o => o.ten);
             cboTinhThanh.ValueMember = property.NameProperty(o => o.ID);
-            if (TinhThanhCL.LayDmTinhThanh().Count() > 0)
+            if (tinhThanh.Count() > 0)
             {
                 cboTinhThanh.SelectedIndex = 0;
             }
 
-            cboTinhThanhMoi.DataSource = TinhThanhCL.LayDmTinhThanh();
+            cboTinhThanhMoi.DataSource = tinhThanh;
             cboTinhThanhMoi.DisplayMember = property.NameProperty(o => o.ten);
             cboTinhThanhMoi.ValueMember = property.NameProperty(o => o.ID);
-            if (TinhThanhCL.LayDmTinhThanh().Count() > 0)
+            if (tinhThanh.Count() > 0)
             {
                 cboTinhThanhMoi.SelectedIndex = 0;
             }
 
-            txtMaCoQuanJALRERO.Text = GetCurrentUser().ma_co_quan;
+            txtMaCoQuanJALRERO.Text = CurrentContext.ThongTinChung.MaCQBHXH;
 
             if (_model != null)
             {
-                txtTenDonVi.Text = _model.ten_don_vi;
-                cboCoQuanJALRERO.Value = _model.ma_co_quan_jalrero;
-                txtDiaChi.Text = _model.dia_chi;
-                txtNguoiLienHe.Text = _model.nguoi_lien_he;
-                txtDienThoai.Text = _model.dien_thoai;
-                dtpNgayHieuLuc.Value = _model.ngay_hl_ct_so;
-                dtpNgayRaQD.Value = _model.ngay_ra_ct_so;
-                txtNguoiKy.Text = _model.ho_ten_ct;
-                txtSoSerial.Value = _model.so_serial_ct.Trim();
-                dtpNgayCapNhat.Value = _model.ngay_hoan_thanh;
-                txtMaDonVi.Text = _model.ma_don_vi;
-                if (GetCurrentUser().da_dang_ky)
+                txtTenDonVi.Text = _model.TenCongTy;
+                cboCoQuanJALRERO.Value = _model.macoquanql;
+                txtDiaChi.Text = _model.DiaChi;
+                txtNguoiLienHe.Text = _model.NguoiGiaoDich;
+                txtDienThoai.Text = _model.SoDienThoai;
+                dtpNgayHieuLuc.Value = _model.ThoiHanTuNgay;
+                dtpNgayRaQD.Value = _model.NgayDangKy;
+                txtNguoiKy.Text = _model.TenChuTheCTS;
+                txtSoSerial.Value = (_model.SoSerialCTS ?? "").Trim();
+                dtpNgayCapNhat.Value = _model.NgayDangKy;
+                txtMaDonVi.Text = _model.MaDonVi;
+                if (_model.DangHoatDong)
                 {
-                    dtpNgayHetHieuLuc.Value = _model.ngay_hhl_ct_so;
-                    txtTenCoQuanCap.Text = _model.cq_cap_ct;
-                    txtEmail.Text = _model.thu_dien_tu;
-                    cboTinhThanh.Value = _model.ma_tinh;
+                    dtpNgayHetHieuLuc.Value = _model.ThoiHanDenNgay;
+                    txtTenCoQuanCap.Text = _model.TenToChucCKS;
+                    txtEmail.Text = _model.Email;
+                    cboTinhThanh.Text = _model.TenTinhCapCMND;
                 }
             }
             else
             {
-                cboCoQuanJALRERO.Value = GetCurrentUser().ma_co_quan_jalrero;
-                txtTenDonVi.Text = GetCurrentUser().ten_don_vi;
-                txtMaDonVi.Text = GetCurrentUser().ma_don_vi;
+                cboCoQuanJALRERO.Value = CurrentContext.ThongTinChung.MaCQBHXH;
+                txtTenDonVi.Text = CurrentContext.ThongTinChung.TenDonVi;
+                txtMaDonVi.Text = CurrentContext.ThongTinChung.MaDonVi;
                 txtTenDonVi.Text = "";
                 txtMaDonVi.Text = "";
                 txtMaCoQuanJALRERO.Text = "";
@@ -205,16 +201,16 @@ namespace JALRERO.Frm.Frm
                 string pSerial = string.Empty;
 
                 System.CertUtil certUtil = new System.CertUtil();
-                certUtil.GetCert(ref pSerial, "");
+                certUtil.GetCert(out pSerial, "");
                 if (certUtil.Cert != null)
                 {
-                    this.dtpNgayHieuLucMoi.Value = certUtil.ValidFrom;
-                    this.dtpNgayHetHieuLucMoi.Value = certUtil.ValidTo;
-                    this.txtSoSerialMoi.Text = certUtil.Serial;
-                    this.txtCoQuanCapMoi.Text = certUtil.IssBy;
-                    this.txtNguoiKyMoi.Text = certUtil.UserName;
-                    this.txtMaSoThue.Text = GetCurrentUser().tax ?? "";
-                    this.txtSoDinhDanh.Text = (GetCurrentUser().so_dinh_danh ?? "").Trim();
+                    this.dtpNgayHieuLucMoi.Value = certUtil.TuNgay;
+                    this.dtpNgayHetHieuLucMoi.Value = certUtil.DenNgay;
+                    this.txtSoSerialMoi.Text = certUtil.SoSerialCTS;
+                    this.txtCoQuanCapMoi.Text = certUtil.TenToChucCapCKS;
+                    this.txtNguoiKyMoi.Text = certUtil.TenChuTheCTS;
+                    this.txtMaSoThue.Text = CurrentContext.ThongTinChung.MaSoThue ?? "";
+                    this.txtSoDinhDanh.Text = (_model != null ? _model.SoCMND ?? "" : "").Trim();
                 }
             }
             catch (Exception ex)

@@ -360,6 +360,45 @@ namespace JALRERO.Frm.Frm
         #endregion
 
         /// <summary>
+        /// Nhập hồ sơ từ file XML: thủ tục lấy từ ThongTinHoSo/MaThuTuc của file, chọn kỳ kê khai,
+        /// rồi mở danh sách tờ khai của thủ tục với file đó
+        /// </summary>
+        public void ImportXML(string pathImportXML)
+        {
+            var maThuTuc = System.Xml.Linq.XDocument.Load(pathImportXML).Descendants()
+                .Where(x => x.Name.LocalName == "MaThuTuc").Select(x => x.Value.Trim()).FirstOrDefault();
+            if (string.IsNullOrEmpty(maThuTuc) || !listThuTucAll.Any(x => x.maThuTuc == maThuTuc))
+            {
+                ZMessageNotify.OkError("Không xác định được thủ tục của file XML!", "Thông báo");
+                return;
+            }
+            using (var fChonDotKeKhai = new FChonDotKeKhai595(maThuTuc, null))
+            {
+                if (fChonDotKeKhai.ShowDialog(this) == DialogResult.OK && fChonDotKeKhai.DotKeKhai != null)
+                {
+                    ChonChucNang(maThuTuc, false, "", fChonDotKeKhai.DotKeKhai, pathImportXML);
+                }
+            }
+        }
+
+        // zk_yk_zl, yWSPLhfvBk và VuGPUNeEAK (mã "7286") là tên đã bị xáo trộn; thân của chúng không còn trong mã nguồn
+        // nên chúng báo như một chức năng không được hỗ trợ.
+        private void zk_yk_zl()
+        {
+            ZMessageNotify.OkInformation("Chức năng chưa được hỗ trợ!", "Thông báo");
+        }
+
+        private void yWSPLhfvBk()
+        {
+            ZMessageNotify.OkInformation("Chức năng chưa được hỗ trợ!", "Thông báo");
+        }
+
+        private void VuGPUNeEAK()
+        {
+            ZMessageNotify.OkInformation("Chức năng chưa được hỗ trợ!", "Thông báo");
+        }
+
+        /// <summary>
         /// Gỡ bỏ các sự kiện đóng form
         /// </summary>
         private void GoBoSuKienDongForm()

@@ -38,6 +38,7 @@ namespace JALRERO
             UIControls.MoveObj(lbTitle, this);
 
             ultraGrid.DisplayLayout.Bands[0].Override.AllowAddNew = AllowAddNew.Yes;
+            if (lstTraCuu != null) lstTraCuu.ForEach(ThemVaoDanhSach);
             bs.DataSource = lstViewTraCuu;
             ultraGrid.DataSource = bs;
         }
@@ -54,46 +55,51 @@ namespace JALRERO
 
             foreach (var item in frm.ListResult)
             {
-                NsLaoDongModel lao_dong = item.Value;
-                TraCuuHoGiaDinhViewModel viewModel;
-                if (lao_dong.GioiTinh == null) lao_dong.GioiTinh = 0;
-                if (lao_dong.CCNS == null)
-                {
-                    string ngaySinh = lao_dong.NgaySinh;
-                    if (!string.IsNullOrEmpty(ngaySinh))
-                    {
-                        int iNamSinh;
-                        if (ngaySinh.Length == 4 && int.TryParse(ngaySinh, out iNamSinh)) lao_dong.CCNS = (int)ECCNS.Nam;
-
-                        string[] arrNgaySinh = ngaySinh.Split('/');
-                        if (arrNgaySinh.Length == 2) lao_dong.CCNS = (int)ECCNS.ThangNam;
-                        if (arrNgaySinh.Length == 3) lao_dong.CCNS = (int)ECCNS.DayDu;
-                    }
-                }
-
-                string madvq = lao_dong.Matinh_KS;
-                string maqh = lao_dong.Mahuyen_KS;
-                string maxa = lao_dong.Maxa_KS;
-
-                if (string.IsNullOrEmpty(madvq)) madvq = lao_dong.Matinh_HK;
-                if (string.IsNullOrEmpty(madvq)) madvq = lao_dong.Matinh_NN;
-
-                if (string.IsNullOrEmpty(maqh)) maqh = lao_dong.Mahuyen_HK;
-                if (string.IsNullOrEmpty(maqh)) maqh = lao_dong.Mahuyen_NN;
-
-                if (string.IsNullOrEmpty(maxa)) maxa = lao_dong.Maxa_HK;
-                if (string.IsNullOrEmpty(maxa)) maxa = lao_dong.Maxa_NN;
-
-                lao_dong.Matinh_KS = madvq;
-                lao_dong.Mahuyen_KS = maqh;
-                lao_dong.Maxa_KS = maxa;
-
-                viewModel = new TraCuuHoGiaDinhViewModel();
-                ConvertProcess.ConvertOneParent(lao_dong, viewModel);
-                lstViewTraCuu.Add(viewModel);
+                ThemVaoDanhSach(item.Value);
             }
             UIGrid.RefreshData(ultraGrid, true);
             ultraGrid.Update();
+        }
+
+        /// <summary>Thêm một lao động vào danh sách tra cứu: nơi khai sinh lấy từ hộ khẩu / nơi ở khi trống.</summary>
+        private void ThemVaoDanhSach(NsLaoDongModel lao_dong)
+        {
+            TraCuuHoGiaDinhViewModel viewModel;
+            if (lao_dong.GioiTinh == null) lao_dong.GioiTinh = 0;
+            if (lao_dong.CCNS == null)
+            {
+                string ngaySinh = lao_dong.NgaySinh;
+                if (!string.IsNullOrEmpty(ngaySinh))
+                {
+                    int iNamSinh;
+                    if (ngaySinh.Length == 4 && int.TryParse(ngaySinh, out iNamSinh)) lao_dong.CCNS = (int)ECCNS.Nam;
+
+                    string[] arrNgaySinh = ngaySinh.Split('/');
+                    if (arrNgaySinh.Length == 2) lao_dong.CCNS = (int)ECCNS.ThangNam;
+                    if (arrNgaySinh.Length == 3) lao_dong.CCNS = (int)ECCNS.DayDu;
+                }
+            }
+
+            string madvq = lao_dong.Matinh_KS;
+            string maqh = lao_dong.Mahuyen_KS;
+            string maxa = lao_dong.Maxa_KS;
+
+            if (string.IsNullOrEmpty(madvq)) madvq = lao_dong.Matinh_HK;
+            if (string.IsNullOrEmpty(madvq)) madvq = lao_dong.Matinh_NN;
+
+            if (string.IsNullOrEmpty(maqh)) maqh = lao_dong.Mahuyen_HK;
+            if (string.IsNullOrEmpty(maqh)) maqh = lao_dong.Mahuyen_NN;
+
+            if (string.IsNullOrEmpty(maxa)) maxa = lao_dong.Maxa_HK;
+            if (string.IsNullOrEmpty(maxa)) maxa = lao_dong.Maxa_NN;
+
+            lao_dong.Matinh_KS = madvq;
+            lao_dong.Mahuyen_KS = maqh;
+            lao_dong.Maxa_KS = maxa;
+
+            viewModel = new TraCuuHoGiaDinhViewModel();
+            ConvertProcess.ConvertOneParent(lao_dong, viewModel);
+            lstViewTraCuu.Add(viewModel);
         }
 
         private void ultraGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)

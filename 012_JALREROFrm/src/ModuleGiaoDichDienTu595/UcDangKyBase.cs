@@ -155,7 +155,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         {
             var domain = AppDomain.CurrentDomain;
             var path = domain.RelativeSearchPath ?? domain.BaseDirectory;
-            string dataFile = path + GetFile();
+            string dataFile = Path.Combine(path, GetFile());
             var lstErrors = new List<string>();
             if (!File.Exists(stringHoSo) && !File.Exists(dataFile))
             {
@@ -415,6 +415,12 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         protected virtual bool ValidateData()
         {
             return false;
+        }
+
+        /// <summary>Ngày trên tờ khai đăng ký (dd/MM/yyyy), rỗng khi chưa có.</summary>
+        protected static string Ngay(DateTime? ngay)
+        {
+            return ngay.HasValue ? ngay.Value.ToString("dd/MM/yyyy") : "";
         }
 
         /// <summary>

@@ -71,21 +71,21 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
         protected void btChonLaiChungThu_Click(object sender, EventArgs e)
         {
-            MessageResult result = MessageResult.OK;
+            MessageResult result = MessageResult.TOKEN_VALID;
             try
             {
                 CertUtil util = new CertUtil();
                 string errorMessage = "";
-                if (ConfigValueToString(GetRemoteConfigValue(GetRemoteConfigSource(), GetResourceString(100938), null)) == GetResourceString(101000))
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings[GetResourceString(100938)]) == GetResourceString(101000))
                 {
-                    result = InitSigner();
-                    if (result != MessageResult.OK)
+                    result = TokenUtil.CheckToken();
+                    if (result != MessageResult.TOKEN_VALID)
                     {
                         ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), GetResourceString(101012));
                         return;
                     }
                 }
-                if (!util.GetCert((string) ConvertValue(GetStoredCertKey()), ref errorMessage, ""))
+                if (!util.GetCert(CurrentContext.ThongTinChung.MaSoThue, out errorMessage, ultraTextEditor1.Text))
                 {
                     string message;
                     if (string.IsNullOrEmpty(errorMessage))
@@ -99,18 +99,18 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     ZMessageNotify.OkStop(message, GetResourceString(7760));
                     return;
                 }
-                if (ConfigValueToString(GetRemoteConfigValue(GetRemoteConfigSource(), GetResourceString(100938), null)) == GetResourceString(101000))
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings[GetResourceString(100938)]) == GetResourceString(101000))
                 {
-                    result = SetSignerCertificate(GetCertificate(util));
-                    if (result != MessageResult.OK)
+                    result = TokenUtil.IsValidCertificate(util.Certificate);
+                    if (result != MessageResult.TOKEN_VALID)
                     {
                         ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), GetResourceString(101012));
                         return;
                     }
                 }
-                if (GetCertificate(util) != null)
+                if (util.Certificate != null)
                 {
-                    ShowCertificate(util);
+                    LoadCertToControl(util);
                 }
             }
             catch (Exception ex)

@@ -71,13 +71,13 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         {
             try
             {
-                norvovan.tokenutil.MessageResult result = norvovan.tokenutil.MessageResult.Success;
+                norvovan.tokenutil.MessageResult result = norvovan.tokenutil.MessageResult.TOKEN_VALID;
 
-                if (ZConfigurationManager.GetSectionHasLoad("EmailCSSK").ToString() == "ON")
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["EmailCSSK"]) == "ON")
                 {
-                    result = Library.SignXml.CheckSoftToken();
+                    result = norvovan.tokenutil.TokenUtil.CheckToken();
 
-                    if (result != norvovan.tokenutil.MessageResult.Success)
+                    if (result != norvovan.tokenutil.MessageResult.TOKEN_VALID)
                     {
                         ZMessageNotify.OkError(JALRERO.Enum.EnumHelper.GetDescription(result), "Thông báo");
                         return;
@@ -88,18 +88,18 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
                 string listCertPublic = "";
 
-                if (!certUtil.GetCert(HT_DN.CA_CERTIFICATE_SERIAL, ref listCertPublic, ""))
+                if (!certUtil.GetCert(CurrentContext.ThongTinChung.MaSoThue, out listCertPublic, txt_SoSerial.Text))
                 {
                     ZMessageNotify.OkStop(String.IsNullOrEmpty(listCertPublic) ? "Đơn vị sử dụng tin nhắn. Hãy vô hiệu hóa trước khi ký." : listCertPublic,
                        "Thông báo");
                     return;
                 }
 
-                if (ZConfigurationManager.GetSectionHasLoad("EmailCSSK").ToString() == "ON")
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["EmailCSSK"]) == "ON")
                 {
-                    result = Library.SignXml.SignToXmlSoftToken(certUtil.Certificate);
+                    result = norvovan.tokenutil.TokenUtil.IsValidCertificate(certUtil.Certificate);
 
-                    if (result != norvovan.tokenutil.MessageResult.Success)
+                    if (result != norvovan.tokenutil.MessageResult.TOKEN_VALID)
                     {
                         ZMessageNotify.OkError(JALRERO.Enum.EnumHelper.GetDescription(result), "Thông báo");
                         return;
@@ -143,13 +143,13 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
                 this.txt_SoDienThoai.Text = "";
                 this.txt_CoQuanQL.Text = "";
-                this.txt_SoDienThoai.Text = HT_DN.DIEN_THOAI;
-                this.txt_EmailLienHe.Text = HT_DN.EMAIL;
-                this.txt_DiaChiLienHe.Text = HT_DN.DIA_CHI.Trim();
+                this.txt_SoDienThoai.Text = CurrentContext.ThongTinChung.DienThoai;
+                this.txt_EmailLienHe.Text = CurrentContext.ThongTinChung.Email;
+                this.txt_DiaChiLienHe.Text = (CurrentContext.ThongTinChung.DiaChi ?? "").Trim();
                 this.txt_MaDonVi.Text = this._dangkyDichvu.ma_don_vi;
 
                 dmCQBHXH strMuc = (from m in ((JALRERO.Interfaces595.IdmCQBHXHService)IoC.Resolve<JALRERO.Interfaces595.IdmCQBHXHService>()).Query
-                                   where m.ma == this._dangkyDichvu.ma_co_quan_ql && m.ma_cu == this._dangkyDichvu.ma_co_quan_ql
+                                   where m.ma == this._dangkyDichvu.ma_co_quan_ql || m.ma_cu == this._dangkyDichvu.ma_co_quan_ql
                                    select m).FirstOrDefault<JALRERO.Core595.DanhMuc.dmCQBHXH>();
                 if (strMuc != null)
                 {
@@ -267,7 +267,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
         public override string GetFile()
         {
-            return ConstUpdate.Helper.GetValue(@"Software\JALRERO", "FileDSToUyQuyen", "");
+            return System.IO.Path.Combine("BoMaXML", "NgungDichVu595.xsd");
         }
     }
 }

@@ -82,31 +82,31 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 CertUtil myCert = null;
                 string message = null;
 
-                MessageResult result = MessageResult.Success;
-                if (Config.Product == "JALRERO")
+                MessageResult result = MessageResult.TOKEN_VALID;
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["Product"]) == "JALRERO")
                 {
-                    result = CreateTokenByCert();
-                    if (result != MessageResult.Success)
+                    result = TokenUtil.CheckToken();
+                    if (result != MessageResult.TOKEN_VALID)
                     {
-                        ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), LibraryCaption.Title.Message);
+                        ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), "Thông báo");
                         return;
                     }
                 }
 
                 myCert = new CertUtil();
                 message = "";
-                if (!myCert.GetCert(CurrentContext.ThongTinChung.MaSoThue, ref message, ""))
+                if (!myCert.GetCert(CurrentContext.ThongTinChung.MaSoThue, out message, txSerial.Text))
                 {
-                    ZMessageNotify.OkStop(string.IsNullOrEmpty(message) ? "Không tìm thấy chứng thư số" : message, LibraryCaption.Title.Message);
+                    ZMessageNotify.OkStop(string.IsNullOrEmpty(message) ? "Không tìm thấy chứng thư số" : message, "Thông báo");
                     return;
                 }
 
-                if (Config.Product == "JALRERO")
+                if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["Product"]) == "JALRERO")
                 {
-                    result = CreateTokenFromCert(myCert.Certificate);
-                    if (result != MessageResult.Success)
+                    result = TokenUtil.IsValidCertificate(myCert.Certificate);
+                    if (result != MessageResult.TOKEN_VALID)
                     {
-                        ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), LibraryCaption.Title.Message);
+                        ZMessageNotify.OkError(EnumHelper.GetDescription<MessageResult>(result), "Thông báo");
                         return;
                     }
                 }

@@ -286,7 +286,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
 		public override string GetFile()
 		{
-			return Path.Combine("Template", "ThayDoi", "UcThayDoi595.xml");
+			return Path.Combine("BoMaXML", "DangKyDichVu595.xsd");
 		}
 		#endregion
     }

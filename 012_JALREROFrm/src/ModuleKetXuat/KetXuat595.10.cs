@@ -429,7 +429,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 
 		internal static Process StartProcess(string fileName)
 		{
-			return Process.Start(fileName);
+			return System.Diagnostics.Process.Start(fileName);
 		}
 
 		internal static string ConcatText(string first, string second, string third)

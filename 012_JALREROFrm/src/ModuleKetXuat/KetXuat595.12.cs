@@ -40,13 +40,13 @@ namespace JALRERO.Frm.ModuleKetXuat
                 {
                     if (CurrentContext.ThongTinChung.DiaBanHN)
                     {
-                        ketXuatBaoCao =
+                        baoCao_Model =
                             new JALRERO.Service595.Model.KetXuatWinform.KetXuatWinformHN(CurrentContext.ThongTinChung.TaiKhoan,
                                 CurrentContext.ThongTinChung.MatKhauMaHoa, CurrentContext.ThongTinChung.DiaBanHN);
                     }
                     else
                     {
-                        ketXuatBaoCao =
+                        baoCao_Model =
                             new JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform(CurrentContext.ThongTinChung.TaiKhoan, CurrentContext.ThongTinChung.MatKhauMaHoa);
                     }
                 }
@@ -56,22 +56,22 @@ namespace JALRERO.Frm.ModuleKetXuat
                 }
                 try
                 {
-                    List<ThuTuc> lstThuTucModel = ketXuatBaoCao.LayDanhSachThuTuc(CurrentContext.ThongTinChung.DiaBanHN);
-                    if (tieuChi == null)
+                    List<ThuTuc> lstThuTucModel = baoCao_Model.LayDanhSachThuTuc(CurrentContext.ThongTinChung.DiaBanHN);
+                    if (dkk == null)
                     {
                         try
                         {
-                            lst = ketXuatBaoCao.GetDotKeKhai(CurrentContext.ThongTinChung.IdDonVi, lstThuTucModel.Select(x => x.maThuTuc).ToArray());
-                            List<tkDotKeKhai> lstDotKeKhai = ketXuatBaoCao.itkDotKeKhaiService.LayDotKeKhai(CurrentContext.ThongTinChung.IdDonVi, lstThuTucModel.Select(x => x.maThuTuc).ToArray());
+                            lst = baoCao_Model.GetDotKeKhai(CurrentContext.ThongTinChung.IdDonVi, lstThuTucModel.Select(x => x.maThuTuc).ToArray());
+                            List<tkDotKeKhai> lstDotKeKhai = baoCao_Model.itkDotKeKhaiService.LayDotKeKhai(CurrentContext.ThongTinChung.IdDonVi, lstThuTucModel.Select(x => x.maThuTuc).ToArray());
                             lstHasdata = lstDotKeKhai.Where(x => x.hasdata).ToList();
                             List<tkDotKeKhai> lstHienTai = lstDotKeKhai.Where(x => x.thang == DateTime.Now.Month && x.nam == DateTime.Now.Year).ToList();
                             if (lstDotKeKhai.Count == 0)
                             {
-                                edotKeKhai = ZConstMoi.EDotKeKhai.KhongCoDot;
+                                edotKeKhai = ZConstMoi.EDotKeKhai.NoExistData;
                             }
                             if (lstHasdata.Count == 0 && lstHienTai.Count > 0)
                             {
-                                edotKeKhai = ZConstMoi.EDotKeKhai.DotHienTai;
+                                edotKeKhai = ZConstMoi.EDotKeKhai.NotDataHash;
                             }
                         }
                         catch (Exception ex)
@@ -90,10 +90,10 @@ namespace JALRERO.Frm.ModuleKetXuat
                     else
                     {
                         ThuTuc tt;
-                        tt = lstThuTucModel.FirstOrDefault(c => c.maThuTuc == tieuChi.ma_quy_trinh);
+                        tt = lstThuTucModel.FirstOrDefault(c => c.maThuTuc == dkk.ma_quy_trinh);
 
 
-                        HoSoModel hoSoModel = (HoSoModel)ketXuatBaoCao.LoadThuTucTheoDot(tieuChi, tt);
+                        HoSoModel hoSoModel = (HoSoModel)baoCao_Model.LoadThuTucTheoDot(dkk, tt);
                         if (hoSoModel != null)
                             listHoSoModels = new List<HoSoModel> { hoSoModel };
                     }
@@ -101,9 +101,9 @@ namespace JALRERO.Frm.ModuleKetXuat
                 catch (Exception ex)
                 {
                     LogFile.LogExceptionToFile(ex, LogFileType.Error);
-                    edotKeKhai = ZConstMoi.EDotKeKhai.KhongTimThay;
+                    edotKeKhai = ZConstMoi.EDotKeKhai.Error;
                 }
-                if (edotKeKhai == ZConstMoi.EDotKeKhai.ChuaUpdate) edotKeKhai = ZConstMoi.EDotKeKhai.HienTai;
+                if (edotKeKhai == ZConstMoi.EDotKeKhai.None) edotKeKhai = ZConstMoi.EDotKeKhai.Success;
             }
             catch (Exception ex)
             {

@@ -27,7 +27,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 			{
 				LogFile.LogToFile(LogFileType.Log_6890, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + ": ", "");
 				ThongTin thongTin = CurrentContext.ThongTinChung;
-				((KetXuatBaoCao_Model)this.q_BaoCao_Model).XuatBoHoSo(lstHoSoModels, thongTin.TaiKhoan);
+				((KetXuatBaoCao_Model)this.baoCao_Model).XuatBoHoSo(lstHoSoModels, thongTin.TaiKhoan);
 				bool diaBanHN = thongTin.DiaBanHN;
 				if (diaBanHN)
 				{
@@ -73,11 +73,11 @@ namespace JALRERO.Frm.ModuleKetXuat
 								bool flag7 = StringUtil.IsNotNull(fileToKhaiModel.fileExportSigned) && File.Exists(fileToKhaiModel.fileExportSigned) && signServiceParam2.success;
 								if (flag7)
 								{
-									fileToKhaiModel.loi_da_ky = SecurityError.Success;
+									fileToKhaiModel.loi_da_ky = EKy.DaKy;
 								}
 								else
 								{
-									fileToKhaiModel.loi_da_ky = SecurityError.Fail;
+									fileToKhaiModel.loi_da_ky = EKy.KyLoi;
 								}
 							}
 						}
@@ -86,11 +86,11 @@ namespace JALRERO.Frm.ModuleKetXuat
 					{
 						bool flag8 = hoSoModel2.ListToKhaiModels.All(delegate(FileToKhaiModel x)
 						{
-							return x.loi_da_ky == SecurityError.Success;
+							return x.loi_da_ky == EKy.DaKy;
 						});
 						if (flag8)
 						{
-							hoSoModel2.loi_da_ky = SecurityError.Success;
+							hoSoModel2.loi_da_ky = EKy.DaKy;
 						}
 						tkDotKeKhai byKey = itkDotKeKhaiService.Getbykey(hoSoModel2.dot_ke_khai_id.ToString());
 						object obj = itkDotKeKhaiService.BeginTran();
@@ -100,7 +100,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 							byKey.da_ky = true;
 							byKey.amnd_date = DateTime.Now;
 							byKey.amnd_officer = CurrentContext.ThongTinChung.TaiKhoan;
-							byKey.amnd_type = StringEnum.GetStringValue(AmendType.Add);
+							byKey.amnd_type = "A";
 							itkDotKeKhaiService.Update(byKey);
 							itkDotKeKhaiService.CommitTran(obj);
 						}
@@ -113,13 +113,13 @@ namespace JALRERO.Frm.ModuleKetXuat
 				}
 				else
 				{
-					((KetXuatBaoCao_Model)this.q_BaoCao_Model).KyHoSo(lstHoSoModels, certUtil, thongTin.TaiKhoan, true);
-					((KetXuatBaoCao_Model)this.q_BaoCao_Model).ValidateXML(lstHoSoModels);
+					((KetXuatBaoCao_Model)this.baoCao_Model).KyHoSo(lstHoSoModels, certUtil, thongTin.TaiKhoan, true);
+					((KetXuatBaoCao_Model)this.baoCao_Model).ValidateXML(lstHoSoModels);
 				}
 				thongTin = CurrentContext.ThongTinChung;
 				if (!thongTin.DiaBanHN)
 				{
-					bool flag17 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != SecurityError.Success);
+					bool flag17 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy);
 					if (flag17)
 					{
 						return;
@@ -128,16 +128,16 @@ namespace JALRERO.Frm.ModuleKetXuat
 				bool diaBanDN = thongTin.DiaBanDN;
 				if (diaBanDN)
 				{
-					bool flag18 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != SecurityError.Success);
+					bool flag18 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy);
 					if (flag18)
 					{
 						return;
 					}
 				}
-				((KetXuatBaoCao_Model)this.q_BaoCao_Model).GuiHoSo(from x in lstHoSoModels
-					where x.loi_da_ky == SecurityError.Success
-					select x, thongTin.TaiKhoan, thongTin.MatKhauMaHoa, ((KetXuatBaoCao_Model)this.q_BaoCao_Model).dangkydichvu.Email, ((KetXuatBaoCao_Model)this.q_BaoCao_Model).dangkydichvu.macoquanql, thongTin.currentVersion.ToString("N1"), thongTin.MaSoThue, true);
-				((KetXuatBaoCao_Model)this.q_BaoCao_Model).UpdateCTS(thongTin.TaiKhoan, thongTin.MatKhauMaHoa, ((KetXuatBaoCao_Model)this.q_BaoCao_Model).dangkydichvu.SoSerialCTS, ((KetXuatBaoCao_Model)this.q_BaoCao_Model).dangkydichvu.ID);
+				((KetXuatBaoCao_Model)this.baoCao_Model).GuiHoSo(from x in lstHoSoModels
+					where x.loi_da_ky == EKy.DaKy
+					select x, thongTin.TaiKhoan, thongTin.MatKhauMaHoa, ((KetXuatBaoCao_Model)this.baoCao_Model).dangkydichvu.Email, ((KetXuatBaoCao_Model)this.baoCao_Model).dangkydichvu.macoquanql, thongTin.currentVersion.ToString("N1"), thongTin.MaSoThue, true);
+				((KetXuatBaoCao_Model)this.baoCao_Model).UpdateCTS(thongTin.TaiKhoan, thongTin.MatKhauMaHoa, ((KetXuatBaoCao_Model)this.baoCao_Model).dangkydichvu.SoSerialCTS, ((KetXuatBaoCao_Model)this.baoCao_Model).dangkydichvu.ID);
 			}
 			catch (Exception ex)
 			{

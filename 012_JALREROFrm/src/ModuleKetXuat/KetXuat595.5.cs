@@ -22,53 +22,53 @@ namespace JALRERO.Frm.ModuleKetXuat
         /// <param name="row"></param>
         private void RowLoiData(UltraGridRow row)
         {
-            if (row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat)].Value == null)
+            if (row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value == null)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
                 return;
             }
 
-            EKetXuat eKetXuat = (EKetXuat)row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat)].Value;
+            EKetXuat eKetXuat = (EKetXuat)row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value;
             if (eKetXuat == EKetXuat.Loi)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
             }
             else if (eKetXuat == EKetXuat.CanhBao)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
             }
             else if (eKetXuat == EKetXuat.HoanThanh)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
                 row.Refresh();
             }
             else
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
             }
 
-            row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].ToolTipText = "";
+            row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].ToolTipText = "";
         }
 
         private void SetHorizalingRow(UltraGridRow row)
         {
-            if (row.Cells[vRDMyU87vR.NameProperty(p => p.folder_ket_xuat)].Value == null)
+            if (row.Cells[_hoSoProperty.NameProperty(p => p.folder_ket_xuat)].Value == null)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Refresh();
+                row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Refresh();
                 return;
             }
 
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Style = ColumnStyle.Button;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.Image = Properties.Resources.folder;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.TextVAlign = Infragistics.Win.VAlign.Middle;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Style = ColumnStyle.Button;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.Image = Properties.Resources.folder;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextVAlign = Infragistics.Win.VAlign.Middle;
         }
 
         public List<ThuTuc> GetDanhSachThuTuc()
         {
-            UIGrid.RefreshData(Au1MYKiej5, false);
-            return eu1MoBqtY9.DataSource != null ?
-                    ((List<ThuTuc>)eu1MoBqtY9.DataSource).Where(t => t.is_checked == true).ToList()
+            UIGrid.RefreshData(ugThuTuc, false);
+            return m_dmBindingSource.DataSource != null ?
+                    ((List<ThuTuc>)m_dmBindingSource.DataSource).Where(t => t.is_checked == true).ToList()
                     : new List<ThuTuc>();
         }
 
@@ -79,7 +79,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             int month = 0;
             int year = 0;
 
-            if (KUlMqY4VTa.Value == null || SNHM2xKSFC.Value == null)
+            if (cboNam.Value == null || cboThang.Value == null)
             {
                 list = new List<HoSoModel>();
             }
@@ -88,9 +88,9 @@ namespace JALRERO.Frm.ModuleKetXuat
 
             if (dsThuTuc.Count > 0)
             {
-                if (int.TryParse(SNHM2xKSFC.Text, out month) && int.TryParse(KUlMqY4VTa.Text, out year))
+                if (int.TryParse(cboThang.Text, out month) && int.TryParse(cboNam.Text, out year))
                 {
-                    YWsM1Akpih.Value = 0;
+                    progressBar.Value = 0;
                     FLoading1 waitingForm = new FLoading1();
                     void DoExport()
                     {
@@ -102,7 +102,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             {
                                 foreach (var hoSo in list)
                                 {
-                                    YWsM1Akpih.Value = (int)(1.0 * i++ / list.Count * 100);
+                                    progressBar.Value = (int)(1.0 * i++ / list.Count * 100);
 
                                     try
                                     {
@@ -122,7 +122,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     waitingForm.ShowDialog(this);
                     exportThread.Join();
 
-                    YWsM1Akpih.Value = 100;
+                    progressBar.Value = 100;
                 }
             }
             else
@@ -140,11 +140,11 @@ namespace JALRERO.Frm.ModuleKetXuat
                 KhoaNutHienThi(0);
             }
 
-            m4GM4jEv3D.Clear();
+            m_dmDichVuDongBindingSource.Clear();
             if (list != null && list.Any())
             {
-                m4GM4jEv3D.DataSource = list;
-                ugHoSo.DataSource = m4GM4jEv3D;
+                m_dmDichVuDongBindingSource.DataSource = list;
+                ugHoSo.DataSource = m_dmDichVuDongBindingSource;
                 ugHoSo.Rows.ExpandAll(true);
             }
 

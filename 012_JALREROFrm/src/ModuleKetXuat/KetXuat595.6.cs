@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 if (e.Cell != null)
                 {
                     var row = e.Cell.Row;
-                    row.Cells[vRnMJ87XcQ.NameProperty(x => x.chon)].Value = !(bool)row.Cells[vRnMJ87XcQ.NameProperty(x => x.chon)].Value;
+                    row.Cells[_thuTucProperty.NameProperty(x => x.chon)].Value = !(bool)row.Cells[_thuTucProperty.NameProperty(x => x.chon)].Value;
 
                     RefreshDataGridDanhSachThuTuc();
                 }
@@ -39,12 +39,12 @@ namespace JALRERO.Frm.ModuleKetXuat
                 if (e.KeyChar == (char)32)
                 {
                     //Check select cell
-                    if (Au1MYKiej5.ActiveCell != null)
+                    if (ugThuTuc.ActiveCell != null)
                     {
-                        var row = Au1MYKiej5.ActiveCell.Row;
-                        row.Cells[vRnMJ87XcQ.NameProperty(x => x.chon)].Value = !(bool)row.Cells[vRnMJ87XcQ.NameProperty(x => x.chon)].Value;
+                        var row = ugThuTuc.ActiveCell.Row;
+                        row.Cells[_thuTucProperty.NameProperty(x => x.chon)].Value = !(bool)row.Cells[_thuTucProperty.NameProperty(x => x.chon)].Value;
 
-                        JALRERO.Frm.Utils.UIGrid.ChiToiDong(Au1MYKiej5, Au1MYKiej5.ActiveCell.Row.Index, Au1MYKiej5.ActiveCell.Column.Key);
+                        JALRERO.Frm.Utils.UIGrid.ChiToiDong(ugThuTuc, ugThuTuc.ActiveCell.Row.Index, ugThuTuc.ActiveCell.Column.Index);
 
                         RefreshDataGridDanhSachThuTuc();
                     }
@@ -65,13 +65,13 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             try
             {
-                JALRERO.Frm.Utils.UIGrid.FixGrid(Au1MYKiej5, false, true);
-                UltraGridBand band0 = this.Au1MYKiej5.DisplayLayout.Bands[0];
+                JALRERO.Frm.Utils.UIGrid.FixGrid(ugThuTuc, false, true);
+                UltraGridBand band0 = this.ugThuTuc.DisplayLayout.Bands[0];
                 PropertyDefault<ThuTuc> thuTuc = new PropertyDefault<ThuTuc>();
 
                 #region A
 
-                Infragistics.Win.UltraWinGrid.ColumnEnumerator _Col = this.Au1MYKiej5.DisplayLayout.Bands[0].Columns.GetEnumerator();
+                Infragistics.Win.UltraWinGrid.ColumnEnumerator _Col = this.ugThuTuc.DisplayLayout.Bands[0].Columns.GetEnumerator();
                 while (_Col.MoveNext())
                 {
                     _Col.Current.Hidden = true;
@@ -127,7 +127,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 if (e.Column != null)
                 {
-                    if (e.Column.Key == vRnMJ87XcQ.NameProperty(x => x.chon))
+                    if (e.Column.Key == _thuTucProperty.NameProperty(x => x.chon))
                     {
                         this.RefreshDataGridDanhSachThuTuc();
                     }

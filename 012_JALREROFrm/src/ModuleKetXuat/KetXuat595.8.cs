@@ -12,6 +12,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 {
     public partial class KetXuat595 : UserControl
     {
+#if KETXUAT_CAPNHATLAODONG // copies members D02TS_LaoDong_595/nsLaoDong do not have (fromLD_ID, ViTriCongViec, LoaiHDLD)
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdSave_Click(FileToKhaiModel fileToKhai, Guid dotId)
         {
@@ -49,12 +50,13 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
+#endif
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && WpmMeBK4SS != null)
+            if (disposing && components != null)
             {
-                WpmMeBK4SS.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -53,7 +53,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 	public partial class KetXuat595 : UserControl
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ShowLichSuGiaoDich(FMainNew main, UltraPanel panel)
+		private void ShowLichSuGiaoDich(Form main, UltraPanel panel)
 		{
 			ZThreadLoadingFrm.ShowForm((string)GetString(8032), null);
 			FLichSuGiaoDich fLichSuGiaoDich = new FLichSuGiaoDich();
@@ -150,7 +150,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetString(int id)
 		{
-			return StringResources.Default.GetString(id);
+			return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -456,13 +456,13 @@ namespace JALRERO.Frm.ModuleKetXuat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetIniFile()
 		{
-			return IniFile.Instance;
+			return JALRERO.Frm.Utils.IniFile.Instance;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReadIni(object iniFile, object section, object key)
 		{
-			return ((IniFile)iniFile).Read((string)section, (string)key);
+			return ((JALRERO.Frm.Utils.IniFile)iniFile).Read((string)section, (string)key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

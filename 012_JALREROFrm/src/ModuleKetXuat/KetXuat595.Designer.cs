@@ -34,32 +34,32 @@ namespace JALRERO.Frm.ModuleKetXuat
                     string hoSoMessage;
                     UIGrid.FixGridInTeamplate(ugHoSo, hoSoConfig.ToDictionary(cot => cot.TenCot), out hoSoMessage, false, 0);
 
-                    UltraGridColumn chonColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.chon)];
+                    UltraGridColumn chonColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.chon)];
                     chonColumn.Header.CheckBoxVisibility = HeaderCheckBoxVisibility.Always;
                     chonColumn.Header.CheckBoxAlignment = HeaderCheckBoxAlignment.Center;
                     chonColumn.Header.CheckBoxSynchronization = HeaderCheckBoxSynchronization.RowsCollection;
 
-                    UltraGridColumn xemKetQuaColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.xem_ket_qua)];
+                    UltraGridColumn xemKetQuaColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.xem_ket_qua)];
                     xemKetQuaColumn.Header.Appearance.TextHAlign = HAlign.Center;
                     xemKetQuaColumn.Header.Appearance.TextVAlign = VAlign.Middle;
                     xemKetQuaColumn.Header.Appearance.Image = Properties.Resources.View;
                     xemKetQuaColumn.CellActivation = Activation.NoEdit;
 
-                    UltraGridColumn thuMucHeaderColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.thu_muc)];
+                    UltraGridColumn thuMucHeaderColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.thu_muc)];
                     thuMucHeaderColumn.Header.Appearance.Image = null;
                     thuMucHeaderColumn.CellActivation = Activation.NoEdit;
 
-                    UltraGridColumn loiDaKyColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.loi_da_ky)];
+                    UltraGridColumn loiDaKyColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.loi_da_ky)];
                     loiDaKyColumn.CellAppearance.TextHAlign = HAlign.Center;
                     loiDaKyColumn.CellAppearance.TextVAlign = VAlign.Middle;
                     loiDaKyColumn.CellActivation = Activation.NoEdit;
 
-                    UltraGridColumn loiDaGuiColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.loi_da_gui)];
+                    UltraGridColumn loiDaGuiColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.loi_da_gui)];
                     loiDaGuiColumn.CellAppearance.TextHAlign = HAlign.Center;
                     loiDaGuiColumn.CellAppearance.TextVAlign = VAlign.Middle;
                     loiDaGuiColumn.CellActivation = Activation.NoEdit;
 
-                    UltraGridColumn thuMucColumn = hoSoBand.Columns[vRDMyU87vR.NameProperty(x => x.thu_muc)];
+                    UltraGridColumn thuMucColumn = hoSoBand.Columns[_hoSoProperty.NameProperty(x => x.thu_muc)];
                     thuMucColumn.CellAppearance.Image = Properties.Resources.Folder;
                     thuMucColumn.CellAppearance.TextHAlign = HAlign.Center;
                     thuMucColumn.CellAppearance.TextVAlign = VAlign.Middle;
@@ -75,17 +75,17 @@ namespace JALRERO.Frm.ModuleKetXuat
 
                     UltraGridBand fileBand = layout.Bands[1];
 
-                    UltraGridColumn fileChonColumn = fileBand.Columns[P0pMvIFJG1.NameProperty(x => x.chon)];
+                    UltraGridColumn fileChonColumn = fileBand.Columns[_toKhaiProperty.NameProperty(x => x.chon)];
                     fileChonColumn.Header.CheckBoxVisibility = HeaderCheckBoxVisibility.Always;
                     fileChonColumn.Header.CheckBoxAlignment = HeaderCheckBoxAlignment.Center;
                     fileChonColumn.Header.CheckBoxSynchronization = HeaderCheckBoxSynchronization.RowsCollection;
 
-                    UltraGridColumn fileLoiDaKyColumn = fileBand.Columns[P0pMvIFJG1.NameProperty(x => x.loi_da_ky)];
+                    UltraGridColumn fileLoiDaKyColumn = fileBand.Columns[_toKhaiProperty.NameProperty(x => x.loi_da_ky)];
                     fileLoiDaKyColumn.CellAppearance.TextHAlign = HAlign.Center;
                     fileLoiDaKyColumn.CellAppearance.TextVAlign = VAlign.Middle;
                     fileLoiDaKyColumn.CellActivation = Activation.NoEdit;
 
-                    UltraGridColumn fileLoiDaGuiColumn = fileBand.Columns[P0pMvIFJG1.NameProperty(x => x.loi_da_gui)];
+                    UltraGridColumn fileLoiDaGuiColumn = fileBand.Columns[_toKhaiProperty.NameProperty(x => x.loi_da_gui)];
                     fileLoiDaGuiColumn.CellAppearance.TextHAlign = HAlign.Center;
                     fileLoiDaGuiColumn.CellAppearance.TextVAlign = VAlign.Middle;
                     fileLoiDaGuiColumn.CellActivation = Activation.NoEdit;

@@ -52,20 +52,20 @@ namespace JALRERO.Frm.ModuleKetXuat
             try
             {
                 InitializeComponent();
-                Fw5Mx3lvsZ(0);
+                KhoaNutHienThi(0);
 
-                ugHoSo.InitializeLayout += UltraGrid1_InitializeLayout;
+                ugHoSo.InitializeLayout += ugHoSo_InitializeLayout;
                 ugHoSo.InitializeRow += ugHoSo_InitializeRow;
-                ugHoSo.ClickCell += ugHoSo_ClickCell;
+                ugHoSo.ClickCell += ugHoSo_MouseDoubleClick;
                 ugHoSo.AfterHeaderCheckStateChanged += UgHoSo_AfterHeaderCheckStateChanged;
                 ugHoSo.ClickCell += UltraGrid1_ClickCell;
                 _validate = new ValidateHighlight(this, ugHoSo);
-                ugThuTuc.AfterHeaderCheckStateChanged += ugThuTuc_AfterHeaderCheckStateChanged;
+                ugThuTuc.AfterHeaderCheckStateChanged += ugridDSDVChup_AfterHeaderCheckStateChanged;
                 dkk = tkDotKeKhai;
             }
             catch (Exception ex)
             {
-                LoggerLocal.AddLogError(ex);
+                LogFile.LogExceptionToFile(ex);
                 ShowLogWinForm.ShowException_MessageBox(ex, false, "");
 
             }
@@ -104,15 +104,15 @@ namespace JALRERO.Frm.ModuleKetXuat
                 if (key == _hoSoProperty.NameProperty((HoSoModel x) => x.chon)
                     && e.Cell.Row.Band.Index == 0)
                 {
-                    bool flag = cYfo6oi9Dtw2i74qlrv(mgmwk2iRIMUYiluALsu(e.Cell));
+                    bool flag = ParseBool(GetCellText(e.Cell));
                     foreach (FileToKhaiModel listToKhaiModel in ((HoSoModel)e.Cell.Row.ListObject).ListToKhaiModels)
                     {
                         listToKhaiModel.chon = flag;
                     }
                     Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid = (Infragistics.Win.UltraWinGrid.UltraGrid)sender;
-                    EDPBFTirKB0smuLd9Bl(ultraGrid);
-                    EIGV9RiEwwQPb54Yosu(ultraGrid);
-                    fNG61ii6K31a6XjbtJL(ultraGrid);
+                    UpdateGridData(ultraGrid);
+                    UpdateUltraControl(ultraGrid);
+                    RefreshControl(ultraGrid);
                 }
             }
             catch (Exception ex)
@@ -132,14 +132,14 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 return;
             }
-            List<tkDotKeKhai> list = ((KetXuatBaoCao_Model)baoCao_Model).GetDotKeKhai((string)tEWfhaiIKwPVwSe9qsC(SZIwqoioNauCCE8NbCN()), ((KetXuatBaoCao_Model)baoCao_Model).LayDanhSachThuTuc(bDFaBfiz8sielUwjmkf(SZIwqoioNauCCE8NbCN())).Select((ThuTuc x) => x.Ma).ToArray());
+            List<tkDotKeKhai> list = ((KetXuatBaoCao_Model)baoCao_Model).GetDotKeKhai((string)GetIdDonVi(GetThongTinChung()), ((KetXuatBaoCao_Model)baoCao_Model).LayDanhSachThuTuc(GetDiaBanHN(GetThongTinChung())).Select((ThuTuc x) => x.maThuTuc).ToArray());
 
             List<int> list2 = (from x in list
-                               group x by x.THANG into x
+                               group x by x.thang into x
                                select x.Key into x
                                orderby x
                                select x).ToList();
-            XHgTc2rXqbF4YeBWpTf(cboThang, list2);
+            SetComboDataSource(cboThang, list2);
             if (!list.Any())
             {
                 PHOMKrKWSA();
@@ -148,13 +148,13 @@ namespace JALRERO.Frm.ModuleKetXuat
 
             if (cboNam.Value != null && int.TryParse(cboNam.Value.ToString(), out int result)
                 && result == DateTime.Now.Year
-                && list.Exists((tkDotKeKhai x) => x.THANG == DateTime.Now.Month))
+                && list.Exists((tkDotKeKhai x) => x.thang == DateTime.Now.Month))
             {
                 cboThang.Value = DateTime.Now.Month;
             }
             else
             {
-                s8wRWhreIsNurXQINLV(cboThang, 0);
+                SetComboSelectedIndex(cboThang, 0);
             }
             PHOMKrKWSA();
         }
@@ -169,102 +169,102 @@ namespace JALRERO.Frm.ModuleKetXuat
             cO.listHoSoModels = null;
             cboNam.SelectionChanged += UltraComboEditor2_SelectionChanged;
             progressBar.Value = 0;
-            cO.edotKeKhai = ZConstMoi.EDotKeKhai.MACDINH;
+            cO.edotKeKhai = ZConstMoi.EDotKeKhai.None;
             cO.waitingForm = new FLoading1();
             Thread thread = new Thread(cO.adf);
-            zukaIsrQNIO7uImRN2W(thread);
-            XRBPDHrYfVXZL5LDBWt(cO.waitingForm, this);
-            Yp3qdXrv8aWuAAwPbUd(thread);
+            StartThread(thread);
+            ShowDialogOwner(cO.waitingForm, this);
+            JoinThread(thread);
             try
             {
-                cWVhmyrxfHuC30CMkKi(panelFilter, false);
+                SetVisible(panelFilter, false);
                 if (dkk != null)
                 {
-                    SPKundrUrU3E2ATgVhU(cboThang, false);
-                    SPKundrUrU3E2ATgVhU(cboNam, false);
-                    q1tKH7rqKqyyQV8Umiy(cboNam, p2Wm0LrgXQ5t2O2WYek(dkk).ToString());
-                    q1tKH7rqKqyyQV8Umiy(cboThang, yUausArNCbY7tWkovg7(dkk).ToString());
-                    if (cO.listHoSoModels != null && Hy3JporCE572xv4mU3K(cO.listHoSoModels) > 0)
+                    SetEnabled(cboThang, false);
+                    SetEnabled(cboNam, false);
+                    SetText(cboNam, GetNam(dkk).ToString());
+                    SetText(cboThang, GetThang(dkk).ToString());
+                    if (cO.listHoSoModels != null && CountHoSo(cO.listHoSoModels) > 0)
                     {
-                        Fw5Mx3lvsZ(1);
+                        KhoaNutHienThi(1);
                     }
                     else
                     {
-                        Fw5Mx3lvsZ(0);
+                        KhoaNutHienThi(0);
                     }
-                    bWo9iSrdTVvR2hlrQGc(m_dmDichVuDongBindingSource);
+                    ClearBinding(m_dmDichVuDongBindingSource);
                     if (cO.listHoSoModels != null && cO.listHoSoModels.Any())
                     {
-                        UJ6DgXrZdNe6PMPUoCl(m_dmDichVuDongBindingSource, cO.listHoSoModels);
-                        IaibwjrJcMmH5M3EC1w(ugHoSo, m_dmDichVuDongBindingSource);
-                        arg3HBrtnJDd6qJO65y(bvl8ywrcoxmHuYUpTgJ(ugHoSo), true);
+                        SetBindingDataSource(m_dmDichVuDongBindingSource, cO.listHoSoModels);
+                        SetGridDataSource(ugHoSo, m_dmDichVuDongBindingSource);
+                        ExpandAllRows(GetGridRows(ugHoSo), true);
                     }
                     qJuMRRwdJC();
                 }
                 else
                 {
-                    cWVhmyrxfHuC30CMkKi(panelFilter, true);
-                    SPKundrUrU3E2ATgVhU(cboThang, true);
-                    SPKundrUrU3E2ATgVhU(cboNam, true);
-                    if (Tk8j7Uraby7PtECejZe(cO.data) > 0)
+                    SetVisible(panelFilter, true);
+                    SetEnabled(cboThang, true);
+                    SetEnabled(cboNam, true);
+                    if (CountThuTuc(cO.data) > 0)
                     {
-                        UJ6DgXrZdNe6PMPUoCl(m_dmBindingSource, cO.data);
-                        T2AESJr00qDbcomjLkH(ugThuTuc, m_dmBindingSource, null);
+                        SetBindingDataSource(m_dmBindingSource, cO.data);
+                        SetGridDataBinding(ugThuTuc, m_dmBindingSource, null);
                     }
-                    if (D6TGAbr3C5AVM4FjC1f(cO.lst) > 0)
+                    if (CountDotKeKhai(cO.lst) > 0)
                     {
-                        XHgTc2rXqbF4YeBWpTf(cboNam, cO.lst.GroupBy((tkDotKeKhai x) => x.NAM).Select((IGrouping<int, tkDotKeKhai> x) => x.Key).ToList());
-                        if (cO.lst.Any((tkDotKeKhai x) => x.NAM == DateTime.Now.Year))
+                        SetComboDataSource(cboNam, cO.lst.GroupBy((tkDotKeKhai x) => x.nam).Select((IGrouping<int, tkDotKeKhai> x) => x.Key).ToList());
+                        if (cO.lst.Any((tkDotKeKhai x) => x.nam == DateTime.Now.Year))
                         {
                             cboNam.Value = DateTime.Now.Year;
                         }
                         else if (cO.lst.Any())
                         {
-                            s8wRWhreIsNurXQINLV(cboNam, 0);
+                            SetComboSelectedIndex(cboNam, 0);
                         }
                     }
                 }
 
                 if (((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu == null)
                 {
-                    cO.edotKeKhai = ZConstMoi.EDotKeKhai.LOI1;
+                    cO.edotKeKhai = ZConstMoi.EDotKeKhai.NoRegisterIVAN;
                 }
-                else if (bDFaBfiz8sielUwjmkf(SZIwqoioNauCCE8NbCN()))
+                else if (GetDiaBanHN(GetThongTinChung()))
                 {
-                    JALRERO.Core.Domain.dmCQBHXH coQuanJALRERO = (JALRERO.Core.Domain.dmCQBHXH)GGG7tJrSJppmrPpxMGF(Jsb1ccr7J2Wf6w3yMo7(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu));
+                    JALRERO.Core.Domain.dmCQBHXH coQuanJALRERO = (JALRERO.Core.Domain.dmCQBHXH)LayCQBHXH(GetCoQuanJALREROQuanLy(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu));
                     if (coQuanJALRERO != null)
                     {
-                        q1tKH7rqKqyyQV8Umiy(txtCoQuanJALRERO, rU3qr0rP2Ha6eXSCLUF(coQuanJALRERO));
+                        SetText(txtCoQuanJALRERO, GetTenCore(coQuanJALRERO));
                     }
                 }
                 else
                 {
-                    JALRERO.Core595.DanhMuc.dmCQBHXH dmCQBHXH = ((JALRERO.Interfaces595.Base.IBaseDmServiceSQLite<JALRERO.Core595.DanhMuc.dmCQBHXH, string>)IoC.Resolve<IdmCQBHXHService>()).GetByMa((string)Jsb1ccr7J2Wf6w3yMo7(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu));
+                    JALRERO.Core595.DanhMuc.dmCQBHXH dmCQBHXH = ((JALRERO.Interfaces595.Base.IBaseDmServiceSQLite<JALRERO.Core595.DanhMuc.dmCQBHXH, string>)IoC.Resolve<IdmCQBHXHService>()).GetByMa((string)GetCoQuanJALREROQuanLy(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu));
                     if (dmCQBHXH != null)
                     {
-                        q1tKH7rqKqyyQV8Umiy(txtCoQuanJALRERO, SiqLGfrk03n4WiWmtYh(dmCQBHXH));
-                        N989tsryAZppklIvfLc(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu, M0ZHQWrBhYiNutUakEj(dmCQBHXH));
+                        SetText(txtCoQuanJALRERO, GetTen(dmCQBHXH));
+                        SetMaCoQuanQL(((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu, GetMa(dmCQBHXH));
                     }
                 }
             }
             catch (Exception ex)
             {
-                hjgkgrrGwadOBuvvsYP(ex, "Có lỗi trong quá trình load dữ liệu", "");
+                LogExceptionAddMessage(ex, "Có lỗi trong quá trình load dữ liệu", "");
             }
 
-            if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.THDD1)
+            if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NoExistData)
             {
                 ZMessageNotify.OkInformation("Không có dữ liệu.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.LOI1)
+            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NoRegisterIVAN)
             {
                 ZMessageNotify.OkInformation("Không lấy được thông tin hồ sơ.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.LOI5)
+            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.Error)
             {
                 ZMessageNotify.OkInformation("Có lỗi trong quá trình kết xuất hồ sơ.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.TRONG)
+            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NotDataHash)
             {
                 ZMessageNotify.OkInformation("Chưa chọn tháng đợt kê khai cộng với C12-HN.", "Thông báo!");
             }

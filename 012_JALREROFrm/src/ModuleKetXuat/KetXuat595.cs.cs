@@ -52,9 +52,9 @@ namespace JALRERO.Frm.ModuleKetXuat
                     return;
                 UltraGridRow row = e.Cell.Row;
                 string columnKey = e.Cell.Column.Key;
-                if (columnKey == vRDMyU87vR.NameProperty(x => x.thu_muc))
+                if (columnKey == _hoSoProperty.NameProperty(x => x.thu_muc))
                 {
-                    string folderKey = vRDMyU87vR.NameProperty(x => x.folder_ket_xuat);
+                    string folderKey = _hoSoProperty.NameProperty(x => x.folder_ket_xuat);
                     if (row.Cells[folderKey].Value == null || string.IsNullOrEmpty(row.Cells[folderKey].Value.ToString()))
                     {
                         ZMessageNotify.OkWarning("Chưa có thư mục kết xuất", "Thông Báo");
@@ -64,7 +64,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                         hoso = row.Cells[folderKey].Value.ToString();
                         if (Directory.Exists(hoso))
                         {
-                            Process.Start(hoso);
+                            System.Diagnostics.Process.Start(hoso);
                         }
                         else
                         {
@@ -72,10 +72,10 @@ namespace JALRERO.Frm.ModuleKetXuat
                         }
                     }
                 }
-                else if (columnKey == P0pMvIFJG1.NameProperty(x => x.xem) && row.Band.Index == 1)
+                else if (columnKey == _toKhaiProperty.NameProperty(x => x.xem) && row.Band.Index == 1)
                 {
                     string filexem = "";
-                    string signedKey = P0pMvIFJG1.NameProperty(x => x.fileExportSigned);
+                    string signedKey = _toKhaiProperty.NameProperty(x => x.fileExportSigned);
                     if (row.Cells[signedKey].Value != null && File.Exists(row.Cells[signedKey].Value.ToString()))
                     {
                         filexem = row.Cells[signedKey].Value.ToString();
@@ -93,7 +93,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     }
                     if (File.Exists(filexem))
                     {
-                        Process.Start(filexem);
+                        System.Diagnostics.Process.Start(filexem);
                     }
                 }
 
@@ -135,6 +135,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
+#if KETXUAT_CAPNHATLAODONG // updates employees from members D02TS_LaoDong_595/nsLaoDong do not have (loai_SheetName, old_ho_ten, iccard2)
         private void updateICCard2(List<HoSoModel> hoSoModels)
         {
             foreach (HoSoModel hoSoModel in hoSoModels)
@@ -185,6 +186,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
+#endif
             #endregion
     }
 

@@ -33,7 +33,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
         private static string MappingPath(string name)
         {
-            return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MappingFiles", name + ".js");
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MappingFiles", name + ".js");
         }
 
         private DataTable ReadSheet()

@@ -77,17 +77,17 @@ namespace JALRERO.Frm.ModuleToKhai595
             InitializeComponent();
             try
             {
-                this.Text = this.Text + MainApp.DonViHienTai.TenDonVi;
-                List<nsPhongBan595> list = uService_PB.LayDanhSachPhongBan(MainApp.PassLogin);
+                this.Text = this.Text + CurrentContext.ThongTinChung.TenDonVi;
+                List<nsPhongBan595> list = uService_PB.LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi);
                 cbo_phongban.DataSource = list;
-                cbo_phongban.ValueMember = "Value";
-                cbo_phongban.DisplayMember = "Text";
+                cbo_phongban.ValueMember = "ID";
+                cbo_phongban.DisplayMember = "ten";
                 cbo_phongban.SelectedIndex = 0;
                 this.Load += frmChonNhanSu595_Load;
             }
             catch (Exception ex)
             {
-                Library.WriteToLog(ex, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
             }
             this.lbl_HieuLuc.Tag = this;
         }
@@ -105,17 +105,16 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             int _totalRow = 0;
             uService_PB.GetAll();
-            List<NsLaoDongModel> _result = uService.TimKiemNhanSu(MainApp.PassLogin, txt_Keyword.Text, cbo_phongban.Value.ToString(), _page, 20, ref _totalRow);
+            List<NsLaoDongModel> _result = uService.TimKiemNhanSu(CurrentContext.ThongTinChung.IdDonVi, txt_Keyword.Text, cbo_phongban.Value.ToString(), _page, 20, ref _totalRow);
             _dsTimKiem.Clear();
             foreach (NsLaoDongModel emp in _result)
             {
                 NhanSu NhanSu = new NhanSu
                 {
                     ID = emp.ID,
-                    JALRERO = emp.SoJALRERO,
-                    HoVaTen = emp.HoTen,
-                    MaSo = emp.MaSo,
-                    SoCMT = emp.SoCMT,
+                    MaSoJALRERO = emp.MasoJALRERO,
+                    HoTen = emp.HoTen,
+                    CMND = emp.CMND,
                     NgaySinh = emp.NgaySinh,
                 };
                 _dsTimKiem.Add(NhanSu);
@@ -147,7 +146,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception exx)
             {
-                Library.WriteToLog(exx, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(exx, LogFileType.Error, "");
             }
         }
 
@@ -203,21 +202,21 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 var emp = uService.LayThongTinLaoDongVaPhuLuc(nhanSu.ID);
                 if (emp == null) continue;
-                if ((_tkDot != null && _tkDot.KeKhaiCode.Equals(DataObjectConfig.PhuLuc06.Code)))
+                if ((_tkDot != null && _tkDot.ma_quy_trinh == MaThuTucPhuLucD02))
                 {
-                    if (!ListResult.ContainsKey(emp.ID) && list_dstheokdpl != null && !list_dstheokdpl.Exists(x => x.Ref_NsLaoDong_595 == emp.ID))
+                    if (!ListResult.ContainsKey(emp.ID) && list_dstheokdpl != null && !list_dstheokdpl.Exists(x => x.ID_LaoDong_595 == emp.ID))
                     {
-                        var d02_tkTS = emp.ListTK1TS_PhuLuc_595.FirstOrDefault();
+                        var d02_tkTS = emp.ListTK1TS_PhuLuc_595?.FirstOrDefault();
                         if (d02_tkTS != null)
                         {
-                            d02_tkTS.Ref_NsLaoDong_595 = emp.ID;
-                            d02_tkTS.Ref_D02TS_ToKhai_595 = Guid.Empty;
+                            d02_tkTS.ID_LaoDong_595 = emp.ID;
+                            d02_tkTS.ID_HoSoChuyen = Guid.Empty;
                             foreach (var item in d02_tkTS.ListThanhVien_595)
                             {
-                                item.Ref_NsLaoDong_595 = emp.ID;
-                                item.Ref_D02TS_ToKhai_595 = Guid.Empty;
-                                item.Ref_D02TS_PhuLuc01_595 = Guid.Empty;
-                                item.Ref_D02TS_LaoDong_595 = d02_tkTS.ID;
+                                item.ID_LaoDong_595 = emp.ID;
+                                item.ID_HoSoChuyen = Guid.Empty;
+                                item.ID_PhuLuc_595 = Guid.Empty;
+                                item.ID_LaoDong_Binding = d02_tkTS.ID;
                             }
                         }
                         ListResult.Add(emp.ID, emp);
@@ -225,22 +224,22 @@ namespace JALRERO.Frm.ModuleToKhai595
                 }
                 else
                 {
-                    if ((_tkDot != null && _tkDot.KeKhaiCode.Equals(DataObjectConfig.ToKhai01.Code)))
+                    if ((_tkDot != null && _tkDot.ma_quy_trinh == MaThuTucD02))
                     {
                         emp.TienLuong_DK = emp.TienLuong; emp.PhuCapCV_DK = emp.PhuCapCV; emp.PhuCapTNNghe_DK = emp.PhuCapTNNghe;
                         emp.PhuCapTNVK_DK = emp.PhuCapTNVK; emp.TienLuong = null; emp.PhuCapCV = null; emp.PhuCapTNNghe = null; emp.PhuCapTNVK = null;
                     }
-                    var d02_tkTS = emp.ListTK1TS_PhuLuc_595.FirstOrDefault();
+                    var d02_tkTS = emp.ListTK1TS_PhuLuc_595?.FirstOrDefault();
                     if (d02_tkTS != null)
                     {
-                        d02_tkTS.Ref_NsLaoDong_595 = emp.ID;
-                        d02_tkTS.Ref_D02TS_ToKhai_595 = Guid.Empty;
+                        d02_tkTS.ID_LaoDong_595 = emp.ID;
+                        d02_tkTS.ID_HoSoChuyen = Guid.Empty;
                         foreach (var item in d02_tkTS.ListThanhVien_595)
                         {
-                            item.Ref_NsLaoDong_595 = Guid.Empty;
-                            item.Ref_D02TS_ToKhai_595 = Guid.Empty;
-                            item.Ref_D02TS_PhuLuc01_595 = d02_tkTS.ID;
-                            item.Ref_D02TS_LaoDong_595 = d02_tkTS.ID;
+                            item.ID_LaoDong_595 = Guid.Empty;
+                            item.ID_HoSoChuyen = Guid.Empty;
+                            item.ID_PhuLuc_595 = d02_tkTS.ID;
+                            item.ID_LaoDong_Binding = d02_tkTS.ID;
                         }
                     }
                     ListResult.Add(emp.ID, emp);

@@ -21,12 +21,12 @@ namespace JALRERO.Frm.ModuleToKhai595
                 if ((activeCell == null || activeCell.Column.Key == _property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo))
                     && UIGrid.CheckRow(ultraRow, new string[] { _property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo), _property_M01BHSB_595_Model.NameProperty(x => x.MaNhomHuong) }))
                 {
-                    UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNhomHuong)], Cap.BANG_DM3_LOAI_CHE_DO, null, null);
+                    UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNhomHuong)], Cap.CheDo, null, null);
                 }
                 if ((activeCell == null || activeCell.Column.Key == _property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang))
                     && UIGrid.CheckRow(ultraRow, new string[] { _property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang), _property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang) }))
                 {
-                    UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang)], Cap.BANG_DM3_DANHMUC_NGAN_HANG, null, null);
+                    UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang)], Cap.NganHang, null, null);
                 }
             }
             #endregion
@@ -103,7 +103,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                             }
                             catch (Exception ex)
                             {
-                                LogFile.AppendToFile(ex, LogFileType.Error, "");
+                                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                             }
                         }
                     }

@@ -1,4 +1,4 @@
-using JALRERO.Core595.Domain;
+﻿using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.M01BHSB;
 using JALRERO.Core595.Model;
 using JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo;
@@ -72,7 +72,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         protected override Dictionary<string, int> DefaulNameSheetExcel()
         {
-            return model.GetNameSheet().ToDictionary(k => k.Name, v => v.Position);
+            return model.GetNameSheet().ToDictionary(k => k.nameShetExcel, v => v.numberSheetExcel);
         }
 
         private void NumberOfDaysAbsent_ValueChanged(object sender, EventArgs e)
@@ -84,20 +84,22 @@ namespace JALRERO.Frm.ModuleToKhai595
                 if (lstSource[i] == null) continue;
                 int? slNghiWork = lstSource[i].TongSoNgay;
                 if (slNghiWork.HasValue && slNghiWork.GetValueOrDefault() != 0) continue;
-                AppMessageBox.MessageWarning(MsgKey.MsgTongSLNghioVuotQuaQuyDinh);
+                MessageBox.Show("Tổng số ngày nghỉ vượt quá quy định!", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
         private void ugDanhSach_ClickCell(object sender, CellEventArgs e)
         {
-            ControlUtils.SetSelectionStyle(sender as UltraGrid);
+            var grid = sender as UltraGrid;
+            if (grid != null && grid.ActiveRow != null)
+                grid.ActiveRow.Selected = true;
         }
 
         private void ugDanhSach_DoubleClickCell(object sender, CellEventArgs e)
         {
             if (e.Cell == null)
                 return;
-            var name = e.Cell.Column.Tag.ToString();
+            var name = Convert.ToString(e.Cell.Column.Tag ?? e.Cell.Column.Header.Tag);
             var actions = GetTypesInNamespace(Assembly.GetExecutingAssembly(), name);
             for (var i = 0; i < actions.Length; i++)
             {
@@ -106,6 +108,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     var detailType = (M01BHSB_595_Model)e.Cell.Row.ListObject;
                     FormDialogBase action = (FormDialogBase)Activator.CreateInstance(actions[i], new object[] { detailType });
                     action.ShowDialog();
+                    action.Dispose();
                     e.Cell.Row.Refresh(RefreshRow.FireInitializeRow);
                 }
             }
@@ -120,12 +123,12 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                bindingSource.DataSource = model.Load2();
+                bindingSource.DataSource = (List<M01BHSB_595_Model>)model.LoadData("", false);
                 return true;
             }
             catch (Exception ex)
             {
-                LogHelper.LogException(ex, LogFileType.TEXT, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
                 return false;
             }
         }
@@ -135,31 +138,28 @@ namespace JALRERO.Frm.ModuleToKhai595
             cfgThongTinChung org = null;
             try
             {
-                _thongTinKhac = (M01BHSB_ThongTinKhac_595)(data ?? model.LoadThongTinKhac());
+                _thongTinKhac = (M01BHSB_ThongTinKhac_595)(data ?? model.LoadInfo());
                 _thongTinKhac = _thongTinKhac ?? new M01BHSB_ThongTinKhac_595();
-                if (string.IsNullOrWhiteSpace(_thongTinKhac.TenDonVi))
-                    _thongTinKhac.TenDonVi = model.GetHoSoLoad().TenDonVi;
+                if (string.IsNullOrWhiteSpace(_thongTinKhac.MaDonVi))
+                    _thongTinKhac.MaDonVi = model.dot_ke_khai.to_chuc_id;
                 _icfgThongTinChungService = IoC.Resolve<IcfgThongTinChungService>();
-                org = _icfgThongTinChungService.GetByMaDonVi(model.GetMaDonVi());
+                org = _icfgThongTinChungService.GetByIdDonVi(model.dot_ke_khai.to_chuc_id);
                 if (org != null)
                 {
 
-                    _thongTinKhac.DienThoai = string.IsNullOrWhiteSpace(_thongTinKhac.DienThoai) ? org.DienThoai : _thongTinKhac.DienThoai;
-                    _thongTinKhac.MaDonVi = string.IsNullOrWhiteSpace(_thongTinKhac.MaDonVi) ? org.MaDonVi : _thongTinKhac.MaDonVi;
-                    _thongTinKhac.MaTinh = string.IsNullOrWhiteSpace(_thongTinKhac.MaTinh) ? org.MaTinh : _thongTinKhac.MaTinh;
-                    _thongTinKhac.MaHuyen = string.IsNullOrWhiteSpace(_thongTinKhac.MaHuyen) ? model.GetHoSoLoad().MaHuyen : _thongTinKhac.MaHuyen;
+                    _thongTinKhac.SoTaiKhoan = string.IsNullOrWhiteSpace(_thongTinKhac.SoTaiKhoan) ? org.SoTaiKhoan : _thongTinKhac.SoTaiKhoan;
+                    _thongTinKhac.MoTai = string.IsNullOrWhiteSpace(_thongTinKhac.MoTai) ? org.MoTai : _thongTinKhac.MoTai;
+                    _thongTinKhac.ChiNhanh = string.IsNullOrWhiteSpace(_thongTinKhac.ChiNhanh) ? org.ChiNhanh : _thongTinKhac.ChiNhanh;
+                    _thongTinKhac.MaDonVi = string.IsNullOrWhiteSpace(_thongTinKhac.MaDonVi) ? org.DauMaDonVi : _thongTinKhac.MaDonVi;
+                    _thongTinKhac.ThuTruongDonVi = string.IsNullOrWhiteSpace(_thongTinKhac.ThuTruongDonVi) ? org.NguoiKy : _thongTinKhac.ThuTruongDonVi;
                 }
                 ControlUtils.DayDuLieuLenControl(this, _thongTinKhac);
-                if (BaseImportHelper.Instance.CheckStatus(_thongTinKhac.RowState) == 1)
-                { chk_HueDieuTri.Checked = true; }
-                else
-                {
-                    chk_HueDieuTri.Checked = false;
-                }
+                if (chk_HueDieuTri != null)
+                    chk_HueDieuTri.Checked = _thongTinKhac.KemHoSoGiay == 1;
             }
             catch (Exception ex)
             {
-                LogHelper.LogException(ex, LogFileType.TEXT, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
             }
         }
 
@@ -169,12 +169,12 @@ namespace JALRERO.Frm.ModuleToKhai595
             var result = false;
             if (String.IsNullOrWhiteSpace(cell.Value.ToString()) && cell.Activation == Activation.AllowEdit)
             {
-                ControlUtils.SetHighlightCell(Highlight, UgDanhSach, cell, invalidState);
+                Highlight.HighlightGrid_Cell(UgDanhSach, cell, invalidState);
                 result = true;
             }
             else
             {
-                ControlUtils.UnSetHighlightCell(Highlight, UgDanhSach, cell);
+                Highlight.HighlightGrid_CellClear(UgDanhSach, cell);
             }
             return result;
         }
@@ -187,14 +187,14 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 return true;
             }
-            if (!Utils.Utility.Common.RegularCheck(cell.Value.ToString(), reg) && cell.Activation == Activation.AllowEdit)
+            if (!System.Text.RegularExpressions.Regex.IsMatch(cell.Value.ToString(), reg) && cell.Activation == Activation.AllowEdit)
             {
-                ControlUtils.SetHighlightCell(Highlight, UgDanhSach, cell, invalidState);
+                Highlight.HighlightGrid_Cell(UgDanhSach, cell, invalidState);
                 ret = false;
             }
             else
             {
-                ControlUtils.UnSetHighlightCell(Highlight, UgDanhSach, cell);
+                Highlight.HighlightGrid_CellClear(UgDanhSach, cell);
                 ret = true;
             }
             return ret;

@@ -44,6 +44,10 @@ namespace JALRERO.Core595.Model
         /// Số sổ JALRERO, bổ sung cho nsLaoDong áp dụng cho C70a.HD CN
         /// </summary>
         public virtual string SoSoJALRERO { get; set; }
+
+        /// <summary>Mã số thuế và người chủ trì của lao động (màn hình chọn lao động điền chéo hai giá trị).</summary>
+        public virtual string MaSoThue { get; set; }
+        public virtual string NguoiChuTri { get; set; }
         
         /// <summary>
         /// Số khám chữa bệnh, bổ sung cho nsLaoDong áp dụng cho C70a.HD CN

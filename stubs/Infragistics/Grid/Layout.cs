@@ -57,14 +57,19 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class GroupByBox
+    /// <summary>The boxes above the grid's rows (group-by box): border and visibility.</summary>
+    public class SpecialBoxBase
+    {
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public bool Hidden { get; set; }
+    }
+
+    public class GroupByBox : SpecialBoxBase
     {
         private AppearanceBase appearance, bandLabelAppearance, promptAppearance;
         public AppearanceBase Appearance { get => appearance ?? (appearance = new Appearance()); set => appearance = value; }
         public AppearanceBase BandLabelAppearance { get => bandLabelAppearance ?? (bandLabelAppearance = new Appearance()); set => bandLabelAppearance = value; }
         public AppearanceBase PromptAppearance { get => promptAppearance ?? (promptAppearance = new Appearance()); set => promptAppearance = value; }
-        public UIElementBorderStyle BorderStyle { get; set; }
-        public bool Hidden { get; set; }
         public GroupByBoxStyle Style { get; set; }
     }
 

@@ -115,15 +115,18 @@ namespace Security.Tests.Declarations
             }
         }
 
-        [Fact]
-        public void D05_OpensItsTab()
+        /// <summary>The host opens the form's tab (the D05-TS tab used to stop on its value lists).</summary>
+        [Theory]
+        [InlineData("D05_TS", "tkD05")]
+        [InlineData("D03_TK1_TS", "tkD03TK1")]
+        public void TheFormOpensInItsTab(string maThuTuc, string nameUC)
         {
             using (var form = new Form())
             {
                 form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, "D05_TS", 4);
-                Assert.True(host.ThemToKhai("tkD05"));
-                Assert.Equal("tkD05", host.ToKhaiDangChon.GetType().Name);
+                UcDanhSachToKhai595 host = OpenHost(form, maThuTuc, 4);
+                Assert.True(host.ThemToKhai(nameUC));
+                Assert.Equal(nameUC, host.ToKhaiDangChon.GetType().Name);
             }
         }
     }

@@ -1,11 +1,18 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
+using Castle.Core.Resource;
+using Castle.Windsor;
+using Castle.Windsor.Configuration.Interpreters;
+using FX.Core;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using JALRERO.Frm;
+using JALRERO.Frm.Frm;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
 using Security.Tests.Gateway;
@@ -15,13 +22,13 @@ using Xunit;
 namespace Security.Tests.Registration
 {
     /// <summary>
-    /// The Hà Nội e-service registration screen (012 FDangKySD_HN) driven through its own handlers under Xvfb: it reads
-    /// the unit's registration from the stand-in gateway, builds the Envelope file, signs it with the local test
-    /// certificate and sends it through ConnectGateway; the registration history then lists it. (A unit that holds a
-    /// registration gets it shown through the office catalogue of IoC, which these tests don't start.)
+    /// The Hà Nội e-service registration, change and stop screens (012 FDangKySD_HN, Frm/FDangKySDThayDoi_HN, Frm/FDangKyNgung_HN) driven through their
+    /// own handlers under Xvfb: each reads the unit's registration from the stand-in gateway, builds its file, signs it
+    /// with the local test certificate and sends it through ConnectGateway; the registration history then lists it.
+    /// The screens name the managing office through IoC's reference lists (Data\DanhMuc.sdb), hence the collection.
     /// </summary>
-    [Collection("Signing")]
-    public class RegistrationHNScreenTests : IClassFixture<GatewayFixture>
+    [Collection("NHibernateSessionManager")]
+    public class RegistrationHNScreenTests : IClassFixture<SigningFixture>, IClassFixture<GatewayFixture>
     {
         private const string SerialVariable = "REGISTRATION_HN_TEST_SERIAL";
         private readonly GatewayFixture gateway;
@@ -40,6 +47,10 @@ namespace Security.Tests.Registration
 
         private static void LogIn(string organizationId)
         {
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(Path.Combine(Path.GetTempPath(), "reghn-" + Guid.NewGuid().ToString("N") + ".v6"));
+            XElement castle = XDocument.Load(typeof(Bootstrapper).Assembly.Location + ".config").Root.Element("castle");
+            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
             CurrentContext.SetThongTinChung(new ThongTin
             {
                 TaiKhoan = GatewayFixture.User, MatKhauMaHoa = (string)AppDomain.CurrentDomain.GetData("password"), IdDonVi = organizationId,
@@ -50,10 +61,10 @@ namespace Security.Tests.Registration
 
         private static T Field<T>(object form, string name)
         {
-            return (T)typeof(FDangKySD_HN).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Runs the body on an STA thread, closing each message box the screen shows and keeping its text.</summary>
+        /// <summary>Runs the body on an STA thread, answering Yes (or OK) to each message box the screen shows and keeping its text.</summary>
         private static string OnScreenThread(Action body)
         {
             string messages = "";
@@ -64,10 +75,12 @@ namespace Security.Tests.Registration
                 {
                     timer.Tick += (s, e) =>
                     {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FLoading1)).ToList())
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FDangKyNgung_HN) && !(f is FDangKySDThayDoi_HN) && !(f is FLoading1)).ToList())
                         {
                             messages += string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
-                            box.Close();
+                            Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")
+                                ?? box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                            if (answer != null) answer.PerformClick(); else box.Close();
                         }
                     };
                     timer.Start();
@@ -96,33 +109,157 @@ namespace Security.Tests.Registration
             Field<UltraTextEditor>(form, "xgSVGH57sI").Text = "0900000000";
         }
 
-        private static void Click(FDangKySD_HN form, string handler)
+        private static int Listed(string organizationId)
         {
-            typeof(FDangKySD_HN).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            RegistrationPaging history = ConnectGateway.GetListDangKy(organizationId, false, 0, 500);
+            return history == null || history.listRegistration == null ? 0 : history.listRegistration.Count;
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Files the unit's registration through the registration screen; answers what the history lists for it.</summary>
+        private static RegistrationInfo Register(string organizationId)
+        {
+            string messages = OnScreenThread(() =>
+            {
+                using (var form = new FDangKySD_HN())
+                {
+                    Assert.Equal("TA0001A", Field<UltraTextEditor>(form, "bv9VVdA771").Text);
+                    Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "nfyVkfnwg3").Text);
+                    FillCertificate(form);
+                    Click(form, "OnSaveClick");
+                    Assert.True(form.ValidData);
+                }
+            });
+            RegistrationInfo listed = ConnectGateway.GetListDangKy(organizationId, false, 0, 50).listRegistration
+                .FirstOrDefault(r => r.so_serial == Environment.GetEnvironmentVariable(SerialVariable));
+            Assert.True(listed != null, messages);
+            return listed;
         }
 
         [Fact]
-        public void Registration_IsSigned_Sent_AndListedInTheHistory()
+        public void Registration_IsSigned_Sent_ListedInTheHistory_AndShownWhenTheScreenOpensAgain()
         {
             gateway.Run(() =>
             {
                 string id = OrganizationId();
                 LogIn(id);
-                string messages = OnScreenThread(() =>
+                RegistrationInfo listed = Register(id);
+                Assert.True(listed.dang_hoat_dong);
+                Assert.Equal("TA0001A", listed.ma_don_vi);
+
+                OnScreenThread(() =>
                 {
                     using (var form = new FDangKySD_HN())
                     {
-                        Assert.Equal("TA0001A", Field<UltraTextEditor>(form, "bv9VVdA771").Text);
-                        Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "nfyVkfnwg3").Text);
-                        FillCertificate(form);
+                        Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "WNEVpLlYFO").Text);
+                        Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "xIHVJUuU46").Text);
+                        Assert.False(Field<Control>(form, "M2YVQiDAPo").Enabled);
+                    }
+                });
+            });
+        }
+
+        [Fact]
+        public void Stop_IsSigned_Sent_AndListedAsStopped_WithItsReason()
+        {
+            gateway.Run(() =>
+            {
+                string id = OrganizationId();
+                LogIn(id);
+                Register(id);
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new FDangKyNgung_HN())
+                    {
+                        Assert.Equal(Environment.GetEnvironmentVariable(SerialVariable), Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
+                        Field<UltraTextEditor>(form, "txtGhiChu").Text = "Chuyển đơn vị cung cấp";
+                        Assert.NotEqual(IntPtr.Zero, form.Handle); // as when shown: Ghi runs its checks through Invoke
+                        Click(form, "OnGhiClick");
+                        Assert.True(form.ValidData);
+                    }
+                });
+                RegistrationInfo stop = ConnectGateway.GetListDangKy(id, false, 0, 50).listRegistration
+                    .FirstOrDefault(r => r.ly_do_ngung == "Chuyển đơn vị cung cấp");
+                Assert.True(stop != null, messages);
+                Assert.False(stop.dang_hoat_dong);
+                Assert.Equal(Environment.GetEnvironmentVariable(SerialVariable), stop.so_serial);
+            });
+        }
+
+        [Fact]
+        public void Stop_WithoutARegistration_IsNotSent()
+        {
+            gateway.Run(() =>
+            {
+                string id = OrganizationId();
+                int before = Listed(id);
+                LogIn("DV-KHONG-CO");
+                OnScreenThread(() =>
+                {
+                    using (var form = new FDangKyNgung_HN())
+                    {
+                        Assert.False(Field<Control>(form, "btnGhi").Enabled);
+                        Field<UltraTextEditor>(form, "txtMaDonVi").Text = "TA0001A";
+                        Field<UltraTextEditor>(form, "txtSoSerialCTS").Text = Environment.GetEnvironmentVariable(SerialVariable);
+                        Field<UltraTextEditor>(form, "txtGhiChu").Text = "Không dùng nữa";
+                        Assert.NotEqual(IntPtr.Zero, form.Handle);
+                        Click(form, "OnGhiClick");
+                    }
+                });
+                Assert.Equal(before, Listed(id));
+            });
+        }
+
+        [Fact]
+        public void Change_ShowsTheRegistration_IsSignedWithTheNewCertificate_Sent_AndListed()
+        {
+            gateway.Run(() =>
+            {
+                string id = OrganizationId();
+                LogIn(id);
+                Register(id);
+                string serial = Environment.GetEnvironmentVariable(SerialVariable);
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new FDangKySDThayDoi_HN())
+                    {
+                        Assert.Equal(serial, Field<UltraTextEditor>(form, "txtSoSerial").Text);
+                        Assert.True(Field<Control>(form, "btnSave").Enabled);
+                        Field<UltraTextEditor>(form, "txtNguoiKyMoi").Text = "Signing Test";
+                        Field<UltraTextEditor>(form, "txtCoQuanCapMoi").Text = "Local Test CA";
+                        Field<UltraTextEditor>(form, "txtSoSerialMoi").Text = serial;
+                        Field<UltraDateTimeEditor>(form, "dtpNgayHieuLucMoi").Value = DateTime.Today.AddDays(-1);
+                        Field<UltraDateTimeEditor>(form, "dtpNgayHetHieuLucMoi").Value = DateTime.Today.AddYears(1);
+                        Field<UltraTextEditor>(form, "txtDienThoaiMoi").Text = "0911111111";
                         Click(form, "OnSaveClick");
                         Assert.True(form.ValidData);
                     }
                 });
-                RegistrationInfo listed = ConnectGateway.GetListDangKy(id, false, 0, 50).listRegistration
-                    .SingleOrDefault(r => r.so_serial == Environment.GetEnvironmentVariable(SerialVariable));
-                Assert.True(listed != null && listed.dang_hoat_dong, messages);
-                Assert.Equal("TA0001A", listed.ma_don_vi);
+                RegistrationInfo changed = ConnectGateway.GetListDangKy(id, false, 0, 50).listRegistration
+                    .FirstOrDefault(r => r.so_dien_thoai == "0911111111");
+                Assert.True(changed != null, messages);
+                Assert.Equal(serial, changed.so_serial);
+                Assert.True(changed.dang_hoat_dong);
+            });
+        }
+
+        [Fact]
+        public void Change_WithoutARegistration_CannotBeSent()
+        {
+            gateway.Run(() =>
+            {
+                LogIn("DV-KHONG-CO");
+                OnScreenThread(() =>
+                {
+                    using (var form = new FDangKySDThayDoi_HN())
+                    {
+                        Assert.False(Field<Control>(form, "btnSave").Enabled);
+                    }
+                });
             });
         }
 
@@ -133,7 +270,7 @@ namespace Security.Tests.Registration
             {
                 string id = OrganizationId();
                 LogIn(id);
-                int before = (ConnectGateway.GetListDangKy(id, false, 0, 500)?.listRegistration ?? new System.Collections.Generic.List<RegistrationInfo>()).Count;
+                int before = Listed(id);
                 OnScreenThread(() =>
                 {
                     using (var form = new FDangKySD_HN())
@@ -144,8 +281,7 @@ namespace Security.Tests.Registration
                         Assert.False(form.ValidData);
                     }
                 });
-                int after = (ConnectGateway.GetListDangKy(id, false, 0, 500)?.listRegistration ?? new System.Collections.Generic.List<RegistrationInfo>()).Count;
-                Assert.Equal(before, after);
+                Assert.Equal(before, Listed(id));
             });
         }
     }

@@ -60,6 +60,13 @@ namespace Security.Tests.SystemScreens
             return (T)typeof(FCauHinhHeThong).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
         }
 
+        /// <summary>Shows the screen and lets it do what it does when the message loop first goes idle (it reads the unit's account from the gateway).</summary>
+        private static void Show(FCauHinhHeThong f)
+        {
+            f.Show();
+            typeof(FCauHinhHeThong).GetMethod("HandleIdleEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
         private static void Save(FCauHinhHeThong f)
         {
             typeof(FCauHinhHeThong).GetMethod("btnLuuThay_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
@@ -75,7 +82,7 @@ namespace Security.Tests.SystemScreens
         {
             using (var f = new FCauHinhHeThong())
             {
-                f.Show();
+                Show(f);
                 Field<UltraOptionSet>(f, "optPhuongThucNhap").CheckedIndex = 2;
                 Field<UltraOptionSet>(f, "optCachTinhLuong").CheckedIndex = 1;
                 UltraCombo vung = Field<UltraCombo>(f, "cboMucLuongToiThieuVung");
@@ -92,7 +99,7 @@ namespace Security.Tests.SystemScreens
 
             using (var again = new FCauHinhHeThong())
             {
-                again.Show();
+                Show(again);
                 Assert.Equal(2, Field<UltraOptionSet>(again, "optPhuongThucNhap").CheckedIndex);
                 Assert.Equal(1, Field<UltraOptionSet>(again, "optCachTinhLuong").CheckedIndex);
                 Assert.Equal("Hợp tác xã", Field<UltraComboEditor>(again, "cboNganhNghe").Value);
@@ -105,7 +112,7 @@ namespace Security.Tests.SystemScreens
         {
             using (var f = new FCauHinhHeThong())
             {
-                f.Show();
+                Show(f);
                 Field<UltraOptionSet>(f, "optPhuongThucNhap").CheckedIndex = 1;
                 UltraCombo vung = Field<UltraCombo>(f, "cboMucLuongToiThieuVung");
                 vung.SelectedRow = vung.Rows[0];

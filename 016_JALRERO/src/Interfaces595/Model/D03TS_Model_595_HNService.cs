@@ -388,7 +388,7 @@ namespace JALRERO.Interfaces595.Model
                 CellIndexStart = CellExcel.A,
                 CellIndexEnd = CellExcel.M,
                 RowIndexStart = 1,
-                Name = LoaiImageExcel.chuky.ToString(),
+                Name = LoaiImageExcel.ChuKy.ToString(),
                 PathImage = pathChuKy
             });
 
