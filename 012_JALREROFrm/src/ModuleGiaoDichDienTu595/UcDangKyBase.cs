@@ -430,7 +430,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         {
             for (int i = 0; i < capNhanO.Length; i += 2)
             {
-                capNhanO[i].SetBounds(10, top + 3, 200, 20);
+                capNhanO[i].SetBounds(10, top + 3, i + 1 < capNhanO.Length && capNhanO[i + 1] != null ? 200 : 620, 20);
                 khung.Controls.Add(capNhanO[i]);
                 if (i + 1 < capNhanO.Length && capNhanO[i + 1] != null)
                 {

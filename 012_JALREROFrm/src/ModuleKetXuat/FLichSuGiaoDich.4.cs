@@ -26,7 +26,7 @@ namespace JALRERO.Frm.ModuleKetXuat
     {
         public void LoadForm()
         {
-            GcJi0eg2tB = 0;
+            _trangHienTai = 0;
             SearchData();
         }
 
@@ -48,10 +48,11 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
+#if LICHSU_GUI_GIAODICH // frmLichSuGuiGiaoDich, ILichSuGuiGiaoDichService.GetByMaGiaoDich and LichSuGuiGiaoDich.DuongDanFile exist nowhere
         private void btnEnterTraCuu_ButtonClick(object sender, EditorButtonEventArgs e)
         {
             UltraGridCell activeCell = ugDanhSach.ActiveCell;
-            if (activeCell.Column.Key != DTUiKnRQA6.NameProperty(p => p.ky_ke_khai))
+            if (activeCell.Column.Key != _sessionService.NameProperty(p => p.ky_ke_khai))
             {
                 return;
             }
@@ -59,14 +60,14 @@ namespace JALRERO.Frm.ModuleKetXuat
             try
             {
                 UltraGridRow row = activeCell.Row;
-                if (row.Cells[DTUiKnRQA6.NameProperty(p => p.ky_ke_khai)].Value == null)
+                if (row.Cells[_sessionService.NameProperty(p => p.ky_ke_khai)].Value == null)
                 {
                     return;
                 }
 
-                if (!string.IsNullOrEmpty(row.Cells[DTUiKnRQA6.NameProperty(p => p.ky_ke_khai)].Text)
-                    && row.Cells[cn6ixBqJIV.NameProperty(p => p.ID)].Value != null
-                    && !string.IsNullOrEmpty(row.Cells[cn6ixBqJIV.NameProperty(p => p.ID)].Text))
+                if (!string.IsNullOrEmpty(row.Cells[_sessionService.NameProperty(p => p.ky_ke_khai)].Text)
+                    && row.Cells[_sessionServiceEmailAttachFile.NameProperty(p => p.ID)].Value != null
+                    && !string.IsNullOrEmpty(row.Cells[_sessionServiceEmailAttachFile.NameProperty(p => p.ID)].Text))
                 {
                     TransactionInfoView giaoDich = (TransactionInfoView)row.ListObject;
                     FX.Core.IoC.Resolve<ItkDotKeKhaiService>();
@@ -97,10 +98,12 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
+#endif
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void uTabDanhSach_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
-            if (Nchif6AGCS.Tabs[1].Selected)
+            if (tabMain.Tabs[1].Selected)
             {
                 XemLichSuHN = true;
             }
@@ -109,14 +112,14 @@ namespace JALRERO.Frm.ModuleKetXuat
                 XemLichSuHN = false;
             }
 
-            if (ThongTin.Current.XemGiaoDienCuHN)
+            if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
             {
                 XemLichSuHN = true;
             }
 
-            if (CCmiVyQG8N)
+            if (_dangTai)
             {
-                GcJi0eg2tB = 0;
+                _trangHienTai = 0;
                 SearchData();
             }
         }
@@ -129,13 +132,13 @@ namespace JALRERO.Frm.ModuleKetXuat
             context.owner = this;
             context.checkLoad = false;
 
-            UCsiRmPNCZ.Clear();
-            xkdiDRwpyy.DataSource = UCsiRmPNCZ;
-            ugDanhSach.DataSource = xkdiDRwpyy;
+            _danhSachGiaoDich.Clear();
+            _bindingSource.DataSource = _danhSachGiaoDich;
+            ugDanhSach.DataSource = _bindingSource;
             UIGrid.RefreshData(ugDanhSach, true);
-            UCsiRmPNCZ.Clear();
+            _danhSachGiaoDich.Clear();
 
-            context.id = ThongTin.Current.ProviderCode;
+            context.id = CurrentContext.ThongTinChung.IdDonVi;
             context.total = 0;
             context.waitingForm = new FLoading1();
 
@@ -144,13 +147,13 @@ namespace JALRERO.Frm.ModuleKetXuat
             context.waitingForm.ShowDialog(this);
             t.Join();
 
-            bw5iMkIAlK.Text = string.Concat(GcJi0eg2tB + 1, "/", p9Gisl6M7q);
-            VyyiiZB085.Text = context.total.ToString();
-            xkdiDRwpyy.ResetBindings(true);
+            lblTrang.Text = string.Concat(_trangHienTai + 1, "/", _tongSoTrang);
+            lblTongSo.Text = context.total.ToString();
+            _bindingSource.ResetBindings(true);
 
             UIGrid.RefreshData(ugDanhSach, false);
 
-            if (UCsiRmPNCZ.Count <= 0)
+            if (_danhSachGiaoDich.Count <= 0)
             {
                 ZMessageNotify.OkInformation("Không tìm thấy dữ liệu", "Thông báo");
             }
@@ -163,9 +166,9 @@ namespace JALRERO.Frm.ModuleKetXuat
                 }
             }
 
-            if (dRTi5bMP1W == null)
+            if (_ketXuatWinform == null)
             {
-                dRTi5bMP1W = new KetXuatWinform(ThongTin.Current.MaDonVi, ThongTin.Current.MaCoQuan);
+                _ketXuatWinform = new KetXuatWinform(CurrentContext.ThongTinChung.TaiKhoan, CurrentContext.ThongTinChung.MatKhauMaHoa);
             }
         }
 
@@ -197,7 +200,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             if (e.KeyCode == Keys.Return)
             {
-                GcJi0eg2tB = 0;
+                _trangHienTai = 0;
                 SearchData();
             }
         }
@@ -205,10 +208,10 @@ namespace JALRERO.Frm.ModuleKetXuat
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void uciNext_Click(object sender, EventArgs e)
         {
-            GcJi0eg2tB++;
-            if (GcJi0eg2tB > p9Gisl6M7q)
+            _trangHienTai++;
+            if (_trangHienTai > _tongSoTrang)
             {
-                GcJi0eg2tB = p9Gisl6M7q;
+                _trangHienTai = _tongSoTrang;
             }
             SearchData();
         }
@@ -216,10 +219,10 @@ namespace JALRERO.Frm.ModuleKetXuat
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void uciPrev_Click(object sender, EventArgs e)
         {
-            GcJi0eg2tB--;
-            if (GcJi0eg2tB <= 0)
+            _trangHienTai--;
+            if (_trangHienTai <= 0)
             {
-                GcJi0eg2tB = 0;
+                _trangHienTai = 0;
             }
             SearchData();
         }
@@ -227,21 +230,21 @@ namespace JALRERO.Frm.ModuleKetXuat
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void uciFirst_Click(object sender, EventArgs e)
         {
-            GcJi0eg2tB = 0;
+            _trangHienTai = 0;
             SearchData();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void uciLast_Click(object sender, EventArgs e)
         {
-            GcJi0eg2tB = p9Gisl6M7q - 1;
+            _trangHienTai = _tongSoTrang - 1;
             SearchData();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lbRefreshCaptcha_Click(object sender, EditorButtonEventArgs e)
         {
-            GcJi0eg2tB = 0;
+            _trangHienTai = 0;
             SearchData();
         }
 
@@ -249,9 +252,9 @@ namespace JALRERO.Frm.ModuleKetXuat
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && nrditSAHi4 != null)
+            if (disposing && components != null)
             {
-                nrditSAHi4.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

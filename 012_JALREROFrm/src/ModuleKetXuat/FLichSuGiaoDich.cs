@@ -85,7 +85,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 			ugDanhSach.InitializeLayout += new InitializeLayoutEventHandler(ugDanhSach_InitializeLayout);
 			ugDanhSach.ClickCellButton += new CellEventHandler(ugDanhSach_ClickCellButton);
 			ugDanhSach.DataSource = new List<TransactionInfoView>();
-			if (((ThongTin)FXContext.Current.CurrentUser).XemGiaoDienCuHN)
+			if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
 			{
 				XemLichSuHN = true;
 				tabMain.Tabs[0].Visible = false;

@@ -35,7 +35,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + LogBatDauKySo, "");
                 waitingForm.Update(ThongBaoDangKetXuat);
 
-                ((KetXuatBaoCao_Model)ketXuatWinform).KetXuatHoSo(lstHoSoModels, Guid.NewGuid().ToString(),
+                ((KetXuatBaoCao_Model)baoCao_Model).KetXuatHoSo(lstHoSoModels, Guid.NewGuid().ToString(),
                     CurrentContext.ThongTinChung.TaiKhoan, msg => waitingForm.Update(msg));
                 waitingForm.Update(ThongBaoDangKySo);
 
@@ -115,7 +115,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             hoSo.loi_da_ky_all_tokhai = EKy.ThanhCong;
                             if (tongDungLuong > Convert.ToInt64(GioiHanDungLuongHoSo))
                             {
-                                hoSo.loi_ket_xuat = EKetXuat.VuotDungLuong;
+                                hoSo.loi_ket_xuat = EKetXuat.VuotGioiHan;
                             }
                             var dotKeKhai = dotKeKhaiService.Getbykey(hoSo.dot_ke_khai_id.ToString());
                             var tran = dotKeKhaiService.BeginTran();
@@ -141,7 +141,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 }
                 else
                 {
-                    ((KetXuatBaoCao_Model)ketXuatWinform).KySoToKhai(
+                    ((KetXuatBaoCao_Model)baoCao_Model).KySoToKhai(
                         lstHoSoModels.Where(HoSoCanKySo).ToList(), certUtil,
                         CurrentContext.ThongTinChung.TaiKhoan, true);
                 }

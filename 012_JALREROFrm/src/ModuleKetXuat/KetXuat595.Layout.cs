@@ -261,13 +261,31 @@ namespace JALRERO.Frm.ModuleKetXuat
                 ZMessageNotify.OkStop(string.IsNullOrEmpty(thongBao) ? "Không tìm thấy chứng thư số." : thongBao, "Thông báo");
                 return;
             }
+            // each form exported, checked and signed; then the dossiers whose forms all signed are packed, signed and sent
+            ChayNen(waitingForm => KetXuatVaKySoHoSo(dsHoSo, certUtil, waitingForm));
+            List<HoSoModel> dsDaKy = dsHoSo.Where(h => h.loi_da_ky_all_tokhai == EKy.DaKy).ToList();
+            if (dsDaKy.Count > 0)
+            {
+                ChayNen(waitingForm => _threadCheckXML(dsDaKy, certUtil, waitingForm));
+            }
+            ugHoSo.Refresh();
+            ZMessageNotify.OkInformation(KetQuaGui(dsHoSo), "Thông báo");
+        }
+
+        /// <summary>Runs a step on a worker thread behind FLoading1 (the step closes it).</summary>
+        private void ChayNen(Action<FLoading1> buoc)
+        {
             var waitingForm = new FLoading1();
-            Thread thread = new Thread(() => _threadCheckXML(dsHoSo, certUtil, waitingForm));
+            Thread thread = new Thread(() => buoc(waitingForm));
             thread.Start();
             waitingForm.ShowDialog(this);
             thread.Join();
-            ugHoSo.Refresh();
-            ZMessageNotify.OkInformation(KetQuaGui(dsHoSo), "Thông báo");
+        }
+
+        /// <summary>A dossier goes on to signing when one of its ticked forms was exported.</summary>
+        private static bool HoSoCanKySo(HoSoModel hoSo)
+        {
+            return hoSo.ListToKhaiModels.Any(t => t.chon && !string.IsNullOrEmpty(t.fileExport));
         }
 
         /// <summary>The ticked dossiers that hold forms, or null with the reason.</summary>

@@ -74,8 +74,8 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             try
             {
-                base.OnLoad(e);
                 Load += KetXuat595_FirstLoad;
+                base.OnLoad(e);
             }
             catch (Exception ex)
             {

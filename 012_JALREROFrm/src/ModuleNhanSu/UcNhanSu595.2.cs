@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -95,7 +96,7 @@ namespace JALRERO.Frm.ModuleNhanSu
         }
         private void nFAZaKjekU(object a, EventArgs b)
         {
-            currentPage = TotalPages();
+            currentPage = TotalPage;
             LoadGrid();
         }
 

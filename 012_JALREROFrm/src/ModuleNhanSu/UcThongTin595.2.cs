@@ -229,7 +229,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             if (cboTinh.EditValue != null)
             {
                 var ds = IoC.Resolve<IdmNganHangService> ().GetListByMaTinh(cboTinh.EditValue.ToString());
-                UICombo.SetDataSource(cboNganHang, ds, "Ma", "Ten");
+                UICombo.SetDataSource(cboNganHang, ds, "ma", "ten");
             }
         }
         #endregion
@@ -249,7 +249,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     cboXaHKTT.Value = null;
                     cboXaHKTT.DataSource = null;
                     cboXaHKTT.ResetText();
-                    UICombo.SetDataSource(cboHuyenHKTT, huyenService.GetListByMa(cboTinhHKTT.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboHuyenHKTT, huyenService.GetListByMa(cboTinhHKTT.EditValue.ToString()), "ma", "ten");
                 }
             }
             else if (sender == cboTinhLienHe)
@@ -264,7 +264,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     cboXaNoiO.Value = null;
                     cboXaNoiO.DataSource = null;
                     cboXaNoiO.ResetText();
-                    UICombo.SetDataSource(cboHuyenLienHe, huyenService.GetListByMa(cboTinhLienHe.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboHuyenLienHe, huyenService.GetListByMa(cboTinhLienHe.EditValue.ToString()), "ma", "ten");
                 }
             }
         }
@@ -281,7 +281,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 if (cboHuyenHKTT.EditValue != null)
                 {
                     cboXaHKTT.Value = null;
-                    UICombo.SetDataSource(cboXaHKTT, xaService.GetListByMa(cboTinhHKTT.EditValue.ToString(), cboHuyenHKTT.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboXaHKTT, xaService.GetListByMa(cboTinhHKTT.EditValue.ToString(), cboHuyenHKTT.EditValue.ToString()), "ma", "ten");
                 }
             }
             else if (sender == cboHuyenLienHe)
@@ -293,7 +293,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 if (cboHuyenLienHe.EditValue != null)
                 {
                     cboXaNoiO.Value = null;
-                    UICombo.SetDataSource(cboXaNoiO, xaService.GetListByMa(cboTinhLienHe.EditValue.ToString(), cboHuyenLienHe.EditValue.ToString()), "Ma", "Ten");
+                    UICombo.SetDataSource(cboXaNoiO, xaService.GetListByMa(cboTinhLienHe.EditValue.ToString(), cboHuyenLienHe.EditValue.ToString()), "ma", "ten");
                 }
             }
         }

@@ -83,8 +83,8 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             try
             {
-                UICombo.SetDataSource(cboTinhHKTT, IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
-                UICombo.SetDataSource(cboTinh, IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource(cboTinhHKTT, IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboTinh, IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
                 txtNgaySinh.Text = _nsLaoDongModel.NgaySinh;
                 cboTinhHKTT.Value = _nsLaoDongModel.Matinh_HK;
                 cboHuyenHKTT.Value = _nsLaoDongModel.Mahuyen_HK;

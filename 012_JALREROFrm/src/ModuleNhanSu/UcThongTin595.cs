@@ -87,16 +87,16 @@ namespace JALRERO.Frm.ModuleNhanSu
                 cboGioiTinh.ValueList = UIValueList.GetValueListEnum<GioiTinh>();
                 List<nsPhongBan595> listPhongBan = _insPhongBan595Service.LayDanhSachPhongBan(JALRERO.Frm.SessionObject.ConfigObject.MaJALRERO);
 
-                UICombo.SetDataSource(cboTinhKhaiSinh, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource(cboTinhKhaiSinh, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboPhongBan, listPhongBan, "ID", "ten");
-                UICombo.SetDataSource(cboTinhLienHe, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
-                UICombo.SetDataSource(cboVung, FX.Core.IoC.Resolve<IdmVungLTTService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource(cboTinhLienHe, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboVung, FX.Core.IoC.Resolve<IdmVungLTTService>().GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboViTriLamViec, FX.Core.Common.EnumDropDown.ViTriLamViec._DropDown().ToList(), "id", "ten");
-                UICombo.SetDataSource(cboToQuan, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource(cboToQuan, FX.Core.IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboChucDanh, FX.Core.Common.EnumDropDown.ChucVu._DropDown().ToList(), "id", "ten");
-                UICombo.SetDataSource(cboQuocTich, FX.Core.IoC.Resolve<IdmQuocGiaService>().GetAll(), "Ma", "Ten");
-                UICombo.SetDataSource(cboHinhThucNhan, FX.Core.IoC.Resolve<IdmHinhThucNhanService>().GetAll(), "Ma", "Ten");
-                UICombo.SetDataSource(cboDanToc, FX.Core.IoC.Resolve<IdmDanTocService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource(cboQuocTich, FX.Core.IoC.Resolve<IdmQuocGiaService>().GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboHinhThucNhan, FX.Core.IoC.Resolve<IdmHinhThucNhanService>().GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboDanToc, FX.Core.IoC.Resolve<IdmDanTocService>().GetAll(), "ma", "ten");
                 cboPhongBan.Value = JALRERO.Frm.SessionObject.ConfigObject.MaPhongBan;
             }
             catch (Exception ex)

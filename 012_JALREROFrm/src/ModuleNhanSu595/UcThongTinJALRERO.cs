@@ -30,7 +30,7 @@ namespace JALRERO.Frm.ModuleNhanSu595
         {
             try
             {
-                UICombo.SetDataSource<dmTinh>(cmbTinh, IoC.Resolve<IdmTinhService>().GetAll(), "Ma", "Ten");
+                UICombo.SetDataSource<dmTinh>(cmbTinh, IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
             }
             catch (Exception ex)
             {
@@ -144,7 +144,7 @@ namespace JALRERO.Frm.ModuleNhanSu595
         {
             if (cmbTinh.Value != null)
             {
-                UICombo.SetDataSource<dmBenhVien>(cmbBenhVien, ServiceDanhMuc.IdmBenhVienService.GetListByMa(cmbTinh.Value.ToString()), "Ma", "Ten");
+                UICombo.SetDataSource<dmBenhVien>(cmbBenhVien, ServiceDanhMuc.IdmBenhVienService.GetListByMa(cmbTinh.Value.ToString()), "ma", "ten");
             }
         }
         protected override void Dispose(bool disposing)

@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         /// </summary>
         public override bool ValidateData()
         {
-            ValidateGrid(ugDanhSach);
+            ugDanhSach.UpdateData();
             bool error = false;
 
             try
@@ -28,9 +28,9 @@ namespace JALRERO.Frm.ModuleToKhai595
                 ////Kiem tra gia tri hop le
                 var dicControl = new Dictionary<Control, InputType>()
                 {
-                    {txtAddendum,InputType.IS_REQUIRED},
-                    {txtPayment,InputType.IS_REQUIRED},
-                    {txtStage,InputType.IS_REQUIRED}
+                    {txtField1,InputType.IS_REQUIRED},
+                    {txtField2,InputType.IS_REQUIRED},
+                    {txtField3,InputType.IS_REQUIRED}
                 };
 
                 foreach (UltraGridRow row in ugDanhSach.Rows)
@@ -38,13 +38,13 @@ namespace JALRERO.Frm.ModuleToKhai595
                     bool error1 = ValidateToRow<M01BHSB_595, M01BHSB_595_Model>(row);
                     bool error2 = false;
                     M01BHSB_595_Model model = row.ListObject as M01BHSB_595_Model;
-                    string loaiHoSo = model.LoaiHoSo;
+                    string loaiHoSo = model.MaNhomHuong;
                     switch (loaiHoSo)
                     {
                         case "21":
                         case "42":
                         case "44":
-                            if (CollectionUtils.getPropertyValue(Program.ghidanhDRAROLOR, new string[] { "matt" }, new object[] { ((RandomAccess<DmDRAROLOR_595>)_appCore.DAO.dmDRAROLOR_595.RetrieveAll())[0].MaJALRERO }, "LOAIHINH").ToString() == "23")
+                            if (LoaiHinhDonVi() == "23")
                             {
                                 error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.TuNgay)]) | error2;
                                 error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.DenNgay)]) | error2;
@@ -71,7 +71,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                         case "B10":
                         case "B11":
                         case "B12":
-                            if (CollectionUtils.getPropertyValue(Program.ghidanhDRAROLOR, new string[] { "matt" }, new object[] { ((RandomAccess<DmDRAROLOR_595>)_appCore.DAO.dmDRAROLOR_595.RetrieveAll())[0].MaJALRERO }, "LOAIHINH").ToString() == "23")
+                            if (LoaiHinhDonVi() == "23")
                             {
                                 if (loaiHoSo == "B06" || loaiHoSo == "B09" || loaiHoSo == "B10" || loaiHoSo == "B11" || loaiHoSo == "B12" ||
                                     (loaiHoSo == "B04" && !string.IsNullOrWhiteSpace(Convert.ToString(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.NgayKetLuan)].Value))))
@@ -129,7 +129,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
                     #region Kiem tra dieu chinh ho so
 
-                    if (model.LoaiHoSoDC == "2")
+                    if (model.LoaiDeNghi == "2")
                     {
                         error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.DotBoSung)]) | error2;
                         error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.LyDoDieuChinh)]) | error2;
@@ -139,9 +139,9 @@ namespace JALRERO.Frm.ModuleToKhai595
                     #endregion
                     #region Kiem tra dieu chinh truc lot
 
-                    if (model.LoaiHoSoDC == "1")
+                    if (model.LoaiDeNghi == "1")
                     {
-                        switch (model.LoaiHoSo)
+                        switch (model.MaNhomHuong)
                         {
                             case "C01":
                             case "C02":
@@ -156,7 +156,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                 error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.NgayTroLaiLamviec)]) | error2;
                                 error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.TuNgayDonVi)]) | error2;
                                 error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.DenNgay)]) | error2;
-                                if (model.LoaiHoSo == "C08" || model.LoaiHoSo == "C09" || model.LoaiHoSo == "C10")
+                                if (model.MaNhomHuong == "C08" || model.MaNhomHuong == "C09" || model.MaNhomHuong == "C10")
                                 {
                                     error2 = CheckEmptyCell(row.Cells[_property_M01BHSB_595_Model.NameProperty(mtd => mtd.NgayGiamDinh)]) | error2;
                                 }
@@ -175,11 +175,11 @@ namespace JALRERO.Frm.ModuleToKhai595
                         if (error1 | error2)
                         {
                             error = true;
-                            cmHighlight(Highlight, UgDanhSach, row, "ROW_KEY");
+                            Highlight.HighlightGrid_Row(UgDanhSach, row, "Dữ liệu dòng không hợp lệ");
                         }
                         else
                         {
-                            Highlight.Cleanup(UgDanhSach, row);
+                            Highlight.HighlightGrid_RowClear(UgDanhSach, row);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogError2.Error(ex, LogFileType.File, "");
+                LogFile.LogExceptionToFile(ex, System.LogFileType.Error, "");
                 return true;
             }
         }

@@ -59,6 +59,11 @@ namespace JALRERO.Frm.ModuleToKhai595
                     {
                         aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.TenNganHang)].Value = aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang)].Text;
                     }
+                    else if (aColKey == _property_M01BHSB_595_Model.NameProperty(x => x.TuNgay) || aColKey == _property_M01BHSB_595_Model.NameProperty(x => x.DenNgay) || aColKey == _property_M01BHSB_595_Model.NameProperty(x => x.NgayNghiTuan))
+                    {
+                        // Leave days of the row: its dates less the weekly rest days.
+                        aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.TongSoNgay)].Value = (int?)TinhSoNgayNghi(aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.TuNgay)].Text, aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.DenNgay)].Text, aRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.NgayNghiTuan)].Text, null);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -91,8 +96,8 @@ namespace JALRERO.Frm.ModuleToKhai595
                 {
                     ngayNghiTuan = fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243522);
                 }
-                DateTime? ngayTu = tuNgay.ConvertStringToDateVN();
-                DateTime? ngayDen = denNgay.ConvertStringToDateVN();
+                DateTime? ngayTu = StringUtil.ConvertStringToDateVN(tuNgay);
+                DateTime? ngayDen = StringUtil.ConvertStringToDateVN(denNgay);
                 if (ngayTu == null || ngayDen == null)
                 {
                     return null;
@@ -230,12 +235,15 @@ namespace JALRERO.Frm.ModuleToKhai595
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lnkHuongDan_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MsgSys(fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243552));
+            MessageBox.Show(fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243552));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnLichSu_Click(Object sender, EventArgs e)
         {
+            // The notice-history form and the check box this reads exist nowhere, and no control calls this handler.
+#if FRM_LICHSU_PHATSINH
             frmLichSuPhatSinhTBao.Instance.LoadDanhSachLichSuChuaDoc(fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243054), Convert.ToBoolean(UWXnJJgnyV.Checked.ToString()), null);
+#endif
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tkM01BHSB_Load(Object sender, EventArgs e)

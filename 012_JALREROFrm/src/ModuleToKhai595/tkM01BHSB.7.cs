@@ -25,8 +25,8 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             M01BHSB_Model_595_Service M01BHSB_595_s = new M01BHSB_Model_595_Service(null);
             M01BHSB_595_Model M01BHSB_595_Model = (M01BHSB_595_Model)c.Row.ListObject;
-            c.Row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GetGhichu(M01BHSB_595_Model);
-            c.Row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GetChiTieuXacDinh(M01BHSB_595_Model);
+            c.Row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GenGhiChu(M01BHSB_595_Model);
+            c.Row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GenChiTieuXD(M01BHSB_595_Model);
 
             var colName = c.Column.Key;
             if (colName != "TuNgay" && colName != "DenNgay" && colName != "SoJALRERO" && colName != "LyDoNghi")
@@ -54,14 +54,14 @@ namespace JALRERO.Frm.ModuleToKhai595
                 GCN2_NoiDung_595 gcn = null;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    gcn = frm.GiayChungNhan;
+                    gcn = frm.GCN2_NoiDung_595;
                     if (gcn != null)
                     {
                         c.Row.Cells["TuNgay"].Value = gcn.TuNgay;
                         c.Row.Cells["DenNgay"].Value = gcn.DenNgay;
-                        c.Row.Cells["SoSeri"].Value = gcn.SoSeri;
+                        c.Row.Cells["SoSeri"].Value = gcn.SoLuuTru;
                         c.Row.Cells["SoNgayNghi"].Value = gcn.SoNgayNghi;
-                        c.Row.Cells["MaCT"].Value = gcn.MaCT;
+                        c.Row.Cells["MaCT"].Value = gcn.SoKCB;
                     }
                 }
             }
@@ -82,8 +82,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             foreach (var row in UgDanhSach.Rows)
             {
                 M01BHSB_595_Model M01BHSB_595_Model = (M01BHSB_595_Model)row.ListObject;
-                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GetGhichu(M01BHSB_595_Model);
-                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GetChiTieuXacDinh(M01BHSB_595_Model);
+                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GenGhiChu(M01BHSB_595_Model);
+                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GenChiTieuXD(M01BHSB_595_Model);
             }
         }
         private void UgDanhSach_MouseEnterElement(object sender, UIElementEventArgs e)
@@ -92,8 +92,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             foreach (var row in UgDanhSach.Rows)
             {
                 M01BHSB_595_Model M01BHSB_595_Model = (M01BHSB_595_Model)row.ListObject;
-                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GetGhichu(M01BHSB_595_Model);
-                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GetChiTieuXacDinh(M01BHSB_595_Model);
+                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.Ghichu)].Value = M01BHSB_595_s.GenGhiChu(M01BHSB_595_Model);
+                row.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.ChiTieuXacDinh)].Value = M01BHSB_595_s.GenChiTieuXD(M01BHSB_595_Model);
             }
         }
 
@@ -103,9 +103,9 @@ namespace JALRERO.Frm.ModuleToKhai595
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (B5cnwoeV3D != null))
+            if (disposing && (components != null))
             {
-                B5cnwoeV3D.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -261,10 +261,10 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.ugDanhSach.Size = new System.Drawing.Size(986, 276);
             this.ugDanhSach.TabIndex = 79;
             this.ugDanhSach.UpdateMode = Infragistics.Win.UltraWinGrid.UpdateMode.OnCellChangeOrLostFocus;
-            this.ugDanhSach.BeforeEnterEditMode += new System.ComponentModel.CancelEventHandler(this.ugDanhSach_BeforeEnterEditMode);
-            this.ugDanhSach.MouseEnterElement += new Infragistics.Win.UIElementEventHandler(this.ugDanhSach_MouseEnterElement);
-            this.ugDanhSach.AfterExitEditMode += new System.EventHandler(this.ugDanhSach_AfterExitEditMode);
-            this.ugDanhSach.AfterEnterEditMode += new System.EventHandler(this.ugDanhSach_AfterEnterEditMode);
+            this.ugDanhSach.BeforeEnterEditMode += new System.ComponentModel.CancelEventHandler(this.UgDanhSach_Validating);
+            this.ugDanhSach.MouseEnterElement += new Infragistics.Win.UIElementEventHandler(this.UgDanhSach_MouseEnterElement);
+            this.ugDanhSach.AfterExitEditMode += new System.EventHandler(this.AfterExitEditMode);
+            this.ugDanhSach.AfterEnterEditMode += new System.EventHandler(this.UgDanhSach_MouseDown);
             // 
             // pnlThongTin
             // 
@@ -338,7 +338,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.chkOption2.Tag = "";
             this.chkOption2.Text = "";
             this.chkOption2.UseVisualStyleBackColor = true;
-            this.chkOption2.CheckedChanged += new System.EventHandler(this.chkOption2_CheckedChanged);
+            this.chkOption2.CheckedChanged += new System.EventHandler(this.NumberOfDaysAbsent_ValueChanged);
             // 
             // lnkHuongDan
             // 
@@ -423,7 +423,6 @@ namespace JALRERO.Frm.ModuleToKhai595
         private Infragistics.Win.Misc.UltraLabel lblCanhBao;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField2;
         private Infragistics.Win.Misc.UltraLabel lblField1;
-        private System.Windows.Forms.BindingSource bindingSource;
         private System.Windows.Forms.LinkLabel lnkHuongDan;
         private Infragistics.Win.Misc.UltraLabel lblField4;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField6;

@@ -125,7 +125,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void WriteIniValue(object ini, object section, object key, object value)
 		{
-			((IniFile)ini).Write((string)section, (string)key, (string)value);
+			((System.IniFile)ini).Write((string)key, (string)value, (string)section);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GenGhiChu(object service, object model)

@@ -20,6 +20,9 @@ namespace JALRERO.Core595.Model
 
         public bool ChonTuDSNhanSu { get; set; }
 
+        /// <summary>The row is ticked in the list (rows taken from personnel come ticked).</summary>
+        public bool Chon { get; set; }
+
         public string STT_Str { get; set; }
 
         /// <summary>Part of the list the row belongs to ("1" benefits, "2" adjustments).</summary>

@@ -34,6 +34,11 @@ namespace JALRERO.Services.CacheLayer
             }
             return null;
         }
+        public static dmCQBHXH LayCQBHXHTheoMa(string ma)
+        {
+            return LayCQBHXH(ma);
+        }
+
         public static List<dmCQBHXH> LayCQBHXH_TheoTinh(string ma_cq_jalrero_tinh_thanh)
         {
             var q = LayDmCQBHXH();

@@ -87,6 +87,8 @@ namespace Security.Tests.Declarations
                 UcDanhSachToKhai595 host = OpenHost(form, "D03_TS", 9);
                 Assert.True(host.ThemToKhai("tkD03"));
                 UcBase595 d03 = host.ToKhaiDangChon;
+                // every list of the grid is set: the member order is the last one the form sets
+                Assert.NotNull(d03.UgDanhSach.DisplayLayout.Bands[0].Columns["NguoiThamGiaDRAROLORSo"].ValueList);
                 Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "05";
                 Field<UltraCombo>(d03, "cbbLuongCoSo").Value = 2340000d;
                 var first = new D03TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", NguoiThamGiaDRAROLORSo = 1, Tiendong = 0, Sothang = 12, TyleNSNN = 0, Loai = 5 };
@@ -112,6 +114,36 @@ namespace Security.Tests.Declarations
                 var rows = ((IEnumerable<D03TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).OrderBy(r => r.HoTen).ToList();
                 Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen));
                 Assert.Equal(1638000d, rows[1].Tiendong);
+            }
+        }
+
+        /// <summary>D05-TS: rows added in its tab are saved by the host's "save all" and come back with the batch.</summary>
+        [Fact]
+        public void D05_RowsAreSavedByTheHost_AndReloaded()
+        {
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) => AnswerYes(form);
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D05_TS", 10);
+                Assert.True(host.ThemToKhai("tkD05"));
+                UcBase595 d05 = host.ToKhaiDangChon;
+                d05.GetBindingSource.Add(new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "05/2026" });
+                d05.GetBindingSource.Add(new D05TS_LaoDong_595_Model { HoTen = "Vũ Thị Mai", MasoJALRERO = "0100000022", MucTien = 1500000, TuThang = "05/2026" });
+
+                typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(host, new object[] { host, EventArgs.Empty });
+            }
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, "D05_TS", 10);
+                Assert.True(reopened.ThemToKhai("tkD05"));
+                var rows = (IEnumerable<D05TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource;
+                Assert.Equal(new[] { "Vũ Thị Mai", "Đỗ Văn Dũng" }.OrderBy(n => n), rows.Select(r => r.HoTen).OrderBy(n => n));
             }
         }
 

@@ -43,10 +43,10 @@ namespace Security.Tests.Personnel
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        /// <summary>Presses Ghi and, if a message box comes up, its OK button; returns the box's text (null if none).</summary>
-        private static string PressSave(FNhanSuChiTiet595 form)
+        /// <summary>Presses Ghi and the OK of any message box it shows; returns how many boxes came up.</summary>
+        private static int PressSave(FNhanSuChiTiet595 form)
         {
-            string message = null;
+            int boxes = 0;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -54,8 +54,7 @@ namespace Security.Tests.Personnel
                 {
                     Button ok = box.Controls.OfType<Button>().FirstOrDefault();
                     if (ok == null) continue;
-                    timer.Stop();
-                    message = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+                    boxes++;
                     ok.PerformClick();
                     return;
                 }
@@ -64,7 +63,7 @@ namespace Security.Tests.Personnel
             try { Field<Button>(form, "btnGhi").PerformClick(); }
             finally { timer.Dispose(); }
             Application.DoEvents();
-            return message;
+            return boxes;
         }
 
         private static void FillGeneral(FNhanSuChiTiet595 form, string ho, string ten, string phone)
@@ -91,7 +90,7 @@ namespace Security.Tests.Personnel
                 Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboViTriLamViec").Value = 2;
                 Field<UltraTextEditor>(Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO"), "txtMaSo").Text = "0101234567";
 
-                Assert.Null(PressSave(form));
+                Assert.Equal(0, PressSave(form));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
@@ -125,7 +124,7 @@ namespace Security.Tests.Personnel
                 Field<UltraComboEditor>(panel, "cboDanToc").SelectedIndex = 0;
                 Field<UltraComboEditor>(panel, "cboVung").SelectedIndex = 0;
 
-                Assert.Null(PressSave(form));
+                Assert.Equal(0, PressSave(form));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
@@ -142,17 +141,23 @@ namespace Security.Tests.Personnel
             using (var form = new FNhanSuChiTiet595(null))
             {
                 form.Show();
+                UcThongTin595 general = Field<UcThongTin595>(form, "ucThongTin");
+                var generalErrors = Field<ErrorProvider>(general, "errorProvider");
                 FillGeneral(form, "Nguyễn Văn", "", "0912345678");
-                Assert.Contains("Vui lòng nhập đầy đủ thông tin bắt buộc!", PressSave(form));
+                Assert.Equal(1, PressSave(form));
+                Assert.Equal("Vui lòng nhập dữ liệu cho trường", generalErrors.GetError(Field<Control>(general, "txtTen")));
 
                 FillGeneral(form, "Nguyễn Văn", "An", "1111111111");
-                Assert.Contains("Số điện thoại không hợp lệ!", PressSave(form));
+                Assert.Equal(1, PressSave(form));
+                Assert.Equal("Số điện thoại không hợp lệ!", generalErrors.GetError(Field<Control>(general, "txtDienThoai")));
 
                 FillGeneral(form, "Nguyễn Văn", "An", "0912345678");
-                Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtNgaySinh").Text = "1990";
-                Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboViTriLamViec").Value = 2;
-                Field<Control>(Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO"), "txtThangTu").Text = "13/2020";
-                Assert.Contains("Thông tin không hợp lệ", PressSave(form));
+                Field<UltraTextEditor>(general, "txtNgaySinh").Text = "1990";
+                Field<UltraComboEditor>(general, "cboViTriLamViec").Value = 2;
+                var insurance = Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO");
+                Field<Control>(insurance, "txtThangTu").Text = "13/2020";
+                Assert.Equal(1, PressSave(form));
+                Assert.Equal("*Tháng/Năm", Field<ErrorProvider>(insurance, "_error").GetError(Field<Control>(insurance, "txtThangTu")));
 
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }

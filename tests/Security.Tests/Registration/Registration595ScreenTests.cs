@@ -28,7 +28,7 @@ namespace Security.Tests.Registration
     /// by its serial, builds its Hoso file, signs it and sends it through ConnectGateway; the history then lists it.
     /// </summary>
     [Collection("NHibernateSessionManager")]
-    public class Registration595ScreenTests : IClassFixture<SigningFixture>, IClassFixture<GatewayFixture>
+    public class Registration595ScreenTests : IClassFixture<SigningFixture>, IClassFixture<GatewayFixture>, IDisposable
     {
         private const string SerialVariable = "REGISTRATION_595_TEST_SERIAL";
         private readonly GatewayFixture gateway;
@@ -37,6 +37,21 @@ namespace Security.Tests.Registration
         {
             this.gateway = gateway;
             Environment.SetEnvironmentVariable(SerialVariable, signing.Serial);
+        }
+
+        private readonly DateTime started = DateTime.Now;
+
+        /// <summary>The screens keep their files under the program's folder (FileKetQua): those of the test go.</summary>
+        public void Dispose()
+        {
+            string folder = Path.Combine(Application.StartupPath, "FileKetQua");
+            if (Directory.Exists(folder))
+            {
+                foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories).Where(f => File.GetLastWriteTime(f) >= started))
+                {
+                    File.Delete(file);
+                }
+            }
         }
 
         private static string Serial

@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataObject;
+using FX.Core;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.D02_TS;
+using JALRERO.Core595.Domain.TK3_TS;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleKetXuat;
+using JALRERO.Interfaces595;
+using JALRERO.Interfaces595.Model;
+using JALRERO.Service595;
+using JALRERO.Service595.Model;
+using JALRERO.Utils;
+using JALRERO.Utils.View;
+using LORSANIA.Data;
+using Infragistics.Win.UltraWinGrid;
+using Security.Tests.Gateway;
+using Security.Tests.Services;
+using Security.Tests.Signing;
+using Xunit;
+
+namespace Security.Tests.Export
+{
+    /// <summary>
+    /// The export screen KetXuat595 opened on a batch: its send button exports each form, signs it with the local test
+    /// certificate (the one the unit registered), packs, signs and sends the dossier to the stand-in gateway; the history
+    /// FLichSuGiaoDich then lists the transaction. A form that fails its XSD is reported and nothing is sent.
+    /// The bodies run in the gateway client's domain under Xvfb; message boxes are answered OK and their texts kept.
+    /// </summary>
+    [Collection("Gateway")]
+    public class ExportScreenTests
+    {
+        private const string AnyXsd =
+            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"{0}\"><xs:complexType><xs:sequence>" +
+            "<xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
+
+        private const string Tk3XsdCkyRequired =
+            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"TK3-TS\"><xs:complexType><xs:all>" +
+            "<xs:element name=\"Cky\"><xs:simpleType><xs:restriction base=\"xs:string\"><xs:minLength value=\"1\"/></xs:restriction></xs:simpleType></xs:element>" +
+            "<xs:element name=\"NoiDung\"><xs:complexType><xs:sequence><xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>" +
+            "</xs:all><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
+
+        private readonly GatewayFixture gateway;
+
+        public ExportScreenTests(GatewayFixture gateway)
+        {
+            this.gateway = gateway;
+        }
+
+        /// <summary>Database, container, catalogues, the logged-in unit and its e-service registration with the given serial.</summary>
+        private static string OpenProgram(string serial)
+        {
+            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+            string password = (string)AppDomain.CurrentDomain.GetData("password");
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(baseDir, "BoMaXML"));
+            if (!File.Exists(Path.Combine(baseDir, "BoMaXML", "Hoso.xsd")))
+                File.WriteAllText(Path.Combine(baseDir, "BoMaXML", "Hoso.xsd"), string.Format(AnyXsd, "Hoso"));
+            if (!File.Exists(Path.Combine(baseDir, "translateResource_vi.json")))
+                File.WriteAllText(Path.Combine(baseDir, "translateResource_vi.json"), "[]");
+            AppDomain.CurrentDomain.SetData("path", Path.Combine(baseDir, "Data"));
+            DataServicesTests.OpenProgramDatabase(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6"));
+
+            var message = new MessageReturn();
+            string unit = ConnectGateway.DangNhap(GatewayFixture.User, password, ref message).to_chuc_id;
+            var registration = new DangKyDichVuBase { ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = serial, email = "a@b.vn", dang_hoat_dong = true };
+            string signedForm = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(signedForm, "<ToKhai/>");
+            EnumMessageReturn sent;
+            ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(registration)), signedForm, out sent);
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", MaSoThue = "0100000000", currentVersion = 1.0 });
+            return unit;
+        }
+
+        private static tkDotKeKhai NewBatch(string unit, string maQuyTrinh)
+        {
+            var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = maQuyTrinh, thang = 5, nam = 2024, ten = "1" };
+            IoC.Resolve<ItkDotKeKhaiService>().CreateNew(dot);
+            return dot;
+        }
+
+        private static void WriteSchema(BaseModel model, string xsd)
+        {
+            string path = model.GetXSDFilePath();
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, xsd);
+        }
+
+        /// <summary>
+        /// Opens KetXuat595 on the batch in a window (its load lists the batch's dossier), ticks the dossier and its forms as
+        /// the user does, presses send; returns the texts of the message boxes shown, each answered OK.
+        /// </summary>
+        private static List<string> SendFromScreen(tkDotKeKhai dot, out HoSoModel hoSo)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    Button ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                    if (ok == null) continue;
+                    // Mono's message box paints its text itself (field msgbox_text)
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    shown.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                    ok.PerformClick();
+                }
+            };
+            timer.Start();
+            using (var window = new Form())
+            using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+            {
+                try
+                {
+                    window.Controls.Add(screen);
+                    window.Show();
+                    Application.DoEvents();
+                    hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
+                    hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                    hoSo.chon = true;
+                    hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
+                    typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void ExportScreen_SendsTheBatchSigned_AndTheHistoryListsTheTransaction()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TS");
+                    var d02 = new D02TS_Model_595_Service(dot);
+                    WriteSchema(d02, string.Format(AnyXsd, "D02-TS"));
+                    var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 }
+                    });
+                    rows[0].PA = "TM";
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 1 }, null, out error), error);
+
+                    HoSoModel hoSo;
+                    List<string> shown = SendFromScreen(dot, out hoSo);
+
+                    Assert.Equal(JALRERO.Enum.EGui.ThanhCong, hoSo.loi_da_gui);
+                    Assert.Contains(shown, m => m.Contains("Đã gửi hồ sơ " + hoSo.so_ho_so));
+                    // the send ran on a worker thread: this thread's session still holds the batch as it was
+                    NHibernateSessionManager.Instance.CloseSessionOn(BaseService<LichSuGuiGiaoDich, Guid>.DefaultSessionFactoryConfigPath);
+                    Assert.True(IoC.Resolve<ItkDotKeKhaiService>().Getbykey(dot.ID).da_gui);
+                    Assert.Equal(hoSo.so_ho_so, IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)).Single().so_ho_so);
+
+                    using (var history = new FLichSuGiaoDich())
+                    using (var window = new Form())
+                    {
+                        window.Controls.Add(history);
+                        window.Show();
+                        history.LoadForm();
+                        // the gateway answers the unit's transactions newest first (other tests of the collection send too)
+                        TransactionInfoView sent = history.DanhSachGiaoDich.Single(t => t.so_ho_so == hoSo.so_ho_so);
+                        Assert.Equal(Path.GetFileNameWithoutExtension(hoSo.fileExportSigned), sent.ten_file_ho_so);
+                        Assert.Contains(history.ugDanhSach.Rows.Cast<UltraGridRow>(), r => r.ListObject == sent);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void FromTheMainWindow_TheProceduresWithBatchesAreListed_AndATickedOneShowsItsDossierOfTheMonth()
+        {
+            gateway.Run(() =>
+            {
+                tkDotKeKhai dot = NewBatch(OpenProgram("00"), "TK3_TS");
+                string error;
+                Assert.True(new TK3TS_Model_595_Service(dot).Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
+
+                using (var window = new Form())
+                using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
+                {
+                    window.Controls.Add(screen);
+                    window.Show();
+                    Application.DoEvents();
+                    var procedures = (UltraGrid)screen.Controls.Find("ugThuTuc", true).Single();
+                    UltraGridRow tk3 = procedures.Rows.Cast<UltraGridRow>().Single();
+                    Assert.Equal("TK3_TS", ((ThuTuc)tk3.ListObject).maThuTuc);
+                    Assert.Equal("2024", ((Control)screen.Controls.Find("cboNam", true).Single()).Text);
+                    Assert.Equal("5", ((Control)screen.Controls.Find("cboThang", true).Single()).Text);
+                    Assert.Null(screen.ugHoSo.DataSource is BindingSource b && b.DataSource is List<HoSoModel> none && none.Count > 0 ? none : null);
+
+                    typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(screen, new object[] { procedures, new ClickCellEventArgs(tk3.Cells["chon"]) });
+                    HoSoModel hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
+                    Assert.Equal(new Guid(dot.ID), hoSo.dot_ke_khai_id);
+                    Assert.Equal(new[] { "TK3-TS" }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
+                }
+            });
+        }
+
+        [Fact]
+        public void FormFailingItsSchema_IsReportedOnTheScreen_AndNothingIsSent()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "TK3_TS");
+                var tk3 = new TK3TS_Model_595_Service(dot);
+                WriteSchema(tk3, Tk3XsdCkyRequired);
+                string error;
+                Assert.True(tk3.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
+
+                HoSoModel hoSo;
+                List<string> shown = SendFromScreen(dot, out hoSo);
+
+                Assert.Contains(shown, m => m.Contains("Chưa gửi được") && m.Contains("Cky"));
+                Assert.NotEqual(JALRERO.Enum.EGui.ThanhCong, hoSo.loi_da_gui);
+                Assert.Empty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)));
+                }
+            });
+        }
+    }
+}
