@@ -69,8 +69,7 @@ namespace JALRERO.Frm
         {
             if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
             {
-                // FThongBaoChuyenDoiHeThongHN (the notice of the old Hà Nội screens) is in no file of the tree
-                ZMessageNotify.OkInformation("Đơn vị đang xem giao diện cũ của Hà Nội: hãy chuyển sang hệ thống mới để đăng ký.");
+                new FThongBaoChuyenDoiHeThongHN().ShowDialog();
                 return;
             }
             try

@@ -238,13 +238,10 @@ namespace JALRERO.Frm
             return ((ThongTin)thongTin).MaLoaiHinhKD;
         }
 
-#if KHOIDONVICL
-        // The unit-type catalogue KhoiDonViCL is in no file of the tree (and nothing built calls this helper).
         internal static object GetKhoiDonViTheoMa(object ma)
         {
             return JALRERO.Services.CacheLayer.KhoiDonViCL.LayKhoiDonViTheoMa((string)ma);
         }
-#endif
 
         internal static object GetTen(object item)
         {

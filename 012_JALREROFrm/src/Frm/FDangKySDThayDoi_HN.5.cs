@@ -115,8 +115,7 @@ namespace JALRERO.Frm.Frm
         {
             if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
             {
-                // FThongBaoChuyenDoiHeThongHN (the notice of the old Hà Nội screens) is in no file of the tree
-                ZMessageNotify.OkInformation("Đơn vị đang xem giao diện cũ của Hà Nội: hãy chuyển sang hệ thống mới để gửi thay đổi.");
+                new FThongBaoChuyenDoiHeThongHN().Show();
                 return;
             }
             try

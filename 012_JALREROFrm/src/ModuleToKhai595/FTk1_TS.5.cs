@@ -53,7 +53,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogFile.WriteLog(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
             }
         }
 
@@ -67,7 +67,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             UIGrid.DeleteRowGrid<Guid>(Ytkl4VOydF, _rlid, "", Ipa0HZeekqlXm3DMQMA0(110742));
             foreach (var item in _rlid)
             {
-                yLCLLBGrHs(2, item.Value);
+                AddErrorTemplate(2, item.Value);
             }
         }
 

@@ -19,7 +19,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             if (sNK9lOh1mH.Value != null)
             {
-                UICombo.SetDataSource<dmHuyen>(kWG9S89mmP, ((IBaseDmServiceSQLite<dmHuyen, string>)sNtkOVemHHNrxArW6VIQ()).GetListByMa(sNK9lOh1mH.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmHuyen>(kWG9S89mmP, ((IBaseDmServiceSQLite<dmHuyen, string>)GetHuyenService()).GetListByMa(sNK9lOh1mH.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
             }
         }
 
@@ -27,7 +27,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             if (kWG9S89mmP.Value != null && sNK9lOh1mH.Value != null)
             {
-                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)lj6pfjemoYvwdXRRmhRI()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)GetXaService()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
             }
         }
 
@@ -35,7 +35,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             if (dVL9dugVZX.Value != null && sNK9lOh1mH.Value != null && kWG9S89mmP.Value != null)
             {
-                UICombo.SetDataSource<dmThonXom>(wra9ESQVjo, ((IdmThonXomService)h6MOo4elYcrQrUsTgAr4()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString(), dVL9dugVZX.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmThonXom>(wra9ESQVjo, ((IdmThonXomService)GetThonXomService()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString(), dVL9dugVZX.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
             }
         }
 
@@ -47,7 +47,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             if (sender == lOn9GeXB2O)
             {
                 if (p519UuQq5a.Value == null) return;
-                UICombo.SetDataSource<dmXa>(KZt9eiojET, ((IdmXaService)lj6pfjemoYvwdXRRmhRI()).GetListByMa(p519UuQq5a.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(KZt9eiojET, ((IdmXaService)GetXaService()).GetListByMa(p519UuQq5a.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
                 if (Q649j5ApiV.Value == null)
                 {
                     Q649j5ApiV.Value = lOn9GeXB2O.Value;
@@ -56,7 +56,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             else if (sender == Q649j5ApiV)
             {
                 if (Ddc9Y3rEHF.Value == null) return;
-                UICombo.SetDataSource<dmXa>(q749mMeaca, ((IdmXaService)lj6pfjemoYvwdXRRmhRI()).GetListByMa(Ddc9Y3rEHF.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(q749mMeaca, ((IdmXaService)GetXaService()).GetListByMa(Ddc9Y3rEHF.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
                 if (lOn9GeXB2O.Value == null)
                 {
                     lOn9GeXB2O.Value = Q649j5ApiV.Value;
@@ -64,7 +64,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             else if (sender == kWG9S89mmP)
             {
-                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)lj6pfjemoYvwdXRRmhRI()).GetListByMa(sNK9lOh1mH.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)GetXaService()).GetListByMa(sNK9lOh1mH.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
             }
         }
 
@@ -77,9 +77,9 @@ namespace JALRERO.Frm.ModuleToKhai595
                     MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247364), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                if (!IISLnj2UOY()) return;
+                if (!GetFormData()) return;
 
-                s69sT2emzjavHTfBiFP9(WGY9sLKklm(), true);
+                SetTk1Save(WGY9sLKklm(), true);
                 if (k9A9vyZ464 != null)
                 {
                     k9A9vyZ464();
@@ -119,15 +119,15 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), WGY9sLKklm(), true, (string[])SL9YL1elehmwQ7Y27XUn(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
+                ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), WGY9sLKklm(), true, (string[])ToStringArray(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
                 if (gvE9AplktC.Value != null)
                 {
-                    yLCLLBGrHs(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
+                    AddErrorTemplate(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
                 }
                 WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
-                s69sT2emzjavHTfBiFP9(WGY9sLKklm(), false);
+                SetTk1Save(WGY9sLKklm(), false);
                 il1LjZnZDT();
-                yLCLLBGrHs(0, new List<Guid>() { Ml715Fellb4ssMx5Ue7Y(WGY9sLKklm()) });
+                AddErrorTemplate(0, new List<Guid>() { GetIDTk1(WGY9sLKklm()) });
                 MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247530), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
@@ -141,7 +141,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                yLCLLBGrHs(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
+                AddErrorTemplate(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
                 WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
                 var phuLuc = new TK1TS_PhuLuc_595_Model();
                 ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(vQRlmYL7GT, phuLuc, FAh96AN6sW());

@@ -115,13 +115,13 @@ namespace JALRERO.Frm.ModuleToKhai595
             idDeleteDic = idDelete;
             ignoreUnknown = new List<Control>();
             checkInputValidator = new List<Control>();
-            cbNhaMayThuocDien.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonTinhThanhDN_760);
-            cbxMaxaTH.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonTinhThanhDN_760);
-            ultraComboEditor10.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonTinhThanhDN_760);
-            cbxMahuyenTH.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonTinhThanhNgayDN_760);
-            ultraComboEditor5.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonTinhThanhNgayDN_760);
-            cbxMatinhTH.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonQuanHuyenDN_760);
-            ultraComboEditor1.ValueChanged += new EventHandler(this.XuLyKiemTraDaChonQuanHuyenDN_760);
+            cbNhaMayThuocDien.ValueChanged += new EventHandler(this.CboQuocTich_ValueChanged);
+            cbxMaxaTH.ValueChanged += new EventHandler(this.CboQuocTich_ValueChanged);
+            ultraComboEditor10.ValueChanged += new EventHandler(this.CboQuocTich_ValueChanged);
+            cbxMahuyenTH.ValueChanged += new EventHandler(this.cboHuyenDiaChi_ValueChanged);
+            ultraComboEditor5.ValueChanged += new EventHandler(this.cboHuyenDiaChi_ValueChanged);
+            cbxMatinhTH.ValueChanged += new EventHandler(this.cboCOde2ComboCode_ValueTc);
+            ultraComboEditor1.ValueChanged += new EventHandler(this.cboCOde2ComboCode_ValueTc);
             InitGridThanhVien();
 
             string filePath = Application.StartupPath + "\\" + ENumDanhMuc.CauHinhCotGridDir.GetDescription();
@@ -137,9 +137,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             if (ultThanhVien == null) return;
 
             ultThanhVien.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
-            ultThanhVien.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.UgDanhSach_InitializeRow);
-            ultThanhVien.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(this.ultThanhVien_Error);
-            ultThanhVien.CellDataError += new Infragistics.Win.UltraWinGrid.CellDataErrorEventHandler(this.ultThanhVien_CellDataError);
+            ultThanhVien.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.Ytkl4VOydF_InitializeRow);
+            ultThanhVien.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(this.UgDanhSach_Error);
+            ultThanhVien.CellDataError += new Infragistics.Win.UltraWinGrid.CellDataErrorEventHandler(this.UgDanhSach_CellDataError);
             ultThanhVien.AfterRowActivate += new EventHandler(this.ultThanhVien_AfterRowActivate);
             ultThanhVien.AfterRowInsert += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ultThanhVien_AfterRowInsert);
 

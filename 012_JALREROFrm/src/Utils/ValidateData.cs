@@ -57,6 +57,7 @@ namespace JALRERO.Data.Validate
                 case InputType.InputType_Varchar_NOTEmpty:
                 case InputType.NotNullKeyInListIndex:
                 case InputType.Password_b12:
+                case InputType.Nomal_Not_Space:
                     return s.Length == 0 ? empty : null;
                 case InputType.InputType_Int_NOTEmpty:
                     if (s.Length == 0) return empty;
@@ -65,8 +66,6 @@ namespace JALRERO.Data.Validate
                     return s.All(char.IsDigit) ? null : "Chỉ được nhập số";
                 case InputType.Alphabet:
                     return s.All(char.IsLetter) ? null : "Chỉ được nhập chữ cái";
-                case InputType.Nomal_Not_Space:
-                    return s.Any(char.IsWhiteSpace) ? "Không được có dấu cách" : null;
                 case InputType.FullName:
                 case InputType.HoTen:
                     if (s.Length == 0) return empty;

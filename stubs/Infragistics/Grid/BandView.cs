@@ -124,6 +124,8 @@ namespace Infragistics.Win.UltraWinGrid
                     v.Width = Math.Max(v.MinimumWidth, c.MaxWidth > 0 ? Math.Min(c.Width, c.MaxWidth) : c.Width);
                     v.ReadOnly = readOnlyGrid || c.CellActivation != Activation.AllowEdit || (c.Property?.IsReadOnly ?? false);
                     v.Frozen = grid.DisplayLayout.UseFixedHeaders && c.Header.Fixed;
+                    // a fixed column keeps its width when the others fill the grid (DataGridView refuses Fill on frozen columns)
+                    if (v.Frozen) v.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     v.DefaultCellStyle.Format = c.Format ?? string.Empty;
                     if (c.FormatInfo != null) v.DefaultCellStyle.FormatProvider = c.FormatInfo;
                     v.DefaultCellStyle.WrapMode = c.CellMultiLine == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.NotSet;

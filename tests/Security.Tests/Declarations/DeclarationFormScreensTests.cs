@@ -72,7 +72,8 @@ namespace Security.Tests.Declarations
 
         /// <summary>
         /// D03-TS, household object type: each member pays the base salary times the rate of their order (1st 100 %,
-        /// 2nd 70 %, 3rd 60 %...), and the amount shown is 4.5 % of it times the months, less the state's share.
+        /// 2nd 70 %, 3rd 60 %...), and the amount shown is 4.5 % of it times the months, less the state's share;
+        /// another object type shows the amount as entered.
         /// The rows are saved by the host and come back when the batch is opened again.
         /// </summary>
         [Fact]
@@ -101,6 +102,14 @@ namespace Security.Tests.Declarations
                 Assert.Equal(1263600, first.TiendongHienThi);
                 Assert.Equal(1638000d, second.Tiendong);
                 Assert.Equal(619164, second.TiendongHienThi);
+
+                // another object type pays the amount as entered
+                Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "01";
+                second.Tiendong = 500000d;
+                d03.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+                Assert.Equal(500000, second.TiendongHienThi);
+                Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "05";
+                d03.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
 
                 typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(host, new object[] { host, EventArgs.Empty });

@@ -19,6 +19,7 @@ using JALRERO.Service595.Model;
 using JALRERO.Utils;
 using JALRERO.Utils.View;
 using LORSANIA.Data;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Security.Tests.Gateway;
 using Security.Tests.Services;
@@ -80,7 +81,7 @@ namespace Security.Tests.Export
 
         private static tkDotKeKhai NewBatch(string unit, string maQuyTrinh)
         {
-            var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = maQuyTrinh, thang = 5, nam = 2024, ten = "1" };
+            var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = maQuyTrinh, thang = 5, nam = 2024, ten = "1", amnd_state = "0", amnd_date = DateTime.Now };
             IoC.Resolve<ItkDotKeKhaiService>().CreateNew(dot);
             return dot;
         }
@@ -98,6 +99,34 @@ namespace Security.Tests.Export
         /// </summary>
         private static List<string> SendFromScreen(tkDotKeKhai dot, out HoSoModel hoSo)
         {
+            HoSoModel sent = null;
+            List<string> shown = AnsweringOk(() =>
+            {
+                using (var window = new Form())
+                using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                {
+                    window.Controls.Add(screen);
+                    window.Show();
+                    Application.DoEvents();
+                    sent = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
+                    sent.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                    sent.chon = true;
+                    sent.ListToKhaiModels.ForEach(t => t.chon = true);
+                    typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                }
+            });
+            hoSo = sent;
+            return shown;
+        }
+
+        private static object Field(KetXuat595 screen, string name)
+        {
+            return typeof(KetXuat595).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+        }
+
+        /// <summary>Runs a screen step, answering each message box OK; returns the texts shown.</summary>
+        private static List<string> AnsweringOk(Action step)
+        {
             var shown = new List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -113,24 +142,14 @@ namespace Security.Tests.Export
                 }
             };
             timer.Start();
-            using (var window = new Form())
-            using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+            try
             {
-                try
-                {
-                    window.Controls.Add(screen);
-                    window.Show();
-                    Application.DoEvents();
-                    hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
-                    hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-                    hoSo.chon = true;
-                    hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
-                    typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
-                }
-                finally
-                {
-                    timer.Dispose();
-                }
+                step();
+            }
+            finally
+            {
+                timer.Dispose();
+                File.WriteAllText("/tmp/exptests/dbg.txt", string.Join("\n----\n", shown));
             }
             return shown;
         }
@@ -184,20 +203,26 @@ namespace Security.Tests.Export
             gateway.Run(() =>
             {
                 tkDotKeKhai dot = NewBatch(OpenProgram("00"), "TK3_TS");
+                // the batch host marks a batch saved with data
+                dot.hasdata = true;
+                IoC.Resolve<ItkDotKeKhaiService>().Update(dot);
                 string error;
                 Assert.True(new TK3TS_Model_595_Service(dot).Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
 
+                List<string> shown = AnsweringOk(() =>
+                {
                 using (var window = new Form())
                 using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
                 {
                     window.Controls.Add(screen);
                     window.Show();
                     Application.DoEvents();
-                    var procedures = (UltraGrid)screen.Controls.Find("ugThuTuc", true).Single();
+                    var procedures = (UltraGrid)Field(screen, "ugThuTuc");
                     UltraGridRow tk3 = procedures.Rows.Cast<UltraGridRow>().Single();
                     Assert.Equal("TK3_TS", ((ThuTuc)tk3.ListObject).maThuTuc);
-                    Assert.Equal("2024", ((Control)screen.Controls.Find("cboNam", true).Single()).Text);
-                    Assert.Equal("5", ((Control)screen.Controls.Find("cboThang", true).Single()).Text);
+                    { var cb = (UltraComboEditor)Field(screen, "cboNam"); File.AppendAllText("/tmp/exptests/dbg2.txt", "items=" + cb.Items.Count + " idx=" + cb.SelectedIndex + " ds=" + cb.DataSource + " thang=" + ((UltraComboEditor)Field(screen, "cboThang")).Items.Count + " filterVisible=" + ((Control)Field(screen, "panelFilter")).Visible + "\n"); }
+                    Assert.Equal(2024, Convert.ToInt32(((UltraComboEditor)Field(screen, "cboNam")).Value));
+                    Assert.Equal(5, Convert.ToInt32(((UltraComboEditor)Field(screen, "cboThang")).Value));
                     Assert.Null(screen.ugHoSo.DataSource is BindingSource b && b.DataSource is List<HoSoModel> none && none.Count > 0 ? none : null);
 
                     typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -206,6 +231,8 @@ namespace Security.Tests.Export
                     Assert.Equal(new Guid(dot.ID), hoSo.dot_ke_khai_id);
                     Assert.Equal(new[] { "TK3-TS" }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
                 }
+                });
+                Assert.Empty(shown);
             });
         }
 

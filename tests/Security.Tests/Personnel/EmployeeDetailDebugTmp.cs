@@ -40,6 +40,16 @@ namespace Security.Tests.Personnel
                     System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "V1=" + panel.ValidateData() + " V2=" + panel.ValidateNgayThangNamSinh() + "\n");
                     var ep = (ErrorProvider)typeof(UcThongTin595).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
                     foreach (Control c in panel.Controls) if (!string.IsNullOrEmpty(ep.GetError(c))) System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "ERR " + c.GetType().Name + " " + c.Location + " " + ep.GetError(c) + "\n");
+                    try {
+                      var j = (JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO)F(form, "ucThongTinJALRERO");
+                      var q = (UcQuaTrinhDong595)F(form, "ucQuaTrinhDong");
+                      System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "J=" + j.ValidateTuThangNamDenThangNam() + " Q=" + q.ValidateData() + "\n");
+                      panel.GetNsLaoDong(); j.GetNsLaoDong();
+                      System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "got\n");
+                      var m = form.NsLaoDong;
+                      var ok = new JALRERO.Service595.Model.NsLaoDongModel_Service().UpdateAll(m, new System.Collections.Generic.List<Guid>(), q.GetQuaTrinhDong(), q.GetQuaTrinhDongDeleted());
+                      System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "saved=" + ok + "\n");
+                    } catch (Exception ex) { System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", ex.ToString()); }
                     System.IO.File.AppendAllText("/tmp/pers-dbg/ex.txt", "SAVE\n");
                     ((Button)typeof(FNhanSuChiTiet595).GetField("btnGhi", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
                 }

@@ -125,6 +125,74 @@ namespace Security.Tests.Personnel
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(x => x.HoTen).OrderBy(x => x).ToArray());
         }
 
+        /// <summary>
+        /// The editable grid's import button as the user goes through it: the file chooser, the import screen's
+        /// "Đọc file" and "Nhập dữ liệu", the result box; the grid then shows the imported employee.
+        /// </summary>
+        [Fact]
+        public void GridImportButton_GoesThroughTheChooserAndTheImportScreen()
+        {
+            string file = TemplateWith(".xls", "Nguyễn Văn An");
+            using (var host = new Form())
+            {
+                var grid = new UCNhanSu_Grid { Dock = DockStyle.Fill };
+                host.Controls.Add(grid);
+                host.Show();
+                Application.DoEvents();
+                var done = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (open is FChonFileImportNhanSu chooser && !done.Contains("chooser"))
+                        {
+                            done.Add("chooser");
+                            chooser.FilePath = file;
+                            ((IButtonControl)chooser.AcceptButton).PerformClick();
+                            return;
+                        }
+                        if (open is FImportExcel595 import)
+                        {
+                            _form = import;
+                            if (!done.Contains("read"))
+                            {
+                                done.Add("read");
+                                Field<global::Infragistics.Win.Misc.UltraButton>("_btnChonTep").PerformClick();
+                                return;
+                            }
+                            if (!done.Contains("import") && Field<UltraGrid>("_grdData").Rows.Count == 1)
+                            {
+                                done.Add("import");
+                                Field<Button>("_btnImport").PerformClick();
+                                return;
+                            }
+                        }
+                        Button ok = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                        if (ok != null && done.Contains("import") && !done.Contains("ok"))
+                        {
+                            done.Add("ok");
+                            ok.PerformClick();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(UCNhanSu_Grid).GetMethod("InsToolImportEx_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { grid, EventArgs.Empty });
+                    Application.DoEvents();
+                }
+                finally { timer.Dispose(); }
+                _form = null;
+
+                Assert.Equal(new[] { "chooser", "read", "import", "ok" }, done);
+                Assert.Equal("Nguyễn Văn An", IoC.Resolve<InsLaoDongService>().Query.Single(x => x.ToChucID == Unit).HoTen);
+                var rows = (UltraGrid)typeof(UCNhanSu_Grid).GetField("ultraGrid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                Assert.Equal(1, rows.Rows.Count);
+            }
+        }
+
         [Fact]
         public void FileWithoutMapping_IsReportedAndNothingIsRead()
         {

@@ -284,5 +284,27 @@ namespace Security.Tests.Registration
                 Assert.Equal(before, Listed(id));
             });
         }
+
+        [Fact]
+        public void Registration_OnTheOldHaNoiScreens_ShowsTheConversionNotice_AndIsNotSent()
+        {
+            gateway.Run(() =>
+            {
+                string id = OrganizationId();
+                LogIn(id);
+                CurrentContext.ThongTinChung.XemGiaoDienCuHN = true;
+                int before = Listed(id);
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new FDangKySD_HN())
+                    {
+                        FillCertificate(form);
+                        Click(form, "OnSaveClick");
+                    }
+                });
+                Assert.Contains("CHUYỂN ĐỔI HỆ THỐNG", messages);
+                Assert.Equal(before, Listed(id));
+            });
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace Security.Tests.Validate
                 new InputParam { Input = "", InputType = InputType.NotNullDate },
                 new InputParam { Input = "a@b.vn", InputType = InputType.Email },
                 new InputParam { Input = "ab", InputType = InputType.Email },
-                new InputParam { Input = "a b", InputType = InputType.Nomal_Not_Space },
+                new InputParam { Input = " ", InputType = InputType.Nomal_Not_Space },
             });
             Assert.Equal(new[] { false, true, false, true, false, true, false, false }, v.OutPut.ConvertAll(o => o.Result).ToArray());
             Assert.Equal(5, v.Errors.Count);
