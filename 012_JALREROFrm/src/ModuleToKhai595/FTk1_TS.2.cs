@@ -47,7 +47,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             if (row != null)
             {
-                UIGrid.ChiToiDong(Ytkl4VOydF, row.Index, Ytkl4VOydF.ActiveCell.Column.Key);
+                UIGrid.ChiToiDong(Ytkl4VOydF, row.Index, Ytkl4VOydF.ActiveCell.Column.Index);
             }
             return row;
         }
@@ -58,7 +58,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 var listTinh = ((IdmTinhService)IoC.Resolve<IdmTinhService>()).GetAll();
                 LkY9BoTSxM.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.GioiTinh>(0);
-                UICombo.SetDataSource(rv4lwfsti4, UIValueList.GetListCachTinhLuong().ToList(), "Id", "Ten");
+                rv4lwfsti4.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.CachTinhLuong>(0);
                 UICombo.SetDataSource(cML9petyfL, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "Id", "Ten");
                 UICombo.SetDataSource(Rux9C1pr53, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "Id", "Ten");
                 UICombo.SetDataSource(EdJl52f1Kd, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "Id", "Ten");
@@ -88,14 +88,14 @@ namespace JALRERO.Frm.ModuleToKhai595
 
                 try
                 {
-                    p519UuQq5a.Value = data.MaTinh;
+                    p519UuQq5a.Value = data.Matinh_NN;
                     lOn9GeXB2O.Value = null;
-                    lOn9GeXB2O.Value = data.MaQuan;
-                    KZt9eiojET.Value = data.MaXa;
-                    Ddc9Y3rEHF.Value = data.MaTinhKS;
+                    lOn9GeXB2O.Value = data.Mahuyen_NN;
+                    KZt9eiojET.Value = data.Maxa_NN;
+                    Ddc9Y3rEHF.Value = data.Matinh_KS;
                     Q649j5ApiV.Value = null;
-                    Q649j5ApiV.Value = data.MaQuanKS;
-                    q749mMeaca.Value = data.MaXaKS;
+                    Q649j5ApiV.Value = data.Mahuyen_KS;
+                    q749mMeaca.Value = data.Maxa_KS;
                 }
                 catch (Exception ex)
                 {
@@ -114,12 +114,12 @@ namespace JALRERO.Frm.ModuleToKhai595
                 }
                 if (phuLuc != null)
                 {
-                    sNK9lOh1mH.Value = phuLuc.MaTinh2;
-                    kWG9S89mmP.Value = phuLuc.MaQuan2;
-                    dVL9dugVZX.Value = phuLuc.MaPhuongAn;
-                    wra9ESQVjo.Value = phuLuc.ChungHiKet;
+                    sNK9lOh1mH.Value = phuLuc.MaTinh;
+                    kWG9S89mmP.Value = phuLuc.MaHuyen;
+                    dVL9dugVZX.Value = phuLuc.MaXa;
+                    wra9ESQVjo.Value = phuLuc.MaThon;
                     ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault(), FAh96AN6sW());
-                    gvE9AplktC.Value = phuLuc.GhiChu;
+                    gvE9AplktC.Value = phuLuc.ID;
 
                     if (phuLuc.ListThanhVien_595 == null)
                     {
@@ -151,7 +151,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected bool ValidateData()
         {
             bool isValidated = true;
-            dAp98N3D7Y.ClearErrorProvider();
+            dAp98N3D7Y.ClearAllHighlight();
             dAp98N3D7Y._lstErrorProvider = new List<ErrorProvider>();
             isValidated = dAp98N3D7Y.ValidateToCauHinhCot(Name + "-" + Tag, eWN9aN8jHa(), false);
             if (WGY9sLKklm() == null)

@@ -30,8 +30,8 @@ namespace JALRERO.Frm.ModuleToKhai595
                     {
                         if (UIGrid.CheckRow(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)))//tinh def huyen
                         {
-                            UIValueList.GetVlstAuto(UIGrid.GetCell(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS))
-                                , UIGrid.GetCell(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS))
+                            UIValueList.GetVlstAuto(_rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS)]
+                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)]
                                 , JALRERO.Enum.Cap.Huyen
                                 , null, null);
 
@@ -42,10 +42,10 @@ namespace JALRERO.Frm.ModuleToKhai595
                     {
                         if (UIGrid.CheckRow(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Maxa_KS)))//huyen def xa
                         {
-                            UIValueList.GetVlstAuto(UIGrid.GetCell(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS))
-                                , UIGrid.GetCell(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS))
+                            UIValueList.GetVlstAuto(_rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS)]
+                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)]
                                 , JALRERO.Enum.Cap.Xa
-                                , UIGrid.GetCell(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Maxa_KS)), null);
+                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Maxa_KS)], null);
 
                         }
                     }

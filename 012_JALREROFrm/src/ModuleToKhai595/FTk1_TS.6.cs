@@ -122,7 +122,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), WGY9sLKklm(), true, (string[])ToStringArray(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
                 if (gvE9AplktC.Value != null)
                 {
-                    AddErrorTemplate(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
+                    AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(gvE9AplktC.Value)) });
                 }
                 WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
                 SetTk1Save(WGY9sLKklm(), false);
@@ -141,7 +141,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                AddErrorTemplate(1, new List<Guid>() { (Guid)gvE9AplktC.Value });
+                AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(gvE9AplktC.Value)) });
                 WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
                 var phuLuc = new TK1TS_PhuLuc_595_Model();
                 ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(vQRlmYL7GT, phuLuc, FAh96AN6sW());

@@ -18,6 +18,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraComboEditor p519UuQq5a, lOn9GeXB2O, KZt9eiojET, Ddc9Y3rEHF, Q649j5ApiV, q749mMeaca;
         private UltraComboEditor sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, vkyltadu7N, rlDlaAbci6;
         private UltraTextEditor gvE9AplktC;
+        private UltraCheckEditor chkDienPhuLuc;
         private UltraMaskedEdit rBC9IofTXw;
         private UltraGroupBox vQRlmYL7GT;
         private UltraGrid Ytkl4VOydF;
@@ -27,7 +28,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         /// <summary>Controls filled from the declarant (eWN9aN8jHa) and from the appendix (FAh96AN6sW).</summary>
         private readonly List<Control> _dsControlChinh = new List<Control>(), _dsControlPhuLuc = new List<Control>();
-        private Dictionary<string, CauHinhCotGrid> Em49NCZIgB = new Dictionary<string, CauHinhCotGrid>();
+        private Dictionary<string, CauHinhCotGrid> Em49NCZIgB { get { return listCauHinhCotGrid; } }
         /// <summary>Set when the appendix is deleted: the save keeps no appendix.</summary>
         private bool l339QU2bY9;
 
@@ -56,6 +57,25 @@ namespace JALRERO.Frm.ModuleToKhai595
         private void nnXL1eSDyD() { }
         private void cttLhx7yV1(object sender, EventArgs e) { }
 
+        /// <summary>Column settings of the member grid (a missing file gives the grid's own columns).</summary>
+        private enum ENumDanhMuc
+        {
+            [System.ComponentModel.Description(@"CauHinhCotGrid\FTk1_TS_ThanhVien.json")]
+            CauHinhCotGridDir
+        }
+
+        /// <summary>Puts the grid's active cell (or the active row's cell of a column) in view after a data error.</summary>
+        private static class WindowUtils
+        {
+            internal static void SetGridActiveCell(UltraGrid grid, string columnKey = null)
+            {
+                UltraGridRow row = grid.ActiveRow ?? (grid.ActiveCell != null ? grid.ActiveCell.Row : null);
+                if (row == null) return;
+                if (columnKey != null) { try { grid.ActiveCell = row.Cells[columnKey]; } catch (ArgumentException) { } }
+                grid.Focus();
+            }
+        }
+
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -75,23 +95,24 @@ namespace JALRERO.Frm.ModuleToKhai595
             pnlChinh.Controls.Add(new Label { Text = "CMND", Width = 110 }); pnlChinh.Controls.Add(rBC9IofTXw);
             EdJl52f1Kd = combo("Phuongthuc");
             rv4lwfsti4 = combo("CachTinhLuong");
-            p519UuQq5a = combo("MaTinh");
-            lOn9GeXB2O = combo("MaQuan");
-            KZt9eiojET = combo("MaXa");
-            Ddc9Y3rEHF = combo("MaTinhKS");
-            Q649j5ApiV = combo("MaQuanKS");
-            q749mMeaca = combo("MaXaKS");
+            p519UuQq5a = combo("Matinh_NN");
+            lOn9GeXB2O = combo("Mahuyen_NN");
+            KZt9eiojET = combo("Maxa_NN");
+            Ddc9Y3rEHF = combo("Matinh_KS");
+            Q649j5ApiV = combo("Mahuyen_KS");
+            q749mMeaca = combo("Maxa_KS");
             vkyltadu7N = combo("MaTinhBenhVien");
             rlDlaAbci6 = combo("MaBenhVien");
             vQRlmYL7GT = new UltraGroupBox { Dock = DockStyle.Top, Height = 90, Name = "grb_DieuKien_595", Text = "Phụ lục" };
             var pnlPhuLuc = new FlowLayoutPanel { Dock = DockStyle.Fill };
             vQRlmYL7GT.Controls.Add(pnlPhuLuc);
-            sNK9lOh1mH = new UltraComboEditor { Name = "MaTinh2", Width = 150 };
-            kWG9S89mmP = new UltraComboEditor { Name = "MaQuan2", Width = 150 };
-            dVL9dugVZX = new UltraComboEditor { Name = "MaXa2", Width = 150 };
-            wra9ESQVjo = new UltraComboEditor { Name = "MaThon2", Width = 150 };
-            gvE9AplktC = new UltraTextEditor { Name = "GhiChu", Width = 300 };
-            pnlPhuLuc.Controls.AddRange(new Control[] { sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, gvE9AplktC });
+            sNK9lOh1mH = new UltraComboEditor { Name = "MaTinh", Width = 150 };
+            kWG9S89mmP = new UltraComboEditor { Name = "MaHuyen", Width = 150 };
+            dVL9dugVZX = new UltraComboEditor { Name = "MaXa", Width = 150 };
+            wra9ESQVjo = new UltraComboEditor { Name = "MaThon", Width = 150 };
+            gvE9AplktC = new UltraTextEditor { Name = "IDPhuLuc", Visible = false };
+            chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục" };
+            pnlPhuLuc.Controls.AddRange(new Control[] { sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, gvE9AplktC }); pnlChinh.Controls.Add(chkDienPhuLuc);
             Ytkl4VOydF = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             Ytkl4VOydF.InitializeRow += Ytkl4VOydF_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
@@ -131,6 +152,20 @@ namespace JALRERO.Frm.ModuleToKhai595
             Name = "FTk1_TS";
             Text = "TK1-TS";
             StartPosition = FormStartPosition.CenterParent;
+        }
+    }
+}
+
+namespace JALRERO.Frm.ModuleToKhai595
+{
+    using Infragistics.Win.UltraWinGrid;
+
+    internal static class FTk1_TSValidate
+    {
+        /// <summary>After a failed check (ValidateHighlight marks the cells): the member grid takes the focus.</summary>
+        internal static void DisplayErrorOrder(this JALRERO.Frm.Utils.ValidateHighlight validate, UltraGrid grid, string name)
+        {
+            grid.Focus();
         }
     }
 }

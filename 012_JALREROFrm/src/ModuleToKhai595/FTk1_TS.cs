@@ -124,10 +124,10 @@ namespace JALRERO.Frm.ModuleToKhai595
             ultraComboEditor1.ValueChanged += new EventHandler(this.cboCOde2ComboCode_ValueTc);
             InitGridThanhVien();
 
-            string filePath = Application.StartupPath + "\\" + ENumDanhMuc.CauHinhCotGridDir.GetDescription();
+            string filePath = Application.StartupPath + "\\" + JALRERO.Core595.UltilsSupportCore.GetDescription(ENumDanhMuc.CauHinhCotGridDir);
             listCauHinhCotGrid = GetList.LoadCauHinhGrid(filePath);
-            LoadBinding();
-            LoadDataSource();
+            LoadData();
+            SetFormData();
             UIControls.MoveObj(pBtnMove, this);
         }
 
@@ -140,7 +140,6 @@ namespace JALRERO.Frm.ModuleToKhai595
             ultThanhVien.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.Ytkl4VOydF_InitializeRow);
             ultThanhVien.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(this.UgDanhSach_Error);
             ultThanhVien.CellDataError += new Infragistics.Win.UltraWinGrid.CellDataErrorEventHandler(this.UgDanhSach_CellDataError);
-            ultThanhVien.AfterRowActivate += new EventHandler(this.ultThanhVien_AfterRowActivate);
             ultThanhVien.AfterRowInsert += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ultThanhVien_AfterRowInsert);
 
             foreach (var a in ultThanhVien.KeyActionMappings.Cast<GridKeyActionMapping>().ToList())
@@ -164,14 +163,14 @@ namespace JALRERO.Frm.ModuleToKhai595
             itemAdd.Size = new Size(136, 22);
             itemAdd.Text = "Thêm s&ố liệu Thành viên";
             itemAdd.ShortcutKeys = Keys.T | Keys.Control;
-            itemAdd.Click += (s, e) => { btnThemThanhVien_Click(null, null); };
+            itemAdd.Click += (s, e) => { AddNewRow(); };
 
             itemDel.Image = Properties.Resources.delete;
             itemDel.Name = "";
             itemDel.Size = new Size(136, 22);
             itemDel.Text = "&Xóa dòng";
             itemDel.ShortcutKeys = Keys.D | Keys.Control;
-            itemDel.Click += (s, e) => { btnXoaThanhVien_Click(null, null); };
+            itemDel.Click += (s, e) => { btnCopy_Click(null, null); };
 
             ultThanhVien.ContextMenuStrip = menu;
         }

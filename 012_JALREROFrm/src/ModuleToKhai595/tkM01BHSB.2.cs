@@ -195,7 +195,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             catch (Exception ex)
             {
-                LogFile.LogExceptionToFile(ex, System.LogFileType.Error, "");
+                System.LogFile.LogExceptionToFile(ex, System.LogFileType.Error, "");
                 return true;
             }
         }

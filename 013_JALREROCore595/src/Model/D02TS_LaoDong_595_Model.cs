@@ -55,6 +55,10 @@ namespace JALRERO.Core595.Model
         public string QuocTich { get { return _QuocTich; } set { _QuocTich = value; } }
         string _DanToc;
         public string DanToc { get { return _DanToc; } set { _DanToc = value; } }
+        /// <summary>Ethnic group chosen in the TK1-TS dialog (FTk1_TS), copied into DanToc when the dialog saves.</summary>
+        public string MaDanToc { get; set; }
+        /// <summary>The TK1-TS dialog's "fill in the appendix" box: the appendix is checked only when it is ticked.</summary>
+        public bool DienPhuLuc { get; set; }
         string _Diachi_NN;
         public string Diachi_NN { get { return _Diachi_NN; } set { _Diachi_NN = value; } }
         string _Ten_ChaMe_Giamho;

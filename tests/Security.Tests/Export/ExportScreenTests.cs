@@ -149,7 +149,6 @@ namespace Security.Tests.Export
             finally
             {
                 timer.Dispose();
-                File.WriteAllText("/tmp/exptests/dbg.txt", string.Join("\n----\n", shown));
             }
             return shown;
         }
@@ -220,10 +219,10 @@ namespace Security.Tests.Export
                     var procedures = (UltraGrid)Field(screen, "ugThuTuc");
                     UltraGridRow tk3 = procedures.Rows.Cast<UltraGridRow>().Single();
                     Assert.Equal("TK3_TS", ((ThuTuc)tk3.ListObject).maThuTuc);
-                    { var cb = (UltraComboEditor)Field(screen, "cboNam"); File.AppendAllText("/tmp/exptests/dbg2.txt", "items=" + cb.Items.Count + " idx=" + cb.SelectedIndex + " ds=" + cb.DataSource + " thang=" + ((UltraComboEditor)Field(screen, "cboThang")).Items.Count + " filterVisible=" + ((Control)Field(screen, "panelFilter")).Visible + "\n"); }
                     Assert.Equal(2024, Convert.ToInt32(((UltraComboEditor)Field(screen, "cboNam")).Value));
                     Assert.Equal(5, Convert.ToInt32(((UltraComboEditor)Field(screen, "cboThang")).Value));
-                    Assert.Null(screen.ugHoSo.DataSource is BindingSource b && b.DataSource is List<HoSoModel> none && none.Count > 0 ? none : null);
+                    // nothing ticked yet: no dossier
+                    Assert.Empty((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource);
 
                     typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(screen, new object[] { procedures, new ClickCellEventArgs(tk3.Cells["chon"]) });
@@ -233,6 +232,25 @@ namespace Security.Tests.Export
                 }
                 });
                 Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void WithoutTheRegisteredCertificate_NothingIsExportedOrSent()
+        {
+            gateway.Run(() =>
+            {
+                // the registration names a serial that no certificate in the store has
+                tkDotKeKhai dot = NewBatch(OpenProgram("00"), "TK3_TS");
+                string error;
+                Assert.True(new TK3TS_Model_595_Service(dot).Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
+
+                HoSoModel hoSo;
+                List<string> shown = SendFromScreen(dot, out hoSo);
+
+                Assert.Single(shown);
+                Assert.All(hoSo.ListToKhaiModels, t => Assert.True(string.IsNullOrEmpty(t.fileExport)));
+                Assert.Empty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)));
             });
         }
 

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleToKhai595;
+using JALRERO.Service595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Claims
+{
+    /// <summary>
+    /// The M01B-HSB screen as the batch host creates it (with the batch and its form), on the program's database:
+    /// its save with the batch and its row checks (tkM01BHSB.2.cs). Runs under Xvfb.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class M01BScreenTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-m01bscreen-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly tkDotKeKhai _batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", thang = 5, nam = 2024 };
+        private readonly Form _owner = new Form();
+
+        public M01BScreenTests()
+        {
+            DataServicesTests.OpenProgramDatabase(_db);
+            NHibernateSessionManager.Instance.Reset();
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(_db);
+        }
+
+        public void Dispose()
+        {
+            _owner.Dispose();
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); } catch (IOException) { }
+        }
+
+        private tkM01BHSB Open()
+        {
+            var screen = (tkM01BHSB)Activator.CreateInstance(typeof(tkM01BHSB), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
+            _owner.Controls.Add(screen);
+            screen.LoadForm();
+            return screen;
+        }
+
+        [Fact]
+        public void Screen_RowsEnteredForTwoEmployeesAreSavedWithTheBatch()
+        {
+            tkM01BHSB screen = Open();
+            var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+            Assert.Empty(rows);
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024", TongSoNgay = 3 });
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Tran Thi Sinh", LoaiDeNghi = "1", LoaiCheDo = "2", TuNgay = "01/05/2024", DenNgay = "31/10/2024" });
+
+            Assert.True(screen.SaveData());
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            var saved = (List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("");
+            Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
+            Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").TongSoNgay);
+        }
+
+        [Fact]
+        public void Validate_AnAdjustmentWithoutItsReasonIsReported()
+        {
+            tkM01BHSB screen = Open();
+            var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Le Van Dieu", LoaiDeNghi = "2", LoaiCheDo = "1", DotBoSung = "1", TuNgayDuyetTruoc = "01/04/2024" });
+            screen.GetBindingSource.ResetBindings(false);
+
+            Assert.True(screen.ValidateData());
+            // The adjustment's empty reason is marked; its filled batch is not.
+            var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)screen.Controls.Find("ugDanhSach", true).Single();
+            Assert.False(string.IsNullOrEmpty(grid.Rows[0].Cells["LyDoDieuChinh"].ToolTipText));
+            Assert.True(string.IsNullOrEmpty(grid.Rows[0].Cells["DotBoSung"].ToolTipText));
+        }
+    }
+}
