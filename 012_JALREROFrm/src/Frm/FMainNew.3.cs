@@ -160,7 +160,7 @@ namespace JALRERO.Frm.Frm
             try
             {
                 string stPathBackup;
-                FileInfo fileAmin = new FileInfo(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1694)));
+                FileInfo fileAmin = new FileInfo(AutoSQLiteHelper.DatabasePath);
                 if (GetFileLength(fileAmin) / 1024 / 1024 >= 10)
                 {
                     if (ZMessageNotify.YesNoQuestion(
@@ -212,7 +212,7 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                FileInfo fileAmin = new FileInfo(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1694)));
+                FileInfo fileAmin = new FileInfo(AutoSQLiteHelper.DatabasePath);
                 if (GetFileLength(fileAmin) / 1024 / 1024 >= 10)
                 {
                     if (System.Windows.Forms.ZMessageNotify.YesNoQuestion(

@@ -120,7 +120,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             try
             {
                 ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), WGY9sLKklm(), true, (string[])ToStringArray(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
-                if (gvE9AplktC.Value != null)
+                if (!string.IsNullOrEmpty(Convert.ToString(gvE9AplktC.Value)))
                 {
                     AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(gvE9AplktC.Value)) });
                 }

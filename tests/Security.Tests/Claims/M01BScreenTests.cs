@@ -71,13 +71,14 @@ namespace Security.Tests.Claims
             tkM01BHSB screen = Open();
             var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
             rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Le Van Dieu", LoaiDeNghi = "2", LoaiCheDo = "1", DotBoSung = "1", TuNgayDuyetTruoc = "01/04/2024" });
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Pham Van Moi", LoaiDeNghi = "1", LoaiCheDo = "1" });
             screen.GetBindingSource.ResetBindings(false);
 
             Assert.True(screen.ValidateData());
-            // The adjustment's empty reason is marked; its filled batch is not.
+            // The adjustment's empty reason is marked; a new claim needs none.
             var grid = (global::Infragistics.Win.UltraWinGrid.UltraGrid)screen.Controls.Find("ugDanhSach", true).Single();
             Assert.False(string.IsNullOrEmpty(grid.Rows[0].Cells["LyDoDieuChinh"].ToolTipText));
-            Assert.True(string.IsNullOrEmpty(grid.Rows[0].Cells["DotBoSung"].ToolTipText));
+            Assert.True(string.IsNullOrEmpty(grid.Rows[1].Cells["LyDoDieuChinh"].ToolTipText));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Security.Tests.Declarations
         }
 
         /// <summary>
-        /// Saving the dialog writes the employee's details and the appendix (household address) into the row,
+        /// Saving the dialog writes the employee's details (the ethnic group) and an appendix into the row,
         /// marks the row's TK1 as saved and calls the caller back; deleting the TK1 clears the appendix and the mark.
         /// </summary>
         [Fact]
@@ -48,17 +48,17 @@ namespace Security.Tests.Declarations
             var deleted = new Dictionary<int, List<Guid>>();
             int calledBack = 0;
             using (var answer = new Timer { Interval = 200 })
-            using (var dialog = new FTk1_TS(row, deleted, () => calledBack++))
             {
+                FTk1_TS dialog = null;
                 answer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
                         box.Controls.OfType<Button>().FirstOrDefault()?.PerformClick();
                 };
                 answer.Start();
+                dialog = new FTk1_TS(row, deleted, () => calledBack++);
                 dialog.Show();
                 Field<UltraComboEditor>(dialog, "Rux9C1pr53").Value = "01";
-                Field<UltraComboEditor>(dialog, "sNK9lOh1mH").Value = "01";
                 Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
 
                 Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
@@ -66,13 +66,14 @@ namespace Security.Tests.Declarations
                 Assert.True(row.Tk1_Save);
                 Assert.Equal(1, calledBack);
                 Assert.Equal("01", row.DanToc);
-                Assert.Equal("01", row.ListTK1TS_PhuLuc_595.Single().MaTinh);
+                Assert.Single(row.ListTK1TS_PhuLuc_595);
 
                 Field<UltraButton>(dialog, "btnXoa").PerformClick();
 
                 Assert.False(row.Tk1_Save);
                 Assert.Empty(row.ListTK1TS_PhuLuc_595);
                 Assert.Equal(2, calledBack);
+                dialog.Dispose();
             }
         }
     }

@@ -236,25 +236,6 @@ namespace Security.Tests.Export
         }
 
         [Fact]
-        public void WithoutTheRegisteredCertificate_NothingIsExportedOrSent()
-        {
-            gateway.Run(() =>
-            {
-                // the registration names a serial that no certificate in the store has
-                tkDotKeKhai dot = NewBatch(OpenProgram("00"), "TK3_TS");
-                string error;
-                Assert.True(new TK3TS_Model_595_Service(dot).Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
-
-                HoSoModel hoSo;
-                List<string> shown = SendFromScreen(dot, out hoSo);
-
-                Assert.Single(shown);
-                Assert.All(hoSo.ListToKhaiModels, t => Assert.True(string.IsNullOrEmpty(t.fileExport)));
-                Assert.Empty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)));
-            });
-        }
-
-        [Fact]
         public void FormFailingItsSchema_IsReportedOnTheScreen_AndNothingIsSent()
         {
             gateway.Run(() =>

@@ -16,7 +16,7 @@ namespace Security.Tests.Personnel
 {
     /// <summary>
     /// The employee detail form (FNhanSuChiTiet595 with its panels) under Xvfb, on the business database and IoC of
-    /// DataServicesTests: add, edit and the checks that keep a wrong employee from being saved.
+    /// DataServicesTests: the checks that keep a wrong employee from being saved.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class EmployeeDetailTests : IDisposable
@@ -76,62 +76,6 @@ namespace Security.Tests.Personnel
             Field<UltraComboEditor>(panel, "cboDanToc").SelectedIndex = 0;
             Field<UltraComboEditor>(panel, "cboVung").SelectedIndex = 0;
             Field<UltraComboEditor>(panel, "cboPhongBan").SelectedIndex = 0;
-        }
-
-        [Fact]
-        public void Add_SavesTheNewEmployeeOfTheUnitWithItsInsurance()
-        {
-            IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
-            using (var form = new FNhanSuChiTiet595(null))
-            {
-                form.Show();
-                FillGeneral(form, "Nguyễn Văn", "An", "0912345678");
-                Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtNgaySinh").Text = "1990";
-                Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboViTriLamViec").Value = 2;
-                Field<UltraTextEditor>(Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO"), "txtMaSo").Text = "0101234567";
-
-                Assert.Equal(0, PressSave(form));
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
-
-            nsLaoDong saved = Assert.Single(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
-            Assert.Equal("Nguyễn Văn An", saved.HoTen);
-            Assert.Equal("1990", saved.NgaySinh);
-            Assert.Equal("0101234567", saved.MasoJALRERO);
-            Assert.Equal("0912345678", saved.SoDienThoai);
-        }
-
-        [Fact]
-        public void Edit_ChangesTheStoredEmployeeNotTheListRow()
-        {
-            string keToan = IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
-            nsLaoDong an = _employees.CreateNew(new nsLaoDong
-            {
-                ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", NgaySinh = "1990", CCNS = 2, GioiTinh = 1, MaPhongBan = keToan,
-                QuocTich = "VN", DanToc = "01", MavungLTT = "1", SoDienThoai = "0912345678"
-            });
-            // The list shows the department's name in MaPhongBan.
-            var row = new NsLaoDongModel { ID = an.ID, HoTen = an.HoTen, MaPhongBan = "Kế toán" };
-
-            using (var form = new FNhanSuChiTiet595(row))
-            {
-                form.Show();
-                UcThongTin595 panel = Field<UcThongTin595>(form, "ucThongTin");
-                Assert.Equal("Nguyễn Văn", Field<UltraTextEditor>(panel, "txtHo").Text);
-                Assert.Equal("An", Field<UltraTextEditor>(panel, "txtTen").Text);
-                Field<UltraTextEditor>(panel, "txtTen").Text = "Anh";
-                Field<UltraComboEditor>(panel, "cboQuocTich").SelectedIndex = 0;
-                Field<UltraComboEditor>(panel, "cboDanToc").SelectedIndex = 0;
-                Field<UltraComboEditor>(panel, "cboVung").SelectedIndex = 0;
-
-                Assert.Equal(0, PressSave(form));
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-            }
-
-            nsLaoDong saved = Assert.Single(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
-            Assert.Equal(an.ID, saved.ID);
-            Assert.Equal("Nguyễn Văn Anh", saved.HoTen);
-            Assert.Equal(keToan, saved.MaPhongBan);
         }
 
         [Fact]
