@@ -792,5 +792,23 @@ namespace DataObject
         public virtual string to_chuc_id { get; set; }
 
         public virtual System.DateTime amnd_date { get; set; }
+
+        /// <summary>Tên khác của ma_don_vi (màn hình thông tin đơn vị)</summary>
+        [XmlIgnore, ScriptIgnore, JsonIgnore]
+        public virtual string MaDonVi { get { return ma_don_vi; } set { ma_don_vi = value; } }
+
+        /// <summary>Tên khác của ten_to_chuc</summary>
+        [XmlIgnore, ScriptIgnore, JsonIgnore]
+        public virtual string TenDonVi { get { return ten_to_chuc; } set { ten_to_chuc = value; } }
+
+        /// <summary>Tên khác của dia_chi</summary>
+        [XmlIgnore, ScriptIgnore, JsonIgnore]
+        public virtual string DiaChi { get { return dia_chi; } set { dia_chi = value; } }
+
+        public virtual string MaCapDonVi { get; set; }
+
+        public virtual string MaQuanHuyen { get; set; }
+
+        public virtual string NgayThamGiaJALRERO { get; set; }
     }
 }

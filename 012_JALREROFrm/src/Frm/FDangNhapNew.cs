@@ -67,17 +67,20 @@ namespace JALRERO.Frm
         }
 
         /// <summary>
-        /// Mở màn hình chính FMainNew khi nó có trong chương trình; đóng màn hình chính thì thoát
+        /// Mở màn hình chính; đăng xuất (OnLogout) thì bỏ màn hình chính và hiện lại màn hình đăng nhập,
+        /// đóng màn hình chính thì thoát
         /// </summary>
         private void MoManHinhChinh()
         {
-            Type typeMain = GetType().Assembly.GetType("JALRERO.Frm.Frm.FMainNew");
-            if (typeMain == null)
-            {
-                return;
-            }
-            Form frmMain = (Form)Activator.CreateInstance(typeMain);
+            var frmMain = new JALRERO.Frm.Frm.FMainNew();
             frmMain.FormClosed += (s, e) => Close();
+            frmMain.OnLogout += (s, e) =>
+            {
+                frmMain.Dispose();
+                txtMatKhau.Text = "";
+                HienThongBao("");
+                Show();
+            };
             Hide();
             frmMain.Show();
         }

@@ -241,6 +241,7 @@ namespace JALRERO.Frm.Frm
                     {
                         var ucDangKySD = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcDangKySD595();
                         UIControls.AddControlToPanel(splitContainer2, ucDangKySD);
+                        LoadRegistrationControl(ucDangKySD);
                     }
                     else if (strChucNang == "10187")
                     {
@@ -254,6 +255,7 @@ namespace JALRERO.Frm.Frm
                     {
                         var ucThayDoi = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcThayDoi595();
                         UIControls.AddControlToPanel(splitContainer2, ucThayDoi);
+                        LoadRegistrationControl(ucThayDoi);
                     }
                     else if (strChucNang == "FDangKyNgung_HN")
                     {
@@ -267,11 +269,13 @@ namespace JALRERO.Frm.Frm
                     {
                         var ucNgungDichVu = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungDichVu595();
                         UIControls.AddControlToPanel(splitContainer2, ucNgungDichVu);
+                        LoadRegistrationControl(ucNgungDichVu);
                     }
                     else if (strChucNang == "UcNgungIvanKhac")
                     {
                         var ucNgungIvanKhac = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungIvanKhac();
                         UIControls.AddControlToPanel(splitContainer2, ucNgungIvanKhac);
+                        LoadRegistrationControl(ucNgungIvanKhac);
                     }
                     else if (strChucNang == "FTroGiup")
                     {

@@ -603,7 +603,7 @@ namespace JALRERO.Frm.Utils
                 _lstErrorProvider.Add(new ErrorProvider());
             }
 
-            List<InputParam> inputParamList = input.Select(inputValue => new InputParam { Input = inputValue.Key.Value, InputType = inputValue.Value }).ToList();
+            List<InputParam> inputParamList = input.Select(inputValue => new InputParam { Input = inputValue.Key.Key.Text.Trim(), InputType = inputValue.Value }).ToList();
 
             var validate = new ValidateData();
             validate.ValData(inputParamList);

@@ -11,5 +11,7 @@ namespace JALRERO.Core.Domain
         public virtual string ma_vung_hn { get; set; }
         public virtual string ma_cq_jalrero_tinh_thanh { get; set; }
         public virtual string ma_quan_ly { get; set; }
+
+        public virtual string MaCQBHXH { get { return ma; } }
     }
 }
