@@ -199,13 +199,10 @@ namespace JALRERO.Frm.Frm
             return ((dangky_dichvu)a).CoQuanJALREROQuanLy;
         }
 
-#if TINHTHANHCL
-        // The province cache TinhThanhCL is in no file of the tree (and nothing built calls this helper).
         internal static object LayTinhThanhTheoMa(object a)
         {
             return TinhThanhCL.LayTheoMa((string)a);
         }
-#endif
 
         internal static object GetTen(object a)
         {

@@ -25,6 +25,11 @@ namespace JALRERO.Services.CacheLayer
             return cacheItem;
         }
 
+        public static dmTinhThanh LayTheoMa(string ma)
+        {
+            return LayDmTinhThanh().FirstOrDefault(x => x.ma == ma);
+        }
+
         public static dmTinhThanh LayTheoTen(string tenTinh, bool unsignString)
         {
             var tinh = IoC.Resolve<IdmTinhService>().LayTheoTen(tenTinh, unsignString);
