@@ -44,7 +44,7 @@ namespace Security.Tests.Claims
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 {
                     Button ok = form.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "OK");
                     if (ok == null) continue;

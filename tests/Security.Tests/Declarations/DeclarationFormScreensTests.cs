@@ -56,7 +56,7 @@ namespace Security.Tests.Declarations
         /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
         private static void AnswerYes(Form owner)
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != owner).ToList())
             {
                 var buttons = box.Controls.OfType<Button>().ToList();
                 Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();

@@ -52,7 +52,7 @@ namespace Security.Tests.Declarations
                 FTk1_TS dialog = null;
                 answer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != dialog).ToList())
                         box.Controls.OfType<Button>().FirstOrDefault()?.PerformClick();
                 };
                 answer.Start();

@@ -19,7 +19,7 @@ namespace Security.Tests.Infragistics
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 {
                     Button b = form.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button);
                     if (b == null) continue;

@@ -38,7 +38,7 @@ namespace Security.Tests.MainWindow
                     {
                         pressOk.Tick += (s, e) =>
                         {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is FDangKyGiaHanIVAN)).ToList())
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => !(f is FDangKyGiaHanIVAN)).ToList())
                             {
                                 Button ok = box.Controls.OfType<Button>().FirstOrDefault();
                                 if (ok != null)

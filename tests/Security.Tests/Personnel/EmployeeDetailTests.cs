@@ -50,7 +50,7 @@ namespace Security.Tests.Personnel
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != form).ToList())
                 {
                     Button ok = box.Controls.OfType<Button>().FirstOrDefault();
                     if (ok == null) continue;

@@ -89,7 +89,7 @@ namespace Security.Tests.Personnel
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Button yes = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Có");
+                Button yes = Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Có");
                 if (yes == null) return;
                 timer.Stop();
                 yes.PerformClick();

@@ -48,7 +48,7 @@ namespace Security.Tests.Personnel
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 {
                     Button yes = form.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
                     if (yes == null) continue;

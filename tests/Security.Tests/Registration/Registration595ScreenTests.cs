@@ -106,7 +106,7 @@ namespace Security.Tests.Registration
                 {
                     timer.Tick += (s, e) =>
                     {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != host && !(f is FLoading1)).ToList())
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != host && !(f is FLoading1)).ToList())
                         {
                             messages += box.Text + ": " + string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                                 .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))) + "\n";

@@ -75,7 +75,7 @@ namespace Security.Tests.Registration
                 {
                     timer.Tick += (s, e) =>
                     {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FDangKyNgung_HN) && !(f is FDangKySDThayDoi_HN) && !(f is FLoading1)).ToList())
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FDangKyNgung_HN) && !(f is FDangKySDThayDoi_HN) && !(f is FLoading1)).ToList())
                         {
                             messages += string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
                             Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")

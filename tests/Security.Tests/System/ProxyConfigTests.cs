@@ -46,7 +46,7 @@ namespace Security.Tests.SystemScreens
             {
                 answer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != form).ToList())
                     {
                         Button ok = box.Controls.OfType<Button>().FirstOrDefault();
                         if (ok != null)

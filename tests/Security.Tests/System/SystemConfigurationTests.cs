@@ -36,7 +36,7 @@ namespace Security.Tests.SystemScreens
             // every message box the screen shows is noted and answered with its first button
             _closer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 {
                     Button b = form.Controls.OfType<Button>().FirstOrDefault();
                     if (b == null || form is FCauHinhHeThong) continue;

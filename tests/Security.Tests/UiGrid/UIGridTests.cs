@@ -60,7 +60,7 @@ namespace Security.Tests.UiGrid
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
                     if (f != main && f.Visible)
                     {
                         if (f.AcceptButton != null) f.AcceptButton.PerformClick();
