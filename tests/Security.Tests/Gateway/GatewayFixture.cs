@@ -55,6 +55,7 @@ namespace Security.Tests.Gateway
         {
             try
             {
+                IdleHandlers.DropLeftOver();
                 ((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("body"))();
             }
             catch (Exception ex)

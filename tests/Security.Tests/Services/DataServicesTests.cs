@@ -46,6 +46,7 @@ namespace Security.Tests.Services
         /// </summary>
         internal static void OpenProgramDatabase(string db)
         {
+            IdleHandlers.DropLeftOver();
             Assembly frm = typeof(AutoSQLiteHelper).Assembly;
             var schema = (byte[])frm.GetType("JALRERO.Frm.Properties.Resources")
                 .GetMethod("OpwbnX1pIr", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);

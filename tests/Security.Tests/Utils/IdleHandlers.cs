@@ -1,0 +1,23 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Mono raises Application.Idle for every thread's message loop: a handler that a screen of an earlier test subscribed
+    /// (and that no message loop of its own thread ran) would run on this test's thread, against a form of another thread,
+    /// and hang it. Each test that opens screens drops the handlers left behind before it starts.
+    /// </summary>
+    internal static class IdleHandlers
+    {
+        internal static void DropLeftOver()
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            MethodInfo instance = x11?.GetMethod("GetInstance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            FieldInfo idle = x11?.GetField("Idle", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (instance != null && idle != null)
+                idle.SetValue(instance.Invoke(null, null), null);
+        }
+    }
+}
