@@ -41,12 +41,16 @@ namespace Security.Tests.Signing
                 BigInteger.ValueOf(DateTime.UtcNow.Ticks), false, Ocsp, DateTime.UtcNow.AddYears(1));
             string pfx = Path.Combine(Directory, "signer.pfx");
             File.WriteAllBytes(pfx, ToPkcs12(bc, key.Private));
-            RunCertmgr("-add -c -p " + Password + " My " + pfx);
             Serial = new X509Certificate2(bc.GetEncoded()).SerialNumber;
-            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            store.Open(OpenFlags.ReadOnly);
-            Certificate = store.Certificates.Find(X509FindType.FindBySerialNumber, Serial, false)[0];
-            store.Close();
+            // Mono's key store sometimes misses the key of a certificate just added: add it again then
+            for (int attempt = 0; attempt < 3 && (Certificate == null || !Certificate.HasPrivateKey); attempt++)
+            {
+                RunCertmgr("-add -c -p " + Password + " My " + pfx);
+                X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                store.Open(OpenFlags.ReadOnly);
+                Certificate = store.Certificates.Find(X509FindType.FindBySerialNumber, Serial, false)[0];
+                store.Close();
+            }
             Assert.True(Certificate.HasPrivateKey);
         }
 
