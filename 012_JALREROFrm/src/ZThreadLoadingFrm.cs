@@ -9,6 +9,7 @@ namespace JALRERO.Frm
     {
         private static Thread th_ShowForm;
         private static FLoading1 frm;
+        private static readonly object sync = new object();
 
         static ZThreadLoadingFrm()
         {
@@ -65,9 +66,17 @@ namespace JALRERO.Frm
         //this is done in a separate thread
         private static void ShowLoadingFrm(object a)
         {
-            if (frm == null) return;
+            FLoading1 form;
+            lock (sync)
+            {
+                // a close that came first leaves nothing to show; else the handle is made on this thread, so a close
+                // from the worker is sent here
+                form = frm;
+                if (form == null || form.IsDisposed) return;
+                IntPtr handle = form.Handle;
+            }
             UpdateLoading((String)a);
-            frm.ShowDialog(); //it will block intil not close
+            form.ShowDialog(); //it will block intil not close
         }
 
         private static void AnimateProcessLabel(object sender, object e)
@@ -107,20 +116,23 @@ namespace JALRERO.Frm
         {
             try
             {
-                if (frm != null && frm.InvokeRequired)
+                lock (sync)
                 {
-                    frm.BeginInvoke(new MethodInvoker(CloseForm));
-                    Application.DoEvents();
-                    return;
+                    if (frm != null && frm.InvokeRequired)
+                    {
+                        frm.BeginInvoke(new MethodInvoker(CloseForm));
+                    }
+                    else
+                    {
+                        if (frm != null)
+                        {
+                            frm.Close();
+                            frm.Dispose();
+                            th_ShowForm.IsBackground = false;
+                        }
+                        frm = null;
+                    }
                 }
-                if (frm != null)
-                {
-                    frm.Close();
-                    frm.Dispose();
-                    th_ShowForm.IsBackground = false;
-                    Application.DoEvents();
-                }
-                frm = null;
                 Application.DoEvents();
             }
             catch (Exception ex)

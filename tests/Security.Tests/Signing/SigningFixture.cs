@@ -1,12 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Asn1.Pkcs;
 using Org.BouncyCastle.Pkcs;
@@ -42,15 +44,11 @@ namespace Security.Tests.Signing
             string pfx = Path.Combine(Directory, "signer.pfx");
             File.WriteAllBytes(pfx, ToPkcs12(bc, key.Private));
             Serial = new X509Certificate2(bc.GetEncoded()).SerialNumber;
-            // Mono's key store sometimes misses the key of a certificate just added: add it again then
-            for (int attempt = 0; attempt < 3 && (Certificate == null || !Certificate.HasPrivateKey); attempt++)
-            {
-                RunCertmgr("-add -c -p " + Password + " My " + pfx);
-                X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-                store.Open(OpenFlags.ReadOnly);
-                Certificate = store.Certificates.Find(X509FindType.FindBySerialNumber, Serial, false)[0];
-                store.Close();
-            }
+            RunCertmgr("-add -c -p " + Password + " My " + pfx);
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            Certificate = store.Certificates.Find(X509FindType.FindBySerialNumber, Serial, false)[0];
+            store.Close();
             Assert.True(Certificate.HasPrivateKey);
         }
 
@@ -79,7 +77,14 @@ namespace Security.Tests.Signing
         {
             RsaKeyPairGenerator generator = new RsaKeyPairGenerator();
             generator.Init(new KeyGenerationParameters(Random, 2048));
-            return generator.GenerateKeyPair();
+            // Mono's store gives no private key for a certificate whose key has a part with a leading zero byte
+            while (true)
+            {
+                AsymmetricCipherKeyPair pair = generator.GenerateKeyPair();
+                RsaPrivateCrtKeyParameters k = (RsaPrivateCrtKeyParameters)pair.Private;
+                if (k.Exponent.BitLength > 2040 && new[] { k.P, k.Q, k.DP, k.DQ, k.QInv }.All(part => part.BitLength > 1016))
+                    return pair;
+            }
         }
 
         private static BcCertificate NewCertificate(string subject, AsymmetricCipherKeyPair key, string issuer, AsymmetricKeyParameter issuerKey,

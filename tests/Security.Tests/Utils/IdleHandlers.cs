@@ -20,4 +20,13 @@ namespace Security.Tests
                 idle.SetValue(instance.Invoke(null, null), null);
         }
     }
+
+    /// <summary>Drops the idle handlers left behind before every test of the assembly (see AssemblyInfo.cs).</summary>
+    internal sealed class DropLeftOverIdleHandlersAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            IdleHandlers.DropLeftOver();
+        }
+    }
 }
