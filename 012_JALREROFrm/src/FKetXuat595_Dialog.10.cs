@@ -24,6 +24,7 @@ namespace JALRERO.Frm
     {
         private void KySo_Click(object sender, EventArgs e)
         {
+#if KY_SO_THEO_THONG_TIN // ThongTin.SoSerialCTS, XacThucChuKySoDuocChon, CertUtil.SetCertBySerial, LoadHoSoKySo exist nowhere
             CertUtil certUtil = null;
             if (!XacThucChuKySoDuocChon(CurrentContext.ThongTinChung.SoSerialCTS))
             {
@@ -33,13 +34,20 @@ namespace JALRERO.Frm
             certUtil = CertUtil.SetCertBySerial(CurrentContext.ThongTinChung.SoSerialCTS);
             List<HoSoModel> lstHoSoModels = LoadHoSoKySo();
             FLoading1 waitingForm = new FLoading1();
-            System.Threading.Thread th = new System.Threading.Thread(() =>
-            {
+            System.Threading.Thread th = new System.Threading.Thread(() => KySoVaGuiHoSo(lstHoSoModels, certUtil, waitingForm));
+            waitingForm.Show(this);
+            th.Start();
+#endif
+        }
+
+        /// <summary>KySo_Click's thread: packs the signed forms into the dossier, signs, checks and sends it; closes the waiting form.</summary>
+        private void KySoVaGuiHoSo(List<HoSoModel> lstHoSoModels, CertUtil certUtil, FLoading1 waitingForm)
+        {
                 try
                 {
                     JALRERO.Utils.Sign.SignServiceParam argk, arg;
-                    LogFile.LogToFile(LogFileType.Info, DateTime.Now.ChuanHoaNgayThangNamGioPhutGiay() + " Bắt ký XML ", "");
-                    ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).XuatBoHoSo(lstHoSoModels, CurrentContext.ThongTinChung.TaiKhoan);
+                    LogFile.LogToFile(LogFileType.Info, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + " Bắt ký XML ", "");
+                    ((KetXuatBaoCao_Model)KetXuatWinform).XuatBoHoSo(lstHoSoModels, CurrentContext.ThongTinChung.TaiKhoan);
                     if (CurrentContext.ThongTinChung.DiaBanHN)
                     {
                         var svcSign = IoC.Resolve<ItkDotKeKhaiService>();
@@ -91,7 +99,7 @@ namespace JALRERO.Frm
                                 dkhai_dotkekhai.da_ky = true;
                                 dkhai_dotkekhai.amnd_date = DateTime.Now;
                                 dkhai_dotkekhai.amnd_officer = CurrentContext.ThongTinChung.TaiKhoan;
-                                dkhai_dotkekhai.amnd_type = KetXuatFileType.KySo;
+                                dkhai_dotkekhai.amnd_type = "A";
                                 svcSign.Update(dkhai_dotkekhai);
                                 svcSign.CommitTran(validTran);
                             }
@@ -105,8 +113,8 @@ namespace JALRERO.Frm
                     }
                     else
                     {
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).KyHoSo(lstHoSoModels, certUtil, CurrentContext.ThongTinChung.TaiKhoan, (true));
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).ValidateXML(lstHoSoModels);
+                        ((KetXuatBaoCao_Model)KetXuatWinform).KyHoSo(lstHoSoModels, certUtil, CurrentContext.ThongTinChung.TaiKhoan, (true));
+                        ((KetXuatBaoCao_Model)KetXuatWinform).ValidateXML(lstHoSoModels);
                     }
                     if (!CurrentContext.ThongTinChung.DiaBanHN
                         && lstHoSoModels.Any(hs => hs.loi_da_ky != EKy.da_ky))
@@ -114,18 +122,18 @@ namespace JALRERO.Frm
                     if (CurrentContext.ThongTinChung.DiaBanDN
                         && lstHoSoModels.Any(hs => hs.loi_da_ky == EKy.has_not_sign))
                         return;
-                    ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).GuiHoSo(lstHoSoModels.Where(ee => ee.loi_da_ky == EKy.da_ky),
+                    ((KetXuatBaoCao_Model)KetXuatWinform).GuiHoSo(lstHoSoModels.Where(ee => ee.loi_da_ky == EKy.da_ky),
                         CurrentContext.ThongTinChung.TaiKhoan,
                         CurrentContext.ThongTinChung.MatKhauMaHoa,
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).dangkydichvu.Email,
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).dangkydichvu.macoquanql,
+                        ((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu.Email,
+                        ((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu.macoquanql,
                         CurrentContext.ThongTinChung.currentVersion.ToString(),
                         CurrentContext.ThongTinChung.MaSoThue, true);
-                    ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).UpdateCTS(
+                    ((KetXuatBaoCao_Model)KetXuatWinform).UpdateCTS(
                         CurrentContext.ThongTinChung.TaiKhoan,
                         CurrentContext.ThongTinChung.MatKhauMaHoa,
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).dangkydichvu.SoSerialCTS,
-                        ((KetXuatBaoCao_Model)KetXuatBaoCao_Model).dangkydichvu.ID);
+                        ((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu.SoSerialCTS,
+                        ((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu.ID);
                 }
                 catch (Exception ex)
                 {
@@ -139,10 +147,8 @@ namespace JALRERO.Frm
                         Application.DoEvents();
                     });
                 }
-            });
-            waitingForm.Show(this);
-            th.Start();
         }
+#if XEM_TRUOC // HienThiFileXemTruoc exists nowhere
         private void KetXuat_Click(object sender, EventArgs e)
         {
             FLoading1 waitingForm = new FLoading1();
@@ -168,5 +174,6 @@ namespace JALRERO.Frm
             waitingForm.Show(this);
             th.Start();
         }
+#endif
     }
 }

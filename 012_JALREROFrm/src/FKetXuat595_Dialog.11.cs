@@ -12,16 +12,16 @@ namespace JALRERO.Frm
 
     public partial class FKetXuat595_Dialog : Form
     {
-        private void KetXuat(FileToKhaiModel toKhaiKetXuat, FLoading1 waitingForm)
+        private string KetXuat(FileToKhaiModel toKhaiKetXuat, FLoading1 waitingForm)
         {
             try
             {
-                waitingForm.Update(FccResourceHelper.GetResource("389c0d0c-cfbe-4371-80b5-e4d7011ef6ca"));
+                waitingForm.Update("[389c0d0c-cfbe-4371-80b5-e4d7011ef6ca]");
 
                 var existsOffLine = true;
                 long size = 0;
-                this.Gjwx4Rr1Lr.KetXuatToKhai(toKhaiKetXuat, Q7axQdTDwR.folder_ket_xuat, ref existsOffLine, ref size, 1);
-                filexem = toKhaiKetXuat.fileXem;
+                this.KetXuatWinform.KetXuatToKhai(toKhaiKetXuat, hoso.folder_ket_xuat, out existsOffLine, ref size, 1);
+                return toKhaiKetXuat.fileXem;
 
             }
             finally
@@ -37,7 +37,7 @@ namespace JALRERO.Frm
             bool check = false;
             try
             {
-                var folderOpen = this.Q7axQdTDwR.folder_ket_xuat;
+                var folderOpen = this.hoso.folder_ket_xuat;
                 if (folderOpen.Length > 0)
                 {
                     using (ZipFile zip = new ZipFile())
@@ -72,8 +72,8 @@ namespace JALRERO.Frm
             string check = null;
             try
             {
-                string img = GenImage.CreateImgChuKy(Gjwx4Rr1Lr.dangkydichvu.TenCongTy, Gjwx4Rr1Lr.dangkydichvu.SoSerialCTS);
-                check = Gjwx4Rr1Lr.ExportToKhaiSignOffline(lstHoSoModels, openfiledialog.FileName, img, CurrentContext.ThongTinChung, "");
+                string img = GenImage.CreateImgChuKy(KetXuatWinform.dangkydichvu.TenCongTy, KetXuatWinform.dangkydichvu.SoSerialCTS);
+                check = KetXuatWinform.ExportToKhaiSignOffline(lstHoSoModels, openfiledialog.FileName, img, CurrentContext.ThongTinChung, "");
             }
             catch (Exception ex)
             {

@@ -1,4 +1,4 @@
-using JALRERO.Core595.Constant;
+using static JALRERO.Core595.Constant;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
@@ -28,6 +28,7 @@ namespace JALRERO.Frm
 {
     public partial class FKetXuat595_Dialog : Form
     {
+#if QUET_THE_DRAROLOR // another product's send (card scan): PhanPostJALRERO, HoSoModel.MatHoSo/OverFlow/CheckCrossCheck/BaoLoi, VerState exist nowhere
         private void btnSendToJalrero_Click(object sender, EventArgs e)
         {
             if (ThongTin.Instance.XemGiaoDienCuHN)
@@ -37,7 +38,7 @@ namespace JALRERO.Frm
             }
             try
             {
-                if (Gjwx4Rr1Lr.dangkydichvu == null)
+                if (KetXuatWinform.dangkydichvu == null)
                 {
                     ZMessageNotify.OkError(BoHoSo, TraCuuDMuc);
                     return;
@@ -45,7 +46,7 @@ namespace JALRERO.Frm
                 RefreshGrid();
 
                 List<HoSoModel> lstHoSoModels = new List<HoSoModel>();
-                lstHoSoModels.Add(Q7axQdTDwR);
+                lstHoSoModels.Add(hoso);
 
                 if (lstHoSoModels.Count <= 0)
                 {
@@ -70,12 +71,12 @@ namespace JALRERO.Frm
                 string thongbao = "";
                 if (
                     !certUtil.GetCert(ThongTin.Instance.MaSoDVi, ref thongbao,
-                        Gjwx4Rr1Lr.dangkydichvu.MaTinhQuan))
+                        KetXuatWinform.dangkydichvu.MaTinhQuan))
                 {
                     ZMessageNotify.OkStop(string.IsNullOrEmpty(thongbao) ? @"Chứng thư số đã chọn không đúng OID. Vui lòng kiểm tra lại thiết bị" : thongbao, "Thông báo bảo hiểm xã hội");
                     return;
                 }
-                if (certUtil.MaCQuanJALRERO != null && certUtil.MaCQuanJALRERO.PadLeft(5, '0') != this.Gjwx4Rr1Lr.dangkydichvu.MaTinhQuan.PadLeft(5, '0') && !tthcCheck.Contains(certUtil.MaCQuanJALRERO))
+                if (certUtil.MaCQuanJALRERO != null && certUtil.MaCQuanJALRERO.PadLeft(5, '0') != this.KetXuatWinform.dangkydichvu.MaTinhQuan.PadLeft(5, '0') && !tthcCheck.Contains(certUtil.MaCQuanJALRERO))
                 {
                     ZMessageNotify.OkError(@"Chứng thư số không đúng thủ tục hành chính đang xuất", "Thông báo bảo hiểm xã hội");
                     return;
@@ -92,7 +93,7 @@ namespace JALRERO.Frm
                 t.Join();
                 RefreshGrid();
 
-                IEnumerable rows = V7uxBJajBl.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+                IEnumerable rows = ultragrid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 if (rows == null)
                     return;
                 foreach (UltraGridRow item in rows)
@@ -144,7 +145,7 @@ namespace JALRERO.Frm
                 else if (lstHoSoModels.All(p => p.CheckCrossCheck))
                 // hồ sơ thành công
                 {
-                    VOBxKhvvn0(3);
+                    SetActiveToolBar_KetXuat(3);
                     ZMessageNotify.OkInformation(@"Hồ sơ bạn đã chuyển thành công!", TBao);
                     IsDisableGridAfterSendToJALRERO = true;
                 }
@@ -156,39 +157,44 @@ namespace JALRERO.Frm
                 throw;
             }
         }
+#endif
 
         private string CapNhatDuLieuTruocXuat()
         {
             string tb = "";
             List<tkDotKeKhai> lstdotkekhai = new List<tkDotKeKhai>();
             List<ThuTuc> lstTTHCdos = new List<ThuTuc>();
-            if (!ThongTin.Instance.IsDvQuanTrong)
-            {
-                Gjwx4Rr1Lr = new KetXuatWinform(ThongTin.Instance.MaDoanhNghiep, ThongTin.Instance.MaSoDVi);
-            }
+            ThongTin thongTin = CurrentContext.ThongTinChung;
+#if KETXUAT_HANOI // KetXuatWinformHN needs the Ha Noi models, which are not built
+            if (thongTin.DiaBanHN)
+                KetXuatWinform = new KetXuatWinformHN(thongTin.TaiKhoan, thongTin.MatKhauMaHoa, thongTin.DiaBanHN);
             else
-                Gjwx4Rr1Lr = new KetXuatWinformHN(ThongTin.Instance.MaDoanhNghiep, ThongTin.Instance.MaSoDVi, ThongTin.Instance.IsDvQuanTrong);
+#endif
+                KetXuatWinform = new KetXuatWinform(thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
 
-            ThuTuc ttHCdoXuat = Gjwx4Rr1Lr.LayDanhSachThuTuc(ThongTin.Instance.IsDvQuanTrong).FirstOrDefault(p => p.Ma == ((int)ETTHCBIENDONGTU.GTDTTS_TK).ToString());
-            Q7axQdTDwR = Gjwx4Rr1Lr.GetNextHoSo(tQCxJ7KWLJ, ttHCdoXuat);
-            if (Q7axQdTDwR == null)
+            // the procedure of the batch, and its dossier
+            ThuTuc ttHCdoXuat = KetXuatWinform.LayDanhSachThuTuc(thongTin.DiaBanHN).FirstOrDefault(IsThuTucOfDotKeKhai);
+            hoso = KetXuatWinform.LoadThuTucTheoDot(tkDotKeKhai_Ket_Xuat, ttHCdoXuat);
+            if (hoso == null)
             {
-                VOBxKhvvn0(0);
+                SetActiveToolBar_KetXuat(0);
                 return BoHoSo;
             }
-            Q7axQdTDwR.SendFromHSGoc = true;
+#if HS_GOC // HoSoModel.SendFromHSGoc exists nowhere
+            hoso.SendFromHSGoc = true;
+#endif
             try
             {
-                if (Q7axQdTDwR.ListToKhaiModels != null)
+                if (hoso.ListToKhaiModels != null)
                 {
-                    RjPxobu0dM.DataSource = Q7axQdTDwR.ListToKhaiModels;
-                    V7uxBJajBl.DataSource = RjPxobu0dM;
+                    bsKetXuat.DataSource = hoso.ListToKhaiModels;
+                    ultragrid.DataSource = bsKetXuat;
                     RefreshGrid();
 
-                    if (Gjwx4Rr1Lr.dangkydichvu != null && !ThongTin.Instance.IsDvQuanTrong)
+                    if (KetXuatWinform.dangkydichvu != null && !thongTin.DiaBanHN)
                     {
-                        dmCQBHXH dmCQBHXH = IoC.Resolve<IdmCQBHXHService>().GetByMa(Gjwx4Rr1Lr.dangkydichvu.MaTinhQuan);
-                        if (dmCQBHXH != null) Gjwx4Rr1Lr.dangkydichvu.TenCoQuanJalrero = dmCQBHXH.Ten;
+                        dmCQBHXH dmCQBHXH = ((IBaseDmServiceSQLite<dmCQBHXH, string>)IoC.Resolve<IdmCQBHXHService>()).GetByMa(KetXuatWinform.dangkydichvu.CoQuanJALREROQuanLy);
+                        if (dmCQBHXH != null) KetXuatWinform.dangkydichvu.macoquanql = dmCQBHXH.ma;
                     }
 
                     return tb;
@@ -205,7 +211,7 @@ namespace JALRERO.Frm
 
         public void KetXuat595_Load()
         {
-            GjyxcAjUI8(false);
+            ShowMessageFormError(false);
             FLoading1 waitingForm = new FLoading1();
             var t = new Thread(() =>
             {
@@ -222,17 +228,17 @@ namespace JALRERO.Frm
 
         private void RefreshGrid()
         {
-            V7uxBJajBl.BeginUpdate();
-            V7uxBJajBl.UpdateData();
-            V7uxBJajBl.EndUpdate();
-            V7uxBJajBl.Refresh();
+            ultragrid.BeginUpdate();
+            ultragrid.UpdateData();
+            ultragrid.EndUpdate();
+            ultragrid.Refresh();
         }
 
         private void SetButtonsEnabled(bool enabled)
         {
-            IF8xW1xD5S.Enabled = enabled;
-            LiZxC14oLF.Enabled = enabled;
-            rg8xprKcgM.Enabled = enabled;
+            btnRefresh.Enabled = enabled;
+            btnClear.Enabled = enabled;
+            btnUpdateE2E.Enabled = enabled;
         }
 
         private void FKetXuat595_Dialog_Load(object sender, EventArgs e)
@@ -244,10 +250,10 @@ namespace JALRERO.Frm
         private void HoSoPropertyBinding()
         {
             ToolTip tips = new ToolTip();
-            tips.SetToolTip(IF8xW1xD5S, "Tra cứu thông tin phản hồi của CQBHXH. Và tạo lại hồ sơ nếu sử dụng hồ sơ cũ");
-            tips.SetToolTip(EmWx1YT7yU, "Xuất và chuyển hồ sơ đến CQ JALRERO");
-            tips.SetToolTip(LiZxC14oLF, "Mở thư mục hồ sơ xuất ra");
-            tips.SetToolTip(rg8xprKcgM, "Xuất dữ liệu ra file excel");
+            tips.SetToolTip(btnRefresh, "Tra cứu thông tin phản hồi của CQBHXH. Và tạo lại hồ sơ nếu sử dụng hồ sơ cũ");
+            tips.SetToolTip(btnSend, "Xuất và chuyển hồ sơ đến CQ JALRERO");
+            tips.SetToolTip(btnClear, "Mở thư mục hồ sơ xuất ra");
+            tips.SetToolTip(btnUpdateE2E, "Xuất dữ liệu ra file excel");
         }
     }
 }

@@ -16,27 +16,29 @@ namespace JALRERO.Frm
         {
             UltraGridLayout layout = e.Layout;
             layout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
+#if COT_GRID_TEMPLATE // BIUltilFile and DanhMucDungChung.PATH_CAU_HINH_COT_GRID_FILE_TEMPLATE exist nowhere
             string loadJson = BIUltilFile.ReadFile(Utils.DanhMucDungChung.PATH_CAU_HINH_COT_GRID_FILE_TEMPLATE);
             if (!string.IsNullOrEmpty(loadJson))
             {
                 List<CauHinhCotGrid> danhSachCot = loadJson.GetFileListObjectJson<CauHinhCotGrid>();
                 string ketQua;
-                UIGrid.FixGridInTeamplate(V7uxBJajBl, danhSachCot.ToDictionary((CauHinhCotGrid p) => p.Name), out ketQua, false, 0);
+                UIGrid.FixGridInTeamplate(ultragrid, danhSachCot.ToDictionary((CauHinhCotGrid p) => p.Name), out ketQua, false, 0);
                 UltraGridBand band = layout.Bands[0];
-                var headerChon = band.Columns[hlAxvWtT2X.NameProperty(p => p.chon)];
+                var headerChon = band.Columns[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.chon)];
                 headerChon.Header.CheckBoxVisibility = HeaderCheckBoxVisibility.WhenUsingCheckEditor;
                 headerChon.Header.CheckBoxAlignment = HeaderCheckBoxAlignment.Center;
                 headerChon.Header.CheckBoxSynchronization = Infragistics.Win.UltraWinGrid.HeaderCheckBoxSynchronization.Band;
-                var headerDownload = band.Columns[hlAxvWtT2X.NameProperty(p => p.loi_da_ky)];
+                var headerDownload = band.Columns[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_da_ky)];
                 headerDownload.CellAppearance.TextHAlign = HAlign.Center;
                 headerDownload.CellAppearance.TextVAlign = VAlign.Middle;
                 headerDownload.CellActivation = Activation.NoEdit;
-                var headerXem = band.Columns[hlAxvWtT2X.NameProperty(p => p.loi_da_gui)];
+                var headerXem = band.Columns[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_da_gui)];
                 headerXem.CellAppearance.TextHAlign = HAlign.Center;
                 headerXem.CellAppearance.TextVAlign = VAlign.Middle;
                 headerXem.CellActivation = Activation.NoEdit;
             }
-            V7uxBJajBl.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
+#endif
+            ultragrid.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
         }
 
         private void uGrid_DSFileDL_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
@@ -45,11 +47,12 @@ namespace JALRERO.Frm
             {
                 if (!e.ReInitialize)
                 {
-                    if (e.Row.Band.Columns.Exists(hlAxvWtT2X.NameProperty(p => p.LoaiXem))
-                        && e.Row.Band.Columns.Exists(hlAxvWtT2X.NameProperty(p => p.xem)))
+#if LOAI_XEM // cBKhaiBienDong595.Xem_XML and Xem_Webbrowser exist nowhere
+                    if (e.Row.Band.Columns.Exists(PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.LoaiXem))
+                        && e.Row.Band.Columns.Exists(PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.xem)))
                     {
-                        UltraGridCell cellXem = e.Row.Cells[hlAxvWtT2X.NameProperty(p => p.xem)];
-                        string loaiXem = (string)e.Row.Cells[hlAxvWtT2X.NameProperty(p => p.LoaiXem)].Value;
+                        UltraGridCell cellXem = e.Row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.xem)];
+                        string loaiXem = (string)e.Row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.LoaiXem)].Value;
                         if (loaiXem == cBKhaiBienDong595.Xem_XML)
                         {
                             cellXem.Appearance.ForeColor = Color.BlueViolet;
@@ -68,9 +71,10 @@ namespace JALRERO.Frm
                         }
                         cellXem.ToolTipText = "";
                     }
-                    if (e.Row.Band.Columns.Exists(hlAxvWtT2X.NameProperty(p => p.download)))
+#endif
+                    if (e.Row.Band.Columns.Exists(PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.download)))
                     {
-                        e.Row.Cells[hlAxvWtT2X.NameProperty(p => p.download)].Appearance.ForeColor = Color.Green;
+                        e.Row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.download)].Appearance.ForeColor = Color.Green;
                     }
 
                     UltraGridRow row = e.Row;

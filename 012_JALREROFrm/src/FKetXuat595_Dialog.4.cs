@@ -20,13 +20,13 @@ namespace JALRERO.Frm
                     return;
                 }
                 string columnKey = e.Cell.Column.Key;
-                if (columnKey != hlAxvWtT2X.NameProperty(m => m.xem) && columnKey != hlAxvWtT2X.NameProperty(m => m.download))
+                if (columnKey != PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.xem) && columnKey != PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.download))
                 {
                     return;
                 }
                 string filexem = "";
-                UltraGridCell signedCell = e.Cell.Row.Cells[hlAxvWtT2X.NameProperty(m => m.fileExportSigned)];
-                if (signedCell.Value != null && File.Exists(signedCell.Value.ToString()) && FileToKhaiModel.R8_Hanoi)
+                UltraGridCell signedCell = e.Cell.Row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.fileExportSigned)];
+                if (signedCell.Value != null && File.Exists(signedCell.Value.ToString()))
                 {
                     filexem = signedCell.Value.ToString();
                 }
@@ -40,21 +40,21 @@ namespace JALRERO.Frm
                     else
                     {
                         FLoading1 waitingForm = new FLoading1();
-                        Thread thread = new Thread(() => filexem = KetXuatToKhai(toKhaiKetXuat, waitingForm));
+                        Thread thread = new Thread(() => filexem = KetXuat(toKhaiKetXuat, waitingForm));
                         thread.Start();
                         waitingForm.ShowDialog(this);
                         thread.Join();
                     }
-                    this.V7uxBJajBl.Refresh();
+                    this.ultragrid.Refresh();
                 }
-                if (e.Cell.Column.Key == hlAxvWtT2X.NameProperty(m => m.xem))
+                if (e.Cell.Column.Key == PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.xem))
                 {
                     if (File.Exists(filexem))
                     {
                         Process.Start(filexem);
                     }
                 }
-                else if (e.Cell.Column.Key == hlAxvWtT2X.NameProperty(m => m.download))
+                else if (e.Cell.Column.Key == PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.download))
                 {
                     if (File.Exists(filexem))
                     {
@@ -78,8 +78,8 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void njSxahxdgb(UltraGridRow row)
         {
-            UltraGridCell trangThaiCell = row.Cells[hlAxvWtT2X.NameProperty(m => m.loi_da_gui_str)];
-            UltraGridCell guiCell = row.Cells[hlAxvWtT2X.NameProperty<EGui>(m => m.loi_da_gui)];
+            UltraGridCell trangThaiCell = row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.loi_da_gui_str)];
+            UltraGridCell guiCell = row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<EGui>(m => m.loi_da_gui)];
             if (guiCell.Value == null)
             {
                 trangThaiCell.Appearance.Image = null;
@@ -90,7 +90,7 @@ namespace JALRERO.Frm
             {
                 trangThaiCell.Appearance.Image = Properties.Resources.ok;
             }
-            else if (trangThai == EGui.DaLoi)
+            else if (trangThai == EGui.Loi)
             {
                 trangThaiCell.Appearance.Image = Properties.Resources.error;
             }

@@ -18,8 +18,8 @@ namespace JALRERO.Frm
     {
         private void VmTxkiaOGN(Infragistics.Win.UltraWinGrid.UltraGridRow row)
         {
-            string cotTrangThaiKy = hlAxvWtT2X.NameProperty<System.Security.EKy>(p => p.loi_da_ky);
-            string cotTrangThaiKyStr = hlAxvWtT2X.NameProperty(p => p.loi_da_ky_str);
+            string cotTrangThaiKy = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<System.Security.EKy>(p => p.loi_da_ky);
+            string cotTrangThaiKyStr = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_da_ky_str);
 
             if (row.Cells[cotTrangThaiKy].Value != null)
             {
@@ -41,21 +41,21 @@ namespace JALRERO.Frm
 
         private void eV9xbDXNHG(Infragistics.Win.UltraWinGrid.UltraGridRow row)
         {
-            string cotKetXuat = hlAxvWtT2X.NameProperty<EKetXuat>(p => p.loi_ket_xuat);
-            string cotKetXuatStr = hlAxvWtT2X.NameProperty(p => p.loi_ket_xuat_str);
+            string cotKetXuat = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<EKetXuat>(p => p.loi_ket_xuat);
+            string cotKetXuatStr = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_ket_xuat_str);
 
             if (row.Cells[cotKetXuat].Value != null)
             {
                 var trangThai = (EKetXuat)row.Cells[cotKetXuat].Value;
-                if (trangThai == EKetXuat.HoanThanh)
+                if (trangThai == EKetXuat.ThanhCong)
                 {
                     row.Cells[cotKetXuatStr].Appearance.Image = Properties.Resources.success;
                 }
-                else if (trangThai == EKetXuat.ChuaHoanThanh)
+                else if (trangThai == EKetXuat.Loi)
                 {
                     row.Cells[cotKetXuatStr].Appearance.Image = Properties.Resources.error;
                 }
-                else if (trangThai == EKetXuat.KyCTS)
+                else if (trangThai == EKetXuat.DaKyXong)
                 {
                     row.Cells[cotKetXuatStr].Appearance.Image = Properties.Resources.sign;
                     row.Refresh();
@@ -73,16 +73,17 @@ namespace JALRERO.Frm
             }
         }
 
+#if DS_HO_SO_DA_KY // KetXuatExcel and HoSoModel.ten_dang_nhap/mat_khau exist nowhere
         private void tPkx618acG(object sender, System.EventArgs e)
         {
             FLoading1 waitingForm = null;
             bool check = false;
             System.Windows.Forms.SaveFileDialog openfiledialog1 = null;
 
-            t9Nxsy8Wv6();
+            RefreshGrid();
 
             List<HoSoModel> selected = new List<HoSoModel>();
-            selected.Add(Q7axQdTDwR);
+            selected.Add(hoso);
 
             if (selected.Count <= 0)
             {
@@ -96,7 +97,7 @@ namespace JALRERO.Frm
                 return;
             }
 
-            if (((KetXuatBaoCao_Model)Gjwx4Rr1Lr).dangkydichvu == null)
+            if (((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu == null)
             {
                 ZMessageNotify.OkError("Vui lòng chọn cơ quan JALRERO.", "Thông báo");
                 return;
@@ -107,7 +108,7 @@ namespace JALRERO.Frm
             openfiledialog1.Filter = "File Excel (.xlsx)|*.xlsx";
             openfiledialog1.Title = "Chọn đường dẫn để lưu file kết xuất";
             openfiledialog1.OverwritePrompt = true;
-            openfiledialog1.FileName = $"Danh_sach_ho_so_da_ky.{(int)((KetXuatBaoCao_Model)Gjwx4Rr1Lr).dangkydichvu}.{DateTime.Now.ToString("yyyyMMdd-HHmmss")}.xlsx";
+            openfiledialog1.FileName = $"Danh_sach_ho_so_da_ky.{(int)((KetXuatBaoCao_Model)KetXuatWinform).dangkydichvu}.{DateTime.Now.ToString("yyyyMMdd-HHmmss")}.xlsx";
 
             if (openfiledialog1.ShowDialog(this) == DialogResult.Cancel)
             {
@@ -135,6 +136,7 @@ namespace JALRERO.Frm
             else
                 ZMessageNotify.OkInformation("Kết xuất thành công.", "Thông báo");
         }
+#endif
 
         private void VQWxMgbQW4(object sender, System.EventArgs e)
         {

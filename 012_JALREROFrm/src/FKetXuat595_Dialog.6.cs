@@ -18,6 +18,7 @@ namespace JALRERO.Frm
 {
     public partial class FKetXuat595_Dialog : Form
     {
+#if GIAM_DINH // another product's export of an assessment file: JALRERO.Business.KetX595, HoSoModel.Kho, FilePathFilter exist nowhere
         private void PopulateData(object sender, EventArgs e)
         {
             try
@@ -28,7 +29,7 @@ namespace JALRERO.Frm
                 CapNhatGiaoDien();
 
                 var lstHoSoModels = new List<HoSoModel>();
-                lstHoSoModels.Add(Q7axQdTDwR);
+                lstHoSoModels.Add(hoso);
                 if (lstHoSoModels.Count <= 0)
                 {
                     ZMessageNotify.OkError("Thông báo", "Không lấy được thông tin thiết lập xuất dữ liệu !");
@@ -41,7 +42,7 @@ namespace JALRERO.Frm
                     return;
                 }
 
-                if (Gjwx4Rr1Lr.dangkydichvu == null)
+                if (KetXuatWinform.dangkydichvu == null)
                 {
                     ZMessageNotify.OkError("Thông báo !", "B03 Không lưu được thông tin xuất dữ liệu, xin kiểm tra lại, cần thiết thì hãy liên hệ bộ phần kỹ thuật của phần mềm");
                     return;
@@ -58,7 +59,7 @@ namespace JALRERO.Frm
                 openfiledialog.DefaultExt = "Tệp giám định (*.giamdinh)|*.giamdinh";
                 openfiledialog.AddExtension = true;
                 openfiledialog.FileName = string.Format("{0}_{1}_{2}",
-                    Application.StartupPath, FilePathFilter.GetFileSystemString(FilePathFilter.GetPath(Gjwx4Rr1Lr.madonvi)), DateTime.Now.ToString("yyyyMMdd"));
+                    Application.StartupPath, FilePathFilter.GetFileSystemString(FilePathFilter.GetPath(KetXuatWinform.madonvi)), DateTime.Now.ToString("yyyyMMdd"));
 
                 if (openfiledialog.ShowDialog(this) == DialogResult.Cancel || string.IsNullOrEmpty(openfiledialog.FileName))
                     return;
@@ -70,7 +71,7 @@ namespace JALRERO.Frm
                 var waitingForm = new FLoading1();
                 var thr = new Thread(new ThreadStart(delegate
                 {
-                    check = JALRERO.Business.KetX595.KetXuat(Gjwx4Rr1Lr, lstHoSoModels);
+                    check = JALRERO.Business.KetX595.KetXuat(KetXuatWinform, lstHoSoModels);
                 }));
 
                 thr.Start();
@@ -79,7 +80,7 @@ namespace JALRERO.Frm
 
                 CapNhatGiaoDien();
 
-                var rows = V7uxBJajBl.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+                var rows = ultragrid.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 if (rows == null)
                     return;
 
@@ -100,7 +101,7 @@ namespace JALRERO.Frm
                 {
                     ZMessageNotify.OkError("Xin lỗi bạn, xuất dữ liệu giám định không thành công. Xin kiểm tra lại kết nối Internet hoặc hãy liên hệ bộ phần kỹ thuật của phần mềm", "Thông báo");
                     HienThiChiTietLoi(true);
-                    q7NxZ5fslb.Text = check;
+                    richTextBoxError.Text = check;
                 }
             }
             catch (Exception ex)
@@ -108,6 +109,7 @@ namespace JALRERO.Frm
                 LogFile.Write(ex, LogFileType.ERROR);
             }
         }
+#endif
 
         private void MoQuanLyHinhThucGD()
         {
@@ -123,9 +125,9 @@ namespace JALRERO.Frm
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (j10xfFlZyo != null))
+            if (disposing && (components != null))
             {
-                j10xfFlZyo.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -21,13 +21,15 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsThuTucOfDotKeKhai(ThuTuc thuTuc)
         {
-            return StringEquals(RyJwBoJK6YNQDXlCTG8(thuTuc), uf7o07Je58tNI6GkCWo(tQCxJ7KWLJ));
+            return StringEquals(GetMaThuTuc(thuTuc), GetMaQuyTrinh(tkDotKeKhai_Ket_Xuat));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
+#if PROTECTION_RUNTIME // the obfuscator's runtime (RmIkcajMnhGdLUcbCl) is not built
             RmIkcajMnhGdLUcbCl.c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
+#endif
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,13 +83,13 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetIniFile()
         {
-            return IniFile.Instance;
+            return JALRERO.Frm.Utils.IniFile.Instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadIniValue(object iniFile, object section, object key)
         {
-            return ((IniFile)iniFile).Read((string)section, (string)key);
+            return ((JALRERO.Frm.Utils.IniFile)iniFile).Read((string)section, (string)key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -93,11 +93,13 @@ namespace JALRERO.Frm
 			File.Copy((string)a, (string)b, c);
 		}
 
+#if CELL_APPEARANCE // same name and parameters as .7's GetCellAppearance (a column's cell appearance)
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCellAppearance(object a)
 		{
 			return ((UltraGridCell)a).Appearance;
 		}
+#endif
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetFirstResource()
@@ -360,7 +362,7 @@ namespace JALRERO.Frm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetSpecialBoxAppearance(object a, object b)
 		{
-			((SpecialBoxBase)a).Appearance = (AppearanceBase)b;
+			((GroupByBox)a).Appearance = (AppearanceBase)b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -147,11 +147,13 @@ namespace JALRERO.Frm
     {
       ((Form)a).ClientSize = b;
     }
+#if GET_CONTROLS // a repeat of .8's GetControls
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetControls(object a)
     {
       return (object)((Control)a).Controls;
     }
+#endif
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetFormBorderStyle(object a, FormBorderStyle b)
     {
@@ -222,7 +224,9 @@ namespace JALRERO.Frm
       public ExportSignContext()
       {
         InitializeRuntime();
+#if PROTECTION_RUNTIME
         LLTRvvmBAOQqdaeCsyWY(this);
+#endif
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +238,7 @@ namespace JALRERO.Frm
         {
           WriteLog(LogFileType.INFO, Concat(FormatDateTime(GetNow()), GetString(288252)), "");
           UpdateWaitingForm(this.waitingForm, GetString(288298));
-          JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform kxwf = this.owner.Gjwx4Rr1Lr;
+          JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform kxwf = this.owner.KetXuatWinform;
           List<HoSoModel> hsModels = this.lstHoSoModels;
           string fdrOutput = NewGuid().ToString();
           object accountName = GetTaiKhoan(GetThongTinChung());
@@ -259,28 +263,28 @@ namespace JALRERO.Frm
                   continue;
                 signServiceParam1 = new SignServiceParam();
                 signServiceParam1.src = (string) GetFileExport(fileToKhaiModel);
-                signServiceParam1.des = IsNotNull(GetFileExport(fileToKhaiModel)) ? (string) s3cEU2mBi6EO3g841ea7(new string[5]
+                signServiceParam1.des = IsNotNull(GetFileExport(fileToKhaiModel)) ? string.Concat(new string[5]
                 {
-                  (string) QAmQDZmBR4KtigOkGi3m(GetFileExport(fileToKhaiModel)),
+                  Path.GetDirectoryName(fileToKhaiModel.fileExport),
                   (string) GetString(92258),
-                  (string) CP8N3VmB9ebCbYcwOuZu(GetFileExport(fileToKhaiModel)),
+                  Path.GetFileNameWithoutExtension(fileToKhaiModel.fileExport),
                   (string) GetString(240740),
-                  (string) rjSikSmBVrEvl9kbQytv(GetFileExport(fileToKhaiModel))
+                  Path.GetExtension(fileToKhaiModel.fileExport)
                 }) : "";
                 signServiceParam1.exportSuccess = IsNotNull(GetFileExport(fileToKhaiModel));
-                signServiceParam1.fileType = (string) rjSikSmBVrEvl9kbQytv(GetFileExport(fileToKhaiModel));
-                signServiceParam1.id = N107EdmBrO4SLDbTlfng(fileToKhaiModel).ToString();
-                if (eOPY0amBErRVdh5RVPB5(this.certUtil) != null)
-                  signServiceParam1.serial = (string) wHAEl4mB6LGVkT0mWT4I(this.certUtil);
-                if (K0FKdHmBHgjoC0bRM9Ru(GetFileExport(fileToKhaiModel)))
-                  signServiceParamDictionary1.Add(N107EdmBrO4SLDbTlfng(fileToKhaiModel).ToString(), signServiceParam1);
+                signServiceParam1.fileType = Path.GetExtension(fileToKhaiModel.fileExport);
+                signServiceParam1.id = fileToKhaiModel.ID.ToString();
+                if (this.certUtil.certificate != null)
+                  signServiceParam1.serial = this.certUtil.SoSerialCTS;
+                if (File.Exists(fileToKhaiModel.fileExport))
+                  signServiceParamDictionary1.Add(fileToKhaiModel.ID.ToString(), signServiceParam1);
               }
             }
-            if (qg1akumBohgtb8XKVBeD(signServiceParamDictionary1) <= 0)
+            if (signServiceParamDictionary1.Count <= 0)
               return;
             UpdateWaitingForm(this.waitingForm, GetString(288334));
             string msg2 = "";
-            object certificate = eOPY0amBErRVdh5RVPB5(this.certUtil);
+            object certificate = this.certUtil.certificate;
             Action<string> signAction = this.signUpdateAction;
             if (signAction == null)
             {
@@ -299,61 +303,61 @@ namespace JALRERO.Frm
               long num = 0;
               foreach (FileToKhaiModel fileToKhaiModel in hsModel.ListToKhaiModels)
               {
-                if (signServiceParamDictionary1.ContainsKey(N107EdmBrO4SLDbTlfng(fileToKhaiModel).ToString()))
+                if (signServiceParamDictionary1.ContainsKey(fileToKhaiModel.ID.ToString()))
                 {
-                  signServiceParam2 = signServiceParamDictionary1[N107EdmBrO4SLDbTlfng(fileToKhaiModel).ToString()];
-                  hThavGmBI9AOjJjIYooI(fileToKhaiModel, signServiceParam2.des);
-                  if (IsNotNull(BI2csimBzahDtC8hVOAN(fileToKhaiModel)) && K0FKdHmBHgjoC0bRM9Ru(BI2csimBzahDtC8hVOAN(fileToKhaiModel)) && signServiceParam2.success)
+                  signServiceParam2 = signServiceParamDictionary1[fileToKhaiModel.ID.ToString()];
+                  fileToKhaiModel.fileExportSigned = signServiceParam2.des;
+                  if (IsNotNull(fileToKhaiModel.fileExportSigned) && File.Exists(fileToKhaiModel.fileExportSigned) && signServiceParam2.success)
                   {
-                    num += SpP5rFmyXSLWqXINyD2F(new FileInfo((string) BI2csimBzahDtC8hVOAN(fileToKhaiModel)));
-                    inULw3my4EL17moBHUZr(fileToKhaiModel, EKy.Signed);
+                    num += new FileInfo(fileToKhaiModel.fileExportSigned).Length;
+                    fileToKhaiModel.loi_da_ky = EKy.Signed;
                   }
                   else
-                    inULw3my4EL17moBHUZr(fileToKhaiModel, EKy.SignError);
+                    fileToKhaiModel.loi_da_ky = EKy.SignError;
                 }
-                if (Gg0AvqmyKp9mGhBFnEsW(fileToKhaiModel) != EKy.Signed)
+                if (fileToKhaiModel.loi_da_ky != EKy.Signed)
                   flag = false;
               }
               if (flag)
               {
-                BBHuWDmyeA1r0yD5hIdZ(hsModel, EKy.Signed);
-                if (num > jpsJ06mym5DAhwxoPLQe(GetString(249834)))
-                  J3OGvHmylxJjNMvCsJQ1(hsModel, JALRERO.Enum.EKetXuat.XmlTiepNhan2);
+                hsModel.loi_da_ky_all_tokhai = EKy.Signed;
+                if (num > Convert.ToInt64(GetString(249834)))
+                  hsModel.loi_ket_xuat = JALRERO.Enum.EKetXuat.VuotGioiHan;
                 ItkDotKeKhaiService itkDotKeKhaiService1 = itkDotKeKhaiService;
-                string soHoSo = WNkoU0myQH8AS9sfWjev(hsModel).ToString();
+                string soHoSo = hsModel.dot_ke_khai_id.ToString();
                 tkDotKeKhai itkDotKeKhai = ((IBaseService<tkDotKeKhai, string>) itkDotKeKhaiService1).Getbykey(soHoSo);
-                object t = Lfl5qrmyYlPUCVt7agAL((object) itkDotKeKhaiService);
+                object t = itkDotKeKhaiService.BeginTran();
                 try
                 {
-                  QW6jUQmyxJq0GtUfqEMD(itkDotKeKhai, eCbtN8myvmItb4kJfNMb(hsModel));
-                  a7xRLUmyULOMcnW8eqWO(itkDotKeKhai, true);
-                  AhSobUmyaBbdcRUVpxDm(itkDotKeKhai, GetNow());
-                  qEfSfPmyZmUeGl6MtZ2d(itkDotKeKhai, GetTaiKhoan(GetThongTinChung()));
-                  B3oi2Omy0CX06OKo39dT(itkDotKeKhai, GetString(112190));
+                  itkDotKeKhai.so_ho_so = hsModel.so_ho_so;
+                  itkDotKeKhai.da_ky = true;
+                  itkDotKeKhai.amnd_date = GetNow();
+                  itkDotKeKhai.amnd_officer = (string) GetTaiKhoan(GetThongTinChung());
+                  itkDotKeKhai.amnd_type = (string) GetString(112190);
                   ((IBaseService<tkDotKeKhai, string>) itkDotKeKhaiService).Update(itkDotKeKhai);
-                  S3mtxgmy3JCxUJSy5fwE(itkDotKeKhaiService, t);
+                  itkDotKeKhaiService.CommitTran(t);
                 }
                 catch (Exception ex)
                 {
-                  gykdIWmygfF32wEFNMjP(itkDotKeKhaiService, t);
-                  UcEeN0myqf4BK2uyu9CX(ex, LogFileType.ERROR, "");
+                  itkDotKeKhaiService.RolbackTran(t);
+                  LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
                 }
               }
               else
-                BBHuWDmyeA1r0yD5hIdZ(hsModel, EKy.SignError);
+                hsModel.loi_da_ky_all_tokhai = EKy.SignError;
             }
           }
           else
-            ((KetXuatBaoCao_Model) this.owner.Gjwx4Rr1Lr).KySoToKhai(Enumerable.ToList<HoSoModel>(Enumerable.Where<HoSoModel>((IEnumerable<HoSoModel>) this.lstHoSoModels, new Func<HoSoModel, bool>(FKetXuat595_Dialog.am.nw.pd))), this.certUtil, (string) GetTaiKhoan(GetThongTinChung()), true);
+            ((KetXuatBaoCao_Model) this.owner.KetXuatWinform).KySoToKhai(Enumerable.ToList<HoSoModel>(Enumerable.Where<HoSoModel>((IEnumerable<HoSoModel>) this.lstHoSoModels, h => h.ListToKhaiModels.Any(t => t.chon && IsNotNull(t.fileExport)))), this.certUtil, (string) GetTaiKhoan(GetThongTinChung()), true);
           WriteLog(LogFileType.INFO, GetString(288368), "");
         }
         catch (Exception ex)
         {
-          UcEeN0myqf4BK2uyu9CX(ex, LogFileType.ERROR, "");
+          LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
         }
         finally
         {
-          SF7jODmyNUlHsl3PtCon(this.owner, this.closeAction ?? (this.closeAction = new Action(this.CloseWaitingForm)));
+          ThreadProcess.MyInvoke(this.owner, this.closeAction ?? (this.closeAction = new Action(this.CloseWaitingForm)));
         }
       }
 
@@ -372,13 +376,15 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal void CloseWaitingForm()
       {
-        P9yGt8myCRweasMruZ55(this.waitingForm);
+        this.waitingForm.Close();
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static void InitializeRuntime()
       {
+#if PROTECTION_RUNTIME
         RmIkcajMnhGdLUcbCl.c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
+#endif
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

@@ -54,11 +54,13 @@ public partial class FKetXuat595_Dialog : Form
     this.tkDotKeKhai_Ket_Xuat = tkDotKeKhai;
   }
 
+#if FRM_E2E // frmE2EKetXuat exists nowhere; the load that stands is FKetXuat595_Dialog.2's
   private void FKetXuat595_Dialog_Load(object sender, EventArgs e) => frmE2EKetXuat.setFont(this);
+#endif
 
   private void button14_Click(object sender, EventArgs e)
   {
-    if (Extensions.GetThongTinThietLap().XemGiaoDienCuHN)
+    if (CurrentContext.ThongTinChung.XemGiaoDienCuHN)
     {
       int num = (int) new FThongBaoChuyenDoiHeThongHN().ShowDialog();
     }
@@ -72,7 +74,7 @@ public partial class FKetXuat595_Dialog : Form
   {
     try
     {
-      this.SetBindingSourceListTkToKhai();
+      this.RefreshGrid();
       List<HoSoModel> hoSoModelList = new List<HoSoModel>()
       {
         this.hoso
@@ -81,10 +83,12 @@ public partial class FKetXuat595_Dialog : Form
       {
         ZMessageNotify.OkError("C\u00F3 hồ sơ đang được gửi vui lòng đợi", "Th\u00F4ng b\u00E1o");
       }
+#if HOSO_DKDV // HoSoModel.DKDV_ID exists nowhere
       else if (hoSoModelList.All<HoSoModel>((Func<HoSoModel, bool>) (x => x.DKDV_ID == 2)))
       {
         ZMessageNotify.OkError("Hồ sơ đang kết xuất đăng k\u00FD tham gia DRAROLOR. Đ\u00E3 gửi XML, chọn thao t\u00E1c [Ket xuất XML]", "Th\u00F4ng b\u00E1o");
       }
+#endif
       else if (this.KetXuatWinform.dangkydichvu == null)
       {
         ZMessageNotify.OkError("Kh\u00F4ng t\u1ED3n tại th\u00F4ng tin đăng k\u00FD dịch vụ với chữ k\u00FD số. Cần thiết lập th\u00F4ng tin lại", "Th\u00F4ng b\u00E1o");
@@ -98,6 +102,7 @@ public partial class FKetXuat595_Dialog : Form
         }.Select<string, string>((Func<string, string>) (x => x.ToLower().Trim())).ToList<string>();
         System.CertUtil certUtil = new System.CertUtil();
         string message = "";
+#if TOKEN_NHA_CUNG_CAP // ThongTinChung.PhanMem, check_token_*, CertUtil.Thumbprint/Issuer, nha_cung_cap_dich_vu_cks exist nowhere
         if (ThongTinChung.PhanMem.PhanMem_Id != 1)
         {
           MessageResult messageResult = this.check_token_connect();
@@ -107,12 +112,15 @@ public partial class FKetXuat595_Dialog : Form
             return;
           }
         }
-        if (!certUtil.GetCert(Extensions.GetThongTinThietLap().MaTinhSSKH, ref message, this.KetXuatWinform.dangkydichvu.nha_cung_cap_dich_vu_cks))
+#endif
+        // the user's certificate: the one of the unit's registration, by serial
+        if (!certUtil.GetCert(out message, this.KetXuatWinform.dangkydichvu.SoSerialCTS))
         {
           ZMessageNotify.OkStop(message.IsNullOrEmpty() ? "Chứng thư số chưa được nhập. Cần thiết lập với chứng thư số cung cấp từ NORVOVAN" : message, "Th\u00F4ng b\u00E1o");
         }
         else
         {
+#if TOKEN_NHA_CUNG_CAP
           if (ThongTinChung.PhanMem.PhanMem_Id != 1)
           {
             MessageResult certUtil1 = this.check_token_certUtil(certUtil.Thumbprint);
@@ -127,12 +135,14 @@ public partial class FKetXuat595_Dialog : Form
             ZMessageNotify.OkError("Chứng thư số hiện tại ko thuộc nhà cung cấp dịch vụ NORVOVAN-CA. Kh\u00F4ng dử dụng để k\u00FD xml", "Th\u00F4ng b\u00E1o");
           }
           else
+#endif
           {
             FLoading1 waitingForm = new FLoading1();
-            Thread thread = new Thread((ThreadStart) (() => this.SendXmlMultitToJALRERO(certUtil)));
+            Thread thread = new Thread((ThreadStart) (() => this.SendXmlMultitToJALRERO(certUtil, waitingForm)));
             thread.SetApartmentState(ApartmentState.STA);
-            waitingForm.MdiParent = (Form) this;
             thread.Start();
+            waitingForm.ShowDialog(this);
+            thread.Join();
             if (hoSoModelList.Any<HoSoModel>((Func<HoSoModel, bool>) (x => x.ListToKhaiModels == null)))
             {
               ZMessageNotify.OkError("Cần tạo XML", "Th\u00F4ng b\u00E1o");
@@ -155,7 +165,7 @@ public partial class FKetXuat595_Dialog : Form
                       if (listToKhaiModel.loi_validate_xml != null && listToKhaiModel.loi_validate_xml.Count > 0)
                       {
                         foreach (string str1 in listToKhaiModel.loi_validate_xml)
-                          str = str + listToKhaiModel.ten_file + " lỗi " + str1 + ",";
+                          str = str + listToKhaiModel.TenFile + " lỗi " + str1 + ",";
                       }
                     }
                   }
@@ -180,19 +190,19 @@ public partial class FKetXuat595_Dialog : Form
             {
               if (row.Band.Key == "ListToKhaiModels")
               {
-                this.SetRowSendState(row);
-                this.SetRowAppearance(row);
+                this.njSxahxdgb(row);
+                this.VmTxkiaOGN(row);
               }
             }
             this.ultragrid.Rows.ExpandAll(false);
-            this.SetBindingSourceListTkToKhai();
+            this.RefreshGrid();
           }
         }
       }
     }
     catch (Exception ex)
     {
-      Logger.LogError("FKetXuat595_Dialog..btnSend_Click() - 5", ex);
+      LogFile.LogExceptionAddMessage(ex, "FKetXuat595_Dialog..btnSend_Click() - 5");
       ShowLogWinForm.ShowException_MessageBox(ex);
     }
   }

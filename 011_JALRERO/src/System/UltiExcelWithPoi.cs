@@ -75,6 +75,11 @@ namespace System
         /// </summary>
         ChuKy = 2,
 
+        /// <summary>
+        /// Ảnh chữ ký đặt sẵn trên mẫu (D03-TS)
+        /// </summary>
+        ChukyFake = 3,
+
         barcode = BarCode,
         autograph = ChuKy,
         Barcode = BarCode,

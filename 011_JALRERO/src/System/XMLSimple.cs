@@ -384,6 +384,31 @@ namespace System
         [XmlIgnore]
         public int Index { get { return (int)CellIndex; } set { CellIndex = (CellExcel)value; } }
 
+        // The D03-TS and D05-TS templates fill the same mapping under these names.
+        [XmlIgnore]
+        public string sColumns { get { return NameProperty; } set { NameProperty = value; } }
+        [XmlIgnore]
+        public string ColumnName { get { return NameProperty; } set { NameProperty = value; } }
+        [XmlIgnore]
+        public int ColumnIndex { get { return Index; } set { Index = value; } }
+        [XmlIgnore]
+        public CellExcel X { get { return CellIndex; } set { CellIndex = value; } }
+        [XmlIgnore]
+        public int Y { get { return RowIndex; } set { RowIndex = value; } }
+        [XmlIgnore]
+        public bool bFont { get { return Bold; } set { Bold = value; } }
+        /// <summary>Heading line of a group (written in italics, as D02-TS writes its kind-6 lines).</summary>
+        [XmlIgnore]
+        public bool sInsert { get { return Italic; } set { Italic = value; } }
+        /// <summary>The value is appended to the text the template cell holds.</summary>
+        [XmlIgnore]
+        public bool ContainFormat { get { return LayTeamplate; } set { LayTeamplate = value; } }
+        /// <summary>Fixed text of a column.</summary>
+        [XmlIgnore]
+        public string Text { get { return Value as string; } set { Value = value; } }
+        /// <summary>Column filled by hand from a list of the template (no property of the row).</summary>
+        public string NameComboBox { get; set; }
+
         public void SetNameProperty(string value) { NameProperty = value; }
         public void SetCellExcel(CellExcel value) { CellIndex = value; }
         public void SetCellExcelEnd(CellExcel value) { ToCellIndex = value; }
@@ -491,6 +516,18 @@ namespace System
         public string Path { get { return PathImage; } set { PathImage = value; } }
         /// <summary>Kind of image (LoaiImageExcel name).</summary>
         public string Type { get; set; }
+
+        // The D03-TS template places its images under these names.
+        [XmlIgnore]
+        public CellExcel X { get { return CellIndexStart; } set { CellIndexStart = value; } }
+        [XmlIgnore]
+        public CellExcel Y { get { return CellIndexEnd; } set { CellIndexEnd = value; } }
+        [XmlIgnore]
+        public int InRow { get { return RowIndexStart; } set { RowIndexStart = value; } }
+        [XmlIgnore]
+        public string TypeImage { get { return Type; } set { Type = value; } }
+        [XmlIgnore]
+        public string Value { get { return PathImage; } set { PathImage = value; } }
 
         public void SetCellExcel(CellExcel value) { Cell = value; }
         public void SetCellExcelEnd(CellExcel value) { ToCell = value; }

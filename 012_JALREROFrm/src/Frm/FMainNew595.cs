@@ -265,6 +265,10 @@ namespace JALRERO.Frm.Frm
                             UIControls.AddControlToPanel(splitContainer2, fDangKyNgung);
                         }
                     }
+                    else if (strChucNang == "FDangKyLanDauHN_595")
+                    {
+                        new FDangKyLanDauHN_595().ShowDialog(this);
+                    }
                     else if (strChucNang == "1138")
                     {
                         var ucNgungDichVu = new JALRERO.Frm.ModuleGiaoDichDienTu595.UcNgungDichVu595();

@@ -8,18 +8,18 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Domain.TK1_TS;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.GridSetting;
 using JALRERO.Frm.Properties;
 using JALRERO.Frm.Utils;
-using JALRERO.Interface;
 
 namespace JALRERO.Frm.Module595ToKhai
 {
     public partial class tkD02TK1_HN : tkD02_HN
     {
-        public tkD02TK1_HN()
+        public tkD02TK1_HN(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
+            model = new JALRERO.Interfaces595.Model.D02TS_TK1TS_Model_595_HNService(dotKeKhai);
+            _model = model;
         }
 
         public override void FileMau()

@@ -1,12 +1,8 @@
-using JALRERO.Core595.DbContext;
 using JALRERO.Core595.Domain.D02_TS;
-using JALRERO.Core595.Domain.nsPhongBan595;
 using JALRERO.Core595.Model;
-using JALRERO.Frm.Module595.QTHT;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using FX.Core;
-using FX.Dtos;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using System;
@@ -20,7 +16,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             var band = e.Layout.Bands[0];
             band.SetValueAppearanceAndValueList<D02TS_LaoDong_595_HN_Model>(x => x.PA, UIValueList.CreateValueList(IoC.Resolve<IdmPhuongAnService>().GetAll()));
-            if (Config595.Ma_DonVi.Equals(DIEU_KIEN.HA_NOI))
+            if (CurrentContext.ThongTinChung.DiaBanHN)
             {
                 band.SetValueAppearanceAndValueList<D02TS_LaoDong_595_HN_Model>(x => x.MaTinh_CMND, UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll()));
             }
@@ -28,7 +24,7 @@ namespace JALRERO.Frm.Module595ToKhai
             {
                 band.SetValueAppearanceAndValueList<D02TS_LaoDong_595_HN_Model>(x => x.Loai, UIValueList.CreateValueList(IoC.Resolve<IdmLoaiService>().GetAll()));
             }
-            band.SetValueAppearanceAndValueList<D02TS_LaoDong_595_HN_Model>(x => x.MaPhongBan, UIValueList.CreateValueList(IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(SessionInfo.User.Donvi_Id)));
+            band.SetValueAppearanceAndValueList<D02TS_LaoDong_595_HN_Model>(x => x.MaPhongBan, UIValueList.CreateValueList(IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi)));
         }
     }
 }

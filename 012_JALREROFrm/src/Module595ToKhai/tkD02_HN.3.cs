@@ -1,4 +1,3 @@
-using JALRERO.Frm.Module595;
 using JALRERO.Frm.Utils;
 
 using System;

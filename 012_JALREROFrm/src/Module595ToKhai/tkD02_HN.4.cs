@@ -76,7 +76,7 @@ namespace JALRERO.Frm.Module595ToKhai
         }
         protected override void Dispose(bool disposing)
         {
-            if (disposing && NjpfyHY9T4 != null) NjpfyHY9T4.Dispose();
+            if (disposing && components != null) components.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -66,20 +66,22 @@ namespace JALRERO.Frm.Module595ToKhai {
                 thongTinKhac.SoToRoiSoJALRERO = ((int?)this.txtSoToRoiSoJALRERO.Value);
             }
 
+#if D02TS_SOCMND
             thongTinKhac.SoCMND = this.txtSoCMND.Text;
+#endif
             items = ((List<D02TS_LaoDong_595_HN_Model>)(this.bindingSource.DataSource));
             svPhongBan = FX.Core.IoC.Resolve<InsPhongBan595Service>();
             foreach (D02TS_LaoDong_595_HN_Model itemModel in items) {
-                madvi = ((string)(svPhongBan.MaPhongBan_GetDataName(DonVi595.Current.MaTinh, DonVi595.Current.MaDonVi, itemModel.MaPhongBan)));
+                madvi = ((string)(svPhongBan.TaoPhongBanTheoTen(CurrentContext.ThongTinChung.IdDonVi, CurrentContext.ThongTinChung.TenDangNhap, itemModel.MaPhongBan)));
                 if (string.IsNullOrEmpty(madvi)) {
                     continue;
                 }
 
-                itemModel.MaPhongBanSoQuanLy = madvi;
+                itemModel.MaPhongBan = madvi;
             }
 
             string msg = "";
-            return ((BaseModel)this.model).Update(this._model.IdDelete, items, thongTinKhac, null, ref msg, null);
+            return ((BaseModel)this.model).Update(this._model.IdDelete, items, thongTinKhac, null, out msg, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -115,29 +117,29 @@ namespace JALRERO.Frm.Module595ToKhai {
                     bool coLoi = this.ValidateToRow<D02TS_LaoDong_595, D02TS_LaoDong_595_HN_Model>(row)
                         || this.ValidateToRow<TK1TS_LaoDong_595, D02TS_LaoDong_595_HN_Model>(row);
                     D02TS_LaoDong_595_HN_Model itemObject = (D02TS_LaoDong_595_HN_Model)row.ListObject;
-                    itemObject.DienThoai = itemObject.SoDienThoai;
+                    itemObject.Dienthoai_LH = itemObject.SoDienThoai;
 
                     if (itemObject != null
-                        && !string.IsNullOrEmpty(itemObject.MaPhuongAnBienMa_Target)
-                        && ListPhuongAn.GiamHan.Where(x => x != null).Any(x => x.MaPhuongAnBienMa == itemObject.MaPhuongAnBienMa_Target)) {
+                        && !string.IsNullOrEmpty(itemObject.PA)
+                        && ListPhuongAn.GiamHan.Where(x => x != null).Any(x => x.ma == itemObject.PA)) {
                         UltraGridCell cell = row.Cells["SoDienThoai"];
-                        Highlight.ClearError(this.ugDanhSach, cell);
+                        Highlight.HighlightGrid_CellClear(this.ugDanhSach, cell);
                         if (string.IsNullOrEmpty(itemObject.SoDienThoai)) {
-                            Highlight.SetError(this.ugDanhSach, cell, "Không thể để trống!");
+                            Highlight.HighlightGrid_Cell(this.ugDanhSach, cell, "Không thể để trống!");
                             coLoi = true;
                         }
                         else if (!IsPhoneNumber(itemObject.SoDienThoai)) {
-                            Highlight.SetError(this.ugDanhSach, cell, "Không phải là số điện thoại!");
+                            Highlight.HighlightGrid_Cell(this.ugDanhSach, cell, "Không phải là số điện thoại!");
                             coLoi = true;
                         }
                     }
 
                     if (coLoi) {
                         result = true;
-                        Highlight.SetError(UgDanhSach, row, "");
+                        Highlight.HighlightGrid_Row(UgDanhSach, row, "");
                     }
                     else {
-                        Highlight.ClearError(UgDanhSach, row);
+                        Highlight.HighlightGrid_RowClear(UgDanhSach, row);
                     }
                 }
 
@@ -155,14 +157,16 @@ namespace JALRERO.Frm.Module595ToKhai {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void LoadInfo(object data) {
             try {
-                D02TS_ThongTinKhac_595 thongtinKhac = (D02TS_ThongTinKhac_595)((data != null) ? data : this.model.ThongTinKhac);
+                D02TS_ThongTinKhac_595 thongtinKhac = (D02TS_ThongTinKhac_595)((data != null) ? data : ((BaseModel)this.model).LoadInfo());
                 thongtinKhac = System.ObjectUtil.CloneObject<D02TS_ThongTinKhac_595>(thongtinKhac);
 
                 if ((thongtinKhac != null)) {
                     this.txtSoToBiaSoJALRERO.Value = thongtinKhac.SoToBiaSoJALRERO;
                     this.txtSoTheDRAROLOR.Value = thongtinKhac.SoTheDRAROLOR;
                     this.txtSoToRoiSoJALRERO.Value = thongtinKhac.SoToRoiSoJALRERO;
+#if D02TS_SOCMND
                     this.txtSoCMND.Text = thongtinKhac.SoCMND;
+#endif
                 }
             }
             catch (Exception exception) {
@@ -173,11 +177,11 @@ namespace JALRERO.Frm.Module595ToKhai {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override bool LoadData() {
             try {
-                RefreshBindingList<D02TS_LaoDong_595_HN_Model>(this.bindingSource, this.model.GetDanhSachBaoCao("", false));
+                this.bindingSource.DataSource = ((BaseModel)this.model).LoadData("", false);
                 return true;
             }
             catch (Exception exception) {
-                LogFileManager.SaveLog(exception, LogFileType.Error, "");
+                LogFile.LogExceptionToFile(exception, LogFileType.Error, "");
                 return false;
             }
         }

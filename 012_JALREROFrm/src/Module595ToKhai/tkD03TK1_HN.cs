@@ -4,10 +4,8 @@ using JALRERO.Core595.Domain.TK1_TS;
 using JALRERO.Core595.Model;
 using JALRERO.Data.Validate;
 using JALRERO.Frm.Utils;
-using JALRERO.Frm.Utils.Delegate;
-using JALRERO.Frm.Utils.Function;
 using JALRERO.Interfaces595;
-using JALRERO.Resources;
+using JALRERO.Frm.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System;
@@ -19,6 +17,10 @@ namespace JALRERO.Frm.Module595ToKhai
 {
     public class tkD03TK1_HN : tkD03_HN
     {
+        public tkD03TK1_HN(tkDotKeKhai dotKeKhai, tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
+        {
+            InitializeComponent();
+        }
 
         #region Khai báo
         //Service
@@ -136,12 +138,14 @@ namespace JALRERO.Frm.Module595ToKhai
         public override bool SaveData()
         {
             List<D03TS_LaoDong_595_Model> lstPhuLuc2 = (List<D03TS_LaoDong_595_Model>)this.bindingSource.DataSource;
+#if WHO04001HN
             if ((int)txtSoTheDRAROLOR.Value == 0)
             {
                 int soTheDRAROLOR = lstPhuLuc2.Where(t => t.PA == who04001HN.Model.ModelDanhMucCauHinh.KieuLoaiHoGiaDinh
                                                       || t.PA == who04001HN.Model.ModelDanhMucCauHinh.KieuLoaiHoNhanhNha).Count();
                 txtSoTheDRAROLOR.Value = soTheDRAROLOR;
             }
+#endif
             string message = "";
             double dLuongCoSo = 0;
             if (double.TryParse((string)cbbLuongCoSo.Text, out dLuongCoSo))
@@ -166,7 +170,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     continue;
                 item.MaPhongBan = structCode;
             }
-            return model.Update(_model.IdDelete, lstPhuLuc2, ttk, null, ref message, null);
+            return model.Update(_model.IdDelete, lstPhuLuc2, ttk, null, out message, null);
         }
         /// <summary>
         /// Danh sách template

@@ -46,20 +46,18 @@ namespace JALRERO.Frm.ModuleNhanSu
             colChon.AllowRowFiltering = DefaultableBoolean.True;
             colChon.Header.Fixed = true;
 
-            band.Columns[propertyDefault.NameProperty(x => x.QuocTich)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmQuocGiaService>().GetAll(), "MaQuocGia", "TenQuocGia", false);
+            band.Columns[propertyDefault.NameProperty(x => x.QuocTich)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmQuocGiaService>().GetAll(), "ma", "ten", false);
             band.Columns[propertyDefault.NameProperty(x => x.GioiTinh)].ValueList = UIValueList.GetValueListEnum<GioiTinh>();
-            band.Columns[propertyDefault.NameProperty(x => x.DanToc)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmDanTocService>().GetAll(), "MaDanToc",
-                 "Ten", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Matinh_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Matinh_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "Mahuyen", "Tenhuyen", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Maxa_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
-            band.Columns[propertyDefault.NameProperty(x => x.Maxa_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "Maxa", "Tenxa", false);
+            band.Columns[propertyDefault.NameProperty(x => x.DanToc)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmDanTocService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Matinh_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Matinh_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Mahuyen_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmHuyenService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Maxa_KS)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.Maxa_NN)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmXaService>().GetAll(), "ma", "ten", false);
             band.Columns[propertyDefault.NameProperty(x => x.MaTinhBenhVien)]
-                .ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "Matinh", "Tentinh", false);
-            band.Columns[propertyDefault.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "Mabenh",
-                    "Tenbenh", false);
+                .ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
+            band.Columns[propertyDefault.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "ma", "ten", false);
         }
         private void YbjZswNnms(object a, KeyEventArgs b)
         {

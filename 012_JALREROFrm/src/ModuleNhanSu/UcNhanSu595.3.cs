@@ -26,7 +26,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 string messageResult = string.Empty;
                 Thread doProcessThread = new Thread((ThreadStart)delegate
                 {
-                    var listNhanSuProcess = listNhanSu.Where(x => x.CheckXoa == true).ToList();
+                    var listNhanSuProcess = listNhanSu.Where(x => x.chon == true).ToList();
 
                     while (listNhanSuProcess.Count > 0)
                     {

@@ -24,8 +24,8 @@ namespace JALRERO.Frm.ModuleNhanSu
             int STT = 1;
             int TongSoBanGhi = 0;
             #region Danh sách người tham gia
-            var All = FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().SearchDataActive(HamDungChung.MaDonVi(), UserModuleModel.Instance.UserName,
-                        Constant.TypeDanhSach_NgayThamGia.ToString(), 1, Int32.MaxValue, ref TongSoBanGhi);
+            var All = FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().SearchDataActive(CurrentContext.ThongTinChung.IdDonVi, null,
+                        null, 1, Int32.MaxValue, out TongSoBanGhi);
 
             // Lấy toàn bộ danh sách tham gia JALRERO và thông tin tham gia
             foreach (var item in All)
@@ -35,30 +35,30 @@ namespace JALRERO.Frm.ModuleNhanSu
                 itm.STT = STT;
                 if (string.IsNullOrEmpty(itm.MaPhongBan))
                 {
-                    itm.MaPhongBan = HamDungChung.MaDonVi();
+                    itm.MaPhongBan = CurrentContext.ThongTinChung.MaDonVi;
                 }
                 else
                 {
-                    var PB = _phongBanService.Getbykey(itm.MaPhongBan);
+                    var PB = phongBanService.Getbykey(itm.MaPhongBan);
                     if (PB != null)
                     {
-                        itm.MaPhongBan = PB.TenPhongBan;
+                        itm.MaPhongBan = PB.ten;
                     }
                     else
                     {
-                        itm.MaPhongBan = HamDungChung.MaDonVi();
+                        itm.MaPhongBan = CurrentContext.ThongTinChung.MaDonVi;
                     }
                 }
                 lstData.Add(itm);
-                var ToBoSung = TK1TS_PhuLuc_595.GetByIDLaoDong(item.ID_LaoDong);
-                if (ToBoSung != null && ToBoSung.NguoiThamGiaBaoHiem != null)
+                var ToBoSung = tk1tsPhuLucService.GetByIDLaoDong(item.ID);
+                if (ToBoSung != null && ToBoSung.DSThanhVien != null)
                 {
-                    foreach (var NguoiThamGia in TK1TS_ThanhVien_595.GetByIDLaoDong(item.ID_LaoDong))
+                    foreach (var NguoiThamGia in tk1tsThanhVienService.GetByIDLaoDong(item.ID))
                     {
                         PhuLuc_TK1TS_Model model = new PhuLuc_TK1TS_Model();
                         ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, PhuLuc_TK1TS_Model>(ToBoSung, model);
                         ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, PhuLuc_TK1TS_Model>(NguoiThamGia, model);
-                        model.NguoiThamGiaBaoHiem = NguoiThamGia.NguoiThamGia ?? 0;
+                        model.NguoiThamGia = NguoiThamGia.NguoiThamGia ?? 0;
                         model.STT = STT;
                         lstPhuLuc.Add(model);
                     }
@@ -75,215 +75,215 @@ namespace JALRERO.Frm.ModuleNhanSu
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // STT
-                    Name = pro_lstData.NameProperty(p => p.STT),
-                    Index = CellExcel.STT
+                    NameProperty = pro_lstData.NameProperty(p => p.STT),
+                    CellIndex = CellExcel.A
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Mã số JALRERO
-                    Name = pro_lstData.NameProperty(p => p.MasoJALRERO),
-                    Index = CellExcel.MasoJALRERO
+                    NameProperty = pro_lstData.NameProperty(p => p.MasoJALRERO),
+                    CellIndex = CellExcel.B
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Họ và tên
-                    Name = pro_lstData.NameProperty(p => p.HoTen),
-                    Index = CellExcel.HoTen
+                    NameProperty = pro_lstData.NameProperty(p => p.HoTen),
+                    CellIndex = CellExcel.C
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Ngày/tháng/năm sinh
-                    Name = pro_lstData.NameProperty(p => p.NgaySinh),
-                    Index = CellExcel.NgaySinh
+                    NameProperty = pro_lstData.NameProperty(p => p.NgaySinh),
+                    CellIndex = CellExcel.D
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Giới tính
-                    Name = pro_lstData.NameProperty(p => p.GioiTinh),
-                    Index = CellExcel.GioiTinh
+                    NameProperty = pro_lstData.NameProperty(p => p.GioiTinh),
+                    CellIndex = CellExcel.E
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Dân tộc
-                    Name = pro_lstData.NameProperty(p => p.DanToc),
-                    Index = CellExcel.DanToc
+                    NameProperty = pro_lstData.NameProperty(p => p.DanToc),
+                    CellIndex = CellExcel.F
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Quốc tịch
-                    Name = pro_lstData.NameProperty(p => p.QuocTich),
-                    Index = CellExcel.QuocTich
+                    NameProperty = pro_lstData.NameProperty(p => p.QuocTich),
+                    CellIndex = CellExcel.G
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Số CMND/ Căn cước công dân
-                    Name = pro_lstData.NameProperty(p => p.CMND),
-                    Index = CellExcel.CMND
+                    NameProperty = pro_lstData.NameProperty(p => p.CMND),
+                    CellIndex = CellExcel.H
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Số điện thoại liên hệ
-                    Name = pro_lstData.NameProperty(p => p.SoDienThoai),
-                    Index = CellExcel.SoDienThoai
+                    NameProperty = pro_lstData.NameProperty(p => p.SoDienThoai),
+                    CellIndex = CellExcel.I
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Nơi đăng ký khai sinh
-                    Name = pro_lstData.NameProperty(p => p.Matinh_KS),
-                    Index = CellExcel.Matinh_KS
+                    NameProperty = pro_lstData.NameProperty(p => p.Matinh_KS),
+                    CellIndex = CellExcel.J
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.Mahuyen_KS),
-                    Index = CellExcel.Mahuyen_KS
+                    NameProperty = pro_lstData.NameProperty(p => p.Mahuyen_KS),
+                    CellIndex = CellExcel.K
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.Maxa_KS),
-                    Index = CellExcel.Maxa_KS
+                    NameProperty = pro_lstData.NameProperty(p => p.Maxa_KS),
+                    CellIndex = CellExcel.L
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Hộ khẩu thường trú
-                    Name = pro_lstData.NameProperty(p => p.Matinh_NN),
-                    Index = CellExcel.Matinh_NN
+                    NameProperty = pro_lstData.NameProperty(p => p.Matinh_NN),
+                    CellIndex = CellExcel.M
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.Mahuyen_NN),
-                    Index = CellExcel.Mahuyen_NN
+                    NameProperty = pro_lstData.NameProperty(p => p.Mahuyen_NN),
+                    CellIndex = CellExcel.N
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.Maxa_NN),
-                    Index = CellExcel.Maxa_NN
+                    NameProperty = pro_lstData.NameProperty(p => p.Maxa_NN),
+                    CellIndex = CellExcel.O
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.Diachi_NN),
-                    Index = CellExcel.Diachi_NN
+                    NameProperty = pro_lstData.NameProperty(p => p.Diachi_NN),
+                    CellIndex = CellExcel.P
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Bộ phận đơn vị
-                    Name = pro_lstData.NameProperty(p => p.MaPhongBan),
-                    Index = CellExcel.MaPhongBan
+                    NameProperty = pro_lstData.NameProperty(p => p.MaPhongBan),
+                    CellIndex = CellExcel.Q
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Chức vụ trong đơn vị
-                    Name = pro_lstData.NameProperty(p => p.ChucVu),
-                    Index = CellExcel.ChucVu
+                    NameProperty = pro_lstData.NameProperty(p => p.ChucVu),
+                    CellIndex = CellExcel.R
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // PhuCapBosung
-                    Name = pro_lstData.NameProperty(p => p.PhuCapBosung),
-                    Index = CellExcel.PhuCapBosung
+                    NameProperty = pro_lstData.NameProperty(p => p.PhuCapBosung),
+                    CellIndex = CellExcel.S
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // TienTudong
-                    Name = pro_lstData.NameProperty(p => p.TienTudong),
-                    Index = CellExcel.TienTudong
+                    NameProperty = pro_lstData.NameProperty(p => p.TienTudong),
+                    CellIndex = CellExcel.T
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.TyleNSNN),
-                    Index = CellExcel.TyleNSNN
+                    NameProperty = pro_lstData.NameProperty(p => p.TyleNSNN),
+                    CellIndex = CellExcel.U
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // tuthang
-                    Name = pro_lstData.NameProperty(p => p.TuThang),
-                    Index = CellExcel.TuThang
+                    NameProperty = pro_lstData.NameProperty(p => p.TuThang),
+                    CellIndex = CellExcel.V
 
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // denthang
-                    Name = pro_lstData.NameProperty(p => p.DenThang),
-                    Index = CellExcel.DenThang
+                    NameProperty = pro_lstData.NameProperty(p => p.DenThang),
+                    CellIndex = CellExcel.W
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.TyleDong),
-                    Index = CellExcel.TyleDong
+                    NameProperty = pro_lstData.NameProperty(p => p.TyleDong),
+                    CellIndex = CellExcel.X
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.MucHuong),
-                    Index = CellExcel.MucHuong
+                    NameProperty = pro_lstData.NameProperty(p => p.MucHuong),
+                    CellIndex = CellExcel.Y
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p=>p.CCNS),
-                    Index = CellExcel.CCNS
+                    NameProperty = pro_lstData.NameProperty(p=>p.CCNS),
+                    CellIndex = CellExcel.AL // no column of its own in the template (638_TEMPLATE_NLD.xls): after the last one
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.MavungSS),
-                    Index = CellExcel.MavungSS
+                    NameProperty = pro_lstData.NameProperty(p => p.MavungSS),
+                    CellIndex = CellExcel.Z
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.MavungLTT),
-                    Index = CellExcel.MavungLTT
+                    NameProperty = pro_lstData.NameProperty(p => p.MavungLTT),
+                    CellIndex = CellExcel.AA
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.TienLuong),
-                    Index = CellExcel.TienLuong
+                    NameProperty = pro_lstData.NameProperty(p => p.TienLuong),
+                    CellIndex = CellExcel.AB
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.PhuCapLuong),
-                    Index = CellExcel.PhuCapLuong
+                    NameProperty = pro_lstData.NameProperty(p => p.PhuCapLuong),
+                    CellIndex = CellExcel.AC
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.PhuCapCV),
-                    Index = CellExcel.PhuCapCV
+                    NameProperty = pro_lstData.NameProperty(p => p.PhuCapCV),
+                    CellIndex = CellExcel.AD
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.PhuCapTNNghe),
-                    Index = CellExcel.PhuCapTNNghe
+                    NameProperty = pro_lstData.NameProperty(p => p.PhuCapTNNghe),
+                    CellIndex = CellExcel.AE
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
-                    Name = pro_lstData.NameProperty(p => p.PhuCapTNVK),
-                    Index = CellExcel.PhuCapTNVK
+                    NameProperty = pro_lstData.NameProperty(p => p.PhuCapTNVK),
+                    CellIndex = CellExcel.AF
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     // Mã hộ gia đình
-                    Name = pro_lstData.NameProperty(p => p.Maho_Giadinh),
-                    Index = CellExcel.Maho_Giadinh
+                    NameProperty = pro_lstData.NameProperty(p => p.Maho_Giadinh),
+                    CellIndex = CellExcel.AG
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     //ho ten Cha Me giam ho
-                    Name = pro_lstData.NameProperty(p => p.Ten_ChaMe_Giamho),
-                    Index = CellExcel.Ten_ChaMe_Giamho
+                    NameProperty = pro_lstData.NameProperty(p => p.Ten_ChaMe_Giamho),
+                    CellIndex = CellExcel.AH
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     //Noi thuc hien Kham benh chua benh
-                    Name = pro_lstData.NameProperty(p => p.MaBenhVien),
-                    Index = CellExcel.MaBV
+                    NameProperty = pro_lstData.NameProperty(p => p.MaBenhVien),
+                    CellIndex = CellExcel.AI
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     //Noi thuc hien Kham benh chua benh
-                    Name = pro_lstData.NameProperty(p => p.MaTinhBenhVien),
-                    Index = CellExcel.MaTinhBV
+                    NameProperty = pro_lstData.NameProperty(p => p.MaTinhBenhVien),
+                    CellIndex = CellExcel.AJ
                 });
                 DanhSachTeamplateExcel.Add(new DictonaryWriteExcel
                 {
                     //he so chenh lech bao luu luong
-                    Name = pro_lstData.NameProperty(p => p.HeSoChenhLechBaoLuu),
-                    Index = CellExcel.HeSoChenhLechBaoLuu
+                    NameProperty = pro_lstData.NameProperty(p => p.HeSoChenhLechBaoLuu),
+                    CellIndex = CellExcel.AK
                 });
                 #endregion
 
@@ -293,17 +293,17 @@ namespace JALRERO.Frm.ModuleNhanSu
                     foreach (var itm in lstData)
                     {
                         if (!string.IsNullOrEmpty(itm.Matinh_KS))
-                            itm.Matinh_KS = _dmTinhService.GetByMa(itm.Matinh_KS).Ten;
+                            itm.Matinh_KS = tinhService.GetByMa(itm.Matinh_KS).ten;
                         if (!string.IsNullOrEmpty(itm.Mahuyen_KS))
-                            itm.Mahuyen_KS = _dmHuyenService.GetByMa(itm.Mahuyen_KS).Ten;
+                            itm.Mahuyen_KS = huyenService.GetByMa(itm.Mahuyen_KS).ten;
                         if (!string.IsNullOrEmpty(itm.Maxa_KS))
-                            itm.Maxa_KS = _dmXaService.GetByMa(itm.Maxa_KS).Ten;
+                            itm.Maxa_KS = xaService.GetByMa(itm.Maxa_KS).ten;
                         if (!string.IsNullOrEmpty(itm.Matinh_NN))
-                            itm.Matinh_NN = _dmTinhService.GetByMa(itm.Matinh_NN).Ten;
+                            itm.Matinh_NN = tinhService.GetByMa(itm.Matinh_NN).ten;
                         if (!string.IsNullOrEmpty(itm.Mahuyen_NN))
-                            itm.Mahuyen_NN = _dmHuyenService.GetByMa(itm.Mahuyen_NN).Ten;
+                            itm.Mahuyen_NN = huyenService.GetByMa(itm.Mahuyen_NN).ten;
                         if (!string.IsNullOrEmpty(itm.Maxa_NN))
-                            itm.Maxa_NN = _dmXaService.GetByMa(itm.Maxa_NN).Ten;
+                            itm.Maxa_NN = xaService.GetByMa(itm.Maxa_NN).ten;
                     }
                 }
 

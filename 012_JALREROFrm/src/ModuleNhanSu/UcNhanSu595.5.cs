@@ -63,10 +63,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                     continue;
                 }
                 Guid id = (Guid)row.Cells[propertyDefault.NameProperty(p => p.ID)].Value;
-                nsLaoDong nsLaoDong = JDvZYkAZSa.Getbykey(id);
+                nsLaoDong nsLaoDong = laoDongService.Getbykey(id);
                 NsLaoDongModel item = new NsLaoDongModel();
                 ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(nsLaoDong, item, new string[0]);
-                TK1TS_PhuLuc_595_Model phuLuc = Vj2ZmGFEOr.GetLatestByMaNS(nsLaoDong.MaSoJALRERO);
+                TK1TS_PhuLuc_595_Model phuLuc = nsLaoDongModelService.GetLatestByMaNS(nsLaoDong.MasoJALRERO);
                 if (phuLuc != null)
                 {
                     item.ListTK1TS_PhuLuc_595.Add(phuLuc);
@@ -135,7 +135,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 fMessageConfirmWithCheckBox.ShowCheckBox(visible: false);
                 if (fMessageConfirmWithCheckBox.ShowDialog(this) == DialogResult.Yes)
                 {
-                    List<NsLaoDongModel> items = Vj2ZmGFEOr.GetAllByToChucId(CurrentContext.ThongTinChung.MaCQBHXH);
+                    List<NsLaoDongModel> items = nsLaoDongModelService.GetAllByToChucId(CurrentContext.ThongTinChung.MaCQBHXH);
                     NhanSuChonCapNhatList(fMessageConfirmWithCheckBox.IsChecked, items);
                 }
             }

@@ -111,6 +111,12 @@ namespace JALRERO.Frm.ModuleNhanSu
             btnNextPageTop.Click += next;
             btnLastPage.Click += (s, e) => GoToPage(TotalPage);
             btnDelete.Click += (s, e) => XoaNhanSuDaChon();
+            ultraButton1.Click += oNJZ5AY8mo;
+            linkLabel1.LinkClicked += Lm1Zk0ZHfk;
+            linkLabel2.LinkClicked += lnk_CreateTeamplate_LinkClicked;
+            grvDanhSach.InitializeLayout += en7Z0IQbgU;
+            grvDanhSach.InitializeRow += KRMZbXPM2n;
+            grvDanhSach.DoubleClickCell += grLienQuan_DoubleClickCell;
             Load += (s, e) => LoadGrid();
         }
 
@@ -192,6 +198,106 @@ namespace JALRERO.Frm.ModuleNhanSu
             internal static void ApplyTheme(Control control)
             {
                 control.BackColor = Color.White;
+            }
+        }
+
+        /// <summary>Sends the chosen employees, with their appendix, to the gateway (bCapNhatDanhSach, bNhapDanhSachDaLuu).</summary>
+        private void NhanSuChonCapNhatList(bool isChecked, List<NsLaoDongModel> items)
+        {
+            ThongTin thongTin = CurrentContext.ThongTinChung;
+            string content = StringUtil.Base64Encode(JsonUtils.Serialize(items));
+            if (ConnectGateway.PushLaoDongToServer(thongTin.TenDangNhap, thongTin.MatKhauMaHoa, content).OutEnum == EnumMessageReturn.Success)
+                ZMessageNotify.OkInformation("Cập nhật " + items.Count + " lao động lên hệ thống thành công", "Thông báo");
+            else
+                ZMessageNotify.OkError("Cập nhật danh sách lao động lên hệ thống không thành công", "Thông báo");
+        }
+
+        /// <summary>Fills the hospital lists of every row (LoadFormChonBenhVien) while the waiting form is shown.</summary>
+        private class ChonBenhVienWorker
+        {
+            public UcNhanSu595 Owner;
+            public FLoading1 frmWaiting;
+
+            public void Run()
+            {
+                Utils.ThreadProcess.MyInvoke(Owner, () =>
+                {
+                    foreach (UltraGridRow row in Owner.grvDanhSach.Rows)
+                        Owner.LoadValueKCB(row);
+                    frmWaiting.Close();
+                });
+            }
+        }
+
+        /// <summary>Downloads the Hà Nội student list of the unit's district page by page and writes it to the chosen file (TaiDanhSachHocSinhSinhVien).</summary>
+        private class TaiDanhSachWorker
+        {
+            public UcNhanSu595 Owner;
+            public string pathOfDownloadFile;
+            public List<DataObject.HocSinh_SinhVien_HN_2018> listDownloaded;
+            public JALRERO.Core595.DanhMuc.dmCQBHXH cqbhxh;
+            public FLoading1 frmWaiting;
+
+            public void Run()
+            {
+                try
+                {
+                    var service = new JALRERO.Service595.Model.NsLaoDongModel_Service();
+                    for (int pageIndex = 0; ; pageIndex++)
+                    {
+                        frmWaiting.Update("Lấy dữ liệu. Đã tải về " + listDownloaded.Count + " bản ghi");
+                        List<DataObject.HocSinh_SinhVien_HN_2018> page = service.GetListHSSV_HN_2018(CurrentContext.ThongTinChung.MaDonVi, cqbhxh.ma_huyen, pageIndex, 50);
+                        if (page == null || page.Count == 0)
+                            break;
+                        foreach (var item in page)
+                            if (listDownloaded.All(t => t.so_jalrero != item.so_jalrero))
+                                listDownloaded.Add(item);
+                    }
+                    Owner.zXOZfhbMk5(listDownloaded, pathOfDownloadFile);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                }
+                finally
+                {
+                    Utils.ThreadProcess.MyInvoke(Owner, () => frmWaiting.Close());
+                }
+            }
+        }
+
+        /// <summary>Value of a cell of the list's active row, null when no row is active.</summary>
+        private object GetActiveRowCellValue(string key)
+        {
+            return grvDanhSach.ActiveRow == null ? null : grvDanhSach.ActiveRow.Cells[key].Value;
+        }
+
+        private static class FormConfigs
+        {
+            internal const string ThongBao = "Thông báo";
+        }
+
+        private static class MetroLogService
+        {
+            internal static void WriteLogError(Exception ex)
+            {
+                LogFile.LogExceptionToFile(ex, LogFileType.ExceptionLog, "");
+            }
+        }
+
+        private static class HumanError
+        {
+            internal static string GetErrorMessage(Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        private static class ZMessageBox
+        {
+            internal static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+            {
+                return MessageBox.Show(text, caption, buttons, icon);
             }
         }
 

@@ -82,6 +82,8 @@ namespace JALRERO.Frm.ModuleNhanSu
             }
 
             _nsLaoDongModel.SoDienThoai = txtDienThoai.Text;
+            _nsLaoDongModel.MaPhongBan = cboPhongBan.Value == null ? null : cboPhongBan.Value.ToString();
+            _nsLaoDongModel.MavungLTT = cboVung.Value == null ? null : cboVung.Value.ToString();
 
             if (cboTinhKhaiSinh.EditValue != null)
             {

@@ -11,9 +11,9 @@ namespace JALRERO.Frm.ModuleToKhai
 
         protected override void Dispose(bool disposing)
         {
-            if ((disposing != false) && (this.rGwp5OgbCZ != null))
+            if ((disposing != false) && (this.components != null))
             {
-                this.rGwp5OgbCZ.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -16,6 +16,7 @@ using JALRERO.Frm.Utils;
 using JALRERO.Service595;
 using Infragistics.Win.UltraWinEditors;
 using norvovan.tokenutil;
+using IniFile = JALRERO.Frm.Utils.IniFile;
 
 namespace JALRERO.Frm.ModuleToKhai
 {

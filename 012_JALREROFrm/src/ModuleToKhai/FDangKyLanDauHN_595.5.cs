@@ -59,7 +59,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     policy.loai_giao_dich = 4;
                     policy.ten_file_ho_so = Path.GetFileNameWithoutExtension(pathFileGiayDangKy);
                     string params_str = System.JsonUtils.Serialize(policy);
-                    JALRERO.Utils.ConnectGateway.GuiDangKyCapMaLanDauHN_595(JALRERO.Utils.ConnectGateway.user_name_qldv, JALRERO.Utils.ConnectGateway.pass_qldv, System.StringUtil.Base64Encode(params_str), pathFileGiayDangKy, ref enumMessageReturn);
+                    JALRERO.Utils.ConnectGateway.GuiDangKyCapMaLanDauHN_595(JALRERO.Utils.ConnectGateway.user_name_qldv, JALRERO.Utils.ConnectGateway.pass_qldv, System.StringUtil.Base64Encode(params_str), pathFileGiayDangKy, out enumMessageReturn);
                     if (enumMessageReturn == EnumMessageReturn.Success)
                     {
                         senHSoToGatewaySuccess = true;

@@ -83,7 +83,7 @@ namespace JALRERO.Frm.ModuleToKhai
         public FDangKyLanDauHN_595()
         {
             InitializeComponent();
-            JALRERO.Frm.Utils.THelper.HookupEnterLeaveEvent(this.lblTieuDe, this);
+            JALRERO.Frm.Utils.UIControls.MoveObj(this.lblTieuDe, this);
         }
 
         //Load combo danh mục
@@ -100,7 +100,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     new KeyValue("Hộ nghèo", "1"),
                     new KeyValue("Hộ cận nghèo", "2")
                 };
-            JALRERO.Frm.Utils.UICombo.SetDataSource(cbHoGiaDinh, dmHoGiaDinh, "Text", "KeyID");
+            JALRERO.Frm.Utils.UICombo.SetDataSource(cbHoGiaDinh, dmHoGiaDinh, "value", "name");
 
             var lstCoQuanJALRERO = FX.Core.IoC.Resolve<JALRERO.Interfaces595.IdmCQBHXHService>().Query.Where(it => it.ma_cha != "00" && it.ma == "85").ToList();
             cbCoQuanJALRERO.DataSource = lstCoQuanJALRERO;
@@ -128,6 +128,7 @@ namespace JALRERO.Frm.ModuleToKhai
         private void btnThemMoi_Click(object sender, EventArgs e)
         {            
             bool senHSoToGatewaySuccess = false;
+#if DANG_KY_HO_GIA_DINH_REST
             var waitingForm = new FLoading1();
             var enumMessageReturn = default(EnumMessageReturn);
             Thread thread = new Thread(() =>
@@ -148,6 +149,10 @@ namespace JALRERO.Frm.ModuleToKhai
             thread.Start();
             waitingForm.ShowDialog(this);
             thread.Join();
+#else
+            // The household form's REST service is in no file: the registration file is built, signed and sent to the gateway
+            senHSoToGatewaySuccess = CheckEderValidToCallRestService() && TaoFileDangKy() && senHSToGateWayGUID();
+#endif
 
             if (senHSoToGatewaySuccess == true)
             {

@@ -191,8 +191,7 @@ namespace JALRERO.Frm.ModuleToKhai
         }
 
         /// <summary>
-        /// Creates a screen of another part of the program by its full name (the export dialog and the code look-up
-        /// are not yet in this build).
+        /// Creates a screen of another part of the program by its full name (the export dialog, the code look-up).
         /// </summary>
         private static dynamic TaoForm(string typeName, params object[] args)
         {

@@ -12,6 +12,7 @@ using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Frm.Module595ToKhai;
 using JALRERO.Interfaces595.Base;
+using JALRERO.Frm.Properties;
 
 namespace JALRERO.Frm.ModuleToKhai595
 {
@@ -21,7 +22,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         InsPhongBan595Service _phongBanService = FX.Core.IoC.Resolve<InsPhongBan595Service>();
 
-        public tkTK1_MS1()
+        public tkTK1_MS1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
             this.ugDanhSach.AfterRowUpdate += ugDanhSach_AfterRowUpdate;
@@ -180,7 +181,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     var d02 = (JALRERO.Core595.Model.D02TS_LaoDong_595_HN_Model)row.ListObject;
 
                     d02.Loai = 5;
-                    if (Frm.Utils.IniFile.Instance.Read("LayGetServicesHD", null) == "1")
+                    if (JALRERO.Frm.Utils.IniFile.Instance.Read("LayGetServicesHD", null) == "1")
                         d02.Ghichu = "_SD" + d02.SoDienThoai;
                     else
                         d02.Ghichu = d02.SoDienThoai;

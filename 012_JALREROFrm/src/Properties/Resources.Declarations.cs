@@ -16,6 +16,16 @@ namespace JALRERO.Frm.Properties
         internal static string Template_D02_TS_DS_ThanhVien_only_text => "[Template_D02_TS_DS_ThanhVien_only_text]";
         internal static string Template_D02_TS_DS_LaoDongCu => "[Template_D02_TS_DS_LaoDongCu]";
         internal static string Template_D02_TS_DS_AddDotKhai_Option => "[Template_D02_TS_DS_AddDotKhai_Option]";
+        // Hà Nội D02-TS/TK1-TS and MS1 templates (file names under the Template folder).
+        internal static string D02TS => "D02TS";
+        internal static string D02GH => "D02GH";
+        internal static string TKBientDong => "TKBientDong";
+        internal static string TKBientDongFile => "TKBientDongFile";
+        internal static string tkTK1_1_TS_FileMau => "\\Template\\MS1";
+        internal static string TK_1_TS => "\\Template\\TK1-TS";
+        internal static string XML_Template_D03_MD05_JALRERO => "[XML_Template_D03_MD05_JALRERO]";
+        internal static string XML_Template_Upload_MD05_JALRERO => "[XML_Template_Upload_MD05_JALRERO]";
+        internal static string XML_Template_Upload_MD07_JALRERO => "[XML_Template_Upload_MD07_JALRERO]";
 
         /// <summary>An image list whose stream the missing .resx does not give gets blank images, so its keys can be named.</summary>
         internal static void AnhTrang(System.Windows.Forms.ImageList imageList, int count)

@@ -147,7 +147,7 @@ namespace JALRERO.Core595.Model
         public string ID_TK1TS_STR { get; set; }
         public bool da_sua { get; set; }
 
-        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; }
+        public List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595 { get; set; } = new List<TK1TS_PhuLuc_595_Model>();
 
         public string SoSoJALREROHienCo { get; set; }
 

@@ -51,6 +51,9 @@ namespace JALRERO.Core595.Model
 
         #region "2017"
         public string STT_str { get; set; }
+        /// <summary>The row's kind (Loai), under the name the Excel export groups the rows by.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public int? ChiTieu { get { return Loai; } set { Loai = value; } }
         public string Matinh_NN { get; set; }
         public string Mahuyen_NN { get; set; }
         public string Maxa_NN { get; set; }

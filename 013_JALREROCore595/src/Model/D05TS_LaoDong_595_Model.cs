@@ -17,6 +17,9 @@ namespace JALRERO.Core595.Model
         /// Số thứ tự (2: Chỉ tiêu số 2; 6: Chỉ tiêu số 6...), lưu dạng STRING
         /// </summary>
         public string STT_str { get; set; }
+        /// <summary>The order number under the name the Excel export sets.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string SoThuTu1 { get { return STT_str; } set { STT_str = value; } }
 
         #region Thông tin bệnh viện
 

@@ -282,7 +282,7 @@ namespace JALRERO.Core595.Model
 
         #region IC70aHD_LaoDong_CheDoOm_Dau
 
-        List<TK1TS_PhuLuc_595_Model> _ListTK1TS_PhuLuc_595;
+        List<TK1TS_PhuLuc_595_Model> _ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
 
         public System.Collections.Generic.List<TK1TS_PhuLuc_595_Model> ListTK1TS_PhuLuc_595
         {

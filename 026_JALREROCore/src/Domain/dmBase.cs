@@ -5,5 +5,10 @@ namespace JALRERO.Core.Domain
     /// </summary>
     public class dmBase : JALRERO.Core595.DanhMuc.dmBase
     {
+        /// <summary>Gives the text properties still unset an empty value, as domain does.</summary>
+        protected virtual void UpdateFormatPropertyValue()
+        {
+            domain.FormatPropertyValue(this);
+        }
     }
 }

@@ -22,5 +22,23 @@ namespace JALRERO.Core.Domain
         public virtual string amnd_type { get; set; }
 
         public virtual string to_chuc_id { get; set; }
+
+        /// <summary>Gives the text properties still unset an empty value (the old screens' list and view classes call it when made).</summary>
+        protected virtual void UpdateFormatPropertyValue()
+        {
+            FormatPropertyValue(this);
+        }
+
+        internal static void FormatPropertyValue(object item)
+        {
+            foreach (var property in item.GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(string) && property.CanRead && property.CanWrite
+                    && property.GetIndexParameters().Length == 0 && property.GetValue(item, null) == null)
+                {
+                    property.SetValue(item, "", null);
+                }
+            }
+        }
     }
 }

@@ -132,7 +132,7 @@ namespace Security.Tests.DeclarationScreens
             }
         }
         /// <summary>D02-TS: choosing a plan code writes the row's note "Phương án {PA}." when its auto-note is on.</summary>
-        [Fact(Skip = "Passes alone and with any one other test class; in the full run under Mono it hangs (see README).")]
+        [Fact]
         public void D02_PlanCode_WritesTheAutoNote_OnlyWhenItIsOn()
         {
             tkDotKeKhai dot;

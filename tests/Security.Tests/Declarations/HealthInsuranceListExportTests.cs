@@ -59,5 +59,40 @@ namespace Security.Tests.Declarations
             doc.Save(xml);
             Assert.NotEmpty(model.ValidateXML(xml));
         }
+
+        [Fact]
+        public void D03TS_ExcelExport_WritesTheUnitTheGroupedRowsAndTheContactSheet()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var model = new D03TS_Model_595_Service(_dot);
+                var rows = (List<D03TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+                {
+                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Bình", MasoJALRERO = "0100000011", NgaySinh = "01/02/1980", GioiTinh = 1 },
+                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Phạm Thị Cúc", MasoJALRERO = "0100000012", NgaySinh = "03/04/1982", GioiTinh = 0 },
+                });
+                rows.ForEach(r => { r.Loai = 1; r.Tiendong = 1260000d; r.Sothang = 12; });
+                string message;
+                Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D03TS_ThongTinKhac_595 { LuongCoSo = 2340000, LoaiDoiTuong = "05", SoTheDRAROLOR = 2 }, null, out message), message);
+
+                string file = model.ExportExcel(_dir, "", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội");
+                using (var stream = File.OpenRead(file))
+                {
+                    var book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                    var list = book.GetSheet("D03-TS");
+                    Assert.Equal("Tên đơn vị: Công ty thử nghiệm", list.GetRow(1).GetCell(0).StringCellValue);
+                    // group heading lines, then the rows of kind 1 from row 14 on
+                    Assert.Equal("I", list.GetRow(11).GetCell(0).StringCellValue);
+                    Assert.Equal(new[] { "Lê Văn Bình", "Phạm Thị Cúc" }, new[] { list.GetRow(13).GetCell(1).StringCellValue, list.GetRow(14).GetCell(1).StringCellValue });
+                    var sms = book.GetSheet("SMS");
+                    Assert.Equal(new[] { "0100000011", "0100000012" }, new[] { sms.GetRow(1).GetCell(1).StringCellValue, sms.GetRow(2).GetCell(1).StringCellValue });
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

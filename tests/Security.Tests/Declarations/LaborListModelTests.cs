@@ -153,6 +153,24 @@ namespace Security.Tests.Declarations
             XDocument xml = XDocument.Load(new D05TS_Model_595_Service(_dot).ExportXML(_dir.TrimEnd(Path.DirectorySeparatorChar)));
             Assert.Equal("3", xml.Descendants("SoSoJALRERO").Single().Value);
             Assert.Equal(new[] { "1500000", "1500000" }, xml.Descendants("LaoDong").Select(l => l.Element("MucTien").Value));
+
+            // The Excel export writes the unit and every row on the sheet of those who pay themselves.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                string xls = new D05TS_Model_595_Service(_dot).ExportExcel(_dir, "", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội");
+                using (var stream = File.OpenRead(xls))
+                {
+                    var book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                    Assert.Equal("Công ty thử nghiệm", book.GetSheet("TEMP_MAU").GetRow(1).GetCell(0).StringCellValue);
+                    var nhom = book.GetSheet("Nhom02");
+                    Assert.Equal(new[] { "Vũ Thị Mai", "Đỗ Văn Dũng" }.OrderBy(x => x), new[] { 1, 2 }.Select(r => nhom.GetRow(r).GetCell(2).StringCellValue).OrderBy(x => x));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     
         [Fact]

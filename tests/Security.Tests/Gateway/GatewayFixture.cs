@@ -62,11 +62,16 @@ namespace Security.Tests.Gateway
             {
                 throw new Exception(ex.GetType().Name + ": " + ex.Message + Environment.NewLine + ex.StackTrace);
             }
+            finally
+            {
+                IdleHandlers.CloseLeftOverWaitingForm();
+            }
         }
 
+        // The client's domain is not unloaded: under Mono, unloading a domain that ran WinForms screens and NHibernate
+        // leaves the runtime to crash later in another domain.
         public void Dispose()
         {
-            AppDomain.Unload(client);
             host.Dispose();
             try
             {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +13,7 @@ using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Interfaces595;
+using NPOI.HSSF.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -43,12 +46,179 @@ namespace Security.Tests.Personnel
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)typeof(UcNhanSu595).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         private static string[] Names(UltraGrid grid)
         {
             return grid.Rows.Cast<UltraGridRow>().Select(r => ((NsLaoDongModel)r.ListObject).HoTen).OrderBy(x => x).ToArray();
+        }
+
+        /// <summary>
+        /// Runs <paramref name="open"/>; each modal form it brings up goes to <paramref name="answer"/> (true: handled), any other
+        /// box is answered with its first button and its caption returned. A form left open too long is closed.
+        /// </summary>
+        private static List<string> Answering(Action open, Func<Form, bool> answer)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            int ticks = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal);
+                if (top != null && answered.Contains(top) && ++ticks > 80)
+                    top.Close();
+                if (top == null || answered.Contains(top))
+                    return;
+                ticks = 0;
+                Button first = top.Controls.OfType<Button>().FirstOrDefault();
+                if (answer(top))
+                    answered.Add(top);
+                else if (first != null)
+                {
+                    answered.Add(top);
+                    boxes.Add(top.Text);
+                    first.PerformClick();
+                }
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Dispose(); }
+            Application.DoEvents();
+            return boxes;
+        }
+
+        /// <summary>Answers the detail form: fills it and saves.</summary>
+        private static Func<Form, bool> DetailForm(Action<FNhanSuChiTiet595> fill)
+        {
+            return f =>
+            {
+                var form = f as FNhanSuChiTiet595;
+                if (form == null) return false;
+                fill(form);
+                form.BeginInvoke(new Action(Field<Button>(form, "btnGhi").PerformClick));
+                return true;
+            };
+        }
+
+        private UcNhanSu595 ShowList()
+        {
+            var list = new UcNhanSu595 { Dock = DockStyle.Fill };
+            _host.Controls.Add(list);
+            _host.Show();
+            Application.DoEvents();
+            return list;
+        }
+
+        [Fact]
+        public void AddAndEdit_OpenTheDetailFormAndSaveTheEmployee()
+        {
+            IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            UcNhanSu595 list = ShowList();
+            UltraGrid grid = Field<UltraGrid>(list, "grvDanhSach");
+
+            List<string> boxes = Answering(() => Field<UltraButton>(list, "ultraButton1").PerformClick(), DetailForm(form =>
+            {
+                UcThongTin595 general = Field<UcThongTin595>(form, "ucThongTin");
+                Field<UltraTextEditor>(general, "txtHo").Text = "Nguyễn Văn";
+                Field<UltraTextEditor>(general, "txtTen").Text = "An";
+                Field<UltraTextEditor>(general, "txtDienThoai").Text = "0912345678";
+                Field<UltraTextEditor>(general, "txtNgaySinh").Text = "1990";
+                Field<UltraComboEditor>(general, "cboViTriLamViec").Value = 2;
+                foreach (string combo in new[] { "cboQuocTich", "cboDanToc", "cboVung", "cboPhongBan" })
+                    Field<UltraComboEditor>(general, combo).SelectedIndex = 0;
+            }));
+            Assert.Empty(boxes);
+            nsLaoDong added = _employees.Query.Single(x => x.ToChucID == Unit);
+            Assert.Equal("Nguyễn Văn An", added.HoTen);
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Names(grid));
+
+            DataGridView view = grid.Controls.OfType<DataGridView>().First();
+            var doubleClick = new DataGridViewCellEventArgs(view.Columns["HoTen"].Index, 0);
+            boxes = Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { doubleClick }),
+                DetailForm(form => Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtTen").Text = "Bình"));
+
+            Assert.Empty(boxes);
+            ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)_employees).NHibernateSession.Clear();
+            Assert.Equal("Nguyễn Văn Bình", _employees.Query.Single(x => x.ToChucID == Unit).HoTen);
+            Assert.Equal(new[] { "Nguyễn Văn Bình" }, Names(grid));
+        }
+
+        [Fact]
+        public void Import_GoesThroughTheFileChoiceAndTheImportScreen()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            string file = Path.Combine(Path.GetTempPath(), "list-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook book;
+            using (var template = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
+                book = new HSSFWorkbook(template);
+            var header = book.GetSheetAt(0).GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+            var row = book.GetSheetAt(0).CreateRow(1);
+            foreach (var cell in new Dictionary<string, string> { { "STT", "1" }, { "HoTen", "Phạm Thị Hoa" }, { "MasoJALRERO", "0100000010" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "0" } })
+                row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
+            using (var output = File.Create(file))
+                book.Write(output);
+            UcNhanSu595 list = ShowList();
+            try
+            {
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f =>
+                {
+                    var choice = f as FChonFileImportNhanSu;
+                    var import = f as FImportExcel595;
+                    if (choice != null)
+                    {
+                        choice.FilePath = file;
+                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
+                    }
+                    else if (import != null)
+                        import.BeginInvoke(new Action(() =>
+                        {
+                            Field<UltraButton>(import, "_btnChonTep").PerformClick();
+                            Field<Button>(import, "_btnImport").PerformClick();
+                        }));
+                    return choice != null || import != null;
+                });
+            }
+            finally { File.Delete(file); }
+
+            Assert.Equal("Phạm Thị Hoa", _employees.Query.Single(x => x.ToChucID == Unit).HoTen);
+            Assert.Equal(new[] { "Phạm Thị Hoa" }, Names(Field<UltraGrid>(list, "grvDanhSach")));
+        }
+
+        [Fact]
+        public void TemplateLink_SavesACopyOfTheImportTemplate()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "mau-" + Guid.NewGuid().ToString("N") + ".xls");
+            UcNhanSu595 list = ShowList();
+            try
+            {
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel2")), f =>
+                {
+                    Button save = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button no = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "No");
+                    if (save != null)
+                    {
+                        Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                        f.BeginInvoke(new Action(save.PerformClick));
+                    }
+                    else if (no != null)
+                        no.PerformClick();
+                    return save != null || no != null;
+                });
+                Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")), File.ReadAllBytes(target));
+            }
+            finally { File.Delete(target); }
+        }
+
+        private static void ClickLink(LinkLabel link)
+        {
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]

@@ -164,6 +164,39 @@ namespace Security.Tests.Registration
         }
 
         [Fact]
+        public void FirstRegistration_IsSigned_Sent_AndFoundInItsHistoryByTaxCode()
+        {
+            gateway.Run(() =>
+            {
+                LogIn(OrganizationId());
+                string signed = null;
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new JALRERO.Frm.ModuleToKhai.FDangKyLanDauHN_595())
+                    {
+                        Click(form, "LoadDanhMuc"); // as when shown: the lists are filled on Load
+                        Field<UltraComboEditor>(form, "cbBoChuQuan").Text = "Công ty đăng ký lần đầu";
+                        Field<UltraTextEditor>(form, "txtMaSoThue").Text = "0109999999";
+                        Field<UltraTextEditor>(form, "txtMaJalreroTinh").Text = "01";
+                        Field<UltraTextEditor>(form, "txtDiaChiDangKy").Text = "Số 1 Tràng Tiền, Hà Nội";
+                        Field<UltraTextEditor>(form, "txtEmail").Text = "landau@b.vn";
+                        Field<UltraTextEditor>(form, "txtSoDienThoai").Text = "0912345678";
+                        form.GetType().GetField("soSerial", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Environment.GetEnvironmentVariable(SerialVariable));
+                        Assert.NotEqual(IntPtr.Zero, form.Handle);
+                        Click(form, "btnThemMoi_Click");
+                        signed = Field<string>(form, "pathFileGiayDangKy");
+                    }
+                });
+                Assert.True(signed != null, messages);
+                XDocument hoSo = XDocument.Load(signed);
+                Assert.Equal("0109999999", hoSo.Root.Element("NoiDung").Element("MaSoThue").Value);
+                Assert.NotEmpty(hoSo.Root.Element("CKy_Dvi").Elements());
+                var history = JALRERO.Frm.ModuleToKhai.FTraCuuLichSuDKLanDau.TraCuu("0109999999");
+                Assert.True(history.Count == 1 && history[0].Email == "landau@b.vn", messages);
+            });
+        }
+
+        [Fact]
         public void Stop_IsSigned_Sent_AndListedAsStopped_WithItsReason()
         {
             gateway.Run(() =>

@@ -32,6 +32,7 @@ namespace Security.Tests.SystemScreens
         public SystemConfigurationTests()
         {
             DataServicesTests.OpenProgramDatabase(_db);
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => File.AppendAllText("/tmp/art-hangs-fce.txt", "T" + System.Threading.Thread.CurrentThread.ManagedThreadId + " " + e.Exception + "\n" + Environment.StackTrace + "\n-----\n");
             CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", TenDangNhap = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A" });
             // every message box the screen shows is noted and answered with its first button
             _closer.Tick += (s, e) =>

@@ -19,14 +19,29 @@ namespace Security.Tests
             if (instance != null && idle != null)
                 idle.SetValue(instance.Invoke(null, null), null);
         }
+
+        /// <summary>
+        /// Closes the waiting form (ZThreadLoadingFrm) that a screen of an earlier test left open and waits for its thread:
+        /// its message loop shares the X display and takes events that another thread's screen waits for.
+        /// </summary>
+        internal static void CloseLeftOverWaitingForm()
+        {
+            Type loading = typeof(JALRERO.Frm.ZThreadLoadingFrm);
+            var thread = (System.Threading.Thread)loading.GetField("th_ShowForm", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            if (thread == null || !thread.IsAlive)
+                return;
+            JALRERO.Frm.ZThreadLoadingFrm.CloseForm();
+            thread.Join(TimeSpan.FromSeconds(10));
+        }
     }
 
-    /// <summary>Drops the idle handlers left behind before every test of the assembly (see AssemblyInfo.cs).</summary>
-    internal sealed class DropLeftOverIdleHandlersAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    /// <summary>Drops the idle handlers and the waiting form left behind, before every test of the assembly (see AssemblyInfo.cs).</summary>
+    internal sealed class ClearLeftOverScreensAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
         public override void Before(MethodInfo methodUnderTest)
         {
             IdleHandlers.DropLeftOver();
+            IdleHandlers.CloseLeftOverWaitingForm();
         }
     }
 }

@@ -171,7 +171,8 @@ namespace JALRERO.Enum
         PhuLucKhac = DinhKem,
         To_khai = ToKhai,
         BoSung = ToKhai,
-        CamKet = CamKetThuHoiThe
+        CamKet = CamKetThuHoiThe,
+        ToKhaiDinhKhac = ToKhaiDinhKem
     }
 
     /// <summary>
@@ -382,9 +383,24 @@ namespace JALRERO.Enum
         eError = Error,
         [Description("Lỗi khi save")]
         ERR_INSERT = Error,
+        [Description("Lỗi khi save")]
+        isError = Error,
+        [Description("Thành công")]
+        isUpdated = ThanhCong,
+        [Description("Thành công")]
+        eUpdate = ThanhCong,
         // A row saved as new or as a change (stored in amnd_type).
         Add = 3,
-        Update = 4
+        Update = 4,
+        isInserted = Add
+    }
+
+    /// <summary>Keys of BaseModel.IdDelete by grid band: D02-TS rows, their TK1-TS appendix, its family members.</summary>
+    public enum ETableName
+    {
+        eD02TS_LaoDong = 0,
+        eTK1TS_PhuLuc = 1,
+        eTK1TS_ThanhVien = 2
     }
 
     /// <summary>Keys of BaseModel.IdDelete: the table whose rows are to be deleted.</summary>
@@ -412,7 +428,10 @@ namespace JALRERO.Enum
         Ketxuatthanhcong = ThanhCong,
         BaoLoi = Loi,
         KETXUATTHATBAI = Loi,
-        Loiketxuat = Loi
+        Loiketxuat = Loi,
+        LOI_KHONG_XUAT_DUOC_FILE = Loi,
+        SIZE_FILE_QUA_10M = VuotGioiHan,
+        LOI_KHONG_NEN_DUOC_FILE = NenZipLoi
     }
 
     public enum EGui
@@ -421,6 +440,8 @@ namespace JALRERO.Enum
         ThanhCong = 1,
         Loi = 2,
         DaGui = ThanhCong,
+        GUI_THANH_CONG = ThanhCong,
+        GUI_THAT_BAI = Loi
     }
    
     public enum EHoSoError

@@ -9,5 +9,11 @@ namespace JALRERO.Core595.Domain.D03_TS
         /// <summary>Province of the unit (from its settings), not stored.</summary>
         [XmlIgnore]
         public virtual string MaTinh { get; set; }
+
+        /// <summary>Phone and tax code written on the Excel export, not stored.</summary>
+        [XmlIgnore]
+        public virtual string DienThoai { get; set; }
+        [XmlIgnore]
+        public virtual string MaSoThueNguoiLaoDong { get; set; }
     }
 }

@@ -7,6 +7,14 @@ namespace JALRERO.Core595.Domain.D05_TS
     [Serializable]
     public class D05TS_ThongTinKhac_595 : ThongTinKhac
     {
+        /// <summary>Address of the insurance office written on the Excel export, not stored.</summary>
+        [XmlIgnore]
+        public virtual string DiaChiCQBHXH { get; set; }
+
+        public virtual string DiaChiCuaCQBHXH()
+        {
+            return DiaChiCQBHXH;
+        }
     }
 
     [Serializable]

@@ -17,8 +17,8 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
         {
-            Guid? dot_ke_Khai_ID = Guid.Parse( String.IsNullOrWhiteSpace(dotKeKhai_ID) ? dot_ke_khai : dotKeKhai_ID );
-            List<D02TS_LaoDong_595> DataData0 = v1aAamaWKf.GetDataByDotID(dot_ke_Khai_ID.Value, 0, int.MaxValue, "");
+            Guid? dot_ke_Khai_ID = Guid.Parse( String.IsNullOrWhiteSpace(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID );
+            List<D02TS_LaoDong_595> DataData0 = _itkD02_NSLaoDong_595Service.GetDataByDotID(dot_ke_Khai_ID.Value, 0, int.MaxValue, "");
             List<D02TS_LaoDong_595_HN_Model> ListLaoDongModel = new List<D02TS_LaoDong_595_HN_Model>();
             int stt = 1;
             foreach (D02TS_LaoDong_595 item in DataData0)
@@ -27,18 +27,20 @@ namespace JALRERO.Interfaces595.Model
                 #region Convert NhanSu
                 ConvertProcess.ConvertOneParent(item, model, maPropertyDefault.NameProperty(p => p.ID));
                 #endregion
-                Add_NhanSu_Select(item.MaTinhHuyen);
+                Add_NhanSu_Select(item.ID_LaoDong_595);
 
                 if (String.IsNullOrWhiteSpace(dotKeKhai_ID))
                 {
-                    model.ID_Goc = item.ID;
+                    model.IDD02 = item.ID;
                     model.ID = item.ID;
                 }
                 else
                     model.ID = Guid.NewGuid();
 
+#if D02TS_MATINHHUYEN
                 if (!String.IsNullOrWhiteSpace(model.MaTinh))
                     model.TenTinhHuyen = FX.Core.IoC.Resolve<IdmTinhService>().GetByMa(model.MaTinh).Ten;
+#endif
 
                 double? tienLuong_Convert = 0;
                 tienLuong_Convert = model.TienLuong;
@@ -60,7 +62,9 @@ namespace JALRERO.Interfaces595.Model
                 if (phuCapCV_DK_Convert.HasValue)
                     model.PhuCapCV_DK = Math.Round(phuCapCV_DK_Convert.Value, 4, MidpointRounding.ToEven);
 
+#if D02TS_MATINHHUYEN
                 model.MaTinh = item.MaTinhHuyen;
+#endif
 
                 model.STT = stt;
                 
@@ -73,8 +77,8 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object LoadDataTraThe(string dotKeKhai_ID)
         {
-            Guid? dot_ke_Khai_ID = Guid.Parse(String.IsNullOrWhiteSpace(dotKeKhai_ID) ? dot_ke_khai : dotKeKhai_ID);
-            List<D02TS_LaoDong_595> DataData0 = v1aAamaWKf.GetLaoDongTraThe(dot_ke_Khai_ID.Value);
+            Guid? dot_ke_Khai_ID = Guid.Parse(String.IsNullOrWhiteSpace(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID);
+            List<D02TS_LaoDong_595> DataData0 = _itkD02_NSLaoDong_595Service.GetLaoDongTraThe(dot_ke_Khai_ID.Value);
             List<D02TS_LaoDong_595_HN_Model> ListLaoDongModel = new List<D02TS_LaoDong_595_HN_Model>();
             int stt = 1;
             foreach (D02TS_LaoDong_595 item in DataData0)
@@ -94,12 +98,12 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object LoadInfo()
         {
-            Guid? dot_ke_Khai_ID = Guid.Parse(dot_ke_khai);
-            var infoD02TS_ThongTinKhac = MtlAI1kwE3.GetInfoByDotID(dot_ke_Khai_ID.Value, 0, 0);
+            Guid? dot_ke_Khai_ID = Guid.Parse(dot_ke_khai.ID);
+            var infoD02TS_ThongTinKhac = _itkD02_ThongTinKhac_595Service.GetInfoByDotID(dot_ke_Khai_ID.Value, 0, 0);
 
             if (infoD02TS_ThongTinKhac == null)
             {
-                infoD02TS_ThongTinKhac = new D02TS_ThongTinKhac_595 { ID_DotKeKhai = dot_ke_Khai_ID.Value };
+                infoD02TS_ThongTinKhac = new D02TS_ThongTinKhac_595 { dot_ke_khai_id = dot_ke_Khai_ID.Value };
             }
 
             return infoD02TS_ThongTinKhac;
@@ -127,9 +131,12 @@ namespace JALRERO.Interfaces595.Model
         {
             var model = (D02TS_LaoDong_595_HN_Model)item;
             #region Convert NhanSu
-            ConvertProcess.ConvertOneParent(nsLaoDongModel, model);
+            // the row keeps its own appendix list (AddPhuLucNhanSu fills it): personnel's empty one is not copied over it
+            ConvertProcess.ConvertOneParent(nsLaoDongModel, model, maPropertyDefault.NameProperty(d => d.ListTK1TS_PhuLuc_595));
             #endregion
+#if D02TS_MATINHHUYEN
             model.MaTinh = nsLaoDongModel.MaTinhHuyen;
+#endif
             return model;
         }
 
@@ -148,8 +155,8 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
-            Guid? dot_ke_Khai_ID = Guid.Parse(dot_ke_khai);
-            return v1aAamaWKf.Hasdata(dot_ke_Khai_ID.Value, maQuyTrinh, maToKhai, toChucId);
+            Guid? dot_ke_Khai_ID = Guid.Parse(dot_ke_khai.ID);
+            return _itkD02_NSLaoDong_595Service.HasData(dot_ke_Khai_ID.Value, maQuyTrinh, maToKhai, toChucId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

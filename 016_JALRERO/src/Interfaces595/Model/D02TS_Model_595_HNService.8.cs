@@ -17,6 +17,7 @@ namespace JALRERO.Interfaces595.Model
 {
     public partial class D02TS_Model_595_HNService : BaseModel
     {
+#if D02TS_HN_EXCEL
         #region Export
 
         public D02Excel Template_CamKetTraThe(string pathBarCode, string pathChuKy, string tenDonVi, string maDonVi, string diaChi, string nguoiKy, string tenTinhThanh, string tenCQBHXH)
@@ -209,10 +210,11 @@ namespace JALRERO.Interfaces595.Model
             return duongDanFile;
         }
 
+#endif
         public bool HasCamKetTraThe(string dot_ke_khai_id)
         {
-            Guid id_ke_khai = new Guid(string.IsNullOrEmpty(dot_ke_khai_id) ? dot_ke_khai.ToString() : dot_ke_khai_id);
-            return v1aAamaWKf.HasCamKetTraThe(id_ke_khai);
+            Guid id_ke_khai = new Guid(string.IsNullOrEmpty(dot_ke_khai_id) ? dot_ke_khai.ID : dot_ke_khai_id);
+            return _itkD02_NSLaoDong_595Service.HasLaoDongTraThe(id_ke_khai);
         }
     }
 }

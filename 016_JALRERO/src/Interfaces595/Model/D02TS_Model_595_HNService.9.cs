@@ -31,7 +31,7 @@ namespace JALRERO.Interfaces595.Model
                 if (D02 != null)
                 {
                     NoiDung noi_dung = ((D02TS)D02).NoiDung;
-                    LaoDong lao_dong = noi_dung.LaoDong;
+                    List<LaoDong> lao_dong = noi_dung.LaoDong;
                     var thong_tin_khac = ((D02TS)D02).ThongTinKhac;
                     ConvertProcess.ConvertOneParent(thong_tin_khac, thong_tin_don_vi);
                     ConvertProcess.ConvertParent(lao_dong, lst_lao_dong);

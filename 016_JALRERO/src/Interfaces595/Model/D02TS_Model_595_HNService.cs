@@ -141,7 +141,7 @@ namespace JALRERO.Interfaces595.Model
             var model_595_db = _itkD02_ThongTinKhac_595Service.GetInfoByDotID(id);
             if (model_595_db == null)
             {
-                model_595_db = new D02TS_ThongTinKhac_595();
+                model_595_db = new D02TS_ThongTinKhac_595 { ID = Guid.NewGuid() };
                 bool_insert = true;
             }
             #endregion
@@ -166,6 +166,7 @@ namespace JALRERO.Interfaces595.Model
                 }
             };
             {
+#if D02TS_DONGBO_THONGTIN
                 //0. Đồng bộ thông tin tờ khai
                 model_595_db.ToChucID = dot_ke_khai.to_chuc_id;
                 model_595_db.Year = dot_ke_khai.year;
@@ -177,6 +178,7 @@ namespace JALRERO.Interfaces595.Model
                 //1. Thông tin đại diện
                 model_595_db.FullName = MyUserInfo.FullnameUnicode;
                 model_595_db.PositionName = MyUserInfo.division_name;
+#endif
                 model_595_db.dot_ke_khai_id = id;
             }
             //2. Lưu xuống database
@@ -257,7 +259,7 @@ namespace JALRERO.Interfaces595.Model
             totalList.AddRange((List<D02TS_LaoDong_595_HN_Model>)SetNhanSu(list)); //1. Đồng bộ dữ liệu từ Ns Lao động sang
             if (dataGrid != null && dataGrid is List<D02TS_LaoDong_595_HN_Model> && ((List<D02TS_LaoDong_595_HN_Model>)dataGrid).Count > 0)
             {
-                dataOld = ((List<D02TS_LaoDong_595_HN_Model>)dataOld).Where(x => x.ID_NsLaodong_595 == null || x.ID_NsLaodong_595 == Guid.Empty).ToList();
+                dataOld = ((List<D02TS_LaoDong_595_HN_Model>)dataOld).Where(x => x.ID_LaoDong_595 == Guid.Empty).ToList();
                 totalList.AddRange(dataOld); //2. Thêm mới vào bảng Grid
             }
             return totalList;

@@ -1,6 +1,7 @@
 using JALRERO.Core595;
 using JALRERO.Core595.Base;
 using JALRERO.Core595.DanhMuc;
+using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D02_TS;
 using JALRERO.Core595.Domain.TK1_TS;
 using JALRERO.Core595.Model;

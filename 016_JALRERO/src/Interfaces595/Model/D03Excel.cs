@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace JALRERO.Interfaces595.Model
 {
@@ -8,6 +9,16 @@ namespace JALRERO.Interfaces595.Model
         public D03Excel()
         {
             DanhSachTeamplateExcel = new List<DictonaryWriteExcel>();
+            HeaDictonaryWriteExcels = new List<DictonaryWriteExcel>();
+        }
+        /// <summary>Barcode and signature images of the sheet.</summary>
+        public List<ImageExcel> ImageExcel { get; } = new List<ImageExcel>();
+        /// <summary>The first two images of a template (none where it has none).</summary>
+        public ImageExcel[] GetImageHeader(D03Excel teamplate)
+        {
+            ImageExcel[] images = new ImageExcel[2];
+            teamplate.ImageExcel.Take(2).ToArray().CopyTo(images, 0);
+            return images;
         }
         public DictonaryWriteExcel TenDonVi { get; set; }
         public DictonaryWriteExcel MaDonVi { get; set; }
@@ -33,7 +44,7 @@ namespace JALRERO.Interfaces595.Model
                 NgayKy,
                 NguoiKy,
                 LoaiDoiTuong
-            };
+            }.Where(x => x != null).Concat(HeaDictonaryWriteExcels).ToList();
         }
     }
 }

@@ -23,17 +23,17 @@ namespace JALRERO.Interfaces595.Model
         //-----------------------------------------------------------
         public event Action<object, WriteExcelEventArgs> Reading
         {
-            add { UH7VCAWMch += value; }
-            remove { UH7VCAWMch -= value; }
+            add { _writeExcelHandler += value; }
+            remove { _writeExcelHandler -= value; }
         }
 
         public void excelWrite_Reading(object arg1, WriteExcelEventArgs arg2)
         {
-            if (UH7VCAWMch == null)
+            if (_writeExcelHandler == null)
             {
                 return;
             }
-            UH7VCAWMch(this, new WriteExcelEventArgs { DongExcel = arg2.DongExcel });
+            _writeExcelHandler(this, new WriteExcelEventArgs { Message = arg2.Message });
         }
         #endregion
 
@@ -41,7 +41,7 @@ namespace JALRERO.Interfaces595.Model
         //-----------------------------------------------------------
         public void AddDinhDangChoDongTeamplate(D03TS_LaoDong_595_HN_ModelExcel hsMau)
         {
-            D03Excel hsTeamplate = (D03Excel)GetHuongDanExcel("", "", "", "", "", "", "");
+            D03Excel hsTeamplate = (D03Excel)TeamPlate_TNHS("", "", "", "", "", "", "");
             #region Định dạng cho D03TS_LD_591_HCM
             {
                 {
@@ -53,12 +53,12 @@ namespace JALRERO.Interfaces595.Model
                     else
                     if (hsMau.Loai == 6)
                         sTeamplate_Stt.sInsert = true;
-                    sTeamplate_Stt.sColumns = YLuVuyJaug.NameProperty((D03TS_LaoDong_595_HN_ModelExcel c) => c.STT_str);
+                    sTeamplate_Stt.sColumns = meD03TSLaoDongIndex.NameProperty((D03TS_LaoDong_595_HN_ModelExcel c) => c.STT_str);
                     hsMau.style_excel.Add(sTeamplate_Stt);
 
                     // họ tên
                     DictonaryWriteExcel sTeamplate_HoTen = ObjectUtil.CloneObject<DictonaryWriteExcel>(sTeamplate_Stt);
-                    sTeamplate_HoTen.sColumns = YLuVuyJaug.NameProperty((D03TS_LaoDong_595_HN_ModelExcel c) => c.HoTen);
+                    sTeamplate_HoTen.sColumns = meD03TSLaoDongIndex.NameProperty((D03TS_LaoDong_595_HN_ModelExcel c) => c.HoTen);
                     hsMau.style_excel.Add(sTeamplate_HoTen);
 
                     if (hsMau.Loai == 0)

@@ -29,82 +29,82 @@ namespace JALRERO.Interfaces595.Model
                 string pathFileExcel = "/D03TS_595_Export_HN.xlsx";
                 string html = path + Constant.PathTemplateBaoCaoGiam595 + pathFileExcel;
                 excelWrite.Reading += excelWrite_Reading;
-                html = excelWrite.Read(html, "$Kyquanham$" + pathFileExcel, Constant.KeyConnecrtMySql);
+                html = excelWrite.CreateTeamplate(html, pathFileExcel, Constant.PathTemplateBaoCaoGiam595);
 
                 List<D03TS_LaoDong_595_HN_ModelExcel> listData = new List<D03TS_LaoDong_595_HN_ModelExcel>();
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "I",
-                    HoVaTen = "LAO ĐỘNG THAM GIA JALRERO BẮT BUỘC",
+                    STT_str = "I",
+                    HoTen = "LAO ĐỘNG THAM GIA JALRERO BẮT BUỘC",
                     Loai = 0
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "A",
-                    HoVaTen = "Người LĐ trong DN,CS KCB thuộc QD: ",
+                    STT_str = "A",
+                    HoTen = "Người LĐ trong DN,CS KCB thuộc QD: ",
                     Loai = 6
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "B",
+                    STT_str = "B",
                     Loai = 1
             });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "1",
-                    HoVaTen = "Tuyển dụng vào làm việc theo HĐLĐ:",
+                    STT_str = "1",
+                    HoTen = "Tuyển dụng vào làm việc theo HĐLĐ:",
                     Loai = 6
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "B",
+                    STT_str = "B",
                     Loai = 2
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "2",
-                    HoVaTen = "Hết hạn HĐLĐ:",
+                    STT_str = "2",
+                    HoTen = "Hết hạn HĐLĐ:",
                     Loai = 12
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "",
-                    HoVaTen = "Trong đó: ",
+                    STT_str = "",
+                    HoTen = "Trong đó: ",
                     Loai = 0
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "3",
-                    HoVaTen = "Người LĐ trong DN,CS KCB thuộc QD: ",
+                    STT_str = "3",
+                    HoTen = "Người LĐ trong DN,CS KCB thuộc QD: ",
                     Loai = 6
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "B",
+                    STT_str = "B",
                     Loai = 3
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "4",
-                    HoVaTen = "Tuyển dụng vào làm việc theo HĐLĐ:",
+                    STT_str = "4",
+                    HoTen = "Tuyển dụng vào làm việc theo HĐLĐ:",
                     Loai = 6
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "B",
+                    STT_str = "B",
                     Loai = 4
                 });
                 listData.Add(new D03TS_LaoDong_595_HN_ModelExcel()
                 {
-                    STT = "II",
-                    HoVaTen = "",
+                    STT_str = "II",
+                    HoTen = "",
                     Loai = 34
                 });
 
-                List<D03TS_LaoDong_595_Model> listDataSMS = LoadData("", false);
+                List<D03TS_LaoDong_595_Model> listDataSMS = (List<D03TS_LaoDong_595_Model>)LoadData("", false);
                 List<D03TS_LaoDong_595_HN_ModelExcel> listExportExcel = new List<D03TS_LaoDong_595_HN_ModelExcel>();
 
-                sentLog(LogFileType.HISTORY, $"Lấy dữ liệu tham gia", "");
+                LogFile.LogToFile(LogFileType.HISTORY, $"Lấy dữ liệu tham gia", "");
                 if (listDataSMS != null && listDataSMS.Count() > 0)
                 {
                     foreach (var item in listDataSMS)
@@ -112,7 +112,7 @@ namespace JALRERO.Interfaces595.Model
                         phongban = _nsPhongBan595Service.Getbykey(item.MaPhongBan);
                         if (phongban != null)
                         {
-                            item.TenPhongBan = phongban.TenPhongBan;
+                            item.MaPhongBan = phongban.ten;
                         }
                     }
                     foreach (var item in listData)
@@ -131,7 +131,7 @@ namespace JALRERO.Interfaces595.Model
                                     foreach (var data in listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_ALDCoKyHanTuyenMoi_TS).ToList())
                                     {
                                         D03TS_LaoDong_595_HN_ModelExcel Excel = new D03TS_LaoDong_595_HN_ModelExcel();
-                                        data.STT = index.ToString();
+                                        data.STT_str = index.ToString();
                                         ConvertProcess.ConvertOneParent<D03TS_LaoDong_595_Model, D03TS_LaoDong_595_HN_ModelExcel>(data, Excel);
                                         listExportExcel.Add(Excel);
                                         index++;
@@ -150,7 +150,7 @@ namespace JALRERO.Interfaces595.Model
                                         foreach (var data in listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_Ky_HDTu_Thangtruoc_TS).ToList())
                                         {
                                             D03TS_LaoDong_595_HN_ModelExcel Excel = new D03TS_LaoDong_595_HN_ModelExcel();
-                                            data.STT = index.ToString();
+                                            data.STT_str = index.ToString();
                                             ConvertProcess.ConvertOneParent<D03TS_LaoDong_595_Model, D03TS_LaoDong_595_HN_ModelExcel>(data, Excel);
                                             listExportExcel.Add(Excel);
                                             index++;
@@ -170,7 +170,7 @@ namespace JALRERO.Interfaces595.Model
                                         foreach (var data in listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_HetHan2).ToList())
                                         {
                                             D03TS_LaoDong_595_HN_ModelExcel Excel = new D03TS_LaoDong_595_HN_ModelExcel();
-                                            data.STT = index.ToString();
+                                            data.STT_str = index.ToString();
                                             ConvertProcess.ConvertOneParent<D03TS_LaoDong_595_Model, D03TS_LaoDong_595_HN_ModelExcel>(data, Excel);
                                             listExportExcel.Add(Excel);
                                             index++;
@@ -190,7 +190,7 @@ namespace JALRERO.Interfaces595.Model
                                         foreach (var data in listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_ChuaDungBaoHiem).ToList())
                                         {
                                             D03TS_LaoDong_595_HN_ModelExcel Excel = new D03TS_LaoDong_595_HN_ModelExcel();
-                                            data.STT = index.ToString();
+                                            data.STT_str = index.ToString();
                                             ConvertProcess.ConvertOneParent<D03TS_LaoDong_595_Model, D03TS_LaoDong_595_HN_ModelExcel>(data, Excel);
                                             listExportExcel.Add(Excel);
                                             index++;
@@ -199,11 +199,11 @@ namespace JALRERO.Interfaces595.Model
                                 }
                                 break;
                             case 12:
-                                item.TiendongHienThi = listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_HetHan2 || x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_ChuaDungBaoHiem || x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_Ke_HDTu_Thangtruoc_TS).Sum(x => x.Tiendong);
+                                item.TiendongHienThi = (int?)listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_HetHan2 || x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_ChuaDungBaoHiem || x.ChiTieu == (int)CategotyTS.NguoiLaoDongTrongDonVi_Ke_HDTu_Thangtruoc_TS).Sum(x => x.Tiendong);
                                 listExportExcel.Add(item);
                                 break;
                             case 34:
-                                item.TiendongHienThi = listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongNghi_TS).Sum(x => x.Tiendong);
+                                item.TiendongHienThi = (int?)listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.NguoiLaoDongNghi_TS).Sum(x => x.Tiendong);
                                 listExportExcel.Add(item);
                                 break;
                             default:
@@ -212,23 +212,23 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                     pathBarCode = pathBarCode + @dot_ke_khai; // ma vach
-                    var Teamplate = (D03Excel)this.Teamplate(pathBarCode, pathChuKy, tenDonVi, maDonVi, diaChi, nguoiKy, tenTinhThanh);
+                    var Teamplate = (D03Excel)this.TeamPlate_TNHS(pathBarCode, pathChuKy, tenDonVi, maDonVi, diaChi, nguoiKy, tenTinhThanh);
                     html = excelWrite.WriteHead(html, Constant.NameTable, Teamplate.GetHeader());
 
                     // Write all emp
-                    sentLog(LogFileType.HISTORY, "Tao data", "");
+                    LogFile.LogToFile(LogFileType.HISTORY, "Tao data", "");
                     html = excelWrite.WriteList(html, Constant.NameTable, listExportExcel, Teamplate.DanhSachTeamplateExcel, 12, Teamplate.GetImageHeader(Teamplate)[1], Teamplate.GetImageHeader(Teamplate)[0]);
 
                     Teamplate = Teamplate_SMS();
-                    sentLog(LogFileType.HISTORY, "Tạo sheet SMS", "");
+                    LogFile.LogToFile(LogFileType.HISTORY, "Tạo sheet SMS", "");
                     html = excelWrite.WriteList(html, "SMS", listDataSMS, Teamplate.DanhSachTeamplateExcel, 2, Teamplate.GetImageHeader(Teamplate)[1], Teamplate.GetImageHeader(Teamplate)[0]);
                     Dictionary < int, Guid> lstDic;
-                    lstDic = listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.TiendongDongTheoNgay_TS).ToDictionary(x => x.LoHD ?? 0, x => x.IDPhuLuc);
+                    lstDic = listDataSMS.Where(x => x.ChiTieu == (int)CategotyTS.TiendongDongTheoNgay_TS).ToDictionary(x => x.STT ?? 0, x => x.IDTk1);
                     List<PhuLuc_TK1TS_Model> lstPhuLuc = new NsLaoDongModel_Service().GetListPhuLuc(lstDic);
                     if(lstPhuLuc != null && lstPhuLuc.Count > 0)
                     {
                         Teamplate = Teamplate_PhuLuc();
-                        sentLog(LogFileType.HISTORY, "Tạo sheet Phụ lục", "");
+                        LogFile.LogToFile(LogFileType.HISTORY, "Tạo sheet Phụ lục", "");
                         html = excelWrite.WriteList(html, "PhuLucTK1", lstPhuLuc, Teamplate.DanhSachTeamplateExcel, 2, Teamplate.GetImageHeader(Teamplate)[1], Teamplate.GetImageHeader(Teamplate)[0]);
 
                     }
@@ -241,7 +241,7 @@ namespace JALRERO.Interfaces595.Model
             }
             catch (Exception ex)
             {
-                sentLog(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
                 return "";
             }
         }

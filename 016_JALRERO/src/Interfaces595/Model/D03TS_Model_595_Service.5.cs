@@ -1,3 +1,4 @@
+using System;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D03_TS;
 using JALRERO.Core595.Model;
@@ -17,85 +18,85 @@ namespace JALRERO.Interfaces595.Model
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.STT)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.STT)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MasoJALRERO)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MasoJALRERO)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbQuyenLoi" });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.HoTen)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.HoTen)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.NgaySinh)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.NgaySinh)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.CCNS_)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.CCNS_)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.GioiTinh_TST)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.GioiTinh_TST)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbKhoiKS" });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Matinh_KS)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Matinh_KS)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Mahuyen_KS)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Mahuyen_KS)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Maxa_KS)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Maxa_KS)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.CMND)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.CMND)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.NgayCapCMND)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.NgayCapCMND)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.NoiCapCMND)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.NoiCapCMND)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MaTinh_CMND)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MaTinh_CMND)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.DanToc)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.DanToc)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.QuocTich)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.QuocTich)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Diachi_NN)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Diachi_NN)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Matinh_NN)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Matinh_NN)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Mahuyen_NN)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Mahuyen_NN)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Maxa_NN)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Maxa_NN)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbTinhCMND" });
@@ -105,33 +106,33 @@ namespace JALRERO.Interfaces595.Model
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MaPhongBan)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MaPhongBan)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbThongTuyen" });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Tungay_)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Tungay_)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.Sothang)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.Sothang)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.TuThang)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.TuThang)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.DenThang)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.DenThang)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbLyDoNNKTNVCSSK" });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.TyleNSNN)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.TyleNSNN)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbTinhNKTNVCSSKBD" });
@@ -142,36 +143,36 @@ namespace JALRERO.Interfaces595.Model
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.PA)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.PA)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MaTinhBenhVien)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MaTinhBenhVien)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MaBenhVien)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MaBenhVien)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.MavungSS)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.MavungSS)
             });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { NameProperty = null, NameComboBox = "CmbBenhVien" });
 
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.SoBienLai)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.SoBienLai)
             });
             lst_model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                NameProperty = propertyDefault.NameProperty(x => x.NgayBienLai)
+                NameProperty = meD03TSLaoDongIndex.NameProperty(x => x.NgayBienLai)
             });
 
             int stt = 0;
             foreach (var item in lst_model.DanhSachTeamplateExcel)
             {
-                item.STT = stt++;
+                item.Index = stt++;
             }
             return lst_model;
         }

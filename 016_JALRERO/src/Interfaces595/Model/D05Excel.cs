@@ -63,9 +63,13 @@ namespace JALRERO.Interfaces595.Model
             set { _HeaDictonaryWriteExcels = value; }
         }
 
+        public DictonaryWriteExcel DiaChiCQBHXH { get; set; }
+        public DictonaryWriteExcel NgayThang { get; set; }
+        public DictonaryWriteExcel DongKy { get; set; }
+
         public List<DictonaryWriteExcel> GetHeader()
         {
-            return new List<DictonaryWriteExcel>() { TenDonVi, MaDonVi, DiaChi, TongSoSoJALRERO, NgayKy, NguoiKy, NguoiLapBieu };
+            return new List<DictonaryWriteExcel>() { TenDonVi, MaDonVi, DiaChi, TongSoSoJALRERO, NgayKy, NguoiKy, NguoiLapBieu, DiaChiCQBHXH, NgayThang, DongKy }.FindAll(x => x != null);
         }
     }
 }

@@ -14,5 +14,8 @@ namespace JALRERO.Interfaces595.Model
         }
 
         public List<DictonaryWriteExcel> style_excel { get; set; }
+
+        /// <summary>Name of a group line, written in the name column.</summary>
+        public string Ten_nhom { get { return HoTen; } set { HoTen = value; } }
     }
 }

@@ -25,10 +25,10 @@ namespace JALRERO.Interfaces595.Model
         {
             try
             {
-                string tenFileMau = "D05TS.xls";
+                string tenFileMau = "D05TS.xlsx";
                 string Range = path + "\\" + tenFileMau;
                 excelWrite.Reading += excelWrite_Reading;
-                Range = excelWrite.CopyFileTemplate(Range, "Template\\" + tenFileMau, "D05TS");
+                Range = excelWrite.CreateTeamplate(Range, tenFileMau, Constant.PathTemplateBaoCaoGiam595 + System.IO.Path.DirectorySeparatorChar);
                 List<D05TS_LaoDong_595_HN_ModelExcel> lstDuLieuExcel = new List<D05TS_LaoDong_595_HN_ModelExcel>();
 
                 lstDuLieuExcel.Add(new D05TS_LaoDong_595_HN_ModelExcel() { SoThuTu1 = "I", Ten_nhom = "Nhóm " + "TQBP", Loai = (int)DanhSachLaoDongDacBiet.TQBP });
@@ -47,7 +47,7 @@ namespace JALRERO.Interfaces595.Model
 
                 var ds1 = (List<D05TS_LaoDong_595_Model>)LoadData("", false);
                 var lstHuyen = new List<D05TS_LaoDong_595_Model>();
-                logger.WriteLog(LogFileType.DEBUG, "Xử lý mẫu excel .tap", "");
+                LogFile.LogToFile(LogFileType.DEBUG, "Xử lý mẫu excel .tap", "");
                 if (ds1 != null && ds1.Count() > 0)
                 {
                     foreach (D05TS_LaoDong_595_HN_ModelExcel ob in lstDuLieuExcel)
@@ -59,14 +59,14 @@ namespace JALRERO.Interfaces595.Model
                         switch ((DanhSachLaoDongDacBiet)ob.Loai)
                         {
                             case DanhSachLaoDongDacBiet.NhomLĐThuDungCu:
-                                if (ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.NhomLĐThuDungCu).ToList().Count() == 0)
+                                if (ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.NhomLĐThuDungCu).ToList().Count() == 0)
                                 {
                                     lstHuyen.Add(new D05TS_LaoDong_595_Model());
                                 }
                                 else
                                 {
                                     int i = 1;
-                                    foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.NhomLĐThuDungCu).ToList())
+                                    foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.NhomLĐThuDungCu).ToList())
                                     {
                                         if (item != null)
                                         {
@@ -81,14 +81,14 @@ namespace JALRERO.Interfaces595.Model
                                 continue;
 
                             case DanhSachLaoDongDacBiet.Nhom7:
-                                if (ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.Nhom7).ToList().Count() == 0)
+                                if (ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.Nhom7).ToList().Count() == 0)
                                 {
                                     lstHuyen.Add(new D05TS_LaoDong_595_Model());
                                 }
                                 else
                                 {
                                     int i = 1;
-                                    foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.Nhom7).ToList())
+                                    foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.Nhom7).ToList())
                                     {
                                         if (item != null)
                                         {
@@ -103,14 +103,14 @@ namespace JALRERO.Interfaces595.Model
                                 continue;
 
                             case DanhSachLaoDongDacBiet.Nhom57:
-                                if (ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.Nhom57).ToList().Count() == 0)
+                                if (ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.Nhom57).ToList().Count() == 0)
                                 {
                                     lstHuyen.Add(new D05TS_LaoDong_595_Model());
                                 }
                                 else
                                 {
                                     int i = 1;
-                                    foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.Nhom57).ToList())
+                                    foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.Nhom57).ToList())
                                     {
                                         if (item != null)
                                         {
@@ -126,14 +126,14 @@ namespace JALRERO.Interfaces595.Model
                                 continue;
 
                             case DanhSachLaoDongDacBiet.NhomTT6:
-                                if (ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.NhomTT6).ToList().Count() == 0)
+                                if (ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.NhomTT6).ToList().Count() == 0)
                                 {
                                     lstHuyen.Add(new D05TS_LaoDong_595_Model());
                                 }
                                 else
                                 {
                                     int i = 1;
-                                    foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.NhomTT6).ToList())
+                                    foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.NhomTT6).ToList())
                                     {
                                         if (item != null)
                                         {
@@ -147,7 +147,7 @@ namespace JALRERO.Interfaces595.Model
                                 continue;
 
                             case DanhSachLaoDongDacBiet.TT6:
-                                foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.TT6).ToList())
+                                foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.TT6).ToList())
                                 {
                                     TongTienTemp += item.Tongtien;
                                     TienTuDongTemp += item.TienTudong;
@@ -160,7 +160,7 @@ namespace JALRERO.Interfaces595.Model
                                 continue;
 
                             case DanhSachLaoDongDacBiet.NhomNO32:
-                                foreach (var item in ds1.Where(x => x.DoiTuongLaoDong == (int)DanhSachLaoDongDacBiet.NhomNO32).ToList())
+                                foreach (var item in ds1.Where(x => x.Loai == (int)DanhSachLaoDongDacBiet.NhomNO32).ToList())
                                 {
                                     TongTienTemp += item.Tongtien;
                                     TienTuDongTemp += item.TienTudong;
@@ -180,22 +180,22 @@ namespace JALRERO.Interfaces595.Model
                     var danhSachTeamplateExcel_NhomNguoiThamGia = TeamPlate_TNHS(pathBarCode, pathChuKy,
                                         tenDonVi, maDonVi, diaChi, nguoiKy, tenTinhThanh);
                     Range = excelWrite.WriteHead(Range, "TEMP_MAU", danhSachTeamplateExcel_NhomNguoiThamGia.GetHeader());
-                    logger.WriteLog(LogFileType.DEBUG, "Ghi Header", "");
+                    LogFile.LogToFile(LogFileType.DEBUG, "Ghi Header", "");
                     Range = excelWrite.WriteList(Range, "TEMP_MAU", lstHuyen, danhSachTeamplateExcel_NhomNguoiThamGia.DanhSachTeamplateExcel, 10,
-                        danhSachTeamplateExcel_NhomNguoiThamGia.ChuKy(), danhSachTeamplateExcel_NhomNguoiThamGia.ChuKySecond());
+                        danhSachTeamplateExcel_NhomNguoiThamGia.Barcode, danhSachTeamplateExcel_NhomNguoiThamGia.ChuKy);
 
                     //Ghi người ủy thác
                     var danhSachTeamplateExcel_NhomUyThac = Teamplate_SMS();
-                    logger.WriteLog(LogFileType.DEBUG, "Ghi thông tin uỷ thác", "");
+                    LogFile.LogToFile(LogFileType.DEBUG, "Ghi thông tin uỷ thác", "");
                     Range = excelWrite.WriteList(Range, "Nhom02", ds1, danhSachTeamplateExcel_NhomUyThac.DanhSachTeamplateExcel, 2,
-                        danhSachTeamplateExcel_NhomUyThac.ChuKy(), danhSachTeamplateExcel_NhomUyThac.ChuKySecond());
-                    var phuLucs = new NsLaoDongModel_Service().GetListPhuLuc(ds1.Where(p => p.IDDB_DVPSDT != null).ToDictionary(p => p.IDLaoDong, p => p.IDDB_DVPSDT ?? Guid.Empty));
+                        danhSachTeamplateExcel_NhomUyThac.Barcode, danhSachTeamplateExcel_NhomUyThac.ChuKy);
+                    var phuLucs = new NsLaoDongModel_Service().GetListPhuLuc(ds1.Where(p => p.IDTk1 != Guid.Empty).ToDictionary(p => p.STT ?? 0, p => p.IDTk1));
                     if (phuLucs != null && phuLucs.Count() > 0)
                     {
                         var danhSachTeamplateExcel_NhomPL = Teamplate_PhuLuc();
-                        logger.WriteLog(LogFileType.DEBUG, "Ghi thông tin phụ lục .tap", "");
+                        LogFile.LogToFile(LogFileType.DEBUG, "Ghi thông tin phụ lục .tap", "");
                         Range = excelWrite.WriteList(Range, "PhuLuc", phuLucs, danhSachTeamplateExcel_NhomPL.DanhSachTeamplateExcel, 2,
-                        danhSachTeamplateExcel_NhomPL.ChuKy(), danhSachTeamplateExcel_NhomPL.ChuKySecond());
+                        danhSachTeamplateExcel_NhomPL.Barcode, danhSachTeamplateExcel_NhomPL.ChuKy);
                     }
                     return Range;
                 }
@@ -206,7 +206,7 @@ namespace JALRERO.Interfaces595.Model
             }
             catch (Exception ex)
             {
-                logger.WriteLog(ex, LogFileType.ERROR, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
                 return "";
             }
 

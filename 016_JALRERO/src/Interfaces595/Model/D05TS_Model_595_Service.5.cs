@@ -24,7 +24,7 @@ namespace JALRERO.Interfaces595.Model
                 if (!add_new)
                 {
                     this.AddDictoryDelete(data_latther.Select(m => m.ID).ToList(), 0);
-                    this.MakeNoUpdate(data_latther);
+                    data_latther.Clear();
                 }
                 List<FileToKhai> dataXml = this.ImportFileXMLConvert(fileName);
                 var data05 = this.GetDataToKhai<D05TS>(dataXml);
@@ -33,8 +33,8 @@ namespace JALRERO.Interfaces595.Model
                 if (data05 != null)
                 {
                     var data05_def = (D05TS)data05;
-                    data05_def.Noidung.Thongtinkhac.ConvertOneParent(ThongTinKhac05);
-                    data05_def.Noidung.LaoDong.ConvertParent(data05_lapther);
+                    data05_def.ThongTinKhac.ConvertOneParent(ThongTinKhac05);
+                    data05_def.NoiDung.LaoDong.ConvertParent(data05_lapther);
                 }
                 var data01TK1 = this.GetDataToKhai<TK1TS>(dataXml);
                 if (data01TK1 != null)
@@ -43,7 +43,7 @@ namespace JALRERO.Interfaces595.Model
                     List<TK1TS_LaoDong_595_Model> list_tk1 = TK1TS_Model_595_Service.ConvertTK1ToTk1Model(data01TK1_Def);
                     foreach (var json in list_tk1)
                     {
-                        var laodongs = data05_lapther.SingleOrDefault(m => m.MasoJALRERO == json.MaSoJALRERO && m.TonTaiTrongKhoan59 == true);
+                        var laodongs = data05_lapther.SingleOrDefault(m => m.MasoJALRERO == json.MasoJALRERO);
                         // trường hợp nếu ko có tồn tại
                         if (laodongs == null)
                         {
@@ -60,7 +60,7 @@ namespace JALRERO.Interfaces595.Model
             }
             catch (Exception ex)
             {
-                LogEventServices.LogEvent(ex, LogFileType.EXCEL, "");
+                LogFile.LogExceptionToFile(ex, LogFileType.EXCEL, "");
                 return null;
             }
         }
@@ -69,19 +69,19 @@ namespace JALRERO.Interfaces595.Model
         public List<PhuLuc_TK1TS_Model> GetListPhuLuc()
         {
             var dotID = new Guid(dot_ke_khai.ID);
-            var d05TSLaoDong_595s = YknA7j5mAH.GetDataByDotID(dotID, 0, int.MaxValue, "");
-            var listTK1TS_LaoDong_595 = qvQAPq4o6U.GetDataByDotID(dotID, 0, int.MaxValue, "");
+            var d05TSLaoDong_595s = modelD05LaoDong.GetDataByDotID(dotID, 0, int.MaxValue, "");
+            var listTK1TS_LaoDong_595 = serviceLaoDong.GetDataByDotID(dotID, 0, int.MaxValue, "");
             var listPhuLuc_TK1TS = new List<PhuLuc_TK1TS_Model>();
             int stt = 1;
             foreach (var item in d05TSLaoDong_595s)
             {
                 var obj = new PhuLuc_TK1TS_Model();
                 var tk1ts_laodong_595 = listTK1TS_LaoDong_595.SingleOrDefault(m => m.ID == item.ID);
-                var laodong_load = hhbA9Efub0.GetByIDLaoDong(tk1ts_laodong_595.ID);
+                var laodong_load = servicePhuLuc.GetByIDLaoDong(tk1ts_laodong_595.ID);
                 if (laodong_load != null)
                 {
                     laodong_load.ConvertOneParent(obj);
-                    foreach (var tv_item in EfsAxso4Z2.GetByIDLaoDong(tk1ts_laodong_595.ID))
+                    foreach (var tv_item in serviceThanhVien.GetByIDLaoDong(tk1ts_laodong_595.ID))
                     {
                         tv_item.ConvertOneParent(obj);
                     }
@@ -99,19 +99,19 @@ namespace JALRERO.Interfaces595.Model
             D05Excel template = new D05Excel();
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.STT),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.STT),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.MasoJALRERO),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.MasoJALRERO),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.HoTen),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.HoTen),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.TuThang),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.TuThang),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
@@ -119,11 +119,11 @@ namespace JALRERO.Interfaces595.Model
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.Tyle),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.Tyle),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.TyleNSNN)
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.TyleNSNN)
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
@@ -131,7 +131,7 @@ namespace JALRERO.Interfaces595.Model
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.Phuongthuc),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.Phuongthuc),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
@@ -143,11 +143,11 @@ namespace JALRERO.Interfaces595.Model
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.PA),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.PA),
             });
             template.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                ColumnName = jb1AJZEhcH.NameProperty(m => m.Ghichu),
+                ColumnName = laoDongPropertyDefault.NameProperty(m => m.Ghichu),
             });
             int index = 0;
             foreach (var item in template.DanhSachTeamplateExcel)

@@ -1,3 +1,4 @@
+using System;
 using JALRERO.Utils;
 using FX.Core;
 using JALRERO.Core.Domain;
@@ -16,30 +17,30 @@ namespace JALRERO.Interfaces595.Model
             int value = 0;
             model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = null, Value = "" });
             model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = null, Value = "" });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.Hoten_Chuho) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.DienThoai) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.LoaiGiayTo) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.SoGiayTo) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MaTinh) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x=>x.MaHuyen) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MaXa) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MaThon) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.HoTen) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MasoJALRERO) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MasoJALRERO) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.NgaySinh) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.CCNS) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.GioiTinh) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.Matinh_KS) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.Mahuyen_KS) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.Maxa_KS) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.MoiQuanHe) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.CMND) });
-            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = VDtAMwFw00.NameProperty(x => x.Ghichu) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.Hoten_Chuho) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.DienThoai) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.LoaiGiayTo) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.SoGiayTo) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MaTinh) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x=>x.MaHuyen) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MaXa) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MaThon) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.HoTen) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MasoJALRERO) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MasoJALRERO) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.NgaySinh) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.CCNS) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.GioiTinh) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.Matinh_KS) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.Mahuyen_KS) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.Maxa_KS) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.MoiQuanHe) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.CMND) });
+            model.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { NameProperty = phuLucPropertyDefault.NameProperty(x => x.Ghichu) });
             
                
             foreach(var item in model.DanhSachTeamplateExcel)
-            { item.Stt = value++; }
+            { item.Index = value++; }
 
             return model;
         }

@@ -43,8 +43,8 @@ namespace JALRERO.Interfaces595.Model
         private ItkTK1TS_PhuLuc_595Service servicePhuLuc;
         private ItkTK1TS_ThanhVien_595Service serviceThanhVien;
 
-        private PropertyDefault<D05TS_LaoDong_595_Model> laoDongPropertyDefault;
-        private PropertyDefault<PhuLuc_TK1TS_Model> phuLucPropertyDefault;
+        private PropertyDefault<D05TS_LaoDong_595_Model> laoDongPropertyDefault = new PropertyDefault<D05TS_LaoDong_595_Model>();
+        private PropertyDefault<PhuLuc_TK1TS_Model> phuLucPropertyDefault = new PropertyDefault<PhuLuc_TK1TS_Model>();
         private Action<object, WriteExcelEventArgs> writeExcelHandler;
 
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)

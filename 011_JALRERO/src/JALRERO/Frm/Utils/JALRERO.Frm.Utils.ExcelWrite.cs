@@ -451,7 +451,7 @@ namespace JALRERO.Frm.Utils
 
                         if (lstItem.Count <= 0)
                             continue;
-                        ws.Cells[index1].LoadFromCollection(lstItem);
+                        LoadValues(ws.Cells[index1], lstItem);
                     }
                     else if (dicWriteExcel.SystemType == true)
                     {
@@ -465,7 +465,7 @@ namespace JALRERO.Frm.Utils
                         {
                             lstDoiTuongValue.Add(dicWriteExcel.Value);
                         }
-                        ws.Cells[index1].LoadFromCollection(lstDoiTuongValue);
+                        LoadValues(ws.Cells[index1], lstDoiTuongValue);
                     }
                 }
                 catch (Exception ex)
@@ -666,6 +666,15 @@ namespace JALRERO.Frm.Utils
 
         }
 
+        /// <summary>Writes the values down the column from the cell (EPPlus 4.5's LoadFromCollection takes no list of plain values).</summary>
+        private static void LoadValues(ExcelRange cell, List<object> values)
+        {
+            for (int i = 0; i < values.Count; i++)
+            {
+                cell.Offset(i, 0).Value = values[i];
+            }
+        }
+
         /// <summary>
         /// Hàm dùng để ghi Head
         /// </summary>
@@ -718,7 +727,7 @@ namespace JALRERO.Frm.Utils
                         {
                             index2 = string.Format(@"{0}{1}:{2}{3}", new object[] { dicWriteExcel.CellIndex, dicWriteExcel.RowIndex.ToString(), dicWriteExcel.ToCellIndex, dicWriteExcel.ToRowIndex.ToString() });
                         }
-                        if (dicWriteExcel.Merge && !ws.Cells[index2].Merge)
+                        if (dicWriteExcel.Merge && dicWriteExcel.ToCellIndex != CellExcel.Empty && !ws.Cells[index2].Merge)
                         {
                             ws.Cells[index2].Merge = true;
                             if (dicWriteExcel.Border)
@@ -1116,7 +1125,7 @@ namespace JALRERO.Frm.Utils
                 if (lstItem.Count > 0)
                 {
                     //Ghi ra
-                    ws.Cells[columnIndex + startRow].LoadFromCollection(lstItem);
+                    LoadValues(ws.Cells[columnIndex + startRow], lstItem);
                    
                     //Gọp/tách dòng cột
                     var index = columnIndex + startRow + ":" + columnIndex + startRow;

@@ -86,6 +86,12 @@ namespace System.Windows.Forms
             return umb.ShowMessageBox(umbInfo);
         }
 
+        /// <summary>Tells that a part is not ready yet (Information).</summary>
+        public static DialogResult WaitingComplete(this string strNoiDung, string strTitle = "Thông báo")
+        {
+            return OkInformation(strNoiDung, strTitle);
+        }
+
         /// <summary>
         /// Hiển thị thông báo câu hỏi nhắc nhở việc nhập dữ liệu cần kiểm tra lại (Warning)
         /// </summary>

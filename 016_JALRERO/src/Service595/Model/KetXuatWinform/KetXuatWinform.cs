@@ -18,7 +18,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         /// Signs an XML file with the user's certificate into "name_signed.xml" beside it (under signNode, or the root).
         /// SignAllUtil.SignToKhai names its nodes and output by hidden strings, so SOLDAZO's SignXML does the signing.
         /// </summary>
-        private static System.Security.EKy SignXml(string file, System.CertUtil certUtil, string signNode, out string fileSigned)
+        protected static System.Security.EKy SignXml(string file, System.CertUtil certUtil, string signNode, out string fileSigned)
         {
             fileSigned = "";
             if (!File.Exists(file))

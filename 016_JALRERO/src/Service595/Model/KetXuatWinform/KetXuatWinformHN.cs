@@ -199,14 +199,13 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         }
         public override void KySoToKhai(List<HoSoModel> dsHoSoKetXuat, CertUtil certUtil, string taikhoan, bool updateDot = true)
         {
-            var signUtil = new SignAllUtil();
             foreach (var item in dsHoSoKetXuat)
             {
                 bool signSuccess = true;
                 foreach (var file in item.ListToKhaiModels)
                 {
                     string output = "";
-                    file.loi_da_ky = signUtil.SignToKhai(file.fileExport, certUtil.certificate, ref output, file.MaToKhai, "D02_TS", false);
+                    file.loi_da_ky = SignXml(file.fileExport, certUtil, null, out output);
                     file.fileExportSigned = output;
                     if (file.loi_da_ky != EKy.DA_KY)
                     {
@@ -254,7 +253,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     }
                     item.so_ho_so_ao = Guid.NewGuid().ToString();
                     var ketqua = TaoGiaoDichService(item.fileExport, item, itkDotKeKhaiService.Getbykey(item.dot_ke_khai_id.ToString()), item.ListToKhaiModels.Count, system_version);
-                    JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTuHN(TaiKhoan, MatKhauMaHoa, ketqua, bytesBlob, ref check);
+                    JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTuHN(TaiKhoan, MatKhauMaHoa, ketqua, bytesBlob, out check);
                     if (check == EnumMessageReturn.GuiHoSoSuccess)
                     {
                         item.loi_da_gui = EGui.GUI_THANH_CONG;

@@ -1,0 +1,19 @@
+using System.Linq;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+
+namespace JALRERO.Service595.Model
+{
+    public partial class NsLaoDongModel_Service
+    {
+        /// <summary>The appendix, with its members, of the employee last stored under this insurance number (UcNhanSu595.5); null when there is none.</summary>
+        public TK1TS_PhuLuc_595_Model GetLatestByMaNS(string maSoJALRERO)
+        {
+            if (string.IsNullOrEmpty(maSoJALRERO))
+                return null;
+            nsLaoDong laoDong = dsInsLaoDongService.Query.Where(x => x.MasoJALRERO == maSoJALRERO).OrderByDescending(x => x.amnd_date).FirstOrDefault();
+            TK1TS_PhuLuc_595 phuLuc = laoDong == null ? null : tk1ts_phulucService.GetByIDLaoDong(laoDong.ID);
+            return phuLuc == null ? null : GetPhuLucLaoDong(phuLuc.ID);
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleToKhai;
+using JALRERO.Services595;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Declarations
+{
+    /// <summary>
+    /// The Hà Nội forms inside the batch host (UcDanhSachToKhai595), opened on a procedure of the Hà Nội catalogue
+    /// (xml\KetXuatHoSoHaNoi\ThuTuc.xml) as the main window lists it for a Hà Nội unit, on the program's database.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class HaNoiDeclarationScreensTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-hnforms-" + Guid.NewGuid().ToString("N") + ".v6");
+
+        public HaNoiDeclarationScreensTests()
+        {
+            AppDomain.CurrentDomain.SetData("path", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
+            DataServicesTests.OpenProgramDatabase(_db);
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", MaLoaiHinhKD = "01", DiaChi = "Hà Nội", DienThoai = "0900000001", Email = "a@b.vn" });
+        }
+
+        public void Dispose()
+        {
+            CurrentContext.Clear();
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); } catch (IOException) { }
+        }
+
+        private static UcDanhSachToKhai595 OpenHost(Form owner, string maThuTuc, int thang)
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595(maThuTuc, null))
+            {
+                dot = chon.LayDotKeKhai(thang, 2026);
+            }
+            string catalogue = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "KetXuatHoSoHaNoi", "ThuTuc.xml");
+            ThuTuc thuTuc = new ThuTucModel().LayDanhSachThuTuc(catalogue).First(x => x.maThuTuc == maThuTuc);
+            var host = new UcDanhSachToKhai595(dot, thuTuc);
+            owner.Controls.Add(host);
+            host.LoadAllForm(null);
+            return host;
+        }
+
+        private static void SaveAll(UcDanhSachToKhai595 host)
+        {
+            typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(host, new object[] { host, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>D02-TS (Hà Nội): rows and the header's card count are saved by the host and come back with the batch.</summary>
+        [Fact]
+        public void D02_HN_RowsAndHeaderAreSavedByTheHost_AndReloaded()
+        {
+            IdleHandlers.DropLeftOver();
+            var form = new Form();
+            try
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D02_TS_HN", 7);
+                Assert.True(host.ThemToKhai("tkD02_HN"));
+                UcBase595 d02 = host.ToKhaiDangChon;
+                Field<global::Infragistics.Win.UltraWinEditors.UltraNumericEditor>(d02, "txtSoTheDRAROLOR").Value = 2;
+                d02.GetBindingSource.Add(new D02TS_LaoDong_595_HN_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1 });
+                d02.GetBindingSource.Add(new D02TS_LaoDong_595_HN_Model { HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002", PA = "TM", NgaySinh = "03/04/1992", GioiTinh = 0 });
+                SaveAll(host);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+            }
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            var again = new Form();
+            try
+            {
+                again.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(again, "D02_TS_HN", 7);
+                Assert.True(reopened.ThemToKhai("tkD02_HN"));
+                var rows = (IEnumerable<D02TS_LaoDong_595_HN_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource;
+                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, rows.Select(r => r.HoTen).OrderBy(n => n));
+                Assert.Equal(2, Convert.ToInt32(Field<global::Infragistics.Win.UltraWinEditors.UltraNumericEditor>(reopened.ToKhaiDangChon, "txtSoTheDRAROLOR").Value));
+            }
+            finally
+            {
+                again.Close();
+                again.Dispose();
+            }
+        }
+
+        /// <summary>The other Hà Nội forms open in their procedure's tab, each over its model.</summary>
+        [Theory]
+        [InlineData("D02_TK1_TS_HN", "tkD02TK1_HN", "D02TS_TK1TS_Model_595_HNService")]
+        [InlineData("MS1_HN", "tkTK1_MS1", "D02TS_TK1TS_Model_595_HNService")]
+        [InlineData("D03_TS_HN", "tkD03TK1_HN", "D03TS_Model_595_HNService")]
+        public void TheHaNoiFormOpensInItsTab(string maThuTuc, string nameUC, string model)
+        {
+            IdleHandlers.DropLeftOver();
+            var form = new Form();
+            try
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, maThuTuc, 8);
+                Assert.True(host.ThemToKhai(nameUC));
+                Assert.Equal(nameUC, host.ToKhaiDangChon.GetType().Name);
+                Assert.Equal(model, host.ToKhaiDangChon._model.GetType().Name);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
+    }
+}

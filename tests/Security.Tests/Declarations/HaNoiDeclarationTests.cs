@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.D02_TS;
+using JALRERO.Core595.Model;
+using JALRERO.Interfaces595.Model;
+using LORSANIA.Data;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Declarations
+{
+    /// <summary>
+    /// The Hà Nội D02-TS models (procedures D02_TS_HN, D02_TK1_TS_HN and MS1_HN): rows picked from personnel, saved in the
+    /// program's database, reloaded by a fresh model of the batch, saved again in place and exported to XML.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class HaNoiDeclarationTests : IDisposable
+    {
+        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-hn-" + Guid.NewGuid().ToString("N") + ".v6");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "security-hn-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly tkDotKeKhai _dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", ma_quy_trinh = "D02_TS_HN", thang = 5, nam = 2024 };
+
+        public HaNoiDeclarationTests()
+        {
+            Directory.CreateDirectory(_dir);
+            DataServicesTests.OpenProgramDatabase(_db);
+        }
+
+        public void Dispose()
+        {
+            NHibernateSessionManager.Instance.Reset();
+            NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static void NewSession()
+        {
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+        }
+
+        private static List<NsLaoDongModel> TwoEmployees()
+        {
+            return new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002", NgaySinh = "03/04/1992", GioiTinh = 0 },
+            };
+        }
+
+        [Fact]
+        public void D02TS_HN_RowsAreSavedReloadedSavedAgainInPlaceAndExported()
+        {
+            var model = new D02TS_Model_595_HNService(_dot);
+            Assert.False(model.Hasdata("", "", ""));
+            var rows = (List<D02TS_LaoDong_595_HN_Model>)model.ConvertNhanSu(TwoEmployees());
+            rows[0].PA = "TM";
+            rows[1].PA = "GH";
+            rows[1].SoDienThoai = "0912345678";
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+            NewSession();
+
+            var reopened = new D02TS_Model_595_HNService(_dot);
+            var saved = (List<D02TS_LaoDong_595_HN_Model>)reopened.LoadData("", false);
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(r => r.HoTen).OrderBy(x => x));
+            Assert.Equal("0912345678", saved.Single(r => r.HoTen == "Trần Thị Hoa").SoDienThoai);
+            Assert.Equal(2, ((D02TS_ThongTinKhac_595)reopened.LoadInfo()).SoTheDRAROLOR);
+            Assert.True(reopened.Hasdata("", "", ""));
+
+            // the reloaded rows (and the batch's header) are saved again in place
+            saved.Single(r => r.HoTen == "Nguyễn Văn An").Ghichu = "Phương án TM.";
+            Assert.True(reopened.Update(new Dictionary<int, List<Guid>>(), saved, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 3 }, null, out message), message);
+            NewSession();
+            var last = new D02TS_Model_595_HNService(_dot);
+            Assert.Equal(2, ((List<D02TS_LaoDong_595_HN_Model>)last.LoadData("", false)).Count);
+            Assert.Equal(3, ((D02TS_ThongTinKhac_595)last.LoadInfo()).SoTheDRAROLOR);
+
+            XDocument xml = XDocument.Load(last.ExportXML(_dir));
+            var exported = xml.Descendants("LaoDong").ToDictionary(l => l.Element("HoTen").Value);
+            Assert.Equal("Phương án TM.", exported["Nguyễn Văn An"].Element("Ghichu").Value);
+            Assert.Equal("GH", exported["Trần Thị Hoa"].Element("PA").Value);
+            Assert.Equal("3", xml.Descendants("SoTheDRAROLOR").Single().Value);
+        }
+
+        [Fact]
+        public void D02TS_TK1_HN_EachRowIsSavedWithItsTk1Row_AndReloadedTogether()
+        {
+            var model = new D02TS_TK1TS_Model_595_HNService(_dot);
+            var rows = (List<D02TS_LaoDong_595_HN_Model>)model.ConvertNhanSu(TwoEmployees());
+            rows.ForEach(r => r.PA = "TM");
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+            NewSession();
+
+            var saved = (List<D02TS_LaoDong_595_HN_Model>)new D02TS_TK1TS_Model_595_HNService(_dot).LoadData("", false);
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(r => r.HoTen).OrderBy(x => x));
+            // each D02-TS row has its TK1-TS row, joined by reference
+            var tk1 = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_LaoDong_595Service>().GetDataByDotID(new Guid(_dot.ID), 0, int.MaxValue, "");
+            Assert.Equal(saved.Select(r => r.IDD02).OrderBy(x => x), tk1.Select(t => t.reference_id).OrderBy(x => x));
+            Assert.All(saved, r => Assert.Contains(tk1, t => t.ID == r.IDTk1));
+
+            // saved again: the same rows are updated, none added
+            saved[0].Ghichu = "Sửa";
+            Assert.True(new D02TS_TK1TS_Model_595_HNService(_dot).Update(new Dictionary<int, List<Guid>>(), saved, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+            NewSession();
+            Assert.Equal(2, ((List<D02TS_LaoDong_595_HN_Model>)new D02TS_TK1TS_Model_595_HNService(_dot).LoadData("", false)).Count);
+            Assert.Equal(2, FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_LaoDong_595Service>().GetDataByDotID(new Guid(_dot.ID), 0, int.MaxValue, "").Count);
+        }
+    }
+}
