@@ -45,7 +45,7 @@ namespace System
         /// <summary>
         /// Lấy danh sách đối tượng json 'T' từ 1 đoạn string json
         /// </summary>
-        public static List<T> GetFromString<T>(string stringJson)
+        public static List<T> GetFromString<T>(this string stringJson)
         {
             List<T> lstRet = new List<T>();
             return js.Deserialize<List<T>>(stringJson);

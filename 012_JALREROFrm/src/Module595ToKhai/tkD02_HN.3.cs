@@ -1,3 +1,4 @@
+using JALRERO.Frm.Module595;
 using JALRERO.Frm.Utils;
 
 using System;

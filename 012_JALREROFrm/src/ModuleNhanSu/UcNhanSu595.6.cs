@@ -14,6 +14,7 @@ using JALRERO.Core595.Domain.TK1_TS;
 using System.IO;
 using System.Diagnostics;
 using JALRERO.Frm.ModuleNhanSu595;
+using IniFile = JALRERO.Frm.Utils.IniFile;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -32,7 +33,9 @@ namespace JALRERO.Frm.ModuleNhanSu
 
         internal static void InitializeRuntime()
         {
+#if PROTECTION_RUNTIME
             c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
+#endif
         }
 
         internal static object GetThongTinChung()

@@ -62,16 +62,18 @@ namespace Security.Tests.Personnel
         {
             var boxes = new List<string>();
             var answered = new HashSet<Form>();
+            Form last = null;
             int ticks = 0;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal);
-                if (top != null && answered.Contains(top) && ++ticks > 80)
+                ticks = top == last ? ticks + 1 : 0;
+                last = top;
+                if (top != null && ticks > 80)
                     top.Close();
                 if (top == null || answered.Contains(top))
                     return;
-                ticks = 0;
                 Button first = top.Controls.OfType<Button>().FirstOrDefault();
                 if (answer(top))
                     answered.Add(top);

@@ -131,8 +131,7 @@ namespace JALRERO.Interfaces595.Model
         {
             var model = (D02TS_LaoDong_595_HN_Model)item;
             #region Convert NhanSu
-            // the row keeps its own appendix list (AddPhuLucNhanSu fills it): personnel's empty one is not copied over it
-            ConvertProcess.ConvertOneParent(nsLaoDongModel, model, maPropertyDefault.NameProperty(d => d.ListTK1TS_PhuLuc_595));
+            ConvertProcess.ConvertOneParent(nsLaoDongModel, model);
             #endregion
 #if D02TS_MATINHHUYEN
             model.MaTinh = nsLaoDongModel.MaTinhHuyen;
