@@ -111,7 +111,7 @@ namespace JALRERO.Service595.Model
                         if (string.IsNullOrEmpty(phongBanTrucThuoc))
                         {
                             var nodeIdTopParent = InsPhongBan595Service.Query.SingleOrDefault(p => p.to_chuc_id == to_chuc_id && p.parent_id == "0").ID;
-                            var tenPhongBanChuanHoa = ns.MaPhongBan.ToLower().Trim();
+                            var tenPhongBanChuanHoa = (ns.MaPhongBan ?? string.Empty).ToLower().Trim();
 
                             if (string.IsNullOrEmpty(tenPhongBanChuanHoa))
                             {
