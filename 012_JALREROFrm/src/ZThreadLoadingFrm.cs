@@ -77,6 +77,7 @@ namespace JALRERO.Frm
             }
             UpdateLoading((String)a);
             form.ShowDialog(); //it will block intil not close
+            form.Dispose();
         }
 
         private static void AnimateProcessLabel(object sender, object e)
@@ -127,7 +128,10 @@ namespace JALRERO.Frm
                         if (frm != null)
                         {
                             frm.Close();
-                            frm.Dispose();
+                            // a form shown modally is disposed once its ShowDialog returns (under Mono a dialog
+                            // disposed inside its own loop leaves that loop running)
+                            if (!frm.Modal)
+                                frm.Dispose();
                             th_ShowForm.IsBackground = false;
                         }
                         frm = null;

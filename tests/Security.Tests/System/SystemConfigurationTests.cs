@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +12,7 @@ using JALRERO.Frm.Frm;
 using JALRERO.Interfaces595;
 using JALRERO.Utils;
 using LORSANIA.Data;
+using Security.Tests.Gateway;
 using Security.Tests.Services;
 using Xunit;
 
@@ -20,40 +20,45 @@ namespace Security.Tests.SystemScreens
 {
     /// <summary>
     /// System configuration (FCauHinhHeThong) on the program's database: the choices are saved in cfgThongTinChung and
-    /// shown again by a new screen; an entry its own validation refuses is not saved. Runs under Xvfb.
+    /// shown again by a new screen; an entry its own validation refuses is not saved. The screen reads the unit's account
+    /// from the gateway and sends it the industry, so it runs in the gateway client's domain (GatewayFixture). Runs under Xvfb.
     /// </summary>
     [Collection("NHibernateSessionManager")]
-    public class SystemConfigurationTests : IDisposable
+    public class SystemConfigurationTests : IClassFixture<GatewayFixture>
     {
-        private readonly string _db = Path.Combine(Path.GetTempPath(), "security-config-" + Guid.NewGuid().ToString("N") + ".v6");
-        private readonly List<string> _messages = new List<string>();
-        private readonly Timer _closer = new Timer { Interval = 100 };
+        private readonly GatewayFixture gateway;
 
-        public SystemConfigurationTests()
+        public SystemConfigurationTests(GatewayFixture gateway)
         {
-            DataServicesTests.OpenProgramDatabase(_db);
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => File.AppendAllText("/tmp/art-hangs-fce.txt", "T" + System.Threading.Thread.CurrentThread.ManagedThreadId + " " + e.Exception + "\n" + Environment.StackTrace + "\n-----\n");
-            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", TenDangNhap = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A" });
-            // every message box the screen shows is noted and answered with its first button
-            _closer.Tick += (s, e) =>
+            this.gateway = gateway;
+        }
+
+        /// <summary>Runs a step on the program's database, logged in as the gateway's account, answering each message box the screen shows with its first button.</summary>
+        private static void OnProgram(Action step)
+        {
+            DataServicesTests.OpenProgramDatabase(Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N") + ".v6"));
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, TenDangNhap = GatewayFixture.User, MatKhauMaHoa = (string)AppDomain.CurrentDomain.GetData("password"), IdDonVi = "DV-01", MaDonVi = "TA0001A" });
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 {
                     Button b = form.Controls.OfType<Button>().FirstOrDefault();
-                    if (b == null || form is FCauHinhHeThong) continue;
-                    _messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
-                    b.PerformClick();
+                    if (b != null && !(form is FCauHinhHeThong))
+                        b.PerformClick();
                 }
             };
-            _closer.Start();
-        }
-
-        public void Dispose()
-        {
-            _closer.Dispose();
-            NHibernateSessionManager.Instance.Reset();
-            NHibernateSessionManager.Instance.CustomConfigHandler = null;
-            try { File.Delete(_db); } catch (IOException) { }
+            closer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                closer.Dispose();
+                NHibernateSessionManager.Instance.Reset();
+                NHibernateSessionManager.Instance.CustomConfigHandler = null;
+            }
         }
 
         private static T Field<T>(FCauHinhHeThong f, string name)
@@ -81,6 +86,11 @@ namespace Security.Tests.SystemScreens
         [Fact]
         public void Save_KeepsTheChoicesInCfgThongTinChung_AndANewScreenShowsThem()
         {
+            gateway.Run(() => OnProgram(SaveAndShowAgain));
+        }
+
+        private static void SaveAndShowAgain()
+        {
             using (var f = new FCauHinhHeThong())
             {
                 Show(f);
@@ -97,6 +107,8 @@ namespace Security.Tests.SystemScreens
             Assert.Equal("VUNG3", cfg.ma_vung);
             Assert.Equal("Hợp tác xã", cfg.ma_nghanh_nghe);
             Assert.Equal(2340000d, cfg.muc_luong_co_so);
+            var answer = new MessageReturn();
+            Assert.Equal("Hợp tác xã", ConnectGateway.DangNhap(GatewayFixture.User, CurrentContext.ThongTinChung.MatKhauMaHoa, ref answer).ma_nganh_nghe);
 
             using (var again = new FCauHinhHeThong())
             {
@@ -110,6 +122,11 @@ namespace Security.Tests.SystemScreens
 
         [Fact]
         public void Save_WithoutAnIndustry_IsRefusedAndNothingIsSaved()
+        {
+            gateway.Run(() => OnProgram(SaveWithoutAnIndustry));
+        }
+
+        private static void SaveWithoutAnIndustry()
         {
             using (var f = new FCauHinhHeThong())
             {
