@@ -165,11 +165,9 @@ namespace JALRERO.Frm
             List<tkDotKeKhai> lstdotkekhai = new List<tkDotKeKhai>();
             List<ThuTuc> lstTTHCdos = new List<ThuTuc>();
             ThongTin thongTin = CurrentContext.ThongTinChung;
-#if KETXUAT_HANOI // KetXuatWinformHN needs the Ha Noi models, which are not built
             if (thongTin.DiaBanHN)
                 KetXuatWinform = new KetXuatWinformHN(thongTin.TaiKhoan, thongTin.MatKhauMaHoa, thongTin.DiaBanHN);
             else
-#endif
                 KetXuatWinform = new KetXuatWinform(thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
 
             // the procedure of the batch, and its dossier

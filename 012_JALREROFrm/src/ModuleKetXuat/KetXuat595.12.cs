@@ -38,7 +38,6 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 try
                 {
-#if KETXUAT_HANOI // KetXuatWinformHN needs the Ha Noi models (D02TS_Model_595_HNService), which are not built
                     if (CurrentContext.ThongTinChung.DiaBanHN)
                     {
                         baoCao_Model =
@@ -46,7 +45,6 @@ namespace JALRERO.Frm.ModuleKetXuat
                                 CurrentContext.ThongTinChung.MatKhauMaHoa, CurrentContext.ThongTinChung.DiaBanHN);
                     }
                     else
-#endif
                     {
                         baoCao_Model =
                             new JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform(CurrentContext.ThongTinChung.TaiKhoan, CurrentContext.ThongTinChung.MatKhauMaHoa);
