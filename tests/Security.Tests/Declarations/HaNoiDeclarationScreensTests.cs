@@ -69,7 +69,6 @@ namespace Security.Tests.Declarations
         [Fact]
         public void D02_HN_RowsAndHeaderAreSavedByTheHost_AndReloaded()
         {
-            IdleHandlers.DropLeftOver();
             var form = new Form();
             try
             {
@@ -112,7 +111,6 @@ namespace Security.Tests.Declarations
         [InlineData("D03_TS_HN", "tkD03TK1_HN", "D03TS_Model_595_HNService")]
         public void TheHaNoiFormOpensInItsTab(string maThuTuc, string nameUC, string model)
         {
-            IdleHandlers.DropLeftOver();
             var form = new Form();
             try
             {

@@ -90,7 +90,6 @@ namespace Security.Tests.Export
         {
             gateway.Run(() =>
             {
-                IdleHandlers.DropLeftOver();
                 using (var signing = new SigningFixture())
                 {
                     tkDotKeKhai dot = OpenProgramWithD02Batch(signing.Serial);
