@@ -57,7 +57,7 @@ namespace Security.Tests.DeclarationScreens
         /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
         private static void AnswerYes(Form owner)
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != owner).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1)).ToList())
             {
                 var buttons = box.Controls.OfType<Button>().ToList();
                 Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
