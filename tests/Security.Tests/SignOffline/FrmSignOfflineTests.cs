@@ -52,6 +52,10 @@ namespace Security.Tests.SignOffline
             hoSo.ListToKhaiModels.Add(ToKhai("d02.xml", "<TKhai><MaDonVi>TA0001</MaDonVi></TKhai>"));
             hoSo.ListToKhaiModels.Add(ToKhai("tk1.xml", "<TKhai><HoTen>A</HoTen></TKhai>"));
             hoSo.ListToKhaiModels.Add(ToKhai("hong.xml", "<TKhai><MaDonVi>TA0001</Ma"));
+            FileToKhaiModel pdf = ToKhai("c12.pdf", "");
+            File.WriteAllBytes(pdf.fileExport, DocumentSigningTests.MakePdf("C12"));
+            pdf.LoaiKetXuat = "PDF";
+            hoSo.ListToKhaiModels.Add(pdf);
 
             string export = Path.Combine(fixture.Directory, "export");
             Directory.CreateDirectory(export);
@@ -100,6 +104,8 @@ namespace Security.Tests.SignOffline
                 Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[0].fileExportSigned)));
                 Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[1].fileExportSigned)));
                 Assert.Equal(System.Security.EKy.ky_loi, toKhai[2].loi_da_ky);
+                Assert.Equal(System.Security.EKy.ky_ok, toKhai[3].loi_da_ky);
+                Assert.Equal(0, new Pdf(File.ReadAllBytes(toKhai[3].fileExportSigned)).Verify());
                 Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
             }
         }

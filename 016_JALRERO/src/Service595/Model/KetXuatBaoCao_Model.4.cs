@@ -265,7 +265,7 @@ namespace JALRERO.Service595.Model
                             Hoso hs = ConvertToObjectHoso(model);
 
                             model.fileExport = model.folder_ket_xuat + "\\" + thongTin.TaiKhoan + "--" + model.nam.ToString("D2") + "--" + model.thang.ToString("##") + "--" + model.maThuTuc + "--" + Path.GetRandomFileName() + "." + "xml";
-                            GenerateXML.CreateObject(hs, model.fileExport);
+                            GenerateXML.CreateObject(model, model.fileExport);
                         }
                         else
                         {
