@@ -36,7 +36,7 @@ namespace JALRERO.Frm.ModuleHeThong {
 			IDictionary<Control, InputType> list = new Dictionary<Control, InputType> {
 				{ txtName, InputType.HoTen },
 				{ txtPhone, InputType.SoDienThoai },
-				{ txtEmail, InputType.HoTen }
+				{ txtEmail, InputType.Email }
 			};
 
 			return vhHighlight.TextBox(list, true);

@@ -56,7 +56,7 @@ namespace JALRERO.Frm.ModuleHeThong
             {
                 { hoTentxt, InputType.FullName },
                 { sdttxt, InputType.MobilePhone },
-                { emailtxt, InputType.FullName }
+                { emailtxt, InputType.Email }
             };
             return validateHighlight.TextBox(invalidField, true);
         }

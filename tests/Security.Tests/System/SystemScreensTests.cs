@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DataObject;
 using JALRERO.Frm;
@@ -17,7 +18,7 @@ using Xunit;
 namespace Security.Tests.SystemScreens
 {
     /// <summary>
-    /// Unit info (ThongTinDonVi), help (FTroGiup) and changelog (FChangeLog) on the program's
+    /// Unit info (ThongTinDonVi), help (FTroGiup), changelog (FChangeLog) and feedback (FFeedBack_New, from the main window) on the program's
     /// database, behind the login: the context is set from the stand-in gateway's login answer (GatewayFixture) as a
     /// successful login sets it. Message boxes are answered on the test's own thread. Runs under Xvfb.
     /// </summary>
@@ -79,6 +80,11 @@ namespace Security.Tests.SystemScreens
         private static Control Find(Control screen, string name)
         {
             return screen.Controls.Find(name, true)[0];
+        }
+
+        private static Control Field(object screen, string name)
+        {
+            return (Control)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
         }
 
         [Fact]
@@ -155,6 +161,46 @@ namespace Security.Tests.SystemScreens
                     File.Delete(help);
                     File.Delete(log);
                 }
+            }));
+        }
+
+        [Fact]
+        public void Feedback_FromTheMainWindow_ReachesTheGateway()
+        {
+            gateway.Run(() => OnProgram(() =>
+            {
+                string text = "Góp ý " + Guid.NewGuid().ToString("N");
+                var fill = new Timer { Interval = 200 };
+                fill.Tick += (s, e) =>
+                {
+                    FFeedBack_New form = Application.OpenForms.OfType<FFeedBack_New>().FirstOrDefault(f => f.Visible);
+                    if (form == null)
+                    {
+                        return;
+                    }
+                    fill.Stop();
+                    Field(form, "hoTentxt").Text = "Nguyễn An";
+                    Field(form, "sdttxt").Text = "0912345678";
+                    Field(form, "emailtxt").Text = "an@congty.vn";
+                    Field(form, "yKientxt").Text = text;
+                    Call(form, "img3_Click");
+                    Call(form, "guiBTN_Click");
+                    form.DialogResult = DialogResult.Cancel; // a send refused leaves the form open
+                };
+                fill.Start();
+                try
+                {
+                    using (var main = new FMainNew())
+                    {
+                        main.ChonChucNang("FFeedBack_New");
+                    }
+                }
+                finally
+                {
+                    fill.Dispose();
+                }
+                string store = Regex.Unescape(File.ReadAllText(Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "store.json")));
+                Assert.Contains("\"email_lien_he\":\"an@congty.vn\",\"so_sao_danh_gia\":\"3\",\"y_kien_ghop_y\":\"" + text + "\"", store);
             }));
         }
     }
