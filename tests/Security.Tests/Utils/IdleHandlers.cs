@@ -38,10 +38,38 @@ namespace Security.Tests
     /// <summary>Drops the idle handlers and the waiting form left behind, before every test of the assembly (see AssemblyInfo.cs).</summary>
     internal sealed class ClearLeftOverScreensAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
+        private static System.Threading.Timer watchdog;
+
         public override void Before(MethodInfo methodUnderTest)
         {
             IdleHandlers.DropLeftOver();
             IdleHandlers.CloseLeftOverWaitingForm();
+            string test = methodUnderTest.DeclaringType.Name + "." + methodUnderTest.Name;
+            watchdog = new System.Threading.Timer(_ => ReportHang(test), null, TimeSpan.FromMinutes(4), System.Threading.Timeout.InfiniteTimeSpan);
+        }
+
+        public override void After(MethodInfo methodUnderTest)
+        {
+            watchdog?.Dispose();
+        }
+
+        /// <summary>
+        /// A test still running after 4 minutes hangs (the longest takes seconds): its open forms and, through Mono's
+        /// SIGQUIT dump, every thread's stack go to the log before the run's blame collector stops the test host.
+        /// </summary>
+        private static void ReportHang(string test)
+        {
+            Console.Error.WriteLine("Hang in " + test + "; open forms:");
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                    Console.Error.WriteLine("  " + form.GetType().FullName + " \"" + form.Text + "\" visible=" + form.Visible);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("  " + e.Message);
+            }
+            System.Diagnostics.Process.Start("kill", "-QUIT " + System.Diagnostics.Process.GetCurrentProcess().Id).WaitForExit();
         }
     }
 }
