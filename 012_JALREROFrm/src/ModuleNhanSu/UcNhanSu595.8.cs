@@ -15,8 +15,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
 using DataObject;
 using JALRERO.Core;
-using static TokenUtil.KeyToken;
-using static FX.MessageBoxs.MessageBoxEx;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -51,8 +49,8 @@ namespace JALRERO.Frm.ModuleNhanSu
                     try
                     {
                         var collectionLoadMore = _service.GetEmployeeFromServer(
-                                CurrentContext.ThongTinChung.TenDonVi,
-                                CurrentContext.ThongTinChung.MaBenhVien.ToString(),
+                                CurrentContext.ThongTinChung.TenDangNhap,
+                                CurrentContext.ThongTinChung.MatKhauMaHoa,
                                 i,
                                 pageSize,
                                 out totalRow);
@@ -66,7 +64,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     }
                     catch (Exception e)
                     {
-                        e.Process();
+                        LogHelper.WriteLog(e, LogFileType.ExceptionLog, "");
                         hasError = true;
                         break;
                     }
@@ -79,7 +77,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 Frm3s.UpdateWaiting(frmWaiting, "Vui lòng chờ xử lý nhân sự...");
                 total = 0;
 
-                var before = service.GetBefore();
+                var before = service.BeginTran();
                 var rowIndex = -1;
                 var fromDB = service.Query.Where(x => x.ToChucID == CurrentContext.ThongTinChung.IdDonVi).ToList();
                 foreach (var nsFromServer in listNsFrmServer)
@@ -89,30 +87,27 @@ namespace JALRERO.Frm.ModuleNhanSu
                     rowIndex++;
                     Frm3s.UpdateWaiting(frmWaiting, $"Vui lòng chờ đồng bộ {total}. {listNsFrmServer.Count}...");
 
-                    nsFromServer.Ho = nsFromServer.Ho == null ? null : nsFromServer.Ho.Trim().ToUpper();
-                    nsFromServer.Ten = nsFromServer.Ten == null ? null : nsFromServer.Ten.Trim().ToUpper();
+                    nsFromServer.HoTen = nsFromServer.HoTen == null ? null : nsFromServer.HoTen.Trim().ToUpper();
                     nsFromServer.MaPhongBan = nsFromServer.MaPhongBan == null ? null : nsFromServer.MaPhongBan.Trim();
                     //tìm trùng mã
                     nsLaoDong nsLaoDong = null;
-                    nsLaoDong = fromDB.Where(x => x.MaSo.ToLower() == nsFromServer.MaSo.ToLower()).FirstOrDefault();
+                    nsLaoDong = fromDB.Where(x => !string.IsNullOrEmpty(x.MasoJALRERO) && string.Equals(x.MasoJALRERO, nsFromServer.MasoJALRERO, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                     //Nếu trùng họ tên thì lấy luôn
                     if (nsLaoDong == null)
                     {
-                        nsFromServer.Ho = nsFromServer.Ho == null ? "" : nsFromServer.Ho;
-                        nsFromServer.Ten = nsFromServer.Ten == null ? "" : nsFromServer.Ten;
+                        nsFromServer.HoTen = nsFromServer.HoTen == null ? "" : nsFromServer.HoTen;
                         nsFromServer.NgaySinh = nsFromServer.NgaySinh == null ? "" : nsFromServer.NgaySinh;
                         if (!nsFromServer.NgaySinh.IsNullOrEmpty())
                         {
                             nsLaoDong = fromDB.Where(x =>
-                                x.Ho.ToLower() == nsFromServer.Ho.ToLower()
-                                && x.Ten.ToLower() == nsFromServer.Ten.ToLower()
+                                x.HoTen.ToLower() == nsFromServer.HoTen.ToLower()
                                 && x.NgaySinh.ToLower() == nsFromServer.NgaySinh.ToLower())
                             .FirstOrDefault();
                         }
-                        if (nsLaoDong == null && !nsFromServer.Ten.IsNullOrEmpty())
+                        if (nsLaoDong == null && !nsFromServer.HoTen.IsNullOrEmpty())
                         {
                             nsLaoDong = fromDB.Where(x =>
-                            x.Ten.ToLower() == nsFromServer.Ten.ToLower()
+                            x.HoTen.ToLower() == nsFromServer.HoTen.ToLower()
                                 && x.NgaySinh.ToLower() == nsFromServer.NgaySinh.ToLower()
                             ).FirstOrDefault();
                         }
@@ -128,47 +123,44 @@ namespace JALRERO.Frm.ModuleNhanSu
                     {
                         if (!doNotShowMessageConfirm)
                         {
-                            var msg = "Hệ thống đã có nhân sự " + nsFromServer.Ho;
-                            msg += " mã số " + nsFromServer.MaSo;
+                            var msg = "Hệ thống đã có nhân sự " + nsFromServer.HoTen;
                             msg += " ngày sinh " + nsFromServer.NgaySinh;
-                            msg += " mã BH " + nsFromServer.MaJALRERO;
+                            msg += " mã BH " + nsFromServer.MasoJALRERO;
                             msg += ". Bạn vui lòng bấm OK để thu hồi nhân sự trùng.";
                             WaitingData(() =>
                             {
-                                MessageBoxEx.Show(msg, MessageBoxIcon.Error);
+                                ZMessageBox.Show(msg, FormConfigs.ThongBao, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             });
                         }
                         if (isOverride)
                         {
                             fromDB.Remove(nsLaoDong);
-                            ConvertProcess.ConvertOneParent(nsFromServer, nsLaoDong, false, new string[] { "Id" });
-                            nsLaoDong.MaTinh = "31";
+                            ConvertProcess.ConvertOneParent(nsFromServer, nsLaoDong, false, new string[] { "ID" });
                             nsLaoDong.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                            nsLaoDong.TrangThai = 3;
-                            nsLaoDong.IdServer = nsFromServer.Id.ToString();
+                            nsLaoDong.IDServer = nsFromServer.ID.ToString();
                             nsLaoDong.DaDongBo = true;
                             service.Update(nsLaoDong);
                             fromDB.Add(nsLaoDong);
-                            var phuLucServer = phuLucService.GetByID(nsLaoDong.Id);
+                            var phuLucServer = phuLucService.GetByIDLaoDong(nsLaoDong.ID);
                             if (phuLucServer == null)
                             {
                                 if (nsFromServer.ListTK1TS_PhuLuc_595 != null && nsFromServer.ListTK1TS_PhuLuc_595.Count > 0)
                                 {
                                     var phuLuc = new TK1TS_PhuLuc_595();
                                     ConvertProcess.ConvertOneParent(nsFromServer.ListTK1TS_PhuLuc_595[0], phuLuc);
-                                    phuLuc.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                                    phuLuc.NhanSuID = nsLaoDong.Id;
-                                    phuLuc.IdServer = nsFromServer.ListTK1TS_PhuLuc_595[0].Id.ToString();
+                                    phuLuc.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                                    phuLuc.ID_LaoDong_595 = nsLaoDong.ID;
+                                    phuLuc.IDServer = nsFromServer.ListTK1TS_PhuLuc_595[0].ID.ToString();
                                     phuLucService.CreateNew(phuLuc);
                                     if (nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595 != null && nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595.Count > 0)
                                         foreach (var thanhVienServer in nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595)
                                         {
                                             var thanhVienLocal = new TK1TS_ThanhVien_595();
                                             ConvertProcess.ConvertOneParent(thanhVienServer, thanhVienLocal);
-                                            thanhVienLocal.PhuLucID = phuLuc.Id;
-                                            thanhVienLocal.NhanSuID = nsLaoDong.Id;
-                                            thanhVienLocal.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                                            thanhVienLocal.IdServer = thanhVienServer.Id.ToString();
+                                            thanhVienLocal.ID_PhuLuc_595 = phuLuc.ID;
+                                            thanhVienLocal.ID_LaoDong_595 = nsLaoDong.ID;
+                                            thanhVienLocal.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                                            thanhVienLocal.IDServer = thanhVienServer.ID.ToString();
                                             thanhVienService.CreateNew(thanhVienLocal);
                                         }
                                 }
@@ -177,10 +169,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                             {
                                 if (nsFromServer.ListTK1TS_PhuLuc_595 != null && nsFromServer.ListTK1TS_PhuLuc_595.Count > 0)
                                 {
-                                    ConvertProcess.ConvertOneParent(nsFromServer.ListTK1TS_PhuLuc_595[0], phuLucServer, false, new string[] { "Id", "ToChucID" });
-                                    phuLucServer.IdServer = nsFromServer.ListTK1TS_PhuLuc_595[0].Id.ToString();
+                                    ConvertProcess.ConvertOneParent(nsFromServer.ListTK1TS_PhuLuc_595[0], phuLucServer, false, new string[] { "ID", "to_chuc_id" });
+                                    phuLucServer.IDServer = nsFromServer.ListTK1TS_PhuLuc_595[0].ID.ToString();
                                     phuLucService.Update(phuLucServer);
-                                    var thanhVienServerLocals = thanhVienService.GetByIDPhuLuc(phuLucServer.Id);
+                                    var thanhVienServerLocals = thanhVienService.GetByIDPhuLuc(phuLucServer.ID);
                                     if (thanhVienServerLocals != null && thanhVienServerLocals.Count() > 0)
                                     {
                                         if (nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595 != null &&
@@ -189,26 +181,25 @@ namespace JALRERO.Frm.ModuleNhanSu
                                             {
                                                 TK1TS_ThanhVien_595 thanhVienLocal =
                                                     thanhVienServerLocals.Where(x =>
-                                                    x.Ho.ToLower() == thanhVienServer.Ho.ToLower() &&
-                                                    x.Ten.ToLower() == thanhVienServer.Ten.ToLower() &&
-                                                    x.Mqh.ToLower() == thanhVienServer.Mqh.ToLower() &&
-                                                    ((x.Cccd.ToLower() != "" && x.Cccd.ToLower() == thanhVienServer.Cccd.ToLower())
+                                                    x.HoTen.ToLower() == thanhVienServer.HoTen.ToLower() &&
+                                                    x.MoiQuanHe.ToLower() == thanhVienServer.MoiQuanHe.ToLower() &&
+                                                    ((x.CMND.ToLower() != "" && x.CMND.ToLower() == thanhVienServer.CMND.ToLower())
                                                     || (x.NgaySinh.ToLower() != "" && x.NgaySinh.ToLower() == thanhVienServer.NgaySinh.ToLower())
                                                     )).FirstOrDefault();
                                                 if (thanhVienLocal != null)
                                                 {
-                                                    ConvertProcess.ConvertOneParent(thanhVienServer, thanhVienLocal, false, "Id", "ToChucID", "PhuLucID");
-                                                    thanhVienLocal.IdServer = thanhVienServer.Id.ToString();
+                                                    ConvertProcess.ConvertOneParent(thanhVienServer, thanhVienLocal, false, "ID", "to_chuc_id", "ID_PhuLuc_595");
+                                                    thanhVienLocal.IDServer = thanhVienServer.ID.ToString();
                                                     thanhVienService.Update(thanhVienLocal);
                                                 }
                                                 else
                                                 {
                                                     thanhVienLocal = new TK1TS_ThanhVien_595();
                                                     ConvertProcess.ConvertOneParent(thanhVienServer, thanhVienLocal);
-                                                    thanhVienLocal.PhuLucID = phuLucServer.Id;
-                                                    thanhVienLocal.NhanSuID = nsLaoDong.Id;
-                                                    thanhVienLocal.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                                                    thanhVienLocal.IdServer = thanhVienServer.Id.ToString();
+                                                    thanhVienLocal.ID_PhuLuc_595 = phuLucServer.ID;
+                                                    thanhVienLocal.ID_LaoDong_595 = nsLaoDong.ID;
+                                                    thanhVienLocal.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                                                    thanhVienLocal.IDServer = thanhVienServer.ID.ToString();
                                                     thanhVienService.CreateNew(thanhVienLocal);
                                                 }
                                             }
@@ -221,10 +212,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                                             {
                                                 TK1TS_ThanhVien_595 thanhVienLocal = new TK1TS_ThanhVien_595();
                                                 ConvertProcess.ConvertOneParent(thanhVienServer, thanhVienLocal);
-                                                thanhVienLocal.PhuLucID = phuLucServer.Id;
-                                                thanhVienLocal.NhanSuID = nsLaoDong.Id;
-                                                thanhVienLocal.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                                                thanhVienLocal.IdServer = thanhVienServer.Id.ToString();
+                                                thanhVienLocal.ID_PhuLuc_595 = phuLucServer.ID;
+                                                thanhVienLocal.ID_LaoDong_595 = nsLaoDong.ID;
+                                                thanhVienLocal.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                                                thanhVienLocal.IDServer = thanhVienServer.ID.ToString();
                                                 thanhVienService.CreateNew(thanhVienLocal);
                                             }
                                     }
@@ -241,25 +232,22 @@ namespace JALRERO.Frm.ModuleNhanSu
                         //Nếu không tìm thấy
                         nsLaoDong = new nsLaoDong();
                         ConvertProcess.ConvertOneParent(nsFromServer, nsLaoDong);
-                        nsLaoDong.DangLamViec_F = true;
-                        nsLaoDong.MaTinh = "31";
                         nsLaoDong.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                        nsLaoDong.TrangThai = 1;
-                        nsLaoDong.IdServer = nsFromServer.Id.ToString();
+                        nsLaoDong.IDServer = nsFromServer.ID.ToString();
                         nsLaoDong.DaDongBo = true;
                         if (!nsFromServer.MaPhongBan.IsNullOrEmpty() && service_ns.Getbykey(nsFromServer.MaPhongBan) == null)
                         {
-                            if (!service_ns.CheckExist(CurrentContext.ThongTinChung.IdDonVi))
+                            if (!service_ns.CheckExistRootElement(CurrentContext.ThongTinChung.IdDonVi))
                             {
-                                service_ns.CreateDefault(CurrentContext.ThongTinChung.IdDonVi,
-                                    CurrentContext.ThongTinChung.TenDonVi,
-                                    CurrentContext.ThongTinChung.MaBenhVien);
+                                service_ns.KhoiTaoPhongBanMacDinh(CurrentContext.ThongTinChung.IdDonVi,
+                                    CurrentContext.ThongTinChung.TenDangNhap,
+                                    CurrentContext.ThongTinChung.TenDonVi);
                             }
                             var ns = service_ns.Query.Where(x => x.to_chuc_id ==
-                            CurrentContext.ThongTinChung.IdDonVi && x.parent_id == "").FirstOrDefault();
+                            CurrentContext.ThongTinChung.IdDonVi && x.parent_id == "0").FirstOrDefault();
                             if (ns != null)
                             {
-                                nsLaoDong.PhongBanID = ns.Id;
+                                nsLaoDong.MaPhongBan = ns.ID;
                             }
                         }
                         service.CreateNew(nsLaoDong);
@@ -269,19 +257,19 @@ namespace JALRERO.Frm.ModuleNhanSu
                         {
                             var phuLuc = new TK1TS_PhuLuc_595();
                             ConvertProcess.ConvertOneParent(nsFromServer.ListTK1TS_PhuLuc_595[0], phuLuc);
-                            phuLuc.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                            phuLuc.NhanSuID = nsLaoDong.Id;
-                            phuLuc.IdServer = nsFromServer.ListTK1TS_PhuLuc_595[0].Id.ToString();
+                            phuLuc.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                            phuLuc.ID_LaoDong_595 = nsLaoDong.ID;
+                            phuLuc.IDServer = nsFromServer.ListTK1TS_PhuLuc_595[0].ID.ToString();
                             phuLucService.CreateNew(phuLuc);
                             if (nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595 != null && nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595.Count > 0)
                                 foreach (var thanhVienServer in nsFromServer.ListTK1TS_PhuLuc_595[0].ListThanhVien_595)
                                 {
                                     var thanhvien = new TK1TS_ThanhVien_595();
                                     ConvertProcess.ConvertOneParent(thanhVienServer, thanhvien);
-                                    thanhvien.PhuLucID = phuLuc.Id;
-                                    thanhvien.NhanSuID = nsLaoDong.Id;
-                                    thanhvien.ToChucID = CurrentContext.ThongTinChung.IdDonVi;
-                                    thanhvien.IdServer = thanhVienServer.Id.ToString();
+                                    thanhvien.ID_PhuLuc_595 = phuLuc.ID;
+                                    thanhvien.ID_LaoDong_595 = nsLaoDong.ID;
+                                    thanhvien.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
+                                    thanhvien.IDServer = thanhVienServer.ID.ToString();
                                     thanhVienService.CreateNew(thanhvien);
                                 }
                         }
@@ -290,37 +278,37 @@ namespace JALRERO.Frm.ModuleNhanSu
                     {
                         if (rowIndex % 100 == 0)
                         {
-                            service.EndTrans(before);
-                            before = service.GetBefore();
+                            service.CommitTran(before);
+                            before = service.BeginTran();
                         }
                     }
                     catch (Exception x)
                     {
-                        x.Process();
-                        service.Rollback(before);
-                        before = service.GetBefore();
+                        LogHelper.WriteLog(x, LogFileType.ExceptionLog, "");
+                        service.RolbackTran(before);
+                        before = service.BeginTran();
                     }
                 }
                 try
                 {
-                    service.EndTrans(before);
+                    service.CommitTran(before);
                 }
                 catch (Exception e)
                 {
-                    e.Process();
-                    service.Rollback(before);
+                    LogHelper.WriteLog(e, LogFileType.ExceptionLog, "");
+                    service.RolbackTran(before);
                 }
                 WaitingData(() =>
                 {
-                    Get_Data();
+                    LoadGrid();
                 });
             }
             catch (Exception e)
             {
-                e.Process();
+                LogHelper.WriteLog(e, LogFileType.ExceptionLog, "");
                 WaitingData(() =>
                 {
-                    Get_Data();
+                    LoadGrid();
                 });
             }
         }

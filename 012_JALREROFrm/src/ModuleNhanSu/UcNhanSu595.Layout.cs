@@ -50,6 +50,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             label2 = new Label { AutoSize = true };
             linkLabel1 = new LinkLabel { Text = "Nhập từ Excel", AutoSize = true };
             linkLabel2 = new LinkLabel { Text = "Tải file mẫu", AutoSize = true };
+            lnkDongBo = new LinkLabel { Text = "Đồng bộ từ máy chủ", AutoSize = true };
             lnlThuHoiChungThuSo = new LinkLabel { AutoSize = true };
             lnlThongTinPhienBanOffline = new LinkLabel { AutoSize = true };
             pictureBox1 = new PictureBox { Size = new Size(16, 16) };
@@ -75,7 +76,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             top.Controls.AddRange(new Control[] { label6, cbPhongBan, label3, txtKeyWord, btnSearch, ultraButton1, btnDelete,
-                pictureBox1, linkLabel1, pictureBox2, linkLabel2, label2, lnlThuHoiChungThuSo, pbCauHinh, lnlThongTinPhienBanOffline,
+                pictureBox1, linkLabel1, pictureBox2, linkLabel2, lnkDongBo, label2, lnlThuHoiChungThuSo, pbCauHinh, lnlThongTinPhienBanOffline,
                 textBox1, txtPesonalIdenKey });
             pagingPanel_Top.Dock = DockStyle.Top;
             pagingPanel_Top.Height = 30;
@@ -114,6 +115,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             ultraButton1.Click += oNJZ5AY8mo;
             linkLabel1.LinkClicked += Lm1Zk0ZHfk;
             linkLabel2.LinkClicked += lnk_CreateTeamplate_LinkClicked;
+            lnkDongBo.LinkClicked += (s, e) => DongBoNhanSuTuMayChu();
             grvDanhSach.InitializeLayout += en7Z0IQbgU;
             grvDanhSach.InitializeRow += KRMZbXPM2n;
             grvDanhSach.DoubleClickCell += grLienQuan_DoubleClickCell;
@@ -144,6 +146,39 @@ namespace JALRERO.Frm.ModuleNhanSu
                     ZMessageNotify.OkError(messageResult);
                 LoadGrid();
             }
+        }
+
+        private LinkLabel lnkDongBo;
+
+        /// <summary>Pulls the unit's employees from the gateway (DongBoNhanSu) on a worker thread while the waiting form is shown.</summary>
+        private void DongBoNhanSuTuMayChu()
+        {
+            var waitingForm = new FLoading1();
+            Frm3s.Waiting = waitingForm;
+            waitingForm.ShowOnTop(() => { DongBoNhanSu(); waitingForm.Close(); }, () => false);
+            waitingForm.Dispose();
+        }
+
+        /// <summary>The waiting form of the server sync, which DongBoNhanSu updates from its worker thread.</summary>
+        private static class Frm3s
+        {
+            internal static FLoading1 Waiting;
+
+            internal static FLoading1 GetWaiting()
+            {
+                return Waiting;
+            }
+
+            internal static void UpdateWaiting(FLoading1 waitingForm, string message)
+            {
+                waitingForm.Update(message);
+            }
+        }
+
+        /// <summary>Runs an action of the sync (a message, the reload of the list) on the list's thread and waits for it.</summary>
+        private void WaitingData(Action action)
+        {
+            Utils.ThreadProcess.MyInvoke(this, action);
         }
 
         private void GoToPage(int page)

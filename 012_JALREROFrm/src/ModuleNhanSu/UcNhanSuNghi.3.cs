@@ -30,7 +30,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             int index = 1;
 
-            List<nsLaoDong> nsLaoDongs = ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)serviceNsLaoDong).Query
+            List<nsLaoDong> nsLaoDongs = ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)svLaoDong).Query
                 .Where(x => x.ToChucID == CurrentContext.ThongTinChung.IdDonVi && x.amnd_state == "Nghi")
                 .ToList();
             foreach (var d in nsLaoDongs)
@@ -40,26 +40,26 @@ namespace JALRERO.Frm.ModuleNhanSu
                 nSLaoDongModel.STT = index;
                 if (string.IsNullOrEmpty(nSLaoDongModel.MaPhongBan))
                 {
-                    ExtentionParse.SetPropertyValue(nSLaoDongModel, "ten_Phongban", "N/A");
+                    nSLaoDongModel.MaPhongBan = "N/A";
                 }
                 else
                 {
                     nsPhongBan595 nsPhongBan595 = ((LORSANIA.Data.IBaseService<nsPhongBan595, string>)servicePhuongBan).Getbykey(nSLaoDongModel.MaPhongBan);
                     if (nsPhongBan595 != null)
                     {
-                        ExtentionParse.SetPropertyValue(nSLaoDongModel, "ten_Phongban", nsPhongBan595.Ten);
+                        nSLaoDongModel.MaPhongBan = nsPhongBan595.ten;
                     }
                     else
                     {
-                        ExtentionParse.SetPropertyValue(nSLaoDongModel, "ten_Phongban", "N/A");
+                        nSLaoDongModel.MaPhongBan = "N/A";
                     }
                 }
                 msgList.Add(nSLaoDongModel);
 
-                TK1TS_PhuLuc_595 tk1TS_PhuLuc_595 = (TK1TS_PhuLuc_595)serviceTK1TS_Muc2.GetById(d.Id);
-                if (tk1TS_PhuLuc_595 != null && tk1TS_PhuLuc_595.ThanhVien != null)
+                TK1TS_PhuLuc_595 tk1TS_PhuLuc_595 = (TK1TS_PhuLuc_595)serviceTK1TS_Muc2.GetByIDLaoDong(d.ID);
+                if (tk1TS_PhuLuc_595 != null)
                 {
-                    foreach (TK1TS_ThanhVien_595 item in serviceTK1TS_Muc2TV.GetByIDLaoDong(d.Id))
+                    foreach (TK1TS_ThanhVien_595 item in serviceTK1TS_Muc2TV.GetByIDLaoDong(d.ID))
                     {
                         PhuLuc_TK1TS_Model phuLuc_TK1TS_Model = new PhuLuc_TK1TS_Model();
                         ConvertProcess.ConvertOneParent<TK1TS_PhuLuc_595, PhuLuc_TK1TS_Model>(tk1TS_PhuLuc_595, phuLuc_TK1TS_Model, new string[0]);
@@ -75,53 +75,53 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             //Hồ sơ
             TeamplateExcel _ho = new TeamplateExcel();
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.STT), Cell = CellExcel.C_A });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MasoJALRERO), Cell = CellExcel.C_B });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HoTen), Cell = CellExcel.C_C });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.NgaySinh), Cell = CellExcel.C_D });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.CCNS), Cell = CellExcel.C_E });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.GioiTinh), Cell = CellExcel.C_F });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.QuocTich), Cell = CellExcel.C_G });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.DanToc), Cell = CellExcel.C_H });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Matinh_KS), Cell = CellExcel.C_I });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Mahuyen_KS), Cell = CellExcel.C_J });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maxa_KS), Cell = CellExcel.C_K });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Diachi_NN), Cell = CellExcel.C_L });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Matinh_NN), Cell = CellExcel.C_M });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Mahuyen_NN), Cell = CellExcel.C_N });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maxa_NN), Cell = CellExcel.C_O });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Ten_ChaMe_Giamho), Cell = CellExcel.C_P });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.SoDienThoai), Cell = CellExcel.C_Q });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.CMND), Cell = CellExcel.C_R });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.NgayCapCMND), Cell = CellExcel.C_S });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinh_CMND), Cell = CellExcel.C_T });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.STT), Cell = CellExcel.A });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MasoJALRERO), Cell = CellExcel.B });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HoTen), Cell = CellExcel.C });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.NgaySinh), Cell = CellExcel.D });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.CCNS), Cell = CellExcel.E });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.GioiTinh), Cell = CellExcel.F });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.QuocTich), Cell = CellExcel.G });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.DanToc), Cell = CellExcel.H });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Matinh_KS), Cell = CellExcel.I });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Mahuyen_KS), Cell = CellExcel.J });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maxa_KS), Cell = CellExcel.K });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Diachi_NN), Cell = CellExcel.L });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Matinh_NN), Cell = CellExcel.M });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Mahuyen_NN), Cell = CellExcel.N });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maxa_NN), Cell = CellExcel.O });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Ten_ChaMe_Giamho), Cell = CellExcel.P });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.SoDienThoai), Cell = CellExcel.Q });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.CMND), Cell = CellExcel.R });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.NgayCapCMND), Cell = CellExcel.S });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinh_CMND), Cell = CellExcel.T });
 
             int columnOffset = 2;
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maho_Giadinh), Cell = CellExcel.C_S + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinhBenhVien), Cell = CellExcel.C_T + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaBenhVien), Cell = CellExcel.C_U + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.ChucVu), Cell = CellExcel.C_V + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TienLuong), Cell = CellExcel.C_W + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HeSoChenhLechBaoLuu), Cell = CellExcel.C_X + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapCV), Cell = CellExcel.C_Y + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapTNVK), Cell = CellExcel.C_Z + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapTNNghe), Cell = CellExcel.C_AA + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapLuong), Cell = CellExcel.C_AB + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapBosung), Cell = CellExcel.C_AC + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TuThang), Cell = CellExcel.C_AD + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.DenThang), Cell = CellExcel.C_AE + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TyleDong), Cell = CellExcel.C_AF + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MucHuong), Cell = CellExcel.C_AG + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaPhongBan), Cell = CellExcel.C_AH + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MavungSS), Cell = CellExcel.C_AI + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MavungLTT), Cell = CellExcel.C_AJ + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TienTudong), Cell = CellExcel.C_AK + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TyleNSNN), Cell = CellExcel.C_AL + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HinhThucNhan), Cell = CellExcel.C_AN + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinhNganHang), Cell = CellExcel.C_AO + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaNganHang), Cell = CellExcel.C_AP + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.SoTaiKhoan), Cell = CellExcel.C_AQ + columnOffset });
-            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TenChuTaiKhoan), Cell = CellExcel.C_AR + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.Maho_Giadinh), Cell = CellExcel.S + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinhBenhVien), Cell = CellExcel.T + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaBenhVien), Cell = CellExcel.U + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.ChucVu), Cell = CellExcel.V + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TienLuong), Cell = CellExcel.W + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HeSoChenhLechBaoLuu), Cell = CellExcel.X + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapCV), Cell = CellExcel.Y + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapTNVK), Cell = CellExcel.Z + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapTNNghe), Cell = CellExcel.AA + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapLuong), Cell = CellExcel.AB + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.PhuCapBosung), Cell = CellExcel.AC + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TuThang), Cell = CellExcel.AD + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.DenThang), Cell = CellExcel.AE + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TyleDong), Cell = CellExcel.AF + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MucHuong), Cell = CellExcel.AG + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaPhongBan), Cell = CellExcel.AH + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MavungSS), Cell = CellExcel.AI + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MavungLTT), Cell = CellExcel.AJ + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TienTudong), Cell = CellExcel.AK + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TyleNSNN), Cell = CellExcel.AL + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.HinhThucNhan), Cell = CellExcel.AN + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaTinhNganHang), Cell = CellExcel.AO + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.MaNganHang), Cell = CellExcel.AP + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.SoTaiKhoan), Cell = CellExcel.AQ + columnOffset });
+            _ho.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel() { Property = propertyNsLaoDongModel.NameProperty(x => x.TenChuTaiKhoan), Cell = CellExcel.AR + columnOffset });
 
             if (string.Equals(Convert.ToString(Application.UserAppDataRegistry.GetValue("ExportTenDiaDanh", null)), "True"))
             {
@@ -134,33 +134,33 @@ namespace JALRERO.Frm.ModuleNhanSu
                         string ma_Tinh_KS = item.Matinh_KS;
                         if (string.IsNullOrEmpty(ma_Tinh_KS) == false)
                         {
-                            item.Matinh_KS = serviceDmTinh.GetByMa(ma_Tinh_KS).Ten;
+                            item.Matinh_KS = serviceDmTinh.GetByMa(ma_Tinh_KS).ten;
                         }
                         string ma_Huyen_KS = item.Mahuyen_KS;
                         if (string.IsNullOrEmpty(ma_Huyen_KS) == false)
                         {
-                            item.Mahuyen_KS = serviceDmHuyen.GetByMa(ma_Huyen_KS).Ten;
+                            item.Mahuyen_KS = serviceDmHuyen.GetByMa(ma_Huyen_KS).ten;
                         }
                         string ma_Xa_KS = item.Maxa_KS;
                         if (string.IsNullOrEmpty(ma_Xa_KS) == false)
                         {
-                            item.Maxa_KS = serviceDmXa.GetByMa(ma_Xa_KS).Ten;
+                            item.Maxa_KS = serviceDmXa.GetByMa(ma_Xa_KS).ten;
                         }
 
                         string ma_Tinh_NN = item.Matinh_NN;
                         if (string.IsNullOrEmpty(ma_Tinh_NN) == false)
                         {
-                            item.Matinh_NN = serviceDmTinh.GetByMa(ma_Tinh_NN).Ten;
+                            item.Matinh_NN = serviceDmTinh.GetByMa(ma_Tinh_NN).ten;
                         }
                         string ma_Huyen_NN = item.Mahuyen_NN;
                         if (string.IsNullOrEmpty(ma_Huyen_NN) == false)
                         {
-                            item.Mahuyen_NN = serviceDmHuyen.GetByMa(ma_Huyen_NN).Ten;
+                            item.Mahuyen_NN = serviceDmHuyen.GetByMa(ma_Huyen_NN).ten;
                         }
                         string ma_Xa_NN = item.Maxa_NN;
                         if (string.IsNullOrEmpty(ma_Xa_NN) == false)
                         {
-                            item.Maxa_NN = serviceDmXa.GetByMa(ma_Xa_NN).Ten;
+                            item.Maxa_NN = serviceDmXa.GetByMa(ma_Xa_NN).ten;
                         }
                     }
                 }
@@ -201,7 +201,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             int cellIndex = 0;
             foreach (DictonaryWriteExcel column in _muc2.DanhSachTeamplateExcel)
             {
-                column.Cell = CellExcel.C_A + cellIndex++;
+                column.Cell = CellExcel.A + cellIndex++;
             }
 
             new ExcelWrite().WriteList<PhuLuc_TK1TS_Model>(path, "Muc2", listMuc2,

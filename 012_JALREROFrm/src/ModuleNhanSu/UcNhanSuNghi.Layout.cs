@@ -1,10 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using JALRERO.Frm.Utils;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -13,6 +15,7 @@ namespace JALRERO.Frm.ModuleNhanSu
     public partial class UcNhanSuNghi
     {
         private UltraTextEditor txtSearch;
+        private UltraButton btnXuatExcel;
 
         private void InitializeComponent()
         {
@@ -25,8 +28,9 @@ namespace JALRERO.Frm.ModuleNhanSu
             txtSearch = new UltraTextEditor { Width = 250 };
             btnSearch = new UltraButton { Text = "Tìm kiếm" };
             btnCreate = new UltraButton { Text = "Làm mới" };
+            btnXuatExcel = new UltraButton { Text = "Xuất Excel" };
             var top = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            top.Controls.AddRange(new Control[] { label1, txtSearch, btnSearch, btnCreate });
+            top.Controls.AddRange(new Control[] { label1, txtSearch, btnSearch, btnCreate, btnXuatExcel });
             ultraPanel1.ClientArea.Controls.Add(top);
             panel1 = new Panel { Dock = DockStyle.Fill };
             uGrid = new UltraGrid { Dock = DockStyle.Fill };
@@ -51,6 +55,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             btnSearch.Click += OnClickbtnCreate;
             btnCreate.Click += OnClickbtnCreate;
+            btnXuatExcel.Click += btnXuatExcel_Click;
             txtSearch.KeyDown += uGrid_KeyDown;
             btnFirst.Click += (s, e) => { iMinPage = 1; LoadGrid(); };
             btnPrevious.Click += BtnClickPrevious;
@@ -91,6 +96,24 @@ namespace JALRERO.Frm.ModuleNhanSu
             ebPage.Text = iMinPage.ToString();
             iLbTotalPage.Text = _iTotalPage.ToString();
             uGrid.Refresh();
+        }
+
+        /// <summary>Saves a copy of the template of employees who left (TemplateExcel/DanhSachNghiViec.xlsx) and fills it (CreateExcelTeamplate).</summary>
+        private void btnXuatExcel_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string path = FilePathProcess.SaveDialogCopyFile("DanhSachNghiViec", ".xlsx", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "DanhSachNghiViec.xlsx"));
+                if (string.IsNullOrEmpty(path))
+                    return;
+                CreateExcelTeamplate(path);
+                ZMessageNotify.OkInformation("Xuất Excel thành công", S.TB.TieuDe);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                ZMessageNotify.OkError("Xuất Excel không thành công", S.TB.TieuDe);
+            }
         }
 
         /// <summary>Messages of the list.</summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,6 +10,8 @@ using JALRERO.Core595.Domain;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Interfaces595;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -91,6 +95,62 @@ namespace Security.Tests.Personnel
                 Assert.Empty(Names(grid));
                 Assert.Null(_employees.Getbykey(binh.ID));
             }
+        }
+
+        [Fact]
+        public void ExportButton_WritesTheEmployeesWhoLeftWithTheirDepartmentIntoACopyOfTheTemplate()
+        {
+            string department = IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            nsLaoDong an = Seed("Nguyễn Văn An", "Nghi");
+            an.MaPhongBan = department;
+            _employees.Update(an);
+            Seed("Trần Thị Làm", null);
+            string target = Path.Combine(Path.GetTempPath(), "nghi-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var boxes = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal);
+                if (top == null) return;
+                Button save = Descendants(top).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                Button first = top.Controls.OfType<Button>().FirstOrDefault();
+                if (save != null)
+                {
+                    Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                    save.PerformClick();
+                }
+                else if (first != null)
+                {
+                    boxes.Add(top.Text);
+                    first.PerformClick();
+                }
+            };
+            try
+            {
+                using (var list = new UcNhanSuNghi())
+                {
+                    timer.Start();
+                    ((global::Infragistics.Win.Misc.UltraButton)typeof(UcNhanSuNghi).GetField("btnXuatExcel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+                }
+                Assert.Equal(new[] { "Thông báo" }, boxes);
+                ISheet sheet;
+                using (var file = File.OpenRead(target))
+                    sheet = new XSSFWorkbook(file).GetSheet("HoSo");
+                Assert.Equal("HoTen", sheet.GetRow(0).GetCell(2).StringCellValue);
+                Assert.Equal("Nguyễn Văn An", sheet.GetRow(1).GetCell(2).StringCellValue);
+                Assert.Equal("Kế toán", sheet.GetRow(1).GetCell(35).StringCellValue);
+                Assert.Null(sheet.GetRow(2));
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Delete(target);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
     }
 }

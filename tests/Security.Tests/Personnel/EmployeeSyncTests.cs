@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FX.Core;
+using Infragistics.Win.UltraWinGrid;
+using JALRERO.Core595.Domain;
+using JALRERO.Core595.Model;
+using JALRERO.Frm;
+using JALRERO.Frm.ModuleNhanSu;
+using JALRERO.Interfaces595;
+using JALRERO.Utils;
+using LORSANIA.Data;
+using Security.Tests.Gateway;
+using Security.Tests.Services;
+using Xunit;
+
+namespace Security.Tests.Personnel
+{
+    /// <summary>
+    /// "Đồng bộ từ máy chủ" of the employee list (UcNhanSu595.8) against the stand-in gateway. The body runs in the
+    /// gateway client's domain (GatewayFixture.Run), on the program's database opened there.
+    /// </summary>
+    [Collection("Gateway")]
+    public class EmployeeSyncTests
+    {
+        private readonly GatewayFixture gateway;
+
+        public EmployeeSyncTests(GatewayFixture gateway)
+        {
+            this.gateway = gateway;
+        }
+
+        [Fact]
+        public void SyncLink_AddsTheServersNewEmployees_AndReportsTheOnesAlreadyHere()
+        {
+            gateway.Run(() =>
+            {
+                string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+                string password = (string)AppDomain.CurrentDomain.GetData("password");
+                DataServicesTests.OpenProgramDatabase(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6"));
+                string unit = "SYNC-" + Guid.NewGuid().ToString("N");
+                CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, TenDangNhap = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
+                var employees = IoC.Resolve<InsLaoDongService>();
+                employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = unit, HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 });
+                var known = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 };
+                var fresh = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = " Phạm Thị Mới ", MasoJALRERO = "0100000032", NgaySinh = "03/04/1991", GioiTinh = 0 };
+                string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { known, fresh }));
+                Assert.Equal(EnumMessageReturn.Success, ConnectGateway.PushLaoDongToServer(GatewayFixture.User, password, content).OutEnum);
+
+                var boxes = new List<string>();
+                var host = new Form();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal && !(f is FLoading1));
+                    Button ok = box == null ? null : box.Controls.OfType<Button>().FirstOrDefault();
+                    if (ok == null) return;
+                    boxes.Add(box.Text);
+                    ok.PerformClick();
+                };
+                try
+                {
+                    var list = new UcNhanSu595 { Dock = DockStyle.Fill };
+                    host.Controls.Add(list);
+                    host.Show();
+                    Application.DoEvents();
+                    var link = (LinkLabel)typeof(UcNhanSu595).GetField("lnkDongBo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    timer.Start();
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    Application.DoEvents();
+
+                    Assert.Equal(new[] { "Thông báo" }, boxes);
+                    NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+                    List<nsLaoDong> mine = employees.Query.Where(x => x.ToChucID == unit).ToList();
+                    Assert.Single(mine, x => x.MasoJALRERO == "0100000031");
+                    nsLaoDong added = mine.Single(x => x.MasoJALRERO == "0100000032");
+                    Assert.Equal("PHẠM THỊ MỚI", added.HoTen);
+                    Assert.Equal(fresh.ID.ToString(), added.IDServer);
+                    Assert.True(added.DaDongBo);
+                    UltraGrid grid = (UltraGrid)typeof(UcNhanSu595).GetField("grvDanhSach", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => ((NsLaoDongModel)r.ListObject).HoTen == "PHẠM THỊ MỚI");
+                }
+                finally
+                {
+                    timer.Dispose();
+                    host.Dispose();
+                    CurrentContext.Clear();
+                    ConnectGateway.DeleteLaoDongInServer(GatewayFixture.User, password, content);
+                }
+            });
+        }
+    }
+}
