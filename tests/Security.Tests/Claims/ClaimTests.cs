@@ -71,10 +71,35 @@ namespace Security.Tests.Claims
             Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
             Assert.Equal("0243123456", ((C70aHD_ThongTinKhac_595)model.LoadInfo()).SoDienThoai);
 
-            XElement xml = XElement.Load(model.ExportXML(_dir + Path.DirectorySeparatorChar));
+            string file = model.ExportXML(_dir + Path.DirectorySeparatorChar);
+            DossierExportTests.ShipBesideTestHost(model.GetXSDFilePath());
+            Assert.Empty(model.ValidateXML(file));
+            XElement xml = XElement.Load(file);
             XElement phatSinh = xml.Element("NoiDung").Element("PhatSinh");
             Assert.Equal("Nguyen Van Om", (string)phatSinh.Element("CheDoOmDau").Element("LaoDong").Element("HoTen"));
             Assert.Equal("Tran Thi Sinh", (string)phatSinh.Element("CheDoThaiSan").Element("LaoDong").Element("HoTen"));
+        }
+
+        [Fact]
+        public void C70a_ExcelExport_WritesTheUnitAndTheEmployeesIntoItsTemplate()
+        {
+            // the export reads the benefit look-up lists from the reference-list database the program's start makes
+            NHibernateSessionManager.Instance.Reset();
+            JALRERO.Frm.Bootstrapper.InitializeDanhMuc();
+            JALRERO.Frm.Bootstrapper.InitializeNhibernate(_db);
+            var model = new C70aHD_Model_595_Service(_batch);
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), new List<C70aHD_595_Model> { C70aRow("Nguyen Van Om", "0101000001", "1", "1") },
+                new C70aHD_ThongTinKhac_595 { MaHoSo_595 = "HS-01" }, null, out message), message);
+
+            string file = model.ExportExcel(_dir + Path.DirectorySeparatorChar, "", "", "Cong ty thu nghiem", "TA0001A", "", "Nguyen Van Ky", "Ha Noi");
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+            {
+                var sheet = package.Workbook.Worksheets["70A-HD"];
+                Assert.Equal("Cong ty thu nghiem", sheet.Cells["A2"].Text);
+                Assert.Equal("HS-01", sheet.Cells["B7"].Text);
+                Assert.Contains("Nguyen Van Om", Enumerable.Range(13, sheet.Dimension.End.Row).Select(r => sheet.Cells[r, 2].Text));
+            }
         }
 
         [Fact]
@@ -95,7 +120,10 @@ namespace Security.Tests.Claims
             Assert.Equal(new[] { "Le Van Om", "Pham Thi Con" }, saved.Select(r => r.HoTen).OrderBy(n => n));
             Assert.Equal("0243654321", ((M01BHSB_ThongTinKhac_595)model.LoadInfo()).SoDienThoai);
 
-            XElement xml = XElement.Load(model.ExportXML(_dir + Path.DirectorySeparatorChar));
+            string file = model.ExportXML(_dir + Path.DirectorySeparatorChar);
+            DossierExportTests.ShipBesideTestHost(model.GetXSDFilePath());
+            Assert.Empty(model.ValidateXML(file));
+            XElement xml = XElement.Load(file);
             XElement noiDung = xml.Element("NoiDung");
             Assert.Equal("Le Van Om", (string)noiDung.Element("PhatSinh").Element("CheDoOmDau").Element("LaoDong").Element("HoTen"));
             Assert.Equal("Pham Thi Con", (string)noiDung.Element("DieuChinh").Element("CheDoThaiSan").Element("LaoDong").Element("HoTen"));

@@ -25,7 +25,8 @@ namespace Security.Tests.Claims
 {
     /// <summary>
     /// The supporting dossiers of a claim row (DT01-DT11): each model saves its paper for a batch in the program's own
-    /// database (schema, mappings and castle services as the program joins them) and exports it to its XML file.
+    /// database (schema, mappings and castle services as the program joins them) and exports it to its XML file, which its
+    /// shipped XSD accepts, and to its Word paper from its shipped template.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class DossierExportTests : IDisposable
@@ -46,8 +47,26 @@ namespace Security.Tests.Claims
             try { File.Delete(_db); Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        /// <summary>Saves one paper through the model of its kind, reads it back in a new session and exports the batch's XML.</summary>
-        private string SaveReopenExport(Type modelType, object paper, string property, string value)
+        /// <summary>
+        /// The test host's base folder has no closing separator, so a file the program names as base + "name" lands beside
+        /// it: the shipped file (under the base folder) is put there as well.
+        /// </summary>
+        internal static void ShipBesideTestHost(string named)
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            string target = named.Replace('\\', Path.DirectorySeparatorChar);
+            if (!File.Exists(target))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(Path.Combine(baseDir, target.Substring(baseDir.Length).TrimStart(Path.DirectorySeparatorChar)), target);
+            }
+        }
+
+        /// <summary>
+        /// Saves one paper through the model of its kind, reads it back in a new session and exports the batch's XML, checked
+        /// by its XSD, and its Word paper from the template of the given name.
+        /// </summary>
+        private string SaveReopenExport(Type modelType, object paper, string property, string value, string wordTemplate)
         {
             var batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01" };
             paper.GetType().GetProperty(property).SetValue(paper, value);
@@ -64,73 +83,84 @@ namespace Security.Tests.Claims
             string file = model.ExportXML(_dir + Path.DirectorySeparatorChar);
             Assert.True(File.Exists(file), file);
             Assert.Contains(value, File.ReadAllText(file));
+            ShipBesideTestHost(model.GetXSDFilePath());
+            Assert.Empty(model.ValidateXML(file));
+
+            ShipBesideTestHost(AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\" + wordTemplate);
+            string word = model.ExportWord(_dir + Path.DirectorySeparatorChar, "", "", "JALRERO Ha Noi");
+            Assert.True(File.Exists(word), word);
+            using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(word, false))
+            {
+                Assert.Contains(value, doc.MainDocumentPart.Document.InnerText, StringComparison.OrdinalIgnoreCase);
+                Assert.Contains("JALRERO Ha Noi", doc.MainDocumentPart.Document.InnerText);
+            }
             return file;
         }
 
         [Fact]
         public void DT01_DischargePaper_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT01_GRV_Model_595_Service), new JALRERO.Core595.Domain.GRV.GRV_NoiDung_595(), "HoTen", "Vu Van Vien");
+            SaveReopenExport(typeof(DT01_GRV_Model_595_Service), new JALRERO.Core595.Domain.GRV.GRV_NoiDung_595(), "HoTen", "Vu Van Vien", "D01-GRV");
         }
 
         [Fact]
         public void DT02_LeaveCertificate_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT02_GCN2_Model_595_Service), new JALRERO.Core595.Domain.GCN2.GCN2_NoiDung_595(), "HoTen", "Do Thi Nghi");
+            SaveReopenExport(typeof(DT02_GCN2_Model_595_Service), new JALRERO.Core595.Domain.GCN2.GCN2_NoiDung_595(), "HoTen", "Do Thi Nghi", "5180");
         }
 
         [Fact]
         public void DT05_TreatmentConfirmation_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT05_XNDT_Model_595_Service), new JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595(), "HoTen", "Ngo Van Dieu");
+            SaveReopenExport(typeof(DT05_XNDT_Model_595_Service), new JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595(), "HoTen", "Ngo Van Dieu", "595_XNDT");
         }
 
         [Fact]
         public void DT06_RecordSummary_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT06_TTBA_Model_595_Service), new JALRERO.Core595.Domain.TTBA.TTBA_NoiDung_595(), "HoTen", "Bui Thi Benh");
+            SaveReopenExport(typeof(DT06_TTBA_Model_595_Service), new JALRERO.Core595.Domain.TTBA.TTBA_NoiDung_595(), "HoTen", "Bui Thi Benh", "Report_Word/TTBA_Template_Word.docx");
         }
 
         [Fact]
         public void DT07_BirthRegistration_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT07_GKSTL_Model_595_Service), new JALRERO.Core595.Domain.GKSTL.GKSTL_NoiDung_595(), "HoTenMe", "Ha Thi Me");
+            SaveReopenExport(typeof(DT07_GKSTL_Model_595_Service), new JALRERO.Core595.Domain.GKSTL.GKSTL_NoiDung_595(), "HoTenMe", "Ha Thi Me", "GKSTL_595");
         }
 
         [Fact]
         public void DT03_BirthCertificate_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT03_GCS_Model_595_Service), new JALRERO.Core595.Domain.GCS.GCS_NoiDung_595(), "HoTenMe", "Nguyen Thi Me");
+            SaveReopenExport(typeof(DT03_GCS_Model_595_Service), new JALRERO.Core595.Domain.GCS.GCS_NoiDung_595(), "HoTenMe", "Nguyen Thi Me", "GCS");
         }
 
         [Fact]
         public void DT04_MedicalAssessment_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT04_GDYK_Model_595_Service), new JALRERO.Core595.Domain.GDYK.GDYK_NoiDung_595(), "SoGDYK", "GDYK-0042");
+            SaveReopenExport(typeof(DT04_GDYK_Model_595_Service), new JALRERO.Core595.Domain.GDYK.GDYK_NoiDung_595(), "SoGDYK", "GDYK-0042", "GDYK");
         }
 
         [Fact]
         public void DT08_DeathRegistration_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT08_GKTTL_Model_595_Service), new JALRERO.Core595.Domain.GKTTL.GKTTL_NoiDung_595(), "HoTen", "Tran Van Mat");
+            SaveReopenExport(typeof(DT08_GKTTL_Model_595_Service), new JALRERO.Core595.Domain.GKTTL.GKTTL_NoiDung_595(), "HoTen", "Tran Van Mat", "Thong_bao_mat_tich.doc");
         }
 
         [Fact]
         public void DT09_Adoption_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT09_NNC_Model_595_Service), new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595(), "SoTrichLuc", "TL-3198");
+            SaveReopenExport(typeof(DT09_NNC_Model_595_Service), new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595(), "SoTrichLuc", "TL-3198", "3198.html");
         }
 
         [Fact]
         public void DT10_SurrogacyAgreement_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT10_TTMTH_Model_595_Service), new JALRERO.Core595.Domain.TTMTH.TTMTH_NoiDung_595(), "ChungThuc", "CT-10");
+            SaveReopenExport(typeof(DT10_TTMTH_Model_595_Service), new JALRERO.Core595.Domain.TTMTH.TTMTH_NoiDung_595(), "ChungThuc", "CT-10", "D10-TS");
         }
 
         [Fact]
         public void DT11_SurrogacyHandOver_SavedWithItsBatchAndExported()
         {
-            SaveReopenExport(typeof(DT11_TDGDT_Model_595_Service), new JALRERO.Core595.Domain.TDGDT.TDGDT_NoiDung_595(), "TenVoNMTH", "Le Thi Vo");
+            SaveReopenExport(typeof(DT11_TDGDT_Model_595_Service), new JALRERO.Core595.Domain.TDGDT.TDGDT_NoiDung_595(), "TenVoNMTH", "Le Thi Vo", "TDGDT");
         }
     }
 }

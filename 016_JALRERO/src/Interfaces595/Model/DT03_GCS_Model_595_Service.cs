@@ -201,7 +201,7 @@ namespace JALRERO.Interfaces595.Model
                 Thang = DateTime.Now.Month.ToString(),
                 Nam = DateTime.Now.Year.ToString()
             };
-            exportOpenXMLGenerateWord.ExportWord(url, "", inforExportExcel, list);
+            exportOpenXMLGenerateWord.ExportWord(url, "GCS", inforExportExcel, list);
             return url;
         }
     }

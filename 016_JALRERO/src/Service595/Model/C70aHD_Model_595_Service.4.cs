@@ -15,6 +15,7 @@ namespace JALRERO.Service595.Model
         {
             string fileSuffix = "";
             string pathTemplate = @"Template\595\70a.HD\70A-HD.xls";
+            string nameSheet = "70A-HD"; // the template's sheet: a sheet name holds no backslash
             string result = string.Concat(path, "", NameToKhai ?? pathTemplate, fileSuffix);
             ExcelWrite excelWrite = new ExcelWrite();
             result = excelWrite.SaveAsAndRelease(result, string.Concat(pathTemplate, fileSuffix), "xls");
@@ -132,7 +133,7 @@ namespace JALRERO.Service595.Model
                 Type = LoaiImageExcel.ChuKySo.ToString(),
                 Path = pathChuKy
             };
-            excelWrite.WriteHead(result, pathTemplate, listThongTinKhac, barCode, chuKy, -1, null, false);
+            excelWrite.WriteHead(result, nameSheet, listThongTinKhac, barCode, chuKy, -1, null, false);
 
             TeamplateExcel templateChiTiet = new TeamplateExcel();
             templateChiTiet.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel { Key = _property_C70aHD_595_Model.NameProperty(x => x.STT_Str) });
@@ -223,8 +224,8 @@ namespace JALRERO.Service595.Model
                 listDieuChinh.Add(new C70aHD_595_Model());
             }
 
-            result = excelWrite.WriteList(result, pathTemplate, listChiTiet, templateChiTiet.DanhSachTeamplateExcel, 13, null, null);
-            result = excelWrite.WriteList(result, pathTemplate, listDieuChinh, templateDieuChinh.DanhSachTeamplateExcel, 18 + listChiTiet.Count() - 1, null, null);
+            result = excelWrite.WriteList(result, nameSheet, listChiTiet, templateChiTiet.DanhSachTeamplateExcel, 13, null, null);
+            result = excelWrite.WriteList(result, nameSheet, listDieuChinh, templateDieuChinh.DanhSachTeamplateExcel, 18 + listChiTiet.Count() - 1, null, null);
             return result;
         }
     }
