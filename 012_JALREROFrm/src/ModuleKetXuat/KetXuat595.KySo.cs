@@ -113,7 +113,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                         if (kyThanhCong)
                         {
                             hoSo.loi_da_ky_all_tokhai = EKy.ThanhCong;
-                            if (tongDungLuong > Convert.ToInt64(GioiHanDungLuongHoSo))
+                            if (tongDungLuong > TBXKUtil.DungLuongFileMax())
                             {
                                 hoSo.loi_ket_xuat = EKetXuat.VuotGioiHan;
                             }

@@ -55,7 +55,7 @@ namespace Security.Tests.Export
         }
 
         /// <summary>Database, container, catalogues, the logged-in unit and its e-service registration with the given serial.</summary>
-        private static string OpenProgram(string serial)
+        private static string OpenProgram(string serial, bool haNoi = false)
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             string password = (string)AppDomain.CurrentDomain.GetData("password");
@@ -66,7 +66,14 @@ namespace Security.Tests.Export
             if (!File.Exists(Path.Combine(baseDir, "translateResource_vi.json")))
                 File.WriteAllText(Path.Combine(baseDir, "translateResource_vi.json"), "[]");
             AppDomain.CurrentDomain.SetData("path", Path.Combine(baseDir, "Data"));
-            DataServicesTests.OpenProgramDatabase(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6"));
+            string db = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6");
+            DataServicesTests.OpenProgramDatabase(db);
+            if (haNoi)
+            {
+                // with the reference lists (Data\DanhMuc.sdb) as the start opens them: the Hà Nội envelope names the office
+                Bootstrapper.InitializeDanhMuc();
+                Bootstrapper.InitializeNhibernate(db);
+            }
 
             var message = new MessageReturn();
             string unit = ConnectGateway.DangNhap(GatewayFixture.User, password, ref message).to_chuc_id;
@@ -75,7 +82,8 @@ namespace Security.Tests.Export
             File.WriteAllText(signedForm, "<ToKhai/>");
             EnumMessageReturn sent;
             ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(registration)), signedForm, out sent);
-            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", MaSoThue = "0100000000", currentVersion = 1.0 });
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", MaSoThue = "0100000000", currentVersion = 1.0,
+                MaTinhThanh = haNoi ? "01" : null, XemGiaoDienCuHN = haNoi });
             return unit;
         }
 
@@ -153,6 +161,19 @@ namespace Security.Tests.Export
             return shown;
         }
 
+        /// <summary>The unit's transactions at the gateway, as the history FLichSuGiaoDich counts them on opening.</summary>
+        private static int TransactionsInTheHistory()
+        {
+            using (var history = new FLichSuGiaoDich())
+            using (var window = new Form())
+            {
+                window.Controls.Add(history);
+                window.Show();
+                history.LoadForm();
+                return ((TransactionPaging)typeof(FLichSuGiaoDich).GetField("_transactionPaging", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(history)).TotalRecord;
+            }
+        }
+
         [Fact]
         public void ExportScreen_SendsTheBatchSigned_AndTheHistoryListsTheTransaction()
         {
@@ -192,6 +213,76 @@ namespace Security.Tests.Export
                         Assert.Equal(Path.GetFileNameWithoutExtension(hoSo.fileExportSigned), sent.ten_file_ho_so);
                         Assert.Contains(history.ugDanhSach.Rows.Cast<UltraGridRow>(), r => r.ListObject == sent);
                     }
+                }
+            });
+        }
+
+        [Fact]
+        public void HaNoiUnit_TheMonthsBatchesTickedOnTheScreen_AreSignedSent_AndListedInTheHistory()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    string unit = OpenProgram(signing.Serial, true);
+                    // two D02-TS batches of the month, saved with data as the batch host saves them
+                    foreach (tkDotKeKhai dot in new[] { NewBatch(unit, "D02_TS_HN"), NewBatch(unit, "D02_TS_HN") })
+                    {
+                        dot.hasdata = true;
+                        IoC.Resolve<ItkDotKeKhaiService>().Update(dot);
+                        var d02 = new D02TS_Model_595_HNService(dot);
+                        WriteSchema(d02, string.Format(AnyXsd, "D02-TS"));
+                        var rows = (List<D02TS_LaoDong_595_HN_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                        {
+                            new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 }
+                        });
+                        rows[0].PA = "TM";
+                        string error;
+                        Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 1 }, null, out error), error);
+                    }
+
+                    int sentBefore = TransactionsInTheHistory();
+                    // the procedure catalogue is read once a process (KetXuatBaoCao_Model.dsThuTucGoc): the Hà Nội one, as a
+                    // Hà Nội unit's program reads it, and the other tests' one again after
+                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
+                    catalogue.SetValue(null, new List<ThuTuc>());
+                    List<HoSoModel> dossiers = null;
+                    List<string> shown;
+                    try
+                    {
+                        shown = AnsweringOk(() =>
+                        {
+                            using (var window = new Form())
+                            using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
+                            {
+                                window.Controls.Add(screen);
+                                window.Show();
+                                Application.DoEvents();
+                                var procedures = (UltraGrid)Field(screen, "ugThuTuc");
+                                typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
+                                    .Invoke(screen, new object[] { procedures, new ClickCellEventArgs(procedures.Rows.Cast<UltraGridRow>().Single().Cells["chon"]) });
+                                dossiers = (List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource;
+                                foreach (HoSoModel hoSo in dossiers)
+                                {
+                                    hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                                    hoSo.chon = true;
+                                    hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
+                                }
+                                typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                            }
+                        });
+                    }
+                    finally
+                    {
+                        catalogue.SetValue(null, new List<ThuTuc>());
+                    }
+
+                    Assert.Equal(2, dossiers.Count);
+                    Assert.All(dossiers, h => Assert.True(h.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown)));
+                    NHibernateSessionManager.Instance.CloseSessionOn(BaseService<LichSuGuiGiaoDich, Guid>.DefaultSessionFactoryConfigPath);
+                    Assert.All(dossiers, h => Assert.NotEmpty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(h.dot_ke_khai_id)));
+                    // the history pages through the unit's transactions at the gateway: both sends are there
+                    Assert.Equal(sentBefore + 2, TransactionsInTheHistory());
                 }
             });
         }
