@@ -13,7 +13,7 @@ namespace JALRERO.Core595.Model
             set { int no = 0; if (value != null && int.TryParse(value, out no)) { LoaiGiayTo = int.Parse(value); } }
         }
         public virtual Guid ID_PhuLuc_In_DB { get; set; }
-        public virtual List<TK1TS_ThanhVien_595_Model> ListThanhVien_595 { get; set; }
+        public virtual List<TK1TS_ThanhVien_595_Model> ListThanhVien_595 { get; set; } = new List<TK1TS_ThanhVien_595_Model>();
         public virtual bool da_sua { get; set; }
         
         public virtual Guid ID_LaoDong_Binding { get; set; }

@@ -54,6 +54,23 @@ namespace Security.Tests.Declarations
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
         }
 
+        /// <summary>
+        /// Puts the form's schema shipped under the test host's folder where its model names it. The host's folder has no
+        /// closing separator, so a name such as base + "SignService/…" lands beside it, where other tests write schemas of their own.
+        /// </summary>
+        internal static void ShipSchema(JALRERO.Service595.BaseModel model)
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string named = Path.GetFullPath(model.GetXSDFilePath().Replace('\\', Path.DirectorySeparatorChar));
+            string shipped = Path.GetFullPath(Path.Combine(baseDir, named.Substring(baseDir.Length).TrimStart(Path.DirectorySeparatorChar)));
+            Assert.True(File.Exists(shipped), shipped);
+            if (shipped != named)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(named));
+                File.Copy(shipped, named, true);
+            }
+        }
+
         [Fact]
         public void D01TS_RowsFromPersonnelAreSavedReloadedUpdatedAndExported()
         {
@@ -83,7 +100,10 @@ namespace Security.Tests.Declarations
             Assert.True(reopened.Update(null, saved, info, null, out message), message);
             NewSession();
 
-            string file = new D01TS_Model_595_Service(_dot).ExportXML(_dir + "D01-TS.xml");
+            var exporter = new D01TS_Model_595_Service(_dot);
+            string file = exporter.ExportXML(_dir);
+            ShipSchema(exporter);
+            Assert.Empty(exporter.ValidateXML(file));
             XDocument xml = XDocument.Load(file);
             Assert.Equal("Bảng kê thông tin", xml.Descendants("TenBangKe").Single().Value);
             var exported = xml.Descendants("ThongTin").ToDictionary(t => t.Element("HoTen").Value);
@@ -104,10 +124,35 @@ namespace Security.Tests.Declarations
 
             var reopened = new TK3TS_Model_595_Service(_dot);
             Assert.Equal("Công ty B", ((TK3TS_NoiDung_595)reopened.LoadInfo()).TenDonVi);
-            XDocument xml = XDocument.Load(reopened.ExportXML(_dir));
+            string file = reopened.ExportXML(_dir);
+            ShipSchema(reopened);
+            Assert.Empty(reopened.ValidateXML(file));
+            XDocument xml = XDocument.Load(file);
             Assert.Equal("TK3-TS", xml.Root.Name.LocalName);
             Assert.Equal("Đổi tên", xml.Root.Element("NoiDung").Element("NoiDung").Value);
             Assert.Single(xml.Root.Elements("NoiDung"));
+        }
+
+        [Fact]
+        public void TK1TS_RowsAreSavedReloadedAndExportedAsTheirSchemaWants()
+        {
+            var model = new TK1TS_Model_595_Service(_dot);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Ngô Văn Tâm", MasoJALRERO = "0100000041", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Đinh Thị Yến", MasoJALRERO = "0100000042", NgaySinh = "03/04/1992", GioiTinh = 0 },
+            });
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+            NewSession();
+
+            var reopened = new TK1TS_Model_595_Service(_dot);
+            Assert.Equal(2, ((List<TK1TS_LaoDong_595_Model>)reopened.LoadData("")).Count);
+            string file = reopened.ExportXML(_dir);
+            ShipSchema(reopened);
+            Assert.Empty(reopened.ValidateXML(file));
+            XDocument xml = XDocument.Load(file);
+            Assert.Equal(new[] { "ĐINH THỊ YẾN", "NGÔ VĂN TÂM" }, xml.Descendants("LaoDong").Select(l => l.Element("HoTen").Value).OrderBy(x => x));
         }
     }
 }

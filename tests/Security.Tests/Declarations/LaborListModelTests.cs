@@ -78,7 +78,11 @@ namespace Security.Tests.Declarations
             Assert.Equal(2, last.Count);
             Assert.Equal("Phương án TM.", last.Single(r => r.HoTen == "Nguyễn Văn An").Ghichu);
 
-            XDocument xml = XDocument.Load(new D02TS_Model_595_Service(_dot).ExportXML(_dir));
+            var exporter = new D02TS_Model_595_Service(_dot);
+            string file = exporter.ExportXML(_dir);
+            DeclarationModelTests.ShipSchema(exporter);
+            Assert.Empty(exporter.ValidateXML(file));
+            XDocument xml = XDocument.Load(file);
             var exported = xml.Descendants("LaoDong").ToDictionary(l => l.Element("HoTen").Value);
             Assert.Equal(2, exported.Count);
             Assert.Equal("TM", exported["Nguyễn Văn An"].Element("PA").Value);
@@ -150,7 +154,11 @@ namespace Security.Tests.Declarations
             NewSession();
             Assert.Equal(2, ((List<D05TS_LaoDong_595_Model>)new D05TS_Model_595_Service(_dot).LoadData("")).Count);
 
-            XDocument xml = XDocument.Load(new D05TS_Model_595_Service(_dot).ExportXML(_dir.TrimEnd(Path.DirectorySeparatorChar)));
+            var exporter = new D05TS_Model_595_Service(_dot);
+            string file = exporter.ExportXML(_dir.TrimEnd(Path.DirectorySeparatorChar));
+            DeclarationModelTests.ShipSchema(exporter);
+            Assert.Empty(exporter.ValidateXML(file));
+            XDocument xml = XDocument.Load(file);
             Assert.Equal("3", xml.Descendants("SoSoJALRERO").Single().Value);
             Assert.Equal(new[] { "1500000", "1500000" }, xml.Descendants("LaoDong").Select(l => l.Element("MucTien").Value));
 
@@ -202,6 +210,13 @@ namespace Security.Tests.Declarations
             Assert.False(again.Single(r => r.HoTen == "Hoàng Văn Nam").Tk1_Save);
             Assert.True(again.Single(r => r.HoTen == "Bùi Thị Lan").Tk1_Save);
             Assert.Equal(saved.Select(r => r.IDTk1).OrderBy(x => x), again.Select(r => r.IDTk1).OrderBy(x => x));
+
+            // The dossier exports D02-TS-TK1 through its own model, checked by the D02-TS schema.
+            var exporter = new D02TS_TK1TS_Model_595_Service(_dot);
+            string file = exporter.ExportXML(_dir);
+            DeclarationModelTests.ShipSchema(exporter);
+            Assert.Empty(exporter.ValidateXML(file));
+            Assert.Equal(2, XDocument.Load(file).Descendants("LaoDong").Count());
         }
     }
 }

@@ -230,7 +230,7 @@ namespace JALRERO.Interfaces595.Model
             xml.NoiDung.BangKe.ThongTin = new List<ThongTin>();
             // Thông tin
             ConvertProcess.ConvertParent<D01TS_ThongTin_595_Model, ThongTin>(lstThongTin, xml.NoiDung.BangKe.ThongTin);
-            string file = GenerateXML.WriteFile(xml, path);
+            string file = GenerateXML.WriteFile(xml, path + FileNameXSD + ".xml");
             return file;
         }
 

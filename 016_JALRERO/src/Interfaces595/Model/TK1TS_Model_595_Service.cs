@@ -396,7 +396,7 @@ namespace JALRERO.Interfaces595.Model
                 }
             }
             path = path + @"\";
-            var filePath = path;
+            var filePath = path + XSD_Path + ".xml";
             GenerateXML.WriteFile(tk1TS, filePath);
 
             return filePath;
