@@ -6,7 +6,7 @@ namespace JALRERO.Frm.Utils
     using System.Runtime.InteropServices;
     using System.Text;
 
-    public class IniFile
+    public partial class IniFile
     {
         private static IniFile Instance_IniFile = new IniFile(null);
         private string strFile;
@@ -26,8 +26,6 @@ namespace JALRERO.Frm.Utils
         public const string Allow_Verify_HN = "Allow_Verify_HN";
         private string sSection = Assembly.GetExecutingAssembly().GetName().Name;
 
-        [DllImport("kernel32", CharSet=CharSet.Unicode, EntryPoint="GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder returnedString, int size, string filePath);
         public static IniFile Instance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,8 +72,5 @@ namespace JALRERO.Frm.Utils
         {
             this.Write(null, null, Section ?? this.sSection);
         }
-
-        [DllImport("kernel32", CharSet=CharSet.Unicode, EntryPoint="WritePrivateProfileString")]
-        private static extern long WritePrivateProfileString(string section, string key, string value, string filePath);
     }
 }
