@@ -89,6 +89,12 @@ namespace Infragistics.Win.UltraWinEditors
         public bool AcceptsReturn { get { return Box.AcceptsReturn; } set { Box.AcceptsReturn = value; } }
         public bool AcceptsTab { get { return Box.AcceptsTab; } set { Box.AcceptsTab = value; } }
         public CharacterCasing CharacterCasing { get { return Box.CharacterCasing; } set { Box.CharacterCasing = value; } }
+        /// <summary>The space around the text box: Width on the left and right, Height above and below.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
 
         /// <summary>Raised when one of the editor's buttons is clicked inside a grid cell that uses it as its editor.</summary>
         public event EditorButtonEventHandler ButtonClick;

@@ -388,7 +388,7 @@ namespace Infragistics.Win.UltraWinGrid
             activeRow = row;
             activeCell = cell;
             DetailFollows(row);
-            if (row != oldRow && row != null) OnAfterRowActivate(EventArgs.Empty);
+            if (row != oldRow && row != null) { OnRowEnter(EventArgs.Empty); OnAfterRowActivate(EventArgs.Empty); }
             if (cell != oldCell && cell != null) OnAfterCellActivate(EventArgs.Empty);
         }
 
@@ -629,7 +629,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event RowEventHandler AfterRowInsert, AfterRowUpdate, AfterRowExpanded, AfterRowCollapsed;
         public event BeforeRowInsertEventHandler BeforeRowInsert;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
-        public event EventHandler AfterRowsDeleted, AfterRowActivate, AfterCellActivate, AfterEnterEditMode, AfterExitEditMode, AfterSelectChange;
+        public event EventHandler RowEnter, AfterRowsDeleted, AfterRowActivate, AfterCellActivate, AfterEnterEditMode, AfterExitEditMode, AfterSelectChange;
         public event CancelEventHandler BeforeCellDeactivate, BeforeEnterEditMode;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event BeforeUltraGridPerformActionEventHandler BeforePerformAction;
@@ -650,6 +650,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnAfterRowUpdate(RowEventArgs e) => AfterRowUpdate?.Invoke(this, e);
         protected virtual void OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) => BeforeRowsDeleted?.Invoke(this, e);
         protected virtual void OnAfterRowsDeleted(EventArgs e) => AfterRowsDeleted?.Invoke(this, e);
+        protected virtual void OnRowEnter(EventArgs e) => RowEnter?.Invoke(this, e);
         protected virtual void OnAfterRowActivate(EventArgs e) => AfterRowActivate?.Invoke(this, e);
         protected virtual void OnAfterCellActivate(EventArgs e) => AfterCellActivate?.Invoke(this, e);
         protected virtual void OnBeforeCellDeactivate(CancelEventArgs e) => BeforeCellDeactivate?.Invoke(this, e);
