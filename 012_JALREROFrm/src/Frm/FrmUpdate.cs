@@ -64,10 +64,10 @@ namespace JALRERO.Frm.Frm
                 try
                 {
                     khoiChayUpdateEnum = UpdateUtils.UpdateCheckVersion(
-                        "https://webapp.vendor.example/api/dotnet/program_update/update",
-                        "https://webapp.vendor.example/api/dotnet/download_program/",
-                        "vendor",
-                        "JALRERO",
+                        UpdateConst.LocalVersionAppAU,
+                        JALRERO.Frm.Utils.UpdateFrm.LinkCapNhat("linkXMLAU", UpdateConst.linkXMLAU),
+                        UpdateConst.LocalVersionApp,
+                        JALRERO.Frm.Utils.UpdateFrm.LinkCapNhat("linkXML", UpdateConst.linkXML),
                         out message);
                 }
                 catch (Exception ex)

@@ -36,6 +36,7 @@ namespace System
         public string DEFAULT_FOLDER = "SOLDALIX";
         public string DEFAULT_REGISTRY_PATH = "Software\\BackupSettings";
         public string REGISTRY_BACKUP_FOLDER_KEY = "BackupFolder";
+        private static readonly string DatabaseFileName = Path.GetFileName(global::JALRERO.Frm.AutoSQLiteHelper.DatabasePath);
 
         #endregion
 
@@ -77,6 +78,11 @@ namespace System
                     if (File.Exists(fileDbSqly))
                     {
                         zip.AddFile(fileDbSqly, "");
+                    }
+                    string fileDbChuongTrinh = Path.Combine(mainPath, DatabaseFileName); // CSDL nghiệp vụ của chương trình
+                    if (File.Exists(fileDbChuongTrinh))
+                    {
+                        zip.AddFile(fileDbChuongTrinh, "");
                     }
                     string xml = mainPath + "\\Xml";
                     if (File.Exists(xml))
@@ -156,6 +162,11 @@ namespace System
                 {
                     return "Giải nén không thành công!";
                 }                
+                string fileDbChuongTrinh = Path.Combine(targetUnzipPath, DatabaseFileName);
+                if (File.Exists(fileDbChuongTrinh))
+                {
+                    File.Copy(fileDbChuongTrinh, Path.Combine(mainPath, DatabaseFileName), true);
+                }
                 if (File.Exists(targetUnzipPath + "\\db//smarty.db"))
                 {
 
@@ -184,7 +195,7 @@ namespace System
                         CopyFolder(targetUnzipPath + "\\db", (mainPath + "\\db"));
                     }                    
                 }
-                else
+                else if (!File.Exists(fileDbChuongTrinh))
                     return "File backup không chứa dử liệu hệ thống!";
 
             }

@@ -7,6 +7,14 @@ namespace JALRERO.Frm.Utils
 {
     public class UpdateFrm
     {
+        /// <summary>
+        /// Danh sách phiên bản trên máy chủ cập nhật: appSetting cùng tên (như AutoUpdateJALRERO.exe.config), không có thì UpdateConst
+        /// </summary>
+        internal static string LinkCapNhat(string key, string macDinh)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[key] ?? macDinh;
+        }
+
         public static KhoiChayUpdateEnum CapNhatPhanMem(bool auto = true)
         {
             try
@@ -18,7 +26,7 @@ namespace JALRERO.Frm.Utils
                     return KhoiChayUpdateEnum.UPDATE_NONE;
                 }
                 string msg = "";
-                TrangThaiUpdateEnum trangThaiUpdateEnum = UpdateUtils.UpdateCheckVersion(UpdateConst.LocalVersionAppAU, UpdateConst.linkXMLAU, UpdateConst.LocalVersionApp, UpdateConst.linkXML, out msg);
+                TrangThaiUpdateEnum trangThaiUpdateEnum = UpdateUtils.UpdateCheckVersion(UpdateConst.LocalVersionAppAU, LinkCapNhat("linkXMLAU", UpdateConst.linkXMLAU), UpdateConst.LocalVersionApp, LinkCapNhat("linkXML", UpdateConst.linkXML), out msg);
                 if (StringUtil.IsNotNull(msg))
                 {
                     ZMessageNotify.OkStop(msg, "Thông báo");
