@@ -87,6 +87,42 @@ namespace Security.Tests.Declarations
         }
 
         [Fact]
+        public void D02TS_HN_ExcelExport_WritesTheUnitTheRowsOfTheirGroupAndEveryRowOnTheSmsSheet()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var model = new D02TS_Model_595_HNService(_dot);
+                var rows = (List<D02TS_LaoDong_595_HN_Model>)model.ConvertNhanSu(TwoEmployees());
+                rows.ForEach(r => { r.PA = "TM"; r.Loai = 1; r.TienLuong = 5000000d; });
+                rows[1].Loai = 10;
+                string message;
+                Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out message), message);
+
+                string file = model.ExportExcel(_dir, "", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội");
+                Assert.False(string.IsNullOrEmpty(file));
+                using (var stream = File.OpenRead(file))
+                {
+                    var book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                    var list = book.GetSheet("D02-TS");
+                    Assert.Equal("Công ty thử nghiệm", list.GetRow(1).GetCell(0).StringCellValue);
+                    // title lines [A], [B], then the rows of group 1 only, numbered from 1
+                    Assert.Equal(new[] { "[A]", "[B]" }, new[] { list.GetRow(11).GetCell(0).StringCellValue, list.GetRow(12).GetCell(0).StringCellValue });
+                    Assert.Equal("1", list.GetRow(13).GetCell(0).StringCellValue);
+                    Assert.Equal("Nguyễn Văn An", list.GetRow(13).GetCell(1).StringCellValue);
+                    Assert.Equal(5000000d, list.GetRow(13).GetCell(4).NumericCellValue);
+                    Assert.Equal("[C]", list.GetRow(14).GetCell(0).StringCellValue);
+                    var sms = book.GetSheet("SMS");
+                    Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, new[] { sms.GetRow(1).GetCell(1).StringCellValue, sms.GetRow(2).GetCell(1).StringCellValue }.OrderBy(x => x));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void D02TS_TK1_HN_EachRowIsSavedWithItsTk1Row_AndReloadedTogether()
         {
             var model = new D02TS_TK1TS_Model_595_HNService(_dot);

@@ -26,28 +26,30 @@ namespace JALRERO.Interfaces595.Model
 
                 // event trước khi xuất dữ liệu
                 excelWrite.Reading += excelWrite_Reading;
+#if D02TS_HN_CUSTOM_TEMPLATE
                 result = excelWrite.WriteTeamplateCustomV1(result, GetResource(AssemplyResource.Name_CustomV2, assemplyName));
+#endif
 
                 List<D02TS_LaoDong_595_HN_ModelExcel> listTemplate = new List<D02TS_LaoDong_595_HN_ModelExcel>();
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[A]", LaoDong_MA_NHOM = "Lao động và quỹ lương năm trước liền kề", Loai = (int)InFoLaoDong_591.TieuDe });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[B]", LaoDong_MA_NHOM = "Công việc nặng nhọc, độc hại, nguy hiểm", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_DonVi });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[C]", LaoDong_MA_NHOM = "Công việc khác", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "", LaoDong_MA_NHOM = "Cộng nhóm 1", Loai = (int)InFoLaoDong_591.LaoDong_CongTong });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[D]", LaoDong_MA_NHOM = "Kế hoạch năm nay", Loai = (int)InFoLaoDong_591.TieuDe });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[F]", LaoDong_MA_NHOM = "Công việc nặng nhọc, độc hại, nguy hiểm", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN_27_7 });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[G]", LaoDong_MA_NHOM = "Công việc khác", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN_27_8 });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[H]", LaoDong_MA_NHOM = "Chức vụ điều hành", Loai = (int)InFoLaoDong_591.TieuDe });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "[E]", Loai = (int)InFoLaoDong_591.LaoDong_CongNhom1 });
-                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT = "", LaoDong_MA_NHOM = "Tổng số (A+B+D)", Loai = (int)InFoLaoDong_591.LaoDong });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[A]", HoTen = "Lao động và quỹ lương năm trước liền kề", Loai = (int)InFoLaoDong_591.TieuDe });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[B]", HoTen = "Công việc nặng nhọc, độc hại, nguy hiểm", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_DonVi });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[C]", HoTen = "Công việc khác", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "", HoTen = "Cộng nhóm 1", Loai = (int)InFoLaoDong_591.LaoDong_CongTong });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[D]", HoTen = "Kế hoạch năm nay", Loai = (int)InFoLaoDong_591.TieuDe });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[F]", HoTen = "Công việc nặng nhọc, độc hại, nguy hiểm", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN_27_7 });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[G]", HoTen = "Công việc khác", Loai = (int)InFoLaoDong_591.LaoDong_TieuDe_NhomCVNN });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[E]", Loai = (int)InFoLaoDong_591.TieuDe_NhomCVNN_27_8 });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[H]", HoTen = "Chức vụ điều hành", Loai = (int)InFoLaoDong_591.TieuDe });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "[E]", Loai = (int)InFoLaoDong_591.LaoDong_CongNhom1 });
+                listTemplate.Add(new D02TS_LaoDong_595_HN_ModelExcel() { STT_str = "", HoTen = "Tổng số (A+B+D)", Loai = (int)InFoLaoDong_591.LaoDong });
                 // Lấy danh sách lao động
                 var result__ = (List<D02TS_LaoDong_595_HN_Model>)LoadData("",false);
                 var listData_phuluc = ObjectUtil.CloneObject(result__);
                 List<D02TS_LaoDong_595_HN_Model> listExcel = new List<D02TS_LaoDong_595_HN_Model>();
-                Logging.Info("Hàm ExportExcel bắt đầu");
+                LogFile.LogToFile(LogFileType.HISTORY, "Hàm ExportExcel bắt đầu", "");
                 if (result__ != null && result__.Any())
                 {
                     foreach (D02TS_LaoDong_595_HN_ModelExcel itemTeamplate__ in listTemplate)
@@ -72,7 +74,7 @@ namespace JALRERO.Interfaces595.Model
                                     int STT = 1;
                                     foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom1_KheUoc).ToList())
                                     {
-                                        item.STT = STT.ToString();
+                                        item.STT_str = STT.ToString();
 
                                         var itemExcel = new D02TS_LaoDong_595_HN_ModelExcel();
                                         ConvertProcess.ConvertOneParent<D02TS_LaoDong_595_HN_Model, D02TS_LaoDong_595_HN_ModelExcel>(item, itemExcel);
@@ -95,7 +97,7 @@ namespace JALRERO.Interfaces595.Model
                                     int STT = 1;
                                     foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom2_KheUoc).ToList())
                                     {
-                                        item.STT = STT.ToString();
+                                        item.STT_str = STT.ToString();
                                         var itemExcel = new D02TS_LaoDong_595_HN_ModelExcel();
                                         ConvertProcess.ConvertOneParent<D02TS_LaoDong_595_HN_Model, D02TS_LaoDong_595_HN_ModelExcel>(item, itemExcel);
                                         AddStyleSo(itemExcel, x => x.TienLuong);
@@ -117,7 +119,7 @@ namespace JALRERO.Interfaces595.Model
                                     int STT = 1;
                                     foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom3_KheUoc).ToList())
                                     {
-                                        item.STT = STT.ToString();
+                                        item.STT_str = STT.ToString();
 
                                         if (item.TienLuong_DK != null)
                                             item.TienLuong = item.TienLuong_DK;
@@ -146,7 +148,7 @@ namespace JALRERO.Interfaces595.Model
                                     int STT = 1;
                                     foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom4_KheUoc).ToList())
                                     {
-                                        item.STT = STT.ToString();
+                                        item.STT_str = STT.ToString();
 
                                         var itemExcel = new D02TS_LaoDong_595_HN_ModelExcel();
                                         ConvertProcess.ConvertOneParent<D02TS_LaoDong_595_HN_Model, D02TS_LaoDong_595_HN_ModelExcel>(item, itemExcel);
@@ -168,7 +170,7 @@ namespace JALRERO.Interfaces595.Model
                                     int STT = 1;
                                     foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom5_KheUoc).ToList())
                                     {
-                                        item.STT = STT.ToString();
+                                        item.STT_str = STT.ToString();
                                         var itemExcel = new D02TS_LaoDong_595_HN_ModelExcel();
                                         ConvertProcess.ConvertOneParent<D02TS_LaoDong_595_HN_Model, D02TS_LaoDong_595_HN_ModelExcel>(item, itemExcel);
                                         AddStyleSo(itemExcel, x => x.TienLuong);
@@ -235,30 +237,30 @@ namespace JALRERO.Interfaces595.Model
                     var dNTeamPlate = TeamPlate_TNHS(pathBarCode, pathChuKy, tenDonVi, maDonVi, diaChi, nguoiKy, tenTinhThanh);
                     result = excelWrite.WriteHead(result, Name_Head, dNTeamPlate.GetHeader());
 
-                    Logging.Info("Hàm ExportExcel bắt đầu ghi file excel");
+                    LogFile.LogToFile(LogFileType.HISTORY, "Hàm ExportExcel bắt đầu ghi file excel", "");
                     result = excelWrite.WriteList(result, Name_Head,
-                        listExcel, dNTeamPlate.DanhSachTeamplateExcel, 12, dNTeamPlate.BarCodeImage, dNTeamPlate.QRCodeImage);
+                        listExcel, dNTeamPlate.DanhSachTeamplateExcel, 12, dNTeamPlate.Barcode, dNTeamPlate.ChuKy);
 
                     dNTeamPlate = Teamplate_SMS();
 
-                    Logging.Info("Hàm ExportExcel bắt đầu ghi file excel");
+                    LogFile.LogToFile(LogFileType.HISTORY, "Hàm ExportExcel bắt đầu ghi file excel", "");
                     result = excelWrite.WriteList(result, Name_LaoDong_Tim_Viec_Nhieu_Hon_2_Don_Vi,
-                        listData_phuluc, dNTeamPlate.DanhSachTeamplateExcel, 2, dNTeamPlate.BarCodeImage, dNTeamPlate.QRCodeImage);
+                        listData_phuluc, dNTeamPlate.DanhSachTeamplateExcel, 2, dNTeamPlate.Barcode, dNTeamPlate.ChuKy);
 
                     // Xuất phụ lục
                     var d_LaoDong_PhuLuc = result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom1_KheUoc
                     || x.Loai == (int)TeamplateLaoDong.Nhom2_KheUoc
                     || x.Loai == (int)TeamplateLaoDong.Nhom3_KheUoc
                     || x.Loai == (int)TeamplateLaoDong.Nhom4_KheUoc
-                    || x.Loai == (int)TeamplateLaoDong.Nhom5_KheUoc).ToDictionary(x => (int)x.Loai, x => x.D02TS_ID);
+                    || x.Loai == (int)TeamplateLaoDong.Nhom5_KheUoc).ToDictionary(x => result__.IndexOf(x) + 1, x => x.IDTk1);
                     var listPhuLuc = new NsLaoDongModel_Service().GetListPhuLuc(d_LaoDong_PhuLuc);
                     if (listPhuLuc != null && listPhuLuc.Count() > 0)
                     {
                         dNTeamPlate = Teamplate_PhuLuc();
 
-                        Logging.Info("Hàm ExportExcel bắt đầu ghi file excel phụ lục");
+                        LogFile.LogToFile(LogFileType.HISTORY, "Hàm ExportExcel bắt đầu ghi file excel phụ lục", "");
                         result = excelWrite.WriteList(result, Name_LaoDong_Tim_Viec_Nhieu_Hon_4_Don_Vi,
-                            listPhuLuc, dNTeamPlate.DanhSachTeamplateExcel, 2, dNTeamPlate.BarCodeImage, dNTeamPlate.QRCodeImage);
+                            listPhuLuc, dNTeamPlate.DanhSachTeamplateExcel, 2, dNTeamPlate.Barcode, dNTeamPlate.ChuKy);
                     }
 
                     return result;
@@ -268,7 +270,7 @@ namespace JALRERO.Interfaces595.Model
             }
             catch (Exception ex)
             {
-                Logging.Info(ex, LogFileType.Errol);
+                LogFile.LogExceptionToFile(ex, LogFileType.Error);
                 return "";
             }
 

@@ -26,31 +26,31 @@ namespace JALRERO.Interfaces595.Model
             DictonaryWriteExcel dictonaryWriteExcel = new DictonaryWriteExcel();
             if (hsMau.Loai == 0 || hsMau.Loai == 34 || hsMau.Loai == 12)
             {
-                dictonaryWriteExcel.ColIsTitle = true;
+                dictonaryWriteExcel.Bold = true;
             }
             else if (hsMau.Loai == 6)
             {
-                dictonaryWriteExcel.IsBold = true;
+                dictonaryWriteExcel.Bold = true;
             }
-            dictonaryWriteExcel.NameProperty = this.S9fAuhFxAC.NameProperty((D02TS_LaoDong_595_HN_Model d02TSView) => d02TSView.STT_str);
+            dictonaryWriteExcel.NameProperty = this.d02PropertyDefault.NameProperty((D02TS_LaoDong_595_HN_Model d02TSView) => d02TSView.STT_str);
             hsMau.style_excel.Add(dictonaryWriteExcel);
 
             DictonaryWriteExcel dictonaryWriteExcel2 = ObjectUtil.CloneObject<DictonaryWriteExcel>(dictonaryWriteExcel);
-            dictonaryWriteExcel2.NameProperty = this.S9fAuhFxAC.NameProperty((D02TS_LaoDong_595_HN_Model d02TSView) => d02TSView.HoTen);
+            dictonaryWriteExcel2.NameProperty = this.d02PropertyDefault.NameProperty((D02TS_LaoDong_595_HN_Model d02TSView) => d02TSView.HoTen);
             hsMau.style_excel.Add(dictonaryWriteExcel2);
 
             if (hsMau.Loai == 0)
             {
                 foreach (var item in d02Excel.DanhSachTeamplateExcel)
                 {
-                    if (hsMau.style_excel.Any(c => c.NameProperty == item.NameProperty && c.GetParentCession() == item.GetParentCession()))
+                    if (hsMau.style_excel.Any(c => c.NameProperty == item.NameProperty))
                     {
-                        hsMau.style_excel.FirstOrDefault(c => c.NameProperty == item.NameProperty && c.GetParentCession() == item.GetParentCession()).ColIsTitle = true;
+                        hsMau.style_excel.FirstOrDefault(c => c.NameProperty == item.NameProperty).Bold = true;
                         continue;
                     }
                     DictonaryWriteExcel dictonaryWriteExcel3 = new DictonaryWriteExcel();
                     dictonaryWriteExcel3.NameProperty = item.NameProperty;
-                    dictonaryWriteExcel3.ColIsTitle = true;
+                    dictonaryWriteExcel3.Bold = true;
                     hsMau.style_excel.Add(dictonaryWriteExcel3);
                 }
             }
@@ -85,11 +85,11 @@ namespace JALRERO.Interfaces595.Model
                     {
                         if (float.Parse(tValue.ToString()) % 1 == 0)
                         {
-                            item.Style = StyleExcel.STYLE_MONNEY;
+                            item.Style = StyleExcel.DangSoNguyen;
                         }
                         else
                         {
-                            item.Style = StyleExcel.Decimal_2_Number;
+                            item.Style = StyleExcel.DangHeSo;
                         }
                     }
                     else

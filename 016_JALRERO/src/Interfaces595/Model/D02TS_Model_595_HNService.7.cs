@@ -14,149 +14,126 @@ namespace JALRERO.Interfaces595.Model
             D02Excel phuluc = new D02Excel();
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.STT),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.NguoiThamGia),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Hoten_Chuho),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Maho_Giadinh),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.DienThoai),
-                                           Total = ""
 
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                Key = model_phulucPropertyDefault.NameProperty
                     (p => p.LoaiGiayTo_),
-                Total = ""
             });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                Key = model_phulucPropertyDefault.NameProperty
                     (p => p.SoGiayTo),
-                Total = ""
             });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.MaTinh),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.MaHuyen),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
                                            Key =
-                                               PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                               model_phulucPropertyDefault.NameProperty
                                                (P => P.MaXa),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.MaThon),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                Key = model_phulucPropertyDefault.NameProperty
                     (p => p.HoTen),
-                Total = ""
             });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.MasoJALRERO),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
             {
-                Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                Key = model_phulucPropertyDefault.NameProperty
                     (p => p.SoSoJALRERO),
-                Total = ""
             });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.NgaySinh),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.CCNS_),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
                                            Key =
-                                               PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                               model_phulucPropertyDefault.NameProperty
                                                (p => p.GioiTinh_),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Matinh_KS),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Mahuyen_KS),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Maxa_KS),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.MoiQuanHe),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.CMND),
-                                           Total = ""
                                        });
             phuluc.DanhSachTeamplateExcel.Add(new DictonaryWriteExcel()
                                        {
-                                           Key = PropertyDefault<JALRERO.Core595.Model.PhuLuc_TK1TS_Model>.Property
+                                           Key = model_phulucPropertyDefault.NameProperty
                                (p => p.Ghichu),
-                                           Total = ""
                                        });
             int number = 0;
             foreach (var item in phuluc.DanhSachTeamplateExcel)
             {
-                SetTemplateIndex(item, number++);
+                item.Index = number++;
             }
             return phuluc;
         }

@@ -120,11 +120,13 @@ namespace JALRERO.Interfaces595.Model
         }
 
         #endregion
+#endif
 
         public void excelWrite_Reading(object obj, WriteExcelEventArgs e)
         {
 
         }
+#if D02TS_HN_EXCEL
 
         public string CamKetTraThe(string path, string pathBarCode, string pathChuKy, string tenDonVi, string maDonVi, string diaChi, string nguoiKy, string tenTinhThanh, string tenCQBHXH)
         {
