@@ -6,18 +6,11 @@ using System.Reflection;
 
 namespace System
 {
-    public class IniFile
+    public partial class IniFile
     {
         private String m_EXEPath;
         private string DefaultSec;
 
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern long WritePrivateProfileString(string Section,
-            string Key, string Value, string FilePath);
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern int GetPrivateProfileString(string Section,
-                 string Key, string Default,
-                 StringBuilder RetVal, int Size, string FilePath);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IniFile(String IniPath = null)
