@@ -77,7 +77,7 @@ namespace JALRERO.Frm.ModuleDungChung
             {
                 string textSearch = this.txtTextSearch.Text.Trim().ToLower();
                 textSearch = textSearch.UnsignString("");
-                string selectedValue = cbxLoaiDanhMuc.SelectedIndex.ToString();
+                string selectedValue = ((ListItem)cbxLoaiDanhMuc.SelectedItem).Value;
                 if (selectedValue == "T")
                 {
                     TraCuuTinh(textSearch);
@@ -299,7 +299,7 @@ namespace JALRERO.Frm.ModuleDungChung
         private void cbxLoaiDanhMuc_SelectedIndexChanged(object sender, EventArgs e)
         {
             var cbxLoaiDanhMuc = (System.Windows.Forms.ComboBox)sender;
-            string selectedValue = cbxLoaiDanhMuc.SelectedIndex.ToString();
+            string selectedValue = ((ListItem)cbxLoaiDanhMuc.SelectedItem).Value;
             ListItem selectedItem = (ListItem)cbxLoaiDanhMuc.SelectedItem;
             lblTenDanhMuc.Text = "DANH MỤC " + selectedItem.Text.ToUpper();
             switch (selectedValue)

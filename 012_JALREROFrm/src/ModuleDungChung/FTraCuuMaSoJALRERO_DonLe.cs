@@ -71,7 +71,7 @@ namespace JALRERO.Frm.ModuleDungChung
             }
 
             cboGioiTinh.ValueList = UIValueList.GetValueListEnum<GioiTinh>(0);
-            UICombo.SetDataSource<dmTinh>(cbbTinh, IoC.Resolve<IdmTinhService>().GetAll(), "Value", "Display");
+            UICombo.SetDataSource<dmTinh>(cbbTinh, IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
 
             cbbTinh.SelectionChanged += cbbTinh_SelectionChanged;
             cbbHuyen.SelectionChanged += CbbHuyen_SelectionChanged;
@@ -137,7 +137,7 @@ namespace JALRERO.Frm.ModuleDungChung
             {
                 return;
             }
-            UICombo.SetDataSource<dmHuyen>(cbbHuyen, IoC.Resolve<IdmHuyenService>().GetListByMa(cbbTinh.Value.ToString()), "Value", "Display");
+            UICombo.SetDataSource<dmHuyen>(cbbHuyen, IoC.Resolve<IdmHuyenService>().GetListByMa(cbbTinh.Value.ToString()), "ma", "ten");
         }
 
         private void CbbHuyen_SelectionChanged(object sender, EventArgs e)
@@ -148,7 +148,7 @@ namespace JALRERO.Frm.ModuleDungChung
             {
                 return;
             }
-            UICombo.SetDataSource<dmXa>(cbbXa, IoC.Resolve<IdmXaService>().GetListByMa(cbbTinh.Value.ToString(), cbbHuyen.Value.ToString()), "Value", "Display");
+            UICombo.SetDataSource<dmXa>(cbbXa, IoC.Resolve<IdmXaService>().GetListByMa(cbbTinh.Value.ToString(), cbbHuyen.Value.ToString()), "ma", "ten");
         }
 
 

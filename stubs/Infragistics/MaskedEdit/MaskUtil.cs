@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         {
             string m = StripTokens(mask);
             if (m == "{DATE}" || m == "{date}") return true;
-            return m.Length > 0 && Regex.IsMatch(m, @"^[dmyhs/:\-. ]+$") && Regex.IsMatch(m, "d|m|y");
+            return m.Length > 0 && Regex.IsMatch(m, @"^[dmMyhs/:\-. ]+$") && Regex.IsMatch(m, "d|m|y");
         }
 
         /// <summary>Digits before and after the decimal mark, whether the integer part is grouped, whether a sign is allowed.</summary>
@@ -133,7 +133,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 {
                     case '\\': if (i + 1 < m.Length) { sb.Append('\\').Append(m[++i]); } break;
                     case 'n': case '#': sb.Append('9'); break;
-                    case 'd': case 'm': case 'y': case 'h': case 's': sb.Append('0'); break;
+                    case 'd': case 'm': case 'M': case 'y': case 'h': case 's': sb.Append('0'); break;
                     case 'c': sb.Append('C'); break;
                     case 'C': sb.Append('&'); break;
                     case 'a': sb.Append('a'); break;

@@ -4,8 +4,22 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Castle.Core.Resource;
+using Castle.Windsor;
+using Castle.Windsor.Configuration.Interpreters;
+using FX.Core;
 using GatewayServer;
+using Infragistics.Win.UltraWinEditors;
+using JALRERO;
 using JALRERO.Frm;
+using JALRERO.Frm.Frm;
+using JALRERO.Frm.ModuleDungChung;
+using JALRERO.Frm.ModuleHeThong;
 using JALRERO.Utils;
 using LookupServer;
 using TraCuuMaSoJalreroTheoTieuChi;
@@ -34,7 +48,7 @@ namespace Security.Tests.Registration
             gateway = new GatewayHost("http://127.0.0.1:" + FreePort() + "/Services/", store);
             c12 = new C12Host("http://127.0.0.1:" + FreePort() + "/C12/", new List<Dictionary<string, object>>
             {
-                new Dictionary<string, object> { { "ma_huyen", "00101" }, { "ma_don_vi", "TA0001A" }, { "thang", "12" }, { "nam", "2026" }, { "MaDonVi", "TA0001A" }, { "SoTien", 12500000 } }
+                new Dictionary<string, object> { { "ma_huyen", "001" }, { "ma_don_vi", "TA0001A" }, { "thang", "12" }, { "nam", "2024" }, { "MaDonVi", "TA0001A" }, { "SoTien", 12500000 } }
             });
             string config = Path.Combine(folder, "client.config");
             File.WriteAllText(config,
@@ -141,10 +155,147 @@ namespace Security.Tests.Registration
         {
             lookups.Run(() =>
             {
-                DataTable notice = API_Service.GetC12("00101", "TA0001A", "12", "2026");
+                DataTable notice = API_Service.GetC12("001", "TA0001A", "12", "2024");
                 Assert.Equal(1, notice.Rows.Count);
                 Assert.Equal("TA0001A", notice.Rows[0]["MaDonVi"]);
-                Assert.Null(API_Service.GetC12("00101", "TA0001A", "11", "2026"));
+                Assert.Null(API_Service.GetC12("001", "TA0001A", "11", "2024"));
+            });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Behind the login (the unit's context, IoC's lists as the program loads them), opens a menu entry of the main window
+        /// on an STA thread; each screen it shows goes once to the step, each message box is answered and its text kept.
+        /// </summary>
+        private static string FromMainWindow(string entry, Action<Form> step)
+        {
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(Path.Combine(Path.GetTempPath(), "lookup-" + Guid.NewGuid().ToString("N") + ".v6"));
+            XElement castle = XDocument.Load(typeof(Bootstrapper).Assembly.Location + ".config").Root.Element("castle");
+            IoC.Initialize(new WindsorContainer(new XmlInterpreter(new StaticContentResource(castle.ToString()))));
+            // the provinces are read from Json beside the program's .config (here the client's, in the fixture's folder)
+            string provinces = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "Json", "dmTinh");
+            Directory.CreateDirectory(Path.GetDirectoryName(provinces));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Json", "dmTinh"), provinces, true);
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", MaCQBHXH = "00101", MaTinhThanh = "01" });
+            string messages = "";
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var seen = new List<Form>();
+                using (var main = new FMainNew())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && f != main && !(f is FLoading1) && !seen.Contains(f)).ToList())
+                        {
+                            if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                messages += string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + "\n";
+                                f.Controls.OfType<Button>().First().PerformClick();
+                                continue;
+                            }
+                            seen.Add(f);
+                            Form screen = f; // worked outside the tick, so that the boxes it shows are answered
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                try { step(screen); } catch (Exception ex) { error = error ?? ex; }
+                                screen.Close();
+                            }));
+                        }
+                    };
+                    timer.Start();
+                    main.ChonChucNang(entry);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the screen did not finish");
+            if (error != null) throw new Exception(error + "\n" + messages);
+            return messages;
+        }
+
+        [Fact]
+        public void SickLeaveScreen_ShowsTheCertificateOnRecord_AndItsMessageForAnUnknownOne()
+        {
+            lookups.Run(() =>
+            {
+                var names = new List<string>();
+                string messages = FromMainWindow("11182", screen =>
+                {
+                    foreach (string serial in new[] { "GCN0001", "GCN9999" })
+                    {
+                        Field<RadioButton>(screen, "rdSoSeri").Checked = true;
+                        Field<UltraTextEditor>(screen, "txtMaSoJALRERO").Text = "0123456789";
+                        Field<UltraTextEditor>(screen, "txtSoSeri").Text = serial;
+                        try { Click(screen, "btnTraCuu_Click"); } catch (TargetInvocationException) { } // an unknown one is thrown on after its message
+                        names.Add(Field<Label>(screen, "lblHoTen").Text);
+                    }
+                });
+                Assert.Equal(new[] { "NGUYỄN VĂN AN", "" }, names);
+                Assert.Contains("[282588]", messages);
+            });
+        }
+
+        [Fact]
+        public void C12Screen_ShowsTheUnitsNoticeOfTheMonth_AndItsMessageForAMonthWithout()
+        {
+            lookups.Run(() =>
+            {
+                var rows = new List<int>();
+                string messages = FromMainWindow("528719747", screen =>
+                {
+                    foreach (string month in new[] { "12", "11" })
+                    {
+                        Field<ComboBox>(screen, "cbThang").Text = month;
+                        Field<ComboBox>(screen, "cbNam").Text = "2024";
+                        Field<DataGridView>(screen, "dg").DataSource = null;
+                        Click(screen, "print");
+                        rows.Add(Field<DataGridView>(screen, "dg").Rows.Count);
+                    }
+                });
+                Assert.Equal(new[] { 1, 0 }, rows);
+                Assert.Contains("No data found.", messages);
+            });
+        }
+
+        /// <summary>
+        /// Only a person not on record: the Infragistics stand-in's masked edit takes the screen's date mask "dd/MM/yyyy" (upper-case
+        /// MM) as literals, so a birth date typed there can't reach the gateway whole.
+        /// </summary>
+        [Fact]
+        public void SingleInsuredNumberScreen_FromTheHouseholdLookUp_GivesItsMessageForAPersonNotOnRecord()
+        {
+            lookups.Run(() =>
+            {
+                string number = null;
+                string messages = FromMainWindow("121", screen =>
+                {
+                    if (screen is FTraCuuHoGiaDinh)
+                    {
+                        Click(screen, "btnTraCuuMaSoDRAROLORTheoTieuChi_Click");
+                        return;
+                    }
+                    Field<UltraTextEditor>(screen, "txtHoVaTen").Text = "Trần Thị Bình";
+                    Field<global::Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(screen, "txtNgaySinh").Text = "01/02/1990";
+                    Field<UltraComboEditor>(screen, "cbbTinh").Value = "01";
+                    Field<UltraComboEditor>(screen, "cbbHuyen").Value = "001";
+                    Field<UltraComboEditor>(screen, "cbbXa").Value = "00001";
+                    Click(screen, "BtnTraCuu_Click");
+                    number = Field<UltraTextEditor>(screen, "txtMaJALRERO").Text;
+                });
+                Assert.Equal("", number);
+                Assert.Contains("Thông tin chưa chính xác.", messages);
             });
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -10,11 +11,15 @@ using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
+using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using JALRERO.Frm;
 using JALRERO.Frm.Frm;
+using JALRERO.Frm.ModuleDungChung;
+using JALRERO.Frm.ModuleHeThong;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
+using JALRERO.Utils.View;
 using Security.Tests.Gateway;
 using Security.Tests.Signing;
 using Xunit;
@@ -75,7 +80,7 @@ namespace Security.Tests.Registration
                 {
                     timer.Tick += (s, e) =>
                     {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FDangKyNgung_HN) && !(f is FDangKySDThayDoi_HN) && !(f is FLoading1)).ToList())
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && !(f is FDangKySD_HN) && !(f is FDangKyNgung_HN) && !(f is FDangKySDThayDoi_HN) && !(f is FLoading1) && !(f is FTraCuuMa)).ToList())
                         {
                             messages += string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
                             Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")
@@ -196,6 +201,86 @@ namespace Security.Tests.Registration
             });
         }
 
+        /// <summary>Files the stop of the unit's registration through the stop screen.</summary>
+        private static string Stop()
+        {
+            return OnScreenThread(() =>
+            {
+                using (var form = new FDangKyNgung_HN())
+                {
+                    Assert.Equal(Environment.GetEnvironmentVariable(SerialVariable), Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
+                    Field<UltraTextEditor>(form, "txtGhiChu").Text = "Chuyển đơn vị cung cấp";
+                    Assert.NotEqual(IntPtr.Zero, form.Handle); // as when shown: Ghi runs its checks through Invoke
+                    Click(form, "OnGhiClick");
+                    Assert.True(form.ValidData);
+                }
+            });
+        }
+
+        [Fact]
+        public void History_FromTheMainWindow_ListsTheRegistrationAndTheStop_WithTheirState()
+        {
+            gateway.Run(() =>
+            {
+                string id = OrganizationId();
+                LogIn(id);
+                Register(id);
+                Stop();
+                List<RegistrationInfoView> rows = null;
+                string messages = OnScreenThread(() =>
+                {
+                    using (var main = new FMainNew())
+                    {
+                        main.ChonChucNang("728736567");
+                        FDangKyLichSu history = Field<UltraPanel>(main, "splitContainer2").ClientArea.Controls.OfType<FDangKyLichSu>().Single();
+                        history.LoadLichSuDangKy(); // its "Tải lại" button
+                        rows = (List<RegistrationInfoView>)history.ugDanhSach.DataSource;
+                    }
+                });
+                Assert.True(rows != null && rows.Count >= 2, messages);
+                Assert.Equal("Đã tiếp nhận: ngừng sử dụng dịch vụ", rows[0].ten_loi); // newest first
+                Assert.Equal("Đã tiếp nhận: đang sử dụng dịch vụ", rows[1].ten_loi);
+            });
+        }
+
+        [Fact]
+        public void CodeLookUp_FromTheMainWindow_FindsTheListsRecord_AndFindsNoneForAnUnknownCode()
+        {
+            gateway.Run(() =>
+            {
+                LogIn(OrganizationId());
+                // the provinces are read from Json beside the program's .config (here the client's, in the fixture's folder)
+                string provinces = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "Json", "dmTinh");
+                Directory.CreateDirectory(Path.GetDirectoryName(provinces));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Json", "dmTinh"), provinces, true);
+                var found = new List<string>();
+                OnScreenThread(() =>
+                {
+                    using (var main = new FMainNew())
+                    using (var search = new System.Windows.Forms.Timer { Interval = 300 })
+                    {
+                        search.Tick += (s, e) =>
+                        {
+                            FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
+                            if (form == null) return;
+                            search.Stop();
+                            foreach (string code in new[] { "00004", "99999" })
+                            {
+                                Field<TextBox>(form, "txtTextSearch").Text = code;
+                                Click(form, "btnTimKiem_Click");
+                                DataGridView grid = Field<DataGridView>(form, "gridDanhMuc");
+                                found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
+                            }
+                            form.Close();
+                        };
+                        search.Start();
+                        main.ChonChucNang("FTraCuuMa");
+                    }
+                });
+                Assert.Equal(new[] { "Kết quả tìm kiếm: 1 Phường Trúc Bạch", "Kết quả tìm kiếm: 0" }, found);
+            });
+        }
+
         [Fact]
         public void Stop_IsSigned_Sent_AndListedAsStopped_WithItsReason()
         {
@@ -204,17 +289,7 @@ namespace Security.Tests.Registration
                 string id = OrganizationId();
                 LogIn(id);
                 Register(id);
-                string messages = OnScreenThread(() =>
-                {
-                    using (var form = new FDangKyNgung_HN())
-                    {
-                        Assert.Equal(Environment.GetEnvironmentVariable(SerialVariable), Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
-                        Field<UltraTextEditor>(form, "txtGhiChu").Text = "Chuyển đơn vị cung cấp";
-                        Assert.NotEqual(IntPtr.Zero, form.Handle); // as when shown: Ghi runs its checks through Invoke
-                        Click(form, "OnGhiClick");
-                        Assert.True(form.ValidData);
-                    }
-                });
+                string messages = Stop();
                 RegistrationInfo stop = ConnectGateway.GetListDangKy(id, false, 0, 50).listRegistration
                     .FirstOrDefault(r => r.ly_do_ngung == "Chuyển đơn vị cung cấp");
                 Assert.True(stop != null, messages);
