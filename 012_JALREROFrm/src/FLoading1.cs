@@ -21,6 +21,7 @@ namespace JALRERO.Frm
         private ProgressBar progressBar;
         private System.Windows.Forms.Timer timerProcess;
         private bool _closeRequested;
+        private readonly System.Collections.Generic.List<Action> _pending = new System.Collections.Generic.List<Action>();
 
         public FLoading1()
         {
@@ -137,6 +138,19 @@ namespace JALRERO.Frm
             Close();
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Action[] pending;
+            lock (_pending)
+            {
+                pending = _pending.ToArray();
+                _pending.Clear();
+            }
+            foreach (Action action in pending)
+                action();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
@@ -160,6 +174,16 @@ namespace JALRERO.Frm
         {
             if (IsDisposed)
                 return;
+            lock (_pending)
+            {
+                // Mono answers InvokeRequired = false for a form whose window is not made yet, whatever the thread:
+                // the change waits for the window, made on the form's own thread.
+                if (!IsHandleCreated)
+                {
+                    _pending.Add(action);
+                    return;
+                }
+            }
             if (InvokeRequired)
             {
                 try
