@@ -63,7 +63,7 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             try
             {
-                var savePath = FilePathProcess.SaveDialogCopyFile("Tải File Mẫu Import NLĐ→", "Chọn nơi lưu File Mẫu Import NLĐ→", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", @"638_TEMPLATE_NLD.xls"));
+                var savePath = FilePathProcess.SaveDialogCopyFile("Tải File Mẫu Import NLĐ→", ".xls", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", @"638_TEMPLATE_NLD.xls"));
 
                 if (File.Exists(savePath) && ZMessageNotify.YesNoQuestion("(Đang trong chế độ phát triển nên không Kiểm tra ghi đè) Đường dẫn file mẫu import đã tồn tại. Bạn có muốn xóa nó?", FormConfigs.ThongBao) == System.Windows.Forms.DialogResult.Yes)
                 {

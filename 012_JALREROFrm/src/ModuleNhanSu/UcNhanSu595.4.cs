@@ -307,6 +307,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     }
                 }
 
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls"), path, true); // the writer fills a fresh copy of the template (the link deletes the saved one first)
                 ExcelWrite excelWrite = new ExcelWrite();
                 excelWrite.WriteList(path, "DanhSachDung", lstData, TeamplateExcel.DanhSachTeamplateExcel, 2, null, null);
             }

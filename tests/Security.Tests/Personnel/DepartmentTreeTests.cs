@@ -69,6 +69,44 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void Delete_MovesTheChildDepartmentsUp_AndTakesTheDepartmentOffItsOwnEmployees()
+        {
+            string keToan = _departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            string root = _departments.Getbykey(keToan).parent_id;
+            string congNo = Guid.NewGuid().ToString();
+            _departments.CreateNew(new nsPhongBan595 { ID = congNo, ten = "Công nợ", to_chuc_id = Unit, parent_id = keToan, amnd_date = DateTime.Now });
+            var employees = IoC.Resolve<InsLaoDongService>();
+            Guid an = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MaPhongBan = keToan }).ID;
+            Guid hoa = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Trần Thị Hoa", MaPhongBan = congNo }).ID;
+
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Button yes = Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal)
+                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                yes?.PerformClick();
+            };
+            using (var host = new Form())
+            {
+                var tree = new UcPhongBan { Dock = DockStyle.Fill };
+                host.Controls.Add(tree);
+                host.Show();
+                TreeView view = Field<TreeView>(tree, "treePhongBan");
+                view.SelectedNode = view.Nodes[0].Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == keToan);
+                timer.Start();
+                try { typeof(UcPhongBan).GetMethod("menuXoaPhongBan_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { tree, EventArgs.Empty }); }
+                finally { timer.Dispose(); }
+                Assert.Equal(new[] { "Công nợ" }, view.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+
+            Assert.Equal(new[] { root, congNo }.OrderBy(x => x), _departments.LayDanhSachPhongBan(Unit).Select(x => x.ID).OrderBy(x => x));
+            Assert.Equal(root, _departments.LayDanhSachPhongBan(Unit).Single(x => x.ID == congNo).parent_id);
+            ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)employees).NHibernateSession.Clear();
+            Assert.Equal("", employees.Getbykey(an).MaPhongBan ?? "");
+            Assert.Equal(congNo, employees.Getbykey(hoa).MaPhongBan);
+        }
+
+        [Fact]
         public void Dialog_AddsAChildDepartmentAndRenamesIt()
         {
             string keToan = _departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");

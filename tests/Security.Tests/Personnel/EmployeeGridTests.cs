@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,6 +10,7 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Interfaces595;
+using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -15,7 +18,8 @@ namespace Security.Tests.Personnel
 {
     /// <summary>
     /// The editable employee grid (UCNhanSu_Grid) under Xvfb, on the business database and IoC of DataServicesTests:
-    /// it loads the unit's page when shown, writes inserted rows when the panel closes, marks an employee as left.
+    /// it loads the unit's page when shown, writes inserted rows when the panel closes, marks an employee as left, and its
+    /// buttons delete, save, delete all, import and export.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class EmployeeGridTests : IDisposable
@@ -80,6 +84,134 @@ namespace Security.Tests.Personnel
             nsLaoDong saved = _employees.Query.Where(x => x.ToChucID == Unit).ToList().Single(x => x.HoTen == "Lê Văn Bình");
             Assert.Equal("03/04/1995", saved.NgaySinh);
             Assert.Equal(2, _employees.Query.Count(x => x.ToChucID == Unit));
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(UCNhanSu_Grid).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_grid);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="action"/>, answering this thread's modal forms once each: <paramref name="answer"/> first (true:
+        /// handled), then a save dialog gets <paramref name="saveAs"/>, a question its Yes ("Yes"/"Có"), any other box its
+        /// first button; returns the captions of those other boxes.
+        /// </summary>
+        private static List<string> Answering(Action action, string saveAs = null, Func<Form, bool> answer = null)
+        {
+            var boxes = new List<string>();
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal && !(f is FLoading1) && !(f is frmShowQuickMessage));
+                if (top == null || !answered.Add(top)) return;
+                if (answer != null && answer(top)) return;
+                Button save = Descendants(top).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                Button yes = top.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "Có");
+                if (save != null)
+                {
+                    Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
+                    save.PerformClick();
+                }
+                else if (yes != null)
+                    yes.PerformClick();
+                else if (top.Controls.OfType<Button>().Any())
+                {
+                    boxes.Add(top.Text);
+                    top.Controls.OfType<Button>().First().PerformClick();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            Application.DoEvents();
+            return boxes;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void DeletedRow_IsRemovedBySave_AndDeleteAllEmptiesTheUnit()
+        {
+            nsLaoDong an = Seed("Nguyễn Văn An");
+            Seed("Lê Văn Bình");
+            nsLaoDong other = Seed("Trần Thị Khác", "DV-02");
+            UltraGrid grid = Show();
+            grid.Rows.Cast<UltraGridRow>().Single(r => ((NsLaoDongModel)r.ListObject).ID == an.ID).Selected = true;
+
+            Assert.Empty(Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnXoa").PerformClick));
+            Assert.Equal(new[] { "Lê Văn Bình" }, Names(grid));
+            Assert.Empty(Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnGhi").PerformClick));
+            Assert.Equal(new[] { "Lê Văn Bình" }, _employees.Query.Where(x => x.ToChucID == Unit).Select(x => x.HoTen).ToArray());
+
+            Assert.Empty(Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnXoaTatCa").PerformClick));
+            Assert.Empty(Names(grid));
+            Assert.Equal(0, _employees.Query.Count(x => x.ToChucID == Unit));
+            Assert.Equal(1, _employees.Query.Count(x => x.ID == other.ID));
+        }
+
+        [Fact]
+        public void ExportLink_WritesTheGridsRowsToAnExcelFile()
+        {
+            Seed("Nguyễn Văn An");
+            Show();
+            string target = Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                LinkLabel link = Field<LinkLabel>("linkLabel2");
+                Assert.Empty(Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }), target));
+                ISheet sheet;
+                using (var file = File.OpenRead(target))
+                    sheet = WorkbookFactory.Create(file).GetSheetAt(0);
+                int column = sheet.GetRow(0).Cells.First(c => c.StringCellValue == "HoTen").ColumnIndex;
+                Assert.Equal("Nguyễn Văn An", sheet.GetRow(1).GetCell(column).StringCellValue);
+            }
+            finally { File.Delete(target); }
+        }
+
+        [Fact]
+        public void ImportButton_AddsTheFilesEmployeesToTheGrid()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            string file = Path.Combine(Path.GetTempPath(), "grid-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            IWorkbook book;
+            using (var template = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
+                book = WorkbookFactory.Create(template);
+            var header = book.GetSheetAt(0).GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+            var row = book.GetSheetAt(0).CreateRow(1);
+            foreach (var cell in new Dictionary<string, string> { { "STT", "1" }, { "HoTen", "Phạm Thị Hoa" }, { "MasoJALRERO", "0100000010" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "0" } })
+                row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
+            using (var output = File.Create(file))
+                book.Write(output);
+            UltraGrid grid = Show();
+            try
+            {
+                Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnImportExcel").PerformClick, answer: f =>
+                {
+                    var choice = f as JALRERO.Frm.ModuleNhanSu.FChonFileImportNhanSu;
+                    var import = f as JALRERO.Frm.ModuleNhanSu.FImportExcel595;
+                    if (choice != null)
+                    {
+                        choice.FilePath = file;
+                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
+                    }
+                    else if (import != null)
+                        import.BeginInvoke(new Action(() =>
+                        {
+                            ((global::Infragistics.Win.Misc.UltraButton)typeof(JALRERO.Frm.ModuleNhanSu.FImportExcel595).GetField("_btnChonTep", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(import)).PerformClick();
+                            ((Button)typeof(JALRERO.Frm.ModuleNhanSu.FImportExcel595).GetField("_btnImport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(import)).PerformClick();
+                        }));
+                    return choice != null || import != null;
+                });
+            }
+            finally { File.Delete(file); }
+
+            Assert.Equal(new[] { "Phạm Thị Hoa" }, Names(grid));
+            Assert.Equal("0100000010", _employees.Query.Single(x => x.ToChucID == Unit).MasoJALRERO);
         }
 
         [Fact]

@@ -9,8 +9,9 @@ using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core595.Domain;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
+using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Interfaces595;
-using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -48,9 +49,9 @@ namespace Security.Tests.Personnel
         {
             string path = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + extension);
             _files.Add(path);
-            HSSFWorkbook book;
+            IWorkbook book;
             using (var file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
-                book = new HSSFWorkbook(file);
+                book = WorkbookFactory.Create(file);
             var sheet = book.GetSheetAt(0);
             var header = sheet.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
             for (int i = 0; i < names.Length; i++)
@@ -123,6 +124,45 @@ namespace Security.Tests.Personnel
             Assert.Equal(DialogResult.OK, _form.DialogResult);
             var saved = IoC.Resolve<InsLaoDongService>().Query.Where(x => x.ToChucID == Unit).ToList();
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, saved.Select(x => x.HoTen).OrderBy(x => x).ToArray());
+        }
+
+        [Fact]
+        public void EmployeesAlreadyHere_AreAskedOnce_WhenTheAnswerIsNotToBeAskedAgain()
+        {
+            string file = TemplateWith(".xls", "Nguyễn Văn An", "Trần Thị Hoa");
+            ReadFile(file, out _);
+            PressOk(() => Field<Button>("_btnImport").PerformClick());
+            _form.Dispose();
+            var employees = IoC.Resolve<InsLaoDongService>();
+            var first = employees.Query.Where(x => x.ToChucID == Unit).Select(x => x.ID).ToList();
+
+            ReadFile(file, out _);
+            int questions = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible).ToList())
+                {
+                    var question = box as FLuaChonThaoTac;
+                    Button ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                    if (question != null && question.DialogResult == DialogResult.None)
+                    {
+                        questions++;
+                        ((CheckBox)typeof(FLuaChonThaoTac).GetField("chkDoNotShowAgain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(question)).Checked = true;
+                        ((global::Infragistics.Win.Misc.UltraButton)typeof(FLuaChonThaoTac).GetField("btnYes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(question)).PerformClick();
+                    }
+                    else
+                        ok?.PerformClick();
+                }
+            };
+            timer.Start();
+            try { Field<Button>("_btnImport").PerformClick(); }
+            finally { timer.Dispose(); }
+
+            Assert.Equal(1, questions);
+            var now = employees.Query.Where(x => x.ToChucID == Unit).Select(x => x.ID).ToList();
+            Assert.Equal(2, now.Count);
+            Assert.Empty(now.Intersect(first));
         }
 
         [Fact]

@@ -13,7 +13,7 @@ using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Interfaces595;
-using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -114,9 +114,29 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void MainWindowMenu_OpensTheListOrTheGridAsChosen()
+        {
+            using (var main = new JALRERO.Frm.Frm.FMainNew())
+            {
+                var panel = Field<UltraPanel>(main, "splitContainer2");
+                foreach (var choice in new[] { ("Giao diện nhập theo form", typeof(UcNhanSu595)), ("Giao diện nhập trên lưới", typeof(UCNhanSu_Grid)) })
+                {
+                    Answering(() => main.ChonChucNang("UcNhanSu595"), f =>
+                    {
+                        Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == choice.Item1);
+                        button?.PerformClick();
+                        return button != null;
+                    });
+                    Assert.IsType(choice.Item2, Assert.Single(panel.ClientArea.Controls.Cast<Control>()));
+                }
+            }
+        }
+
+        [Fact]
         public void AddAndEdit_OpenTheDetailFormAndSaveTheEmployee()
         {
-            IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            string keToan = IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            string root = IoC.Resolve<InsPhongBan595Service>().Getbykey(keToan).parent_id;
             UcNhanSu595 list = ShowList();
             UltraGrid grid = Field<UltraGrid>(list, "grvDanhSach");
 
@@ -136,14 +156,20 @@ namespace Security.Tests.Personnel
             Assert.Equal("Nguyễn Văn An", added.HoTen);
             Assert.Equal(new[] { "Nguyễn Văn An" }, Names(grid));
 
+            string moveTo = added.MaPhongBan == keToan ? root : keToan;
             DataGridView view = grid.Controls.OfType<DataGridView>().First();
             var doubleClick = new DataGridViewCellEventArgs(view.Columns["HoTen"].Index, 0);
             boxes = Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { doubleClick }),
-                DetailForm(form => Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtTen").Text = "Bình"));
+                DetailForm(form =>
+                {
+                    Field<UltraTextEditor>(Field<UcThongTin595>(form, "ucThongTin"), "txtTen").Text = "Bình";
+                    Field<UltraComboEditor>(Field<UcThongTin595>(form, "ucThongTin"), "cboPhongBan").Value = moveTo;
+                }));
 
             Assert.Empty(boxes);
             ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)_employees).NHibernateSession.Clear();
-            Assert.Equal("Nguyễn Văn Bình", _employees.Query.Single(x => x.ToChucID == Unit).HoTen);
+            nsLaoDong edited = _employees.Query.Single(x => x.ToChucID == Unit);
+            Assert.Equal(("Nguyễn Văn Bình", moveTo), (edited.HoTen, edited.MaPhongBan));
             Assert.Equal(new[] { "Nguyễn Văn Bình" }, Names(grid));
         }
 
@@ -152,9 +178,9 @@ namespace Security.Tests.Personnel
         {
             IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
             string file = Path.Combine(Path.GetTempPath(), "list-import-" + Guid.NewGuid().ToString("N") + ".xls");
-            HSSFWorkbook book;
+            IWorkbook book;
             using (var template = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
-                book = new HSSFWorkbook(template);
+                book = WorkbookFactory.Create(template);
             var header = book.GetSheetAt(0).GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
             var row = book.GetSheetAt(0).CreateRow(1);
             foreach (var cell in new Dictionary<string, string> { { "STT", "1" }, { "HoTen", "Phạm Thị Hoa" }, { "MasoJALRERO", "0100000010" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "0" } })
@@ -211,6 +237,65 @@ namespace Security.Tests.Personnel
                 Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")), File.ReadAllBytes(target));
             }
             finally { File.Delete(target); }
+        }
+
+        [Fact]
+        public void TemplateLinkYes_WritesTheUnitsEmployeesIntoTheTemplate_AndTheFileImportsBackAfterADelete()
+        {
+            var departments = IoC.Resolve<InsPhongBan595Service>();
+            departments.KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            string keToan = departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            string root = departments.Getbykey(keToan).parent_id;
+            var seeded = new[] { ("Nguyễn Văn An", "0100000001", keToan), ("Trần Thị Hoa", "0100000002", root) }
+                .Select(x => _employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = x.Item1, MasoJALRERO = x.Item2, NgaySinh = "01/02/1990", GioiTinh = 1, MaPhongBan = x.Item3 }).ID).ToList();
+            string folder = Path.Combine(Path.GetTempPath(), "mau-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string target = Path.Combine(folder, "638_TEMPLATE_NLD.xls"); // the name the dialog proposes
+            UcNhanSu595 list = ShowList();
+            try
+            {
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel2")), f =>
+                {
+                    Button save = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (save != null)
+                    {
+                        ComboBox name = Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        name.Text = Path.Combine(folder, name.Text);
+                        f.BeginInvoke(new Action(save.PerformClick));
+                    }
+                    else if (yes != null)
+                        yes.PerformClick();
+                    return save != null || yes != null;
+                });
+                var rows = new JALRERO.Utils.ExcelProcess(target).ExcelToDataTable(target, 0).Rows.Cast<System.Data.DataRow>()
+                    .Select(r => ((string)r["HoTen"], (string)r["MasoJALRERO"], (string)r["MaPhongBan"])).OrderBy(x => x.Item1).ToArray();
+                Assert.Equal(new[] { ("Nguyễn Văn An", "0100000001", "Kế toán"), ("Trần Thị Hoa", "0100000002", "Phòng gốc") }, rows);
+
+                Assert.True(new JALRERO.Service595.Model.NsLaoDongModel_Service().Delete(seeded));
+                Assert.Equal(0, _employees.Query.Count(x => x.ToChucID == Unit));
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f =>
+                {
+                    var choice = f as FChonFileImportNhanSu;
+                    var import = f as FImportExcel595;
+                    if (choice != null)
+                    {
+                        choice.FilePath = target;
+                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
+                    }
+                    else if (import != null)
+                        import.BeginInvoke(new Action(() =>
+                        {
+                            Field<UltraButton>(import, "_btnChonTep").PerformClick();
+                            Field<Button>(import, "_btnImport").PerformClick();
+                        }));
+                    return choice != null || import != null;
+                });
+            }
+            finally { Directory.Delete(folder, true); }
+
+            var back = _employees.Query.Where(x => x.ToChucID == Unit).ToList().Select(x => (x.HoTen, x.MasoJALRERO, x.NgaySinh, x.MaPhongBan)).OrderBy(x => x.HoTen);
+            Assert.Equal(new[] { ("Nguyễn Văn An", "0100000001", "01/02/1990", keToan), ("Trần Thị Hoa", "0100000002", "01/02/1990", root) }, back);
         }
 
         private static void ClickLink(LinkLabel link)

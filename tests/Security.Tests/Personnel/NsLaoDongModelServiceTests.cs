@@ -9,7 +9,7 @@ using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;
-using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -39,9 +39,9 @@ namespace Security.Tests.Personnel
         {
             string path = Path.Combine(Path.GetTempPath(), "personnel-" + Guid.NewGuid().ToString("N") + ".xls");
             _files.Add(path);
-            HSSFWorkbook book;
+            IWorkbook book;
             using (var file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
-                book = new HSSFWorkbook(file);
+                book = WorkbookFactory.Create(file);
             var sheet = book.GetSheetAt(0);
             var header = sheet.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
             for (int i = 0; i < rows.Length; i++)
