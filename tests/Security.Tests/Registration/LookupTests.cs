@@ -85,9 +85,9 @@ namespace Security.Tests.Registration
             });
         }
 
+        // the client's domain is not unloaded (see GatewayFixture.Dispose)
         public void Dispose()
         {
-            AppDomain.Unload(client);
             gateway.Dispose();
             c12.Dispose();
             try

@@ -38,7 +38,7 @@ namespace Security.Tests.Startup
             }
             finally
             {
-                AppDomain.Unload(client);
+                // the domain is not unloaded (see GatewayFixture.Dispose)
                 File.Delete(config);
             }
         }

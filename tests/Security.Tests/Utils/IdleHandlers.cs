@@ -40,6 +40,16 @@ namespace Security.Tests
     {
         private static System.Threading.Timer watchdog;
 
+        /// <summary>
+        /// Mono's X input method is not safe with two UI threads on one display: a waiting form's thread creating its input
+        /// context (XCreateIC) while a screen's thread filters events (XFilterEvent) crashed the test host or hung it. The
+        /// tests type no text through X, so every domain of the run opens its windows without one.
+        /// </summary>
+        static ClearLeftOverScreensAttribute()
+        {
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
+
         public override void Before(MethodInfo methodUnderTest)
         {
             IdleHandlers.DropLeftOver();
