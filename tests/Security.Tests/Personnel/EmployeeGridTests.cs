@@ -106,11 +106,11 @@ namespace Security.Tests.Personnel
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal && !(f is FLoading1) && !(f is frmShowQuickMessage));
                 if (top == null || !answered.Add(top)) return;
                 if (answer != null && answer(top)) return;
-                Button save = Descendants(top).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                Button save = EmployeeImportFile.Descendants(top).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                 Button yes = top.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "Có");
                 if (save != null)
                 {
-                    Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
+                    EmployeeImportFile.Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
                     save.PerformClick();
                 }
                 else if (yes != null)
@@ -126,11 +126,6 @@ namespace Security.Tests.Personnel
             finally { timer.Dispose(); }
             Application.DoEvents();
             return boxes;
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]
@@ -177,36 +172,11 @@ namespace Security.Tests.Personnel
         public void ImportButton_AddsTheFilesEmployeesToTheGrid()
         {
             IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
-            string file = Path.Combine(Path.GetTempPath(), "grid-import-" + Guid.NewGuid().ToString("N") + ".xls");
-            IWorkbook book;
-            using (var template = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
-                book = WorkbookFactory.Create(template);
-            var header = book.GetSheetAt(0).GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
-            var row = book.GetSheetAt(0).CreateRow(1);
-            foreach (var cell in new Dictionary<string, string> { { "STT", "1" }, { "HoTen", "Phạm Thị Hoa" }, { "MasoJALRERO", "0100000010" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "0" } })
-                row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
-            using (var output = File.Create(file))
-                book.Write(output);
+            string file = EmployeeImportFile.WithOneEmployee("grid-import-");
             UltraGrid grid = Show();
             try
             {
-                Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnImportExcel").PerformClick, answer: f =>
-                {
-                    var choice = f as JALRERO.Frm.ModuleNhanSu.FChonFileImportNhanSu;
-                    var import = f as JALRERO.Frm.ModuleNhanSu.FImportExcel595;
-                    if (choice != null)
-                    {
-                        choice.FilePath = file;
-                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
-                    }
-                    else if (import != null)
-                        import.BeginInvoke(new Action(() =>
-                        {
-                            ((global::Infragistics.Win.Misc.UltraButton)typeof(JALRERO.Frm.ModuleNhanSu.FImportExcel595).GetField("_btnChonTep", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(import)).PerformClick();
-                            ((Button)typeof(JALRERO.Frm.ModuleNhanSu.FImportExcel595).GetField("_btnImport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(import)).PerformClick();
-                        }));
-                    return choice != null || import != null;
-                });
+                Answering(Field<global::Infragistics.Win.Misc.UltraButton>("btnImportExcel").PerformClick, answer: f => EmployeeImportFile.AnswerImport(f, file));
             }
             finally { File.Delete(file); }
 

@@ -13,7 +13,6 @@ using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Interfaces595;
-using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
 
@@ -177,36 +176,11 @@ namespace Security.Tests.Personnel
         public void Import_GoesThroughTheFileChoiceAndTheImportScreen()
         {
             IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
-            string file = Path.Combine(Path.GetTempPath(), "list-import-" + Guid.NewGuid().ToString("N") + ".xls");
-            IWorkbook book;
-            using (var template = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TemplateExcel", "638_TEMPLATE_NLD.xls")))
-                book = WorkbookFactory.Create(template);
-            var header = book.GetSheetAt(0).GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
-            var row = book.GetSheetAt(0).CreateRow(1);
-            foreach (var cell in new Dictionary<string, string> { { "STT", "1" }, { "HoTen", "Phạm Thị Hoa" }, { "MasoJALRERO", "0100000010" }, { "NgaySinh", "01/02/1990" }, { "GioiTinh", "0" } })
-                row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
-            using (var output = File.Create(file))
-                book.Write(output);
+            string file = EmployeeImportFile.WithOneEmployee("list-import-");
             UcNhanSu595 list = ShowList();
             try
             {
-                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f =>
-                {
-                    var choice = f as FChonFileImportNhanSu;
-                    var import = f as FImportExcel595;
-                    if (choice != null)
-                    {
-                        choice.FilePath = file;
-                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
-                    }
-                    else if (import != null)
-                        import.BeginInvoke(new Action(() =>
-                        {
-                            Field<UltraButton>(import, "_btnChonTep").PerformClick();
-                            Field<Button>(import, "_btnImport").PerformClick();
-                        }));
-                    return choice != null || import != null;
-                });
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f => EmployeeImportFile.AnswerImport(f, file));
             }
             finally { File.Delete(file); }
 
@@ -223,11 +197,11 @@ namespace Security.Tests.Personnel
             {
                 Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel2")), f =>
                 {
-                    Button save = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button save = EmployeeImportFile.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                     Button no = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "No");
                     if (save != null)
                     {
-                        Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                        EmployeeImportFile.Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
                         f.BeginInvoke(new Action(save.PerformClick));
                     }
                     else if (no != null)
@@ -256,11 +230,11 @@ namespace Security.Tests.Personnel
             {
                 Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel2")), f =>
                 {
-                    Button save = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button save = EmployeeImportFile.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                     Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                     if (save != null)
                     {
-                        ComboBox name = Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        ComboBox name = EmployeeImportFile.Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                         name.Text = Path.Combine(folder, name.Text);
                         f.BeginInvoke(new Action(save.PerformClick));
                     }
@@ -274,23 +248,7 @@ namespace Security.Tests.Personnel
 
                 Assert.True(new JALRERO.Service595.Model.NsLaoDongModel_Service().Delete(seeded));
                 Assert.Equal(0, _employees.Query.Count(x => x.ToChucID == Unit));
-                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f =>
-                {
-                    var choice = f as FChonFileImportNhanSu;
-                    var import = f as FImportExcel595;
-                    if (choice != null)
-                    {
-                        choice.FilePath = target;
-                        choice.BeginInvoke(new Action(choice.AcceptButton.PerformClick));
-                    }
-                    else if (import != null)
-                        import.BeginInvoke(new Action(() =>
-                        {
-                            Field<UltraButton>(import, "_btnChonTep").PerformClick();
-                            Field<Button>(import, "_btnImport").PerformClick();
-                        }));
-                    return choice != null || import != null;
-                });
+                Answering(() => ClickLink(Field<LinkLabel>(list, "linkLabel1")), f => EmployeeImportFile.AnswerImport(f, target));
             }
             finally { Directory.Delete(folder, true); }
 
@@ -301,11 +259,6 @@ namespace Security.Tests.Personnel
         private static void ClickLink(LinkLabel link)
         {
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]
