@@ -1,5 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using LoggerAutoCost;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -10,10 +11,15 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Documents.Excel;
 using Infragistics.Shared;
 using JALRERO.Utils.Sign;
+using TokenUtil;
 using System.Linq.Expressions;
+using JALRERO.SignXML;
 using LORSANIA.Data;
+using FX.Utils;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Domain;
+using JALRERO.Trichdo595;
+using JALRERO.DRAROLOR.Parameter;
 using JALRERO.Core595.Model;
 
 namespace JALRERO.Frm
@@ -35,12 +41,12 @@ namespace JALRERO.Frm
                 nsLaoDongService.Update(xuatBienBan);
                 nsLaoDongService.CommitTran(service);
                 updateSuccess = true;
-                isDataChanged = false;
+                hasUnsavedChanges = false;
             }
             catch (Exception ex)
             {
                 nsLaoDongService.RoolbackTran(service);
-                LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                LogSystem.Error(ex, LogFileType.Error, "");
                 this.StartNewAction(() =>
                 {
                     frmWaiting.Close();

@@ -93,11 +93,11 @@ namespace JALRERO.Frm
                         {
                             ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(item, laoDong, new string[]
                             {
-                                Property.NameProperty(x => x.ID),
-                                Property.NameProperty(x => x.IDServer),
-                                Property.NameProperty(x => x.ID_C70a_595_Str),
-                                Property.NameProperty(x => x.ID_TK1TS_STR),
-                                Property.NameProperty(x => x.ToChucID)
+                                propertyNsLaoDong.NameProperty(x => x.ID),
+                                propertyNsLaoDong.NameProperty(x => x.IDServer),
+                                propertyNsLaoDong.NameProperty(x => x.ID_C70a_595_Str),
+                                propertyNsLaoDong.NameProperty(x => x.ID_TK1TS_STR),
+                                propertyNsLaoDong.NameProperty(x => x.ToChucID)
                             });
                             _nsLaoDongPS.Update(laoDong);
 

@@ -2,6 +2,7 @@ using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Enum;
 using JALRERO.Frm;
+using JALRERO.Frm.Forms;
 
 namespace JALRERO.Frm
 {
@@ -16,12 +17,12 @@ namespace JALRERO.Frm
                     try
                     {
                         #region KS
-                        var master_MaTinhKhaiSinh = Property.NameProperty(x => x.Matinh_KS);
-                        var master_TenTinhKhaiSinh = Property.NameProperty(x => x.TenTinh_KS);
-                        var master_MaHuyenKhaiSinh = Property.NameProperty(x => x.Mahuyen_KS);
-                        var master_TenHuyenKhaiSinh = Property.NameProperty(x => x.TenHuyen_KS);
-                        var master_XaKhaiSinh = Property.NameProperty(x => x.Maxa_KS);
-                        var master_TenXaKhaiSinh = Property.NameProperty(x => x.TenXa_KS);
+                        var master_MaTinhKhaiSinh = nsLaoDongProperty.NameProperty(x => x.Matinh_KS);
+                        var master_TenTinhKhaiSinh = nsLaoDongProperty.NameProperty(x => x.TenTinh_KS);
+                        var master_MaHuyenKhaiSinh = nsLaoDongProperty.NameProperty(x => x.Mahuyen_KS);
+                        var master_TenHuyenKhaiSinh = nsLaoDongProperty.NameProperty(x => x.TenHuyen_KS);
+                        var master_XaKhaiSinh = nsLaoDongProperty.NameProperty(x => x.Maxa_KS);
+                        var master_TenXaKhaiSinh = nsLaoDongProperty.NameProperty(x => x.TenXa_KS);
 
                         //Valuelist Khai sinh: 1. Tỉnh  
                         if (cell == null || cell.Column.Key == master_MaTinhKhaiSinh)
@@ -42,12 +43,12 @@ namespace JALRERO.Frm
                         UpdateGridToValueList(row, master_XaKhaiSinh, master_TenXaKhaiSinh);
                         #endregion
 
-                        var master_MaTinh = Property.NameProperty(x => x.Matinh_NN);
-                        var master_TenTinh = Property.NameProperty(x => x.TenTinh_NN);
-                        var master_MaHuyen = Property.NameProperty(x => x.Mahuyen_NN);
-                        var master_TenHuyen = Property.NameProperty(x => x.TenHuyen_NN);
-                        var master_MaXa = Property.NameProperty(x => x.Maxa_NN);
-                        var master_TenXa = Property.NameProperty(x => x.TenXa_NN);
+                        var master_MaTinh = nsLaoDongProperty.NameProperty(x => x.Matinh_NN);
+                        var master_TenTinh = nsLaoDongProperty.NameProperty(x => x.TenTinh_NN);
+                        var master_MaHuyen = nsLaoDongProperty.NameProperty(x => x.Mahuyen_NN);
+                        var master_TenHuyen = nsLaoDongProperty.NameProperty(x => x.TenHuyen_NN);
+                        var master_MaXa = nsLaoDongProperty.NameProperty(x => x.Maxa_NN);
+                        var master_TenXa = nsLaoDongProperty.NameProperty(x => x.TenXa_NN);
 
                         //Valuelist Nơi ở: 1. Tỉnh  
                         if (cell == null || cell.Column.Key == master_MaTinh)
@@ -67,9 +68,9 @@ namespace JALRERO.Frm
                         UpdateGridToValueList(row, master_MaHuyen, master_TenHuyen);
                         UpdateGridToValueList(row, master_MaXa, master_TenXa);
 
-                        var master_MaTinhHuyet = Property.NameProperty(x => x.Matinh_HK);
-                        var master_MaHuyenHuyet = Property.NameProperty(x => x.Mahuyen_HK);
-                        var master_MaXaHuyet = Property.NameProperty(x => x.Maxa_HK);
+                        var master_MaTinhHuyet = nsLaoDongProperty.NameProperty(x => x.Matinh_HK);
+                        var master_MaHuyenHuyet = nsLaoDongProperty.NameProperty(x => x.Mahuyen_HK);
+                        var master_MaXaHuyet = nsLaoDongProperty.NameProperty(x => x.Maxa_HK);
 
                         //Valuelist Hộ khẩu: 1. Tỉnh  
                         if (cell == null || cell.Column.Key == master_MaTinhHuyet)
@@ -85,10 +86,10 @@ namespace JALRERO.Frm
                                 Utils.UIValueList.GetVlstAuto(row.Cells[master_MaTinhHuyet], row.Cells[master_MaHuyenHuyet], Cap.Xa, row.Cells[master_MaXaHuyet]);
                         }
 
-                        var master_MaTinhBenhVien = Property.NameProperty(x => x.MaTinhBenhVien);
-                        var master_TenTinhBenhVien = Property.NameProperty(x => x.TenTinhBenhVien);
-                        var master_MaBenhVien = Property.NameProperty(x => x.MaBenhVien);
-                        var master_TenBenhVien = Property.NameProperty(x => x.TenBenhVien);
+                        var master_MaTinhBenhVien = nsLaoDongProperty.NameProperty(x => x.MaTinhBenhVien);
+                        var master_TenTinhBenhVien = nsLaoDongProperty.NameProperty(x => x.TenTinhBenhVien);
+                        var master_MaBenhVien = nsLaoDongProperty.NameProperty(x => x.MaBenhVien);
+                        var master_TenBenhVien = nsLaoDongProperty.NameProperty(x => x.TenBenhVien);
 
                         //Valuelist BV: 1. Tỉnh  
                         if (cell == null || cell.Column.Key == master_MaTinhBenhVien)
@@ -100,14 +101,14 @@ namespace JALRERO.Frm
                         UpdateGridToValueList(row, master_MaTinhBenhVien, master_TenTinhBenhVien);
                         UpdateGridToValueList(row, master_MaBenhVien, master_TenBenhVien);
 
-                        var phuLuc_MaTinh = PropertyTK1.NameProperty(x => x.MaTinh);
-                        var phuLuc_TenTinh = PropertyTK1.NameProperty(x => x.TenTinh);
-                        var phuLuc_MaHuyen = PropertyTK1.NameProperty(x => x.MaHuyen);
-                        var phuLuc_TenHuyen = PropertyTK1.NameProperty(x => x.TenHuyen);
-                        var phuLuc_MaXa = PropertyTK1.NameProperty(x => x.MaXa);
-                        var phuLuc_TenXa = PropertyTK1.NameProperty(x => x.TenXa);
-                        var phuLuc_MaThon = PropertyTK1.NameProperty(x => x.MaThon);
-                        var phuLuc_TenThon = PropertyTK1.NameProperty(x => x.TenThon);
+                        var phuLuc_MaTinh = phuLucProperty.NameProperty(x => x.MaTinh);
+                        var phuLuc_TenTinh = phuLucProperty.NameProperty(x => x.TenTinh);
+                        var phuLuc_MaHuyen = phuLucProperty.NameProperty(x => x.MaHuyen);
+                        var phuLuc_TenHuyen = phuLucProperty.NameProperty(x => x.TenHuyen);
+                        var phuLuc_MaXa = phuLucProperty.NameProperty(x => x.MaXa);
+                        var phuLuc_TenXa = phuLucProperty.NameProperty(x => x.TenXa);
+                        var phuLuc_MaThon = phuLucProperty.NameProperty(x => x.MaThon);
+                        var phuLuc_TenThon = phuLucProperty.NameProperty(x => x.TenThon);
 
                         //Valuelist Phụ lục: 1. Tỉnh  
                         if (cell == null || cell.Column.Key == phuLuc_MaTinh)
@@ -141,10 +142,10 @@ namespace JALRERO.Frm
                     }
                     try
                     {
-                        var master_MaTinhNganHang = Property.NameProperty(x => x.MaTinhNganHang);
-                        var master_MaNganHang = Property.NameProperty(x => x.MaNganHang);
-                        var master_CCNS = Property.NameProperty(x => x.CCNS);
-                        var master_NgaySinh = Property.NameProperty(x => x.NgaySinh);
+                        var master_MaTinhNganHang = nsLaoDongProperty.NameProperty(x => x.MaTinhNganHang);
+                        var master_MaNganHang = nsLaoDongProperty.NameProperty(x => x.MaNganHang);
+                        var master_CCNS = nsLaoDongProperty.NameProperty(x => x.CCNS);
+                        var master_NgaySinh = nsLaoDongProperty.NameProperty(x => x.NgaySinh);
 
                         //Valuelist Ngân hàng
                         if (cell == null || cell.Column.Key == master_MaTinhNganHang)
@@ -192,8 +193,8 @@ namespace JALRERO.Frm
                     }
                     try
                     {
-                        var phuLuc_LayDiaChiHKTheoKS = PropertyTK1.NameProperty(x => x.LayDiaChiHKTheoKS);
-                        var phuLuc_LayDiaChiHKTheoNN = PropertyTK1.NameProperty(x => x.LayDiaChiHKTheoNN);
+                        var phuLuc_LayDiaChiHKTheoKS = phuLucProperty.NameProperty(x => x.LayDiaChiHKTheoKS);
+                        var phuLuc_LayDiaChiHKTheoNN = phuLucProperty.NameProperty(x => x.LayDiaChiHKTheoNN);
 
                         if (cell != null && cell.Column.Key == phuLuc_LayDiaChiHKTheoKS)
                         {

@@ -3,7 +3,9 @@ using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.ListOfItems;
 using JALRERO.Core595.Model;
+using JALRERO.ConnectGateway;
 using JALRERO.Mapping595;
+using JALRERO.TraCuuC12HN;
 using JALRERO.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
@@ -58,7 +60,7 @@ namespace JALRERO.Frm
                 }
                 catch (Exception ex)
                 {
-                    LogFile.LogExceptionToFile(ex, LogFileType.ERROR);
+                    FileLogger.WriteLog(ex, LogFileType.ERROR);
                     isErrorGetData = true;
                 }
 
@@ -270,7 +272,7 @@ namespace JALRERO.Frm
             }
             catch (Exception ex)
             {
-                LogFile.LogExceptionToFile(ex, LogFileType.ERROR);
+                FileLogger.WriteLog(ex, LogFileType.ERROR);
                 Invoke(new Action(() =>
                 {
                     MessageBoxClient.ShowWarningMessage("L?i trong quá trěnh ??ng b? d? li?u!");

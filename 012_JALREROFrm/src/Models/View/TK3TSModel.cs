@@ -1,9 +1,14 @@
 using JALRERO.Core;
+using JALRERO.Core.Context;
 using JALRERO.Core.Domain;
+using JALRERO.Core.Helpers;
 using JALRERO.Core.Interfaces;
+using JALRERO.Core.QuyTrinhNghiepVu;
 using JALRERO.Enum;
+using JALRERO.Frm.Models.Services;
 using JALRERO.Frm.Utils;
 using JALRERO.Utils;
+using JALRERO.Utils.Helpers;
 using LORSANIA.Data;
 using Infragistics.Win.UltraWinGrid;
 using System;
@@ -25,27 +30,6 @@ namespace JALRERO.Frm.Models.View
         public tkTK3TS TK3TSBackUp;
 
         #region public override methods
-        // The TK3-TS screen has no unit-info block, Excel import or print step: nothing calls these.
-        public override bool UpdateInfo()
-        {
-            throw new NotSupportedException();
-        }
-
-        public override object LoadInfo()
-        {
-            throw new NotSupportedException();
-        }
-
-        public override object ImportExcel(System.Data.DataTable dataTable, bool add_new, Action<int> updateProcess = null)
-        {
-            throw new NotSupportedException();
-        }
-
-        public override bool ViewPrint()
-        {
-            throw new NotSupportedException();
-        }
-
         /// <summary>
         /// Cập nhật dữ liệu
         /// </summary>
