@@ -16,195 +16,54 @@ namespace JALRERO.Frm.ModuleKetXuat
 {
     public partial class KetXuat595 : UserControl
     {
-        /// <summary>
-        /// kiểm tra và highlight lỗi về mảng lỗi
-        /// </summary>
-        /// <param name="row"></param>
-        private void RowLoiData(UltraGridRow row)
-        {
-            if (row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value == null)
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
-                return;
-            }
-
-            EKetXuat eKetXuat = (EKetXuat)row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value;
-            if (eKetXuat == EKetXuat.Loi)
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
-            }
-            else if (eKetXuat == EKetXuat.CanhBao)
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
-            }
-            else if (eKetXuat == EKetXuat.HoanThanh)
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
-                row.Refresh();
-            }
-            else
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
-            }
-
-            row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].ToolTipText = "";
-        }
-
-        private void SetHorizalingRow(UltraGridRow row)
-        {
-            if (row.Cells[_hoSoProperty.NameProperty(p => p.folder_ket_xuat)].Value == null)
-            {
-                row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Refresh();
-                return;
-            }
-
-            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Style = ColumnStyle.Button;
-            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.Image = Properties.Resources.folder;
-            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
-            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextVAlign = Infragistics.Win.VAlign.Middle;
-        }
-
         public List<ThuTuc> GetDanhSachThuTuc()
         {
             UIGrid.RefreshData(ugThuTuc, false);
             return m_dmBindingSource.DataSource != null ?
-                    ((List<ThuTuc>)m_dmBindingSource.DataSource).Where(t => t.is_checked == true).ToList()
+                    ((List<ThuTuc>)m_dmBindingSource.DataSource).Where(t => t.chon == true).ToList()
                     : new List<ThuTuc>();
-        }
-
-        List<HoSoModel> LayDanhSach()
-        {
-            List<HoSoModel> list = null;
-
-            int month = 0;
-            int year = 0;
-
-            if (cboNam.Value == null || cboThang.Value == null)
-            {
-                list = new List<HoSoModel>();
-            }
-
-            var dsThuTuc = GetDanhSachThuTuc();
-
-            if (dsThuTuc.Count > 0)
-            {
-                if (int.TryParse(cboThang.Text, out month) && int.TryParse(cboNam.Text, out year))
-                {
-                    progressBar.Value = 0;
-                    FLoading1 waitingForm = new FLoading1();
-                    void DoExport()
-                    {
-                        list = mService.LayDanhSachKetXuat(month, year, dsThuTuc);
-                        if (list != null && list.Count > 0)
-                        {
-                            int i = 0;
-                            waitingForm.Invoke(new Action(() =>
-                            {
-                                foreach (var hoSo in list)
-                                {
-                                    progressBar.Value = (int)(1.0 * i++ / list.Count * 100);
-
-                                    try
-                                    {
-                                        mService.KetXuat(hoSo);
-                                    }
-                                    catch (Exception ex)
-                                    {
-
-                                    }
-                                }
-                            }));
-                        }
-                    }
-
-                    Thread exportThread = new Thread(DoExport);
-                    exportThread.Start();
-                    waitingForm.ShowDialog(this);
-                    exportThread.Join();
-
-                    progressBar.Value = 100;
-                }
-            }
-            else
-            {
-                list = new List<HoSoModel>();
-            }
-
-            if (list != null && list.Count > 0)
-            {
-                KhoaNutHienThi(1);
-            }
-
-            if (list == null || list.Count <= 0)
-            {
-                KhoaNutHienThi(0);
-            }
-
-            m_dmDichVuDongBindingSource.Clear();
-            if (list != null && list.Any())
-            {
-                m_dmDichVuDongBindingSource.DataSource = list;
-                ugHoSo.DataSource = m_dmDichVuDongBindingSource;
-                ugHoSo.Rows.ExpandAll(true);
-            }
-
-            TinhTong();
-
-            return list;
         }
 
         void KhoaNutHienThi(int type)
         {
-            R6AMXwJ9rc.Visible = type != 0;
+            ultraButton4.Visible = type != 0;
+#if KETXUAT595_NUT_KHAC // N92M9Q1bnn, bUSMpE9JWj and states 2-4 belong to the review screens (.3, .4): those buttons exist nowhere
             N92M9Q1bnn.Visible = false;
+#endif
 
             switch (type)
             {
                 // hide all
                 case 0:
-                    nUeMBymsgg.Visible = false;
+                    ultraButton1.Visible = false;
+#if KETXUAT595_NUT_KHAC
                     bUSMpE9JWj.Visible = false;
+#endif
                     break;
 
                 case 1:
-                    nUeMBymsgg.Visible = true;
+                    ultraButton1.Visible = true;
                     break;
 
+#if KETXUAT595_NUT_KHAC
                 case 2:
                     bUSMpE9JWj.Visible = true;
-                    nUeMBymsgg.Visible = false;
+                    ultraButton1.Visible = false;
                     break;
 
                 case 3:
                     N92M9Q1bnn.Visible = true;
-                    nUeMBymsgg.Visible = true;
+                    ultraButton1.Visible = true;
                     bUSMpE9JWj.Visible = false;
                     break;
 
                 case 4:
-                    nUeMBymsgg.Visible = true;
+                    ultraButton1.Visible = true;
                     bUSMpE9JWj.Visible = false;
                     break;
+#endif
             }
 
-        }
-
-        void TinhTong()
-        {
-            ugHoSo.ClearPinnedRow();
-            ugHoSo.UpdateSummary();
-            ugHoSo.PinTotalRow();
-            ugHoSo.Refresh();
-        }
-
-        private void ExportExcel_Progress(FLoading1 waitingForm, object sender, WriteExcelEventArgs e)
-        {
-            waitingForm.SetProgress(e.Percent);
-        }
-
-        private void ExportExcel_Writing(FLoading1 waitingForm, object sender, WriteExcelEventArgs e)
-        {
-            waitingForm.SetProgress(e.Percent);
         }
     }
 }

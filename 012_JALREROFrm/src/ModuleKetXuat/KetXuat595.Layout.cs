@@ -154,13 +154,6 @@ namespace JALRERO.Frm.ModuleKetXuat
             }
         }
 
-        /// <summary>The procedures ticked in the procedure grid.</summary>
-        public List<ThuTuc> GetDanhSachThuTuc()
-        {
-            ugThuTuc.UpdateData();
-            return m_dmBindingSource.DataSource is List<ThuTuc> thuTucs ? thuTucs.Where(t => t.chon).ToList() : new List<ThuTuc>();
-        }
-
         private void RefreshDataGridDanhSachThuTuc()
         {
             ugThuTuc.UpdateData();
@@ -193,13 +186,6 @@ namespace JALRERO.Frm.ModuleKetXuat
         private void qJuMRRwdJC()
         {
             ugHoSo.UpdateData();
-        }
-
-        /// <summary>0: nothing to send; 1: dossiers listed.</summary>
-        private void KhoaNutHienThi(int type)
-        {
-            ultraButton1.Enabled = type != 0;
-            ultraButton4.Enabled = type != 0;
         }
 
         private void ugHoSo_InitializeRow(object sender, InitializeRowEventArgs e)
