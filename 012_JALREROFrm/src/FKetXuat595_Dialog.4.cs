@@ -26,7 +26,11 @@ namespace JALRERO.Frm
                 }
                 string filexem = "";
                 UltraGridCell signedCell = e.Cell.Row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.fileExportSigned)];
+#if R8_HANOI // FileToKhaiModel.R8_Hanoi exists nowhere
+                if (signedCell.Value != null && File.Exists(signedCell.Value.ToString()) && FileToKhaiModel.R8_Hanoi)
+#else
                 if (signedCell.Value != null && File.Exists(signedCell.Value.ToString()))
+#endif
                 {
                     filexem = signedCell.Value.ToString();
                 }

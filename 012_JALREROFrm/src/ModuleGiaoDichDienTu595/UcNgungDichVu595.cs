@@ -267,7 +267,11 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
         public override string GetFile()
         {
+#if FILE_DS_UY_QUYEN // ConstUpdate.Helper exists nowhere, and nothing writes FileDSToUyQuyen: the stop's send checks its file against this schema
+            return ConstUpdate.Helper.GetValue(@"Software\JALRERO", "FileDSToUyQuyen", "");
+#else
             return System.IO.Path.Combine("BoMaXML", "NgungDichVu595.xsd");
+#endif
         }
     }
 }
