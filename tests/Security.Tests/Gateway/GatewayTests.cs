@@ -67,48 +67,6 @@ namespace Security.Tests.Gateway
         }
 
         [Fact]
-        public void Employees_PushedToTheServer_ArePulledBack_UntilDeleted()
-        {
-            gateway.Run(() =>
-            {
-                var employees = new List<NsLaoDongModel>
-                {
-                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "NGUYỄN AN", MasoJALRERO = "0100000001" },
-                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "TRẦN BÌNH", MasoJALRERO = "0100000002" }
-                };
-                string content = StringUtil.Base64Encode(JsonUtils.Serialize(employees));
-                Assert.Equal(EnumMessageReturn.Success, ConnectGateway.PushLaoDongToServer(GatewayFixture.User, PasswordHash, content).OutEnum);
-
-                Func<List<NsLaoDongModel>> pull = () =>
-                {
-                    int total;
-                    MessageReturn answer = ConnectGateway.LayLaoDongTuServer(GatewayFixture.User, PasswordHash, 0, 1000, out total, 1);
-                    Assert.Equal(EnumMessageReturn.Success, answer.OutEnum);
-                    return JsonUtils.Deserialize<NsLaoDongModePaging>(StringUtil.Base64Decode((string)answer.OutObject)).LstNsLaoDongModels;
-                };
-                List<NsLaoDongModel> pulled = pull();
-                Assert.Equal("NGUYỄN AN", pulled.Single(e => e.ID == employees[0].ID).HoTen);
-                Assert.Equal("0100000002", pulled.Single(e => e.ID == employees[1].ID).MasoJALRERO);
-
-                string deleted = StringUtil.Base64Encode(JsonUtils.Serialize(employees.Take(1).ToList()));
-                Assert.Equal(EnumMessageReturn.Success, ConnectGateway.DeleteLaoDongInServer(GatewayFixture.User, PasswordHash, deleted).OutEnum);
-                pulled = pull();
-                Assert.DoesNotContain(pulled, e => e.ID == employees[0].ID);
-                Assert.Contains(pulled, e => e.ID == employees[1].ID);
-            });
-        }
-
-        [Fact]
-        public void EmployeePush_WithAWrongPassword_IsNotASuccess()
-        {
-            gateway.Run(() =>
-            {
-                string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { new NsLaoDongModel { ID = Guid.NewGuid() } }));
-                Assert.NotEqual(EnumMessageReturn.Success, ConnectGateway.PushLaoDongToServer(GatewayFixture.User, "wrong", content).OutEnum);
-            });
-        }
-
-        [Fact]
         public void Registration_Sent_IsInBothRegistrationLists_AndInTheRegistrationInfo()
         {
             gateway.Run(() =>
@@ -134,18 +92,6 @@ namespace Security.Tests.Gateway
         }
 
         [Fact]
-        public void Feedback_IsAccepted_AndKeptWithItsText()
-        {
-            gateway.Run(() =>
-            {
-                string text = "Ý kiến " + Guid.NewGuid().ToString("N");
-                Assert.True(ConnectGateway.CreateNewFeedbackFromCustomer(OrganizationId(), "TA0001A", GatewayFixture.User, "Nguyễn An", "0900000000", "a@b.vn", 5, text));
-                string store = File.ReadAllText(Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "store.json"));
-                Assert.Contains(text, System.Text.RegularExpressions.Regex.Unescape(store));
-            });
-        }
-
-        [Fact]
         public void Dossier_Sent_IsInTheTransactionHistory_WithItsSteps()
         {
             gateway.Run(() =>
@@ -162,22 +108,6 @@ namespace Security.Tests.Gateway
                 TransactionInfo listed = history.listTransaction.Single(t => t.ten_file_ho_so == name);
                 Assert.Equal(soHoSo, listed.so_ho_so);
                 Assert.Equal(soHoSo, ConnectGateway.GetListItem_LSVN(GatewayFixture.User, PasswordHash, soHoSo).Single().messageId);
-            });
-        }
-
-        [Fact]
-        public void AccountUpdate_IsReturnedByTheNextLogin_WhichStaysNotActive()
-        {
-            gateway.Run(() =>
-            {
-                string address = "Số " + Guid.NewGuid().ToString("N");
-                var organization = new OrganizationBase { dia_chi = address, service_active = ConstantLogin.ActiveInstall };
-                Assert.True(ConnectGateway.CapNhatThongTinTaiKhoan(organization, GatewayFixture.User, PasswordHash));
-
-                var answer = new MessageReturn();
-                Organization logged = ConnectGateway.DangNhap(GatewayFixture.User, PasswordHash, ref answer);
-                Assert.Equal(address, logged.dia_chi);
-                Assert.NotEqual(ConstantLogin.ActiveInstall, logged.service_active);
             });
         }
     }

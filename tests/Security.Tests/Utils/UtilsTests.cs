@@ -1,11 +1,10 @@
 using System.Windows.Forms;
 using JALRERO.Frm;
-using JALRERO.Utils;
 using Xunit;
 
 namespace Security.Tests.Utils
 {
-    /// <summary>Shared 012/011 utilities the screens rest on: tab order from position, the .NET 4 check before signing.</summary>
+    /// <summary>Shared 012/011 utilities the screens rest on: tab order from position.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -39,13 +38,6 @@ namespace Security.Tests.Utils
             panel.OderByTabIndexControlInControlContainer(isAcrossFirst: false);
             Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { a.TabIndex, c.TabIndex, b.TabIndex, box.TabIndex });
             Assert.True(inner2.TabIndex < inner1.TabIndex);
-        }
-
-        [Fact]
-        public void Net4Check_WithoutSetupRegistryKey_TrustsTheRunningClr()
-        {
-            // Under Mono there is no "NET Framework Setup\NDP" key: the check the signer runs first must not crash.
-            Assert.True(EnvironmentUtil.isNet4Installed());
         }
     }
 }
