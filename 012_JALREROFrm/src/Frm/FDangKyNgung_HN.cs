@@ -11,10 +11,12 @@ using JALRERO.Core.Domain;
 using JALRERO.Data.Validate;
 using JALRERO.Frm.Models;
 using JALRERO.Services;
+using JALRERO.SignXML;
 using JALRERO.Utils;
 using DataObject;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using TokenUtil;
 
 namespace JALRERO.Frm.Frm
 {

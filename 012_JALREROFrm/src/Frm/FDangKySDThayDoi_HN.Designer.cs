@@ -1069,6 +1069,7 @@ namespace JALRERO.Frm.Frm
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtHoTen;
         private Infragistics.Win.Misc.UltraLabel lblNoiCap;
         private Infragistics.Win.Misc.UltraLabel lblCoQuanCap;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmail;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCoQuanCap;
         private Infragistics.Win.Misc.UltraLabel lblEmail;
         private Infragistics.Win.Misc.UltraLabel lblNgaySinh;

@@ -7,6 +7,7 @@ using JALRERO.Data;
 using DataObject;
 using JALRERO.Core595.XML.DangKy;
 using Infragistics.Win.UltraWinEditors;
+using JALRERO.Core595.TraCuu;
 using JALRERO.Core595.Model;
 using LORSANIA.Data;
 using FX.Core;

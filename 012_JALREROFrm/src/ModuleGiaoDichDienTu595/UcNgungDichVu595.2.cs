@@ -4,6 +4,7 @@ using System;
 using JALRERO.Core595;
 using JALRERO.Core595.Model;
 using JALRERO.Core595.XML.Ngung;
+using JALRERO.Frm.Helpers595;
 using JALRERO.Utils;
 using DataObject;
 

@@ -5,6 +5,7 @@ using JALRERO.Core595.XML.Ngung;
 using JALRERO.Data.Validate;
 using JALRERO.Utils;
 using JALRERO.Core595.Model;
+using JALRERO.Utils.XML;
 using DataObject;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595

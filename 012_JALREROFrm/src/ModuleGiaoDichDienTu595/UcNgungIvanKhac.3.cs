@@ -1,3 +1,6 @@
+using JALRERO.Core.Enums;
+using JALRERO.Core.Helpers;
+using JALRERO.Service.DanhMuc;
 using JALRERO.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -8,11 +11,22 @@ using System.Linq;
 using System.Windows.Forms;
 using JALRERO.Core;
 using JALRERO.Frm;
+using JALRERO.Frm.Providers;
+using JALRERO.Core.Utils.Utils;
 using System.Web.UI.WebControls;
+using JALRERO.OTP;
 using JALRERO.Data;
 using System.Xml.Serialization;
+using JALRERO.Core.Config.Loggers;
+using JALRERO.SignXML;
+using JALRERO.Service.DRAROLOR;
+using JALRERO.Utils.Helpers;
+using JALRERO.Utils.OTP;
+using JALRERO.Frm.Jsons;
 using Control = System.Windows.Forms.Control;
+using DataObject.PheDuyet;
 using TextBox = System.Windows.Forms.TextBox;
+using JALRERO.Frm.ModuleGiaoDichDienTu595.Mauchung;
 using JALRERO.Service595;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595

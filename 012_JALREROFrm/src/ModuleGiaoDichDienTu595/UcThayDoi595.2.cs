@@ -1,6 +1,7 @@
 using System;
 using JALRERO.Core595.Model;
 using JALRERO.Utils;
+using JALRERO.Core595.XML.ThayDoi;
 
 namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 {
