@@ -1,5 +1,6 @@
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
+using JALRERO.SignXML;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.View;
 using FX.Core;
@@ -12,6 +13,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using JALRERO.Frm.Properties;
+using JALRERO.Interfaces;
 using JALRERO.Service595.Model;
 using System.Linq;
 using JALRERO.Utils;

@@ -5,10 +5,18 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Frm;
+using Library;
 using JALRERO.Utils.Core;
+using JALRERO.Utils.Security;
+using JALRERO.Frm.ModuleCapCaoC12;
 using JALRERO.Utils.View;
+using JALRERO.Utils.Xls;
 using JALRERO.Utils.Sign;
+using JALRERO.Utils.Core.ExcelInterop;
+using JALRERO.Utils.XML;
 using NPOI.SS.UserModel;
+using JALRERO.Utils.Crypt;
+using JALRERO.Utils.KetNoiHaNoi;
 
 namespace JALRERO.Frm.ModuleKetXuat
 {

@@ -1,5 +1,6 @@
 using JALRERO.Core595.Domain;
 using JALRERO.Data;
+using JALRERO.Frm.Theme;
 using JALRERO.Frm.Utils;
 using JALRERO.ListOfItems;
 using JALRERO.Service595.Model;

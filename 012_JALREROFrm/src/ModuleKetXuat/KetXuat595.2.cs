@@ -12,10 +12,23 @@ using norvovan.tokenutil;
 using JALRERO.Enum;
 using Infragistics.Win.UltraWinTree;
 using JALRERO.Service595.Model.KetXuatWinform;
+using JALRERO.ConstUpdate;
+using JALRERO.TraCuuC12HN;
 using FX.Core;
+using JALRERO.Core.Common;
+using JALRERO.Service595.Controller;
+using JALRERO.DataObject;
+using JALRERO.Frm.CategoryManagement.StatusConfirm;
+using JALRERO.Service595.Controller.Status;
 using JALRERO.Service595.Model;
+using JALRERO.UC595;
 using JALRERO.Utils;
 using JALRERO.Utils.Sign;
+using JALRERO.ConnectGateway;
+using JALRERO.Constant;
+using JALRERO.DataObject.ConnHIS;
+using JALRERO.Model.InHoSo;
+using JALRERO.Service.HostNoiBo;
 using Image = System.Drawing.Image;
 
 namespace JALRERO.Frm.ModuleKetXuat

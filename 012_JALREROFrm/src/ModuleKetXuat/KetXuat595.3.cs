@@ -1,5 +1,8 @@
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.Utils;
+using JALRERO.GlobalInfo;
+using JALRERO.GlobalInfo.Info;
+using JALRERO.GlobalVariable;
 using JALRERO.Service595.Model;
 using JALRERO.Service595.Model.KetXuatWinform;
 using Infragistics.Win.UltraWinGrid;

@@ -1,7 +1,11 @@
+using JALRERO.ConstUpdate;
 using JALRERO.Enum;
+using JALRERO.Frm.ModuleKetXuat595;
+using JALRERO.Frm.Others;
 using JALRERO.ListOfItems;
 using JALRERO.Service595.Model;
 using JALRERO.Service595.Model.KetXuatWinform;
+using JALRERO.Service595.Model.KetXuatWinform.D02;
 using JALRERO.Utils;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid;

@@ -1,5 +1,4 @@
 using System;
-using System.Xml;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -11,21 +10,29 @@ using System.Text;
 using JALRERO.Core.Models.HN;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
+using JALRERO.Core595.Domain.DanhMuc;
 using JALRERO.Core595.Domain.D01_TS;
+using JALRERO.Core595.DTO;
 using JALRERO.Core595.XML;
 using JALRERO.Enum;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
+using JALRERO.Models;
 using JALRERO.Services595;
+using JALRERO.Services595.DanhMuc;
+using JALRERO.SignXML;
+using JALRERO.Ultils;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.Sign;
 using DataObject;
 using FX.Core;
 using LORSANIA.Data;
+using FX.Utils;
 using JALRERO.Core595.Model;
 using Ionic.Zip;
 using System.Web.Script.Serialization;
+using FX.Context;
 
 namespace JALRERO.Service595.Model.KetXuatWinform
 {
