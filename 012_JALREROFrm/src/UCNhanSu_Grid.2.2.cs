@@ -8,6 +8,7 @@ using JALRERO.Interfaces595;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Utils;
 using System.Linq;
+using JALRERO.Interfaces;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
 using JALRERO.Frm.Utils;
@@ -134,7 +135,7 @@ namespace JALRERO.Frm
                     if (fLuaChonThaoTac.ShowDialog(this) == DialogResult.Yes)
                     {
                         isOverride = true;
-                        doNotShowMessageConfirm = fLuaChonThaoTac.DoNotShowAgain;
+                        doNotShowMessageConfirm = fLuaChonThaoTac.DoNotShowMessageConfirm;
 
                         // lưu vào danh sách người bị xung đột
                         List<NsLaoDongModel> ctx = GetListNsErrorDataException();

@@ -13,6 +13,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using JALRERO.Utils.Security;
 
 namespace JALRERO.Frm
 {
@@ -20,7 +21,7 @@ namespace JALRERO.Frm
     {        
         private void InDanhSachSvDinhDanh()
         {
-            ultraGrid1.PerformAction(UltraGridAction.ExitEditMode, false, false);
+            A1908PTbA9.PerformAction(UltraGridAction.ExitEditMode, false, false);
             Application.DoEvents();
             bool updateSuccess = false;
             var frmWaiting = new FLoading1();

@@ -9,8 +9,6 @@ using JALRERO.Utils;
 using JALRERO.Services.CacheLayer;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.DanhMuc;
-using domain = JALRERO.Core595.Domain.domain;
-using dmBase = JALRERO.Core595.DanhMuc.dmBase;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

@@ -8,12 +8,23 @@ using System.Reflection;
 using NHibernate;
 using JALRERO.Frm.Utils;
 using LORSANIA.Data;
+using FX.Utils.MessageBox;
+using LinqKit;
+using DataGridViewGen;
+using DataGridViewGen.Constant;
+using Guna.UI.WinForms;
 
 using JALRERO.Core595.Domain;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Model;
 using Newtonsoft.Json;
+using JALRERO.MASTER;
 using System.Threading.Tasks;
+using JALRERO.Services.WcfService;
+using JALRERO.DAL.ServiceResult.TK1_TS_595;
+using JALRERO.ConnectGateway.Models;
+using JALRERO.VssPortal595.New_OTPKhongLuu.Model;
+using JALRERO.Frm.Utils.ServiceProvider;
 using JALRERO.Frm.ModuleNhanSu595;
 using JALRERO.Utils;
 

@@ -6,12 +6,17 @@ using JALRERO.Frm.Properties;
 using System.Drawing;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
+using JALRERO.Core595.Services;
 using System.Linq;
 using System.Threading;
+using JALRERO.Core595.Utils;
+using JALRERO.Core595.Enums;
 using System.Linq.Expressions;
 using JALRERO.Utils;
+using JALRERO.Utils.CustomControl.UWN;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
+using JALRERO.Forms;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {

@@ -1,5 +1,11 @@
 namespace JALRERO.Frm.ModuleNhanSu {
+    using JALRERO.Core595.BaseControls;
+    using JALRERO.Core595.Extensions;
+    using JALRERO.Core595.Utils;
+    using JALRERO.Data.DataBase.BEntity;
     using JALRERO.Enum;
+    using JALRERO.Frm.Extentions;
+    using JALRERO.Frm.Helpers;
     using JALRERO.Frm.ModuleNhanSu;
     using JALRERO.Frm.Utils;
     using Castle.Windsor;

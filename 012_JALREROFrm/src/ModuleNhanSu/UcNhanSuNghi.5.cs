@@ -4,10 +4,13 @@ using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TK1_TS;
 using JALRERO.Core595.Model;
+using JALRERO.Core595.Properties;
+using JALRERO.Frm.ModuleDanhMuc_PhongNghiepVu;
 using JALRERO.Frm.Properties;
 using JALRERO.Frm.Utils;
 using JALRERO.Interfaces595;
 using LORSANIA.Data;
+using FX.Utils;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -238,7 +241,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetColumnStyle(object column, Infragistics.Win.UltraWinGrid.ColumnStyle style)
+		internal static void SetColumnStyle(object column, ColumnStyle style)
 		{
 			((UltraGridColumn)column).Style = style;
 		}

@@ -10,8 +10,11 @@ using Infragistics.Win.UltraWinGrid;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using JALRERO.Core595.Common;
 using System.Linq;
 using JALRERO.Enum;
+using JALRERO.Frm.ModuleDangKyTuNguyen;
+using JALRERO.Frm.ModuleThuTucBienDong;
 using System.IO;
 using Castle.Core;
 

@@ -6,6 +6,7 @@ using JALRERO.Frm.Utils;
 using JALRERO.Core595.DanhMuc;
 using JALRERO.Core595;
 using JALRERO.Core595.Model;
+using JALRERO.Frm.Controls;
 using JALRERO.Interfaces595;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.TK1_TS;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
+using JALRERO.Core595.Services595;
 using JALRERO.Frm.Utils;
 
 namespace JALRERO.Frm.ModuleToKhai595
