@@ -1,6 +1,13 @@
+using JALRERO.Core595.BusinessFacade.Processor;
 using JALRERO.Core595.Domain;
+using JALRERO.Core595.Mapping.HoSoThuTuc;
+using JALRERO.Data.Core;
 using JALRERO.Data.Validate;
+using JALRERO.Frm.Actions;
+using JALRERO.Frm.Common;
+using JALRERO.Frm.Extensions;
 using JALRERO.Frm.Models.View;
+using JALRERO.Frm.Service;
 using JALRERO.Frm.Utils;
 using DataObject;
 using Infragistics.Win;

@@ -4,6 +4,8 @@ using JALRERO.Frm.Utils;
 using JALRERO.Core.Domain;
 using System.Linq;
 using System.Windows.Forms;
+using JALRERO.Frm.Controls;
+using JALRERO.Common;
 using System.Reflection;
 using JALRERO.Enum;
 using JALRERO.Services.CacheLayer;

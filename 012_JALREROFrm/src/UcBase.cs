@@ -6,7 +6,6 @@ using JALRERO.Data.Validate;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
 using System.Linq;
-using JALRERO.Frm.Models;
 using JALRERO.Frm.Models.View;
 using JALRERO.Frm.Utils;
 using Object = System.Object;

@@ -1,17 +1,27 @@
+using JALRERO.Core595.Attributes;
+using JALRERO.Core595.Utils;
 using System;
 using System.Windows.Forms;
 using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.Utils;
+using JALRERO.Core595.Resource;
 using JALRERO.Core595.Domain;
+using JALRERO.Frm._15TK.BU;
 using JALRERO.Service595.Model;
+using JALRERO.Core595.Model.TX2_THONG_TIN;
+using JALRERO.Core595.Utils.CustomClass;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Core595.Domain.TK1_TS;
 using Infragistics.Win.UltraWinEditors;
 using System.Drawing;
 using Infragistics.Win;
 using JALRERO.Service595;
+using JALRERO.Core595.Domain.D06_TS.KetChuyen_THU;
 using JALRERO.Core595;
+using JALRERO.Frm.OLD;
+using BH_B45.Adapter;
+using JALRERO.Frm.Utils.CauHinh;
 namespace JALRERO.Frm
 {
     public partial class UcBase595

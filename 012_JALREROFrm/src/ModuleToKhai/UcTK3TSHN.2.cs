@@ -5,6 +5,7 @@ namespace JALRERO.Frm.ModuleToKhai
     using JALRERO.Data.Validate;
     using JALRERO.Frm.Models;
     using JALRERO.Frm.Models.View;
+    using JALRERO.SignXML;
     using JALRERO.Utils.Sign;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;

@@ -152,12 +152,12 @@ namespace JALRERO.Frm.ModuleToKhai
             service.RolbackTran(tran);
         }
 
-        internal static void SetDotKeKhai(Models.BaseModel model, tkDotKeKhai dotKeKhai)
+        internal static void SetDotKeKhai(Models.View.BaseModel model, tkDotKeKhai dotKeKhai)
         {
             model.dot_ke_khai = dotKeKhai;
         }
 
-        internal static void SetNameToKhai(Models.BaseModel model, string nameToKhai)
+        internal static void SetNameToKhai(Models.View.BaseModel model, string nameToKhai)
         {
             model.NameToKhai = nameToKhai;
         }

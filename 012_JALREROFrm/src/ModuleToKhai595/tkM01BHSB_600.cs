@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq.Expressions;
+using JALRERO.OFFICE;
+using JALRERO.Frm.DanhMucDungChung;
 using System.Linq;
 using JALRERO.Core595.Model;
 using JALRERO.Service595.Model;
@@ -14,11 +16,14 @@ using System.IO;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.Drawing.Drawing2D;
 using Infragistics.Win.UltraWinTree;
+using TokenUtil.Model;
 using Newtonsoft.Json.Linq;
 using System.Web;
 using NPOI.HSSF.Util;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
+using JALRERO.ConstUpdate.Model;
+using JALRERO.ConstUpdate;
 using JALRERO.Service595;
 
 namespace JALRERO.Frm.ModuleToKhai595
