@@ -209,9 +209,9 @@ namespace JALRERO.Frm.ModuleKetXuat
         private void uciNext_Click(object sender, EventArgs e)
         {
             _trangHienTai++;
-            if (_trangHienTai > _tongSoTrang)
+            if (_trangHienTai >= _tongSoTrang)
             {
-                _trangHienTai = _tongSoTrang;
+                _trangHienTai--;
             }
             SearchData();
         }
