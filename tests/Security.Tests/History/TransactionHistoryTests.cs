@@ -21,8 +21,9 @@ using Xunit;
 namespace Security.Tests.History
 {
     /// <summary>
-    /// The transaction history (main-window entry "718", FLichSuGiaoDich), opened from the main window on the stand-in
-    /// gateway's records of the logged-in unit. Runs in the gateway client's domain under Xvfb; message boxes are answered OK.
+    /// The transaction history (main-window entry "718", FLichSuGiaoDich), a transaction's detail (FLichSuGiaoDichChiTiet_VN)
+    /// and the registration history ("728736567", FDangKyLichSu), opened from the main window on the stand-in gateway's
+    /// records of the logged-in unit. Runs in the gateway client's domain under Xvfb; message boxes are answered OK.
     /// </summary>
     [Collection("Gateway")]
     public class TransactionHistoryTests
@@ -99,6 +100,25 @@ namespace Security.Tests.History
             return shown;
         }
 
+        /// <summary>
+        /// Puts a column file the build ships beside the program (path relative to the program's folder) where the screen
+        /// looks under the test host (Application.StartupPath is the host's folder); removes it again after the step.
+        /// </summary>
+        private static void WithShippedFile(string relative, Action step)
+        {
+            string target = Path.GetFullPath(Path.Combine(Application.StartupPath, relative));
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            File.Copy(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relative)), target, true);
+            try
+            {
+                step();
+            }
+            finally
+            {
+                File.Delete(target);
+            }
+        }
+
         /// <summary>Presses a button of a screen (its handler: the main window is not shown, so the buttons can't take a click).</summary>
         private static void Press(object screen, string handler)
         {
@@ -108,6 +128,13 @@ namespace Security.Tests.History
         private static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, Private).GetValue(screen);
+        }
+
+        /// <summary>The visible columns of a grid's first band, by position, with their captions.</summary>
+        private static List<string> VisibleCaptions(UltraGrid grid)
+        {
+            return grid.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden)
+                .OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key + "=" + c.Header.Caption).ToList();
         }
 
         [Fact]
@@ -136,6 +163,77 @@ namespace Security.Tests.History
                 Assert.Equal(lastPage, pageShown);
                 Assert.True(rows > 0);
                 Assert.DoesNotContain("Không tìm thấy dữ liệu", shown);
+            });
+        }
+
+        [Fact]
+        public void TransactionDetail_ShowsTheGatewaysStepsUnderTheirCaptions()
+        {
+            gateway.Run(() =>
+            {
+                OpenProgram(1);
+                List<string> captions = null;
+                List<Item> steps = null;
+                List<string> shown = null;
+                WithShippedFile(Path.Combine("..", "XMLSetting", "GridColumns_FLichSuGiaoDichChiTiet_VN.xml"), () => shown = FromMainWindow((main, panel) =>
+                {
+                    main.ChonChucNang("718");
+                    FLichSuGiaoDich history = panel.Controls.OfType<FLichSuGiaoDich>().Single();
+                    history.LoadForm(); // its "Tìm" button
+                    // the user presses "Chi tiết" on the newest transaction
+                    UltraGridRow row = history.ugDanhSach.Rows.Cast<UltraGridRow>().First();
+                    typeof(FLichSuGiaoDich).GetMethod("ugDanhSach_ClickCellButton", Private)
+                        .Invoke(history, new object[] { history.ugDanhSach, new CellEventArgs(row.Cells["chi_tiet"]) });
+                }, form =>
+                {
+                    var detail = form as FLichSuGiaoDichChiTiet_VN;
+                    if (detail == null || !(detail.ugDanhSach.DataSource is List<Item>))
+                        return;
+                    steps = (List<Item>)detail.ugDanhSach.DataSource;
+                    captions = VisibleCaptions(detail.ugDanhSach);
+                    detail.Close();
+                }));
+
+                Assert.True(steps != null, string.Join("\n", shown));
+                Assert.Equal("Cổng đã tiếp nhận hồ sơ", steps.Single().result);
+                Assert.Equal(new[]
+                {
+                    "workDate=Thời gian xử lý - 1", "unit=Đơn vị xử lý - 2", "staff=Cán bộ xử lý - 3", "result=Kết quả xử lý - 4",
+                    "PhongJALRERO_XuLy=Phòng xử lý - 5", "NoiDungXuLy=Nội dung xử lý - 6"
+                }, captions);
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void RegistrationHistory_ShowsItsColumnsUnderTheirCaptions()
+        {
+            gateway.Run(() =>
+            {
+                OpenProgram(0);
+                string password = (string)AppDomain.CurrentDomain.GetData("password");
+                string signed = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N") + ".xml");
+                File.WriteAllText(signed, "<ToKhai/>");
+                EnumMessageReturn sent;
+                ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(new DataObject.DangKyDichVuBase
+                {
+                    ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = "01", email = "a@b.vn", ten_chu_the_cts = "CONG TY THU NGHIEM", dang_hoat_dong = true
+                })), signed, out sent);
+                List<string> captions = null, shown = null;
+                WithShippedFile(Path.Combine("Cauhinhcot", "FDangKyLichSu_ugDanhSach.xml"), () => shown = FromMainWindow((main, panel) =>
+                {
+                    main.ChonChucNang("728736567");
+                    FDangKyLichSu history = panel.Controls.OfType<FDangKyLichSu>().Single();
+                    history.LoadLichSuDangKy(); // its "Tải lại" button
+                    captions = VisibleCaptions(history.ugDanhSach);
+                }));
+
+                Assert.Equal(new[]
+                {
+                    "stt=STT - 1", "thoi_gian_gui_jalrero=Thời gian gửi - 2", "ten_co_quan_ql=Cơ quan JALRERO quản lý - 3",
+                    "ten_chu_the_cts=Tên chủ thể chứng thư số - 4", "email=Email - 5", "ten_loi=Trạng thái - 6"
+                }, captions);
+                Assert.Empty(shown);
             });
         }
     }
