@@ -47,7 +47,7 @@ namespace Security.Tests.Export
         }
 
         /// <summary>Database, container, catalogues, the logged-in unit and its e-service registration with the certificate's serial.</summary>
-        private static tkDotKeKhai OpenProgramWithD02Batch(string serial)
+        internal static tkDotKeKhai OpenProgramWithD02Batch(string serial)
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             string password = (string)AppDomain.CurrentDomain.GetData("password");

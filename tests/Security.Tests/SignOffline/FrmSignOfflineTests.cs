@@ -7,7 +7,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Ionic.Zip;
 using JALRERO.Service595.Model;
+using JALRERO.Service595.Model.KetXuatWinform;
 using PrivoRio.Signatures;
+using Security.Tests.Export;
+using Security.Tests.Gateway;
 using Security.Tests.Signing;
 using Xunit;
 using FrmSignOffline = SignOffline::JALRERO.SignOffline.Frm.FrmSignOffline;
@@ -69,6 +72,9 @@ namespace Security.Tests.SignOffline
             using (var z = new ZipFile())
             {
                 z.AddDirectory(export);
+                // the forms sit in the dossier's folder of the zip, as the main program's export puts them
+                foreach (FileToKhaiModel t in hoSo.ListToKhaiModels)
+                    z.AddFile(t.fileExport, "hoso");
                 z.Save(zip);
             }
 
@@ -108,6 +114,81 @@ namespace Security.Tests.SignOffline
                 Assert.Equal(0, new Pdf(File.ReadAllBytes(toKhai[3].fileExportSigned)).Verify());
                 Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
             }
+        }
+    }
+    /// <summary>
+    /// The zip the main program writes for the offline signer (012 KetXuatBaoCao_Model.ExportToKhaiSignOffline, on the dossier
+    /// the export dialog loads for a batch) is read by 027 ("Đọc file") once the export folder is gone, as on another machine,
+    /// and "Ký" signs the forms it holds with the unit's certificate.
+    /// </summary>
+    [Collection("Gateway")]
+    public class ExportedZipTests
+    {
+        private readonly GatewayFixture gateway;
+
+        public ExportedZipTests(GatewayFixture gateway)
+        {
+            this.gateway = gateway;
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Fact]
+        public void ZipOfTheMainProgram_IsReadAndSigned_TheSignedFormsVerify()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    JALRERO.Core595.Domain.tkDotKeKhai dot = ExportDialogTests.OpenProgramWithD02Batch(signing.Serial);
+                    JALRERO.Frm.ThongTin thongTin = JALRERO.Frm.CurrentContext.ThongTinChung;
+                    var model = new KetXuatWinform(thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
+                    HoSoModel hoSo = model.LoadThuTucTheoDot(dot, model.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+                    hoSo.folder_ket_xuat = Path.Combine(signing.Directory, Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                    Directory.CreateDirectory(hoSo.folder_ket_xuat);
+                    string zip = Path.Combine(signing.Directory, "hoso.zip");
+
+                    Assert.Equal("", model.ExportToKhaiSignOffline(new List<HoSoModel> { hoSo }, zip, "", thongTin));
+                    Directory.Delete(hoSo.folder_ket_xuat, true);
+
+                    var messages = new List<string>();
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
+                        {
+                            Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                            if (ok == null) continue;
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            ok.PerformClick();
+                        }
+                    };
+                    using (var host = new Form())
+                    {
+                        var screen = new FrmSignOffline { Dock = DockStyle.Fill };
+                        host.Controls.Add(screen);
+                        host.Show();
+                        timer.Start();
+                        ((Control)Field(screen, "txtFile")).Text = zip;
+                        screen.GetType().GetMethod("btnOpenFile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        var read = (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
+                        // the registration the subscription check would give (the stand-in answers "not active")
+                        ((KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" };
+                        screen.GetType().GetMethod("btnKy_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        timer.Dispose();
+
+                        FileToKhaiModel d02 = read.Single().ListToKhaiModels.Single();
+                        Assert.True(d02.loi_da_ky == System.Security.EKy.ky_ok, string.Join("\n", messages));
+                        Assert.StartsWith(Path.GetFullPath(Path.Combine(Application.StartupPath, "Upload")), Path.GetFullPath(d02.fileExportSigned));
+                        Assert.True(Xml.Verify(File.ReadAllBytes(d02.fileExportSigned)));
+                        Assert.Contains("Ký và gửi hồ sơ hoàn tất!", messages);
+                    }
+                }
+            });
         }
     }
 }

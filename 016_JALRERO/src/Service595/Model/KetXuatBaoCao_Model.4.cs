@@ -256,6 +256,9 @@ namespace JALRERO.Service595.Model
                             KetXuatToKhai(fileModel, model.folder_ket_xuat, out isValidated, ref size, 1);
                             KetXuatToKhai(fileModel, model.folder_ket_xuat, out isValidated, ref size, 0);
                             fileModel.fileExportSigned = fileModel.fileExport;
+                            // the offline signer (027) finds the form's copy and view file in the zip by these
+                            fileModel.FilePath_BanSao = fileModel.fileExport;
+                            fileModel.FilePath_LuuTru = fileModel.fileXem;
                         }
 
 
@@ -264,7 +267,9 @@ namespace JALRERO.Service595.Model
                             model.loi_ket_xuat_all_tokhai = EKetXuat.Ketxuatthanhcong;
                             Hoso hs = ConvertToObjectHoso(model);
 
-                            model.fileExport = model.folder_ket_xuat + "\\" + thongTin.TaiKhoan + "--" + model.nam.ToString("D2") + "--" + model.thang.ToString("##") + "--" + model.maThuTuc + "--" + Path.GetRandomFileName() + "." + "xml";
+                            model.fileExport = model.folder_ket_xuat + "\\" + thongTin.MaDonVi + "--" + model.nam.ToString("D2") + "--" + model.thang.ToString("##") + "--" + model.maThuTuc + "--" + Path.GetRandomFileName() + "." + "xml";
+                            model.FilePath = Path.GetDirectoryName(model.fileExport);
+                            model.FilePath_BanSao = model.fileExport;
                             GenerateXML.CreateObject(model, model.fileExport);
                         }
                         else
@@ -300,7 +305,10 @@ namespace JALRERO.Service595.Model
                 DataTable dt = table.Copy();
                 dt.TableName = "ThongTinDangNhap";
                 dt.WriteXml(fileThongTinDangNhap, XmlWriteMode.WriteSchema);
-                ZipListHoSo(lstToKhai, filename, false, fileThongTinDangNhap, activePass);
+                if (!ZipListHoSo(lstToKhai, filename, false, fileThongTinDangNhap, activePass))
+                {
+                    alert = "Có lỗi xảy ra khi kết xuất hồ sơ. Vui lòng liên hệ với nhà cung cấp phần mềm để được hỗ trợ";
+                }
                 if (File.Exists(fileThongTinDangNhap))
                 {
                     File.Delete(fileThongTinDangNhap);
@@ -316,7 +324,7 @@ namespace JALRERO.Service595.Model
                         f.loi_da_ky = System.Security.EKy.Khongky;
                     }
                 }
-                return "";
+                return alert;
             }
             catch (Exception ex)
             {

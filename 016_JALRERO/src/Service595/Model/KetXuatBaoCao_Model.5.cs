@@ -46,8 +46,7 @@ namespace JALRERO.Service595.Model
                         String tenThuMuc = "";
                         if (newFoler != null)
                         {
-                            List<String> listPath_tk = newFoler.Split('\\').ToList();
-                            tenThuMuc = listPath_tk[listPath_tk.Count - 1];
+                            tenThuMuc = Path.GetFileName(newFoler);
                             zip.AddFile(item.fileExport, tenThuMuc);
                             if (zipFileSign)
                             {
@@ -63,7 +62,8 @@ namespace JALRERO.Service595.Model
                             if (tenThuMuc.IsNotNull())
                             {
                                 zip.AddFile(ele.fileExport, tenThuMuc);
-                                if (ele.fileXem.IsNotNull() && File.Exists(ele.fileXem))
+                                // the view file is often the form file itself: the zip holds it once
+                                if (ele.fileXem.IsNotNull() && File.Exists(ele.fileXem) && ele.fileXem != ele.fileExport)
                                 {
                                     zip.AddFile(ele.fileXem, tenThuMuc);
                                 }

@@ -67,7 +67,7 @@ namespace JALRERO.SignOffline.Frm
         private void btnOpenFile_Click(object sender, EventArgs e)
         {
             string fileOut = Application.StartupPath + ConstVariablesUpdate.UploadFolder;
-            fileOut = fileOut + @"\GiaiNen_" + TextUtils.ToDate(DateTime.Now, "yyyyMMddHHmmssfff") + @"\";
+            fileOut = Path.GetFullPath(fileOut + @"\GiaiNen_" + TextUtils.ToDate(DateTime.Now, "yyyyMMddHHmmssfff") + @"\");
             if (string.IsNullOrWhiteSpace(txtFile.Text))
             {
                 SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi20_ChuaChonFile);
@@ -120,7 +120,7 @@ namespace JALRERO.SignOffline.Frm
                         //xu ly trong thu muc ket xuat
                         if (path_file != null)
                         {
-                            hoSo.FilePath = hoSo.FilePath.Replace("/", @"\");
+                            hoSo.FilePath = hoSo.FilePath.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
                             var path_KetXuat = path_file.Replace(fileOut, "");
                             var pathHoSo = hoSo.FilePath;
                             hoSo.FilePath = fileOut + path_KetXuat;
@@ -132,6 +132,8 @@ namespace JALRERO.SignOffline.Frm
                                 item.FilePath_BanSao = Path.GetDirectoryName(item.FilePath_BanSao).Replace(pathHoSo, fileOut) + path_KetXuat + @"\" + Path.GetFileName(item.FilePath_BanSao).Replace(pathHoSo, fileOut);
                                 item.FilePath = hoSo.FilePath;
                                 item.FilePath_LuuTru = Path.GetDirectoryName(item.FilePath_LuuTru).Replace(pathHoSo, fileOut) + path_KetXuat + @"\" + Path.GetFileName(item.FilePath_LuuTru).Replace(pathHoSo, fileOut);
+                                // "Ký" signs the form's copy taken from the zip
+                                item.fileExport = item.FilePath_BanSao;
                             }
                             hoSo.LoaiKetXuat = EKetXuat.DaKyXong;
                             hoSo.IsCheck = true;
