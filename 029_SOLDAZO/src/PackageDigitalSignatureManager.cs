@@ -257,7 +257,7 @@ namespace SOLDAZO
             XmlElement holder = doc.CreateElement("Objects");
             doc.AppendChild(holder);
             holder.AppendChild(packageObject.CloneNode(true));
-            foreach (DataObject signatureObject in signatureObjects ?? Enumerable.Empty<DataObject>())
+            foreach (DataObject signatureObject in (signatureObjects ?? Enumerable.Empty<DataObject>()).Where(o => o.Id != PackageObjectId))
             {
                 holder.AppendChild(doc.ImportNode(signatureObject.GetXml(), true));
             }

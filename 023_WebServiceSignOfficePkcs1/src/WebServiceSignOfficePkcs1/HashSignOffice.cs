@@ -97,7 +97,8 @@ namespace WebServiceSignOfficePkcs1 {
         private byte[] SignHashFile() {
             try {
                 CheckHashSign();
-                CheckHashSign(HashValue);
+                // HashDataFile hashed the SignedInfo with SHA-256
+                CheckHashSign(HashValue, "SHA256");
                 byte[] hashSign = Convert.FromBase64String(HashSignValue);
                 manager.SignFile(hashSign);
                 docx.Close();

@@ -145,6 +145,25 @@ namespace Security.Tests.Signing
         }
 
         [Fact]
+        public void LibMobilePki_SignsOfficeHashInTwoSteps_TheSignedPackageVerifies()
+        {
+            // the Office branch takes the extensions .ppt/.pts and reads the file as an OPC package
+            string src = fixture.NewFile("hash.pts");
+            File.Copy(MakeDocx("Tờ khai"), src);
+            string certBase64 = Convert.ToBase64String(fixture.Certificate.RawData);
+            RSA key = (RSA)fixture.Certificate.PrivateKey;
+            libMobilePki.LibMobilePki lib = new libMobilePki.LibMobilePki();
+
+            WebServiceSignOfficePkcs1.Lib.HashObject hash = lib.GetHashValue(src, certBase64);
+            // the remote signer signs the SHA-256 digest of the signature's SignedInfo (RSA-SHA256)
+            hash.HashSignValue = Convert.ToBase64String(key.SignHash(Convert.FromBase64String(hash.HashValue), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+            string des = fixture.NewFile("hash_signed.pts");
+            lib.SetHashValue(hash, des);
+
+            Assert.True(Verify.verifyMsSignature(des));
+        }
+
+        [Fact]
         public void SimpleSignOffice_SignsDocx_VerifiesAndChangedDocxFails()
         {
             string src = MakeDocx("Nội dung gốc");

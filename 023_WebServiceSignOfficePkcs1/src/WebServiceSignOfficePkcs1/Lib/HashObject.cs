@@ -92,7 +92,8 @@ namespace WebServiceSignOfficePkcs1.Lib
             return false;
         }
 
-        protected bool CheckHashSign(string hashCheck)
+        /// <param name="hashName">The digest that made <paramref name="hashCheck"/>.</param>
+        protected bool CheckHashSign(string hashCheck, string hashName = "SHA1")
         {
             try
             {
@@ -106,7 +107,7 @@ namespace WebServiceSignOfficePkcs1.Lib
 
                 var sha1Hashdata = Convert.FromBase64String(hashCheck);
 
-                var ret = key.VerifyHash(sha1Hashdata, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"), signature);
+                var ret = key.VerifyHash(sha1Hashdata, System.Security.Cryptography.CryptoConfig.MapNameToOID(hashName), signature);
                 if (!ret)
                 {
                     throw new Exception("Dữ liệu không hợp lệ");
