@@ -31,14 +31,33 @@ namespace Security.Tests.SignOffline
             this.fixture = fixture;
         }
 
-        private static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        private static void Call(object o, string name)
+        internal static void Call(object o, string name)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        /// <summary>A timer (to start) that answers the message boxes of this thread OK and keeps their texts.</summary>
+        internal static Timer AnsweringOk(List<string> messages)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
+                {
+                    Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                    if (ok == null) continue;
+                    // Mono's message box paints its text itself (field msgbox_text)
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    ok.PerformClick();
+                }
+            };
+            return timer;
         }
 
         private FileToKhaiModel ToKhai(string name, string content)
@@ -79,17 +98,7 @@ namespace Security.Tests.SignOffline
             }
 
             var messages = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
-                {
-                    Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                    if (ok == null) continue;
-                    messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    ok.PerformClick();
-                }
-            };
+            Timer timer = AnsweringOk(messages);
             using (var host = new Form())
             {
                 var screen = new FrmSignOffline { Dock = DockStyle.Fill };
@@ -131,11 +140,6 @@ namespace Security.Tests.SignOffline
             this.gateway = gateway;
         }
 
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         [Fact]
         public void ZipOfTheMainProgram_IsReadAndSigned_TheSignedFormsVerify()
         {
@@ -155,30 +159,19 @@ namespace Security.Tests.SignOffline
                     Directory.Delete(hoSo.folder_ket_xuat, true);
 
                     var messages = new List<string>();
-                    var timer = new Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !x.InvokeRequired).ToList())
-                        {
-                            Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                            if (ok == null) continue;
-                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                            ok.PerformClick();
-                        }
-                    };
+                    Timer timer = FrmSignOfflineTests.AnsweringOk(messages);
                     using (var host = new Form())
                     {
                         var screen = new FrmSignOffline { Dock = DockStyle.Fill };
                         host.Controls.Add(screen);
                         host.Show();
                         timer.Start();
-                        ((Control)Field(screen, "txtFile")).Text = zip;
-                        screen.GetType().GetMethod("btnOpenFile_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
-                        var read = (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
+                        ((Control)FrmSignOfflineTests.Field(screen, "txtFile")).Text = zip;
+                        FrmSignOfflineTests.Call(screen, "btnOpenFile_Click"); // "Đọc file"
+                        var read = (List<HoSoModel>)((BindingSource)FrmSignOfflineTests.Field(screen, "_bs_FileToKhai")).DataSource;
                         // the registration the subscription check would give (the stand-in answers "not active")
-                        ((KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" };
-                        screen.GetType().GetMethod("btnKy_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        ((KetXuatBaoCao_Model)FrmSignOfflineTests.Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" };
+                        FrmSignOfflineTests.Call(screen, "btnKy_Click");
                         timer.Dispose();
 
                         FileToKhaiModel d02 = read.Single().ListToKhaiModels.Single();
