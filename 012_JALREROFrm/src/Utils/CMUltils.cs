@@ -27,6 +27,7 @@ namespace JALRERO.Frm.Utils
         public static void SetValue(string key, string value)
         {
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove(key);
             config.AppSettings.Settings.Add(key, value);
             config.Save(ConfigurationSaveMode.Modified, true);
         }

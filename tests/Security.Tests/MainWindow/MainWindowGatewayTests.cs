@@ -1,0 +1,93 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using JALRERO.Frm.Frm;
+using JALRERO.Frm.ModuleHeThong;
+using Security.Tests.Gateway;
+using Security.Tests.SystemScreens;
+using Xunit;
+
+namespace Security.Tests.MainWindow
+{
+    /// <summary>
+    /// The main window's own jobs against the stand-in gateway, on the program's database behind the login
+    /// (SystemScreensTests.OnProgram): its quick notices and the settings they are marked in.
+    /// </summary>
+    [Collection("NHibernateSessionManager")]
+    public class MainWindowGatewayTests : IClassFixture<GatewayFixture>
+    {
+        private readonly GatewayFixture gateway;
+
+        public MainWindowGatewayTests(GatewayFixture gateway)
+        {
+            this.gateway = gateway;
+        }
+
+        private static void OnProgram(Action step)
+        {
+            try
+            {
+                typeof(SystemScreensTests).GetMethod("OnProgram", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { step });
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+
+        private static void Call(FMainNew main, string handler)
+        {
+            typeof(FMainNew).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Clicks the quick-notice link and returns the text FThongBaoNhanh showed.</summary>
+        private static string ReadNotice(FMainNew main)
+        {
+            string shown = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                FThongBaoNhanh form = Application.OpenForms.OfType<FThongBaoNhanh>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                shown = form.NoiDung;
+                form.Close();
+            };
+            timer.Start();
+            try
+            {
+                Call(main, "customLinkLamMoiTinNhan_Click");
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        private static string Setting(string key)
+        {
+            return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
+        }
+
+        [Fact]
+        public void Settings_AreKept_WhenTheQuickNoticeIsReadTwice()
+        {
+            gateway.Run(() => OnProgram(() =>
+            {
+                using (var main = new FMainNew())
+                {
+                    ReadNotice(main);
+                    ReadNotice(main);
+                }
+                Assert.NotNull(Setting("GatewayURL"));
+                Assert.NotNull(Setting("ThongBaoNhanhDaXem"));
+            }));
+        }
+    }
+}
