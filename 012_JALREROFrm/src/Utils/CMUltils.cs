@@ -16,7 +16,7 @@ namespace JALRERO.Frm.Utils
         {
             try
             {
-                return ConfigurationManager.AppSettings[key];
+                return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
             }
             catch (Exception ex)
             {

@@ -23,13 +23,16 @@ namespace Security.Tests.Gateway
         private readonly GatewayHost host;
         private readonly AppDomain client;
 
+        /// <summary>The stand-in's store, for records a test puts there before the client asks for them.</summary>
+        public GatewayStore Store { get; }
+
         public GatewayFixture()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            var store = new GatewayStore(folder);
+            var store = Store = new GatewayStore(folder);
             store.AddAccount(User, Password, "TA0001A", "Công ty thử nghiệm");
             host = new GatewayHost("http://127.0.0.1:" + port + "/Services/", store);
 

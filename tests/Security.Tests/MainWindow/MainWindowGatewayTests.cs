@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -44,6 +45,13 @@ namespace Security.Tests.MainWindow
             typeof(FMainNew).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>The quick-notice link as the user sees it (shown or hidden; its window is not on screen).</summary>
+        private static bool Offered(FMainNew main)
+        {
+            var link = (Control)typeof(FMainNew).GetField("customLinkLamMoiTinNhan", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            return (bool)typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(link);
+        }
+
         /// <summary>Clicks the quick-notice link and returns the text FThongBaoNhanh showed.</summary>
         private static string ReadNotice(FMainNew main)
         {
@@ -87,6 +95,28 @@ namespace Security.Tests.MainWindow
                 }
                 Assert.NotNull(Setting("GatewayURL"));
                 Assert.NotNull(Setting("ThongBaoNhanhDaXem"));
+            }));
+        }
+
+        [Fact]
+        public void QuickNotice_PutAtTheGateway_IsShown_MarkedSeen_AndNotOfferedAgain()
+        {
+            gateway.Store.Change(() =>
+            {
+                gateway.Store.Records("quick_notices").Add(new Dictionary<string, object> { { "id", "TB-01" }, { "amnd_date", "19/12/2026" }, { "message", "Bảo trì hệ thống lúc 22h" } });
+                return 0;
+            });
+            gateway.Run(() => OnProgram(() =>
+            {
+                using (var main = new FMainNew())
+                {
+                    Call(main, "timer1_Tick");
+                    Assert.True(Offered(main));
+                    Assert.Equal("Bảo trì hệ thống lúc 22h", ReadNotice(main));
+                    Call(main, "timer1_Tick");
+                    Assert.False(Offered(main));
+                }
+                Assert.Equal("TB-01", Setting("ThongBaoNhanhDaXem"));
             }));
         }
     }
