@@ -293,9 +293,10 @@ namespace Infragistics.Win.UltraWinTabControl
             if (selectedTab == null && !Initializing) SelectedTab = tabs.Cast<UltraTab>().FirstOrDefault(t => t.Visible);
         }
 
+        /// <summary>The designer's EndInit shows the first tab as the initial state: no change events while the form is built.</summary>
         protected override void OnEndInit()
         {
-            if (selectedTab == null) SelectedTab = tabs.Cast<UltraTab>().FirstOrDefault(t => t.Visible);
+            if (selectedTab == null) { selectedTab = activeTab = tabs.Cast<UltraTab>().FirstOrDefault(t => t.Visible); ShowSelectedPage(); }
             RefreshHeaders();
         }
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using JALRERO.Frm;
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.ModuleHeThong;
 using Security.Tests.Gateway;
@@ -16,7 +17,7 @@ namespace Security.Tests.MainWindow
 {
     /// <summary>
     /// The main window's own jobs against the stand-in gateway, on the program's database behind the login
-    /// (SystemScreensTests.OnProgram): its quick notices and the settings they are marked in.
+    /// (SystemScreensTests.OnProgram): its quick notices and the settings they are marked in, and its unit-info entry.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class MainWindowGatewayTests : IClassFixture<GatewayFixture>
@@ -118,6 +119,45 @@ namespace Security.Tests.MainWindow
                 }
                 Assert.Equal("TB-01", Setting("ThongBaoNhanhDaXem"));
             }));
+        }
+
+        [Fact]
+        public void UnitInfo_FromTheMainWindow_OpensWithoutAnErrorBox()
+        {
+            gateway.Run(() =>
+            {
+                Services.DataServicesTests.OpenProgramDatabase(Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N") + ".v6"));
+                CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, TenDangNhap = GatewayFixture.User, IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
+                var boxes = new List<string>();
+                var closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                try
+                {
+                    using (var main = new FMainNew())
+                    {
+                        closer.Start();
+                        main.ChonChucNang("1118");
+                        var panel = (global::Infragistics.Win.Misc.UltraPanel)typeof(FMainNew).GetField("splitContainer2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                        Assert.Single(panel.ClientArea.Controls.OfType<ThongTinDonVi>());
+                    }
+                }
+                finally
+                {
+                    closer.Dispose();
+                    IdleHandlers.DropLeftOver();
+                    CurrentContext.Clear();
+                    LORSANIA.Data.NHibernateSessionManager.Instance.Reset();
+                    LORSANIA.Data.NHibernateSessionManager.Instance.CustomConfigHandler = null;
+                }
+                Assert.Empty(boxes);
+            });
         }
     }
 }
