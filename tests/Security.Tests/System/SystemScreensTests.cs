@@ -131,16 +131,14 @@ namespace Security.Tests.SystemScreens
         }
 
         [Fact]
-        public void HelpAndChangelog_Open_WithTheVersionsBesideTheProgram()
+        public void HelpAndChangelog_Open_WithTheVersionsBesideTheProgram_AndTheShippedChangelog()
         {
             gateway.Run(() => OnProgram(() =>
             {
                 string versions = "<UpdateAppLocal><item><VersionAppLocal><number>27</number><dateModified>01/12/2026</dateModified><changes>" +
                                   StringUtil.Base64Encode("Sửa tờ khai D02") + "</changes></VersionAppLocal></item></UpdateAppLocal>";
                 string help = Path.Combine(Application.StartupPath, "UpdateApp.xml");
-                string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "vrs.xml");
                 File.WriteAllText(help, versions);
-                File.WriteAllText(log, versions);
                 var f = new FTroGiup();
                 var c = new FChangeLog();
                 try
@@ -151,15 +149,15 @@ namespace Security.Tests.SystemScreens
                     c.Show();
                     Call(c, "Application_Idle");
                     string shown = "" + ((global::Infragistics.Win.FormattedLinkLabel.UltraFormattedTextEditor)Find(c, "ufeDoccument")).Value;
-                    Assert.Contains("27", shown);
-                    Assert.Contains("Sửa tờ khai D02", shown);
+                    // the local version file shipped in Config/ (vrs.xml): the program's own version
+                    Assert.Contains("01/12/2026", shown);
+                    Assert.Contains("Phiên bản 1.0", shown);
                 }
                 finally
                 {
                     f.Dispose();
                     c.Dispose();
                     File.Delete(help);
-                    File.Delete(log);
                 }
             }));
         }
