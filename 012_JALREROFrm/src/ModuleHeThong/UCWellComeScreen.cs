@@ -133,14 +133,14 @@ namespace JALRERO.Frm.ModuleHeThong
                     }
                 }
                 WebClient webClient = new WebClient();
-                var stream1 = webClient.OpenRead((string)_articles.Post[0].Image);
-                BitMap1 = new Bitmap(stream1);
+                using (var stream1 = webClient.OpenRead((string)_articles.Post[0].Image))
+                    BitMap1 = new Bitmap(stream1);
 
-                var stream2 = webClient.OpenRead((string)_articles.Post[1].Image);
-                BitMap2 = new Bitmap(stream2);
+                using (var stream2 = webClient.OpenRead((string)_articles.Post[1].Image))
+                    BitMap2 = new Bitmap(stream2);
 
-                var stream3 = webClient.OpenRead((string)_articles.Post[2].Image);
-                BitMap3 = new Bitmap(stream3);
+                using (var stream3 = webClient.OpenRead((string)_articles.Post[2].Image))
+                    BitMap3 = new Bitmap(stream3);
                 pathL1 = (string)_articles.Post[0].Id;
                 pathL2 = (string)_articles.Post[1].Id;
                 pathL3 = (string)_articles.Post[2].Id;
