@@ -41,7 +41,7 @@ namespace JALRERO.Frm.Frm
             var SoLuongLaoDong = 1;
             var SizeBlock = 50;
             List<nsLaoDong> lstLaoDong = new List<nsLaoDong>();
-            lstLaoDong = InsLaoDongService.GetListSyncEmployee(CurrentContext.ThongTinChung.MaDonVi, 1, int.MaxValue, out dem);
+            lstLaoDong = InsLaoDongService.GetListSyncEmployee(CurrentContext.ThongTinChung.IdDonVi, 1, int.MaxValue, out dem);
             var TongBanGhi = 0;
             try
             {
@@ -89,7 +89,7 @@ namespace JALRERO.Frm.Frm
 
                             if (string.IsNullOrEmpty(perrST.MaPhongBan))
                             {
-                                var phongban = InsPhongBan595Service.LayDanhSachPhongBan(CurrentContext.ThongTinChung.MaDonVi).FirstOrDefault(x => x.parent_id == "0");
+                                var phongban = InsPhongBan595Service.LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi).FirstOrDefault(x => x.parent_id == "0");
                                 perrST.MaPhongBan = phongban?.ID;
                             }
 
@@ -98,9 +98,8 @@ namespace JALRERO.Frm.Frm
                         #endregion
 
                         var strLaoDongResult = JsonUtils.Serialize<List<NsLaoDongModel>>(result);
-                        var ValuAC = CurrentContext.ThongTinChung.MaDonVi + "|" + CurrentContext.ThongTinChung.TenDonVi + "|" + CurrentContext.ThongTinChung.MaDonVi;
                         //Thuc hien dong bo du lieu lao dong
-                        var responseSignature = GetOutEnum(PushLaoDong(CurrentContext.ThongTinChung.MaDonVi, ValuAC, strLaoDongResult));
+                        var responseSignature = GetOutEnum(PushLaoDong(CurrentContext.ThongTinChung.TenDangNhap, CurrentContext.ThongTinChung.MatKhauMaHoa, EncodeBase64(strLaoDongResult)));
                         if (responseSignature == EnumMessageReturn.Success)
                         {
                             var df = InsLaoDongService;
@@ -156,6 +155,7 @@ namespace JALRERO.Frm.Frm
             Thread thSThanhVien = new Thread(() =>
             {
                 SUCCESS = DongBoDuLieuLaoDong(waitingForm);
+                waitingForm.Close();
             });
 
             thSThanhVien.Start();

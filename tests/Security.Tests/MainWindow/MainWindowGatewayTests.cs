@@ -17,7 +17,7 @@ namespace Security.Tests.MainWindow
 {
     /// <summary>
     /// The main window's own jobs against the stand-in gateway, on the program's database behind the login
-    /// (SystemScreensTests.OnProgram): its quick notices and the settings they are marked in, and its unit-info entry.
+    /// (SystemScreensTests.OnProgram): its quick notices and the settings they are marked in, its employee push and its unit-info entry.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class MainWindowGatewayTests : IClassFixture<GatewayFixture>
@@ -158,6 +158,24 @@ namespace Security.Tests.MainWindow
                 }
                 Assert.Empty(boxes);
             });
+        }
+
+        [Fact]
+        public void EmployeePush_FromTheMainWindow_ReachesTheGatewayUnderTheSignedInAccount()
+        {
+            gateway.Run(() => OnProgram(() =>
+            {
+                var employees = FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>();
+                string unit = CurrentContext.ThongTinChung.IdDonVi;
+                employees.CreateNew(new JALRERO.Core595.Domain.nsLaoDong { ID = Guid.NewGuid(), ToChucID = unit, HoTen = "Nguyễn Văn Đồng Bộ", NgaySinh = "01/02/1990", MasoJALRERO = "0199000001" });
+                using (var main = new FMainNew())
+                {
+                    typeof(FMainNew).GetMethod("CustomButtonHighLight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Empty(employees.Query.Where(x => x.ToChucID == unit && (x.DaDongBo == null || x.DaDongBo == false)).ToList());
+                string store = System.Text.RegularExpressions.Regex.Unescape(File.ReadAllText(Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), "store.json")));
+                Assert.Contains("Nguyễn Văn Đồng Bộ", store);
+            }));
         }
     }
 }
