@@ -16,7 +16,7 @@ namespace JALRERO.Frm.Utils
         {
             try
             {
-                return ConfigurationManager.AppSettings[key];
+                return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
             }
             catch (Exception ex)
             {
@@ -27,6 +27,7 @@ namespace JALRERO.Frm.Utils
         public static void SetValue(string key, string value)
         {
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove(key);
             config.AppSettings.Settings.Add(key, value);
             config.Save(ConfigurationSaveMode.Modified, true);
         }
