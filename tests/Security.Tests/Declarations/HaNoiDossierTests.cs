@@ -34,10 +34,6 @@ namespace Security.Tests.Declarations
     [Collection("Gateway")]
     public class HaNoiDossierTests
     {
-        private const string FormXsd =
-            "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"D02-TS\"><xs:complexType><xs:sequence>" +
-            "<xs:any processContents=\"skip\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence><xs:anyAttribute processContents=\"skip\"/></xs:complexType></xs:element></xs:schema>";
-
         private readonly GatewayFixture gateway;
 
         public HaNoiDossierTests(GatewayFixture gateway)
@@ -75,8 +71,6 @@ namespace Security.Tests.Declarations
                     var dot = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = unit, ma_quy_trinh = "D02_TS_HN", thang = 5, nam = 2024, ten = "1" };
                     IoC.Resolve<ItkDotKeKhaiService>().CreateNew(dot);
                     var d02 = new D02TS_Model_595_HNService(dot);
-                    Directory.CreateDirectory(Path.GetDirectoryName(d02.GetXSDFilePath()));
-                    File.WriteAllText(d02.GetXSDFilePath(), FormXsd);
                     var rows = (List<D02TS_LaoDong_595_HN_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
                     {
                         new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 }
@@ -89,7 +83,6 @@ namespace Security.Tests.Declarations
                     string catalogue = Path.Combine(baseDir, "xml", "KetXuatHoSoHaNoi", "ThuTuc.xml");
                     HoSoModel hoSo = export.LoadThuTucTheoDot(dot, new ThuTucModel().LayDanhSachThuTuc(catalogue).Single(t => t.maThuTuc == "D02_TS_HN"));
                     Assert.Equal(new[] { "D02-TS-HN" }, hoSo.ListToKhaiModels.Select(t => t.MaToKhai));
-                    hoSo.folder_ket_xuat = Path.Combine(folder, Guid.NewGuid().ToString("N"));
                     var dossier = new List<HoSoModel> { hoSo };
                     var cert = new CertUtil();
                     Assert.True(cert.GetCert(out error, signing.Serial), error);
@@ -108,8 +101,10 @@ namespace Security.Tests.Declarations
                     export.GuiHoSo(dossier, GatewayFixture.User, password, "a@b.vn", "", "1.0", "0100000000");
                     Assert.Equal(EGui.ThanhCong, hoSo.loi_da_gui);
                     NHibernateSessionManager.Instance.CloseSessionOn(BaseService<LichSuGuiGiaoDich, Guid>.DefaultSessionFactoryConfigPath);
-                    Assert.NotEmpty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)));
-                    Assert.True(IoC.Resolve<ItkDotKeKhaiService>().Getbykey(dot.ID).da_gui);
+                    // the gateway's dossier number is kept on the batch and its history
+                    Assert.False(string.IsNullOrEmpty(hoSo.so_ho_so));
+                    Assert.Contains(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(new Guid(dot.ID)), l => l.so_ho_so == hoSo.so_ho_so);
+                    Assert.Equal(hoSo.so_ho_so, IoC.Resolve<ItkDotKeKhaiService>().Getbykey(dot.ID).so_ho_so);
                 }
             });
         }

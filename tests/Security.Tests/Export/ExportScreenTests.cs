@@ -231,7 +231,6 @@ namespace Security.Tests.Export
                         dot.hasdata = true;
                         IoC.Resolve<ItkDotKeKhaiService>().Update(dot);
                         var d02 = new D02TS_Model_595_HNService(dot);
-                        WriteSchema(d02, string.Format(AnyXsd, "D02-TS"));
                         var rows = (List<D02TS_LaoDong_595_HN_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
                         {
                             new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 }
@@ -241,7 +240,9 @@ namespace Security.Tests.Export
                         Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 1 }, null, out error), error);
                     }
 
-                    int sentBefore = TransactionsInTheHistory();
+                    // a unit with no transaction yet is told so in a message box
+                    int sentBefore = 0;
+                    AnsweringOk(() => sentBefore = TransactionsInTheHistory());
                     // the procedure catalogue is read once a process (KetXuatBaoCao_Model.dsThuTucGoc): the Hà Nội one, as a
                     // Hà Nội unit's program reads it, and the other tests' one again after
                     FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
@@ -264,7 +265,6 @@ namespace Security.Tests.Export
                                 dossiers = (List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource;
                                 foreach (HoSoModel hoSo in dossiers)
                                 {
-                                    hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
                                     hoSo.chon = true;
                                     hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
                                 }
@@ -279,8 +279,10 @@ namespace Security.Tests.Export
 
                     Assert.Equal(2, dossiers.Count);
                     Assert.All(dossiers, h => Assert.True(h.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown)));
+                    // each dossier's number, as the gateway answered it, is shown and kept in the history
+                    Assert.All(dossiers, h => Assert.Contains(shown, m => m.Contains("Đã gửi hồ sơ " + h.so_ho_so)));
                     NHibernateSessionManager.Instance.CloseSessionOn(BaseService<LichSuGuiGiaoDich, Guid>.DefaultSessionFactoryConfigPath);
-                    Assert.All(dossiers, h => Assert.NotEmpty(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(h.dot_ke_khai_id)));
+                    Assert.All(dossiers, h => Assert.Contains(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(h.dot_ke_khai_id), l => l.so_ho_so == h.so_ho_so && !string.IsNullOrEmpty(l.so_ho_so)));
                     // the history pages through the unit's transactions at the gateway: both sends are there
                     Assert.Equal(sentBefore + 2, TransactionsInTheHistory());
                 }

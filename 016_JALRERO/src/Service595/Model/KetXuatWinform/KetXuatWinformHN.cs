@@ -72,7 +72,9 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         {
             foreach (HoSoModel item in dsHoSoKetXuat.Where(x => x.chon))
             {
-                item.folder_ket_xuat = Path.Combine(item.folder_ket_xuat, item.maThuTuc + "\\" + StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString()));
+                if (string.IsNullOrEmpty(item.folder_ket_xuat))
+                    item.folder_ket_xuat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TKHAI_NOIKY", taikhoan);
+                item.folder_ket_xuat = Path.Combine(item.folder_ket_xuat, item.maThuTuc, StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString())) + Path.DirectorySeparatorChar;
                 item.so_ho_so = "";
                 KetXuat_TheoHoSoKetXuat(item, sessionID);
                 var dot_ke_khai = itkDotKeKhaiService.Getbykey(item.dot_ke_khai_id.ToString());
@@ -188,7 +190,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                 objEnvelope.Content.Declaration.DocumentList = documentItems;
 
                 objEnvelope.CKyDTu = "";
-                item.fileExport = String.Format("{0}\\{1}_{2}_{3}_{4}_{5}.xml", pathSave + "\\", _organization.user_name, item.maThuTuc, dot_ke_khai.nam, dot_ke_khai.thang, Path.GetRandomFileName());
+                item.fileExport = Path.Combine(pathSave, String.Format("{0}_{1}_{2}_{3}_{4}.xml", _organization.user_name, item.maThuTuc, dot_ke_khai.nam, dot_ke_khai.thang, Path.GetRandomFileName()));
                 GenerateXML.CreateObject(objEnvelope, item.fileExport);
                 return item.fileExport;
             }
@@ -253,7 +255,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     }
                     item.so_ho_so_ao = Guid.NewGuid().ToString();
                     var ketqua = TaoGiaoDichService(item.fileExport, item, itkDotKeKhaiService.Getbykey(item.dot_ke_khai_id.ToString()), item.ListToKhaiModels.Count, system_version);
-                    JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTuHN(TaiKhoan, MatKhauMaHoa, ketqua, bytesBlob, out check);
+                    item.so_ho_so = JALRERO.Utils.ConnectGateway.GuiHoSoGiaoDichDienTuHN(TaiKhoan, MatKhauMaHoa, ketqua, bytesBlob, out check);
                     if (check == EnumMessageReturn.GuiHoSoSuccess)
                     {
                         item.loi_da_gui = EGui.GUI_THANH_CONG;
@@ -271,6 +273,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                                     amnd_officer = TaiKhoan,
                                     dot_ke_khai_id = item.dot_ke_khai_id,
                                     so_ho_so_ao = item.so_ho_so_ao,
+                                    so_ho_so = item.so_ho_so,
                                     to_chuc_id = item.to_chuc_id,
                                     folder_ket_xuat = item.folder_ket_xuat,
                                     file_export_signed = item.fileExportSigned
@@ -296,6 +299,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                                 }
                                 dot_ke_khai.da_gui = true;
                                 dot_ke_khai.so_ho_so_ao = item.so_ho_so_ao;
+                                dot_ke_khai.so_ho_so = item.so_ho_so;
                                 itkDotKeKhaiService.Update(dot_ke_khai);
                                 itkDotKeKhaiService.CommitTran(_transactionHandle);
                             }
