@@ -14,6 +14,11 @@ namespace JALRERO.Frm
 	/// </summary>
 	public class FReadXMLTong : FGiaoDienMau
 	{
+		public FReadXMLTong()
+		{
+			this.InitializeComponent();
+		}
+
 		private void btnMoFile_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();

@@ -267,5 +267,41 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(new[] { "Nguyễn Văn An" }, ((IEnumerable<D01TS_ThongTin_595_Model>)host.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen));
             }
         }
+        /// <summary>F2 ("read a dossier file"): the host opens the dialog with its file box, its open-file button and its two modes.</summary>
+        [Fact]
+        public void F2_OpensTheDialogToReadADossierFile()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(9, 2026);
+            }
+            using (var form = new Form())
+            using (var look = new Timer { Interval = 200 })
+            {
+                List<string> shown = null;
+                look.Tick += (s, e) =>
+                {
+                    FReadXMLTong dialog = Application.OpenForms.OfType<FReadXMLTong>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    List<Control> controls = Controls(dialog).ToList();
+                    shown = controls.Select(c => c.Name).ToList();
+                    ((IButtonControl)controls.Single(c => c.Name == "btn_huy")).PerformClick();
+                };
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                look.Start();
+                typeof(UcDanhSachToKhai595).GetMethod("btnF2ReadFile_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(host, new object[] { host, EventArgs.Empty });
+
+                Assert.NotNull(shown);
+                Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "txt_file_path", "btn_mo_file", "ultraOptionSet2", "btn_tong_hop", "btn_huy" });
+            }
+        }
+
+        private static IEnumerable<Control> Controls(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
     }
 }
