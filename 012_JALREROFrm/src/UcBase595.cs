@@ -325,6 +325,13 @@ namespace JALRERO.Frm
                     Thread newThread = new Thread(delegate ()
                     {
                         data = this._model.ImportXML(pathFileName, this.bindingSource.DataSource, add_new);
+                        // most models answer { header, rows }: the rows go to the grid, the header to LoadInfo
+                        var thongTinVaDong = data as List<object>;
+                        if (thongTinVaDong != null && thongTinVaDong.Count == 2 && thongTinVaDong[1] is IList)
+                        {
+                            info = thongTinVaDong[0];
+                            data = thongTinVaDong[1];
+                        }
                         if (data == null)
                         {
                             check_nap = false;

@@ -544,7 +544,7 @@ namespace JALRERO.Service595
         {
             Hoso hoso = new Hoso();
             hoso.NoiDung = new NoiDung();
-            hoso.NoiDung = GenerateXML.ConvertXmlNode<NoiDung>(GenerateXML.GetXmlNode(filePath, "noidung"));
+            hoso.NoiDung = GenerateXML.ConvertXmlNode<NoiDung>(GenerateXML.GetXmlNode(filePath, "NoiDung"));
             var lstFileToKhai = hoso.NoiDung.ThongTinHoSo.ToKhais.FileToKhai;
             return lstFileToKhai;
         }

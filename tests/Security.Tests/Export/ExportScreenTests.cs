@@ -12,6 +12,7 @@ using JALRERO.Core595.Domain.TK3_TS;
 using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleKetXuat;
+using JALRERO.Frm.ModuleToKhai;
 using JALRERO.Interfaces595;
 using JALRERO.Interfaces595.Model;
 using JALRERO.Service595;
@@ -285,6 +286,53 @@ namespace Security.Tests.Export
                     Assert.All(dossiers, h => Assert.Contains(IoC.Resolve<ILichSuGuiGiaoDichService>().GetByDotKeKhai(h.dot_ke_khai_id), l => l.so_ho_so == h.so_ho_so && !string.IsNullOrEmpty(l.so_ho_so)));
                     // the history pages through the unit's transactions at the gateway: both sends are there
                     Assert.Equal(sentBefore + 2, TransactionsInTheHistory());
+                }
+            });
+        }
+
+        /// <summary>
+        /// A D02-TS dossier of two employees sent from the screen, read back as the main window's import opens it: a new batch of the
+        /// file's procedure, chosen for another month, gets the two employees as the rows of its D02-TS form.
+        /// </summary>
+        [Fact]
+        public void ADossierTheProgramSent_ReadAsTheMainWindowsImportOpensIt_BringsItsEmployeesIntoANewBatch()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TS");
+                    var d02 = new D02TS_Model_595_Service(dot);
+                    var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Bình", MasoJALRERO = "0100000002", NgaySinh = "03/04/1992", GioiTinh = 0 }
+                    });
+                    rows.ForEach(r => r.PA = "TM");
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
+                    HoSoModel hoSo;
+                    SendFromScreen(dot, out hoSo);
+                    Assert.Equal(JALRERO.Enum.EGui.ThanhCong, hoSo.loi_da_gui);
+
+                    // as the main window's import opens it (ChonChucNang): the batch host of the file's procedure, on a new
+                    // batch chosen for June, with the file
+                    tkDotKeKhai june;
+                    using (var chon = new FChonDotKeKhai595("D02_TS", null))
+                    {
+                        june = chon.LayDotKeKhai(6, 2024);
+                    }
+                    Assert.NotEqual(dot.ID, june.ID);
+                    ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).Single(t => t.maThuTuc == "D02_TS");
+                    using (var window = new Form())
+                    using (var host = new UcDanhSachToKhai595(june, thuTuc, hoSo.fileExportSigned))
+                    {
+                        window.Controls.Add(host);
+                        window.Show();
+                        host.LoadAllForm(null);
+                        var imported = ((IEnumerable<D02TS_LaoDong_595_Model>)host.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
+                        Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, imported.Select(r => r.HoTen).OrderBy(n => n));
+                    }
                 }
             });
         }
