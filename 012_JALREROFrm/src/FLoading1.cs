@@ -20,7 +20,7 @@ namespace JALRERO.Frm
         private Panel pnlProcess;
         private ProgressBar progressBar;
         private System.Windows.Forms.Timer timerProcess;
-        private bool _closeRequested;
+        private volatile bool _closeRequested;
         private readonly System.Collections.Generic.List<Action> _pending = new System.Collections.Generic.List<Action>();
 
         public FLoading1()
@@ -111,16 +111,14 @@ namespace JALRERO.Frm
         }
 
         /// <summary>
-        /// Đóng form; gọi được từ luồng xử lý, kể cả trước khi form kịp hiện.
+        /// Đóng form; gọi được từ luồng xử lý, kể cả trước khi form kịp hiện: yêu cầu được ghi lại và form tự đóng
+        /// khi hiện (OnShown) hoặc ở nhịp timer kế tiếp, nếu lệnh đóng đến giữa lúc form đang được tạo.
         /// </summary>
         public new void Close()
         {
-            if (!IsHandleCreated)
-            {
-                _closeRequested = true;
-                return;
-            }
-            RunOnForm(() => base.Close());
+            _closeRequested = true;
+            if (IsHandleCreated)
+                RunOnForm(() => base.Close());
         }
 
         public void StopRunning()
@@ -202,6 +200,11 @@ namespace JALRERO.Frm
 
         private void timerProcess_Tick(object sender, EventArgs e)
         {
+            if (_closeRequested)
+            {
+                base.Close();
+                return;
+            }
             if (lblProcess.Left >= End)
                 RunVecter = false;
             if (lblProcess.Left <= Begin)
