@@ -175,6 +175,9 @@ namespace JALRERO.Frm
                 laoDong.amnd_date = DateTime.Now;
                 nsLaoDongService.Update(laoDong);
                 nsLaoDongService.CommitTran(tran);
+                // the refresh after the mark saves the page's rows when edited (the mark is an edit): the row says so too
+                foreach (NsLaoDongModel model in lstNsLaoDong.Where(x => x.ID == laoDongId))
+                    model.amnd_state = laoDong.amnd_state;
                 return true;
             }
             catch (Exception ex)

@@ -185,18 +185,20 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
-        public void EmployeeMarkedAsLeft_LeavesTheActiveList()
+        public void EmployeesMarkedAsLeft_LeaveTheActiveList()
         {
             nsLaoDong an = Seed("Nguyễn Văn An");
-            Seed("Lê Văn Bình");
+            nsLaoDong binh = Seed("Lê Văn Bình");
+            Seed("Trần Văn Cường");
             UltraGrid grid = Show();
-            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(3, grid.Rows.Count);
 
-            typeof(UCNhanSu_Grid).GetMethod("CapNhatNghiViec", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_grid, new object[] { an.ID });
-            Application.DoEvents();
+            // as the user marks them: the mark column's cell, then Yes to the question
+            foreach (Guid id in new[] { an.ID, binh.ID })
+                Answering(() => grid.Rows.Cast<UltraGridRow>().Single(r => ((NsLaoDongModel)r.ListObject).ID == id).Cells["NSNghiViec"].Value = "01/12/2026");
 
-            Assert.Equal("Nghi", _employees.Query.Where(x => x.ID == an.ID).Select(x => x.amnd_state).Single());
-            Assert.Equal(new[] { "Lê Văn Bình" }, Names(grid));
+            Assert.Equal(new[] { "Nghi", "Nghi" }, _employees.Query.Where(x => x.ID == an.ID || x.ID == binh.ID).Select(x => x.amnd_state).ToArray());
+            Assert.Equal(new[] { "Trần Văn Cường" }, Names(grid));
         }
     }
 }
