@@ -83,10 +83,10 @@ namespace JALRERO.Frm
       this.ultraComboEditor1.DataSource = null;
       this.ultraComboEditor1.Items.Clear();
       phongBanService.KhoiTaoPhongBanMacDinh(CurrentContext.ThongTinChung.IdDonVi, CurrentContext.ThongTinChung.TenDangNhap, CurrentContext.ThongTinChung.TenDonVi);
-      List<nsPhongBan595> list = phongBanService.LayDanhSachPhongBan(CurrentContext.ThongTinChung.MaDonVi);
+      List<nsPhongBan595> list = phongBanService.LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi);
       this.ultraComboEditor1.DataSource = list;
-      this.ultraComboEditor1.DisplayMember = "Đội 2 - Khu Mẫu";
-      this.ultraComboEditor1.ValueMember = "Chi nhánh Ví Dụ";
+      this.ultraComboEditor1.DisplayMember = "ten";
+      this.ultraComboEditor1.ValueMember = "ID";
       GC.Collect();
       this.ultraComboEditor1.SelectedIndex = 0;
     }

@@ -203,7 +203,7 @@ namespace JALRERO.Frm
             ultraGrid1.DisplayLayout.ViewStyle = ViewStyle.MultiBand;
             bll.DataSource = lstNsLaoDong;
             ultraGrid1.DataSource = bll;
-            Load += (s, e) => RefreshGrid();
+            Load += (s, e) => { LoadPhongBan(); RefreshGrid(); };
             ultraGrid1.CellChange += grid_nsLaoDong_CellChange;
             ultraGrid1.AfterRowInsert += Grid_InitializeRow;
             ultraGrid1.AfterRowsDeleted += (s, e) => { if (!isLoading) isDataChanged = true; };

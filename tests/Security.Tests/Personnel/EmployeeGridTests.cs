@@ -185,6 +185,27 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void DepartmentFilter_ListsTheUnitsDepartments_AndSearchesOne()
+        {
+            var departments = IoC.Resolve<InsPhongBan595Service>();
+            string keToan = departments.TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
+            departments.TaoPhongBanTheoTen("DV-02", "admin", "Kho");
+            nsLaoDong an = Seed("Nguyễn Văn An");
+            an.MaPhongBan = keToan;
+            _employees.Update(an);
+            Seed("Lê Văn Bình");
+
+            Show();
+            var filter = Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>("ultraComboEditor1");
+            Assert.Equal(new[] { "Kế toán", "Phòng lễ tân" }, filter.Items.Cast<global::Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).OrderBy(t => t).ToArray());
+
+            filter.SelectedIndex = filter.Items.Cast<global::Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "Kế toán");
+            Field<global::Infragistics.Win.Misc.UltraButton>("btnTimKiem").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Names(Field<UltraGrid>("ultraGrid1")));
+        }
+
+        [Fact]
         public void EmployeesMarkedAsLeft_LeaveTheActiveList()
         {
             nsLaoDong an = Seed("Nguyễn Văn An");
