@@ -131,5 +131,29 @@ namespace Security.Tests.Personnel
             Assert.Equal("Thuế TNCN", _departments.Getbykey(thue).ten);
             Assert.Equal(new[] { thue }, _departments.LayDanhSachPhongBanCon(Unit, keToan).Select(x => x.ID));
         }
+
+        /// <summary>
+        /// The welcome screen's worker makes the unit's root department while the employee list opens and makes it too
+        /// (UcNhanSu595.LoadComboBoxPhongBan): one root, which the import looks up with SingleOrDefault.
+        /// </summary>
+        [Fact]
+        public void RootDepartment_IsMadeOnce_WhenTheListOpensWhileOtherThreadsMakeIt()
+        {
+            var start = new System.Threading.ManualResetEventSlim();
+            var workers = Enumerable.Range(0, 4).Select(i => new System.Threading.Thread(() =>
+            {
+                start.Wait();
+                IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "donvi01", "Công ty thử nghiệm");
+                LORSANIA.Data.NHibernateSessionManager.Instance.CloseSessionOn(LORSANIA.Data.BaseService<nsPhongBan595, string>.DefaultSessionFactoryConfigPath);
+            })).ToList();
+            workers.ForEach(t => t.Start());
+            start.Set();
+            using (new UcNhanSu595())
+            {
+            }
+            workers.ForEach(t => t.Join());
+
+            Assert.Equal(1, _departments.Query.Count(x => x.to_chuc_id == Unit && x.parent_id == "0"));
+        }
     }
 }

@@ -15,7 +15,16 @@ namespace JALRERO.Service595.Implements
             return Query.Any(x => x.to_chuc_id == toChucId && x.parent_id == "0");
         }
 
+        private static readonly object khoiTaoLock = new object();
+
+        /// <summary>Checks and inserts the root as one step: the welcome screen's worker and the personnel screens call it at once.</summary>
         public bool KhoiTaoPhongBanMacDinh(string toChucId, string amndOfficer, string rootName)
+        {
+            lock (khoiTaoLock)
+                return TaoPhongBanGoc(toChucId, amndOfficer, rootName);
+        }
+
+        private bool TaoPhongBanGoc(string toChucId, string amndOfficer, string rootName)
         {
             if (CheckExistRootElement(toChucId))
                 return true;
