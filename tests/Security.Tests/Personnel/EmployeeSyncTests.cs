@@ -92,5 +92,62 @@ namespace Security.Tests.Personnel
                 }
             });
         }
+
+        /// <summary>A delete on the list with "Xóa cả dữ liệu trên máy chủ" ticked takes the employee off the server too.</summary>
+        [Fact]
+        public void Delete_WithTheServerBoxTicked_RemovesTheEmployeeFromTheServer()
+        {
+            gateway.Run(() =>
+            {
+                string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+                string password = (string)AppDomain.CurrentDomain.GetData("password");
+                DataServicesTests.OpenProgramDatabase(Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6"));
+                string unit = "DEL-" + Guid.NewGuid().ToString("N");
+                CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, TenDangNhap = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
+                var an = IoC.Resolve<InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000041", NgaySinh = "01/02/1990", GioiTinh = 1 });
+                string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { new NsLaoDongModel { ID = an.ID, HoTen = an.HoTen, MasoJALRERO = an.MasoJALRERO } }));
+                Assert.Equal(EnumMessageReturn.Success, ConnectGateway.PushLaoDongToServer(GatewayFixture.User, password, content).OutEnum);
+                Func<bool> onServer = () =>
+                {
+                    int total;
+                    var answer = ConnectGateway.LayLaoDongTuServer(GatewayFixture.User, password, 0, 1000, out total, 1);
+                    return JsonUtils.Deserialize<NsLaoDongModePaging>(StringUtil.Base64Decode((string)answer.OutObject)).LstNsLaoDongModels.Any(x => x.ID == an.ID);
+                };
+                Assert.True(onServer());
+
+                var host = new Form();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var confirm = Application.OpenForms.OfType<JALRERO.Frm.ModuleNhanSu595.FMessageConfirmWithCheckBox>().FirstOrDefault(f => f.Visible);
+                    if (confirm == null) return;
+                    timer.Stop();
+                    confirm.Controls.OfType<CheckBox>().Single().Checked = true;
+                    confirm.Controls.OfType<Button>().Single(b => b.Text == "Có").PerformClick();
+                };
+                try
+                {
+                    var list = new UcNhanSu595 { Dock = DockStyle.Fill };
+                    host.Controls.Add(list);
+                    host.Show();
+                    Application.DoEvents();
+                    UltraGrid grid = (UltraGrid)typeof(UcNhanSu595).GetField("grvDanhSach", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    grid.Rows.Cast<UltraGridRow>().Select(r => (NsLaoDongModel)r.ListObject).Single(x => x.ID == an.ID).chon = true;
+                    timer.Start();
+                    ((global::Infragistics.Win.Misc.UltraButton)typeof(UcNhanSu595).GetField("btnDelete", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.False(onServer());
+                    Assert.Empty(grid.Rows.Cast<UltraGridRow>());
+                }
+                finally
+                {
+                    timer.Dispose();
+                    host.Dispose();
+                    CurrentContext.Clear();
+                    ConnectGateway.DeleteLaoDongInServer(GatewayFixture.User, password, content);
+                }
+            });
+        }
     }
 }
