@@ -6,12 +6,12 @@ namespace JALRERO.Service595.Model
 {
     public partial class NsLaoDongModel_Service
     {
-        /// <summary>The appendix, with its members, of the employee last stored under this insurance number (UcNhanSu595.5); null when there is none.</summary>
+        /// <summary>The appendix, with its members, of the employee stored under this insurance number (UcNhanSu595.5, whose handler nothing wires); null when there is none.</summary>
         public TK1TS_PhuLuc_595_Model GetLatestByMaNS(string maSoJALRERO)
         {
             if (string.IsNullOrEmpty(maSoJALRERO))
                 return null;
-            nsLaoDong laoDong = dsInsLaoDongService.Query.Where(x => x.MasoJALRERO == maSoJALRERO).OrderByDescending(x => x.amnd_date).FirstOrDefault();
+            nsLaoDong laoDong = dsInsLaoDongService.Query.FirstOrDefault(x => x.MasoJALRERO == maSoJALRERO);
             TK1TS_PhuLuc_595 phuLuc = laoDong == null ? null : tk1ts_phulucService.GetByIDLaoDong(laoDong.ID);
             return phuLuc == null ? null : GetPhuLucLaoDong(phuLuc.ID);
         }
