@@ -175,6 +175,9 @@ namespace JALRERO.Frm
                 laoDong.amnd_date = DateTime.Now;
                 nsLaoDongService.Update(laoDong);
                 nsLaoDongService.CommitTran(tran);
+                // the refresh after the mark saves the page's rows when edited (the mark is an edit): the row says so too
+                foreach (NsLaoDongModel model in lstNsLaoDong.Where(x => x.ID == laoDongId))
+                    model.amnd_state = laoDong.amnd_state;
                 return true;
             }
             catch (Exception ex)
@@ -200,7 +203,7 @@ namespace JALRERO.Frm
             ultraGrid1.DisplayLayout.ViewStyle = ViewStyle.MultiBand;
             bll.DataSource = lstNsLaoDong;
             ultraGrid1.DataSource = bll;
-            Load += (s, e) => RefreshGrid();
+            Load += (s, e) => { LoadPhongBan(); RefreshGrid(); };
             ultraGrid1.CellChange += grid_nsLaoDong_CellChange;
             ultraGrid1.AfterRowInsert += Grid_InitializeRow;
             ultraGrid1.AfterRowsDeleted += (s, e) => { if (!isLoading) isDataChanged = true; };
