@@ -270,6 +270,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
             _dangkyDichvu.ID = _dangkyDichvu.ma_dang_ky = Guid.NewGuid().ToString();
             _dangkyDichvu.loai_giao_dich = 4;
+            _dangkyDichvu.loai_doi_tuong = noiDung.LoaiDoiTuong.ToString();
             _dangkyDichvu.dang_hoat_dong = true;
             _dangkyDichvu.ma_don_vi = noiDung.MaSoJALRERO;
             _dangkyDichvu.ten_to_chuc = _dangkyDichvu.ten_co_quan = ultraTextEditor5.Text;

@@ -194,6 +194,7 @@ namespace Security.Tests.Registration
                 string messages = OnScreen<UcThayDoi595>(screen =>
                 {
                     Assert.Equal("a@b.vn", Field<UltraTextEditor>(screen, "txtEmail").Text);
+                    Assert.True(Field<RadioButton>(screen, "rdoDoiTuong").Checked, "the registered organisation shows as an individual");
                     Field<UltraTextEditor>(screen, "txtDiaChi").Text = "Số 2 Hà Nội";
                     Field<UltraTextEditor>(screen, "txtNoiDungThayDoi").Text = "Đổi địa chỉ trụ sở";
                     Field<UltraTextEditor>(screen, "txtChucVu").Text = "Giám đốc";
