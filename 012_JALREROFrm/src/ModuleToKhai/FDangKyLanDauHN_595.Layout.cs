@@ -127,6 +127,11 @@ namespace JALRERO.Frm.ModuleToKhai
                     string giayDangKy = Path.Combine(thuMuc, tenFile + ".pdf");
                     File.Copy(txtInputFileNguoiGiamHo.Text, giayDangKy, true);
                     string giayDangKyKy = certUtil.SignPdf(giayDangKy);
+                    if (certUtil.SignResult != System.Security.eSignFileResult.VerifySuccess)
+                    {
+                        ThongBaoLoiKySo(System.Security.EKy.ky_loi);
+                        return false;
+                    }
                     byte[] noiDungFile = File.ReadAllBytes(giayDangKyKy);
                     noiDung.ToKhais.Add(new FileToKhai { MaToKhai = "GiayDangKy", MoTaToKhai = "Giấy đăng ký", TenFile = Path.GetFileName(giayDangKyKy),
                         LoaiFile = ".pdf", DoDaiFile = noiDungFile.LongLength, NoiDungFile = Convert.ToBase64String(noiDungFile) });

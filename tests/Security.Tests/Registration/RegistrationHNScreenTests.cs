@@ -201,6 +201,39 @@ namespace Security.Tests.Registration
             });
         }
 
+        [Fact]
+        public void FirstRegistration_WhoseRegistrationPaperCannotBeSigned_IsNotSent()
+        {
+            gateway.Run(() =>
+            {
+                LogIn(OrganizationId());
+                string paper = Path.Combine(Path.GetTempPath(), "giay-" + Guid.NewGuid().ToString("N") + ".pdf");
+                File.WriteAllText(paper, "not a PDF"); // the screen checks only the extension and size
+                string signed = "";
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new JALRERO.Frm.ModuleToKhai.FDangKyLanDauHN_595())
+                    {
+                        Click(form, "LoadDanhMuc");
+                        Field<UltraComboEditor>(form, "cbBoChuQuan").Text = "Công ty giấy hỏng";
+                        Field<UltraTextEditor>(form, "txtMaSoThue").Text = "0108888888";
+                        Field<UltraTextEditor>(form, "txtMaJalreroTinh").Text = "01";
+                        Field<UltraTextEditor>(form, "txtDiaChiDangKy").Text = "Số 2 Tràng Tiền, Hà Nội";
+                        Field<UltraTextEditor>(form, "txtEmail").Text = "giay@b.vn";
+                        Field<UltraTextEditor>(form, "txtSoDienThoai").Text = "0912345679";
+                        Field<UltraTextEditor>(form, "txtInputFileNguoiGiamHo").Text = paper;
+                        form.GetType().GetField("soSerial", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Environment.GetEnvironmentVariable(SerialVariable));
+                        Assert.NotEqual(IntPtr.Zero, form.Handle);
+                        Click(form, "btnThemMoi_Click");
+                        signed = Field<string>(form, "pathFileGiayDangKy");
+                    }
+                });
+                File.Delete(paper);
+                Assert.True(signed == null, messages);
+                Assert.Empty(JALRERO.Frm.ModuleToKhai.FTraCuuLichSuDKLanDau.TraCuu("0108888888"));
+            });
+        }
+
         /// <summary>Files the stop of the unit's registration through the stop screen.</summary>
         private static string Stop()
         {
