@@ -92,10 +92,10 @@ namespace Security.Tests.Registration
         }
 
         /// <summary>
-        /// Shows the screen in a window on an STA thread, loads it as the main window does (LoadForm), runs the body and
-        /// answers Yes (or OK) to each message box, keeping their texts.
+        /// Shows the screen in a window on an STA thread, loads it as the main window does (LoadForm of the e-service
+        /// screens), runs the body and answers Yes (or OK) to each message box, keeping their texts.
         /// </summary>
-        private static string OnScreen<T>(Action<T> body) where T : UcDangKyBase, new()
+        private static string OnScreen<T>(Action<T> body) where T : Control, new()
         {
             string messages = "";
             Exception error = null;
@@ -121,7 +121,7 @@ namespace Security.Tests.Registration
                         var screen = new T { Dock = DockStyle.Fill };
                         host.Controls.Add(screen);
                         host.Show();
-                        screen.LoadForm();
+                        (screen as UcDangKyBase)?.LoadForm();
                         body(screen);
                     }
                     catch (Exception ex)
@@ -208,6 +208,28 @@ namespace Security.Tests.Registration
                 RegistrationInfo change = Listed(id, r => r.loai_giao_dich == 5, messages);
                 Assert.Equal(Serial, change.so_serial);
                 Assert.True(change.dang_hoat_dong);
+            });
+        }
+
+        [Fact]
+        public void History595_ListsTheUnitsRegistrations()
+        {
+            gateway.Run(() =>
+            {
+                string id = LogIn();
+                Register(id);
+                // the screen reads its column file beside the program's .exe (Application.StartupPath: here the test host's folder)
+                string columns = Path.Combine("HeThong", "TemplateCauHinh", "Grid_LichSuDangKy.json");
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "HeThong", "TemplateCauHinh"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, columns), Path.Combine(Application.StartupPath, columns), true);
+                System.Collections.Generic.List<DataObject.DangKyDichVuBaseModel> rows = null;
+                string messages = OnScreen<JALRERO.Frm.ModuleHeThong.FDangKyLichSu595>(screen =>
+                {
+                    screen.LoadLichSuDangKy(); // what "Lấy danh sách" runs once the captcha is typed
+                    rows = (System.Collections.Generic.List<DataObject.DangKyDichVuBaseModel>)screen.ugDanhSach.DataSource;
+                });
+                Assert.Equal("", messages);
+                Assert.Contains(rows, r => r.loai_giao_dich == 4 && r.so_serial == Serial);
             });
         }
 
