@@ -277,7 +277,7 @@ namespace Security.Tests.Registration
         }
 
         [Fact]
-        public void CodeLookUp_FromTheMainWindow_FindsTheListsRecord_AndFindsNoneForAnUnknownCode()
+        public void CodeLookUp_FromTheMainWindow_FindsTheListsRecordByCodeAndByUnmarkedName_AndNoneForAnUnknownCode()
         {
             gateway.Run(() =>
             {
@@ -297,7 +297,7 @@ namespace Security.Tests.Registration
                             FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
                             if (form == null) return;
                             search.Stop();
-                            foreach (string code in new[] { "00004", "99999" })
+                            foreach (string code in new[] { "00004", "ba dinh", "99999" })
                             {
                                 Field<TextBox>(form, "txtTextSearch").Text = code;
                                 Click(form, "btnTimKiem_Click");
@@ -310,7 +310,7 @@ namespace Security.Tests.Registration
                         main.ChonChucNang("FTraCuuMa");
                     }
                 });
-                Assert.Equal(new[] { "Kết quả tìm kiếm: 1 Phường Trúc Bạch", "Kết quả tìm kiếm: 0" }, found);
+                Assert.Equal(new[] { "Kết quả tìm kiếm: 1 Phường Trúc Bạch", "Kết quả tìm kiếm: 2 Phường Phúc Xá", "Kết quả tìm kiếm: 0" }, found);
             });
         }
 
