@@ -42,8 +42,8 @@ namespace JALRERO.Frm.ModuleNhanSu595
             try
             {
                 txtMaSo.Text = _ns.MasoJALRERO;
-                txtThangDen.Text = (_ns.DenThang ?? "").Replace("/", "");
-                txtThangTu.Text = (_ns.TuThang ?? "").Replace("/", "");
+                txtThangDen.Text = _ns.DenThang ?? "";
+                txtThangTu.Text = _ns.TuThang ?? "";
                 txtBHTNNVK.Value = _ns.PhuCapTNVK;
                 txtLuongCoban.Value = _ns.TienLuong;
                 txtPCLuong.Value = _ns.PhuCapLuong;

@@ -132,7 +132,7 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
-        public void AddAndEdit_OpenTheDetailFormAndSaveTheEmployee()
+        public void AddAndEdit_OpenTheDetailFormAndSaveTheEmployee_KeepingItsInsuranceMonths()
         {
             string keToan = IoC.Resolve<InsPhongBan595Service>().TaoPhongBanTheoTen(Unit, "admin", "Kế toán");
             string root = IoC.Resolve<InsPhongBan595Service>().Getbykey(keToan).parent_id;
@@ -149,6 +149,9 @@ namespace Security.Tests.Personnel
                 Field<UltraComboEditor>(general, "cboViTriLamViec").Value = 2;
                 foreach (string combo in new[] { "cboQuocTich", "cboDanToc", "cboVung", "cboPhongBan" })
                     Field<UltraComboEditor>(general, combo).SelectedIndex = 0;
+                var insurance = Field<JALRERO.Frm.ModuleNhanSu595.UcThongTinJALRERO>(form, "ucThongTinJALRERO");
+                Field<UltraTextEditor>(insurance, "txtThangTu").Text = "01/2020";
+                Field<UltraTextEditor>(insurance, "txtThangDen").Text = "12/2024";
             }));
             Assert.Empty(boxes);
             nsLaoDong added = _employees.Query.Single(x => x.ToChucID == Unit);
@@ -168,7 +171,7 @@ namespace Security.Tests.Personnel
             Assert.Empty(boxes);
             ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)_employees).NHibernateSession.Clear();
             nsLaoDong edited = _employees.Query.Single(x => x.ToChucID == Unit);
-            Assert.Equal(("Nguyễn Văn Bình", moveTo), (edited.HoTen, edited.MaPhongBan));
+            Assert.Equal(("Nguyễn Văn Bình", moveTo, "01/2020", "12/2024"), (edited.HoTen, edited.MaPhongBan, edited.TuThang, edited.DenThang));
             Assert.Equal(new[] { "Nguyễn Văn Bình" }, Names(grid));
         }
 
