@@ -201,6 +201,39 @@ namespace Security.Tests.Registration
             });
         }
 
+        [Fact]
+        public void FirstRegistration_WhoseRegistrationPaperCannotBeSigned_IsNotSent()
+        {
+            gateway.Run(() =>
+            {
+                LogIn(OrganizationId());
+                string paper = Path.Combine(Path.GetTempPath(), "giay-" + Guid.NewGuid().ToString("N") + ".pdf");
+                File.WriteAllText(paper, "not a PDF"); // the screen checks only the extension and size
+                string signed = "";
+                string messages = OnScreenThread(() =>
+                {
+                    using (var form = new JALRERO.Frm.ModuleToKhai.FDangKyLanDauHN_595())
+                    {
+                        Click(form, "LoadDanhMuc");
+                        Field<UltraComboEditor>(form, "cbBoChuQuan").Text = "Công ty giấy hỏng";
+                        Field<UltraTextEditor>(form, "txtMaSoThue").Text = "0108888888";
+                        Field<UltraTextEditor>(form, "txtMaJalreroTinh").Text = "01";
+                        Field<UltraTextEditor>(form, "txtDiaChiDangKy").Text = "Số 2 Tràng Tiền, Hà Nội";
+                        Field<UltraTextEditor>(form, "txtEmail").Text = "giay@b.vn";
+                        Field<UltraTextEditor>(form, "txtSoDienThoai").Text = "0912345679";
+                        Field<UltraTextEditor>(form, "txtInputFileNguoiGiamHo").Text = paper;
+                        form.GetType().GetField("soSerial", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Environment.GetEnvironmentVariable(SerialVariable));
+                        Assert.NotEqual(IntPtr.Zero, form.Handle);
+                        Click(form, "btnThemMoi_Click");
+                        signed = Field<string>(form, "pathFileGiayDangKy");
+                    }
+                });
+                File.Delete(paper);
+                Assert.True(signed == null, messages);
+                Assert.Empty(JALRERO.Frm.ModuleToKhai.FTraCuuLichSuDKLanDau.TraCuu("0108888888"));
+            });
+        }
+
         /// <summary>Files the stop of the unit's registration through the stop screen.</summary>
         private static string Stop()
         {
@@ -244,7 +277,7 @@ namespace Security.Tests.Registration
         }
 
         [Fact]
-        public void CodeLookUp_FromTheMainWindow_FindsTheListsRecord_AndFindsNoneForAnUnknownCode()
+        public void CodeLookUp_FromTheMainWindow_FindsTheListsRecordByCodeAndByUnmarkedName_AndNoneForAnUnknownCode()
         {
             gateway.Run(() =>
             {
@@ -264,7 +297,7 @@ namespace Security.Tests.Registration
                             FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
                             if (form == null) return;
                             search.Stop();
-                            foreach (string code in new[] { "00004", "99999" })
+                            foreach (string code in new[] { "00004", "ba dinh", "99999" })
                             {
                                 Field<TextBox>(form, "txtTextSearch").Text = code;
                                 Click(form, "btnTimKiem_Click");
@@ -277,7 +310,7 @@ namespace Security.Tests.Registration
                         main.ChonChucNang("FTraCuuMa");
                     }
                 });
-                Assert.Equal(new[] { "Kết quả tìm kiếm: 1 Phường Trúc Bạch", "Kết quả tìm kiếm: 0" }, found);
+                Assert.Equal(new[] { "Kết quả tìm kiếm: 1 Phường Trúc Bạch", "Kết quả tìm kiếm: 2 Phường Phúc Xá", "Kết quả tìm kiếm: 0" }, found);
             });
         }
 
