@@ -160,6 +160,44 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal("ghi tay", off.Ghichu);
             }
         }
+        /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
+        [Fact]
+        public void D02_EmployeesPicked_FillAnEmptyGrid()
+        {
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsPhongBan595Service>().KhoiTaoPhongBanMacDinh("DV-01", "admin", "Phòng gốc");
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = "DV-01", HoTen = "Lê Văn Cường", NgaySinh = "03/04/1991", GioiTinh = 1, TienLuong = 6000000 });
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(9, 2026);
+            }
+            using (var form = new Form())
+            using (var pick = new Timer { Interval = 200 })
+            {
+                // the picker: double-click the employee found, then "Đồng ý"
+                pick.Tick += (s, e) =>
+                {
+                    var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
+                    if (picker == null) return;
+                    pick.Stop();
+                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
+                    typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
+                    ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
+                };
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD02"));
+                UcBase595 d02 = host.ToKhaiDangChon;
+                Assert.Empty((IEnumerable<D02TS_LaoDong_595_Model>)d02.GetBindingSource.DataSource);
+                pick.Start();
+
+                typeof(UcBase595).GetMethod("btn_EditorButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d02, new object[] { d02.UgDanhSach, null });
+
+                Assert.Equal(new[] { "Lê Văn Cường" }, ((IEnumerable<D02TS_LaoDong_595_Model>)d02.GetBindingSource.DataSource).Select(r => r.HoTen));
+                Assert.Equal(1, d02.UgDanhSach.Rows.Count);
+            }
+        }
         /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
         [Fact]
         public void DeletingARow_TakesItOutOfTheForm_ForTheSave()

@@ -190,8 +190,8 @@ namespace JALRERO.Interfaces595.Model
             && ((List<D02TS_LaoDong_595_Model>) dataGrid).Count > 0)
          {
             input = input.Where(x => StringUtil.IsNotNull(x.HoTen)).ToList();
-            input.AddRange(newDatas);
          }
+         input.AddRange(newDatas);
          return input; 
       }
 
