@@ -92,6 +92,6 @@ namespace JALRERO.Frm.ModuleToKhai
     public static class ReportConst
     {
         /// <summary>The transaction history screen of the main window.</summary>
-        public const string REPORT_TT1_DSTK = "TT1_DSTK";
+        public const string REPORT_TT1_DSTK = "718";
     }
 }

@@ -145,5 +145,38 @@ namespace Security.Tests.Export
                 }
             });
         }
+
+        /// <summary>
+        /// "Đóng, xem lịch sử giao dịch": the host asks the main window for its history entry (ReportConst.REPORT_TT1_DSTK),
+        /// which opens the transaction history in the work panel.
+        /// </summary>
+        [Fact]
+        public void TheHostsHistoryEntry_OpensTheTransactionHistoryInTheMainWindow()
+        {
+            gateway.Run(() =>
+            {
+                OpenProgramWithD02Batch("");
+                using (var main = new JALRERO.Frm.Frm.FMainNew())
+                using (var answer = new Timer { Interval = 100 })
+                {
+                    string messages = "";
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            messages += string.Join(" ", box.GetType().GetFields(Private).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(box))) + "\n";
+                            box.Controls.OfType<Button>().First().PerformClick();
+                        }
+                    };
+                    answer.Start();
+                    var panel = (UltraPanel)typeof(JALRERO.Frm.Frm.FMainNew).GetField("splitContainer2", Private).GetValue(main);
+
+                    main.ChonChucNang(ReportConst.REPORT_TT1_DSTK, true, "", null, null, true);
+
+                    Assert.Single(panel.ClientArea.Controls.OfType<JALRERO.Frm.ModuleKetXuat.FLichSuGiaoDich>());
+                    Assert.DoesNotContain("Chức năng chưa được hỗ trợ!", messages);
+                }
+            });
+        }
     }
 }
