@@ -23,8 +23,8 @@ namespace JALRERO.Frm.ModuleToKhai595 {
                         e.Row.Cells[_mapping.NameProperty(x => x.xoa_file)].Appearance.Image = null;
                     }
                     else if (e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value != DBNull.Value
-                        && File.Exists(e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value.ToString())
-                        && e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value != null)
+                        && e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value != null
+                        && File.Exists(e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value.ToString()))
                     {
                         STTTLHS = Path.GetExtension(e.Row.Cells[_mapping.NameProperty(x => x.DuongDanFile)].Value.ToString());
                         if (STTTLHS.ToLower() == Constant595.TK06)

@@ -26,6 +26,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             InitializeComponent();
             model = new D01TS_DinhKem_Model_595_Service(dotKeKhai);
             _model = model;
+            // the batch's attached files are kept beside the program's data, one folder per batch
+            folderPathSaveFileDinhKem = Path.Combine((string)AppDomain.CurrentDomain.GetData("path"), "DinhKem", dotKeKhai.ID);
             UgDanhSach = ugDanhSach;
             LoadEvenGrid();
         }

@@ -198,6 +198,81 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(1, d02.UgDanhSach.Rows.Count);
             }
         }
+        /// <summary>
+        /// Attachments (tkDinhKem): two files chosen with each row's button are copied to the batch's folder, saved, shown again
+        /// when the batch is opened again, and go into the batch's dossier as they are.
+        /// </summary>
+        [Fact]
+        public void TwoAttachedFiles_AreSaved_ShownAgain_AndGoIntoTheDossier()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // Mono's file dialog starts in the desktop folder when the one it is given doesn't exist yet
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string pdf = Path.Combine(folder, "Giay_xac_nhan.pdf"), xlsx = Path.Combine(folder, "Bang_luong.xlsx");
+            File.WriteAllText(pdf, "%PDF-1.4 giấy xác nhận");
+            File.WriteAllText(xlsx, "bảng lương");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            string pick = null;
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                // the file dialog: the file's path typed, then "Open"
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null || pick == null) return;
+                    var controls = new List<Control>();
+                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                    {
+                        Control c = todo.Pop();
+                        controls.Add(c);
+                        foreach (Control child in c.Controls) todo.Push(child);
+                    }
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pick;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in new[] { pdf, xlsx })
+                {
+                    tab.GetBindingSource.AddNew();
+                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                    pick = file;
+                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+                    pick = null;
+                }
+                SaveAll(host);
+            }
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
+                Assert.True(reopened.ThemToKhai("tkDinhKem"));
+                var rows = ((IEnumerable<D01TS_ThongTin_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
+                Assert.Equal(new[] { "Bang_luong", "Giay_xac_nhan" }, rows.Select(r => r.TenLoaiVanBan).OrderBy(n => n));
+                Assert.All(rows, r => Assert.True(File.Exists(r.DuongDanFile)));
+            }
+
+            var ketXuat = new KetXuatBaoCao_Model();
+            HoSoModel hoSo = ketXuat.LoadThuTucTheoDot(dot, ketXuat.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+            hoSo.folder_ket_xuat = Path.Combine(folder, "hoso");
+            Directory.CreateDirectory(hoSo.folder_ket_xuat);
+            ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
+            Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
+            Directory.Delete(folder, true);
+        }
         /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
         [Fact]
         public void DeletingARow_TakesItOutOfTheForm_ForTheSave()

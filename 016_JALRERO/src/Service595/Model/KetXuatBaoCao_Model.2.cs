@@ -30,7 +30,6 @@ namespace JALRERO.Service595.Model
         {
         }
 
-#if TOKHAIDEFINE // left out: CommonConsts.Utils.GetSubXml and ToKhaiDefine are in no file of the tree, and nothing calls this private method
         private void DinhKemHaNoi(tkDotKeKhai dotKeKhai, ThuTuc thutuc, List<FileToKhaiModel> listToKhaiModels)
         {
             var list = ItkD01TS_ThongTin_595Service.GetDinhKem(new Guid(dotKeKhai.ID), 0, int.MaxValue);
@@ -41,7 +40,7 @@ namespace JALRERO.Service595.Model
                 dinhKem.PathDinhKem = item.DuongDanFile;
                 FileToKhaiModel model = new FileToKhaiModel()
                 {
-                    MaToKhai = DiaBanHN() ? "" : CommonConsts.Utils.GetSubXml(ToKhaiDefine.BaoCaoChua),
+                    MaToKhai = "", // the form code of an attachment (ToKhaiDefine.BaoCaoChua) is in no file
                     MoTaToKhai = Path.GetFileNameWithoutExtension(item.DuongDanFile),
                     TenFile = item.TenLoaiVanBan.UnsignString_NotReplate(" ").Replace(" ", "_"),
                     LoaiFile = Path.GetExtension(item.DuongDanFile),
@@ -68,12 +67,16 @@ namespace JALRERO.Service595.Model
                     model.LoaiKetXuat = ".pdf";
                     model.LoaiXem = ".pdf";
                 }
+                else
+                {
+                    model.LoaiKetXuat = extension.ToLower();
+                    model.LoaiXem = extension.ToLower();
+                }
 
-                ConvertProcess.ConvertOneParent(dotKeKhai, model);
+                ConvertProcess.ConvertOneParent(dotKeKhai, model, "ID", "trang_thai");
                 listToKhaiModels.Add(model);
             }
         }
-#endif
 
         /// <summary>The model of a form by its class name, looked up in this assembly (used when scanning the loaded assemblies fails).</summary>
         protected BaseModel SetProp(string nameModel, tkDotKeKhai dotKeKhai)
@@ -87,6 +90,10 @@ namespace JALRERO.Service595.Model
         {
             var listToKhaiModels = new List<FileToKhaiModel>();
             ConvertToKhai(dotKeKhai, thuTuc, listToKhaiModels, 0, 0);
+            if (thuTuc.danhSachToKhaiGiaoDien.Any(x => x.NameUC == "tkDinhKem"))
+            {
+                DinhKemHaNoi(dotKeKhai, thuTuc, listToKhaiModels);
+            }
             AddToKhaiDinhKhac(dotKeKhai, thuTuc, listToKhaiModels);
             if (listToKhaiModels.Count == 0)
                 return null;

@@ -168,6 +168,11 @@ namespace JALRERO.Service595.Model
 				{
 					fileName = model.ExportWord(folder, "", "", dangkydichvu?.TenCoQuanJALRERO);
 				}
+				else if (model is D01TS_DinhKem_Model_595_Service)
+				{
+					// an attached file (pdf, image, …) goes as it is: its model copies it into the folder
+					fileName = model.ExportWord(folder, "", "", "");
+				}
 				else
 				{
 					res = false;
