@@ -44,16 +44,17 @@ namespace JALRERO.Frm.Utils
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string FileMau(this string fileName, string defaultExt)
+        public static string FileMau(this string fileName, string folder)
         {
             string filepath = "";
             try
             {
-                if (defaultExt.IsNull())
+                if (folder.IsNull())
                 {
-                    defaultExt = ".xls";
+                    folder = "FormDowload";
                 }
-                filepath = fileName.SaveDialogCopyFile(defaultExt);
+                // the forms name the sample and the folder beside the program that holds it
+                filepath = fileName.SaveDialogCopyFile(Path.GetExtension(fileName), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder, fileName));
                 if (filepath.IsNotNull())
                 {
                     Process.Start(filepath);

@@ -54,10 +54,10 @@ namespace Security.Tests.DeclarationScreens
             return host;
         }
 
-        /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
+        /// <summary>Message boxes are answered as a user would: yes, or the only button (file dialogs are the test's own).</summary>
         private static void AnswerYes(Form owner)
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1)).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1) && f.GetType().Name != "DialogForm").ToList())
             {
                 var buttons = box.Controls.OfType<Button>().ToList();
                 Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
@@ -272,6 +272,55 @@ namespace Security.Tests.DeclarationScreens
             ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
             Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
             Directory.Delete(folder, true);
+        }
+        /// <summary>"Xem mẫu hồ sơ" on D02-TS: the form's sample workbook is saved where the user chooses, with the import's columns.</summary>
+        [Fact]
+        public void D02_SampleFile_IsSavedWhereTheUserChooses()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "security-sample-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(11, 2026);
+            }
+            try
+            {
+                using (var form = new Form())
+                using (var save = new Timer { Interval = 200 })
+                {
+                    // the save dialog: the copy's path typed, then "Save"
+                    save.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                        if (dialog == null) return;
+                        save.Stop();
+                        var controls = new List<Control>();
+                        for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                        {
+                            Control c = todo.Pop();
+                            controls.Add(c);
+                            foreach (Control child in c.Controls) todo.Push(child);
+                        }
+                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = copy;
+                        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    };
+                    form.Show();
+                    UcDanhSachToKhai595 host = OpenHost(form, dot);
+                    Assert.True(host.ThemToKhai("tkD02"));
+                    save.Start();
+                    var button = (global::Infragistics.Win.Misc.UltraButton)typeof(UcDanhSachToKhai595).GetField("btnXemMauHoSo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                    button.PerformClick();
+                }
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(copy)))
+                {
+                    var sheet = package.Workbook.Worksheets[1];
+                    Assert.Contains("HoTen", Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[1, c].Text));
+                }
+            }
+            finally
+            {
+                File.Delete(copy);
+            }
         }
         /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
         [Fact]
