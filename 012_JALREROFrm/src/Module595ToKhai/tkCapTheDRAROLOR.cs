@@ -35,7 +35,7 @@ namespace JALRERO.Frm.Module595ToKhai
         private Infragistics.Win.Misc.UltraPanel ultraPanel1;
         private System.Windows.Forms.Label lblToKhai;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2ToKhai;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenChuSoDungLD;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenChuSoDungLD;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteTuThang;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteDenThang;

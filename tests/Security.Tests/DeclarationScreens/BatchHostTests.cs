@@ -322,6 +322,49 @@ namespace Security.Tests.DeclarationScreens
                 File.Delete(copy);
             }
         }
+        /// <summary>DKBHYTLT: its form tab keeps a row and the preparer, and the batch's dossier carries its Word paper with them.</summary>
+        [Fact]
+        public void DKBHYTLT_FormRow_IsSaved_AndItsWordPaperGoesIntoTheDossier()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("DKBHYTLT", null))
+            {
+                dot = chon.LayDotKeKhai(12, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.Equal(new[] { "tkDKBHYTLT", "tkDinhKem" }, host.TabToKhai.Select(t => t.Key));
+                Assert.True(host.ThemToKhai("tkDKBHYTLT"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                tab.GetBindingSource.Add(new JALRERO.Core595.Domain.DKBHYTLT.tk595_DKBHYTLT { ID = Guid.NewGuid(), ho_ten = "Phạm Thị Dung", so_so_jalrero = "0101000099", tu_thang = "01/2026", den_thang = "06/2026", so_thang_lien_tuc = 6 });
+                ((Control)typeof(JALRERO.Frm.Module595ToKhai.tkCapTheDRAROLOR).GetField("txtTenChuSoDungLD", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab)).Text = "Nguyễn Lập Biểu";
+                SaveAll(host);
+            }
+
+            string folder = Path.Combine(Path.GetTempPath(), "security-dkbhytlt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Security.Tests.Claims.DossierExportTests.ShipBesideTestHost(AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\DKBHYTLT.docx");
+                var ketXuat = new KetXuatBaoCao_Model();
+                HoSoModel hoSo = ketXuat.LoadThuTucTheoDot(dot, ketXuat.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+                hoSo.folder_ket_xuat = folder;
+                ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
+                FileToKhaiModel paper = Assert.Single(hoSo.ListToKhaiModels);
+                using (var word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(paper.fileExport.Replace('\\', Path.DirectorySeparatorChar), false))
+                {
+                    string text = word.MainDocumentPart.Document.Body.InnerText;
+                    Assert.Contains("Phạm Thị Dung", text);
+                    Assert.Contains("Nguyễn Lập Biểu", text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
         /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
         [Fact]
         public void DeletingARow_TakesItOutOfTheForm_ForTheSave()
