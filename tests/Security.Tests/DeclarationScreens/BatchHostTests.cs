@@ -54,10 +54,10 @@ namespace Security.Tests.DeclarationScreens
             return host;
         }
 
-        /// <summary>Message boxes are answered as a user would: yes, or the only button.</summary>
+        /// <summary>Message boxes are answered as a user would: yes, or the only button (file dialogs are the test's own).</summary>
         private static void AnswerYes(Form owner)
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1)).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1) && f.GetType().Name != "DialogForm").ToList())
             {
                 var buttons = box.Controls.OfType<Button>().ToList();
                 Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
@@ -158,6 +158,211 @@ namespace Security.Tests.DeclarationScreens
 
                 Assert.Equal("Phương án TM.", on.Ghichu);
                 Assert.Equal("ghi tay", off.Ghichu);
+            }
+        }
+        /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
+        [Fact]
+        public void D02_EmployeesPicked_FillAnEmptyGrid()
+        {
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsPhongBan595Service>().KhoiTaoPhongBanMacDinh("DV-01", "admin", "Phòng gốc");
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = "DV-01", HoTen = "Lê Văn Cường", NgaySinh = "03/04/1991", GioiTinh = 1, TienLuong = 6000000 });
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(9, 2026);
+            }
+            using (var form = new Form())
+            using (var pick = new Timer { Interval = 200 })
+            {
+                // the picker: double-click the employee found, then "Đồng ý"
+                pick.Tick += (s, e) =>
+                {
+                    var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
+                    if (picker == null) return;
+                    pick.Stop();
+                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
+                    typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
+                    ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
+                };
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD02"));
+                UcBase595 d02 = host.ToKhaiDangChon;
+                Assert.Empty((IEnumerable<D02TS_LaoDong_595_Model>)d02.GetBindingSource.DataSource);
+                pick.Start();
+
+                typeof(UcBase595).GetMethod("btn_EditorButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d02, new object[] { d02.UgDanhSach, null });
+
+                Assert.Equal(new[] { "Lê Văn Cường" }, ((IEnumerable<D02TS_LaoDong_595_Model>)d02.GetBindingSource.DataSource).Select(r => r.HoTen));
+                Assert.Equal(1, d02.UgDanhSach.Rows.Count);
+            }
+        }
+        /// <summary>
+        /// Attachments (tkDinhKem): two files chosen with each row's button are copied to the batch's folder, saved, shown again
+        /// when the batch is opened again, and go into the batch's dossier as they are.
+        /// </summary>
+        [Fact]
+        public void TwoAttachedFiles_AreSaved_ShownAgain_AndGoIntoTheDossier()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // Mono's file dialog starts in the desktop folder when the one it is given doesn't exist yet
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string pdf = Path.Combine(folder, "Giay_xac_nhan.pdf"), xlsx = Path.Combine(folder, "Bang_luong.xlsx");
+            File.WriteAllText(pdf, "%PDF-1.4 giấy xác nhận");
+            File.WriteAllText(xlsx, "bảng lương");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            string pick = null;
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                // the file dialog: the file's path typed, then "Open"
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null || pick == null) return;
+                    var controls = new List<Control>();
+                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                    {
+                        Control c = todo.Pop();
+                        controls.Add(c);
+                        foreach (Control child in c.Controls) todo.Push(child);
+                    }
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pick;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in new[] { pdf, xlsx })
+                {
+                    tab.GetBindingSource.AddNew();
+                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                    pick = file;
+                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+                    pick = null;
+                }
+                SaveAll(host);
+            }
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
+                Assert.True(reopened.ThemToKhai("tkDinhKem"));
+                var rows = ((IEnumerable<D01TS_ThongTin_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
+                Assert.Equal(new[] { "Bang_luong", "Giay_xac_nhan" }, rows.Select(r => r.TenLoaiVanBan).OrderBy(n => n));
+                Assert.All(rows, r => Assert.True(File.Exists(r.DuongDanFile)));
+            }
+
+            var ketXuat = new KetXuatBaoCao_Model();
+            HoSoModel hoSo = ketXuat.LoadThuTucTheoDot(dot, ketXuat.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+            hoSo.folder_ket_xuat = Path.Combine(folder, "hoso");
+            Directory.CreateDirectory(hoSo.folder_ket_xuat);
+            ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
+            Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
+            Directory.Delete(folder, true);
+        }
+        /// <summary>"Xem mẫu hồ sơ" on D02-TS: the form's sample workbook is saved where the user chooses, with the import's columns.</summary>
+        [Fact]
+        public void D02_SampleFile_IsSavedWhereTheUserChooses()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "security-sample-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(11, 2026);
+            }
+            try
+            {
+                using (var form = new Form())
+                using (var save = new Timer { Interval = 200 })
+                {
+                    // the save dialog: the copy's path typed, then "Save"
+                    save.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                        if (dialog == null) return;
+                        save.Stop();
+                        var controls = new List<Control>();
+                        for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                        {
+                            Control c = todo.Pop();
+                            controls.Add(c);
+                            foreach (Control child in c.Controls) todo.Push(child);
+                        }
+                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = copy;
+                        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    };
+                    form.Show();
+                    UcDanhSachToKhai595 host = OpenHost(form, dot);
+                    Assert.True(host.ThemToKhai("tkD02"));
+                    save.Start();
+                    var button = (global::Infragistics.Win.Misc.UltraButton)typeof(UcDanhSachToKhai595).GetField("btnXemMauHoSo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                    button.PerformClick();
+                }
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(copy)))
+                {
+                    var sheet = package.Workbook.Worksheets[1];
+                    Assert.Contains("HoTen", Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[1, c].Text));
+                }
+            }
+            finally
+            {
+                File.Delete(copy);
+            }
+        }
+        /// <summary>DKBHYTLT: its form tab keeps a row and the preparer, and the batch's dossier carries its Word paper with them.</summary>
+        [Fact]
+        public void DKBHYTLT_FormRow_IsSaved_AndItsWordPaperGoesIntoTheDossier()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("DKBHYTLT", null))
+            {
+                dot = chon.LayDotKeKhai(12, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.Equal(new[] { "tkDKBHYTLT", "tkDinhKem" }, host.TabToKhai.Select(t => t.Key));
+                Assert.True(host.ThemToKhai("tkDKBHYTLT"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                tab.GetBindingSource.Add(new JALRERO.Core595.Domain.DKBHYTLT.tk595_DKBHYTLT { ID = Guid.NewGuid(), ho_ten = "Phạm Thị Dung", so_so_jalrero = "0101000099", tu_thang = "01/2026", den_thang = "06/2026", so_thang_lien_tuc = 6 });
+                ((Control)typeof(JALRERO.Frm.Module595ToKhai.tkCapTheDRAROLOR).GetField("txtTenChuSoDungLD", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab)).Text = "Nguyễn Lập Biểu";
+                SaveAll(host);
+            }
+
+            string folder = Path.Combine(Path.GetTempPath(), "security-dkbhytlt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Security.Tests.Claims.DossierExportTests.ShipBesideTestHost(AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\DKBHYTLT.docx");
+                var ketXuat = new KetXuatBaoCao_Model();
+                HoSoModel hoSo = ketXuat.LoadThuTucTheoDot(dot, ketXuat.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+                hoSo.folder_ket_xuat = folder;
+                ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
+                FileToKhaiModel paper = Assert.Single(hoSo.ListToKhaiModels);
+                using (var word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(paper.fileExport.Replace('\\', Path.DirectorySeparatorChar), false))
+                {
+                    string text = word.MainDocumentPart.Document.Body.InnerText;
+                    Assert.Contains("Phạm Thị Dung", text);
+                    Assert.Contains("Nguyễn Lập Biểu", text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
         /// <summary>The host's delete (F11) removes the chosen row of the active form and hands its id to the form's save.</summary>
