@@ -49,6 +49,7 @@ namespace Security.Tests.Gateway
         {
             gateway.Run(() =>
             {
+                CurrentContext.Clear(); // other tests in this domain sign in
                 Func<string, string, string> login = (user, password) =>
                 {
                     using (var form = new FDangNhapNew())
