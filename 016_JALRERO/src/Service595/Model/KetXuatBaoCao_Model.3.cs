@@ -23,7 +23,6 @@ namespace JALRERO.Service595.Model
 {
 	public partial class KetXuatBaoCao_Model
 	{
-#if KETXUAT_GETMODEL // left out: nothing calls this private method, and most of the models it names are not in the build yet
 		private BaseModel GetModel(string maThuTuc, tkDotKeKhai dotKeKhai)
 		{
 			switch (maThuTuc)
@@ -74,7 +73,6 @@ namespace JALRERO.Service595.Model
 					return null;
 			}
 		}
-#endif
 
 		public virtual void KetXuatHoSo(List<HoSoModel> dsHoSoKetXuat, string sessionID, string taikhoan, Action<string> updateProcess = null)
 		{
