@@ -254,6 +254,7 @@ namespace JALRERO.Frm.Utils
                                                   : cauhinhcot.DoDaiLonNhat;
                             column.Hidden = cauhinhcot.AnCot;
                             column.Tag = cauhinhcot.Tag;
+                            column.Header.Tag = cauhinhcot.Tag;
                             column.MaxLength = cauhinhcot.Maxleng;
                             column.MaxValue = cauhinhcot.MaxValue;
                             UIGridColumn.SetColumnByCauHinhCotGrid(column, cauhinhcot);

@@ -43,8 +43,23 @@ namespace Security.Tests.Claims
             try { File.Delete(_db); } catch (IOException) { }
         }
 
+        /// <summary>
+        /// The grids' column settings ship beside the program (Application.StartupPath), which under the test host is the
+        /// host's folder: they are put there as well.
+        /// </summary>
+        internal static void ShipColumnSettings()
+        {
+            string target = Path.Combine(Application.StartupPath, "MauToKhai595");
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MauToKhai595")))
+            {
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            }
+        }
+
         private tkC70aHD Open()
         {
+            ShipColumnSettings();
             var screen = (tkC70aHD)Activator.CreateInstance(typeof(tkC70aHD), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
             _owner.Controls.Add(screen);
             return screen;
@@ -71,6 +86,24 @@ namespace Security.Tests.Claims
             var saved = (List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("");
             Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
             Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").SoNgayDonViDeNghi);
+        }
+
+        private static global::Infragistics.Win.UltraWinGrid.UltraGrid Grid(Control screen)
+        {
+            return (global::Infragistics.Win.UltraWinGrid.UltraGrid)screen.Controls.Find("ugDanhSach", true).Single();
+        }
+
+        [Fact]
+        public void Grid_ShowsTheFormsColumnsUnderTheirCaptions()
+        {
+            tkC70aHD screen = Open();
+            screen.LoadForm();
+            var columns = Grid(screen).DisplayLayout.Bands[0].Columns;
+            Assert.False(columns["TuNgayDonViDeNghi"].Hidden);
+            Assert.StartsWith("Từ ngày đơn vị đề nghị", columns["TuNgayDonViDeNghi"].Header.Caption);
+            Assert.False(columns["SoNgayDonViDeNghi"].Hidden);
+            Assert.True(columns["ID"].Hidden);
+            Assert.Equal("JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo", columns["XNDT"].Header.Tag);
         }
 
         [Fact]

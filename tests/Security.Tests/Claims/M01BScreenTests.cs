@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
@@ -43,6 +44,7 @@ namespace Security.Tests.Claims
 
         private tkM01BHSB Open()
         {
+            ClaimScreenTests.ShipColumnSettings();
             var screen = (tkM01BHSB)Activator.CreateInstance(typeof(tkM01BHSB), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
             _owner.Controls.Add(screen);
             screen.LoadForm();
@@ -63,6 +65,23 @@ namespace Security.Tests.Claims
             var saved = (List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("");
             Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
             Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").TongSoNgay);
+        }
+
+        [Fact]
+        public void SavedTwice_TheRowsStayAsMany()
+        {
+            tkM01BHSB screen = Open();
+            var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1" });
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Tran Thi Sinh", LoaiDeNghi = "1", LoaiCheDo = "2" });
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Le Van Suc", LoaiDeNghi = "1", LoaiCheDo = "3" });
+            screen.GetBindingSource.ResetBindings(false);
+            Assert.True(screen.SaveData());
+            screen.GetBindingSource.ResetBindings(false);
+            Assert.True(screen.SaveData());
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            Assert.Equal(3, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
         }
 
         [Fact]
