@@ -39,6 +39,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             model = new C70aHD_Model_595_Service(dotKeKhai);
             _model = model;
             UgDanhSach = ugDanhSach;
+            ugDanhSach.ClickCell += ugDanhSach_ClickCell;
             LoadEvenGrid();
         }
 

@@ -107,6 +107,43 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void ClickOnThePapersCell_OpensTheSavedPaper()
+        {
+            var row = new C70aHD_595_Model { HoTen = "Ngo Van Dieu", LoaiCheDo = "1", LoaiDeNghi = "1", XNDT = "1",
+                XNDT_NoiDung_595 = new JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595 { HoTen = "Ngo Van Dieu" },
+                // the adoption dialog, made with every row, formats an empty paper's dates by a hidden string: the row has one
+                NNC_NoiDung_595 = new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595 { SoTrichLuc = "TL-1" } };
+            string message;
+            Assert.True(new C70aHD_Model_595_Service(_batch).Update(new Dictionary<int, List<Guid>>(), new List<C70aHD_595_Model> { row }, null, null, out message), message);
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Application.DoEvents();
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo.FormDialogBase>().ToList())
+                {
+                    shown.Add(f.GetType().Name);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns["XNDT"].Index, 0) });
+            }
+            finally { timer.Dispose(); }
+            Assert.Contains("frmDT05_XNDT", shown);
+        }
+
+        [Fact]
         public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
         {
             tkC70aHD screen = Open();
