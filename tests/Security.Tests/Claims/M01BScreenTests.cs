@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
@@ -82,6 +81,52 @@ namespace Security.Tests.Claims
 
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
             Assert.Equal(3, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
+        }
+
+        [Fact]
+        public void CertificateQuestion_DontAskAgainIsKeptInTheIniFile()
+        {
+            string ini = Path.Combine(Application.StartupPath, "JALRERO.Utils", "ECLookUplite.ini");
+            Directory.CreateDirectory(Path.GetDirectoryName(ini));
+            string before = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            int asked = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FQuickConfirm f in Application.OpenForms.OfType<FQuickConfirm>().ToList())
+                {
+                    asked++;
+                    f.Controls.OfType<CheckBox>().Single().Checked = true;
+                    f.Controls.OfType<Button>().Single(b => b.Text == "Không").PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                foreach (int run in new[] { 1, 2 })
+                {
+                    // each run is a new screen reading the ini file, as after a restart of the program
+                    tkM01BHSB screen = Open();
+                    var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+                    rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", SoJALRERO = "0123456789", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" });
+                    screen.GetBindingSource.ResetBindings(false);
+                    _owner.Show();
+                    Application.DoEvents();
+                    // the user starts typing in the row's start date
+                    var view = screen.Controls.Find("ugDanhSach", true).Single().Controls.OfType<DataGridView>().First();
+                    view.CurrentCell = view[view.Columns["TuNgay"].Index, 0];
+                    view.BeginEdit(true);
+                    view.EndEdit();
+                    screen.Dispose();
+                }
+                Assert.Equal(1, asked);
+                Assert.Contains("BoQuaTraCuuGCN=1", File.ReadAllText(ini));
+            }
+            finally
+            {
+                timer.Dispose();
+                if (before == null) File.Delete(ini); else File.WriteAllText(ini, before);
+            }
         }
 
         [Fact]
