@@ -40,6 +40,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             _model = model;
             UgDanhSach = ugDanhSach;
             ugDanhSach.ClickCell += ugDanhSach_ClickCell;
+            ugDanhSach.AfterExitEditMode += AfterExitEditMode;
             LoadEvenGrid();
         }
 

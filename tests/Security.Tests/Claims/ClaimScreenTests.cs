@@ -143,6 +143,34 @@ namespace Security.Tests.Claims
             Assert.Contains("frmDT05_XNDT", shown);
         }
 
+        private static void Type(DataGridView view, int row, string key, string text)
+        {
+            view.CurrentCell = view[view.Columns[key].Index, row];
+            Assert.True(view.BeginEdit(true), key);
+            view.EditingControl.Text = text;
+            view.EndEdit();
+        }
+
+        [Fact]
+        public void TypedRow_ItsLeaveDaysFillFromItsDates()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            grid.DisplayLayout.Bands[0].AddNew();
+            Application.DoEvents();
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Type(view, 0, "LoaiCheDo", "3");
+            Type(view, 0, "HoTen", "Le Van Suc");
+            Type(view, 0, "TuNgayDonViDeNghi", "06/05/2024");
+            Type(view, 0, "DenNgayDonViDeNghi", "12/05/2024");
+
+            var row = ((List<C70aHD_595_Model>)screen.GetBindingSource.DataSource).Single();
+            Assert.Equal("13", row.LoaiDeNghi + row.LoaiCheDo);
+            Assert.Equal(6, row.SoNgayDonViDeNghi);
+        }
+
         [Fact]
         public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
         {
