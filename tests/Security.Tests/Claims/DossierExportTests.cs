@@ -98,6 +98,38 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void PapersSavedWithAC70aRow_ExportedIntoTheFolderGiven()
+        {
+            var batch = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01" };
+            var row = new JALRERO.Core595.Model.C70aHD_595_Model { HoTen = "Vu Van Giam", LoaiCheDo = "1", LoaiDeNghi = "1",
+                GDYK_NoiDung_595 = new JALRERO.Core595.Domain.GDYK.GDYK_NoiDung_595 { SoGDYK = "GDYK-0042" },
+                NNC_NoiDung_595 = new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595 { SoTrichLuc = "TL-3198" } };
+            string message;
+            Assert.True(new JALRERO.Service595.Model.C70aHD_Model_595_Service(batch).Update(new Dictionary<int, List<Guid>>(),
+                new List<JALRERO.Core595.Model.C70aHD_595_Model> { row }, null, null, out message), message);
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+
+            var papers = new[]
+            {
+                Tuple.Create((BaseModel)new DT04_GDYK_Model_595_Service(batch), "GDYK-0042", "GDYK.xml", "GDYK.docx", "GDYK"),
+                Tuple.Create((BaseModel)new DT09_NNC_Model_595_Service(batch), "TL-3198", "3198.xml", "WordNNC.docx", "3198.html"),
+            };
+            foreach (var paper in papers)
+            {
+                string file = paper.Item1.ExportXML(_dir + Path.DirectorySeparatorChar);
+                Assert.Equal(Path.Combine(_dir, paper.Item3), file);
+                Assert.Contains(paper.Item2, File.ReadAllText(file));
+                ShipBesideTestHost(paper.Item1.GetXSDFilePath());
+                Assert.Empty(paper.Item1.ValidateXML(file));
+
+                ShipBesideTestHost(AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\" + paper.Item5);
+                string word = paper.Item1.ExportWord(_dir + Path.DirectorySeparatorChar, "", "", "JALRERO Ha Noi");
+                Assert.Equal(Path.Combine(_dir, paper.Item4), word);
+                Assert.True(File.Exists(word), word);
+            }
+        }
+
+        [Fact]
         public void DT01_DischargePaper_SavedWithItsBatchAndExported()
         {
             SaveReopenExport(typeof(DT01_GRV_Model_595_Service), new JALRERO.Core595.Domain.GRV.GRV_NoiDung_595(), "HoTen", "Vu Van Vien", "D01-GRV");

@@ -9,7 +9,7 @@ namespace JALRERO.Core595.Domain.TDGDT
         [NonSerialized]
         private JALRERO.Core595.Domain.C70aHD.C70aHD_595 _c70aHD;
 
-        /// <summary>The C70a-HD row the paper belongs to: setting it links the paper to the row (ID_C70a_595).</summary>
+        /// <summary>The C70a-HD row the paper belongs to: setting it links the paper to the row (ID_C70a_595) and to its batch.</summary>
         [System.Xml.Serialization.XmlIgnore]
         public virtual JALRERO.Core595.Domain.C70aHD.C70aHD_595 C70aHD_ThongTinKhac_595
         {
@@ -20,6 +20,7 @@ namespace JALRERO.Core595.Domain.TDGDT
                 if (value != null)
                 {
                     ID_C70a_595 = value.ID;
+                    dot_ke_khai_id = value.dot_ke_khai_id;
                 }
             }
         }

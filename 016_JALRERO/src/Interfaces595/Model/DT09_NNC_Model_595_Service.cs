@@ -116,7 +116,7 @@ namespace JALRERO.Interfaces595.Model
                 ChungTu = new List<ChungTu>()
             };
             ds.ConvertParent(nnc.NoiDung.ChungTu);
-            pathFile = path + "\\" + "3198.xml";
+            pathFile = path + "3198.xml";
             GenerateXML.WriteFile(nnc, pathFile);
             return pathFile;
         }
@@ -139,7 +139,7 @@ namespace JALRERO.Interfaces595.Model
 
         public override string ExportWord(string path, string pathBarCode, string pathChuKy, string tenCQBHXH)
         {
-            string pathFile = path + "\\WordNNC.docx";
+            string pathFile = path + "WordNNC.docx";
             List<NNC_NoiDung_595> dsTK = default(List<NNC_NoiDung_595>);
             InforExportWord infoExport = new InforExportWord
             {
@@ -151,7 +151,7 @@ namespace JALRERO.Interfaces595.Model
                 Nam = DateTime.Now.Year.ToString()
             };
             dsTK = (List<NNC_NoiDung_595>)LoadData("");
-            new OpenXMLGenerateWord().ExportWord(pathFile, @"\3198.html", infoExport, dsTK);
+            new OpenXMLGenerateWord().ExportWord(pathFile, "3198.html", infoExport, dsTK);
             return pathFile;
         }
     }

@@ -9,8 +9,8 @@ namespace JALRERO.Interfaces595.Model
 
     public static class XMLFileName
     {
-        public const string GDYK = "\\GDYK.xml";
-        public const string DT04_WORD = "\\GDYK.docx";
+        public const string GDYK = "GDYK.xml";
+        public const string DT04_WORD = "GDYK.docx";
     }
 
     public static class XSDFileName
