@@ -41,6 +41,7 @@ namespace JALRERO.Service595
             DictionaryIDLaoDong = new Dictionary<Guid, NsLaoDongModel>();
             IdDelete = new Dictionary<int, List<Guid>>();
             excelWrite = new ExcelWrite();
+            NameToKhai = TenToKhaiTrongDanhMuc(GetType().FullName);
         }
 
         public BaseModel(tkDotKeKhai tkDotKeKhai)
@@ -51,6 +52,16 @@ namespace JALRERO.Service595
             IdDelete = new Dictionary<int, List<Guid>>();
             excelWrite = new ExcelWrite();
             dot_ke_khai = tkDotKeKhai;
+            NameToKhai = TenToKhaiTrongDanhMuc(GetType().FullName);
+        }
+
+        private static List<ToKhai> _danhMucToKhai;
+
+        /// <summary>Name of the form whose model is of this type in the catalogue of forms (xml\KetXuatHoSo\ToKhai.xml).</summary>
+        private static string TenToKhaiTrongDanhMuc(string nameModel)
+        {
+            _danhMucToKhai = _danhMucToKhai ?? new Services595.ThuTucModel().LayDanhSachToKhai(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xml", "KetXuatHoSo", "ToKhai.xml"));
+            return _danhMucToKhai.Where(t => t.nameModel == nameModel).Select(t => t.tenToKhai).FirstOrDefault();
         }
 
         #region Nghiệp vụ - XML

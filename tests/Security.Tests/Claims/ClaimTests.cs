@@ -93,6 +93,8 @@ namespace Security.Tests.Claims
                 new C70aHD_ThongTinKhac_595 { MaHoSo_595 = "HS-01" }, null, out message), message);
 
             string file = model.ExportExcel(_dir + Path.DirectorySeparatorChar, "", "", "Cong ty thu nghiem", "TA0001A", "", "Nguyen Van Ky", "Ha Noi");
+            // named as the form is in the catalogue of forms (NameToKhai)
+            Assert.Equal(Path.Combine(_dir, "C70a-HD.xls"), file);
             using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
             {
                 var sheet = package.Workbook.Worksheets["70A-HD"];

@@ -44,10 +44,10 @@ namespace JALRERO.Frm.Utils
             return fileOutput;
         }
 
-        /// <summary>Copies the template (its path under the program folder) to the output file: CreateTeamplate as the claim models call it.</summary>
+        /// <summary>Copies the template (its path under the program folder) to the output file, given the extension when it has none: CreateTeamplate as the claim models call it.</summary>
         public string SaveAsAndRelease(string fileOutput, string fileName, string extension)
         {
-            return CreateTeamplate(fileOutput, fileName, System.IO.Path.DirectorySeparatorChar.ToString());
+            return CreateTeamplate(System.IO.Path.HasExtension(fileOutput) ? fileOutput : fileOutput + "." + extension, fileName, System.IO.Path.DirectorySeparatorChar.ToString());
         }
 
         public string GetPathFileName(string fileOutput, string fileName, string pathDefaul)
