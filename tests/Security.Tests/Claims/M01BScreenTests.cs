@@ -74,10 +74,13 @@ namespace Security.Tests.Claims
             rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1" });
             rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Tran Thi Sinh", LoaiDeNghi = "1", LoaiCheDo = "2" });
             rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Le Van Suc", LoaiDeNghi = "1", LoaiCheDo = "3" });
+            _owner.Show();
             screen.GetBindingSource.ResetBindings(false);
-            Assert.True(screen.SaveData());
-            screen.GetBindingSource.ResetBindings(false);
-            Assert.True(screen.SaveData());
+            Application.DoEvents();
+            // the batch host's save: the form saves and shows its saved rows again
+            Assert.True(screen.Save());
+            Application.DoEvents();
+            Assert.True(screen.Save());
 
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
             Assert.Equal(3, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
