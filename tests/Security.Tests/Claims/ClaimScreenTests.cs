@@ -43,8 +43,23 @@ namespace Security.Tests.Claims
             try { File.Delete(_db); } catch (IOException) { }
         }
 
+        /// <summary>
+        /// The grids' column settings ship beside the program (Application.StartupPath), which under the test host is the
+        /// host's folder: they are put there as well.
+        /// </summary>
+        internal static void ShipColumnSettings()
+        {
+            string target = Path.Combine(Application.StartupPath, "MauToKhai595");
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MauToKhai595")))
+            {
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            }
+        }
+
         private tkC70aHD Open()
         {
+            ShipColumnSettings();
             var screen = (tkC70aHD)Activator.CreateInstance(typeof(tkC70aHD), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
             _owner.Controls.Add(screen);
             return screen;
@@ -71,6 +86,89 @@ namespace Security.Tests.Claims
             var saved = (List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("");
             Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, saved.Select(r => r.HoTen).OrderBy(n => n));
             Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").SoNgayDonViDeNghi);
+        }
+
+        private static global::Infragistics.Win.UltraWinGrid.UltraGrid Grid(Control screen)
+        {
+            return (global::Infragistics.Win.UltraWinGrid.UltraGrid)screen.Controls.Find("ugDanhSach", true).Single();
+        }
+
+        [Fact]
+        public void Grid_ShowsTheFormsColumnsUnderTheirCaptions()
+        {
+            tkC70aHD screen = Open();
+            screen.LoadForm();
+            var columns = Grid(screen).DisplayLayout.Bands[0].Columns;
+            Assert.False(columns["TuNgayDonViDeNghi"].Hidden);
+            Assert.StartsWith("Từ ngày đơn vị đề nghị", columns["TuNgayDonViDeNghi"].Header.Caption);
+            Assert.False(columns["SoNgayDonViDeNghi"].Hidden);
+            Assert.True(columns["ID"].Hidden);
+            Assert.Equal("JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo", columns["XNDT"].Header.Tag);
+        }
+
+        [Fact]
+        public void ClickOnThePapersCell_OpensTheSavedPaper()
+        {
+            var row = new C70aHD_595_Model { HoTen = "Ngo Van Dieu", LoaiCheDo = "1", LoaiDeNghi = "1", XNDT = "1",
+                XNDT_NoiDung_595 = new JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595 { HoTen = "Ngo Van Dieu" },
+                // the adoption dialog, made with every row, formats an empty paper's dates by a hidden string: the row has one
+                NNC_NoiDung_595 = new JALRERO.Core595.Domain.NNC.NNC_NoiDung_595 { SoTrichLuc = "TL-1" } };
+            string message;
+            Assert.True(new C70aHD_Model_595_Service(_batch).Update(new Dictionary<int, List<Guid>>(), new List<C70aHD_595_Model> { row }, null, null, out message), message);
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Application.DoEvents();
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo.FormDialogBase>().ToList())
+                {
+                    shown.Add(f.GetType().Name);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns["XNDT"].Index, 0) });
+            }
+            finally { timer.Dispose(); }
+            Assert.Contains("frmDT05_XNDT", shown);
+        }
+
+        private static void Type(DataGridView view, int row, string key, string text)
+        {
+            view.CurrentCell = view[view.Columns[key].Index, row];
+            Assert.True(view.BeginEdit(true), key);
+            view.EditingControl.Text = text;
+            view.EndEdit();
+        }
+
+        [Fact]
+        public void TypedRow_ItsLeaveDaysFillFromItsDates()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            grid.DisplayLayout.Bands[0].AddNew();
+            Application.DoEvents();
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Type(view, 0, "LoaiCheDo", "3");
+            Type(view, 0, "HoTen", "Le Van Suc");
+            Type(view, 0, "TuNgayDonViDeNghi", "06/05/2024");
+            Type(view, 0, "DenNgayDonViDeNghi", "12/05/2024");
+
+            var row = ((List<C70aHD_595_Model>)screen.GetBindingSource.DataSource).Single();
+            Assert.Equal("13", row.LoaiDeNghi + row.LoaiCheDo);
+            Assert.Equal(6, row.SoNgayDonViDeNghi);
         }
 
         [Fact]
