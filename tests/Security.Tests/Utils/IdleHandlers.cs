@@ -33,9 +33,26 @@ namespace Security.Tests
             JALRERO.Frm.ZThreadLoadingFrm.CloseForm();
             thread.Join(TimeSpan.FromSeconds(10));
         }
+
+        /// <summary>
+        /// Mono's file dialogs open in the folder last named in the user's MWF config (~/.mono/mwf_config, read by every Mono
+        /// process of the user at its start and written at its exit), else in ~/Desktop: a folder another run had deleted (or
+        /// deleted while the dialog showed it) and a missing ~/Desktop made Save raise a box "Save" (the folder does not exist).
+        /// The tests' file dialogs open in an empty folder of their own (not the temp folder: its images set the dialog's
+        /// thumbnail thread going, which deadlocked with Save).
+        /// </summary>
+        internal static void OpenFileDialogsInAFolderOfTheirOwn()
+        {
+            string folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "security-tests-dialogs")).FullName;
+            Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            config?.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
+        }
     }
 
-    /// <summary>Drops the idle handlers and the waiting form left behind, before every test of the assembly (see AssemblyInfo.cs).</summary>
+    /// <summary>
+    /// Drops the idle handlers and the waiting form left behind and sets the file dialogs' folder, before every test of the
+    /// assembly (see AssemblyInfo.cs).
+    /// </summary>
     internal sealed class ClearLeftOverScreensAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
         private static System.Threading.Timer watchdog;
@@ -54,6 +71,7 @@ namespace Security.Tests
         {
             IdleHandlers.DropLeftOver();
             IdleHandlers.CloseLeftOverWaitingForm();
+            IdleHandlers.OpenFileDialogsInAFolderOfTheirOwn();
             string test = methodUnderTest.DeclaringType.Name + "." + methodUnderTest.Name;
             watchdog = new System.Threading.Timer(_ => ReportHang(test), null, TimeSpan.FromMinutes(4), System.Threading.Timeout.InfiniteTimeSpan);
         }
