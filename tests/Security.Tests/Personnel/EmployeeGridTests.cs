@@ -94,7 +94,8 @@ namespace Security.Tests.Personnel
         /// <summary>
         /// Runs <paramref name="action"/>, answering this thread's modal forms once each: <paramref name="answer"/> first (true:
         /// handled), then a save dialog gets <paramref name="saveAs"/>, a question its Yes ("Yes"/"Có"), any other box its
-        /// first button; returns the captions of those other boxes.
+        /// first button; returns the captions of those other boxes. Save is clicked after the tick: Mono fires no tick of a timer
+        /// while its last one runs, so a box that Save raised inside the tick was never answered.
         /// </summary>
         private static List<string> Answering(Action action, string saveAs = null, Func<Form, bool> answer = null)
         {
@@ -111,7 +112,7 @@ namespace Security.Tests.Personnel
                 if (save != null)
                 {
                     EmployeeImportFile.Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = saveAs;
-                    save.PerformClick();
+                    top.BeginInvoke(new Action(save.PerformClick));
                 }
                 else if (yes != null)
                     yes.PerformClick();

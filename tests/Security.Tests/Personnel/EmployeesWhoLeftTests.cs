@@ -107,17 +107,18 @@ namespace Security.Tests.Personnel
             Seed("Trần Thị Làm", null);
             string target = Path.Combine(Path.GetTempPath(), "nghi-" + Guid.NewGuid().ToString("N") + ".xlsx");
             var boxes = new List<string>();
+            var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal);
-                if (top == null) return;
+                if (top == null || !answered.Add(top)) return;
                 Button save = Descendants(top).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                 Button first = top.Controls.OfType<Button>().FirstOrDefault();
                 if (save != null)
                 {
                     Descendants(top).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
-                    save.PerformClick();
+                    top.BeginInvoke(new Action(save.PerformClick)); // after the tick: Mono fires no tick while one runs (see EmployeeGridTests)
                 }
                 else if (first != null)
                 {
