@@ -206,7 +206,7 @@ namespace Security.Tests.History
         }
 
         [Fact]
-        public void RegistrationHistory_ShowsItsColumnsUnderTheirCaptions()
+        public void RegistrationHistory_ShowsItsColumnsUnderTheirCaptions_ARowsButtonOpensItsDetail()
         {
             gateway.Run(() =>
             {
@@ -214,25 +214,40 @@ namespace Security.Tests.History
                 string password = (string)AppDomain.CurrentDomain.GetData("password");
                 string signed = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N") + ".xml");
                 File.WriteAllText(signed, "<ToKhai/>");
-                EnumMessageReturn sent;
-                ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(new DataObject.DangKyDichVuBase
+                foreach (string email in new[] { "a@b.vn", "c@d.vn" })
                 {
-                    ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = "01", email = "a@b.vn", ten_chu_the_cts = "CONG TY THU NGHIEM", dang_hoat_dong = true
-                })), signed, out sent);
-                List<string> captions = null, shown = null;
+                    EnumMessageReturn sent;
+                    ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(new DataObject.DangKyDichVuBase
+                    {
+                        ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = "01", email = email, ten_chu_the_cts = "CONG TY THU NGHIEM", dang_hoat_dong = email == "a@b.vn"
+                    })), signed, out sent);
+                }
+                List<string> captions = null, shown = null, detail = null, row = null;
                 WithShippedFile(Path.Combine("Cauhinhcot", "FDangKyLichSu_ugDanhSach.xml"), () => shown = FromMainWindow((main, panel) =>
                 {
                     main.ChonChucNang("728736567");
                     FDangKyLichSu history = panel.Controls.OfType<FDangKyLichSu>().Single();
                     history.LoadLichSuDangKy(); // its "Tải lại" button
                     captions = VisibleCaptions(history.ugDanhSach);
+                    row = captions.Skip(1).Take(5).Select(c => Convert.ToString(history.ugDanhSach.Rows[1].Cells[c.Split('=')[0]].Value)).ToList();
+                    // the user clicks the second row's "Chi tiết" button
+                    DataGridView view = history.ugDanhSach.Controls.OfType<DataGridView>().First();
+                    typeof(DataGridView).GetMethod("OnCellContentClick", Private).Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns["chi_tiet"].Index, 1) });
+                }, form =>
+                {
+                    if (!(form is JALRERO.Frm.ModuleGiaoDichDienTu.FDangKyLichSu_ChiTiet))
+                        return;
+                    detail = new[] { "lblThoiGianGui", "lblCoQuanQuanLy", "lblTenChuThe", "lblEmail", "lblTenLoi" }.Select(name => Field<Label>(form, name).Text).ToList();
+                    form.Close();
                 }));
 
                 Assert.Equal(new[]
                 {
                     "stt=STT - 1", "thoi_gian_gui_jalrero=Thời gian gửi - 2", "ten_co_quan_ql=Cơ quan JALRERO quản lý - 3",
-                    "ten_chu_the_cts=Tên chủ thể chứng thư số - 4", "email=Email - 5", "ten_loi=Trạng thái - 6"
+                    "ten_chu_the_cts=Tên chủ thể chứng thư số - 4", "email=Email - 5", "ten_loi=Trạng thái - 6", "chi_tiet=Chi tiết - 7"
                 }, captions);
+                Assert.Equal(new[] { "CONG TY THU NGHIEM", "a@b.vn", "Đã tiếp nhận: đang sử dụng dịch vụ" }, row.Skip(2));
+                Assert.Equal(row, detail);
                 Assert.Empty(shown);
             });
         }
