@@ -140,6 +140,22 @@ namespace Security.Tests.SignOffline
             this.gateway = gateway;
         }
 
+        /// <summary>The main program's zip of a D02 batch of the unit (registered with <paramref name="serial"/>), written in <paramref name="folder"/>.</summary>
+        private static string MainProgramZip(string serial, string folder)
+        {
+            JALRERO.Core595.Domain.tkDotKeKhai dot = ExportDialogTests.OpenProgramWithD02Batch(serial);
+            JALRERO.Frm.ThongTin thongTin = JALRERO.Frm.CurrentContext.ThongTinChung;
+            var model = new KetXuatWinform(thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
+            HoSoModel hoSo = model.LoadThuTucTheoDot(dot, model.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
+            hoSo.folder_ket_xuat = Path.Combine(folder, Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(hoSo.folder_ket_xuat);
+            string zip = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".zip");
+
+            Assert.Equal("", model.ExportToKhaiSignOffline(new List<HoSoModel> { hoSo }, zip, "", thongTin));
+            Directory.Delete(hoSo.folder_ket_xuat, true);
+            return zip;
+        }
+
         [Fact]
         public void ZipOfTheMainProgram_IsReadAndSigned_TheSignedFormsVerify()
         {
@@ -147,16 +163,7 @@ namespace Security.Tests.SignOffline
             {
                 using (var signing = new SigningFixture())
                 {
-                    JALRERO.Core595.Domain.tkDotKeKhai dot = ExportDialogTests.OpenProgramWithD02Batch(signing.Serial);
-                    JALRERO.Frm.ThongTin thongTin = JALRERO.Frm.CurrentContext.ThongTinChung;
-                    var model = new KetXuatWinform(thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
-                    HoSoModel hoSo = model.LoadThuTucTheoDot(dot, model.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));
-                    hoSo.folder_ket_xuat = Path.Combine(signing.Directory, Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-                    Directory.CreateDirectory(hoSo.folder_ket_xuat);
-                    string zip = Path.Combine(signing.Directory, "hoso.zip");
-
-                    Assert.Equal("", model.ExportToKhaiSignOffline(new List<HoSoModel> { hoSo }, zip, "", thongTin));
-                    Directory.Delete(hoSo.folder_ket_xuat, true);
+                    string zip = MainProgramZip(signing.Serial, signing.Directory);
 
                     var messages = new List<string>();
                     Timer timer = FrmSignOfflineTests.AnsweringOk(messages);
@@ -182,6 +189,59 @@ namespace Security.Tests.SignOffline
                     }
                 }
             });
+        }
+
+        /// <summary>
+        /// "Ký" on the main program's zip in 027 with 027's own .config (its client's address set to this fixture's stand-in):
+        /// "Đọc file" logs in at the gateway as the unit (the subscription check), which refuses 027's account, so no
+        /// registration is had and "Ký" stops at "Kiểm tra lại cấu hình dịch vụ.". The stand-in logs each call it answers.
+        /// </summary>
+        [Fact]
+        public void ZipOfTheMainProgram_KyWithTheSignersConfig_ReachesTheGatewaysLogin()
+        {
+            TextWriter console = Console.Out;
+            var gatewayLog = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(gatewayLog));
+            try
+            {
+                gateway.Run(() =>
+                {
+                    AppDomain signer = AppDomain.CreateDomain("sign-offline", null, new AppDomainSetup
+                    {
+                        ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                        ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JALRERO.SignOffline.exe.config")
+                    });
+                    signer.SetData("zip", MainProgramZip("01", (string)AppDomain.CurrentDomain.GetData("folder")));
+                    signer.SetData("url", System.Configuration.ConfigurationManager.AppSettings["GatewayURL"]);
+                    signer.DoCallBack(ReadAndSign);
+                    Assert.Equal("Kiểm tra lại cấu hình dịch vụ.", signer.GetData("messages"));
+                });
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("SendRequest [2004] (TA0001A): [2130]", gatewayLog.ToString());
+        }
+
+        // in 027's domain (the domain is not unloaded, see GatewayFixture.Dispose)
+        private static void ReadAndSign()
+        {
+            System.UtilsLibrary.URL = (string)AppDomain.CurrentDomain.GetData("url");
+            var messages = new List<string>();
+            Timer timer = FrmSignOfflineTests.AnsweringOk(messages);
+            using (var host = new Form())
+            {
+                var screen = new FrmSignOffline { Dock = DockStyle.Fill };
+                host.Controls.Add(screen);
+                host.Show();
+                timer.Start();
+                ((Control)FrmSignOfflineTests.Field(screen, "txtFile")).Text = (string)AppDomain.CurrentDomain.GetData("zip");
+                FrmSignOfflineTests.Call(screen, "btnOpenFile_Click"); // "Đọc file"
+                FrmSignOfflineTests.Call(screen, "btnKy_Click");
+                timer.Dispose();
+            }
+            AppDomain.CurrentDomain.SetData("messages", string.Join("\n", messages));
         }
     }
 }
