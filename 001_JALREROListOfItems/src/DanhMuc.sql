@@ -1,6 +1,7 @@
 -- Reference-list database of the program (Data\DanhMuc.sdb), in its plainest form: one table per NHibernate mapping of
 -- 001_JALREROListOfItems with the mapped columns (SQLite columns need no declared type), and a few real rows for the
--- lists the dm* services read from it (districts, communes, hospitals and their levels, insurance offices, banks).
+-- lists the dm* services read from it (districts, communes, hospitals and their levels, insurance offices, banks,
+-- benefit groups by regime: ma_che_do 1 sickness, 2 maternity, 3 convalescence, as the claims' LoaiCheDo).
 -- Provinces and the other lists are read from the Json folder (BaseDmServiceWinFormFileJson), not from here.
 -- Bootstrapper.InitializeDanhMuc creates the database from it when it is absent.
 CREATE TABLE [dmHuyen] ([ID] PRIMARY KEY, [ma], [ma_cu], [ten], [ma_tinh_thanh], [ma_hanh_chinh]);
@@ -51,3 +52,8 @@ INSERT INTO [DM_NGANHANG] ([ID], [ma], [ten], [ma_ngan_hang], [ma_tinh], [ten_ch
  ('202', '202', 'Ngân hàng TMCP Đầu tư và Phát triển Việt Nam (BIDV)', '202', '01', 'Hội sở chính'),
  ('203', '203', 'Ngân hàng TMCP Ngoại thương Việt Nam (Vietcombank)', '203', '01', 'Hội sở chính'),
  ('204', '204', 'Ngân hàng Nông nghiệp và Phát triển Nông thôn Việt Nam (Agribank)', '204', '01', 'Hội sở chính');
+
+INSERT INTO [DM_NhomHuong] ([ID], [ma], [ten], [ma_che_do]) VALUES
+ ('21', '21', 'Ốm đau dài ngày', '1'),
+ ('42', '42', 'Thai sản khi sinh con', '2'),
+ ('C01', 'C01', 'Dưỡng sức phục hồi sức khỏe', '3');

@@ -224,9 +224,10 @@ namespace JALRERO.Frm
             {
                 if (ultraComboBoxNhansu.DataSource.GetType() == typeof(BindingList<NsLaoDongModel>))
                 {
-                    if (_currentNhanSu != null && ultraGridMain != null)
+                    if (ListResult.ContainsValue(_currentNhanSu) && ultraGridMain != null)
                     {
                         AutoFillAccoutingObject(ultraGridMain, _currentNhanSu, null);
+                        _currentNhanSu = null;
                     }
                 }
             }

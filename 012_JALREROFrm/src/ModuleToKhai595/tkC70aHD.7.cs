@@ -38,8 +38,8 @@ namespace JALRERO.Frm.ModuleToKhai595
 				}
 				else if (text == _property_C70aHD_595_Model.NameProperty(o => o.TuNgayDonViDeNghi) || text == _property_C70aHD_595_Model.NameProperty(o => o.DenNgayDonViDeNghi) || text == _property_C70aHD_595_Model.NameProperty(o => o.NgayNghiTuan))
 				{
-					// Leave days of the row: its dates less the weekly rest days.
-					row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.SoNgayDonViDeNghi)].Value = (int?)TinhSoNgayNghi(row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.TuNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.DenNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.NgayNghiTuan)].Text, null);
+					// Leave days of the row: its dates less the weekly rest days (a typed count stays when the dates give none).
+					row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.SoNgayDonViDeNghi)].Value = (object)(int?)TinhSoNgayNghi(row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.TuNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.DenNgayDonViDeNghi)].Text, row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.NgayNghiTuan)].Text, null) ?? row.Cells[_property_C70aHD_595_Model.NameProperty(o => o.SoNgayDonViDeNghi)].Value;
 				}
 			}
 			catch (Exception ex)

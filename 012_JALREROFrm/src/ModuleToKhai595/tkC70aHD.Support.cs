@@ -37,10 +37,10 @@ namespace JALRERO.Frm.ModuleToKhai595
             return true;
         }
 
-        /// <summary>False (and the cell marked) when a required cell is empty.</summary>
+        /// <summary>False (and the cell marked) when a required cell the user can edit is empty.</summary>
         private bool ValidateCell(UltraGridCell cell, string caption, bool required = false)
         {
-            if (!required || cell.Text.Trim().Length > 0)
+            if (!required || cell.Activation != Activation.AllowEdit || cell.Text.Trim().Length > 0)
             {
                 return true;
             }

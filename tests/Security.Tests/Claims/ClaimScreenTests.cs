@@ -172,6 +172,78 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void PickedRows_KeepTheirEmployeeWhenTheirNameCellIsClicked()
+        {
+            // with the unit's personnel listed, a click on a name cell filled the row from no chosen employee
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = "DV-01", HoTen = "Nguyen Van Om" });
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var rows = (List<C70aHD_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new C70aHD_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiCheDo = "1", LoaiDeNghi = "1" });
+            rows.Add(new C70aHD_595_Model { ID = Guid.NewGuid(), HoTen = "Tran Thi Sinh", LoaiCheDo = "2", LoaiDeNghi = "1" });
+            screen.GetBindingSource.ResetBindings(false);
+            Application.DoEvents();
+            var grid = Grid(screen);
+            grid.ActiveCell = grid.Rows[1].Cells["HoTen"];
+            grid.ActiveCell = grid.Rows[0].Cells["HoTen"];
+
+            Assert.Equal(new[] { "Nguyen Van Om", "Tran Thi Sinh" }, rows.Select(r => r.HoTen));
+            Assert.DoesNotContain(Guid.Empty, rows.Select(r => r.ID));
+        }
+
+        [Fact]
+        public void Validate_AConvalescenceRowIsNotAskedForItsDisabledRestDays()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var rows = (List<C70aHD_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new C70aHD_595_Model { HoTen = "Le Van Suc", LoaiCheDo = "3", LoaiDeNghi = "1", NgayNghiTuan = "CN" });
+            screen.GetBindingSource.ResetBindings(false);
+            Application.DoEvents();
+            var grid = Grid(screen);
+            grid.ActiveCell = grid.Rows[0].Cells["LoaiCheDo"];
+
+            screen.ValidateData();
+            Assert.Null(rows[0].NgayNghiTuan);
+            Assert.True(string.IsNullOrEmpty(grid.Rows[0].Cells["NgayNghiTuan"].ToolTipText));
+        }
+
+        [Fact]
+        public void TypedRow_ASicknessRowKeepsItsTypedLeaveDaysWhenItsRestDaysAreTyped()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            grid.DisplayLayout.Bands[0].AddNew();
+            Application.DoEvents();
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Type(view, 0, "HoTen", "Nguyen Van Om");
+            Type(view, 0, "SoNgayDonViDeNghi", "4");
+            Type(view, 0, "NgayNghiTuan", "CN");
+
+            Assert.Equal(4, ((List<C70aHD_595_Model>)screen.GetBindingSource.DataSource).Single().SoNgayDonViDeNghi);
+        }
+
+        [Fact]
+        public void TypedRow_ABenefitGroupOfItsRegimeIsKept()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var grid = Grid(screen);
+            grid.DisplayLayout.Bands[0].AddNew();
+            Application.DoEvents();
+            var view = grid.Controls.OfType<DataGridView>().First();
+            Type(view, 0, "MaNhomHuong", "21");   // a sickness group; a new row is a sickness claim
+            Type(view, 0, "HoTen", "Nguyen Van Om");
+
+            Assert.Equal("21", ((List<C70aHD_595_Model>)screen.GetBindingSource.DataSource).Single().MaNhomHuong);
+        }
+
+        [Fact]
         public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
         {
             tkC70aHD screen = Open();
