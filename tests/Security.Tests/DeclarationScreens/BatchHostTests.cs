@@ -40,7 +40,7 @@ namespace Security.Tests.DeclarationScreens
             try { File.Delete(_db); } catch (IOException) { }
         }
 
-        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot)
+        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null)
         {
             // message boxes the forms show are answered as a user would, as long as the owner is open
             var answer = new Timer { Interval = 200 };
@@ -48,7 +48,7 @@ namespace Security.Tests.DeclarationScreens
             owner.Disposed += (s, e) => answer.Dispose();
             answer.Start();
             ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
-            var host = new UcDanhSachToKhai595(dot, thuTuc);
+            var host = new UcDanhSachToKhai595(dot, thuTuc, pathImportXML);
             owner.Controls.Add(host);
             host.LoadAllForm(null);
             return host;
@@ -113,7 +113,7 @@ namespace Security.Tests.DeclarationScreens
         [Theory]
         [InlineData("D02_TS", new[] { "tkD02", "tkTK1", "tkDinhKem", "tkD01" })]
         [InlineData("D02_TK1_OPTION", new[] { "tkD02TK1_Option", "tkDinhKem", "tkD01" })]
-        [InlineData("TK1_TS", new[] { "tkTK1", "tkTK1_VN_Grid", "tkDinhKem", "tkD01" })]
+        [InlineData("TK1_TS", new[] { "tkTK1", "tkDinhKem", "tkD01" })]
         [InlineData("DKBHYT", new[] { "tkCapTheDRAROLOR", "tkDinhKem" })]
         public void EachFormOfTheProcedure_GetsItsTab(string maThuTuc, string[] forms)
         {
@@ -129,6 +129,81 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(forms, host.TabToKhai.Select(t => t.Key));
                 Assert.True(host.ThemToKhai(forms[0]));
                 Assert.Equal(forms[0], host.ToKhaiDangChon.GetType().Name);
+            }
+        }
+        /// <summary>TK1-TS: a birth date typed in the form is kept by the save and shown on reopening.</summary>
+        [Fact]
+        public void TK1_BirthDateTypedInTheForm_IsKeptBySaveAndReopen()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK1_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            var model = new TK1TS_Model_595_Service(dot);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Ngô Văn Tâm", MasoJALRERO = "0100000041", NgaySinh = "01/02/1990", GioiTinh = 1 }
+            });
+            string msg;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                host.ToKhaiDangChon.UgDanhSach.Rows[0].Cells["NgaySinh"].Value = "15/06/1985";
+                SaveAll(host);
+            }
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
+                Assert.Equal(new[] { "15/06/1985" }, ((IEnumerable<TK1TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.NgaySinh));
+            }
+        }
+        /// <summary>
+        /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
+        /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
+        /// </summary>
+        [Fact]
+        public void D02_DossierRead_IsSaved_AndItsRowsAreShownOnReopening()
+        {
+            tkDotKeKhai source, dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                source = chon.LayDotKeKhai(1, 2026);
+                dot = chon.LayDotKeKhai(2, 2026);
+            }
+            var d02 = new D02TS_Model_595_Service(source);
+            var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new[] { "Nguyễn Văn An", "Trần Thị Bình", "Lê Văn Cường" }
+                .Select((ten, i) => new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = ten, MasoJALRERO = "010000000" + i, NgaySinh = "01/02/1990", GioiTinh = 1 }).ToList());
+            rows.ForEach(r => r.PA = "TM");
+            string msg;
+            Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new JALRERO.Core595.Domain.D02_TS.D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 3 }, null, out msg), msg);
+            // the dossier as the program writes it: its D02-TS file in the envelope's NoiDung
+            string dir = Directory.CreateDirectory(Path.ChangeExtension(_db, null)).FullName + Path.DirectorySeparatorChar;
+            string dossier = dir + "hoso.xml";
+            File.WriteAllText(dossier, "<Hoso><NoiDung><ThongTinHoSo><MaThuTuc>D02_TS</MaThuTuc><ToKhais><FileToKhai><MaToKhai>D02-TS</MaToKhai><NoiDungFile>"
+                + Convert.ToBase64String(File.ReadAllBytes(d02.ExportXML(dir))) + "</NoiDungFile></FileToKhai></ToKhais></ThongTinHoSo></NoiDung></Hoso>");
+
+            using (var form = new Form())
+            {
+                form.Show();
+                SaveAll(OpenHost(form, dot, dossier));
+            }
+            Directory.Delete(dir, true);
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            Assert.True(FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkDotKeKhaiService>().Getbykey(dot.ID).hasdata);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
+                Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An", "Trần Thị Bình" },
+                    ((IEnumerable<D02TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen).OrderBy(n => n));
             }
         }
         /// <summary>D02-TS: choosing a plan code writes the row's note "Phương án {PA}." when its auto-note is on.</summary>
