@@ -178,7 +178,10 @@ namespace JALRERO.Frm
             if (!string.IsNullOrWhiteSpace(pathImportXML))
             {
                 this.DocDuLIeuClick(pathImportXML);
-                return;
+                if (this.bindingSource.DataSource != null)
+                {
+                    return;
+                }
             }
             this.LoadInfo(null);
             if (this.LoadData() && this.UgDanhSach != null)
