@@ -96,6 +96,11 @@ namespace Infragistics.Win.UltraWinGrid
                 var columns = band.Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden)
                     .OrderByDescending(c => grid.DisplayLayout.UseFixedHeaders && c.Header.Fixed).ThenBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
                 bool same = columns.SequenceEqual(Columns);
+                // a rebind builds new columns; of the same keys and kinds they take the old ones' places, so the view keeps
+                // its cells and scroll position (rebuilt, it scrolled back, and under Mono a scroll while the save's waiting
+                // form pumps the display on its own thread could wait for ever)
+                bool kept = !same && columns.Select(ViewKind).SequenceEqual(Columns.Select(ViewKind));
+                if (kept) { Columns.Clear(); Columns.AddRange(columns); same = true; }
                 var current = View.CurrentCell;
                 int curRow = current?.RowIndex ?? -1;
                 var curColumn = current != null && current.ColumnIndex < Columns.Count ? Columns[current.ColumnIndex] : null;
@@ -118,6 +123,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     var c = Columns[i];
                     var v = View.Columns[i];
+                    v.Tag = c;
                     v.HeaderText = c.Header.Caption ?? c.Key;
                     v.ToolTipText = c.Header.ToolTipText ?? string.Empty;
                     v.MinimumWidth = Math.Max(2, c.MinWidth);
@@ -164,10 +170,18 @@ namespace Infragistics.Win.UltraWinGrid
                     suppressActivate = true;
                     try { View.CurrentCell = null; } catch (InvalidOperationException) { } finally { suppressActivate = false; }
                 }
+                else if (kept && IsMain && active == null && View.CurrentCell != null)
+                {
+                    // the kept current cell is the grid's active one, as a rebuilt view's first cell was
+                    var cell = CellAt(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex);
+                    if (cell != null) grid.ChangeActive(cell.Row, cell);
+                }
                 if (View.IsHandleCreated) ready = true;
             }
 
         
+
+            private static object ViewKind(UltraGridColumn c) => (c.Key, c.Style, c.DataType, c.ValueList == null);
 
             private DataGridViewColumn CreateViewColumn(UltraGridColumn c)
             {
