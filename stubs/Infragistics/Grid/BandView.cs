@@ -172,9 +172,10 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 else if (kept && IsMain && active == null && View.CurrentCell != null)
                 {
-                    // the kept current cell is the grid's active one, as a rebuilt view's first cell was
-                    var cell = CellAt(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex);
-                    if (cell != null) grid.ChangeActive(cell.Row, cell);
+                    // the kept current cell is the grid's active one, set as the rebind set it (no activation inside the save)
+                    grid.activeCell = CellAt(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex);
+                    grid.activeRow = grid.activeCell?.Row;
+                    grid.DetailFollows(grid.activeRow);
                 }
                 if (View.IsHandleCreated) ready = true;
             }
