@@ -320,10 +320,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (!error.Cancel) MessageBox.Show(error.ErrorText, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        /// <summary>Commits the cell being edited and the rows' pending edits to the data source.</summary>
+        /// <summary>Commits the cell being edited (not from a handler of the view's own commit of it) and the rows' pending edits to the data source.</summary>
         public void UpdateData()
         {
-            if (View.IsCurrentCellInEditMode) View.EndEdit();
+            if (View.IsCurrentCellInEditMode && !View.InEvent) View.EndEdit();
             if (Detail != null && Detail.View.IsCurrentCellInEditMode) Detail.View.EndEdit();
             foreach (var r in rows.Where(r => r.DataChanged).ToList()) UpdateRow(r);
         }

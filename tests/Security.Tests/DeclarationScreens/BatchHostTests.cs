@@ -235,6 +235,47 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal("ghi tay", off.Ghichu);
             }
         }
+        /// <summary>D02-TS: a name typed into the grid's new-entry row (*) and Enter pressed adds that one row, kept by the save.</summary>
+        [Fact]
+        public void D02_NameTypedIntoTheNewEntryRow_Enter_AddsOneRow()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(3, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD02"));
+                UcBase595 d02 = host.ToKhaiDangChon;
+                d02.GetBindingSource.Add(new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" });
+                d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                d02.UgDanhSach.ActiveRow = d02.UgDanhSach.Rows[0];
+                DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
+                view.CurrentCell = view[view.Columns["HoTen"].Index, view.RowCount - 1];
+                view.BeginEdit(true);
+                view.EditingControl.Text = "Trần Thị Bình";
+                view.NotifyCurrentCellDirty(true);
+
+                // Enter, as the message loop hands it to the cell's editor
+                Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                view.EditingControl.PreProcessMessage(ref enter);
+
+                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, ((IEnumerable<D02TS_LaoDong_595_Model>)d02.GetBindingSource.DataSource).Select(r => r.HoTen));
+                SaveAll(host);
+            }
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
+                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" },
+                    ((IEnumerable<D02TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen).OrderBy(n => n));
+            }
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
