@@ -151,16 +151,23 @@ namespace Security.Tests.Claims
             view.EndEdit();
         }
 
-        [Fact]
-        public void TypedRow_ItsLeaveDaysFillFromItsDates()
+        /// <summary>The screen with one new row, and the grid's view the user types into.</summary>
+        private DataGridView OpenWithANewRow(out tkC70aHD screen)
         {
-            tkC70aHD screen = Open();
+            screen = Open();
             _owner.Show();
             screen.LoadForm();
             var grid = Grid(screen);
             grid.DisplayLayout.Bands[0].AddNew();
             Application.DoEvents();
-            var view = grid.Controls.OfType<DataGridView>().First();
+            return grid.Controls.OfType<DataGridView>().First();
+        }
+
+        [Fact]
+        public void TypedRow_ItsLeaveDaysFillFromItsDates()
+        {
+            tkC70aHD screen;
+            var view = OpenWithANewRow(out screen);
             Type(view, 0, "LoaiCheDo", "3");
             Type(view, 0, "HoTen", "Le Van Suc");
             Type(view, 0, "TuNgayDonViDeNghi", "06/05/2024");
@@ -213,13 +220,8 @@ namespace Security.Tests.Claims
         [Fact]
         public void TypedRow_ASicknessRowKeepsItsTypedLeaveDaysWhenItsRestDaysAreTyped()
         {
-            tkC70aHD screen = Open();
-            _owner.Show();
-            screen.LoadForm();
-            var grid = Grid(screen);
-            grid.DisplayLayout.Bands[0].AddNew();
-            Application.DoEvents();
-            var view = grid.Controls.OfType<DataGridView>().First();
+            tkC70aHD screen;
+            var view = OpenWithANewRow(out screen);
             Type(view, 0, "HoTen", "Nguyen Van Om");
             Type(view, 0, "SoNgayDonViDeNghi", "4");
             Type(view, 0, "NgayNghiTuan", "CN");
@@ -230,13 +232,8 @@ namespace Security.Tests.Claims
         [Fact]
         public void TypedRow_ABenefitGroupOfItsRegimeIsKept()
         {
-            tkC70aHD screen = Open();
-            _owner.Show();
-            screen.LoadForm();
-            var grid = Grid(screen);
-            grid.DisplayLayout.Bands[0].AddNew();
-            Application.DoEvents();
-            var view = grid.Controls.OfType<DataGridView>().First();
+            tkC70aHD screen;
+            var view = OpenWithANewRow(out screen);
             Type(view, 0, "MaNhomHuong", "21");   // a sickness group; a new row is a sickness claim
             Type(view, 0, "HoTen", "Nguyen Van Om");
 

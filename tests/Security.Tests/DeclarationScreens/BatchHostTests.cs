@@ -67,6 +67,22 @@ namespace Security.Tests.DeclarationScreens
         }
 
         /// <summary>The host's "save all tabs" button.</summary>
+        /// <summary>
+        /// The batch opened again with the data read afresh (the session closed): the rows of its first tab, or of the tab of
+        /// <paramref name="form"/> added as the user adds it.
+        /// </summary>
+        private static List<T> ReopenedRows<T>(tkDotKeKhai dot, string form = null)
+        {
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var owner = new Form())
+            {
+                owner.Show();
+                UcDanhSachToKhai595 reopened = OpenHost(owner, dot);
+                Assert.True(form == null || reopened.ThemToKhai(form));
+                return ((IEnumerable<T>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
+            }
+        }
+
         private static void SaveAll(UcDanhSachToKhai595 host)
         {
             typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -100,15 +116,8 @@ namespace Security.Tests.DeclarationScreens
                 SaveAll(host);
             }
 
-            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
-                Assert.True(reopened.ThemToKhai("tkD01"));
-                var rows = ((IEnumerable<D01TS_ThongTin_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
-                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen).OrderBy(n => n));
-            }
+            var rows = ReopenedRows<D01TS_ThongTin_595_Model>(dot, "tkD01");
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen).OrderBy(n => n));
         }
         [Theory]
         [InlineData("D02_TS", new[] { "tkD02", "tkTK1", "tkDinhKem", "tkD01" })]
@@ -156,13 +165,7 @@ namespace Security.Tests.DeclarationScreens
                 SaveAll(host);
             }
 
-            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
-                Assert.Equal(new[] { "15/06/1985" }, ((IEnumerable<TK1TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.NgaySinh));
-            }
+            Assert.Equal(new[] { "15/06/1985" }, ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Select(r => r.NgaySinh));
         }
         /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
@@ -196,15 +199,9 @@ namespace Security.Tests.DeclarationScreens
             }
             Directory.Delete(dir, true);
 
-            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            var reopened = ReopenedRows<D02TS_LaoDong_595_Model>(dot);
             Assert.True(FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkDotKeKhaiService>().Getbykey(dot.ID).hasdata);
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
-                Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An", "Trần Thị Bình" },
-                    ((IEnumerable<D02TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen).OrderBy(n => n));
-            }
+            Assert.Equal(new[] { "Lê Văn Cường", "Nguyễn Văn An", "Trần Thị Bình" }, reopened.Select(r => r.HoTen).OrderBy(n => n));
         }
         /// <summary>D02-TS: choosing a plan code writes the row's note "Phương án {PA}." when its auto-note is on.</summary>
         [Fact]
@@ -267,14 +264,7 @@ namespace Security.Tests.DeclarationScreens
                 SaveAll(host);
             }
 
-            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
-                Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" },
-                    ((IEnumerable<D02TS_LaoDong_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).Select(r => r.HoTen).OrderBy(n => n));
-            }
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Select(r => r.HoTen).OrderBy(n => n));
         }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
@@ -370,16 +360,9 @@ namespace Security.Tests.DeclarationScreens
                 SaveAll(host);
             }
 
-            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 reopened = OpenHost(form, dot);
-                Assert.True(reopened.ThemToKhai("tkDinhKem"));
-                var rows = ((IEnumerable<D01TS_ThongTin_595_Model>)reopened.ToKhaiDangChon.GetBindingSource.DataSource).ToList();
-                Assert.Equal(new[] { "Bang_luong", "Giay_xac_nhan" }, rows.Select(r => r.TenLoaiVanBan).OrderBy(n => n));
-                Assert.All(rows, r => Assert.True(File.Exists(r.DuongDanFile)));
-            }
+            var rows = ReopenedRows<D01TS_ThongTin_595_Model>(dot, "tkDinhKem");
+            Assert.Equal(new[] { "Bang_luong", "Giay_xac_nhan" }, rows.Select(r => r.TenLoaiVanBan).OrderBy(n => n));
+            Assert.All(rows, r => Assert.True(File.Exists(r.DuongDanFile)));
 
             var ketXuat = new KetXuatBaoCao_Model();
             HoSoModel hoSo = ketXuat.LoadThuTucTheoDot(dot, ketXuat.LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh));

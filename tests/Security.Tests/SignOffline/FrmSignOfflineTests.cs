@@ -60,6 +60,28 @@ namespace Security.Tests.SignOffline
             return timer;
         }
 
+        /// <summary>
+        /// The user's steps on 027's screen: the zip in "File hồ sơ", "Đọc file", then "Ký" (<paramref name="beforeKy"/> runs
+        /// between them); the boxes shown go into <paramref name="messages"/>, the dossiers read are answered.
+        /// </summary>
+        internal static List<HoSoModel> ReadAndKy(string zip, List<string> messages, Action<FrmSignOffline> beforeKy = null)
+        {
+            Timer timer = AnsweringOk(messages);
+            using (var host = new Form())
+            {
+                var screen = new FrmSignOffline { Dock = DockStyle.Fill };
+                host.Controls.Add(screen);
+                host.Show();
+                timer.Start();
+                ((Control)Field(screen, "txtFile")).Text = zip;
+                Call(screen, "btnOpenFile_Click"); // "Đọc file"
+                beforeKy?.Invoke(screen);
+                Call(screen, "btnKy_Click");
+                timer.Dispose();
+                return (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
+            }
+        }
+
         private FileToKhaiModel ToKhai(string name, string content)
         {
             string file = fixture.NewFile(name);
@@ -97,32 +119,18 @@ namespace Security.Tests.SignOffline
                 z.Save(zip);
             }
 
-            var messages = new List<string>();
-            Timer timer = AnsweringOk(messages);
-            using (var host = new Form())
-            {
-                var screen = new FrmSignOffline { Dock = DockStyle.Fill };
-                host.Controls.Add(screen);
-                host.Show();
-                timer.Start();
-                ((Control)Field(screen, "txtFile")).Text = zip;
-                Call(screen, "btnOpenFile_Click");
-                var model = (KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model");
-                model.dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = fixture.Serial, TenToChucCKS = "Local Test CA" };
-                Call(screen, "btnKy_Click");
-                timer.Dispose();
+            var list = ReadAndKy(zip, new List<string>(), screen =>
+                ((KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = fixture.Serial, TenToChucCKS = "Local Test CA" });
 
-                var list = (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
-                var toKhai = list.Single().ListToKhaiModels;
-                Assert.Equal(System.Security.EKy.ky_ok, toKhai[0].loi_da_ky);
-                Assert.Equal(System.Security.EKy.ky_ok, toKhai[1].loi_da_ky);
-                Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[0].fileExportSigned)));
-                Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[1].fileExportSigned)));
-                Assert.Equal(System.Security.EKy.ky_loi, toKhai[2].loi_da_ky);
-                Assert.Equal(System.Security.EKy.ky_ok, toKhai[3].loi_da_ky);
-                Assert.Equal(0, new Pdf(File.ReadAllBytes(toKhai[3].fileExportSigned)).Verify());
-                Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
-            }
+            var toKhai = list.Single().ListToKhaiModels;
+            Assert.Equal(System.Security.EKy.ky_ok, toKhai[0].loi_da_ky);
+            Assert.Equal(System.Security.EKy.ky_ok, toKhai[1].loi_da_ky);
+            Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[0].fileExportSigned)));
+            Assert.True(Xml.Verify(File.ReadAllBytes(toKhai[1].fileExportSigned)));
+            Assert.Equal(System.Security.EKy.ky_loi, toKhai[2].loi_da_ky);
+            Assert.Equal(System.Security.EKy.ky_ok, toKhai[3].loi_da_ky);
+            Assert.Equal(0, new Pdf(File.ReadAllBytes(toKhai[3].fileExportSigned)).Verify());
+            Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
         }
     }
     /// <summary>
@@ -166,27 +174,15 @@ namespace Security.Tests.SignOffline
                     string zip = MainProgramZip(signing.Serial, signing.Directory);
 
                     var messages = new List<string>();
-                    Timer timer = FrmSignOfflineTests.AnsweringOk(messages);
-                    using (var host = new Form())
-                    {
-                        var screen = new FrmSignOffline { Dock = DockStyle.Fill };
-                        host.Controls.Add(screen);
-                        host.Show();
-                        timer.Start();
-                        ((Control)FrmSignOfflineTests.Field(screen, "txtFile")).Text = zip;
-                        FrmSignOfflineTests.Call(screen, "btnOpenFile_Click"); // "Đọc file"
-                        var read = (List<HoSoModel>)((BindingSource)FrmSignOfflineTests.Field(screen, "_bs_FileToKhai")).DataSource;
-                        // the registration the subscription check would give (the stand-in answers "not active")
-                        ((KetXuatBaoCao_Model)FrmSignOfflineTests.Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" };
-                        FrmSignOfflineTests.Call(screen, "btnKy_Click");
-                        timer.Dispose();
+                    // the registration the subscription check would give (the stand-in answers "not active")
+                    var read = FrmSignOfflineTests.ReadAndKy(zip, messages, screen =>
+                        ((KetXuatBaoCao_Model)FrmSignOfflineTests.Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" });
 
-                        FileToKhaiModel d02 = read.Single().ListToKhaiModels.Single();
-                        Assert.True(d02.loi_da_ky == System.Security.EKy.ky_ok, string.Join("\n", messages));
-                        Assert.StartsWith(Path.GetFullPath(Path.Combine(Application.StartupPath, "Upload")), Path.GetFullPath(d02.fileExportSigned));
-                        Assert.True(Xml.Verify(File.ReadAllBytes(d02.fileExportSigned)));
-                        Assert.Contains("Ký và gửi hồ sơ hoàn tất!", messages);
-                    }
+                    FileToKhaiModel d02 = read.Single().ListToKhaiModels.Single();
+                    Assert.True(d02.loi_da_ky == System.Security.EKy.ky_ok, string.Join("\n", messages));
+                    Assert.StartsWith(Path.GetFullPath(Path.Combine(Application.StartupPath, "Upload")), Path.GetFullPath(d02.fileExportSigned));
+                    Assert.True(Xml.Verify(File.ReadAllBytes(d02.fileExportSigned)));
+                    Assert.Contains("Ký và gửi hồ sơ hoàn tất!", messages);
                 }
             });
         }
@@ -229,18 +225,7 @@ namespace Security.Tests.SignOffline
         {
             System.UtilsLibrary.URL = (string)AppDomain.CurrentDomain.GetData("url");
             var messages = new List<string>();
-            Timer timer = FrmSignOfflineTests.AnsweringOk(messages);
-            using (var host = new Form())
-            {
-                var screen = new FrmSignOffline { Dock = DockStyle.Fill };
-                host.Controls.Add(screen);
-                host.Show();
-                timer.Start();
-                ((Control)FrmSignOfflineTests.Field(screen, "txtFile")).Text = (string)AppDomain.CurrentDomain.GetData("zip");
-                FrmSignOfflineTests.Call(screen, "btnOpenFile_Click"); // "Đọc file"
-                FrmSignOfflineTests.Call(screen, "btnKy_Click");
-                timer.Dispose();
-            }
+            FrmSignOfflineTests.ReadAndKy((string)AppDomain.CurrentDomain.GetData("zip"), messages);
             AppDomain.CurrentDomain.SetData("messages", string.Join("\n", messages));
         }
     }
