@@ -123,7 +123,6 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     var c = Columns[i];
                     var v = View.Columns[i];
-                    v.Tag = c;
                     v.HeaderText = c.Header.Caption ?? c.Key;
                     v.ToolTipText = c.Header.ToolTipText ?? string.Empty;
                     v.MinimumWidth = Math.Max(2, c.MinWidth);
