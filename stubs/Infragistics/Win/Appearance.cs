@@ -16,6 +16,7 @@ namespace Infragistics.Win
         private string name;
         private float sizeInPoints;
         private DefaultableBoolean bold, italic, underline, strikeout;
+        private readonly Dictionary<string, Font> made = new Dictionary<string, Font>();
 
         public string Name { get { return name; } set { name = value; OnChanged(); } }
         public float SizeInPoints { get { return sizeInPoints; } set { sizeInPoints = value; OnChanged(); } }
@@ -41,9 +42,9 @@ namespace Infragistics.Win
             return Enum.TryParse(s, true, out v) ? v : DefaultableBoolean.Default;
         }
 
-        private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        private void OnChanged() { made.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
 
-        /// <summary>The font these settings make from a base font, or the base font when nothing is set.</summary>
+        /// <summary>The font these settings make from a base font (made once per face, size and style until a setting changes), or the base font when nothing is set.</summary>
         internal Font CreateFont(Font baseFont)
         {
             if (!ShouldSerialize() || baseFont == null) return baseFont;
@@ -54,8 +55,12 @@ namespace Infragistics.Win
             style = Apply(style, FontStyle.Strikeout, strikeout);
             try
             {
-                return new Font(string.IsNullOrEmpty(name) ? baseFont.FontFamily.Name : name,
-                    sizeInPoints > 0 ? sizeInPoints : baseFont.SizeInPoints, style, GraphicsUnit.Point);
+                string face = string.IsNullOrEmpty(name) ? baseFont.FontFamily.Name : name;
+                float size = sizeInPoints > 0 ? sizeInPoints : baseFont.SizeInPoints;
+                string key = face + "|" + size + "|" + style;
+                Font font;
+                if (!made.TryGetValue(key, out font)) made[key] = font = new Font(face, size, style, GraphicsUnit.Point);
+                return font;
             }
             catch (ArgumentException) { return baseFont; }
         }
