@@ -21,6 +21,7 @@ namespace JALRERO.Frm
         private ProgressBar progressBar;
         private System.Windows.Forms.Timer timerProcess;
         private volatile bool _closeRequested;
+        private Thread _formThread;
         private readonly System.Collections.Generic.List<Action> _pending = new System.Collections.Generic.List<Action>();
 
         public FLoading1()
@@ -117,7 +118,7 @@ namespace JALRERO.Frm
         public new void Close()
         {
             _closeRequested = true;
-            if (IsHandleCreated)
+            if (IsHandleCreated && _formThread != null)
                 RunOnForm(() => base.Close());
         }
 
@@ -142,6 +143,7 @@ namespace JALRERO.Frm
             Action[] pending;
             lock (_pending)
             {
+                _formThread = Thread.CurrentThread;
                 pending = _pending.ToArray();
                 _pending.Clear();
             }
@@ -154,6 +156,14 @@ namespace JALRERO.Frm
             base.OnShown(e);
             if (_closeRequested)
                 base.Close();
+        }
+
+        /// <summary>
+        /// Mono's ShowDialog on another thread disables and enables again every open form, this one too: it is redrawn on its own thread.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            RunOnForm(() => base.OnEnabledChanged(e));
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -174,15 +184,15 @@ namespace JALRERO.Frm
                 return;
             lock (_pending)
             {
-                // Mono answers InvokeRequired = false for a form whose window is not made yet, whatever the thread:
-                // the change waits for the window, made on the form's own thread.
-                if (!IsHandleCreated)
+                // Mono answers InvokeRequired = false for a form whose window is not made yet or still being made, whatever
+                // the thread: the change waits for the window, made on the form's own thread.
+                if (_formThread == null)
                 {
                     _pending.Add(action);
                     return;
                 }
             }
-            if (InvokeRequired)
+            if (Thread.CurrentThread != _formThread)
             {
                 try
                 {
