@@ -304,7 +304,8 @@ namespace Security.Tests.Registration
                                 DataGridView grid = Field<DataGridView>(form, "gridDanhMuc");
                                 found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
                             }
-                            form.Close();
+                            // posted, as the user's click is: Mono's modal loop sees a close made in a timer tick only at its next message
+                            form.BeginInvoke(new MethodInvoker(form.Close));
                         };
                         search.Start();
                         main.ChonChucNang("FTraCuuMa");
