@@ -296,16 +296,17 @@ namespace Security.Tests.Registration
                         {
                             FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
                             if (form == null) return;
-                            search.Stop();
-                            foreach (string code in new[] { "00004", "ba dinh", "99999" })
+                            foreach (string code in found.Count == 0 ? new[] { "00004", "ba dinh", "99999" } : new string[0])
                             {
                                 Field<TextBox>(form, "txtTextSearch").Text = code;
                                 Click(form, "btnTimKiem_Click");
                                 DataGridView grid = Field<DataGridView>(form, "gridDanhMuc");
                                 found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
                             }
-                            // posted, as the user's click is: Mono's modal loop sees a close made in a timer tick only at its next message
-                            form.BeginInvoke(new MethodInvoker(form.Close));
+                            // Mono drops a close while another modal form is the active one: the waiting form closes on its own thread after the search returns
+                            if (Form.ActiveForm is FLoading1) return;
+                            search.Stop();
+                            form.Close();
                         };
                         search.Start();
                         main.ChonChucNang("FTraCuuMa");
