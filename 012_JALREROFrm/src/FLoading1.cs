@@ -212,6 +212,18 @@ namespace JALRERO.Frm
             lblProcess.Left += RunVecter ? 5 : -5;
         }
 
+        /// <summary>
+        /// Mono drops a close (WM_CLOSE) while another modal form is the active one, e.g. the form the user works in on
+        /// the main thread: shown modally, this form ends its loop by its result instead, which Mono takes without that check.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0010 && Modal)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.WndProc(ref m);
+        }
+
         private void InitializeComponent()
         {
             lblTitle = new Label();
