@@ -296,17 +296,17 @@ namespace Security.Tests.Registration
                         {
                             FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
                             if (form == null) return;
-                            foreach (string code in found.Count == 0 ? new[] { "00004", "ba dinh", "99999" } : new string[0])
+                            search.Stop();
+                            foreach (string code in new[] { "00004", "ba dinh", "99999" })
                             {
                                 Field<TextBox>(form, "txtTextSearch").Text = code;
                                 Click(form, "btnTimKiem_Click");
                                 DataGridView grid = Field<DataGridView>(form, "gridDanhMuc");
                                 found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
                             }
-                            // Mono drops a close while another modal form is the active one: the waiting form closes on its own thread after the search returns
-                            if (Form.ActiveForm is FLoading1) return;
-                            search.Stop();
-                            form.Close();
+                            // its back button, clicked as the user does: a posted message (Mono's modal loop looks at the form's result
+                            // only after a message; a Close would be dropped while the waiting form on its own thread is the active one)
+                            form.BeginInvoke(new MethodInvoker(Field<Button>(form, "btnTroLai").PerformClick));
                         };
                         search.Start();
                         main.ChonChucNang("FTraCuuMa");
