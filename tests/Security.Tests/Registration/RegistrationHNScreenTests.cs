@@ -296,16 +296,16 @@ namespace Security.Tests.Registration
                         {
                             FTraCuuMa form = Application.OpenForms.OfType<FTraCuuMa>().FirstOrDefault(f => f.Visible);
                             if (form == null) return;
-                            search.Stop();
-                            foreach (string code in new[] { "00004", "ba dinh", "99999" })
+                            foreach (string code in found.Count == 0 ? new[] { "00004", "ba dinh", "99999" } : new string[0])
                             {
                                 Field<TextBox>(form, "txtTextSearch").Text = code;
                                 Click(form, "btnTimKiem_Click");
                                 DataGridView grid = Field<DataGridView>(form, "gridDanhMuc");
                                 found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
                             }
-                            // its back button, clicked as the user does: a posted message (Mono's modal loop looks at the form's result
-                            // only after a message; a Close would be dropped while the waiting form on its own thread is the active one)
+                            // its back button, clicked as the user does: a posted message (Mono's modal loop looks at the form's result only
+                            // after a message), again at the next tick while the waiting form's ShowDialog on its own thread keeps this form
+                            // disabled (Mono disables every open form, and drops a close or a click of a disabled one)
                             form.BeginInvoke(new MethodInvoker(Field<Button>(form, "btnTroLai").PerformClick));
                         };
                         search.Start();
