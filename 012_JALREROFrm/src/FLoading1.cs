@@ -213,8 +213,8 @@ namespace JALRERO.Frm
         }
 
         /// <summary>
-        /// Mono drops a close (WM_CLOSE) while another modal form is the active one, e.g. the form the user works in on
-        /// the main thread: shown modally, this form ends its loop by its result instead, which Mono takes without that check.
+        /// Mono drops a close (WM_CLOSE) of a disabled form (a ShowDialog on another thread disables it) or while another
+        /// modal form is the active one: shown modally, this form ends its loop by its result instead, taken without those checks.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
