@@ -222,6 +222,18 @@ namespace JALRERO.Frm
             lblProcess.Left += RunVecter ? 5 : -5;
         }
 
+        /// <summary>
+        /// Mono drops a close (WM_CLOSE) of a disabled form (a ShowDialog on another thread disables it) or while another
+        /// modal form is the active one: shown modally, this form ends its loop by its result instead, taken without those checks.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0010 && Modal)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.WndProc(ref m);
+        }
+
         private void InitializeComponent()
         {
             lblTitle = new Label();
