@@ -108,7 +108,23 @@ namespace JALRERO.Frm
             Thread thread = new Thread(() => work());
             thread.IsBackground = true;
             thread.Start();
-            return ShowDialog();
+            return base.ShowDialog();
+        }
+
+        /// <summary>
+        /// Hiện form chờ và chặn luồng gọi đến khi form đóng. Mono's modal loop disables and redraws the open forms of every
+        /// thread (not only its own), so the waiting form shown from its own thread (ZThreadLoadingFrm) redrew the screens of
+        /// the UI thread from there while that thread drew them: it runs its own thread's messages until it is closed.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            Show();
+            while (!IsDisposed && Visible)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return DialogResult;
         }
 
         /// <summary>
