@@ -304,8 +304,7 @@ namespace Security.Tests.Registration
                                 found.Add(Field<Label>(form, "lbl_KetQuaTimKiem").Text + (grid.Rows.Count > 0 ? " " + grid.Rows[0].Cells["TenXa"].Value : ""));
                             }
                             // its back button, clicked as the user does: a posted message (Mono's modal loop looks at the form's result only
-                            // after a message), again at the next tick while the waiting form's ShowDialog on its own thread keeps this form
-                            // disabled (Mono disables every open form, and drops a close or a click of a disabled one)
+                            // after a message), again at each tick until the form is gone (Mono drops a click of a disabled form)
                             form.BeginInvoke(new MethodInvoker(Field<Button>(form, "btnTroLai").PerformClick));
                         };
                         search.Start();
