@@ -66,7 +66,6 @@ namespace Security.Tests.DeclarationScreens
             }
         }
 
-        /// <summary>The host's "save all tabs" button.</summary>
         /// <summary>
         /// The batch opened again with the data read afresh (the session closed): the rows of its first tab, or of the tab of
         /// <paramref name="form"/> added as the user adds it.
@@ -83,6 +82,18 @@ namespace Security.Tests.DeclarationScreens
             }
         }
 
+        /// <summary>The host's D02-TS tab, added as the user adds it, its grid showing <paramref name="rows"/>.</summary>
+        private static UcBase595 AddD02Tab(UcDanhSachToKhai595 host, params D02TS_LaoDong_595_Model[] rows)
+        {
+            Assert.True(host.ThemToKhai("tkD02"));
+            UcBase595 d02 = host.ToKhaiDangChon;
+            foreach (D02TS_LaoDong_595_Model row in rows)
+                d02.GetBindingSource.Add(row);
+            d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+            return d02;
+        }
+
+        /// <summary>The host's "save all tabs" button.</summary>
         private static void SaveAll(UcDanhSachToKhai595 host)
         {
             typeof(UcDanhSachToKhai595).GetMethod("BtnXuLy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -215,14 +226,9 @@ namespace Security.Tests.DeclarationScreens
             using (var form = new Form())
             {
                 form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkD02"));
-                UcBase595 d02 = host.ToKhaiDangChon;
                 var on = new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", PA = "TM", GhiChuTuDong = true, Ghichu = "" };
                 var off = new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", PA = "GH", GhiChuTuDong = false, Ghichu = "ghi tay" };
-                d02.GetBindingSource.Add(on);
-                d02.GetBindingSource.Add(off);
-                d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                UcBase595 d02 = AddD02Tab(OpenHost(form, dot), on, off);
 
                 d02.UgDanhSach.ActiveCell = d02.UgDanhSach.Rows[0].Cells["PA"];
                 d02.UgDanhSach.ActiveCell = d02.UgDanhSach.Rows[1].Cells["PA"];
@@ -245,10 +251,7 @@ namespace Security.Tests.DeclarationScreens
             {
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkD02"));
-                UcBase595 d02 = host.ToKhaiDangChon;
-                d02.GetBindingSource.Add(new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" });
-                d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                UcBase595 d02 = AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" });
                 d02.UgDanhSach.ActiveRow = d02.UgDanhSach.Rows[0];
                 DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
                 view.CurrentCell = view[view.Columns["HoTen"].Index, view.RowCount - 1];
