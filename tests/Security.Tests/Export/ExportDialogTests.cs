@@ -62,7 +62,7 @@ namespace Security.Tests.Export
 
             var message = new MessageReturn();
             string unit = ConnectGateway.DangNhap(GatewayFixture.User, password, ref message).to_chuc_id;
-            var registration = new DangKyDichVuBase { ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = serial, email = "a@b.vn", dang_hoat_dong = true };
+            var registration = new DangKyDichVuBase { ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = serial, ten_to_chuc_cks = "Local Test CA", email = "a@b.vn", dang_hoat_dong = true };
             string signedForm = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(signedForm, "<ToKhai/>");
             EnumMessageReturn sent;

@@ -19,7 +19,7 @@ namespace Security.Tests.SignOffline
 {
     /// <summary>
     /// 027 signing screen: a .zip exported by the main app is read, and "Ký" signs its declarations with the certificate
-    /// in the user's store. The subscription check stays in force: the test sets the registration by code.
+    /// in the user's store. No gateway here: the test sets the registration by code.
     /// </summary>
     [Collection("Signing")]
     public class FrmSignOfflineTests
@@ -103,7 +103,7 @@ namespace Security.Tests.SignOffline
 
             string export = Path.Combine(fixture.Directory, "export");
             Directory.CreateDirectory(export);
-            var thongTin = new JALRERO.Frm.ThongTin { TaiKhoan = "TA0001", MaDonVi = "TA0001", MaNhanVien = "NV01" };
+            var thongTin = new JALRERO.Frm.ThongTin { TaiKhoan = "TA0001", MaDonVi = "TA0001" };
             var table = System.DataTableProcess.ToDataTable(new List<JALRERO.Frm.ThongTin> { thongTin });
             table.TableName = "ThongTinDangNhap";
             table.WriteXml(Path.Combine(export, "ThongTinDangNhap-TA0001.xml"), System.Data.XmlWriteMode.WriteSchema);
@@ -164,60 +164,32 @@ namespace Security.Tests.SignOffline
             return zip;
         }
 
+        /// <summary>
+        /// "Ký" on the main program's zip in 027 with 027's own .config (its client's address set to this fixture's stand-in):
+        /// "Đọc file" logs in at the gateway with the zip's login info and gets the unit's registration, whose certificate
+        /// "Ký" signs the form with.
+        /// </summary>
         [Fact]
-        public void ZipOfTheMainProgram_IsReadAndSigned_TheSignedFormsVerify()
+        public void ZipOfTheMainProgram_KyWithTheSignersConfig_SignsWithTheUnitsCertificate()
         {
             gateway.Run(() =>
             {
                 using (var signing = new SigningFixture())
-                {
-                    string zip = MainProgramZip(signing.Serial, signing.Directory);
-
-                    var messages = new List<string>();
-                    // the registration the subscription check would give (the stand-in answers "not active")
-                    var read = FrmSignOfflineTests.ReadAndKy(zip, messages, screen =>
-                        ((KetXuatBaoCao_Model)FrmSignOfflineTests.Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = signing.Serial, TenToChucCKS = "Local Test CA" });
-
-                    FileToKhaiModel d02 = read.Single().ListToKhaiModels.Single();
-                    Assert.True(d02.loi_da_ky == System.Security.EKy.ky_ok, string.Join("\n", messages));
-                    Assert.StartsWith(Path.GetFullPath(Path.Combine(Application.StartupPath, "Upload")), Path.GetFullPath(d02.fileExportSigned));
-                    Assert.True(Xml.Verify(File.ReadAllBytes(d02.fileExportSigned)));
-                    Assert.Contains("Ký và gửi hồ sơ hoàn tất!", messages);
-                }
-            });
-        }
-
-        /// <summary>
-        /// "Ký" on the main program's zip in 027 with 027's own .config (its client's address set to this fixture's stand-in):
-        /// "Đọc file" logs in at the gateway as the unit (the subscription check), which refuses 027's account, so no
-        /// registration is had and "Ký" stops at "Kiểm tra lại cấu hình dịch vụ.". The stand-in logs each call it answers.
-        /// </summary>
-        [Fact]
-        public void ZipOfTheMainProgram_KyWithTheSignersConfig_ReachesTheGatewaysLogin()
-        {
-            TextWriter console = Console.Out;
-            var gatewayLog = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(gatewayLog));
-            try
-            {
-                gateway.Run(() =>
                 {
                     AppDomain signer = AppDomain.CreateDomain("sign-offline", null, new AppDomainSetup
                     {
                         ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
                         ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JALRERO.SignOffline.exe.config")
                     });
-                    signer.SetData("zip", MainProgramZip("01", (string)AppDomain.CurrentDomain.GetData("folder")));
+                    signer.SetData("zip", MainProgramZip(signing.Serial, signing.Directory));
                     signer.SetData("url", System.Configuration.ConfigurationManager.AppSettings["GatewayURL"]);
                     signer.DoCallBack(ReadAndSign);
-                    Assert.Equal("Kiểm tra lại cấu hình dịch vụ.", signer.GetData("messages"));
-                });
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Contains("SendRequest [2004] (TA0001A): [2130]", gatewayLog.ToString());
+                    string signed = (string)signer.GetData("signed");
+                    Assert.True(signed != null, (string)signer.GetData("messages"));
+                    Assert.StartsWith(Path.GetFullPath(Path.Combine(Application.StartupPath, "Upload")), Path.GetFullPath(signed));
+                    Assert.True(Xml.Verify(File.ReadAllBytes(signed)));
+                }
+            });
         }
 
         // in 027's domain (the domain is not unloaded, see GatewayFixture.Dispose)
@@ -225,7 +197,8 @@ namespace Security.Tests.SignOffline
         {
             System.UtilsLibrary.URL = (string)AppDomain.CurrentDomain.GetData("url");
             var messages = new List<string>();
-            FrmSignOfflineTests.ReadAndKy((string)AppDomain.CurrentDomain.GetData("zip"), messages);
+            FileToKhaiModel d02 = FrmSignOfflineTests.ReadAndKy((string)AppDomain.CurrentDomain.GetData("zip"), messages).Single().ListToKhaiModels.Single();
+            AppDomain.CurrentDomain.SetData("signed", d02.loi_da_ky == System.Security.EKy.ky_ok ? d02.fileExportSigned : null);
             AppDomain.CurrentDomain.SetData("messages", string.Join("\n", messages));
         }
     }

@@ -33,11 +33,6 @@ namespace JALRERO.Frm
         public String MaDonVi { get; set; }
 
         /// <summary>
-        /// Mã nhân viên kết xuất hồ sơ (chương trình ký offline đọc từ file thông tin đăng nhập)
-        /// </summary>
-        public String MaNhanVien { get; set; }
-
-        /// <summary>
         /// Tên đơn vị
         /// </summary>
         public String TenDonVi { get; set; }

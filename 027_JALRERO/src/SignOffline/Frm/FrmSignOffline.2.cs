@@ -183,7 +183,7 @@ namespace JALRERO.SignOffline.Frm
             }
             try
             {
-                _ketxuat_Model = new KetXuatWinform(Program.ThongTinAdmin.MaDonVi, Program.ThongTinAdmin.MaNhanVien);
+                _ketxuat_Model = new KetXuatWinform(Program.ThongTinAdmin.TaiKhoan, Program.ThongTinAdmin.MatKhauMaHoa);
             }
             catch (Exception ex)
             {
