@@ -10,6 +10,7 @@ using JALRERO.Frm;
 using JALRERO.Frm.Frm;
 using JALRERO.Frm.ModuleHeThong;
 using JALRERO.Frm.ModuleKetXuat;
+using JALRERO.Services.CacheLayer;
 using JALRERO.Utils;
 using JALRERO.Utils.Core;
 using JALRERO.Utils.LSVN;
@@ -219,10 +220,11 @@ namespace Security.Tests.History
                     EnumMessageReturn sent;
                     ConnectGateway.GuiDangKyGiaoDichDienTu(GatewayFixture.User, password, StringUtil.Base64Encode(JsonUtils.Serialize(new DataObject.DangKyDichVuBase
                     {
-                        ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", so_serial = "01", email = email, ten_chu_the_cts = "CONG TY THU NGHIEM", dang_hoat_dong = email == "a@b.vn"
+                        ten_to_chuc = "Công ty thử nghiệm", ma_don_vi = "TA0001A", ma_co_quan_ql = "00101", so_serial = "01", email = email, ten_chu_the_cts = "CONG TY THU NGHIEM", dang_hoat_dong = email == "a@b.vn"
                     })), signed, out sent);
                 }
                 List<string> captions = null, shown = null, detail = null, row = null;
+                CQBHXHCL.path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "danhmuc", "cqbhxh.data"); // the offices beside the program
                 WithShippedFile(Path.Combine("Cauhinhcot", "FDangKyLichSu_ugDanhSach.xml"), () => shown = FromMainWindow((main, panel) =>
                 {
                     main.ChonChucNang("728736567");
@@ -246,7 +248,7 @@ namespace Security.Tests.History
                     "stt=STT - 1", "thoi_gian_gui_jalrero=Thời gian gửi - 2", "ten_co_quan_ql=Cơ quan JALRERO quản lý - 3",
                     "ten_chu_the_cts=Tên chủ thể chứng thư số - 4", "email=Email - 5", "ten_loi=Trạng thái - 6", "chi_tiet=Chi tiết - 7"
                 }, captions);
-                Assert.Equal(new[] { "CONG TY THU NGHIEM", "a@b.vn", "Đã tiếp nhận: đang sử dụng dịch vụ" }, row.Skip(2));
+                Assert.Equal(new[] { "Bảo hiểm xã hội quận Ba Đình", "CONG TY THU NGHIEM", "a@b.vn", "Đã tiếp nhận: đang sử dụng dịch vụ" }, row.Skip(1));
                 Assert.Equal(row, detail);
                 Assert.Empty(shown);
             });

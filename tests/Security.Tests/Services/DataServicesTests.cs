@@ -224,7 +224,7 @@ namespace Security.Tests.Services
             // The program reads the list beside its .exe (Application.StartupPath); under the test host that is the test's folder.
             CQBHXHCL.path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "danhmuc", "cqbhxh.data");
             Assert.Equal("79", CQBHXHCL.LayCQBHXH("79").ma_cq_jalrero_tinh_thanh);
-            Assert.Single(CQBHXHCL.LayCQBHXH_TheoTinh("01"));
+            Assert.Equal(new[] { "01", "00101", "00102" }, CQBHXHCL.LayCQBHXH_TheoTinh("01").Select(x => x.ma));
         }
     }
 }
