@@ -1,7 +1,8 @@
 -- Reference-list database of the program (Data\DanhMuc.sdb), in its plainest form: one table per NHibernate mapping of
 -- 001_JALREROListOfItems with the mapped columns (SQLite columns need no declared type), and a few real rows for the
 -- lists the dm* services read from it (districts, communes, hospitals and their levels, insurance offices, banks,
--- benefit groups by regime: ma_che_do 1 sickness, 2 maternity, 3 convalescence, as the claims' LoaiCheDo).
+-- benefit groups by regime: ma_che_do 1 sickness, 2 maternity, 3 convalescence, as the claims' LoaiCheDo; long-term
+-- illnesses, ID = ma as C70a-HD stores the ID and M01B-HSB the code, under the codes of the welcome screen's list).
 -- Provinces and the other lists are read from the Json folder (BaseDmServiceWinFormFileJson), not from here.
 -- Bootstrapper.InitializeDanhMuc creates the database from it when it is absent.
 CREATE TABLE [dmHuyen] ([ID] PRIMARY KEY, [ma], [ma_cu], [ten], [ma_tinh_thanh], [ma_hanh_chinh]);
@@ -57,3 +58,8 @@ INSERT INTO [DM_NhomHuong] ([ID], [ma], [ten], [ma_che_do]) VALUES
  ('21', '21', 'Ốm đau dài ngày', '1'),
  ('42', '42', 'Thai sản khi sinh con', '2'),
  ('C01', 'C01', 'Dưỡng sức phục hồi sức khỏe', '3');
+
+INSERT INTO [dmBenhDaiNgay] ([ID], [ma], [ten], [ma_benh_icd10], [ma_benh_tt33], [ma_benh_tt34], [ma_benh_tt46]) VALUES
+ ('BDN001', 'BDN001', 'Lao các loại', 'A15', '1', '1', '1'),
+ ('BDN002', 'BDN002', 'Đái tháo đường', 'E11', '2', '2', '2'),
+ ('BDN003', 'BDN003', 'Tăng huyết áp', 'I10', '3', '3', '3');

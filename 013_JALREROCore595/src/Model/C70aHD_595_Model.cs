@@ -449,7 +449,8 @@ namespace JALRERO.Core595.Model
 
         private string Get_TinhTrang_DKTinhHuong_Excel()
         {
-            return TinhTrang_DKTinhHuong ?? "";
+            // a long-term sickness row's condition is its illness, named by the Excel export (TenBenhDaiNgay)
+            return TinhTrang_DKTinhHuong ?? TenBenhDaiNgay ?? "";
         }
 
         private string Get_ThoiDiem_DKTinhHuong()

@@ -241,6 +241,34 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void TypedRow_ALongTermIllnessPickedFromItsListIsSavedAndNamedInTheExcel()
+        {
+            tkC70aHD screen;
+            var view = OpenWithANewRow(out screen);
+            Type(view, 0, "MaNhomHuong", "21");
+            Type(view, 0, "MaBenhDaiNgay", "BDN001");   // the illness's code in the list
+            Type(view, 0, "HoTen", "Nguyen Van Om");
+            Assert.True(screen.SaveData());
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            tkC70aHD reopened = Open();
+            reopened.LoadForm();
+            Assert.Equal("BDN001", ((List<C70aHD_595_Model>)reopened.GetBindingSource.DataSource).Single().MaBenhDaiNgay);
+            string dir = Path.Combine(Path.GetTempPath(), "security-claimscreen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string file = reopened.ExportExcel(dir + Path.DirectorySeparatorChar, "", "");
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+                {
+                    var sheet = package.Workbook.Worksheets["70A-HD"];
+                    Assert.Contains("Lao các loại", Enumerable.Range(13, sheet.Dimension.End.Row).Select(r => sheet.Cells[r, 4].Text));
+                }
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
         public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
         {
             tkC70aHD screen = Open();
