@@ -129,7 +129,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (!string.IsNullOrEmpty(dataMember)) return dataMember;
             if (list is DataView view) return view.Table?.TableName ?? "Band 0";
-            if (list is BindingSource bs) return bs.List?.GetType().Name ?? "Band 0";
+            if (list is BindingSource bs) return bs.List is DataView ? RootBandKey(bs.List) : ListBindingHelper.GetListName(bs.List, null);
             return list?.GetType().Name ?? "Band 0";
         }
 

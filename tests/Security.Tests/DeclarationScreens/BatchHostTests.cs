@@ -40,11 +40,11 @@ namespace Security.Tests.DeclarationScreens
             try { File.Delete(_db); } catch (IOException) { }
         }
 
-        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null)
+        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null, List<string> shown = null)
         {
             // message boxes the forms show are answered as a user would, as long as the owner is open
             var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) => AnswerYes(owner);
+            answer.Tick += (s, e) => AnswerYes(owner, shown);
             owner.Disposed += (s, e) => answer.Dispose();
             answer.Start();
             ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
@@ -54,15 +54,21 @@ namespace Security.Tests.DeclarationScreens
             return host;
         }
 
-        /// <summary>Message boxes are answered as a user would: yes, or the only button (file dialogs are the test's own).</summary>
-        private static void AnswerYes(Form owner)
+        /// <summary>
+        /// Message boxes are answered as a user would: yes, or the only button (file dialogs are the test's own); their texts go
+        /// into <paramref name="shown"/> (Mono's message box paints its text itself, field msgbox_text).
+        /// </summary>
+        private static void AnswerYes(Form owner, List<string> shown = null)
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f.Visible && f != owner && !(f is FLoading1) && f.GetType().Name != "DialogForm").ToList())
             {
                 var buttons = box.Controls.OfType<Button>().ToList();
                 Button yes = buttons.FirstOrDefault(b => new[] { "Yes", "Có", "OK", "Đồng ý" }.Contains(b.Text.Replace("&", ""))) ?? buttons.FirstOrDefault();
                 if (yes != null)
+                {
+                    shown?.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text);
                     yes.PerformClick();
+                }
             }
         }
 
@@ -177,6 +183,44 @@ namespace Security.Tests.DeclarationScreens
             }
 
             Assert.Equal(new[] { "15/06/1985" }, ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Select(r => r.NgaySinh));
+        }
+        /// <summary>
+        /// TK1-TS "Xét duyệt": a row with its insurance number passes; emptied, with no appendix row, the form marks it (adds the
+        /// appendix row to fill) and the save warns.
+        /// </summary>
+        [Fact]
+        public void TK1_Review_PassesACorrectRow_AndMarksOneWithoutNumberOrAppendix()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK1_TS", null))
+            {
+                dot = chon.LayDotKeKhai(11, 2026);
+            }
+            var model = new TK1TS_Model_595_Service(dot);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Ngô Văn Tâm", MasoJALRERO = "0100000041", NgaySinh = "01/02/1990", GioiTinh = 1 }
+            });
+            string msg;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+
+            var shown = new List<string>();
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
+                var review = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                MethodInfo click = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(review, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+
+                var row = host.ToKhaiDangChon.UgDanhSach.Rows[0];
+                row.Cells["MasoJALRERO"].Value = "";
+                click.Invoke(review, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Assert.Single(((TK1TS_LaoDong_595_Model)row.ListObject).ListTK1TS_PhuLuc_595);
+                SaveAll(host);
+            }
+
+            Assert.Equal(new[] { "Dữ liệu tờ khai hợp lệ.", "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "CanhBaoKiemTraToKhai" }, shown);
         }
         /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
