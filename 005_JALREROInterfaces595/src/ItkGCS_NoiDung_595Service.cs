@@ -12,5 +12,6 @@ namespace JALRERO.Interfaces595
     public interface ItkGCS_NoiDung_595Service : ItkService<GCS_NoiDung_595, Guid>, IBaseService<GCS_NoiDung_595, Guid>, ItkServiceC70aHD_ID<GCS_NoiDung_595, Guid>
     {
         List<GCS_NoiDung_595> GetListByIDC70a(Guid iD);
+        void GCS_NoiDung_595_DELETE_BY_C70aHD_ID(Guid iD);
     }
 }

@@ -30,6 +30,15 @@ namespace JALRERO.Services595
             );
         }
 
+        /// <summary>Deletes the rows of the C70a-HD row <paramref name="id_C70a"/> through the session.</summary>
+        protected void DeleteListByIDC70a(Guid id_C70a)
+        {
+            foreach (T item in Query.Where(i => i.ID_C70a_595 == id_C70a).ToList())
+            {
+                Delete(item);
+            }
+        }
+
         public T GetByIDC70a(Guid id_C70a)
         {
             return Query.FirstOrDefault(item => item.ID_C70a_595 == id_C70a);

@@ -27,6 +27,11 @@ namespace JALRERO.Service595.Implements
         {
             return Query.Where(i => i.ID_C70a_595 == iD).ToList();
         }
+
+        public void GCS_NoiDung_595_DELETE_BY_C70aHD_ID(Guid iD)
+        {
+            DeleteListByIDC70a(iD);
+        }
     }
 
 }

@@ -34,5 +34,10 @@ namespace JALRERO.Service595.Implements
         {
             return Query.Where(item => item.ID_C70a_595 == iD).ToList();
         }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GKSTL_NoiDung_595_DELETE_BY_C70aHD_ID(Guid iD)
+        {
+            DeleteListByIDC70a(iD);
+        }
     }
 }

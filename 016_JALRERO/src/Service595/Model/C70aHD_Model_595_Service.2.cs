@@ -43,7 +43,7 @@ namespace JALRERO.Service595.Model
 
             if (c70aHD_595_Model.GCS_NoiDung_595 != null)
             {
-                ItkGCS_NoiDung_595Service.DeleteByIDC70a(c70aHD_595_Model.ID);
+                ItkGCS_NoiDung_595Service.GCS_NoiDung_595_DELETE_BY_C70aHD_ID(c70aHD_595_Model.ID);
                 foreach (GCS_NoiDung_595_View itemView in c70aHD_595_Model.GCS_NoiDung_595)
                 {
                     GCS_NoiDung_595 gCS_NoiDung_595 = ItkGCS_NoiDung_595Service.GetByIDC70a(itemView.ID);
@@ -89,7 +89,7 @@ namespace JALRERO.Service595.Model
 
             if (c70aHD_595_Model.GKSTL_NoiDung_595 != null)
             {
-                ItkGKSTL_NoiDung_595Service.DeleteByIDC70a(c70aHD_595_Model.ID);
+                ItkGKSTL_NoiDung_595Service.GKSTL_NoiDung_595_DELETE_BY_C70aHD_ID(c70aHD_595_Model.ID);
                 foreach (GKSTL_NoiDung_595_View itemView in c70aHD_595_Model.GKSTL_NoiDung_595)
                 {
                     GKSTL_NoiDung_595 GKSTL_NoiDung_595 = ItkGKSTL_NoiDung_595Service.GetByIDC70a(itemView.ID);
@@ -243,7 +243,7 @@ namespace JALRERO.Service595.Model
 
             if (c70aHD_595_Model.GRV_NoiDung_595 != null)
             {
-                ItkGRV_NoiDung_595Service.DeleteByIDC70a(c70aHD_595_Model.ID);
+                ItkGRV_NoiDung_595Service.GRV_NoiDung_595_DELETE_BY_C70aHD_ID(c70aHD_595_Model.ID);
                 foreach (GRV_NoiDung_595_View itemView in c70aHD_595_Model.GRV_NoiDung_595)
                 {
                     var checl = false;
