@@ -88,6 +88,25 @@ namespace Security.Tests.Claims
             Assert.Equal(3, saved.Single(r => r.HoTen == "Nguyen Van Om").SoNgayDonViDeNghi);
         }
 
+        [Fact]
+        public void SavedTwice_TheRowAndItsBirthPaperAreKeptOnce()
+        {
+            tkC70aHD screen = Open();
+            _owner.Show();
+            screen.LoadForm();
+            var rows = (List<C70aHD_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new C70aHD_595_Model { HoTen = "Tran Thi Sinh", LoaiCheDo = "2", LoaiDeNghi = "1",
+                GCS_NoiDung_595 = new List<JALRERO.Core595.Domain.GCS.GCS_NoiDung_595_View> { new JALRERO.Core595.Domain.GCS.GCS_NoiDung_595_View { HoTenMe = "Tran Thi Sinh" } } });
+            screen.GetBindingSource.ResetBindings(false);
+            // the batch host's save: the form saves and shows its saved rows again
+            Assert.True(screen.Save());
+            Assert.True(screen.Save());
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            var saved = (List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("");
+            Assert.Equal("Tran Thi Sinh", saved.Single().GCS_NoiDung_595.Single().HoTenMe);
+        }
+
         private static global::Infragistics.Win.UltraWinGrid.UltraGrid Grid(Control screen)
         {
             return (global::Infragistics.Win.UltraWinGrid.UltraGrid)screen.Controls.Find("ugDanhSach", true).Single();
