@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
             internal readonly List<UltraGridColumn> Columns = new List<UltraGridColumn>();
             internal bool LayoutDirty = true;
             private UltraGridBand band;
+            private DataGridViewCellParsingEventHandler parse;
 
             internal BandView(UltraGridBase grid, Func<RowsCollection> source)
             {
@@ -237,6 +238,8 @@ namespace Infragistics.Win.UltraWinGrid
                         cell = added.Cells[Columns[e.ColumnIndex]];
                     }
                     if (cell == null) return;
+                    // Mono's view raises no CellParsing: the text typed is mapped to its value here, as CellParsing maps it
+                    if (e.Value is string typed) { var parsing = new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, typed, typeof(object), null); parse(View, parsing); e.Value = parsing.Value; }
                     object before = cell.Row.GetValue(cell.Column);
                     if (before == null ? e.Value == null || e.Value is DBNull || (e.Value is string es && es.Length == 0) : before.Equals(e.Value) || Equals(Convert.ToString(before), e.Value as string)) return;
                     grid.SetCellValue(cell, e.Value, true);
@@ -259,7 +262,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (cell.HasAppearance) cell.Appearance.ApplyTo(e.CellStyle, View.Font);
                     if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
                 };
-                View.CellParsing += (s, e) =>
+                View.CellParsing += parse = (s, e) =>
                 {
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
                     var list = cell?.ValueListResolved;
@@ -428,7 +431,8 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     e.ThrowException = false;
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
-                    if (cell != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0) grid.RaiseDataError(cell, e.Exception, View.CurrentCell?.EditedFormattedValue);
+                    // a refused text leaves the cell with its value (Mono's view would keep it in edit mode and refuse it at each commit)
+                    if (cell != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0 && !grid.RaiseDataError(cell, e.Exception, View.CurrentCell?.EditedFormattedValue).StayInEditMode) View.CancelEdit();
                 };
                 View.KeyDown += (s, e) =>
                 {

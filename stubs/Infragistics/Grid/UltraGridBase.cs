@@ -309,15 +309,16 @@ namespace Infragistics.Win.UltraWinGrid
             InvalidateRow(row);
         }
 
-        private void RaiseDataError(UltraGridCell cell, Exception ex, object value)
+        private CellDataErrorEventArgs RaiseDataError(UltraGridCell cell, Exception ex, object value)
         {
             var args = new CellDataErrorEventArgs(false);
             OnCellDataError(args);
-            if (!args.RaiseErrorEvent) return;
+            if (!args.RaiseErrorEvent) return args;
             var message = ex.InnerException?.Message ?? ex.Message;
             var error = new ErrorEventArgs(new DataErrorInfo(ex, value, cell.Row, cell, DataErrorSource.CellUpdate, message));
             OnError(error);
             if (!error.Cancel) MessageBox.Show(error.ErrorText, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return args;
         }
 
         /// <summary>Commits the cell being edited (not from a handler of the view's own commit of it) and the rows' pending edits to the data source.</summary>

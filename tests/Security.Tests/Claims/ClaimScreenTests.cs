@@ -288,6 +288,18 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void TypedRow_ABenefitGroupTypedByItsNameKeepsItsCode()
+        {
+            tkC70aHD screen;
+            var view = OpenWithANewRow(out screen);
+            Type(view, 0, "LoaiCheDo", "3");
+            Type(view, 0, "MaNhomHuong", "Dưỡng sức phục hồi sức khỏe");   // the name the list shows for code C01
+            Type(view, 0, "HoTen", "Le Van Suc");
+
+            Assert.Equal("C01", ((List<C70aHD_595_Model>)screen.GetBindingSource.DataSource).Single().MaNhomHuong);
+        }
+
+        [Fact]
         public void LeaveDays_CountTheDatesLessTheWeeklyRestDays()
         {
             tkC70aHD screen = Open();

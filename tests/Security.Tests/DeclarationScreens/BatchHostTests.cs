@@ -313,6 +313,35 @@ namespace Security.Tests.DeclarationScreens
 
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Select(r => r.HoTen).OrderBy(n => n));
         }
+        /// <summary>D02-TS: letters typed into a salary cell are refused once ("Data Error"), and the cell goes back to its value.</summary>
+        [Fact]
+        public void D02_LettersTypedIntoTheSalary_AreRefusedOnce_TheSalaryStays()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(3, 2026);
+            }
+            int errors = 0;
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                UcBase595 d02 = AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", TienLuong = 5000000 });
+                d02.UgDanhSach.Error += (s, e) => errors++;
+                DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
+                view.CurrentCell = view[view.Columns["TienLuong"].Index, 0];
+                view.BeginEdit(true);
+                view.EditingControl.Text = "abc";
+                view.EndEdit();
+
+                Assert.False(view.IsCurrentCellInEditMode);
+                SaveAll(host);
+            }
+
+            Assert.Equal(1, errors);
+            Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
