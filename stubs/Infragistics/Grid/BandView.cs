@@ -238,8 +238,8 @@ namespace Infragistics.Win.UltraWinGrid
                         cell = added.Cells[Columns[e.ColumnIndex]];
                     }
                     if (cell == null) return;
-                    // Mono's view raises no CellParsing: the text typed is mapped to its value here, as CellParsing maps it
-                    if (e.Value is string typed) { var parsing = new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, typed, typeof(object), null); parse(View, parsing); e.Value = parsing.Value; }
+                    // Mono's view raises no CellParsing: a list cell's typed text is mapped to its value here, as CellParsing maps it
+                    if (e.Value is string typed && cell.ValueListResolved != null) { var parsing = new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, typed, typeof(object), null); parse(View, parsing); e.Value = parsing.Value; }
                     object before = cell.Row.GetValue(cell.Column);
                     if (before == null ? e.Value == null || e.Value is DBNull || (e.Value is string es && es.Length == 0) : before.Equals(e.Value) || Equals(Convert.ToString(before), e.Value as string)) return;
                     grid.SetCellValue(cell, e.Value, true);
