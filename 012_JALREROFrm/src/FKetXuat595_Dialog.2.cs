@@ -213,7 +213,9 @@ namespace JALRERO.Frm
             FLoading1 waitingForm = new FLoading1();
             var t = new Thread(() =>
             {
-                Invoke(new Action(() =>
+                // posted: under Mono an Invoke made during Load (the window still being made) runs on this thread, and the grid
+                // was bound here while the form's thread laid it out
+                BeginInvoke(new Action(() =>
                 {
                     CapNhatDuLieuTruocXuat();
                     waitingForm.Close();

@@ -147,6 +147,30 @@ namespace Security.Tests.Export
         }
 
         /// <summary>
+        /// The dialog loads its dossier from a thread of its Load while its waiting form shows; under Mono an Invoke made during
+        /// Load runs on the calling thread, so the grid was bound there while the dialog's thread laid it out. It is bound on
+        /// the dialog's thread.
+        /// </summary>
+        [Fact]
+        public void TheDialogsDossier_IsBoundToItsGridOnTheDialogsThread()
+        {
+            gateway.Run(() =>
+            {
+                using (var dialog = new FKetXuat595_Dialog(OpenProgramWithD02Batch("")))
+                {
+                    var threads = new List<System.Threading.Thread>();
+                    ((Infragistics.Win.UltraWinGrid.UltraGrid)typeof(FKetXuat595_Dialog).GetField("ultragrid", Private).GetValue(dialog))
+                        .InitializeLayout += (s, e) => threads.Add(System.Threading.Thread.CurrentThread);
+                    dialog.Shown += (s, e) => dialog.Close();
+                    dialog.ShowDialog();
+
+                    Assert.NotEmpty(threads);
+                    Assert.All(threads, t => Assert.Same(System.Threading.Thread.CurrentThread, t));
+                }
+            });
+        }
+
+        /// <summary>
         /// "Đóng, xem lịch sử giao dịch": the host asks the main window for its history entry (ReportConst.REPORT_TT1_DSTK),
         /// which opens the transaction history in the work panel.
         /// </summary>
