@@ -157,14 +157,13 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(forms[0], host.ToKhaiDangChon.GetType().Name);
             }
         }
-        /// <summary>TK1-TS: a birth date typed in the form is kept by the save and shown on reopening.</summary>
-        [Fact]
-        public void TK1_BirthDateTypedInTheForm_IsKeptBySaveAndReopen()
+        /// <summary>A TK1-TS batch of the month, of 2026, with one saved row (Ngô Văn Tâm, number 0100000041).</summary>
+        private static tkDotKeKhai TK1BatchOfOneRow(int month)
         {
             tkDotKeKhai dot;
             using (var chon = new FChonDotKeKhai595("TK1_TS", null))
             {
-                dot = chon.LayDotKeKhai(10, 2026);
+                dot = chon.LayDotKeKhai(month, 2026);
             }
             var model = new TK1TS_Model_595_Service(dot);
             var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
@@ -173,6 +172,13 @@ namespace Security.Tests.DeclarationScreens
             });
             string msg;
             Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+            return dot;
+        }
+        /// <summary>TK1-TS: a birth date typed in the form is kept by the save and shown on reopening.</summary>
+        [Fact]
+        public void TK1_BirthDateTypedInTheForm_IsKeptBySaveAndReopen()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(10);
 
             using (var form = new Form())
             {
@@ -191,18 +197,7 @@ namespace Security.Tests.DeclarationScreens
         [Fact]
         public void TK1_Review_PassesACorrectRow_AndMarksOneWithoutNumberOrAppendix()
         {
-            tkDotKeKhai dot;
-            using (var chon = new FChonDotKeKhai595("TK1_TS", null))
-            {
-                dot = chon.LayDotKeKhai(11, 2026);
-            }
-            var model = new TK1TS_Model_595_Service(dot);
-            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
-            {
-                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Ngô Văn Tâm", MasoJALRERO = "0100000041", NgaySinh = "01/02/1990", GioiTinh = 1 }
-            });
-            string msg;
-            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+            tkDotKeKhai dot = TK1BatchOfOneRow(11);
 
             var shown = new List<string>();
             using (var form = new Form())
