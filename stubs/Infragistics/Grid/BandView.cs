@@ -20,7 +20,6 @@ namespace Infragistics.Win.UltraWinGrid
             internal readonly List<UltraGridColumn> Columns = new List<UltraGridColumn>();
             internal bool LayoutDirty = true;
             private UltraGridBand band;
-            private DataGridViewCellParsingEventHandler parse;
 
             internal BandView(UltraGridBase grid, Func<RowsCollection> source)
             {
@@ -214,6 +213,14 @@ namespace Infragistics.Win.UltraWinGrid
                 return header;
             }
 
+            /// <summary>The value of a list cell's typed text: the list's value for it, else the text itself (null when empty).</summary>
+            private static object ListValue(IValueList list, string text)
+            {
+                int index = -1;
+                var value = list.GetValue(text, ref index);
+                return index >= 0 ? value : (text.Length == 0 ? null : (object)text);
+            }
+
             internal UltraGridCell CellAt(int rowIndex, int columnIndex)
             {
                 if (rowIndex < 0 || rowIndex >= RowTotal || columnIndex < 0 || columnIndex >= Columns.Count) return null;
@@ -239,7 +246,7 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                     if (cell == null) return;
                     // Mono's view raises no CellParsing: a list cell's typed text is mapped to its value here, as CellParsing maps it
-                    if (e.Value is string typed && cell.ValueListResolved != null) { var parsing = new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, typed, typeof(object), null); parse(View, parsing); e.Value = parsing.Value; }
+                    if (e.Value is string typed && cell.ValueListResolved != null) e.Value = ListValue(cell.ValueListResolved, typed);
                     object before = cell.Row.GetValue(cell.Column);
                     if (before == null ? e.Value == null || e.Value is DBNull || (e.Value is string es && es.Length == 0) : before.Equals(e.Value) || Equals(Convert.ToString(before), e.Value as string)) return;
                     grid.SetCellValue(cell, e.Value, true);
@@ -262,7 +269,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (cell.HasAppearance) cell.Appearance.ApplyTo(e.CellStyle, View.Font);
                     if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
                 };
-                View.CellParsing += parse = (s, e) =>
+                View.CellParsing += (s, e) =>
                 {
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
                     var list = cell?.ValueListResolved;
@@ -285,9 +292,7 @@ namespace Infragistics.Win.UltraWinGrid
                         return;
                     }
                     if (list == null) return;
-                    int index = -1;
-                    var value = list.GetValue(text, ref index);
-                    e.Value = index >= 0 ? value : (text.Length == 0 ? null : (object)text);
+                    e.Value = ListValue(list, text);
                     e.ParsingApplied = true;
                 };
                 View.CellBeginEdit += (s, e) =>
