@@ -218,6 +218,39 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { "Dữ liệu tờ khai hợp lệ.", "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "CanhBaoKiemTraToKhai" }, shown);
         }
         /// <summary>
+        /// TK1-TS: an employee's family appendix of two members, saved with the batch, is in the lower grid on reopening, and the
+        /// save of the reopened batch passes without a warning and adds no appendix or member rows.
+        /// </summary>
+        [Fact]
+        public void TK1_FamilyAppendix_IsShownOnReopening_AndSavedAgainOnce()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(12);
+            var model = new TK1TS_Model_595_Service(dot);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel> { new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lý Thị Hoa", NgaySinh = "03/04/1995", GioiTinh = 0 } });
+            var phuLuc = new TK1TS_PhuLuc_595_Model { Hoten_Chuho = "Lý Văn Nam", DienThoai = "0900000002" };
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Lý Văn Nam", NgaySinh = "01/01/1970", GioiTinh = 1 });
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Lý Thị Hoa", NgaySinh = "03/04/1995", GioiTinh = 0 });
+            rows[0].ListTK1TS_PhuLuc_595.Add(phuLuc);
+            string msg;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+
+            var phuLucs = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_PhuLuc_595Service>();
+            var thanhViens = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>();
+            int[] counts = { phuLucs.Query.Count(), thanhViens.Query.Count() };
+
+            var shown = new List<string>();
+            using (var form = new Form())
+            {
+                form.Show();
+                SaveAll(OpenHost(form, dot, null, shown));
+            }
+
+            Assert.DoesNotContain("CanhBaoKiemTraToKhai", shown);
+            Assert.Equal(counts, new[] { phuLucs.Query.Count(), thanhViens.Query.Count() });
+            TK1TS_PhuLuc_595_Model reopened = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Lý Thị Hoa").ListTK1TS_PhuLuc_595.Single();
+            Assert.Equal(new[] { "Lý Thị Hoa", "Lý Văn Nam" }, reopened.ListThanhVien_595.Select(t => t.HoTen).OrderBy(n => n));
+        }
+        /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
         /// </summary>

@@ -57,7 +57,7 @@ namespace JALRERO.Service595.Model
             TK1TS_PhuLuc_595_Model model = null;
             try
             {
-                TK1TS_PhuLuc_595 phuluc = tk1ts_phulucService.Getbykey(ID) as TK1TS_PhuLuc_595;
+                TK1TS_PhuLuc_595 phuluc = tk1ts_phulucService.GetByIDLaoDong(ID);
                 if (phuluc != null)
                 {
                     model = phuluc.ConvertOneParent<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>();

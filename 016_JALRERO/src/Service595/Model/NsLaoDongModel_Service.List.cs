@@ -12,8 +12,7 @@ namespace JALRERO.Service595.Model
             if (string.IsNullOrEmpty(maSoJALRERO))
                 return null;
             nsLaoDong laoDong = dsInsLaoDongService.Query.FirstOrDefault(x => x.MasoJALRERO == maSoJALRERO);
-            TK1TS_PhuLuc_595 phuLuc = laoDong == null ? null : tk1ts_phulucService.GetByIDLaoDong(laoDong.ID);
-            return phuLuc == null ? null : GetPhuLucLaoDong(phuLuc.ID);
+            return laoDong == null ? null : GetPhuLucLaoDong(laoDong.ID);
         }
     }
 }
