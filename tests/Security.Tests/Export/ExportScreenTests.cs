@@ -56,7 +56,7 @@ namespace Security.Tests.Export
         }
 
         /// <summary>Database, container, catalogues, the logged-in unit and its e-service registration with the given serial.</summary>
-        private static string OpenProgram(string serial, bool haNoi = false)
+        private static string OpenProgram(string serial, bool haNoi = false, bool danhMuc = false)
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             string password = (string)AppDomain.CurrentDomain.GetData("password");
@@ -69,7 +69,7 @@ namespace Security.Tests.Export
             AppDomain.CurrentDomain.SetData("path", Path.Combine(baseDir, "Data"));
             string db = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".v6");
             DataServicesTests.OpenProgramDatabase(db);
-            if (haNoi)
+            if (haNoi || danhMuc)
             {
                 // with the reference lists (Data\DanhMuc.sdb) as the start opens them: the Hà Nội envelope names the office
                 Bootstrapper.InitializeDanhMuc();
@@ -373,6 +373,48 @@ namespace Security.Tests.Export
                 }
                 });
                 Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void XemOnAC70aForm_WritesItsExcelWithTheRowsIntoTheDossiersFolder()
+        {
+            gateway.Run(() =>
+            {
+                tkDotKeKhai dot = NewBatch(OpenProgram("00", danhMuc: true), "C70a_HD");
+                string error;
+                Assert.True(new C70aHD_Model_595_Service(dot).Update(new Dictionary<int, List<Guid>>(), new List<C70aHD_595_Model>
+                {
+                    new C70aHD_595_Model { HoTen = "Nguyen Van Om", LoaiCheDo = "1", LoaiDeNghi = "1", MaNhomHuong = "21", MaBenhDaiNgay = "BDN001" }
+                }, new JALRERO.Core595.Domain.C70aHD.C70aHD_ThongTinKhac_595 { ThangBaoHongSRT = 1 }, null, out error), error);
+
+                FileToKhaiModel form = null;
+                HoSoModel hoSo = null;
+                AnsweringOk(() =>
+                {
+                using (var window = new Form())
+                using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                {
+                    window.Controls.Add(screen);
+                    window.Show();
+                    Application.DoEvents();
+                    UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
+                    hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
+                    form = (FileToKhaiModel)formRow.ListObject;
+                    // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
+                    typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
+                }
+                });
+                try
+                {
+                    Assert.Equal(Path.Combine(hoSo.folder_ket_xuat, "C70a-HD.xls"), form.fileXem);
+                    using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(form.fileXem)))
+                    {
+                        var sheet = package.Workbook.Worksheets["70A-HD"];
+                        Assert.Contains("Lao các loại", Enumerable.Range(13, 10).Select(r => sheet.Cells[r, 4].Text));
+                    }
+                }
+                finally { if (hoSo.folder_ket_xuat != null) Directory.Delete(hoSo.folder_ket_xuat, true); }
             });
         }
 
