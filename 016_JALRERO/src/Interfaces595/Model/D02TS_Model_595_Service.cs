@@ -39,7 +39,7 @@ namespace JALRERO.Interfaces595.Model
       private ItkD02TS_LaoDong_595Service _iService;
       private ItkD02TS_ThongTinKhac_595Service _iTkD02TS_ThongTinKhac_595Service;
       private InsPhongBan595Service _phongBan595Service;
-      private PropertyDefault<D02TS_LaoDong_595_Model> _maPropertyDefault;
+      private PropertyDefault<D02TS_LaoDong_595_Model> _maPropertyDefault = new PropertyDefault<D02TS_LaoDong_595_Model>();
       public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
       {
          ESave esave;
@@ -350,7 +350,7 @@ namespace JALRERO.Interfaces595.Model
          {
             path += "D02_TS.xlsx";       
             excelWrite.Reading += excelWrite_Reading;
-            path = excelWrite.CreateTeamplate(path, "Sheet1", "D02-TS");
+            path = excelWrite.CreateTeamplate(path, "Sheet1", System.IO.Path.DirectorySeparatorChar + "D02-TS"); // template "D02-TSSheet1" beside the program, whose folder name may lack the separator
             #region Template Custom
             var templateCustoms = new List<D02TS_LaoDong_595_ModelExcel>
                                           {
@@ -576,7 +576,8 @@ namespace JALRERO.Interfaces595.Model
                     }
                     this.AddStyleSo(itemModel, x => x.TienLuong);
                 }
-                pathBarCode = GenImage.GeneralBarcode(dot_ke_khai.so_ho_so);
+                if (StringUtil.IsNotNull(dot_ke_khai.so_ho_so)) // a batch not yet sent has no dossier number to print as a barcode
+                   pathBarCode = GenImage.GeneralBarcode(dot_ke_khai.so_ho_so);
                 var tp = TeamPlate_TNHS(pathBarCode, pathChuKy, tenDonVi, maDonVi, diaChi, nguoiKy, tenTinhThanh);               
                 path = excelWrite.WriteHead(path, "Sheet1", tp.GetHeader());
                 LogFile.LogToFile(LogFileType.Call, path);
