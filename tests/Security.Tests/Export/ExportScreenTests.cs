@@ -291,6 +291,73 @@ namespace Security.Tests.Export
         }
 
         /// <summary>
+        /// A Hà Nội D02-TS batch of two employees: "xem" on its form writes the form's Excel (its view in the Hà Nội
+        /// catalogue) with both rows, and the send then goes through with the view file in the dossier's folder.
+        /// </summary>
+        [Fact]
+        public void HaNoiUnit_XemOnAD02Form_WritesItsExcelWithBothRows_AndTheSendStillGoesThrough()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial, true), "D02_TS_HN");
+                    var d02 = new D02TS_Model_595_HNService(dot);
+                    var rows = (List<D02TS_LaoDong_595_HN_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002", NgaySinh = "03/04/1992", GioiTinh = 0 }
+                    });
+                    rows.ForEach(r => { r.PA = "TM"; r.Loai = 1; });
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
+
+                    // the Hà Nội catalogue, read once a process (see the test above)
+                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
+                    catalogue.SetValue(null, new List<ThuTuc>());
+                    HoSoModel hoSo = null;
+                    string view = null;
+                    List<string> shown;
+                    try
+                    {
+                        shown = AnsweringOk(() =>
+                        {
+                            using (var window = new Form())
+                            using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                            {
+                                window.Controls.Add(screen);
+                                window.Show();
+                                Application.DoEvents();
+                                hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
+                                UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
+                                // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
+                                typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
+                                view = ((FileToKhaiModel)formRow.ListObject).fileXem;
+                                hoSo.chon = true;
+                                hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
+                                typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                            }
+                        });
+                    }
+                    finally
+                    {
+                        catalogue.SetValue(null, new List<ThuTuc>());
+                    }
+
+                    Assert.Equal(".xlsx", Path.GetExtension(view));
+                    using (var stream = File.OpenRead(view))
+                    {
+                        var list = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheet("D02-TS");
+                        Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Hoa" }, new[] { list.GetRow(13).GetCell(1).StringCellValue, list.GetRow(14).GetCell(1).StringCellValue }.OrderBy(n => n));
+                    }
+                    Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
+                    // the send exported into a folder under the one holding the view
+                    Assert.StartsWith(Path.GetDirectoryName(Path.GetDirectoryName(view)), hoSo.folder_ket_xuat);
+                }
+            });
+        }
+
+        /// <summary>
         /// A D02-TS dossier of two employees sent from the screen, read back as the main window's import opens it: a new batch of the
         /// file's procedure, chosen for another month, gets the two employees as the rows of its D02-TS form.
         /// </summary>
