@@ -482,6 +482,10 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>
+        /// "Xem" on a C70a-HD form whose row of group 21 has a long-term illness, its dossier not yet exported: the form's Excel
+        /// (its view in the catalogue) is written into the folder the send then uses and names the illness.
+        /// </summary>
         [Fact]
         public void XemOnAC70aForm_WritesItsExcelWithTheRowsIntoTheDossiersFolder()
         {
@@ -498,18 +502,18 @@ namespace Security.Tests.Export
                 HoSoModel hoSo = null;
                 AnsweringOk(() =>
                 {
-                using (var window = new Form())
-                using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
-                {
-                    window.Controls.Add(screen);
-                    window.Show();
-                    Application.DoEvents();
-                    UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
-                    hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
-                    form = (FileToKhaiModel)formRow.ListObject;
-                    // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
-                    typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
-                }
+                    using (var window = new Form())
+                    using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                    {
+                        window.Controls.Add(screen);
+                        window.Show();
+                        Application.DoEvents();
+                        UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
+                        hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
+                        form = (FileToKhaiModel)formRow.ListObject;
+                        // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
+                        typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
+                    }
                 });
                 try
                 {
