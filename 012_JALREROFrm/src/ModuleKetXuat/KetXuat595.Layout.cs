@@ -218,9 +218,8 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 bool thatBai;
                 long dungLuong = 0;
-                // a dossier not yet exported has no folder: it gets the one its export would make (KetXuatHoSo), the send then uses it
-                if (string.IsNullOrEmpty(hoSo.folder_ket_xuat))
-                    hoSo.folder_ket_xuat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TKHAI_NOIKY", CurrentContext.ThongTinChung.TaiKhoan, hoSo.maThuTuc + "_" + StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString())) + Path.DirectorySeparatorChar;
+                // a dossier not yet exported has no folder: it gets the one its export would make, the send then uses it
+                KetXuatBaoCao_Model.GanThuMucKetXuat(hoSo, CurrentContext.ThongTinChung.TaiKhoan);
                 baoCao_Model.KetXuatToKhai(toKhai, hoSo.folder_ket_xuat, out thatBai, ref dungLuong, 1);
                 return toKhai.fileXem ?? toKhai.fileExport;
             }

@@ -74,6 +74,13 @@ namespace JALRERO.Service595.Model
 			}
 		}
 
+		/// <summary>Gives a dossier that has no folder yet the one its export writes into (a form's view made first keeps it for the send).</summary>
+		public static void GanThuMucKetXuat(HoSoModel hoSo, string taikhoan)
+		{
+			if (string.IsNullOrEmpty(hoSo.folder_ket_xuat))
+				hoSo.folder_ket_xuat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TKHAI_NOIKY", taikhoan, hoSo.maThuTuc + "_" + StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString())) + Path.DirectorySeparatorChar;
+		}
+
 		public virtual void KetXuatHoSo(List<HoSoModel> dsHoSoKetXuat, string sessionID, string taikhoan, Action<string> updateProcess = null)
 		{
 			foreach (var hoSo in dsHoSoKetXuat.Where(x => x.chon))
@@ -82,8 +89,7 @@ namespace JALRERO.Service595.Model
                 hoSo.ma_quy_trinh = hoSo.ma_quy_trinh.Replace("_GHTK", "");
 
                 hoSo.so_ho_so = "";
-                if (string.IsNullOrEmpty(hoSo.folder_ket_xuat))
-                    hoSo.folder_ket_xuat = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TKHAI_NOIKY", taikhoan, hoSo.maThuTuc + "_" + StringUtil.ChuanHoaSoHoSo(Guid.NewGuid().ToString())) + Path.DirectorySeparatorChar;
+                GanThuMucKetXuat(hoSo, taikhoan);
                 Directory.CreateDirectory(hoSo.folder_ket_xuat);
 				KetXuat_TheoHoSoKetXuat(hoSo, sessionID);
 
