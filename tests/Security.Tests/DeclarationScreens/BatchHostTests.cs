@@ -251,6 +251,56 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { "Lý Thị Hoa", "Lý Văn Nam" }, reopened.ListThanhVien_595.Select(t => t.HoTen).OrderBy(n => n));
         }
         /// <summary>
+        /// TK1-TS: an employee whose household of two was saved with a first batch (and so to his record) is picked into a second
+        /// batch and saved: his record and each batch keep an appendix of two members, and the picker brings both again.
+        /// </summary>
+        [Fact]
+        public void TK1_EmployeePickedIntoASecondBatch_KeepsHisHouseholdOnHisRecord()
+        {
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsPhongBan595Service>().KhoiTaoPhongBanMacDinh("DV-01", "admin", "Phòng gốc");
+            var nhanSu = new NsLaoDongModel { ID = Guid.NewGuid(), ToChucID = "DV-01", HoTen = "Lý Thị Hoa", MasoJALRERO = "0100000042", NgaySinh = "03/04/1995", GioiTinh = 0 };
+            FX.Core.IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>().CreateNew(new nsLaoDong { ID = nhanSu.ID, ToChucID = "DV-01", HoTen = nhanSu.HoTen, MasoJALRERO = nhanSu.MasoJALRERO, NgaySinh = nhanSu.NgaySinh, GioiTinh = 0 });
+            tkDotKeKhai first, second;
+            using (var chon = new FChonDotKeKhai595("TK1_TS", null))
+            {
+                first = chon.LayDotKeKhai(1, 2026);
+                second = chon.LayDotKeKhai(2, 2026);
+            }
+            var model = new TK1TS_Model_595_Service(first);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel> { nhanSu });
+            var phuLuc = new TK1TS_PhuLuc_595_Model { Hoten_Chuho = "Lý Văn Nam", DienThoai = "0900000002" };
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Lý Văn Nam", NgaySinh = "01/01/1970", GioiTinh = 1 });
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Lý Thị Hoa", NgaySinh = "03/04/1995", GioiTinh = 0 });
+            rows[0].ListTK1TS_PhuLuc_595.Add(phuLuc);
+            string msg;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out msg), msg);
+
+            using (var form = new Form())
+            using (var pick = new Timer { Interval = 200 })
+            {
+                // the picker: double-click the employee found, then "Đồng ý"
+                pick.Tick += (s, e) =>
+                {
+                    var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
+                    if (picker == null) return;
+                    pick.Stop();
+                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
+                    typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
+                    ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
+                };
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, second);
+                pick.Start();
+                typeof(UcBase595).GetMethod("btn_EditorButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.ToKhaiDangChon, new object[] { host.ToKhaiDangChon.UgDanhSach, null });
+                SaveAll(host);
+            }
+
+            var thanhViens = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>();
+            Assert.Equal(new[] { 2, 2, 2 }, thanhViens.Query.ToList().GroupBy(t => t.ID_PhuLuc_595).Select(g => g.Count()));
+            Assert.Equal(2, new NsLaoDongModel_Service().LayThongTinLaoDongVaPhuLuc(nhanSu.ID).ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Count);
+        }
+        /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
         /// </summary>

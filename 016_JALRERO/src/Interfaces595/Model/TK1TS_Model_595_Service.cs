@@ -223,6 +223,7 @@ namespace JALRERO.Interfaces595.Model
                         }
 
                         var thanhVienIndb = this.jqSvc.Getbykey(thanhVien.ID);
+                        if (thanhVienIndb != null && thanhVienIndb.ID_PhuLuc_595 != phuLucIn.ID) thanhVienIndb = null;
                         var isCreate = thanhVienIndb == null;
                         thanhVienIndb = thanhVienIndb ?? new TK1TS_ThanhVien_595();
                         thanhVien.ConvertOneParent(thanhVienIndb, new string[]

@@ -64,6 +64,7 @@ namespace JALRERO.Service595.Model
                     foreach (var nhanvien in lstTK1_TS_TV595_Model)
                     {
                         TK1TS_ThanhVien_595 nhanVienPhuluc = tk1ts_thanhvienService.Getbykey(nhanvien.ID);
+                        if (nhanVienPhuluc != null && nhanVienPhuluc.ID_PhuLuc_595 != TK1TS_PhuLucID) { index++; continue; }
                         if (nhanVienPhuluc == null)
                         {
                             nhanVienPhuluc = tk1ts_thanhvienService.GetByIDPhuLuc(TK1TS_PhuLucID).FirstOrDefault(t => t.IDServer == nhanvien.ID.ToString());
