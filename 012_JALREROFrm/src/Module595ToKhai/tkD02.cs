@@ -186,7 +186,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             var band1 = e.Layout.Bands[0];
             var propertyName = new PropertyDefault<D02TS_LaoDong_595_Model>();
-            band1.Columns[propertyName.NameProperty(i => i.Loai)].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll(), "ma", "ten");
+            band1.Columns[propertyName.NameProperty(i => i.Loai)].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll().Where(l => l.ma_phuong_an != null).ToList(), "ma", "ten");
 
             var band0 = e.Layout.Bands[0];
             band0.Columns[propertyName.NameProperty(i => i.MaPhongBan)].ValueList = JALRERO.Frm.Utils.UIValueList.CreateValueList(FX.Core.IoC.Resolve<InsPhongBan595Service>().LayDanhSachPhongBan(CurrentContext.ThongTinChung.IdDonVi), "ma", "ten");

@@ -310,6 +310,31 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal("ghi tay", off.Ghichu);
             }
         }
+        /// <summary>D02-TS: the form offers the five sections of its list, and a row put in the decrease section is offered that section's plans only.</summary>
+        [Fact]
+        public void D02_SectionPicked_NarrowsThePlanList()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(6, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                var row = new D02TS_LaoDong_595_Model { HoTen = "Lê Văn Cường" };
+                UcBase595 d02 = AddD02Tab(OpenHost(form, dot), row);
+                var loai = d02.UgDanhSach.Rows[0].Cells["Loai"];
+                var sections = ((global::Infragistics.Win.ValueList)loai.Column.ValueList).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().ToList();
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, sections.Select(i => (string)i.DataValue).OrderBy(m => m));
+
+                loai.Value = sections.Single(i => i.DisplayText == "Giảm lao động").DataValue;
+
+                Assert.Equal(3, row.Loai);
+                var plans = (global::Infragistics.Win.ValueList)d02.UgDanhSach.Rows[0].Cells["PA"].ValueList;
+                Assert.Equal(new[] { "GD", "GH", "KL", "OF", "TS" }, plans.ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Select(i => (string)i.DataValue).OrderBy(m => m));
+            }
+        }
         /// <summary>D02-TS: a name typed into the grid's new-entry row (*) and Enter pressed adds that one row, kept by the save.</summary>
         [Fact]
         public void D02_NameTypedIntoTheNewEntryRow_Enter_AddsOneRow()
