@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
             internal readonly List<UltraGridColumn> Columns = new List<UltraGridColumn>();
             internal bool LayoutDirty = true;
             private UltraGridBand band;
+            private UltraGridCell checkBoxClicked;
 
             internal BandView(UltraGridBase grid, Func<RowsCollection> source)
             {
@@ -360,9 +361,18 @@ namespace Infragistics.Win.UltraWinGrid
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
                     if (cell == null) return;
                     if (grid.activeCell != cell) grid.ChangeActive(cell.Row, cell);
-                    grid.OnClickCell(new ClickCellEventArgs(cell));
+                    // Mono's view raises CellClick at the press and toggles a check box at the release: its ClickCell waits
+                    // for the release, when the cell's Text gives the new state (as the forms' ClickCell handlers read it)
+                    if (View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) checkBoxClicked = cell;
+                    else grid.OnClickCell(new ClickCellEventArgs(cell));
                     if (editOnClick && !View.IsCurrentCellInEditMode && View.CurrentCell != null && View.CurrentCell.RowIndex == e.RowIndex && View.CurrentCell.ColumnIndex == e.ColumnIndex)
                         View.BeginEdit(true);
+                };
+                View.CellMouseUp += (s, e) =>
+                {
+                    var cell = checkBoxClicked;
+                    checkBoxClicked = null;
+                    if (cell != null && cell == CellAt(e.RowIndex, e.ColumnIndex)) grid.OnClickCell(new ClickCellEventArgs(cell));
                 };
                 View.CellContentClick += (s, e) =>
                 {
