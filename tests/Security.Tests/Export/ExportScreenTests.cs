@@ -219,6 +219,54 @@ namespace Security.Tests.Export
         }
 
         /// <summary>
+        /// The dossier's tick clicked off and on again, each click as Mono's view takes it (CellClick at the press, the check
+        /// box's toggle and CellMouseUp at the release): its forms are ticked again and the send sends it.
+        /// </summary>
+        [Fact]
+        public void ADossierUntickedAndTickedAgainOnTheScreen_IsSent()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "TK3_TS");
+                    var tk3 = new TK3TS_Model_595_Service(dot);
+                    WriteSchema(tk3, string.Format(AnyXsd, "TK3-TS"));
+                    string error;
+                    Assert.True(tk3.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
+                    HoSoModel hoSo = null;
+                    List<string> shown = AnsweringOk(() =>
+                    {
+                        using (var window = new Form())
+                        using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                        {
+                            window.Controls.Add(screen);
+                            window.Show();
+                            Application.DoEvents();
+                            hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
+                            hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                            Assert.True(hoSo.chon);
+                            DataGridView view = screen.ugHoSo.Controls.OfType<DataGridView>().First();
+                            int chon = view.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "chon" || c.DataPropertyName == "chon").Index;
+                            Action<string, object> raise = (name, args) => typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new[] { args });
+                            for (int click = 0; click < 2; click++)
+                            {
+                                view.CurrentCell = view[chon, 0];
+                                view.BeginEdit(false);
+                                raise("OnCellClick", new DataGridViewCellEventArgs(chon, 0));
+                                raise("OnCellContentClick", new DataGridViewCellEventArgs(chon, 0));
+                                raise("OnCellMouseUp", new DataGridViewCellMouseEventArgs(chon, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                            }
+                            typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        }
+                    });
+                    Assert.Contains(shown, m => m.Contains("Đã gửi hồ sơ " + hoSo.so_ho_so));
+                    Assert.Equal(JALRERO.Enum.EGui.ThanhCong, hoSo.loi_da_gui);
+                }
+            });
+        }
+
+        /// <summary>
         /// "Xem" on a D02-TS form of two employees, its dossier not yet exported: the screen writes the form's view by the
         /// catalogue's LoaiXem, now its Excel on the template `D02-TSSheet1` beside the program, with the two rows, into the
         /// folder the dossier's send then uses (it gave the form's XML).
