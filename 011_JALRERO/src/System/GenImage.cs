@@ -222,8 +222,8 @@ namespace System
             dlgraphic.FillRectangle(brush2, 0, 0, pdfImageWidth, pdfImageHeight);
             dlgraphic.DrawString(Code, fontName, brush1, pointF);
             string folder = Application.StartupPath + @"\Temp\" + DateTime.Now.ToString("dd/MM/yyyy");
-            string fileName = string.Format("/{0}/", DateTime.Now.ToString("dd/MM/yyyy") + Guid.NewGuid());
-            string filePath = folder + fileName;
+            string fileName = string.Format("/{0}.jpg", Guid.NewGuid());
+            string filePath = Path.GetFullPath(folder + fileName); // mapped as the program runs (MONO_IOMAP): libgdiplus saves by the path as given
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);

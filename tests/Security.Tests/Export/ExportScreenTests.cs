@@ -221,40 +221,57 @@ namespace Security.Tests.Export
         /// <summary>
         /// "Xem" on a D02-TS form of two employees, its dossier not yet exported: the screen writes the form's view by the
         /// catalogue's LoaiXem, now its Excel on the template `D02-TSSheet1` beside the program, with the two rows, into the
-        /// folder the dossier's send then uses (it gave the form's XML).
+        /// folder the dossier's send then uses (it gave the form's XML). Sent, the batch has the gateway's number: the view
+        /// also shows it as a barcode, drawn in the font shipped as `Templates/font-barcode-bv.ttf` (it wrote nothing).
         /// </summary>
         [Fact]
         public void ViewOfAD02TSForm_IsItsExcelWithTheEmployees()
         {
-            gateway.Run(() =>
-            {
-                tkDotKeKhai dot = NewBatch(OpenProgram(""), "D02_TS");
-                var d02 = new D02TS_Model_595_Service(dot);
-                var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
-                {
-                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", Loai = 1 },
-                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Bình", MasoJALRERO = "0100000002", Loai = 1 }
-                });
-                string error;
-                Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
-                using (var window = new Form())
-                using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
-                {
-                    window.Controls.Add(screen);
-                    window.Show();
-                    HoSoModel hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
-                    string file = (string)typeof(KetXuat595).GetMethod("XuatFileXem", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(screen, new object[] { hoSo, hoSo.ListToKhaiModels.Single(t => t.MaToKhai == "D02-TS"), new FLoading1() });
+            gateway.Run(() => ViewOfAD02TSForm(null));
+        }
 
-                    Assert.Equal(hoSo.folder_ket_xuat + "D02_TS.xlsx", file);
-                    using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
-                    {
-                        var cells = package.Workbook.Worksheets["Sheet1"].Cells;
-                        Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, new[] { cells["B14"].Text, cells["B15"].Text });
-                    }
-                    Directory.Delete(hoSo.folder_ket_xuat, true);
-                }
+        [Fact]
+        public void ViewOfASentD02TSForm_IsItsExcelWithTheEmployeesAndTheNumbersBarcode()
+        {
+            gateway.Run(() => ViewOfAD02TSForm("20240501120000-1"));
+        }
+
+        private static void ViewOfAD02TSForm(string soHoSo)
+        {
+            tkDotKeKhai dot = NewBatch(OpenProgram(""), "D02_TS");
+            dot.so_ho_so = soHoSo;
+            IoC.Resolve<ItkDotKeKhaiService>().Update(dot);
+            // the font ships beside the program (Application.StartupPath: here the test host's folder)
+            string font = Path.Combine("Templates", "font-barcode-bv.ttf");
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Templates"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, font), Path.Combine(Application.StartupPath, font), true);
+            var d02 = new D02TS_Model_595_Service(dot);
+            var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", Loai = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Bình", MasoJALRERO = "0100000002", Loai = 1 }
             });
+            string error;
+            Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
+            using (var window = new Form())
+            using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+            {
+                window.Controls.Add(screen);
+                window.Show();
+                HoSoModel hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
+                string file = (string)typeof(KetXuat595).GetMethod("XuatFileXem", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen, new object[] { hoSo, hoSo.ListToKhaiModels.Single(t => t.MaToKhai == "D02-TS"), new FLoading1() });
+
+                Assert.Equal(hoSo.folder_ket_xuat + "D02_TS.xlsx", file);
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+                {
+                    var cells = package.Workbook.Worksheets["Sheet1"].Cells;
+                    Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, new[] { cells["B14"].Text, cells["B15"].Text });
+                }
+                using (var stream = File.OpenRead(file))
+                    Assert.Equal(soHoSo == null ? 0 : 1, new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetAllPictures().Count);
+                Directory.Delete(hoSo.folder_ket_xuat, true);
+            }
         }
 
         [Fact]

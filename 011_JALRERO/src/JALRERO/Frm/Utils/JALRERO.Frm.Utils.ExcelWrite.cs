@@ -816,6 +816,7 @@ namespace JALRERO.Frm.Utils
                 row = 0;
             }
             System.Drawing.Bitmap b = new System.Drawing.Bitmap(barcode);
+            b.SetResolution(96, 96); // libgdiplus reads the JPEG's density as 0 dpi, and EPPlus's default sizing by it never ends (SetSize below sets it)
             var pic = ws.Drawings.AddPicture(Guid.NewGuid().ToString(), b);
             pic.SetPosition(col, row, row1, row2);
             pic.EditAs = eEditAs.TwoCell;
