@@ -223,11 +223,12 @@ namespace System
             dlgraphic.DrawString(Code, fontName, brush1, pointF);
             string folder = Application.StartupPath + @"\Temp\" + DateTime.Now.ToString("dd/MM/yyyy");
             string fileName = string.Format("/{0}.jpg", Guid.NewGuid());
-            string filePath = Path.GetFullPath(folder + fileName); // mapped as the program runs (MONO_IOMAP): libgdiplus saves by the path as given
+            string filePath = folder + fileName;
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }
+            filePath = Path.GetFullPath(filePath); // mapped once the folder exists (MONO_IOMAP): libgdiplus saves by the path as given
             dl.Save(filePath, ImageFormat.Jpeg);
             return filePath;
 
