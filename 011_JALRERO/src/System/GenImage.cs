@@ -222,12 +222,13 @@ namespace System
             dlgraphic.FillRectangle(brush2, 0, 0, pdfImageWidth, pdfImageHeight);
             dlgraphic.DrawString(Code, fontName, brush1, pointF);
             string folder = Application.StartupPath + @"\Temp\" + DateTime.Now.ToString("dd/MM/yyyy");
-            string fileName = string.Format("/{0}/", DateTime.Now.ToString("dd/MM/yyyy") + Guid.NewGuid());
+            string fileName = string.Format("/{0}.jpg", Guid.NewGuid());
             string filePath = folder + fileName;
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
             }
+            filePath = Path.GetFullPath(filePath); // mapped once the folder exists (MONO_IOMAP): libgdiplus saves by the path as given
             dl.Save(filePath, ImageFormat.Jpeg);
             return filePath;
 
