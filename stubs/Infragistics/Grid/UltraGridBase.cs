@@ -325,7 +325,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void UpdateData()
         {
             if (View.IsCurrentCellInEditMode && !View.InEvent) View.EndEdit();
-            if (Detail != null && Detail.View.IsCurrentCellInEditMode) Detail.View.EndEdit();
+            if (Detail != null && Detail.View.IsCurrentCellInEditMode && !Detail.View.InEvent) Detail.View.EndEdit();
             foreach (var r in rows.Where(r => r.DataChanged).ToList()) UpdateRow(r);
         }
 

@@ -250,6 +250,41 @@ namespace Security.Tests.DeclarationScreens
             TK1TS_PhuLuc_595_Model reopened = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Lý Thị Hoa").ListTK1TS_PhuLuc_595.Single();
             Assert.Equal(new[] { "Lý Thị Hoa", "Lý Văn Nam" }, reopened.ListThanhVien_595.Select(t => t.HoTen).OrderBy(n => n));
         }
+        /// <summary>Types <paramref name="text"/> into a cell of <paramref name="view"/> (focused, as a click focuses it) and presses Enter, as the message loop hands it to the cell's editor.</summary>
+        private static void TypeAndEnter(DataGridView view, string column, int row, string text)
+        {
+            view.Focus();
+            view.CurrentCell = view[view.Columns[column].Index, row];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+            view.NotifyCurrentCellDirty(true);
+            Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            view.EditingControl.PreProcessMessage(ref enter);
+        }
+        /// <summary>
+        /// TK1-TS: a household head and a phone typed into the lower grid's new-entry row (*), the employee's row active, become
+        /// that row's appendix, kept by the save and shown on reopening.
+        /// </summary>
+        [Fact]
+        public void TK1_HeadTypedIntoTheLowerGridsNewEntryRow_BecomesTheAppendix()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(9);
+
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                var grid = host.ToKhaiDangChon.UgDanhSach;
+                grid.ActiveRow = grid.Rows[0];
+                DataGridView lower = grid.Controls.OfType<DataGridView>().ElementAt(1);
+                TypeAndEnter(lower, "Hoten_Chuho", lower.RowCount - 1, "Ngô Văn Bảy");
+                TypeAndEnter(lower, "DienThoai", 0, "0900000003");
+                SaveAll(host);
+            }
+
+            TK1TS_PhuLuc_595_Model phuLuc = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single();
+            Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
+        }
         /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
