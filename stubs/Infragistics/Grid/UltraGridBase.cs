@@ -326,6 +326,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (View.IsCurrentCellInEditMode && !View.InEvent) View.EndEdit();
             if (Detail != null && Detail.View.IsCurrentCellInEditMode && !Detail.View.InEvent) Detail.View.EndEdit();
+            if (SubDetail != null && SubDetail.View.IsCurrentCellInEditMode && !SubDetail.View.InEvent) SubDetail.View.EndEdit();
             foreach (var r in rows.Where(r => r.DataChanged).ToList()) UpdateRow(r);
         }
 
@@ -514,10 +515,11 @@ namespace Infragistics.Win.UltraWinGrid
         #endregion
 
         #region view
-        /// <summary>Band 0's view; for a multi-band layout, a second view below shows the first child band of the active row.</summary>
+        /// <summary>Band 0's view; for a multi-band layout, a second view below shows the first child band of the active row,
+        /// and a third one below it the first child band of the second view's active row.</summary>
         internal readonly BandView Main;
-        internal BandView Detail;
-        private UltraGridRow detailParent;
+        internal BandView Detail, SubDetail;
+        private UltraGridRow detailParent, subDetailParent;
         internal GridView View => Main.View;
 
         internal void RowsChanged()
@@ -525,6 +527,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (layoutDirty && !View.InEvent) ApplyLayoutNow();
             Main.RowsChanged();
             Detail?.RowsChanged();
+            SubDetail?.RowsChanged();
             OnRowsChanged();
         }
 
@@ -535,6 +538,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Main.InvalidateRow(row);
             Detail?.InvalidateRow(row);
+            SubDetail?.InvalidateRow(row);
         }
 
         /// <summary>Marks the columns for rebuilding; they are rebuilt once, after the code setting the layout has run.</summary>
@@ -543,6 +547,7 @@ namespace Infragistics.Win.UltraWinGrid
             layoutDirty = true;
             Main.LayoutDirty = true;
             if (Detail != null) Detail.LayoutDirty = true;
+            if (SubDetail != null) SubDetail.LayoutDirty = true;
             if (initializing || layoutPosted || !IsHandleCreated) return;
             layoutPosted = true;
             BeginInvoke(new Action(() => { layoutPosted = false; if (!IsDisposed) ApplyLayoutNow(); }));
@@ -550,13 +555,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void ApplyLayoutNow()
         {
-            if (layoutDirty) { Main.LayoutDirty = true; if (Detail != null) Detail.LayoutDirty = true; }
+            if (layoutDirty) { Main.LayoutDirty = true; if (Detail != null) Detail.LayoutDirty = true; if (SubDetail != null) SubDetail.LayoutDirty = true; }
             layoutDirty = false;
             Main.ApplyLayoutNow();
             UpdateDetail();
         }
 
-        /// <summary>Shows the first child band of band 0 under the grid while the layout is multi-band.</summary>
+        /// <summary>Shows the first child band of band 0 under the grid while the layout is multi-band (and that band's first child band under it).</summary>
         protected virtual bool ShowsDetail => false;
 
         private void UpdateDetail()
@@ -564,33 +569,54 @@ namespace Infragistics.Win.UltraWinGrid
             var root = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
             var childBand = root?.ChildBandList.FirstOrDefault();
             bool show = ShowsDetail && childBand != null && DisplayLayout.ViewStyle == ViewStyle.MultiBand;
-            if (show && (Detail == null || Detail.Band != childBand))
-            {
-                if (Detail == null)
-                {
-                    Detail = new BandView(this, () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
-                    detailSplitter = new Splitter { Dock = DockStyle.Bottom, Height = 4 };
-                    Detail.View.Dock = DockStyle.Bottom;
-                    Detail.View.Height = Math.Max(80, Height * 2 / 5);
-                    Controls.Add(detailSplitter);
-                    Controls.Add(Detail.View);
-                }
-                Detail.Band = childBand;
-                Detail.LayoutDirty = true;
-            }
-            if (Detail == null) return;
-            Detail.View.Visible = detailSplitter.Visible = show;
-            if (show) { Detail.ApplyLayoutNow(); Detail.RowsChanged(); }
+            UpdateDetail(ref Detail, ref detailSplitter, show ? childBand : null, Height * 2 / 5, () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
+            // a list of texts (the export screen's validation errors of a form) is no band of rows to show
+            var grandChild = show ? childBand.ChildBandList.FirstOrDefault() : null;
+            if (grandChild != null && ItemType(grandChild.ChildProperty.PropertyType) == typeof(string)) grandChild = null;
+            UpdateDetail(ref SubDetail, ref subDetailSplitter, grandChild, Height / 4,
+                () => subDetailParent == null || subDetailParent.Band != Detail.Band || subDetailParent.ParentRow != detailParent ? null : subDetailParent.ChildBands[0].Rows);
         }
 
-        private Splitter detailSplitter;
+        private void UpdateDetail(ref BandView detail, ref Splitter splitter, UltraGridBand childBand, int height, Func<RowsCollection> source)
+        {
+            bool show = childBand != null;
+            if (show && (detail == null || detail.Band != childBand))
+            {
+                if (detail == null)
+                {
+                    detail = new BandView(this, source);
+                    splitter = new Splitter { Dock = DockStyle.Bottom, Height = 4 };
+                    detail.View.Dock = DockStyle.Bottom;
+                    detail.View.Height = Math.Max(80, height);
+                    Controls.Add(splitter);
+                    Controls.Add(detail.View);
+                }
+                detail.Band = childBand;
+                detail.LayoutDirty = true;
+            }
+            if (detail == null) return;
+            detail.View.Visible = splitter.Visible = show;
+            if (show) { detail.ApplyLayoutNow(); detail.RowsChanged(); }
+        }
 
-        /// <summary>The detail view follows the active row of band 0.</summary>
+        private Splitter detailSplitter, subDetailSplitter;
+
+        /// <summary>The detail view follows the active row of band 0, the second detail view the active row of the detail's band.</summary>
         private void DetailFollows(UltraGridRow row)
         {
-            if (Detail == null || row == null || row.Band.Index != 0 || row == detailParent) return;
-            detailParent = row;
-            Detail.Reload();
+            if (Detail == null || row == null) return;
+            if (row.Band.Index == 0 && row != detailParent)
+            {
+                detailParent = row;
+                subDetailParent = null;
+                Detail.Reload();
+                SubDetail?.Reload();
+            }
+            else if (SubDetail != null && row.Band == Detail.Band && row != subDetailParent)
+            {
+                subDetailParent = row;
+                SubDetail.Reload();
+            }
         }
 
         internal void AutoResizeColumns()

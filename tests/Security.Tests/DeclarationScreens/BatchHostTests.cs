@@ -286,6 +286,31 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
         }
         /// <summary>
+        /// TK1-TS: a member (name, birth date) typed into the new-entry row (*) of the grid below the appendix rows, the appendix
+        /// typed above it active, is that appendix's member, kept by the save and shown on reopening.
+        /// </summary>
+        [Fact]
+        public void TK1_MemberTypedUnderTheActiveAppendix_IsItsMember()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(8);
+
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                var grid = host.ToKhaiDangChon.UgDanhSach;
+                grid.ActiveRow = grid.Rows[0];
+                DataGridView[] views = grid.Controls.OfType<DataGridView>().ToArray();
+                TypeAndEnter(views[1], "Hoten_Chuho", views[1].RowCount - 1, "Ngô Văn Bảy");
+                TypeAndEnter(views[2], "HoTen", views[2].RowCount - 1, "Ngô Thị Lan");
+                TypeAndEnter(views[2], "NgaySinh", 0, "05/06/1992");
+                SaveAll(host);
+            }
+
+            TK1TS_ThanhVien_595_Model member = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single();
+            Assert.Equal(new[] { "Ngô Thị Lan", "05/06/1992" }, new[] { member.HoTen, member.NgaySinh });
+        }
+        /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
         /// </summary>
