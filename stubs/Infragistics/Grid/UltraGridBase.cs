@@ -569,7 +569,7 @@ namespace Infragistics.Win.UltraWinGrid
             var root = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
             var childBand = root?.ChildBandList.FirstOrDefault();
             bool show = ShowsDetail && childBand != null && DisplayLayout.ViewStyle == ViewStyle.MultiBand;
-            UpdateDetail(ref Detail, ref detailSplitter, show ? childBand : null, Height * 2 / 5, () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
+            UpdateDetail(ref Detail, ref detailSplitter, show ? childBand : null, Math.Max(80, Height * 2 / 5), () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
             // a list of texts (the export screen's validation errors of a form) is no band of rows to show
             var grandChild = show ? childBand.ChildBandList.FirstOrDefault() : null;
             if (grandChild != null && ItemType(grandChild.ChildProperty.PropertyType) == typeof(string)) grandChild = null;
@@ -587,7 +587,7 @@ namespace Infragistics.Win.UltraWinGrid
                     detail = new BandView(this, source);
                     splitter = new Splitter { Dock = DockStyle.Bottom, Height = 4 };
                     detail.View.Dock = DockStyle.Bottom;
-                    detail.View.Height = Math.Max(80, height);
+                    detail.View.Height = height;
                     Controls.Add(splitter);
                     Controls.Add(detail.View);
                 }
