@@ -250,6 +250,66 @@ namespace Security.Tests.DeclarationScreens
             TK1TS_PhuLuc_595_Model reopened = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Lý Thị Hoa").ListTK1TS_PhuLuc_595.Single();
             Assert.Equal(new[] { "Lý Thị Hoa", "Lý Văn Nam" }, reopened.ListThanhVien_595.Select(t => t.HoTen).OrderBy(n => n));
         }
+        /// <summary>Types <paramref name="text"/> into a cell of <paramref name="view"/> (focused, as a click focuses it) and presses Enter, as the message loop hands it to the cell's editor.</summary>
+        private static void TypeAndEnter(DataGridView view, string column, int row, string text)
+        {
+            view.Focus();
+            view.CurrentCell = view[view.Columns[column].Index, row];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+            view.NotifyCurrentCellDirty(true);
+            Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            view.EditingControl.PreProcessMessage(ref enter);
+        }
+        /// <summary>
+        /// TK1-TS: a household head and a phone typed into the lower grid's new-entry row (*), the employee's row active, become
+        /// that row's appendix, kept by the save and shown on reopening.
+        /// </summary>
+        [Fact]
+        public void TK1_HeadTypedIntoTheLowerGridsNewEntryRow_BecomesTheAppendix()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(9);
+
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                var grid = host.ToKhaiDangChon.UgDanhSach;
+                grid.ActiveRow = grid.Rows[0];
+                DataGridView lower = grid.Controls.OfType<DataGridView>().ElementAt(1);
+                TypeAndEnter(lower, "Hoten_Chuho", lower.RowCount - 1, "Ngô Văn Bảy");
+                TypeAndEnter(lower, "DienThoai", 0, "0900000003");
+                SaveAll(host);
+            }
+
+            TK1TS_PhuLuc_595_Model phuLuc = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single();
+            Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
+        }
+        /// <summary>
+        /// TK1-TS: a member (name, birth date) typed into the new-entry row (*) of the grid below the appendix rows, the appendix
+        /// typed above it active, is that appendix's member, kept by the save and shown on reopening.
+        /// </summary>
+        [Fact]
+        public void TK1_MemberTypedUnderTheActiveAppendix_IsItsMember()
+        {
+            tkDotKeKhai dot = TK1BatchOfOneRow(8);
+
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                var grid = host.ToKhaiDangChon.UgDanhSach;
+                grid.ActiveRow = grid.Rows[0];
+                DataGridView[] views = grid.Controls.OfType<DataGridView>().ToArray();
+                TypeAndEnter(views[1], "Hoten_Chuho", views[1].RowCount - 1, "Ngô Văn Bảy");
+                TypeAndEnter(views[2], "HoTen", views[2].RowCount - 1, "Ngô Thị Lan");
+                TypeAndEnter(views[2], "NgaySinh", 0, "05/06/1992");
+                SaveAll(host);
+            }
+
+            TK1TS_ThanhVien_595_Model member = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single();
+            Assert.Equal(new[] { "Ngô Thị Lan", "05/06/1992" }, new[] { member.HoTen, member.NgaySinh });
+        }
         /// <summary>
         /// TK1-TS: an employee whose household of two was saved with a first batch (and so to his record) is picked into a second
         /// batch and saved: his record and each batch keep an appendix of two members, and the picker brings both again.
