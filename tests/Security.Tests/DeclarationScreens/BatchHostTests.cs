@@ -76,6 +76,18 @@ namespace Security.Tests.DeclarationScreens
         /// The batch opened again with the data read afresh (the session closed): the rows of its first tab, or of the tab of
         /// <paramref name="form"/> added as the user adds it.
         /// </summary>
+        /// <summary>The picker, once it is open: double-click the employee found, then "Đồng ý".</summary>
+        private static void PickTheFoundEmployee(Timer pick)
+        {
+            var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
+            if (picker == null) return;
+            pick.Stop();
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
+            typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
+            ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
+        }
+
         private static List<T> ReopenedRows<T>(tkDotKeKhai dot, string form = null)
         {
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
@@ -338,17 +350,7 @@ namespace Security.Tests.DeclarationScreens
             using (var form = new Form())
             using (var pick = new Timer { Interval = 200 })
             {
-                // the picker: double-click the employee found, then "Đồng ý"
-                pick.Tick += (s, e) =>
-                {
-                    var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
-                    if (picker == null) return;
-                    pick.Stop();
-                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                    var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
-                    typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
-                    ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
-                };
+                pick.Tick += (s, e) => PickTheFoundEmployee(pick);
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, second);
                 pick.Start();
@@ -519,17 +521,7 @@ namespace Security.Tests.DeclarationScreens
             using (var form = new Form())
             using (var pick = new Timer { Interval = 200 })
             {
-                // the picker: double-click the employee found, then "Đồng ý"
-                pick.Tick += (s, e) =>
-                {
-                    var picker = Application.OpenForms.OfType<JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595>().FirstOrDefault(f => f.Visible);
-                    if (picker == null) return;
-                    pick.Stop();
-                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                    var found = (DataGridView)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("grdTraCuu", flags).GetValue(picker);
-                    typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetMethod("grdTraCuu_CellDoubleClick", flags).Invoke(picker, new object[] { found, new DataGridViewCellEventArgs(1, 0) });
-                    ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
-                };
+                pick.Tick += (s, e) => PickTheFoundEmployee(pick);
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
                 Assert.True(host.ThemToKhai("tkD02"));
