@@ -132,6 +132,7 @@ namespace JALRERO.Frm
                 }
                 UIGrid.FixGrid(grid, true, false);
                 grid.DisplayLayout.ViewStyle = dicCauHinh.Keys.Count > 1 ? ViewStyle.MultiBand : ViewStyle.SingleBand;
+                UIGridColumn.CheckColumn_And_SetData(grid, _mapName_TK1TS_ThanhVien_595_Model.NameProperty(i => i.MoiQuanHe), ResourceFactory.Instance.ValueListDanhMucMoiQuanHeCache, 2);
             }
             catch (Exception ex)
             {

@@ -286,7 +286,7 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
         }
         /// <summary>
-        /// TK1-TS: a member (name, birth date) typed into the new-entry row (*) of the grid below the appendix rows, the appendix
+        /// TK1-TS: a member (name, birth date, relation by its name) typed into the new-entry row (*) of the grid below the appendix rows, the appendix
         /// typed above it active, is that appendix's member, kept by the save and shown on reopening.
         /// </summary>
         [Fact]
@@ -304,11 +304,12 @@ namespace Security.Tests.DeclarationScreens
                 TypeAndEnter(views[1], "Hoten_Chuho", views[1].RowCount - 1, "Ngô Văn Bảy");
                 TypeAndEnter(views[2], "HoTen", views[2].RowCount - 1, "Ngô Thị Lan");
                 TypeAndEnter(views[2], "NgaySinh", 0, "05/06/1992");
+                TypeAndEnter(views[2], "MoiQuanHe", 0, "Vợ");
                 SaveAll(host);
             }
 
             TK1TS_ThanhVien_595_Model member = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single();
-            Assert.Equal(new[] { "Ngô Thị Lan", "05/06/1992" }, new[] { member.HoTen, member.NgaySinh });
+            Assert.Equal(new[] { "Ngô Thị Lan", "05/06/1992", "01", "Vợ" }, new[] { member.HoTen, member.NgaySinh, member.MoiQuanHe, member.TenMoiQuanHe });
         }
         /// <summary>
         /// TK1-TS: an employee whose household of two was saved with a first batch (and so to his record) is picked into a second
