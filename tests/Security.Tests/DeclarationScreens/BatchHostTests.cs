@@ -275,34 +275,11 @@ namespace Security.Tests.DeclarationScreens
         }
         /// <summary>
         /// TK1-TS: a household head and a phone typed into the lower grid's new-entry row (*), the employee's row active, become
-        /// that row's appendix, kept by the save and shown on reopening.
+        /// that row's appendix; a member (name, birth date, relation by its name) typed into the new-entry row of the grid below,
+        /// that appendix active, is its member; both kept by the save and shown on reopening.
         /// </summary>
         [Fact]
-        public void TK1_HeadTypedIntoTheLowerGridsNewEntryRow_BecomesTheAppendix()
-        {
-            tkDotKeKhai dot = TK1BatchOfOneRow(9);
-
-            using (var form = new Form())
-            {
-                form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                var grid = host.ToKhaiDangChon.UgDanhSach;
-                grid.ActiveRow = grid.Rows[0];
-                DataGridView lower = grid.Controls.OfType<DataGridView>().ElementAt(1);
-                TypeAndEnter(lower, "Hoten_Chuho", lower.RowCount - 1, "Ngô Văn Bảy");
-                TypeAndEnter(lower, "DienThoai", 0, "0900000003");
-                SaveAll(host);
-            }
-
-            TK1TS_PhuLuc_595_Model phuLuc = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single();
-            Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
-        }
-        /// <summary>
-        /// TK1-TS: a member (name, birth date, relation by its name) typed into the new-entry row (*) of the grid below the appendix rows, the appendix
-        /// typed above it active, is that appendix's member, kept by the save and shown on reopening.
-        /// </summary>
-        [Fact]
-        public void TK1_MemberTypedUnderTheActiveAppendix_IsItsMember()
+        public void TK1_HeadAndMemberTypedIntoTheLowerGrids_AreTheRowsAppendixAndItsMember()
         {
             tkDotKeKhai dot = TK1BatchOfOneRow(8);
 
@@ -314,13 +291,16 @@ namespace Security.Tests.DeclarationScreens
                 grid.ActiveRow = grid.Rows[0];
                 DataGridView[] views = grid.Controls.OfType<DataGridView>().ToArray();
                 TypeAndEnter(views[1], "Hoten_Chuho", views[1].RowCount - 1, "Ngô Văn Bảy");
+                TypeAndEnter(views[1], "DienThoai", 0, "0900000003");
                 TypeAndEnter(views[2], "HoTen", views[2].RowCount - 1, "Ngô Thị Lan");
                 TypeAndEnter(views[2], "NgaySinh", 0, "05/06/1992");
                 TypeAndEnter(views[2], "MoiQuanHe", 0, "Vợ");
                 SaveAll(host);
             }
 
-            TK1TS_ThanhVien_595_Model member = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single();
+            TK1TS_PhuLuc_595_Model phuLuc = ReopenedRows<TK1TS_LaoDong_595_Model>(dot).Single().ListTK1TS_PhuLuc_595.Single();
+            Assert.Equal(new[] { "Ngô Văn Bảy", "0900000003" }, new[] { phuLuc.Hoten_Chuho, phuLuc.DienThoai });
+            TK1TS_ThanhVien_595_Model member = phuLuc.ListThanhVien_595.Single();
             Assert.Equal(new[] { "Ngô Thị Lan", "05/06/1992", "01", "Vợ" }, new[] { member.HoTen, member.NgaySinh, member.MoiQuanHe, member.TenMoiQuanHe });
         }
         /// <summary>
