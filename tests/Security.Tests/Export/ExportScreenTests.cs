@@ -104,9 +104,9 @@ namespace Security.Tests.Export
 
         /// <summary>
         /// Opens KetXuat595 on the batch in a window (its load lists the batch's dossier), ticks the dossier and its forms as
-        /// the user does, presses send; returns the texts of the message boxes shown, each answered OK.
+        /// the user does (or as <paramref name="tick"/> does), presses send; returns the texts of the message boxes shown, each answered OK.
         /// </summary>
-        private static List<string> SendFromScreen(tkDotKeKhai dot, out HoSoModel hoSo)
+        private static List<string> SendFromScreen(tkDotKeKhai dot, out HoSoModel hoSo, Action<KetXuat595, HoSoModel> tick = null)
         {
             HoSoModel sent = null;
             List<string> shown = AnsweringOk(() =>
@@ -119,8 +119,12 @@ namespace Security.Tests.Export
                     Application.DoEvents();
                     sent = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
                     sent.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-                    sent.chon = true;
-                    sent.ListToKhaiModels.ForEach(t => t.chon = true);
+                    if (tick != null) tick(screen, sent);
+                    else
+                    {
+                        sent.chon = true;
+                        sent.ListToKhaiModels.ForEach(t => t.chon = true);
+                    }
                     typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
                 }
             });
@@ -234,30 +238,20 @@ namespace Security.Tests.Export
                     WriteSchema(tk3, string.Format(AnyXsd, "TK3-TS"));
                     string error;
                     Assert.True(tk3.Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm", NoiDungs = "Đổi địa chỉ" }, null, out error), error);
-                    HoSoModel hoSo = null;
-                    List<string> shown = AnsweringOk(() =>
+                    HoSoModel hoSo;
+                    List<string> shown = SendFromScreen(dot, out hoSo, (screen, sent) =>
                     {
-                        using (var window = new Form())
-                        using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
+                        Assert.True(sent.chon);
+                        DataGridView view = screen.ugHoSo.Controls.OfType<DataGridView>().First();
+                        int chon = view.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "chon" || c.DataPropertyName == "chon").Index;
+                        Action<string, object> raise = (name, args) => typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new[] { args });
+                        for (int click = 0; click < 2; click++)
                         {
-                            window.Controls.Add(screen);
-                            window.Show();
-                            Application.DoEvents();
-                            hoSo = ((List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource).Single();
-                            hoSo.folder_ket_xuat = Path.Combine((string)AppDomain.CurrentDomain.GetData("folder"), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-                            Assert.True(hoSo.chon);
-                            DataGridView view = screen.ugHoSo.Controls.OfType<DataGridView>().First();
-                            int chon = view.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "chon" || c.DataPropertyName == "chon").Index;
-                            Action<string, object> raise = (name, args) => typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new[] { args });
-                            for (int click = 0; click < 2; click++)
-                            {
-                                view.CurrentCell = view[chon, 0];
-                                view.BeginEdit(false);
-                                raise("OnCellClick", new DataGridViewCellEventArgs(chon, 0));
-                                raise("OnCellContentClick", new DataGridViewCellEventArgs(chon, 0));
-                                raise("OnCellMouseUp", new DataGridViewCellMouseEventArgs(chon, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                            }
-                            typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                            view.CurrentCell = view[chon, 0];
+                            view.BeginEdit(false);
+                            raise("OnCellClick", new DataGridViewCellEventArgs(chon, 0));
+                            raise("OnCellContentClick", new DataGridViewCellEventArgs(chon, 0));
+                            raise("OnCellMouseUp", new DataGridViewCellMouseEventArgs(chon, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                         }
                     });
                     Assert.Contains(shown, m => m.Contains("Đã gửi hồ sơ " + hoSo.so_ho_so));
