@@ -384,7 +384,7 @@ namespace JALRERO.Frm.Module595ToKhai
             UltraGridBand band = e.Layout.Bands[0];
             var lam = _mapName;
             band.Columns[lam.NameProperty(p => p.PA)].ValueList = UIValueList.CreateValueList(AppEnum.EnumHelper.GetEnumListModels<AppEnum.PhuongAnD03_D05>(), AppEnum.EnumHelper.UnitShortModel_Name, AppEnum.EnumHelper.UnitShortModel_ValueString, false);
-            band.Columns[lam.NameProperty(p => p.Loai)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll(), "ma", "ten", false);
+            band.Columns[lam.NameProperty(p => p.Loai)].ValueList = UIValueList.CreateValueList(FX.Core.IoC.Resolve<IdmLoaiService>().GetAll().Where(l => l.ma == "01" || l.ma == "10" || l.ma == "05" || l.ma == "42").ToList(), "ma", "ten", false);
             band.Columns[lam.NameProperty(p => p.CCNS)].ValueList = UIValueList.CreateValueList(chi_co_nam_sinh.GetEnums().ToList(), "value", "name", false);
         }
 

@@ -488,6 +488,33 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(1, errors);
             Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
         }
+        /// <summary>D05-TS: the form offers the four kinds of participant only (not D02-TS's sections), and a row given "Hộ gia đình" is saved with that kind.</summary>
+        [Fact]
+        public void D05_KindList_OffersTheFourKinds_AndAHouseholdRowKeepsItsKind()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D05_TS", null))
+            {
+                dot = chon.LayDotKeKhai(6, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD05"));
+                UcBase595 d05 = host.ToKhaiDangChon;
+                d05.GetBindingSource.Add(new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "06/2026" });
+                d05.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                var loai = d05.UgDanhSach.Rows[0].Cells["Loai"];
+                var kinds = ((global::Infragistics.Win.ValueList)loai.Column.ValueList).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().ToList();
+                Assert.Equal(new[] { "01", "05", "10", "42" }, kinds.Select(i => (string)i.DataValue).OrderBy(m => m));
+
+                loai.Value = kinds.Single(i => i.DisplayText == "Hộ gia đình").DataValue;
+                SaveAll(host);
+            }
+
+            Assert.Equal(5, ReopenedRows<D05TS_LaoDong_595_Model>(dot, "tkD05").Single().Loai);
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
