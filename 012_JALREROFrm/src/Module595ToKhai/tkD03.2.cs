@@ -143,7 +143,7 @@ namespace JALRERO.Frm.Module595ToKhai
                             boLoc.value = ultraRow.Cells[this._mapName.NameProperty(t => t.Loai)].Value.ToString();
                             boLoc.dmLoai = IoC.Resolve<IdmLoaiService>().GetAll().FirstOrDefault(boLoc.KhopLoai);
                             List<dmPhuongAnDRAROLOR> dsPhuongAn = IoC.Resolve<IdmPhuongAnDRAROLORService>().GetAll().Where(boLoc.KhopPhuongAn).ToList();
-                            ultraRow.Cells[this._mapName.NameProperty(t => t.PA)].ValueList = UIValueList.CreateValueList(dsPhuongAn, "Ten", "Ma", false);
+                            ultraRow.Cells[this._mapName.NameProperty(t => t.PA)].ValueList = UIValueList.CreateValueList(dsPhuongAn, "ma", "ten", false);
                         }
                     }
                 }

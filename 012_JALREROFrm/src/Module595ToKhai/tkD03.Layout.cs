@@ -175,7 +175,7 @@ namespace JALRERO.Frm.Module595ToKhai
 
             public bool KhopLoai(dmLoai loai)
             {
-                return loai.ma == value;
+                return loai.ma == value.PadLeft(2, '0');
             }
 
             public bool KhopPhuongAn(dmPhuongAnDRAROLOR phuongAn)
