@@ -428,6 +428,34 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(new[] { "GD", "GH", "KL", "OF", "TS" }, plans.ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Select(i => (string)i.DataValue).OrderBy(m => m));
             }
         }
+        /// <summary>D03-TS: a row whose kind is picked ("Người lao động", "Học sinh, sinh viên") is offered the plans its kind allows (neither kind narrows them).</summary>
+        [Fact]
+        public void D03_KindPicked_OffersTheRowThePlansOfItsKind()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D03_TS", null))
+            {
+                dot = chon.LayDotKeKhai(6, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkD03"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                d03.GetBindingSource.Add(new D03TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" });
+                d03.GetBindingSource.Add(new D03TS_LaoDong_595_Model { HoTen = "Trần Thị Bình" });
+                d03.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                string[] kinds = { "Người lao động", "Học sinh, sinh viên" };
+                for (int r = 0; r < 2; r++)
+                {
+                    var loai = d03.UgDanhSach.Rows[r].Cells["Loai"];
+                    loai.Value = ((global::Infragistics.Win.ValueList)loai.Column.ValueList).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Single(i => i.DisplayText == kinds[r]).DataValue;
+                    var plans = (global::Infragistics.Win.ValueList)d03.UgDanhSach.Rows[r].Cells["PA"].ValueList;
+                    Assert.Equal(new[] { "DC", "GH", "TM" }, plans.ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().Select(i => (string)i.DataValue).OrderBy(m => m));
+                }
+            }
+        }
         /// <summary>D02-TS: a name typed into the grid's new-entry row (*) and Enter pressed adds that one row, kept by the save.</summary>
         [Fact]
         public void D02_NameTypedIntoTheNewEntryRow_Enter_AddsOneRow()
