@@ -569,15 +569,15 @@ namespace Infragistics.Win.UltraWinGrid
             var root = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
             var childBand = root?.ChildBandList.FirstOrDefault();
             bool show = ShowsDetail && childBand != null && DisplayLayout.ViewStyle == ViewStyle.MultiBand;
-            UpdateDetail(ref Detail, ref detailSplitter, show ? childBand : null, Math.Max(80, Height * 2 / 5), () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
+            UpdateDetail(ref Detail, ref detailSplitter, show ? childBand : null, () => detailParent == null || detailParent.Band != DisplayLayout.Bands[0] ? null : detailParent.ChildBands[0].Rows);
             // a list of texts (the export screen's validation errors of a form) is no band of rows to show
             var grandChild = show ? childBand.ChildBandList.FirstOrDefault() : null;
             if (grandChild != null && ItemType(grandChild.ChildProperty.PropertyType) == typeof(string)) grandChild = null;
-            UpdateDetail(ref SubDetail, ref subDetailSplitter, grandChild, Height / 4,
+            UpdateDetail(ref SubDetail, ref subDetailSplitter, grandChild,
                 () => subDetailParent == null || subDetailParent.Band != Detail.Band || subDetailParent.ParentRow != detailParent ? null : subDetailParent.ChildBands[0].Rows);
         }
 
-        private void UpdateDetail(ref BandView detail, ref Splitter splitter, UltraGridBand childBand, int height, Func<RowsCollection> source)
+        private void UpdateDetail(ref BandView detail, ref Splitter splitter, UltraGridBand childBand, Func<RowsCollection> source)
         {
             bool show = childBand != null;
             if (show && (detail == null || detail.Band != childBand))
@@ -586,10 +586,11 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     detail = new BandView(this, source);
                     splitter = new Splitter { Dock = DockStyle.Bottom, Height = 4 };
+                    splitter.SplitterMoved += (s, e) => ((Splitter)s).Tag = s;
                     detail.View.Dock = DockStyle.Bottom;
-                    detail.View.Height = height;
                     Controls.Add(splitter);
                     Controls.Add(detail.View);
+                    SizeDetails();
                 }
                 detail.Band = childBand;
                 detail.LayoutDirty = true;
@@ -600,6 +601,22 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         private Splitter detailSplitter, subDetailSplitter;
+
+        /// <summary>
+        /// The first detail view takes 2/5 of the grid's height (at least 80 pixels), the second a quarter, leaving band 0's view
+        /// 80 pixels; again as the grid is sized (they are made while it is still small), but not a view whose splitter the user dragged.
+        /// </summary>
+        private void SizeDetails()
+        {
+            if (Detail != null && detailSplitter.Tag == null) Detail.View.Height = Math.Max(80, Height * 2 / 5);
+            if (SubDetail != null && subDetailSplitter.Tag == null) SubDetail.View.Height = Math.Max(0, Math.Min(Height / 4, Height - Detail.View.Height - 88));
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            SizeDetails();
+        }
 
         /// <summary>The detail view follows the active row of band 0, the second detail view the active row of the detail's band.</summary>
         private void DetailFollows(UltraGridRow row)

@@ -206,6 +206,27 @@ namespace Security.Tests.Personnel
             Assert.Equal(new[] { "Nguyễn Văn An" }, Names(Field<UltraGrid>("ultraGrid1")));
         }
 
+        /// <summary>An employee's household of two, clicked in the shown grid: the members view below shows both rows.</summary>
+        [Fact]
+        public void HouseholdClicked_ShowsBothMembersBelow()
+        {
+            nsLaoDong an = Seed("Nguyễn Văn An");
+            var phuLuc = new TK1TS_PhuLuc_595_Model { Hoten_Chuho = "Nguyễn Văn Nam" };
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Nguyễn Văn Nam", NgaySinh = "01/01/1960", GioiTinh = 1 });
+            phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", GioiTinh = 1 });
+            var model = new NsLaoDongModel { ToChucID = Unit };
+            model.ListTK1TS_PhuLuc_595.Add(phuLuc);
+            new JALRERO.Service595.Model.NsLaoDongModel_Service().SavePhuLuc(model, an.ID, new List<Guid>());
+            _host.Size = new System.Drawing.Size(1000, 700);
+
+            UltraGrid grid = Show();
+            grid.ActiveRow = grid.Rows[0];
+            grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+            Application.DoEvents();
+            DataGridView members = grid.Controls.OfType<DataGridView>().Last();
+            Assert.InRange(members.DisplayedRowCount(false), 2, 3);
+        }
+
         [Fact]
         public void EmployeesMarkedAsLeft_LeaveTheActiveList()
         {
