@@ -234,7 +234,8 @@ namespace Infragistics.Win.UltraWinGrid
                 View.CellValueNeeded += (s, e) =>
                 {
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
-                    if (cell != null) e.Value = cell.Row.GetValue(cell.Column);
+                    // a list cell hands the view its text: Mono's view parses a typed text with the converter of the value it holds
+                    if (cell != null) e.Value = cell.ValueListResolved != null ? grid.FormatCell(cell, cell.Row.GetValue(cell.Column)) : cell.Row.GetValue(cell.Column);
                 };
                 View.CellValuePushed += (s, e) =>
                 {
@@ -259,7 +260,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if ((cell.ValueListResolved != null || (!string.IsNullOrEmpty(cell.Column.MaskInput) && string.IsNullOrEmpty(cell.Column.Format)))
                         && !(View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
                     {
-                        e.Value = grid.FormatCell(cell, e.Value);
+                        e.Value = grid.FormatCell(cell, cell.Row.GetValue(cell.Column));
                         e.FormattingApplied = true;
                     }
                     var band = cell.Band;

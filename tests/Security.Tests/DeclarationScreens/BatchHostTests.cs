@@ -488,6 +488,30 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(1, errors);
             Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
         }
+        /// <summary>D02-TS: a section's name typed over a row's section changes it, and the row is saved in that section.</summary>
+        [Fact]
+        public void D02_SectionNameTypedOverASection_ChangesIt()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(4, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                UcBase595 d02 = AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", Loai = 1 });
+                DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
+                view.CurrentCell = view[view.Columns["Loai"].Index, 0];
+                view.BeginEdit(true);
+                view.EditingControl.Text = "Giảm lao động";
+                view.EndEdit();
+                SaveAll(host);
+            }
+
+            Assert.Equal(3, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().Loai);
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
