@@ -143,7 +143,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void ExpandAll(bool recursive)
         {
-            foreach (UltraGridRow r in InnerList) { r.Expanded = true; if (recursive) r.ExpandAll(); }
+            foreach (UltraGridRow r in InnerList.Cast<UltraGridRow>().ToList()) { r.Expanded = true; if (recursive) r.ExpandAll(); }
         }
 
         public void CollapseAll(bool recursive)
