@@ -104,6 +104,49 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>
+        /// D02-TK1-TS (Hà Nội) "Xét duyệt": a row without its number is marked and gets an appendix; the number typed in, the
+        /// next review fills the appendix's member from the row and marks it to check, without an error, and the one after passes.
+        /// </summary>
+        [Fact]
+        public void D02TK1_HN_Review_FillsTheAddedAppendix_ThenPasses()
+        {
+            // the place look-ups that fill a row's lists come from the reference lists the program's start opens
+            NHibernateSessionManager.Instance.Reset();
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(_db);
+            var shown = new List<string>();
+            var form = new Form();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList().ForEach(box =>
+            {
+                shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Controls.OfType<Button>().First().PerformClick();
+            });
+            try
+            {
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D02_TK1_TS_HN", 9);
+                Assert.True(host.ThemToKhai("tkD02TK1_HN"));
+                host.ToKhaiDangChon.GetBindingSource.Add(new D02TS_LaoDong_595_HN_Model { HoTen = "Nguyễn Văn An", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1, Matinh_KS = "01", Mahuyen_KS = "001", Maxa_KS = "00001" });
+                var link = Field<LinkLabel>(host, "linkLabelDieuChinh");
+                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                review();
+                host.ToKhaiDangChon.UgDanhSach.Rows[0].Cells["MasoJALRERO"].Value = "0100000001";
+                review();
+                review();
+            }
+            finally
+            {
+                answer.Dispose();
+                form.Close();
+                form.Dispose();
+            }
+            string invalid = "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.";
+            Assert.Equal(new[] { invalid, invalid, "Dữ liệu tờ khai hợp lệ." }, shown);
+        }
+
         /// <summary>The other Hà Nội forms open in their procedure's tab, each over its model.</summary>
         [Theory]
         [InlineData("D02_TK1_TS_HN", "tkD02TK1_HN", "D02TS_TK1TS_Model_595_HNService")]
