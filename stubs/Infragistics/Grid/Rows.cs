@@ -125,19 +125,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>Rows of this collection and of their descendants, of one band (or of all bands when band is null).</summary>
         public RowEnumerator GetRowEnumerator(GridRowType rowType, UltraGridBand band, UltraGridBand lowestLevelBand)
-        {
-            var result = new List<UltraGridRow>();
-            if (rowType == GridRowType.DataRow) Collect(this, band, lowestLevelBand, result);
-            return new RowEnumerator(result);
-        }
+            => new RowEnumerator(rowType == GridRowType.DataRow ? Collect(this, band, lowestLevelBand) : new List<UltraGridRow>());
 
-        private static void Collect(RowsCollection rows, UltraGridBand band, UltraGridBand lowest, List<UltraGridRow> result)
+        /// <summary>Walked as it is read: a row's child rows are read after the row is handed out, so rows it was given then are met.</summary>
+        private static IEnumerable<UltraGridRow> Collect(RowsCollection rows, UltraGridBand band, UltraGridBand lowest)
         {
             foreach (UltraGridRow row in rows.InnerList.Cast<UltraGridRow>().ToList())
             {
-                if (band == null || row.Band == band) result.Add(row);
+                if (band == null || row.Band == band) yield return row;
                 if (lowest != null && row.Band == lowest) continue;
-                foreach (UltraGridChildBand child in row.ChildBands) Collect(child.Rows, band, lowest, result);
+                foreach (UltraGridChildBand child in row.ChildBands)
+                    foreach (UltraGridRow r in Collect(child.Rows, band, lowest)) yield return r;
             }
         }
 
@@ -167,13 +165,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class RowEnumerator : IEnumerable<UltraGridRow>, IEnumerator<UltraGridRow>
     {
-        private readonly List<UltraGridRow> rows;
-        private int position = -1;
-        internal RowEnumerator(List<UltraGridRow> rows) { this.rows = rows; }
-        public UltraGridRow Current => rows[position];
+        private readonly IEnumerable<UltraGridRow> rows;
+        private IEnumerator<UltraGridRow> walk;
+        internal RowEnumerator(IEnumerable<UltraGridRow> rows) { this.rows = rows; Reset(); }
+        public UltraGridRow Current => walk.Current;
         object IEnumerator.Current => Current;
-        public bool MoveNext() => ++position < rows.Count;
-        public void Reset() => position = -1;
+        public bool MoveNext() => walk.MoveNext();
+        public void Reset() => walk = rows.GetEnumerator();
         public void Dispose() { }
         public IEnumerator<UltraGridRow> GetEnumerator() => rows.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -105,11 +105,11 @@ namespace Security.Tests.Declarations
         }
 
         /// <summary>
-        /// D02-TK1-TS (Hà Nội) "Xét duyệt": a row without its number is marked and gets an appendix; the number typed in, the
-        /// next review fills the appendix's member from the row and marks it to check, without an error, and the one after passes.
+        /// D02-TK1-TS (Hà Nội) "Xét duyệt": a row without its number is marked and gets an appendix, which the same review fills
+        /// with the row's member; the number typed in, the next review passes without an error box.
         /// </summary>
         [Fact]
-        public void D02TK1_HN_Review_FillsTheAddedAppendix_ThenPasses()
+        public void D02TK1_HN_Review_FillsTheAddedAppendix_TheNextPasses()
         {
             // the place look-ups that fill a row's lists come from the reference lists the program's start opens
             NHibernateSessionManager.Instance.Reset();
@@ -135,7 +135,6 @@ namespace Security.Tests.Declarations
                 review();
                 host.ToKhaiDangChon.UgDanhSach.Rows[0].Cells["MasoJALRERO"].Value = "0100000001";
                 review();
-                review();
             }
             finally
             {
@@ -144,7 +143,7 @@ namespace Security.Tests.Declarations
                 form.Dispose();
             }
             string invalid = "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.";
-            Assert.Equal(new[] { invalid, invalid, "Dữ liệu tờ khai hợp lệ." }, shown);
+            Assert.Equal(new[] { invalid, "Dữ liệu tờ khai hợp lệ." }, shown);
         }
 
         /// <summary>The other Hà Nội forms open in their procedure's tab, each over its model.</summary>
