@@ -101,14 +101,17 @@ namespace Security.Tests.DeclarationScreens
         }
 
         /// <summary>The host's D02-TS tab, added as the user adds it, its grid showing <paramref name="rows"/>.</summary>
-        private static UcBase595 AddD02Tab(UcDanhSachToKhai595 host, params D02TS_LaoDong_595_Model[] rows)
+        private static UcBase595 AddD02Tab(UcDanhSachToKhai595 host, params D02TS_LaoDong_595_Model[] rows) => AddTab(host, "tkD02", rows);
+
+        /// <summary>The host's tab of a form, added as the user adds it, its grid showing <paramref name="rows"/>.</summary>
+        private static UcBase595 AddTab(UcDanhSachToKhai595 host, string toKhai, params object[] rows)
         {
-            Assert.True(host.ThemToKhai("tkD02"));
-            UcBase595 d02 = host.ToKhaiDangChon;
-            foreach (D02TS_LaoDong_595_Model row in rows)
-                d02.GetBindingSource.Add(row);
-            d02.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
-            return d02;
+            Assert.True(host.ThemToKhai(toKhai));
+            UcBase595 tab = host.ToKhaiDangChon;
+            foreach (object row in rows)
+                tab.GetBindingSource.Add(row);
+            tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+            return tab;
         }
 
         /// <summary>The host's "save all tabs" button.</summary>
@@ -440,12 +443,7 @@ namespace Security.Tests.DeclarationScreens
             using (var form = new Form())
             {
                 form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkD03"));
-                UcBase595 d03 = host.ToKhaiDangChon;
-                d03.GetBindingSource.Add(new D03TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" });
-                d03.GetBindingSource.Add(new D03TS_LaoDong_595_Model { HoTen = "Trần Thị Bình" });
-                d03.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                UcBase595 d03 = AddTab(OpenHost(form, dot), "tkD03", new D03TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An" }, new D03TS_LaoDong_595_Model { HoTen = "Trần Thị Bình" });
                 string[] kinds = { "Người lao động", "Học sinh, sinh viên" };
                 for (int r = 0; r < 2; r++)
                 {
@@ -529,10 +527,7 @@ namespace Security.Tests.DeclarationScreens
             {
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkD05"));
-                UcBase595 d05 = host.ToKhaiDangChon;
-                d05.GetBindingSource.Add(new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "06/2026" });
-                d05.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                UcBase595 d05 = AddTab(host, "tkD05", new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "06/2026" });
                 var loai = d05.UgDanhSach.Rows[0].Cells["Loai"];
                 var kinds = ((global::Infragistics.Win.ValueList)loai.Column.ValueList).ValueListItems.Cast<global::Infragistics.Win.ValueListItem>().ToList();
                 Assert.Equal(new[] { "01", "05", "10", "42" }, kinds.Select(i => (string)i.DataValue).OrderBy(m => m));
