@@ -72,10 +72,6 @@ namespace Security.Tests.DeclarationScreens
             }
         }
 
-        /// <summary>
-        /// The batch opened again with the data read afresh (the session closed): the rows of its first tab, or of the tab of
-        /// <paramref name="form"/> added as the user adds it.
-        /// </summary>
         /// <summary>The picker, once it is open: double-click the employee found, then "Đồng ý".</summary>
         private static void PickTheFoundEmployee(Timer pick)
         {
@@ -88,6 +84,10 @@ namespace Security.Tests.DeclarationScreens
             ((Button)typeof(JALRERO.Frm.ModuleToKhai595.frmChonNhanSu595).GetField("button8", flags).GetValue(picker)).PerformClick();
         }
 
+        /// <summary>
+        /// The batch opened again with the data read afresh (the session closed): the rows of its first tab, or of the tab of
+        /// <paramref name="form"/> added as the user adds it.
+        /// </summary>
         private static List<T> ReopenedRows<T>(tkDotKeKhai dot, string form = null)
         {
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
