@@ -234,8 +234,10 @@ namespace Infragistics.Win.UltraWinGrid
                 View.CellValueNeeded += (s, e) =>
                 {
                     var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                    if (cell == null) return;
+                    object value = cell.Row.GetValue(cell.Column);
                     // a list cell hands the view its text: Mono's view parses a typed text with the converter of the value it holds
-                    if (cell != null) e.Value = cell.ValueListResolved != null ? grid.FormatCell(cell, cell.Row.GetValue(cell.Column)) : cell.Row.GetValue(cell.Column);
+                    e.Value = cell.ValueListResolved != null ? grid.FormatCell(cell, value) : value;
                 };
                 View.CellValuePushed += (s, e) =>
                 {
