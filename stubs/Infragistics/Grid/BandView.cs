@@ -192,7 +192,7 @@ namespace Infragistics.Win.UltraWinGrid
                 else if (c.Style == ColumnStyle.URL) v = new DataGridViewLinkColumn();
                 else if (c.Style == ColumnStyle.CheckBox || (type == typeof(bool) && c.ValueList == null && c.Style == ColumnStyle.Default))
                     v = new DataGridViewCheckBoxColumn { ThreeState = c.DataType != typeof(bool) && type == typeof(bool) };
-                else v = new DataGridViewTextBoxColumn();
+                else v = new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
                 v.Name = c.Key;
                 v.Tag = c;
                 v.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -201,6 +201,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
 
+            /// <summary>A text cell whose emptied text is null on a nullable column (Mono's view parses it with the converter of the number it held, which throws).</summary>
+            private sealed class TextCell : DataGridViewTextBoxCell
+            {
+                public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter) =>
+                    formattedValue is string text && text.Length == 0 && OwningColumn?.Tag is UltraGridColumn c && System.Nullable.GetUnderlyingType(c.DataType) != null
+                        ? null : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
 
             /// <summary>The header element of a shown column (under an element for its column), after the creation filter ran on it.</summary>
             internal HeaderUIElement HeaderElement(UIElement parent, int columnIndex)

@@ -562,6 +562,39 @@ namespace Security.Tests.DeclarationScreens
 
             Assert.Equal(3, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().Loai);
         }
+        /// <summary>D05-TS: the amount emptied by the user is empty with no error; a number typed back is kept by the save.</summary>
+        [Fact]
+        public void D05_AmountEmptied_IsEmpty_AndANumberTypedBackIsKept()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D05_TS", null))
+            {
+                dot = chon.LayDotKeKhai(7, 2026);
+            }
+            int errors = 0;
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                UcBase595 d05 = AddTab(host, "tkD05", new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "07/2026" });
+                d05.UgDanhSach.Error += (s, e) => errors++;
+                DataGridView view = d05.UgDanhSach.Controls.OfType<DataGridView>().First();
+                void Type(string text)
+                {
+                    view.CurrentCell = view[view.Columns["MucTien"].Index, 0];
+                    view.BeginEdit(true);
+                    view.EditingControl.Text = text;
+                    view.EndEdit();
+                }
+                Type("");
+                Assert.Null(d05.UgDanhSach.Rows[0].Cells["MucTien"].Value);
+                Type("1700000");
+                SaveAll(host);
+            }
+
+            Assert.Equal(0, errors);
+            Assert.Equal(1700000, ReopenedRows<D05TS_LaoDong_595_Model>(dot, "tkD05").Single().MucTien);
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
