@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Infragistics.Shared;
 
@@ -65,11 +66,16 @@ namespace Infragistics.Win
             foreach (ValueListItem i in InnerList) yield return i;
         }
 
-        /// <summary>The first item whose data value equals the value (numbers compared by value).</summary>
+        /// <summary>
+        /// The first item whose data value equals the value (numbers compared by value); else the first whose text code
+        /// denotes the number value, or whose number the text value denotes ("05" for 5).
+        /// </summary>
         internal int IndexOfValue(object dataValue)
         {
             for (int i = 0; i < Count; i++)
                 if (SameValue(this[i].DataValue, dataValue)) return i;
+            for (int i = 0; i < Count; i++)
+                if (SameNumber(this[i].DataValue, dataValue) || SameNumber(dataValue, this[i].DataValue)) return i;
             return -1;
         }
 
@@ -90,6 +96,15 @@ namespace Infragistics.Win
                 try { return Convert.ToDecimal(a) == Convert.ToDecimal(b); } catch (Exception) { return false; }
             }
             return string.Equals(a.ToString(), b.ToString(), StringComparison.Ordinal);
+        }
+
+        /// <summary>Whether the text code denotes the number ("05" and 5).</summary>
+        private static bool SameNumber(object code, object number)
+        {
+            TypeCode type = Convert.GetTypeCode(number);
+            double n;
+            return code is string && type >= TypeCode.SByte && type <= TypeCode.Decimal
+                && double.TryParse((string)code, NumberStyles.Float, CultureInfo.InvariantCulture, out n) && n == Convert.ToDouble(number);
         }
 
         private void Renumber() { for (int i = 0; i < Count; i++) this[i].Index = i; }

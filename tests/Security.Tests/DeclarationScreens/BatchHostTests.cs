@@ -514,7 +514,7 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(1, errors);
             Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
         }
-        /// <summary>D05-TS: the form offers the four kinds of participant only (not D02-TS's sections), and a row given "Hộ gia đình" is saved with that kind.</summary>
+        /// <summary>D05-TS: the form offers the four kinds of participant only (not D02-TS's sections), and a row given "Hộ gia đình" shows it and is saved with that kind.</summary>
         [Fact]
         public void D05_KindList_OffersTheFourKinds_AndAHouseholdRowKeepsItsKind()
         {
@@ -533,6 +533,7 @@ namespace Security.Tests.DeclarationScreens
                 Assert.Equal(new[] { "01", "05", "10", "42" }, kinds.Select(i => (string)i.DataValue).OrderBy(m => m));
 
                 loai.Value = kinds.Single(i => i.DisplayText == "Hộ gia đình").DataValue;
+                Assert.Equal("Hộ gia đình", loai.Text);
                 SaveAll(host);
             }
 
