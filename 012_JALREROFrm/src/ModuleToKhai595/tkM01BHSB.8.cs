@@ -105,8 +105,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField3
             // 
             this.txtField3.Location = new System.Drawing.Point(397, 10);
-            this.txtField3.Name = "txtField3";
-            this.txtField3.ReadOnly = true;
+            this.txtField3.Name = "SoTaiKhoan";
             this.txtField3.Size = new System.Drawing.Size(159, 21);
             this.txtField3.TabIndex = 88;
             // 
@@ -127,7 +126,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField1
             // 
             this.txtField1.Location = new System.Drawing.Point(106, 10);
-            this.txtField1.Name = "txtField1";
+            this.txtField1.Name = "MaDonVi";
             this.txtField1.ReadOnly = true;
             this.txtField1.Size = new System.Drawing.Size(159, 21);
             this.txtField1.TabIndex = 94;
@@ -149,7 +148,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField6
             // 
             this.txtField6.Location = new System.Drawing.Point(680, 10);
-            this.txtField6.Name = "txtField6";
+            this.txtField6.Name = "MoTai";
             this.txtField6.ReadOnly = true;
             this.txtField6.Size = new System.Drawing.Size(159, 21);
             this.txtField6.TabIndex = 92;
@@ -295,7 +294,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField5
             // 
             this.txtField5.Location = new System.Drawing.Point(397, 66);
-            this.txtField5.Name = "txtField5";
+            this.txtField5.Name = "ChiNhanh";
             this.txtField5.ReadOnly = true;
             this.txtField5.Size = new System.Drawing.Size(442, 21);
             this.txtField5.TabIndex = 100;
@@ -356,7 +355,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField4
             // 
             this.txtField4.Location = new System.Drawing.Point(397, 38);
-            this.txtField4.Name = "txtField4";
+            this.txtField4.Name = "ThuTruongDonVi";
             this.txtField4.ReadOnly = true;
             this.txtField4.Size = new System.Drawing.Size(159, 21);
             this.txtField4.TabIndex = 90;
@@ -364,8 +363,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             // txtField2
             // 
             this.txtField2.Location = new System.Drawing.Point(106, 38);
-            this.txtField2.Name = "txtField2";
-            this.txtField2.ReadOnly = true;
+            this.txtField2.Name = "SoDienThoai";
             this.txtField2.Size = new System.Drawing.Size(159, 21);
             this.txtField2.TabIndex = 90;
             // 

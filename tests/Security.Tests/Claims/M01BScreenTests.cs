@@ -67,6 +67,26 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void Header_TheRequiredValuesTypedPassTheReviewAndAreShownAgain()
+        {
+            tkM01BHSB screen = Open();
+            var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" });
+            rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Tran Thi Sinh", LoaiDeNghi = "1", LoaiCheDo = "2", TuNgay = "01/05/2024", DenNgay = "31/10/2024" });
+            screen.GetBindingSource.ResetBindings(false);
+            // the header boxes are named after the properties LoadInfo fills and the save reads
+            Func<tkM01BHSB, string, Control> box = (s, name) => s.Controls.Find(name, true).Single();
+            box(screen, "SoDienThoai").Text = "0241234567";
+            Assert.True(screen.ValidateData());   // the account number is still empty
+            box(screen, "SoTaiKhoan").Text = "0011223344";
+            Assert.False(screen.ValidateData());
+
+            Assert.True(screen.SaveData());
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            Assert.Equal("0011223344", box(Open(), "SoTaiKhoan").Text);
+        }
+
+        [Fact]
         public void SavedTwice_TheRowsStayAsMany()
         {
             tkM01BHSB screen = Open();
