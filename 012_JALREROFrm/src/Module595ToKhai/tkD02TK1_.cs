@@ -14,8 +14,8 @@ namespace JALRERO.Frm.Module595ToKhai
 
         public tkD02TK1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
-            InitializeComponent();
-            
+            model = new JALRERO.Interfaces595.Model.D02TS_TK1TS_Model_595_Service(dotKeKhai);
+            _model = model;
         }
 
         public override bool ValidateData()

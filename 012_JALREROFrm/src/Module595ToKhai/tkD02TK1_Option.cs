@@ -18,6 +18,8 @@ namespace JALRERO.Frm.Module595ToKhai
 
         public tkD02TK1_Option(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
+            model = new JALRERO.Interfaces595.Model.D02TS_OptionTK1TS_Model_595_Service(dotKeKhai);
+            _model = model;
         }
 
         #region[SuKien tkd02tk1_option]

@@ -22,7 +22,10 @@ namespace JALRERO.Frm.Module595ToKhai
 
         public tkD02TK1_Set(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
-            InitializeComponent();
+            model = new JALRERO.Interfaces595.Model.D02TS_SetTK1TS_Model_595_Service(dotKeKhai);
+            _model = model;
+            ugDanhSach.InitializeRow += ugDataList_InitializeRow;
+            ugDanhSach.ClickCellButton += ugDataList_ClickCellButton;
         }
 
         #endregion

@@ -347,6 +347,49 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(2, new NsLaoDongModel_Service().LayThongTinLaoDongVaPhuLuc(nhanSu.ID).ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Count);
         }
         /// <summary>
+        /// D02-TS with TK1-TS (tkD02TK1), two employees, one without her number: "Xét duyệt" flags her and gives her an appendix
+        /// with her as member; its head and phone typed, the next review passes; the save writes both TK1-TS rows, the appendix
+        /// and the member, and the reopened batch shows the appendix.
+        /// </summary>
+        [Fact]
+        public void D02TK1_Review_GivesTheRowWithoutNumberAnAppendix_TheSaveWritesTheTK1Part()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TK1_TS", null))
+            {
+                dot = chon.LayDotKeKhai(7, 2026);
+            }
+            var shown = new List<string>();
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
+                UcBase595 tab = AddTab(host, "tkD02TK1",
+                    new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000051", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                    new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", PA = "TM", NgaySinh = "03/04/1995", GioiTinh = 0 });
+                var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                review();
+                Assert.Equal("Trần Thị Bình", ((D02TS_LaoDong_595_Model)tab.UgDanhSach.Rows[1].ListObject).ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single().HoTen);
+
+                tab.UgDanhSach.ActiveRow = tab.UgDanhSach.Rows[1];
+                DataGridView[] views = tab.UgDanhSach.Controls.OfType<DataGridView>().ToArray();
+                TypeAndEnter(views[1], "Hoten_Chuho", 0, "Trần Văn Ba");
+                TypeAndEnter(views[1], "DienThoai", 0, "0900000005");
+                review();
+                SaveAll(host);
+            }
+
+            Assert.Equal(new[] { "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "Dữ liệu tờ khai hợp lệ." }, shown.Take(2));
+            Assert.DoesNotContain("CanhBaoKiemTraToKhai", shown);
+            var tk1 = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_LaoDong_595Service>().Query.ToList();
+            Assert.Equal(2, tk1.Count);
+            // the batch's appendix hangs on her TK1-TS row (a copy goes to her employee record)
+            var phuLuc = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_PhuLuc_595Service>().Query.ToList().Single(p => tk1.Any(t => t.ID == p.ID_LaoDong_595));
+            Assert.Equal("Trần Thị Bình", FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>().Query.ToList().Single(t => t.ID_PhuLuc_595 == phuLuc.ID).HoTen);
+            Assert.Equal("Trần Văn Ba", ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Trần Thị Bình").ListTK1TS_PhuLuc_595.Single().Hoten_Chuho);
+        }
+        /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
         /// </summary>
