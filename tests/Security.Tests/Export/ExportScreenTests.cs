@@ -502,6 +502,48 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>
+        /// A D02_TK1_TS batch of two employees saved as its form saves them, one without her number with her household's appendix:
+        /// the dossier sent from the screen holds, beside the D02-TS form, the TK1-TS form with both employees, the appendix and its member.
+        /// </summary>
+        [Fact]
+        public void AD02TK1Batch_SentFromTheScreen_HoldsItsTK1TSFormWithTheAppendix()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TK1_TS");
+                    // the TK1-TS model joins its schema's path to the base folder, which in this domain ends in no separator
+                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    var d02 = new D02TS_TK1TS_Model_595_Service(dot);
+                    var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Bình", NgaySinh = "03/04/1995", GioiTinh = 0 }
+                    });
+                    rows.ForEach(r => r.PA = "TM");
+                    var phuLuc = new TK1TS_PhuLuc_595_Model { Hoten_Chuho = "Trần Văn Ba", DienThoai = "0900000005" };
+                    phuLuc.ListThanhVien_595.Add(new TK1TS_ThanhVien_595_Model { HoTen = "Trần Thị Bình", NgaySinh = "03/04/1995", GioiTinh = 0 });
+                    rows[1].ListTK1TS_PhuLuc_595.Add(phuLuc);
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
+
+                    HoSoModel hoSo;
+                    List<string> shown = SendFromScreen(dot, out hoSo);
+
+                    Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
+                    var files = System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned).Descendants("FileToKhai").ToList();
+                    Assert.Contains(files, f => (string)f.Element("MaToKhai") == "D02-TS-TK1");
+                    var tk1 = System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(
+                        (string)files.Single(f => (string)f.Element("MaToKhai") == "TK1-TS").Element("NoiDungFile"))).TrimStart('\uFEFF'));
+                    Assert.Equal(2, tk1.Descendants("LaoDong").Count());
+                    Assert.Equal("Trần Văn Ba", (string)tk1.Descendants("PhuLuc").Single().Element("Hoten_Chuho"));
+                    Assert.Equal("Trần Thị Bình", (string)tk1.Descendants("ThanhVien").Single().Element("HoTen"));
+                }
+            });
+        }
+
         [Fact]
         public void FromTheMainWindow_TheProceduresWithBatchesAreListed_AndATickedOneShowsItsDossierOfTheMonth()
         {
