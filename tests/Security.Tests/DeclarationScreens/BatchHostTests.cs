@@ -276,6 +276,14 @@ namespace Security.Tests.DeclarationScreens
             Message enter = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
             view.EditingControl.PreProcessMessage(ref enter);
         }
+        /// <summary>Types <paramref name="text"/> into a cell of <paramref name="view"/> and ends the edit, as leaving the cell commits it.</summary>
+        private static void TypeAndEndEdit(DataGridView view, string column, int row, string text)
+        {
+            view.CurrentCell = view[view.Columns[column].Index, row];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+            view.EndEdit();
+        }
         /// <summary>
         /// TK1-TS: a household head and a phone typed into the lower grid's new-entry row (*), the employee's row active, become
         /// that row's appendix; a member (name, birth date, relation by its name) typed into the new-entry row of the grid below,
@@ -545,10 +553,7 @@ namespace Security.Tests.DeclarationScreens
                 UcBase595 d02 = AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", TienLuong = 5000000 });
                 d02.UgDanhSach.Error += (s, e) => errors++;
                 DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
-                view.CurrentCell = view[view.Columns["TienLuong"].Index, 0];
-                view.BeginEdit(true);
-                view.EditingControl.Text = "abc";
-                view.EndEdit();
+                TypeAndEndEdit(view, "TienLuong", 0, "abc");
 
                 Assert.False(view.IsCurrentCellInEditMode);
                 SaveAll(host);
@@ -597,10 +602,7 @@ namespace Security.Tests.DeclarationScreens
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
                 UcBase595 d02 = AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", Loai = 1 });
                 DataGridView view = d02.UgDanhSach.Controls.OfType<DataGridView>().First();
-                view.CurrentCell = view[view.Columns["Loai"].Index, 0];
-                view.BeginEdit(true);
-                view.EditingControl.Text = "Giảm lao động";
-                view.EndEdit();
+                TypeAndEndEdit(view, "Loai", 0, "Giảm lao động");
                 SaveAll(host);
             }
 
@@ -623,16 +625,9 @@ namespace Security.Tests.DeclarationScreens
                 UcBase595 d05 = AddTab(host, "tkD05", new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", MucTien = 1500000, TuThang = "07/2026" });
                 d05.UgDanhSach.Error += (s, e) => errors++;
                 DataGridView view = d05.UgDanhSach.Controls.OfType<DataGridView>().First();
-                void Type(string text)
-                {
-                    view.CurrentCell = view[view.Columns["MucTien"].Index, 0];
-                    view.BeginEdit(true);
-                    view.EditingControl.Text = text;
-                    view.EndEdit();
-                }
-                Type("");
+                TypeAndEndEdit(view, "MucTien", 0, "");
                 Assert.Null(d05.UgDanhSach.Rows[0].Cells["MucTien"].Value);
-                Type("1700000");
+                TypeAndEndEdit(view, "MucTien", 0, "1700000");
                 SaveAll(host);
             }
 
