@@ -59,14 +59,14 @@ namespace JALRERO.Frm.ModuleToKhai595
                 var listTinh = ((IdmTinhService)IoC.Resolve<IdmTinhService>()).GetAll();
                 LkY9BoTSxM.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.GioiTinh>(0);
                 rv4lwfsti4.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.CachTinhLuong>(0);
-                UICombo.SetDataSource(cML9petyfL, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "Id", "Ten");
-                UICombo.SetDataSource(Rux9C1pr53, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "Id", "Ten");
-                UICombo.SetDataSource(EdJl52f1Kd, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "Id", "Ten");
-                UICombo.SetDataSource(l3I9gKTFq3, ((IdmLoaiGiayToService)IoC.Resolve<IdmLoaiGiayToService>()).GetAll(), "Id", "Ten");
-                UICombo.SetDataSource(Ddc9Y3rEHF, listTinh, "Id", "Ten");
-                UICombo.SetDataSource(p519UuQq5a, listTinh, "Id", "Ten");
-                UICombo.SetDataSource(sNK9lOh1mH, listTinh, "Id", "Ten");
-                UICombo.SetDataSource(vkyltadu7N, listTinh, "Id", "Ten");
+                UICombo.SetDataSource(cML9petyfL, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(Rux9C1pr53, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(EdJl52f1Kd, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(l3I9gKTFq3, ((IdmLoaiGiayToService)IoC.Resolve<IdmLoaiGiayToService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(Ddc9Y3rEHF, listTinh, "ma", "ten");
+                UICombo.SetDataSource(p519UuQq5a, listTinh, "ma", "ten");
+                UICombo.SetDataSource(sNK9lOh1mH, listTinh, "ma", "ten");
+                UICombo.SetDataSource(vkyltadu7N, listTinh, "ma", "ten");
             }
             catch (Exception ex)
             {
@@ -96,6 +96,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     Q649j5ApiV.Value = null;
                     Q649j5ApiV.Value = data.Mahuyen_KS;
                     q749mMeaca.Value = data.Maxa_KS;
+                    Rux9C1pr53.Value = data.DanToc;
                 }
                 catch (Exception ex)
                 {
@@ -185,7 +186,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 return isValidated;
             }
 
-            if (!Convert.ToBoolean(WGY9sLKklm().DienPhuLuc))
+            if (!chkDienPhuLuc.Checked)
             {
                 return isValidated;
             }

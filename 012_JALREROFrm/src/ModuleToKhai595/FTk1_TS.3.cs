@@ -34,8 +34,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             UIGrid.GetValuesListEnum<GioiTinh>(band0, Rhf9PUuJY1.NameProperty(item => item.GioiTinh));
             UIGrid.GetValuesListEnum<ECCNS>(band0, Rhf9PUuJY1.NameProperty(item => item.CCNS));
             UIGrid.GetValuesListEnum<NguoiThamGia>(band0, Rhf9PUuJY1.NameProperty(item => item.NguoiThamGia));
-            UIGrid.GetValuesList<dmQuanHe>(band0, Rhf9PUuJY1.NameProperty(item => item.MoiQuanHe), IoC.Resolve<IdmQuanHeService>().GetAll(), "DisplayText", "Value");
-            UIGrid.GetValuesList<dmTinh>(band0, Rhf9PUuJY1.NameProperty(item => item.Matinh_KS), IoC.Resolve<IdmTinhService>().GetAll(), "DisplayText", "Value");
+            UIGrid.GetValuesList<dmQuanHe>(band0, Rhf9PUuJY1.NameProperty(item => item.MoiQuanHe), IoC.Resolve<IdmQuanHeService>().GetAll(), "ma", "ten");
+            UIGrid.GetValuesList<dmTinh>(band0, Rhf9PUuJY1.NameProperty(item => item.Matinh_KS), IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
             e.Layout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
         }
 

@@ -110,9 +110,11 @@ namespace JALRERO.Frm.ModuleToKhai595
             kWG9S89mmP = new UltraComboEditor { Name = "MaHuyen", Width = 150 };
             dVL9dugVZX = new UltraComboEditor { Name = "MaXa", Width = 150 };
             wra9ESQVjo = new UltraComboEditor { Name = "MaThon", Width = 150 };
+            var txtHotenChuho = new UltraTextEditor { Name = "Hoten_Chuho", Width = 150 };
+            var txtDienThoaiPhuLuc = new UltraTextEditor { Name = "DienThoai", Width = 150 };
             gvE9AplktC = new UltraTextEditor { Name = "IDPhuLuc", Visible = false };
             chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục" };
-            pnlPhuLuc.Controls.AddRange(new Control[] { sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, gvE9AplktC }); pnlChinh.Controls.Add(chkDienPhuLuc);
+            pnlPhuLuc.Controls.AddRange(new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, gvE9AplktC }); pnlChinh.Controls.Add(chkDienPhuLuc);
             Ytkl4VOydF = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             Ytkl4VOydF.InitializeRow += Ytkl4VOydF_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };

@@ -38,6 +38,56 @@ namespace Security.Tests.Declarations
         }
 
         /// <summary>
+        /// An employee of the set form (from her record: nationality VN, ethnic group 01; no birth province, no insurance number):
+        /// the dialog opens with no error box and its lists filled; the appendix ticked with no member is refused; its head and
+        /// phone typed into the appendix boxes and a member into the member grid, "Ghi" keeps her ethnic group and nationality
+        /// and writes the appendix with its head, phone and member into the row.
+        /// </summary>
+        [Fact]
+        public void Save_OfAnEmployeeWithoutNumber_KeepsHerEthnicGroup_AndWritesTheAppendixTyped()
+        {
+            var row = ((List<D02TS_LaoDong_595_Model>)new JALRERO.Interfaces595.Model.D02TS_SetTK1TS_Model_595_Service().ConvertNhanSu(new List<NsLaoDongModel>
+                { new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Bình", NgaySinh = "03/04/1995", GioiTinh = 0, QuocTich = "VN", DanToc = "01" } })).Single();
+            var shown = new List<string>();
+            using (var answer = new Timer { Interval = 200 })
+            {
+                FTk1_TS dialog = null;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Where(f => f != dialog).ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text);
+                        box.Controls.OfType<Button>().FirstOrDefault()?.PerformClick();
+                    }
+                };
+                answer.Start();
+                dialog = new FTk1_TS(row, new Dictionary<int, List<Guid>>(), () => { });
+                dialog.Show();
+                Assert.Empty(shown);
+                Assert.NotEmpty(Field<UltraComboEditor>(dialog, "Rux9C1pr53").Items);
+                Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
+                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Assert.False(row.Tk1_Save);
+
+                Control phuLuc = Field<Control>(dialog, "vQRlmYL7GT");
+                phuLuc.Controls.Find("Hoten_Chuho", true).Single().Text = "Trần Văn Ba";
+                phuLuc.Controls.Find("DienThoai", true).Single().Text = "0900000005";
+                DataGridView members = Field<Control>(dialog, "Ytkl4VOydF").Controls.OfType<DataGridView>().First();
+                members.CurrentCell = members["HoTen", 0];
+                members.BeginEdit(true);
+                members.EditingControl.Text = "Trần Thị Bình";
+                members.EndEdit();
+                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+
+                Assert.True(row.Tk1_Save);
+                Assert.Equal(new[] { "01", "VN" }, new[] { row.DanToc, row.QuocTich });
+                TK1TS_PhuLuc_595_Model saved = row.ListTK1TS_PhuLuc_595.Single();
+                Assert.Equal(new[] { "Trần Văn Ba", "0900000005", "Trần Thị Bình" }, new[] { saved.Hoten_Chuho, saved.DienThoai, saved.ListThanhVien_595.Single().HoTen });
+                dialog.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Saving the dialog writes the employee's details (the ethnic group) and an appendix into the row,
         /// marks the row's TK1 as saved and calls the caller back; deleting the TK1 clears the appendix and the mark.
         /// </summary>
@@ -59,7 +109,6 @@ namespace Security.Tests.Declarations
                 dialog = new FTk1_TS(row, deleted, () => calledBack++);
                 dialog.Show();
                 Field<UltraComboEditor>(dialog, "Rux9C1pr53").Value = "01";
-                Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
 
                 Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
 
