@@ -125,7 +125,7 @@ namespace JALRERO.Interfaces595.Model
             if (row.ListTK1TS_PhuLuc_595.Count > 0)
                 return Guid.Empty;
             else
-                return row.ID;
+                return row.IDTk1;
         }
 
         #region ImportExcel
