@@ -634,6 +634,48 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(0, errors);
             Assert.Equal(1700000, ReopenedRows<D05TS_LaoDong_595_Model>(dot, "tkD05").Single().MucTien);
         }
+        /// <summary>
+        /// D05-TS, two rows, one without insurance number: the save gives her row an appendix; its head and phone typed, three
+        /// saves pass without a warning, the batch holds one appendix with her as its one member, her own record gains no
+        /// member after the first, and the reopened batch shows the appendix.
+        /// </summary>
+        [Fact]
+        public void D05_RowWithoutNumber_ItsAppendixIsSavedOnce_AndShownOnReopening()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D05_TS", null))
+            {
+                dot = chon.LayDotKeKhai(8, 2026);
+            }
+            var thanhViens = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>();
+            var shown = new List<string>();
+            int members;
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
+                UcBase595 d05 = AddTab(host, "tkD05",
+                    new D05TS_LaoDong_595_Model { HoTen = "Đỗ Văn Dũng", MasoJALRERO = "0100000021", NgaySinh = "01/02/1990", GioiTinh = 1, MucTien = 1500000, TuThang = "08/2026" },
+                    new D05TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", NgaySinh = "03/04/1995", GioiTinh = 0, MucTien = 1500000, TuThang = "08/2026" });
+                SaveAll(host);
+                d05.UgDanhSach.ActiveRow = d05.UgDanhSach.Rows[1];
+                DataGridView[] views = d05.UgDanhSach.Controls.OfType<DataGridView>().ToArray();
+                TypeAndEnter(views[1], "Hoten_Chuho", 0, "Trần Văn Ba");
+                TypeAndEnter(views[1], "DienThoai", 0, "0900000005");
+                SaveAll(host);
+                members = thanhViens.Query.Count();
+                SaveAll(host);
+                SaveAll(host);
+            }
+
+            Assert.Single(shown, "CanhBaoKiemTraToKhai");
+            Assert.Equal(members, thanhViens.Query.Count());
+            var tk1 = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_LaoDong_595Service>().Query.ToList();
+            var phuLuc = FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_PhuLuc_595Service>().Query.ToList().Single(p => tk1.Any(t => t.ID == p.ID_LaoDong_595));
+            Assert.Equal("Trần Thị Bình", thanhViens.Query.ToList().Single(t => t.ID_PhuLuc_595 == phuLuc.ID).HoTen);
+            TK1TS_PhuLuc_595_Model reopened = ReopenedRows<D05TS_LaoDong_595_Model>(dot, "tkD05").Single(r => r.HoTen == "Trần Thị Bình").ListTK1TS_PhuLuc_595.Single();
+            Assert.Equal(new[] { "Trần Văn Ba", "0900000005", "Trần Thị Bình" }, new[] { reopened.Hoten_Chuho, reopened.DienThoai, reopened.ListThanhVien_595.Single().HoTen });
+        }
         /// <summary>D02-TS: employees picked from personnel (the grid's add button) fill an empty grid.</summary>
         [Fact]
         public void D02_EmployeesPicked_FillAnEmptyGrid()
