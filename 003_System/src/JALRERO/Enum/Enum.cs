@@ -389,8 +389,9 @@ namespace JALRERO.Enum
         isUpdated = ThanhCong,
         [Description("Thành công")]
         eUpdate = ThanhCong,
-        // A row saved as new or as a change (stored in amnd_type).
-        Add = 3,
+        // A row saved as new or as a change (stored in amnd_type; the TK1-TS form reports the new ones, 0, as the loads read them).
+        [Description("Thành công")]
+        Add = 0,
         Update = 4,
         isInserted = Add
     }
