@@ -544,6 +544,38 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>A D02_TK1_OPTION batch of two, one row ticked for TK1-TS: the dossier sent holds the TK1-TS form of the ticked employee only.</summary>
+        [Fact]
+        public void AD02TK1OptionBatch_SentFromTheScreen_HoldsTheTK1TSFormOfTheTickedEmployeeOnly()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TK1_OPTION");
+                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    var d02 = new D02TS_OptionTK1TS_Model_595_Service(dot);
+                    var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cường", MasoJALRERO = "0100000002", NgaySinh = "05/06/1992", GioiTinh = 1 }
+                    });
+                    rows.ForEach(r => r.PA = "TM");
+                    rows[0].Tk1_Save = true;
+                    string error;
+                    Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
+
+                    HoSoModel hoSo;
+                    List<string> shown = SendFromScreen(dot, out hoSo);
+
+                    Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
+                    var tk1 = System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned)
+                        .Descendants("FileToKhai").Single(f => (string)f.Element("MaToKhai") == "TK1-TS").Element("NoiDungFile"))).TrimStart('\uFEFF'));
+                    Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
+                }
+            });
+        }
+
         [Fact]
         public void FromTheMainWindow_TheProceduresWithBatchesAreListed_AndATickedOneShowsItsDossierOfTheMonth()
         {
