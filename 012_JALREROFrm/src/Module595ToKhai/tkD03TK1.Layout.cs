@@ -12,6 +12,7 @@ namespace JALRERO.Frm.Module595ToKhai
         public tkD03TK1(JALRERO.Core595.Domain.tkDotKeKhai dotKeKhai, JALRERO.Core595.Domain.tkDotKeKhai_ToKhai tkDotKeKhaiToKhai) : base(dotKeKhai, tkDotKeKhaiToKhai)
         {
             InitializeComponent();
+            ((JALRERO.Interfaces595.Model.D03TS_Model_595_Service)_model).AllowSaveTK1 = true; // this form saves the rows' TK1-TS
             ugDanhSach.AfterCellUpdate += new CellEventHandler(ugDanhSach_AfterCellUpdate);
             ugDanhSach.ClickCell += new ClickCellEventHandler(ugDanhSach_ClickCell);
         }

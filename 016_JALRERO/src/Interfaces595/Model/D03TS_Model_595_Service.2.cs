@@ -126,6 +126,7 @@ namespace JALRERO.Interfaces595.Model
 						d03TS_LaoDong_595_Model.ID = val.ID;
 						GetNsLaoDongModelByObject(d03TS_LaoDong_595_Model);
 						d03TS_LaoDong_595_Model.ThayDoiThongTinBaoHiemDaCap = val.amnd_type == 0;
+						d03TS_LaoDong_595_Model.Tk1_Save = d03TS_LaoDong_595_Model.ThayDoiThongTinBaoHiemDaCap; // the row's tick, as saved
 					}
 					if (dotKeKhai_ID.IsNullOrEmpty())
 					{
