@@ -25,7 +25,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 C70aHDttk = C70aHDttk ?? new C70aHD_ThongTinKhac_595 { ThangBaoHongSRT = 1 };
 
                 if (C70aHDttk.MaDonVi.IsNullOrEmpty())
-                    C70aHDttk.MaDonVi = model.dot_ke_khai.to_chuc_id;
+                    C70aHDttk.MaDonVi = CurrentContext.ThongTinChung.MaDonVi;
 
                 _IcfgThongTinChungService = IoC.Resolve<IcfgThongTinChungService>();
                 ttc = _IcfgThongTinChungService.GetByIdDonVi(model.dot_ke_khai.to_chuc_id);

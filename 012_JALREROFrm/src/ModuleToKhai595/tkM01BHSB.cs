@@ -141,7 +141,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 _thongTinKhac = (M01BHSB_ThongTinKhac_595)(data ?? model.LoadInfo());
                 _thongTinKhac = _thongTinKhac ?? new M01BHSB_ThongTinKhac_595();
                 if (string.IsNullOrWhiteSpace(_thongTinKhac.MaDonVi))
-                    _thongTinKhac.MaDonVi = model.dot_ke_khai.to_chuc_id;
+                    _thongTinKhac.MaDonVi = CurrentContext.ThongTinChung.MaDonVi;
                 _icfgThongTinChungService = IoC.Resolve<IcfgThongTinChungService>();
                 org = _icfgThongTinChungService.GetByIdDonVi(model.dot_ke_khai.to_chuc_id);
                 if (org != null)

@@ -31,10 +31,13 @@ namespace Security.Tests.Claims
             NHibernateSessionManager.Instance.Reset();
             Bootstrapper.InitializeDanhMuc();
             Bootstrapper.InitializeNhibernate(_db);
+            // the signed-in unit, as the login sets it: organization id DV-01 (the batch's), unit code TA0001A
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
         }
 
         public void Dispose()
         {
+            CurrentContext.Clear();
             _owner.Dispose();
             NHibernateSessionManager.Instance.Reset();
             NHibernateSessionManager.Instance.CustomConfigHandler = null;
@@ -84,6 +87,19 @@ namespace Security.Tests.Claims
             Assert.True(screen.SaveData());
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
             Assert.Equal("0011223344", box(Open(), "SoTaiKhoan").Text);
+        }
+
+        [Fact]
+        public void Header_TheUnitCodeIsTheSignedInUnitsCode_InM01BAndInTheSavedC70aHD()
+        {
+            Assert.Equal("TA0001A", Open().Controls.Find("MaDonVi", true).Single().Text);
+
+            var c70a = (tkC70aHD)Activator.CreateInstance(typeof(tkC70aHD), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
+            _owner.Controls.Add(c70a);
+            c70a.LoadForm();
+            Assert.True(c70a.SaveData());
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            Assert.Equal("TA0001A", ((JALRERO.Core595.Domain.C70aHD.C70aHD_ThongTinKhac_595)new C70aHD_Model_595_Service(_batch).LoadInfo()).MaDonVi);
         }
 
         [Fact]
