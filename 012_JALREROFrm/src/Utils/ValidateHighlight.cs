@@ -383,9 +383,11 @@ namespace JALRERO.Frm.Utils
             {
                 foreach (var e in _lstErrorProvider)
                 {
+                    e.Clear();
                     e.Dispose();
                 }
             }
+            _error?.Clear();
             _error?.Dispose();
             _ultraToolTipContextHelperForGrid?.Dispose();
         }

@@ -90,6 +90,23 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void Review_PassingAfterOneThatFlagged_LeavesNoErrorIconShown()
+        {
+            tkM01BHSB screen = Open();
+            ((List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource).Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" });
+            _owner.Show();
+            screen.GetBindingSource.ResetBindings(false);
+            // the error providers' icons are windows (ErrorWindow) beside the boxes
+            Func<int> iconsShown = () => Security.Tests.Personnel.EmployeeImportFile.Descendants(_owner).Count(c => c.GetType().Name == "ErrorWindow" && c.Visible);
+            screen.Controls.Find("SoDienThoai", true).Single().Text = "0241234567";
+            Assert.True(screen.ValidateData());   // the account number is still empty
+            Assert.NotEqual(0, iconsShown());
+            screen.Controls.Find("SoTaiKhoan", true).Single().Text = "0011223344";
+            Assert.False(screen.ValidateData());
+            Assert.Equal(0, iconsShown());
+        }
+
+        [Fact]
         public void Header_TheUnitCodeIsTheSignedInUnitsCode_InM01BAndInTheSavedC70aHD()
         {
             Assert.Equal("TA0001A", Open().Controls.Find("MaDonVi", true).Single().Text);
