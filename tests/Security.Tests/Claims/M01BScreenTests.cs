@@ -31,10 +31,13 @@ namespace Security.Tests.Claims
             NHibernateSessionManager.Instance.Reset();
             Bootstrapper.InitializeDanhMuc();
             Bootstrapper.InitializeNhibernate(_db);
+            // the signed-in unit, as the login sets it: organization id DV-01 (the batch's), unit code TA0001A
+            CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = "donvi01", IdDonVi = "DV-01", MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
         }
 
         public void Dispose()
         {
+            CurrentContext.Clear();
             _owner.Dispose();
             NHibernateSessionManager.Instance.Reset();
             NHibernateSessionManager.Instance.CustomConfigHandler = null;
@@ -84,6 +87,36 @@ namespace Security.Tests.Claims
             Assert.True(screen.SaveData());
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
             Assert.Equal("0011223344", box(Open(), "SoTaiKhoan").Text);
+        }
+
+        [Fact]
+        public void Review_PassingAfterOneThatFlagged_LeavesNoErrorIconShown()
+        {
+            tkM01BHSB screen = Open();
+            ((List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource).Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" });
+            _owner.Show();
+            screen.GetBindingSource.ResetBindings(false);
+            // the error providers' icons are windows (ErrorWindow) beside the boxes
+            Func<int> iconsShown = () => Security.Tests.Personnel.EmployeeImportFile.Descendants(_owner).Count(c => c.GetType().Name == "ErrorWindow" && c.Visible);
+            screen.Controls.Find("SoDienThoai", true).Single().Text = "0241234567";
+            Assert.True(screen.ValidateData());   // the account number is still empty
+            Assert.NotEqual(0, iconsShown());
+            screen.Controls.Find("SoTaiKhoan", true).Single().Text = "0011223344";
+            Assert.False(screen.ValidateData());
+            Assert.Equal(0, iconsShown());
+        }
+
+        [Fact]
+        public void Header_TheUnitCodeIsTheSignedInUnitsCode_InM01BAndInTheSavedC70aHD()
+        {
+            Assert.Equal("TA0001A", Open().Controls.Find("MaDonVi", true).Single().Text);
+
+            var c70a = (tkC70aHD)Activator.CreateInstance(typeof(tkC70aHD), _batch, new tkDotKeKhai_ToKhai { dot_ke_khai_id = _batch.ID });
+            _owner.Controls.Add(c70a);
+            c70a.LoadForm();
+            Assert.True(c70a.SaveData());
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, Guid>.DefaultSessionFactoryConfigPath);
+            Assert.Equal("TA0001A", ((JALRERO.Core595.Domain.C70aHD.C70aHD_ThongTinKhac_595)new C70aHD_Model_595_Service(_batch).LoadInfo()).MaDonVi);
         }
 
         [Fact]
