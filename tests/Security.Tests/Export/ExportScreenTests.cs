@@ -132,6 +132,13 @@ namespace Security.Tests.Export
             return shown;
         }
 
+        /// <summary>The form <paramref name="maToKhai"/> of the signed dossier sent, decoded from its base64 content.</summary>
+        private static System.Xml.Linq.XDocument SentForm(HoSoModel hoSo, string maToKhai)
+        {
+            return System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned)
+                .Descendants("FileToKhai").Single(f => (string)f.Element("MaToKhai") == maToKhai).Element("NoiDungFile"))).TrimStart('\uFEFF'));
+        }
+
         private static object Field(KetXuat595 screen, string name)
         {
             return typeof(KetXuat595).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
@@ -535,8 +542,7 @@ namespace Security.Tests.Export
                     Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
                     var files = System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned).Descendants("FileToKhai").ToList();
                     Assert.Contains(files, f => (string)f.Element("MaToKhai") == "D02-TS-TK1");
-                    var tk1 = System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(
-                        (string)files.Single(f => (string)f.Element("MaToKhai") == "TK1-TS").Element("NoiDungFile"))).TrimStart('\uFEFF'));
+                    var tk1 = SentForm(hoSo, "TK1-TS");
                     Assert.Equal(2, tk1.Descendants("LaoDong").Count());
                     Assert.Equal("Trần Văn Ba", (string)tk1.Descendants("PhuLuc").Single().Element("Hoten_Chuho"));
                     Assert.Equal("Trần Thị Bình", (string)tk1.Descendants("ThanhVien").Single().Element("HoTen"));
@@ -569,8 +575,7 @@ namespace Security.Tests.Export
                     List<string> shown = SendFromScreen(dot, out hoSo);
 
                     Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
-                    var tk1 = System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned)
-                        .Descendants("FileToKhai").Single(f => (string)f.Element("MaToKhai") == "TK1-TS").Element("NoiDungFile"))).TrimStart('\uFEFF'));
+                    var tk1 = SentForm(hoSo, "TK1-TS");
                     Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
                 }
             });
