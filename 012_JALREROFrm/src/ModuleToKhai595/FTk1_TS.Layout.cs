@@ -113,8 +113,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             var txtHotenChuho = new UltraTextEditor { Name = "Hoten_Chuho", Width = 150 };
             var txtDienThoaiPhuLuc = new UltraTextEditor { Name = "DienThoai", Width = 150 };
             gvE9AplktC = new UltraTextEditor { Name = "IDPhuLuc", Visible = false };
-            chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục" };
-            pnlPhuLuc.Controls.AddRange(new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, gvE9AplktC }); pnlChinh.Controls.Add(chkDienPhuLuc);
+            chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục", Width = 180 };
+            foreach (Control box in new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo }) { pnlPhuLuc.Controls.Add(new Label { Text = box.Name, Width = 110 }); pnlPhuLuc.Controls.Add(box); }
+            pnlPhuLuc.Controls.Add(gvE9AplktC); pnlChinh.Controls.Add(chkDienPhuLuc);
             Ytkl4VOydF = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             Ytkl4VOydF.InitializeRow += Ytkl4VOydF_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
@@ -150,7 +151,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             Controls.Add(pnlChinh);
             Controls.Add(pBtnMove);
             Controls.Add(pnlNut);
-            ClientSize = new System.Drawing.Size(900, 620);
+            ClientSize = new System.Drawing.Size(920, 620);
             Name = "FTk1_TS";
             Text = "TK1-TS";
             StartPosition = FormStartPosition.CenterParent;
