@@ -581,6 +581,44 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>
+        /// A D03_TK1_TS batch of two saved through the model of its form (tkD03TK1, built as the batch host builds it), one row
+        /// ticked for TK1-TS: reopened, the ticked row alone shows its tick, and the dossier sent holds the TK1-TS form of that employee only.
+        /// </summary>
+        [Fact]
+        public void AD03TK1Batch_SavedByItsForm_ReopensWithItsTick_AndSendsTheTK1TSFormOfTheTickedEmployeeOnly()
+        {
+            gateway.Run(() =>
+            {
+                using (var signing = new SigningFixture())
+                {
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D03_TK1_TS");
+                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    D03TS_Model_595_Service d03;
+                    using (var form = new JALRERO.Frm.Module595ToKhai.tkD03TK1(dot, null))
+                        d03 = (D03TS_Model_595_Service)form._model;
+                    var rows = (List<D03TS_LaoDong_595_Model>)d03.ConvertNhanSu(new List<NsLaoDongModel>
+                    {
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", NgaySinh = "01/02/1990", GioiTinh = 1 },
+                        new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cường", MasoJALRERO = "0100000002", NgaySinh = "05/06/1992", GioiTinh = 1 }
+                    });
+                    rows[0].Tk1_Save = true;
+                    string error;
+                    Assert.True(d03.Update(new Dictionary<int, List<Guid>>(), rows, new JALRERO.Core595.Domain.D03_TS.D03TS_ThongTinKhac_595(), null, out error), error);
+
+                    var reopened = (List<D03TS_LaoDong_595_Model>)new D03TS_Model_595_Service(dot).LoadData("", false);
+                    Assert.Equal(new[] { true, false }, reopened.OrderBy(r => r.MasoJALRERO).Select(r => r.Tk1_Save));
+
+                    HoSoModel hoSo;
+                    List<string> shown = SendFromScreen(dot, out hoSo);
+
+                    Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
+                    var tk1 = SentForm(hoSo, "TK1-TS");
+                    Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
+                }
+            });
+        }
+
         [Fact]
         public void FromTheMainWindow_TheProceduresWithBatchesAreListed_AndATickedOneShowsItsDossierOfTheMonth()
         {
