@@ -550,15 +550,17 @@ namespace Security.Tests.Export
             });
         }
 
-        /// <summary>A D02_TK1_OPTION batch of two, one row ticked for TK1-TS: the dossier sent holds the TK1-TS form of the ticked employee only.</summary>
+        /// <summary>A D02_TK1_OPTION batch of two, one row ticked for TK1-TS: the dossier sent holds the TK1-TS form of the ticked employee only, from a unit outside and one in Hà Nội.</summary>
         [Fact]
         public void AD02TK1OptionBatch_SentFromTheScreen_HoldsTheTK1TSFormOfTheTickedEmployeeOnly()
         {
             gateway.Run(() =>
             {
+                // the body crosses into the client's domain and takes no argument: both units in turn
+                foreach (bool haNoi in new[] { false, true })
                 using (var signing = new SigningFixture())
                 {
-                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TK1_OPTION");
+                    tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial, haNoi), "D02_TK1_OPTION");
                     WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
                     var d02 = new D02TS_OptionTK1TS_Model_595_Service(dot);
                     var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
@@ -571,11 +573,24 @@ namespace Security.Tests.Export
                     string error;
                     Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
 
+                    // the catalogue, read once a process: the unit's own, and the other tests' one again after (see the Hà Nội tests)
+                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
+                    catalogue.SetValue(null, new List<ThuTuc>());
                     HoSoModel hoSo;
-                    List<string> shown = SendFromScreen(dot, out hoSo);
+                    List<string> shown;
+                    try
+                    {
+                        shown = SendFromScreen(dot, out hoSo);
+                    }
+                    finally
+                    {
+                        catalogue.SetValue(null, new List<ThuTuc>());
+                    }
 
                     Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
-                    var tk1 = SentForm(hoSo, "TK1-TS");
+                    // a Hà Nội dossier is its envelope (fileExport), each form base64 in an item named by the form's file
+                    var tk1 = !haNoi ? SentForm(hoSo, "TK1-TS") : System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExport)
+                        .Descendants("Item").Single(f => (string)f.Element("DocumentCode") == "TK1_TS").Element("FileData"))).TrimStart('\uFEFF'));
                     Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
                 }
             });
