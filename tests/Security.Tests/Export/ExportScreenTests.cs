@@ -132,11 +132,34 @@ namespace Security.Tests.Export
             return shown;
         }
 
-        /// <summary>The form <paramref name="maToKhai"/> of the signed dossier sent, decoded from its base64 content.</summary>
-        private static System.Xml.Linq.XDocument SentForm(HoSoModel hoSo, string maToKhai)
+        /// <summary>
+        /// The form <paramref name="maToKhai"/> of the signed dossier sent, decoded from its base64 content; a Hà Nội dossier is its
+        /// envelope (fileExport), each form in an item named by the form's file ("TK1_TS").
+        /// </summary>
+        private static System.Xml.Linq.XDocument SentForm(HoSoModel hoSo, string maToKhai, bool haNoi = false)
         {
-            return System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned)
-                .Descendants("FileToKhai").Single(f => (string)f.Element("MaToKhai") == maToKhai).Element("NoiDungFile"))).TrimStart('\uFEFF'));
+            System.Xml.Linq.XElement form = !haNoi
+                ? System.Xml.Linq.XDocument.Load(hoSo.fileExportSigned).Descendants("FileToKhai").Single(f => (string)f.Element("MaToKhai") == maToKhai).Element("NoiDungFile")
+                : System.Xml.Linq.XDocument.Load(hoSo.fileExport).Descendants("Item").Single(f => (string)f.Element("DocumentCode") == maToKhai.Replace('-', '_')).Element("FileData");
+            return System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)form)).TrimStart('\uFEFF'));
+        }
+
+        /// <summary>
+        /// Runs <paramref name="run"/> with the procedure catalogue read again (KetXuatBaoCao_Model.dsThuTucGoc is read once a
+        /// process): the signed-in unit's own, as its program reads it, and the other tests' one again after.
+        /// </summary>
+        private static T WithTheUnitsCatalogue<T>(Func<T> run)
+        {
+            FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
+            catalogue.SetValue(null, new List<ThuTuc>());
+            try
+            {
+                return run();
+            }
+            finally
+            {
+                catalogue.SetValue(null, new List<ThuTuc>());
+            }
         }
 
         private static object Field(KetXuat595 screen, string name)
@@ -349,39 +372,28 @@ namespace Security.Tests.Export
                     // a unit with no transaction yet is told so in a message box
                     int sentBefore = 0;
                     AnsweringOk(() => sentBefore = TransactionsInTheHistory());
-                    // the procedure catalogue is read once a process (KetXuatBaoCao_Model.dsThuTucGoc): the Hà Nội one, as a
-                    // Hà Nội unit's program reads it, and the other tests' one again after
-                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
-                    catalogue.SetValue(null, new List<ThuTuc>());
+                    // the Hà Nội catalogue, as a Hà Nội unit's program reads it
                     List<HoSoModel> dossiers = null;
-                    List<string> shown;
-                    try
+                    List<string> shown = WithTheUnitsCatalogue(() => AnsweringOk(() =>
                     {
-                        shown = AnsweringOk(() =>
+                        using (var window = new Form())
+                        using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
                         {
-                            using (var window = new Form())
-                            using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
+                            window.Controls.Add(screen);
+                            window.Show();
+                            Application.DoEvents();
+                            var procedures = (UltraGrid)Field(screen, "ugThuTuc");
+                            typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(screen, new object[] { procedures, new ClickCellEventArgs(procedures.Rows.Cast<UltraGridRow>().Single().Cells["chon"]) });
+                            dossiers = (List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource;
+                            foreach (HoSoModel hoSo in dossiers)
                             {
-                                window.Controls.Add(screen);
-                                window.Show();
-                                Application.DoEvents();
-                                var procedures = (UltraGrid)Field(screen, "ugThuTuc");
-                                typeof(KetXuat595).GetMethod("ugridDSDVChup_ClickCell", BindingFlags.NonPublic | BindingFlags.Instance)
-                                    .Invoke(screen, new object[] { procedures, new ClickCellEventArgs(procedures.Rows.Cast<UltraGridRow>().Single().Cells["chon"]) });
-                                dossiers = (List<HoSoModel>)((BindingSource)screen.ugHoSo.DataSource).DataSource;
-                                foreach (HoSoModel hoSo in dossiers)
-                                {
-                                    hoSo.chon = true;
-                                    hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
-                                }
-                                typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                                hoSo.chon = true;
+                                hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
                             }
-                        });
-                    }
-                    finally
-                    {
-                        catalogue.SetValue(null, new List<ThuTuc>());
-                    }
+                            typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        }
+                    }));
 
                     Assert.Equal(2, dossiers.Count);
                     Assert.All(dossiers, h => Assert.True(h.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown)));
@@ -417,37 +429,27 @@ namespace Security.Tests.Export
                     string error;
                     Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
 
-                    // the Hà Nội catalogue, read once a process (see the test above)
-                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
-                    catalogue.SetValue(null, new List<ThuTuc>());
+                    // the Hà Nội catalogue, as a Hà Nội unit's program reads it
                     HoSoModel hoSo = null;
                     string view = null;
-                    List<string> shown;
-                    try
+                    List<string> shown = WithTheUnitsCatalogue(() => AnsweringOk(() =>
                     {
-                        shown = AnsweringOk(() =>
+                        using (var window = new Form())
+                        using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
                         {
-                            using (var window = new Form())
-                            using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
-                            {
-                                window.Controls.Add(screen);
-                                window.Show();
-                                Application.DoEvents();
-                                hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
-                                UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
-                                // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
-                                typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
-                                view = ((FileToKhaiModel)formRow.ListObject).fileXem;
-                                hoSo.chon = true;
-                                hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
-                                typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
-                            }
-                        });
-                    }
-                    finally
-                    {
-                        catalogue.SetValue(null, new List<ThuTuc>());
-                    }
+                            window.Controls.Add(screen);
+                            window.Show();
+                            Application.DoEvents();
+                            hoSo = (HoSoModel)screen.ugHoSo.Rows[0].ListObject;
+                            UltraGridRow formRow = screen.ugHoSo.Rows[0].ChildBands[0].Rows[0];
+                            // the "xem" cell clicked (opening the file, which this host can't, is answered OK)
+                            typeof(UltraGridBase).GetMethod("OnClickCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen.ugHoSo, new object[] { new ClickCellEventArgs(formRow.Cells["xem"]) });
+                            view = ((FileToKhaiModel)formRow.ListObject).fileXem;
+                            hoSo.chon = true;
+                            hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
+                            typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                        }
+                    }));
 
                     Assert.Equal(".xlsx", Path.GetExtension(view));
                     using (var stream = File.OpenRead(view))
@@ -573,24 +575,11 @@ namespace Security.Tests.Export
                     string error;
                     Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
 
-                    // the catalogue, read once a process: the unit's own, and the other tests' one again after (see the Hà Nội tests)
-                    FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
-                    catalogue.SetValue(null, new List<ThuTuc>());
-                    HoSoModel hoSo;
-                    List<string> shown;
-                    try
-                    {
-                        shown = SendFromScreen(dot, out hoSo);
-                    }
-                    finally
-                    {
-                        catalogue.SetValue(null, new List<ThuTuc>());
-                    }
+                    HoSoModel hoSo = null;
+                    List<string> shown = WithTheUnitsCatalogue(() => SendFromScreen(dot, out hoSo));
 
                     Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
-                    // a Hà Nội dossier is its envelope (fileExport), each form base64 in an item named by the form's file
-                    var tk1 = !haNoi ? SentForm(hoSo, "TK1-TS") : System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)System.Xml.Linq.XDocument.Load(hoSo.fileExport)
-                        .Descendants("Item").Single(f => (string)f.Element("DocumentCode") == "TK1_TS").Element("FileData"))).TrimStart('\uFEFF'));
+                    var tk1 = SentForm(hoSo, "TK1-TS", haNoi);
                     Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
                 }
             });
