@@ -25,7 +25,7 @@ namespace DataObject
                 DateTime dd;
                 if (String.IsNullOrEmpty(value))
                     sms_ngay_bat_dau = null;
-                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.AssumeUniversal,
+                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.None,
                                            out dd))
                     sms_ngay_bat_dau = dd;
                 else
@@ -45,8 +45,8 @@ namespace DataObject
                 CultureInfo dateTimeFormat = new CultureInfo("hr-HR");
                 DateTime dd;
                 if (String.IsNullOrEmpty(value))
-                    sms_ngay_bat_dau = null;
-                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.AssumeUniversal,
+                    return;
+                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.None,
                                            out dd))
                     amnd_date = dd;
             }
@@ -66,7 +66,7 @@ namespace DataObject
                 DateTime dd;
                 if (String.IsNullOrEmpty(value))
                     sms_ngay_ket_thuc = null;
-                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.AssumeUniversal,
+                else if (DateTime.TryParse(value, dateTimeFormat, System.Globalization.DateTimeStyles.None,
                                            out dd))
                     sms_ngay_ket_thuc = dd;
                 else
