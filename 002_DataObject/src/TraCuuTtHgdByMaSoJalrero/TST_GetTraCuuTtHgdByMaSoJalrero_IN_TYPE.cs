@@ -35,7 +35,7 @@ public class TST_GetTraCuuTtHgdByMaSoJalrero_IN_TYPE : object, System.ComponentM
         }
         set {
             this.maSoJalreroField = value;
-            this.RaisePropertyChanged("PROPERTY_NAME");
+            this.RaisePropertyChanged("maSoJalrero");
         }
     }
     
