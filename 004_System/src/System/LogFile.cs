@@ -108,7 +108,7 @@ namespace System
             if (!string.IsNullOrEmpty(pathLog)) { currentLogFile.LogPath = pathLog; }
             if (!string.IsNullOrEmpty(LogPath)) { currentLogFile.LogPath = LogPath; }// log path cho toàn app
             #endregion
-            return currentLogFile.WriteLog(LogFileType.EXCEPTION, content, true);
+            return currentLogFile.WriteLog(logType, content, true);
             #endregion
         }
 
@@ -235,6 +235,7 @@ namespace System
         {
             return new string[] { dt.Day.ToString("00"), "/", dt.Month.ToString("00"), "/", dt.Year.ToString("00") }.Aggregate("", (current, t) => current + t.ToString());
         }
+        private static readonly object iniIncreaseLock = new object();
         /// <summary>
         /// Increase value from file Ini
         /// </summary>
@@ -244,12 +245,15 @@ namespace System
         {
             try
             {
-                IniFile ivanIni = new IniFile(iniPath);
-                var value = ivanIni.Read(key, sessionName);
-                int valueTemp = 0;
-                int.TryParse(value, out valueTemp);
-                valueTemp += step;
-                ivanIni.Write(key, valueTemp.ToString(), sessionName);
+                lock (iniIncreaseLock)
+                {
+                    IniFile ivanIni = new IniFile(iniPath);
+                    var value = ivanIni.Read(key, sessionName);
+                    int valueTemp = 0;
+                    int.TryParse(value, out valueTemp);
+                    valueTemp += step;
+                    ivanIni.Write(key, valueTemp.ToString(), sessionName);
+                }
             }
             catch (Exception ex)
             {
