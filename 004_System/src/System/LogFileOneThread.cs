@@ -70,7 +70,7 @@ namespace System
                     STTFile++;
                     fileName = path + @"\" + TenFileTheoThoiGianHN(DateTime.Now) + @"\" + logType + "_" + STTFile + ".txt";
                 }
-                logMessage = DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + " : " + logMessage;
+                logMessage = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " : " + logMessage;
                 using (var sw = new TextWriterTraceListener(fileName))
                 {
                     sw.WriteLine(logMessage);
@@ -89,9 +89,18 @@ namespace System
         {
             EventLog eventLog;
             eventLog = new EventLog();
-            eventLog.Source = "Phần Mềm T+";
-            eventLog.WriteEntry(ex.Message + Environment.NewLine + ex.Source + Environment.NewLine + ex.StackTrace + ex.TargetSite + ex.InnerException, EventLogEntryType.Error, 100);
-            eventLog.Close();
+            try
+            {
+                eventLog.Source = "Phần Mềm T+";
+                eventLog.WriteEntry(ex.Message + Environment.NewLine + ex.Source + Environment.NewLine + ex.StackTrace + ex.TargetSite + ex.InnerException, EventLogEntryType.Error, 100);
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                eventLog.Dispose();
+            }
         }
         public string TenFileTheoThoiGianHN(DateTime input)
         {
