@@ -68,10 +68,12 @@ namespace norvovan.tokenutil
             // Xem 32 bit đã cài Token Manager chưa
             RegistryKey rkCspProviders = Registry.LocalMachine.OpenSubKey(CSP_PROVIDER_SUBKEY_NAME);
             bool is32BitInstalled = rkCspProviders != null && rkCspProviders.SubKeyCount > WINDOWS_SYSTEM_CSP_COUNT;
+            if (rkCspProviders != null) rkCspProviders.Close();
 
             // Xem 64 bit đã cài Token Manager chưa
             RegistryKey rkCspProvidersX64 = Registry.LocalMachine.OpenSubKey(CSP_PROVIDER_SUBKEY_NAME_x64);
             bool is64BitInstalled = rkCspProvidersX64 != null && rkCspProvidersX64.SubKeyCount > WINDOWS_SYSTEM_CSP_COUNT;
+            if (rkCspProvidersX64 != null) rkCspProvidersX64.Close();
 
             return is32BitInstalled || is64BitInstalled;
         }
@@ -84,7 +86,14 @@ namespace norvovan.tokenutil
             X509Store userStore = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             userStore.Open(OpenFlags.ReadOnly);
 
-            return userStore.Certificates.Count < 1;
+            try
+            {
+                return userStore.Certificates.Count < 1;
+            }
+            finally
+            {
+                userStore.Close();
+            }
         }
     }
 
