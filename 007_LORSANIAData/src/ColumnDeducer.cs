@@ -66,7 +66,7 @@ namespace LORSANIA.Data
             var z = new List<ColumnName>();
             for (int i = 0; i < l.Length; i++)
             {
-                Match m1 = Regex.Match(l[i].Trim(), @"^(.*?)(?:\s(?:AS?)\s|\s)(.*)|(.*)");
+                Match m1 = Regex.Match(l[i].Trim(), @"^(.*?)(?:\s(?:AS?)\s|\s)(?<_1>.*)|(?<_1>.*)");
                 if (!m1.Groups["_1"].Success)
                 {
                     throw new Exception(string.Format("Missing alias in {0} part of the select list", l[i]));
