@@ -26,7 +26,7 @@ namespace JALRERO.Data.Validate
         {
             if (string.IsNullOrEmpty(Input))
             {
-                return true;
+                return AllowEmpty;
             }
             if ((input.Replace(" ", "").Replace("_", "").Length < 10))
             {
