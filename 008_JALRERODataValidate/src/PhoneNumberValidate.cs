@@ -33,6 +33,7 @@ namespace JALRERO.Data.Validate
             : base(input)
         {
             this.AllowEmpty = allowEmpty;
+            this.AllowSymbol = allowSymbol;
             this.MinLength = 0;
             this.MaxLength = 11;
         }
@@ -52,10 +53,16 @@ namespace JALRERO.Data.Validate
                 if (input.Length < this.MinLength)
                 {
                     this.Error = string.Format("Chuỗi phải có độ dài lớn hơn {0} ký tự", this.MinLength - 1);
+                    return false;
+                }
+                if (input.Length > this.MaxLength)
+                {
+                    this.Error = string.Format("Chuỗi phải có độ dài nhỏ hơn {0} ký tự", this.MaxLength + 1);
+                    return false;
                 }
 
 
-                string patterm = @"^0([0-9]{9,10})";
+                string patterm = @"^0([0-9]{9,10})\z";
                 bool valid = Regex.Match(input, patterm, RegexOptions.IgnoreCase).Success;
                 this.Error = "Số điện thoại không đúng định dạng";
                 return valid;

@@ -40,6 +40,18 @@ namespace Security.Tests.Validate
         }
 
         [Fact]
+        public void PhoneWithADigitTooManyIsHighlighted()
+        {
+            var (form, vh) = NewForm();
+            using (form)
+            {
+                var dienThoai = new TextBox { Text = "091234567890" };
+                form.Controls.Add(dienThoai);
+                Assert.False(vh.Control(new Dictionary<Control, InputType> { { dienThoai, InputType.PhoneNumber } }));
+            }
+        }
+
+        [Fact]
         public void RulesOfValData()
         {
             var v = new ValidateData();
