@@ -35,7 +35,8 @@ namespace JALRERO.Data.Validate
             else
             {
                 bool valid;
-                if ((((input.Length != 4) || (int.Parse(input) < 1900)) || (int.Parse(input) > DateTime.Now.Year)))
+                int year;
+                if ((((input.Length != 4) || !int.TryParse(input, out year) || (year < 1900)) || (year > DateTime.Now.Year)))
                 {
                     this.Error = "Năm sinh không đúng định dạng";
                     valid = false;
