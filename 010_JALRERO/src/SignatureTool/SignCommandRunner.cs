@@ -192,7 +192,7 @@ namespace SignatureTool
 
 
                     }
-                    catch (MethodAccessException ex)
+                    catch (MemberAccessException ex)
                     {
 
                         LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
@@ -243,7 +243,7 @@ namespace SignatureTool
                     errorCode = SignStateType.ERROR_SIGN_PDF_UNKNOW;
 
                 }
-                catch (MethodAccessException ex)
+                catch (MemberAccessException ex)
                 {
 
                     LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
