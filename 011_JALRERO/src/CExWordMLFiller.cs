@@ -114,7 +114,7 @@ public class CExWordMLFiller
             XmlNode nNodeDataTypeStructure = m_oOutputXmlDoc.SelectSingleNode("/w:wordDocument/w:documentProperties/w:NoData", xmlNS);
             if (nNodeDataTypeStructure != null)
             {
-                m_sCultureName = nNodeDataTypeStructure.Value;
+                m_sCultureName = nNodeDataTypeStructure.InnerText;
                 try
                 {
                     culture = new CultureInfo(m_sCultureName, false);
@@ -135,7 +135,7 @@ public class CExWordMLFiller
             nNodeDataTypeStructure = m_oOutputXmlDoc.SelectSingleNode("/w:wordDocument/w:documentProperties/w:DataFormatNgay", xmlNS);
             if (nNodeDataTypeStructure != null)
             {
-                m_sDateFormat = nNodeDataTypeStructure.Value;
+                m_sDateFormat = nNodeDataTypeStructure.InnerText;
             }
             else
             {
@@ -146,7 +146,7 @@ public class CExWordMLFiller
             nNodeDataTypeStructure = m_oOutputXmlDoc.SelectSingleNode("/w:wordDocument/w:documentProperties/w:DataFormatSoThapPhan", xmlNS);
             if (nNodeDataTypeStructure != null)
             {
-                m_sDecimalSeparator = nNodeDataTypeStructure.Value;
+                m_sDecimalSeparator = nNodeDataTypeStructure.InnerText;
                 if (vNumberFormatInfo == null)
                     vNumberFormatInfo = new NumberFormatInfo();
                 vNumberFormatInfo.NumberDecimalSeparator = m_sDecimalSeparator.Trim() == string.Empty ? "." : m_sDecimalSeparator;
@@ -158,7 +158,7 @@ public class CExWordMLFiller
             nNodeDataTypeStructure = m_oOutputXmlDoc.SelectSingleNode("/w:wordDocument/w:documentProperties/w:DataFormatPhanCachHangNgan", xmlNS);
             if (nNodeDataTypeStructure != null)
             {
-                m_sThousandSeparator = nNodeDataTypeStructure.Value;
+                m_sThousandSeparator = nNodeDataTypeStructure.InnerText;
                 if (vNumberFormatInfo == null)
                     vNumberFormatInfo = new NumberFormatInfo();
                 vNumberFormatInfo.NumberGroupSeparator = m_sThousandSeparator.Trim() == string.Empty ? "," : m_sThousandSeparator;
@@ -172,7 +172,7 @@ public class CExWordMLFiller
             {
                 try
                 {
-                    m_iNumDecimal = int.Parse(nNodeDataTypeStructure.Value);
+                    m_iNumDecimal = int.Parse(nNodeDataTypeStructure.InnerText);
                 }
                 catch
                 {
@@ -205,8 +205,11 @@ public class CExWordMLFiller
     /// </summary>
     private void NumberRows()
     {
-        _exportFillerLogs = new ArrayList();
-        isExportingFailed = false;
+        if (!isExportingFailed)
+        {
+            _exportFillerLogs = new ArrayList();
+            isExportingFailed = false;
+        }
         XmlNodeList nNodes = m_oOutputXmlDoc.SelectNodes(("//" + "Row"), xmlNS);
         if (nNodes == null || nNodes.Count <= 0)
             return;
@@ -214,7 +217,7 @@ public class CExWordMLFiller
         int rowI = 0;
         foreach (XmlNode currentRowNode in nNodes)
         {
-            currentRowNode.Value = (++rowI).ToString();
+            currentRowNode.InnerText = (++rowI).ToString();
         }
     }
 
@@ -235,8 +238,11 @@ public class CExWordMLFiller
     /// <param name="columnType">Kieu du lieu cua cot</param>
     private void FillColumnValue(XmlNode docNode, string columnName, string dataValue, Type columnType)
     {
-        _exportFillerLogs = new ArrayList();
-        isExportingFailed = false;
+        if (!isExportingFailed)
+        {
+            _exportFillerLogs = new ArrayList();
+            isExportingFailed = false;
+        }
 
         XmlNodeList childNodes = docNode.SelectNodes(".//w:sdt[w:sdtPr/w:tag/@w:val='" + columnName + "']", xmlNS);
         if (childNodes == null || childNodes.Count == 0)
@@ -469,8 +475,11 @@ public class CExWordMLFiller
     /// </summary>
     private void RemoveSectionProps()
     {
-        _exportFillerLogs = new ArrayList();
-        isExportingFailed = false;
+        if (!isExportingFailed)
+        {
+            _exportFillerLogs = new ArrayList();
+            isExportingFailed = false;
+        }
 
         string firstTableName = reportData.Tables[0].TableName;
         string strXpath = string.Format("//w:sectPr", firstTableName, firstTableName);
