@@ -25,6 +25,10 @@ namespace JALRERO.Enum
         public static String GetDescription<TEnum>(this TEnum value)
         {
             FieldInfo fi = value.GetType().GetField(value.ToString());
+            if (fi == null)
+            {
+                return value.ToString();
+            }
             DescriptionAttribute[] attributes = (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             if (attributes.Length == 0)
