@@ -149,7 +149,7 @@ namespace JALRERO.Enum
             string leadingGroup = "";
             string rest = "";
             double rounded = Math.Round(gNum, 0);
-            string digits = Convert.ToString(rounded);
+            string digits = rounded.ToString("F0", System.Globalization.CultureInfo.InvariantCulture);
             int groupCount = digits.Length / 3;
             int leadingLength = digits.Length - groupCount * 3;
 
