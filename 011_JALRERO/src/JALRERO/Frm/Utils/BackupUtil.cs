@@ -41,7 +41,7 @@ namespace JALRERO.Frm.Utils
             }
             catch (Exception ex)
             {
-                message = ex.StackTrace;
+                message = ex.Message;
                 LogFile.LogExceptionToFile(ex, LogFileType.BACKUP, "");
             }
             return false;
@@ -70,7 +70,7 @@ namespace JALRERO.Frm.Utils
             }
             catch (Exception ex)
             {
-                message = ex.StackTrace;
+                message = ex.Message;
                 LogFile.LogExceptionToFile(ex, LogFileType.BACKUP, "");
             }
             return false;
