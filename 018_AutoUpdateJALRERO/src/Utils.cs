@@ -439,7 +439,7 @@ namespace AutoUpdateJALRERO
         private static bool DecompressEntry(string outDir, GZipStream gzip)
         {
             var buffer = new byte[4];
-            if (gzip.Read(buffer, 0, 4) < 4)
+            if (ReadFull(gzip, buffer, 4) < 4)
             {
                 return false;
             }
@@ -450,17 +450,17 @@ namespace AutoUpdateJALRERO
             int i;
             for (i = 0; i < fileNameLength; i++)
             {
-                gzip.Read(buffer, 0, 2);
+                ReadFull(gzip, buffer, 2);
                 fileName.Append(BitConverter.ToChar(buffer, 0));
             }
             var finalFileName = fileName.ToString();
 
             buffer = new byte[4];
-            gzip.Read(buffer, 0, 4);
+            ReadFull(gzip, buffer, 4);
             var fileLength = BitConverter.ToInt32(buffer, 0);
 
             buffer = new byte[fileLength];
-            gzip.Read(buffer, 0, buffer.Length);
+            ReadFull(gzip, buffer, buffer.Length);
 
             var finalFilePath = Path.Combine(outDir, finalFileName);
             if (!IsInsideFolder(outDir, finalFilePath))
@@ -482,6 +482,15 @@ namespace AutoUpdateJALRERO
             }
 
             return true;
+        }
+
+        // GZipStream.Read may return fewer bytes than asked: read until count or the end of the stream
+        private static int ReadFull(GZipStream gzip, byte[] buffer, int count)
+        {
+            int total = 0, n;
+            while (total < count && (n = gzip.Read(buffer, total, count - total)) > 0)
+                total += n;
+            return total;
         }
 
         private static bool IsInsideFolder(string baseDir, string path)

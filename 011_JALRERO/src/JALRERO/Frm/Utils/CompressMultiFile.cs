@@ -24,19 +24,31 @@ namespace JALRERO.Frm.Utils
             bw.Write(buffer, 0, buffer.Length);
         }
 
+        private static int ReadFull(Stream s, byte[] buf, int count)
+        {
+            int total = 0;
+            while (total < count)
+            {
+                int n = s.Read(buf, total, count - total);
+                if (n == 0) break;
+                total += n;
+            }
+            return total;
+        }
+
         private static bool UnpackFile(string sOutDir, Stream br)
         {
             // Read the original filename from the file
             byte[] mBuffer = new byte[4];
             int iFileNameSize = 0;
-            if (br.Read(mBuffer, 0, 4) < 4) return false;
+            if (ReadFull(br, mBuffer, 4) < 4) return false;
             iFileNameSize = BitConverter.ToInt32(mBuffer, 0);
             mBuffer = new byte[2];
             System.Text.StringBuilder sNewFileName = new System.Text.StringBuilder();
             int idx = 0;
             for (idx = 0; idx < iFileNameSize; idx++)
             {
-                br.Read(mBuffer, 0, 2);
+                ReadFull(br, mBuffer, 2);
                 char ch = BitConverter.ToChar(mBuffer, 0);
                 sNewFileName.Append(ch);
             }
@@ -44,7 +56,7 @@ namespace JALRERO.Frm.Utils
 
             // Read the size of the memblock that was compressed into the file
             mBuffer = new byte[4];
-            br.Read(mBuffer, 0, 4);
+            ReadFull(br, mBuffer, 4);
             int size = BitConverter.ToInt32(mBuffer, 0);
 
             // Now read that number of bytes from the file
@@ -236,7 +248,11 @@ namespace JALRERO.Frm.Utils
             try
             {
                 byte[] inFile = File.ReadAllBytes(fi.FullName);
-                string sRes = encode_zlib(Encoding.UTF8.GetString(inFile));
+                var outStream = new MemoryStream();
+                var zipStream = new zlib.ZOutputStream(outStream, 6);
+                zipStream.Write(inFile, 0, inFile.Length);
+                zipStream.Close();
+                string sRes = Convert.ToBase64String(outStream.ToArray());
                 return Encoding.UTF8.GetBytes(sRes);
             }
             catch (Exception ex)
