@@ -34,7 +34,7 @@ namespace JALRERO.Frm.Utils
 			}
 			else
 			{
-				array2 = Encoding.UTF8.GetBytes(@string);
+				array2 = Encoding.UTF8.GetBytes(@string.Substring(0, 24));
 			}
 			TripleDESCryptoServiceProvider tripleDESCryptoServiceProvider = new TripleDESCryptoServiceProvider();
 			tripleDESCryptoServiceProvider.Key = array2;
@@ -60,7 +60,7 @@ namespace JALRERO.Frm.Utils
 			}
 			else
 			{
-				array2 = Encoding.UTF8.GetBytes(@string);
+				array2 = Encoding.UTF8.GetBytes(@string.Substring(0, 24));
 			}
 			TripleDESCryptoServiceProvider tripleDESCryptoServiceProvider = new TripleDESCryptoServiceProvider();
 			tripleDESCryptoServiceProvider.Key = array2;
