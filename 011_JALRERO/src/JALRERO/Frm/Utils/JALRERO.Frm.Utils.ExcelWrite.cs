@@ -153,7 +153,7 @@ namespace JALRERO.Frm.Utils
                     {
                         ExcelWorksheet ws = p.Workbook.Worksheets[nameSheet];
                         //cập nhật font mặc định của tệp
-                        ws.Workbook.Styles.Fonts[0].SetFromFont(new Font("Verdana", float.Epsilon));
+                        ws.Workbook.Styles.Fonts[0].SetFromFont(new Font("Verdana", ws.Workbook.Styles.Fonts[0].Size));
 
                         p.Save();
                     }
@@ -336,29 +336,41 @@ namespace JALRERO.Frm.Utils
                     if (p.Workbook.Worksheets.Count > 0 && StringUtil.IsNotNull(nameSheet) && lstName.Contains(nameSheet))
                     {
                         ExcelWorksheet ws = p.Workbook.Worksheets[nameSheet];
+                        int soDongMau = vitridongKetThuc - vitridong + 1;
+                        int barcodeDongDau = pathBarcode != null ? pathBarcode.RowIndexStart : 0;
+                        int barcodeDongCuoi = pathBarcode != null ? pathBarcode.RowIndexEnd : 0;
+                        int chuKyDongDau = pathChuKy != null ? pathChuKy.RowIndexStart : 0;
+                        int chuKyDongCuoi = pathChuKy != null ? pathChuKy.RowIndexEnd : 0;
+                        var lstDongGoc = lstMapping.Select(c => c.RowIndex).ToList();
                         #region Tang vong lap soquanhan
                         for (int i = 1; i <= vonglap; i++)
                         {
                             //Copy khu vực
                             if (i < vonglap)
                             {
-                                ws.Cells[vitridongKetThuc, vitricotKetThuc, vitridongKetThuc * i, vitricotKetThuc].Copy(ws.Cells[vitridong, vitricot, vitridongKetThuc, vitricotKetThuc]);
+                                ws.Cells[vitridong, vitricot, vitridongKetThuc, vitricotKetThuc].Copy(ws.Cells[vitridong + soDongMau * i, vitricot]);
                             }
 
                             //Tăng các vị trí kí barcode kê khai lên tương ứng số bản sao theo mỗi lần lặp
                             if (i <= vonglap)
                             {
 
-                                pathBarcode.RowIndexStart = pathBarcode.RowIndexStart * i;
-                                pathBarcode._CellIndexStart = pathBarcode._CellIndexStart;
-                                pathBarcode.RowIndexEnd = pathBarcode.RowIndexEnd * i;
-                                pathBarcode._CellIndexEnd = pathBarcode._CellIndexEnd;
+                                if (pathBarcode != null)
+                                {
+                                    pathBarcode.RowIndexStart = barcodeDongDau + soDongMau * (i - 1);
+                                    pathBarcode._CellIndexStart = pathBarcode._CellIndexStart;
+                                    pathBarcode.RowIndexEnd = barcodeDongCuoi + soDongMau * (i - 1);
+                                    pathBarcode._CellIndexEnd = pathBarcode._CellIndexEnd;
+                                }
 
-                                pathChuKy.RowIndexStart = pathChuKy.RowIndexStart * i;
-                                pathChuKy._CellIndexStart = pathChuKy._CellIndexStart;
+                                if (pathChuKy != null)
+                                {
+                                    pathChuKy.RowIndexStart = chuKyDongDau + soDongMau * (i - 1);
+                                    pathChuKy._CellIndexStart = pathChuKy._CellIndexStart;
 
-                                pathChuKy.RowIndexEnd = pathChuKy.RowIndexEnd * i;
-                                pathChuKy._CellIndexEnd = pathChuKy._CellIndexEnd;
+                                    pathChuKy.RowIndexEnd = chuKyDongCuoi + soDongMau * (i - 1);
+                                    pathChuKy._CellIndexEnd = pathChuKy._CellIndexEnd;
+                                }
                             }
 
                             if (pathBarcode != null && StringUtil.IsNotNull(pathBarcode.PathImage) && pathBarcode.WriteFirt == true)
@@ -374,7 +386,10 @@ namespace JALRERO.Frm.Utils
                             #region Thay tăng các vị trí của lstMapping
                             if (i <= vonglap)
                             {
-                                lstMapping.ForEach(c => c.RowIndex = c.RowIndex * i);
+                                for (int k = 0; k < lstMapping.Count; k++)
+                                {
+                                    lstMapping[k].RowIndex = lstDongGoc[k] + soDongMau * (i - 1);
+                                }
                             }
                             #endregion
                             //Ghi đổ dữ liệu vào Bảng Kê 
@@ -390,6 +405,10 @@ namespace JALRERO.Frm.Utils
                                 AddChuKy(ref ws, pathChuKy);
                             }
 
+                        }
+                        for (int k = 0; k < lstMapping.Count; k++)
+                        {
+                            lstMapping[k].RowIndex = lstDongGoc[k];
                         }
                         p.Save();
                         #endregion
@@ -821,6 +840,7 @@ namespace JALRERO.Frm.Utils
             pic.SetPosition(col, row, row1, row2);
             pic.EditAs = eEditAs.TwoCell;
             pic.SetSize(280, 100);
+            b.Dispose();
         }
         public void AddChuKy(ref ExcelWorksheet ws, ImageExcel imageChuKy)
         {
