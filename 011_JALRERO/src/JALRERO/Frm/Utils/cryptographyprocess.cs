@@ -30,13 +30,18 @@ namespace JALRERO.Frm.Utils
 				Key = uTF.GetBytes(chave),
 				IV = uTF.GetBytes(chave)
 			};
-			DESCryptoServiceProvider dESCryptoServiceProvider2 = dESCryptoServiceProvider;
-			byte[] bytes = Convert.FromBase64String(conteudo);
-			MemoryStream memoryStream = new MemoryStream();
-			CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider2.CreateDecryptor(), CryptoStreamMode.Write);
-			cryptoStream.Write(bytes, 0, bytes.Length);
-			cryptoStream.FlushFinalBlock();
-			return uTF.GetString(memoryStream.ToArray());
+			using (DESCryptoServiceProvider dESCryptoServiceProvider2 = dESCryptoServiceProvider)
+			using (ICryptoTransform transform = dESCryptoServiceProvider2.CreateDecryptor())
+			{
+				byte[] bytes = Convert.FromBase64String(conteudo);
+				MemoryStream memoryStream = new MemoryStream();
+				using (CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write))
+				{
+					cryptoStream.Write(bytes, 0, bytes.Length);
+					cryptoStream.FlushFinalBlock();
+					return uTF.GetString(memoryStream.ToArray());
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,12 +53,17 @@ namespace JALRERO.Frm.Utils
 				Key = Encoding.UTF8.GetBytes(key),
 				IV = Encoding.UTF8.GetBytes(key)
 			};
-			DESCryptoServiceProvider dESCryptoServiceProvider2 = dESCryptoServiceProvider;
-			MemoryStream memoryStream = new MemoryStream();
-			CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider2.CreateEncryptor(), CryptoStreamMode.Write);
-			cryptoStream.Write(array, 0, array.Length);
-			cryptoStream.FlushFinalBlock();
-			return Convert.ToBase64String(memoryStream.ToArray());
+			using (DESCryptoServiceProvider dESCryptoServiceProvider2 = dESCryptoServiceProvider)
+			using (ICryptoTransform transform = dESCryptoServiceProvider2.CreateEncryptor())
+			{
+				MemoryStream memoryStream = new MemoryStream();
+				using (CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write))
+				{
+					cryptoStream.Write(array, 0, array.Length);
+					cryptoStream.FlushFinalBlock();
+					return Convert.ToBase64String(memoryStream.ToArray());
+				}
+			}
 		}
 	}
 }
