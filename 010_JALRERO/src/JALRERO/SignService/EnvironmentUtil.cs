@@ -28,27 +28,35 @@ namespace JALRERO.SignService {
  .SingleOrDefault();
 
  if (intallKey == null) {
+ insideKey.Close();
  continue;
  }
 
- check = Convert.ToInt32(insideKey.OpenSubKey(intallKey).GetValue("Install", 0)) == 1;
+ RegistryKey fullKey = insideKey.OpenSubKey(intallKey);
+ insideKey.Close();
+ check = Convert.ToInt32(fullKey.GetValue("Install", 0)) == 1;
+ fullKey.Close();
 
  if (check) {
  break;
  }
  }
 
+ rk.Close();
  return check;
  }
 
  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
  public static bool KillProcess(string exe) {
  try {
- var pro = Process.GetProcesses()
- .Where(p => p.ProcessName + ".exe" == exe);
- foreach (var p in pro) {
+ Process[] all = Process.GetProcesses();
+ try {
+ foreach (var p in all.Where(x => x.ProcessName + ".exe" == exe)) {
  p.Kill();
  p.WaitForExit();
+ }
+ } finally {
+ foreach (var p in all) p.Dispose();
  }
 
  return true;

@@ -49,14 +49,20 @@ namespace JALRERO.Utils
                 RegistryKey versionKey = installed_versions.OpenSubKey(versionKeyName);
                 string name = versionKey.GetSubKeyNames().Where(x => x.ToLower() == "full").SingleOrDefault();
                 if (name == null)
+                {
+                    versionKey.Close();
                     continue;
+                }
                 var versionKeyFull = versionKey.OpenSubKey(name);
+                versionKey.Close();
                 // A missing Install value reads as 0, so its absence counts as not installed.
                 isInstalled = Convert.ToInt32(versionKeyFull.GetValue("Install", 0)) == 1;
+                versionKeyFull.Close();
                 if (isInstalled)
                     break;
             }
 
+            installed_versions.Close();
             return isInstalled;
         }
 
@@ -67,10 +73,19 @@ namespace JALRERO.Utils
             {
                 // ProcessName carries no extension, hence the appended ".exe". The comparison is
                 // case-sensitive.
-                foreach (var process in Process.GetProcesses().Where(p => string.Concat(p.ProcessName, ".exe") == exe))
+                Process[] processes = Process.GetProcesses();
+                try
                 {
-                    process.Kill();
-                    process.WaitForExit();
+                    foreach (var process in processes.Where(p => string.Concat(p.ProcessName, ".exe") == exe))
+                    {
+                        process.Kill();
+                        process.WaitForExit();
+                    }
+                }
+                finally
+                {
+                    foreach (var proc in processes)
+                        proc.Dispose();
                 }
 
                 // Also true when no process matched the name.
