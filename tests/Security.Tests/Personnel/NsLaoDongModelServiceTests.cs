@@ -46,6 +46,7 @@ namespace Security.Tests.Personnel
             var header = sheet.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
             for (int i = 0; i < rows.Length; i++)
             {
+                if (rows[i] == null) continue; // a row left blank
                 var row = sheet.CreateRow(i + 1);
                 foreach (var cell in rows[i])
                     row.CreateCell(header[cell.Key]).SetCellValue(cell.Value);
@@ -112,6 +113,21 @@ namespace Security.Tests.Personnel
             Assert.Equal("01", an.Matinh_KS);
             Assert.Equal(root.ID, found.Single(x => x.HoTen == "Trần Thị Hoa").MaPhongBan);
             Assert.NotNull(IoC.Resolve<InsQuaTrinhDong595Service>().GetOne_ByNhanSuID(an.ID));
+        }
+
+        [Fact]
+        public void ImportFromTemplate_ReadsTheRowsAfterABlankRow()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var service = new NsLaoDongModel_Service();
+            string file = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001"), null,
+                Row("2", "Trần Thị Hoa", "0100000002", "001090000002"));
+
+            Assert.True(Import(service, file, Yes, out int success, out _, out _));
+
+            Assert.Equal(2, success);
+            Find(service, out int total);
+            Assert.Equal(2, total);
         }
 
         [Fact]

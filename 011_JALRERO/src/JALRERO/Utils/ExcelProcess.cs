@@ -174,7 +174,7 @@ namespace JALRERO.Utils
             }
             else if (sheet.FirstRowNum != excelSheet.StartRowIndexHeader)
             {
-                startRow = sheet.FirstRowNum + 1 + excelSheet.StartRowIndexHeader;
+                startRow = excelSheet.StartRowIndexHeader + 1;
             }
             else
             {
@@ -210,7 +210,8 @@ namespace JALRERO.Utils
 
                 if (row == null)
                 {
-                    break;
+                    totalRowEmpty++;
+                    continue;
                 }
 
                 for (int j = row.FirstCellNum; j < cellCount; j++)
