@@ -231,7 +231,14 @@ namespace System
                 }
                 if (thuocTinhCha != null && thuocTinhCon != null)
                 {
-                    SetValueProperty(thuocTinhCha, cha, thuocTinhCon, con, revertNull);
+                    if (parentToChild)
+                    {
+                        SetValueProperty(thuocTinhCha, cha, thuocTinhCon, con, revertNull);
+                    }
+                    else
+                    {
+                        SetValueProperty(thuocTinhCha, con, thuocTinhCon, cha, revertNull);
+                    }
                 }
             }
             return con;
@@ -245,15 +252,15 @@ namespace System
         {
             try
             {
-                Type chaType = thuocTinhCha.GetType();
-                Type conType = thuocTinhCon.GetType();
+                Type chaType = ((PropertyInfo)thuocTinhCha).PropertyType;
+                Type conType = ((PropertyInfo)thuocTinhCon).PropertyType;
 
                 try
                 {
                     if (
                            ((PropertyInfo)thuocTinhCon).CanRead
                            && ((PropertyInfo)thuocTinhCon).CanWrite
-                           && chaType == conType
+                           && conType.IsAssignableFrom(Nullable.GetUnderlyingType(chaType) ?? chaType)
                            )
                     {
                         var valueCha = ((PropertyInfo)thuocTinhCha).GetValue(cha, null);
@@ -318,7 +325,7 @@ namespace System
                 {
                     if (checkAll)
                     {
-                        if (conVarible == chaLop && !lstSameProp.ContainsKey(chaLop))
+                        if (conVarible.Name == chaLop.Name && conVarible.PropertyType == chaLop.PropertyType && !lstSameProp.ContainsKey(chaLop))
                         {
                             lstSameProp.Add(chaLop, conVarible);
                             break;
