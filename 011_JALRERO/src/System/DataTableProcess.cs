@@ -317,7 +317,14 @@ namespace System
 				else if (value is DateTime)
 				{
 					DateTime value1 = (DateTime)value;
-					property.SetValue(entity, value1.ConvertDateToStringVN(), null);
+					if (property.PropertyType == typeof(DateTime) || property.PropertyType == typeof(DateTime?))
+					{
+						property.SetValue(entity, value1, null);
+					}
+					else
+					{
+						property.SetValue(entity, value1.ConvertDateToStringVN(), null);
+					}
 				}
 				//Tránh bắt lỗi convert string to Boolean
 				else if (property.PropertyType == typeColumn)
@@ -731,7 +738,7 @@ namespace System
 			{
 				if (row.Table.Columns[property.Name] != null)
 				{
-					property.SetValue(item, row[property.Name], null);
+					property.SetValue(item, row[property.Name] == DBNull.Value ? null : row[property.Name], null);
 				}
 			}
 
