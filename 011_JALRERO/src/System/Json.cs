@@ -22,7 +22,7 @@ namespace System
         public override IDictionary<string, object> Serialize(object obj, JavaScriptSerializer serializer)
         {
             var dict = new Dictionary<string, object>();
-            if (obj == null) return dict;
+            if (!(obj is DateTime)) return dict;
 
             dict["__edatetime__"] = ((DateTime)obj).ToString("dd/MM/yyyy HH:mm:ss");
 
