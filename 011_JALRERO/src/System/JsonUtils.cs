@@ -54,7 +54,7 @@ namespace System
         public static void WriteListObject<T>(List<T> lstT, string duongDan)
         {
             string thuMuc = Path.GetDirectoryName(duongDan);
-            if (!Directory.Exists(thuMuc) && thuMuc != null)
+            if (!string.IsNullOrEmpty(thuMuc) && !Directory.Exists(thuMuc))
             {
                 Directory.CreateDirectory(thuMuc);
             }
@@ -72,7 +72,7 @@ namespace System
         public static void WriteObject<T>(T lstT, string duongDan)
         {
             string thuMuc = Path.GetDirectoryName(duongDan);
-            if (!Directory.Exists(thuMuc) && thuMuc != null)
+            if (!string.IsNullOrEmpty(thuMuc) && !Directory.Exists(thuMuc))
             {
                 Directory.CreateDirectory(thuMuc);
             }
