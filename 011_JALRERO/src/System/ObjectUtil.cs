@@ -24,6 +24,11 @@ namespace System
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Any(p => p.Name == name);
         }
 
+        private static bool IsSimpleType(Type t)
+        {
+            return lstTypesSystem.Contains(t) || t.IsPrimitive || t.IsEnum || t == typeof(Guid);
+        }
+
         public static T CloneObject<T>(this T obj)
         {
             if (obj.GetType().Name.Contains("List") && (obj as IList).Count == 0)
@@ -66,7 +71,7 @@ namespace System
                     var valueObject2 = prop2.GetValue(object2, null);
                     if (valueObject1 != null && valueObject2 != null)
                     {
-                        if (lstTypesSystem.Any(c => c == valueObject1.GetType()))
+                        if (IsSimpleType(valueObject1.GetType()))
                         {
                             check = valueObject1.ToString().Trim().ToLower().Equals(valueObject2.ToString().Trim().ToLower()) ? ECheck.Giong : ECheck.Khac;
                         }
@@ -90,7 +95,7 @@ namespace System
                                 check = ECheck.Giong;
                             else check = ECheck.Khac;
                         }
-                        else if (type == typeof(int?) || type == typeof(double?) || type == typeof(float?) || type == typeof(decimal?))
+                        else if (type == typeof(int) || type == typeof(double) || type == typeof(float) || type == typeof(decimal))
                         {
                             if (valueObject1 == null)
                             {
@@ -127,7 +132,8 @@ namespace System
                     {
                         if (list1[0].GetType().Name.Contains("List"))//check mảng 2 chiều
                         {
-                            if (!Compare(list1[0], list2[0]))
+                            for (int i = 0; i < list1.Count; i++)
+                            if (!Compare(list1[i], list2[i]))
                             {
                                 result = ECheck.Khac;
                                 return result == ECheck.Giong;
@@ -137,7 +143,7 @@ namespace System
                         {
                             for (int i = 0; i < list1.Count; i++)
                             {
-                                if (!Compare(list1[i], list2[i]))
+                                if (list1[i] != null && IsSimpleType(list1[i].GetType()) ? !Equals(list1[i], list2[i]) : !Compare(list1[i], list2[i]))
                                 {
                                     result = ECheck.Khac;
                                     return result == ECheck.Giong;
@@ -207,7 +213,7 @@ namespace System
             var s1 = ser.Serialize(obj);
             var s2 = ser.Serialize(obj2);
 
-            return s1.Equals(s2);
+            return !s1.Equals(s2);
 
         }
     }
