@@ -23,8 +23,8 @@ namespace JALRERO.Frm
                           NGAY_BIEN_BAN varchar(10) NULL,
                           MA_DON_VI_DIEU_CHUYEN nvarchar(10) NULL,
                           TEN_DON_VI_DIEU_CHUYEN nvarchar(200) NULL,
-                          MA_DON_VI_NHAN_CHUYEN nvarchar(150) NULL,
-                          TEN_DON_VI_NHAN_CHUYEN nvarchar(10) NULL
+                          MA_DON_VI_NHAN_CHUYEN nvarchar(10) NULL,
+                          TEN_DON_VI_NHAN_CHUYEN nvarchar(150) NULL
                         )
                     "
                 },
@@ -38,8 +38,8 @@ namespace JALRERO.Frm
                 new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "DON_VI_DIEU_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=100},
                 new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "NGAY_BIEN_BAN_DIEU_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=10},
                 new ColumnScript {TableName = "PHU_LUC_04_DKTHAM_GIA", ColumnName = "TEN_DON_VI_DIEU_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=50},
-                new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "MA_DON_VI_NHAN_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=250},
-                new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "TEN_DON_VI_NHAN_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=10},
+                new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "MA_DON_VI_NHAN_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=10},
+                new ColumnScript {TableName = "CHI_TIEU_HO_SO_DANG_KY", ColumnName = "TEN_DON_VI_NHAN_CHUYEN", Type = ColumnScript.ColumnType.NVARCHAR, Length=250},
                 new ColumnScript {TableName = "CHI_TIEU_HO_SO_DIEU_CHUYEN", ColumnName = "CHUC_VU_NGUOI_DAI_DIEN", Type = ColumnScript.ColumnType.INT},
 
             };
