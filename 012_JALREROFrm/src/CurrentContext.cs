@@ -76,9 +76,11 @@ namespace JALRERO.Frm
             {
                 if (File.Exists(Application.StartupPath + "\\" + "TeamViewerQS.exe"))
                 {
-                    Process p = new Process();
-                    p.StartInfo.FileName = Application.StartupPath + "\\" + "TeamViewerQS.exe";
-                    p.Start();
+                    using (Process p = new Process())
+                    {
+                        p.StartInfo.FileName = Application.StartupPath + "\\" + "TeamViewerQS.exe";
+                        p.Start();
+                    }
                     Application.DoEvents();
                 }
             }
