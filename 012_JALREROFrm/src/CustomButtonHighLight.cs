@@ -26,6 +26,15 @@ namespace JALRERO.Frm
             _Color.Stop();
             this.BackColor = Color.FromArgb(0, 90, 171);
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _Color.Stop();
+                _Color.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         private void _Color_Tick(object sender, EventArgs e)
         {
             if (this.BackColor != Color.Red)
