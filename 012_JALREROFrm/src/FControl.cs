@@ -410,6 +410,7 @@ namespace JALRERO.Frm
                 int stt = 0;
                 foreach (DataRow row in dt.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted) continue;
                     row[indexColumnId] = ++stt;
                 }
                 grid.DataSource = dt;
@@ -431,6 +432,7 @@ namespace JALRERO.Frm
                 int stt = 0;
                 foreach (DataRow row in dt.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted) continue;
                     row[nameColumnId] = ++stt;
                 }
                 grid.DataSource = dt;

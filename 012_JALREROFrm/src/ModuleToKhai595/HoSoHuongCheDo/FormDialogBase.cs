@@ -467,6 +467,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             {
                 foreach (DataRow dr in dt.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     dr[indexColumnId] = ++stt;
                 }
                 grid.DataSource = dt;
@@ -483,6 +484,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             {
                 foreach (DataRow dr in dt.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     dr[nameColumnId] = ++stt;
                 }
                 grid.DataSource = dt;
