@@ -141,6 +141,8 @@ namespace JALRERO.Frm
             int nam = (int)((ValueListItem)cbNam.SelectedItem).DataValue;
             int thang = (int)((ValueListItem)cbThang.SelectedItem).DataValue;
             var dsDot = tkDotKeKhaiService.LayDotKeKhai(CurrentContext.ThongTinChung.TaiKhoan, CurrentContext.ThongTinChung.IdDonVi, dotKeKhaiHienTai.ma_quy_trinh, thang, nam, "", false);
+            cbDot.DataSource = null;
+            cbDot.Value = null;
             if (dsDot != null)
             {
                 if (dsDot.Count > 0)
