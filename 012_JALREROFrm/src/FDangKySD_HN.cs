@@ -208,7 +208,8 @@ namespace JALRERO.Frm
 
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.PreserveWhitespace = false;
-                xmlDoc.Load(new XmlTextReader(duongDanFile) { XmlResolver = null });
+                using (var xmlReader = new XmlTextReader(duongDanFile) { XmlResolver = null })
+                    xmlDoc.Load(xmlReader);
                 XmlDeclaration declaration = xmlDoc.CreateXmlDeclaration("1.0", null, null);
                 declaration.Encoding = "";
                 declaration.Standalone = "";
