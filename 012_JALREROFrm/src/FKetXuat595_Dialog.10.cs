@@ -96,7 +96,7 @@ namespace JALRERO.Frm
                             try
                             {
                                 dkhai_dotkekhai.so_ho_so = itkdkhai.so_ho_so;
-                                dkhai_dotkekhai.da_ky = true;
+                                dkhai_dotkekhai.da_ky = itkdkhai.loi_da_ky == EKy.da_ky;
                                 dkhai_dotkekhai.amnd_date = DateTime.Now;
                                 dkhai_dotkekhai.amnd_officer = CurrentContext.ThongTinChung.TaiKhoan;
                                 dkhai_dotkekhai.amnd_type = "A";

@@ -97,7 +97,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 						try
 						{
 							byKey.so_ho_so = hoSoModel2.so_ho_so;
-							byKey.da_ky = true;
+							byKey.da_ky = hoSoModel2.loi_da_ky == EKy.DaKy;
 							byKey.amnd_date = DateTime.Now;
 							byKey.amnd_officer = CurrentContext.ThongTinChung.TaiKhoan;
 							byKey.amnd_type = "A";
