@@ -37,7 +37,7 @@ namespace JALRERO.Frm
                 else
                 {
                     FileToKhaiModel toKhaiKetXuat = (FileToKhaiModel)e.Cell.Row.ListObject;
-                    if (!string.IsNullOrEmpty(toKhaiKetXuat.fileExport) && File.Exists(filexem))
+                    if (!string.IsNullOrEmpty(toKhaiKetXuat.fileExport) && File.Exists(toKhaiKetXuat.fileExport))
                     {
                         filexem = toKhaiKetXuat.fileExport;
                     }
