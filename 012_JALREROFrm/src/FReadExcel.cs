@@ -134,6 +134,7 @@ namespace JALRERO.Frm
             thread.Start();
             waitingForm.ShowDialog(this);
             thread.Join();
+            waitingForm.Dispose();
 
             if (exLog != null)
             {
@@ -160,7 +161,7 @@ namespace JALRERO.Frm
                 return;
             }
 
-            this.AddNew = ultraOptionSet1.CheckedIndex == 0;
+            this.AddNew = ultraOptionSet1.CheckedIndex == 1;
             DialogResult = DialogResult.OK;
             Close();
         }
