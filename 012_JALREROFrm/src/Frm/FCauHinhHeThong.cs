@@ -289,6 +289,7 @@ namespace JALRERO.Frm.Frm
                         if (_object == null)
                         {
                             System.Windows.Forms.ZMessageNotify.OkInformation("Không tìm thấy cấu hình của đơn vị !", "Thông báo");
+                            return;
                         }
                     }
                 }
@@ -323,7 +324,6 @@ namespace JALRERO.Frm.Frm
                     _object.to_chuc_id = CurrentContext.ThongTinChung.IdDonVi;
                     Core595cfgThongTinChung_dll.CreateNew(_object);
                     Core595cfgThongTinChung_dll.CommitTran(tranKey);
-                    System.Windows.Forms.ZMessageNotify.OkInformation("Lưu thành công !", "Thông báo");
                 }
                 else
                 {
