@@ -24,6 +24,7 @@ namespace JALRERO.Frm.Frm
 			XmlTextReader xmlTextReader = new XmlTextReader(fileXML.FullName);
 			xmlTextReader.XmlResolver = null;
 			xmlDocument.Load(xmlTextReader);
+			xmlTextReader.Close();
 			XmlDeclaration xmlDeclaration = xmlDocument.CreateXmlDeclaration("1.0", null, null);
 			xmlDeclaration.Encoding = "";
 			xmlDeclaration.Standalone = "";
@@ -34,6 +35,7 @@ namespace JALRERO.Frm.Frm
 				if (SignXmlUtils.SignXml(xmlDocument, certUtil.Certificate, "DK_DVXHTN_TH", "") == null)
 				{
 					ZMessageNotify.OkStop("Th\u00f4ng tin tr\u1ea3 v\u1ec1 chu k\u00fd kh\u00f4ng \u0111\u00fang ki\u1ec3u XML (Xml Document).", "Th\u00f4ng tin tr\u1ea3 v\u1ec1 chu k\u00fd kh\u00f4ng \u0111\u00fang ki\u1ec3u XML (Xml Document).");
+					return;
 				}
 			}
 			else
@@ -57,10 +59,10 @@ namespace JALRERO.Frm.Frm
 				""
 			});
 			string text3 = string.Concat(Path.GetDirectoryName(fileXML.FullName), "", text2);
+			DirectoryUtils.CheckDirectory(Path.GetDirectoryName(text3));
 			XmlTextWriter xmlTextWriter = new XmlTextWriter(text3, new UTF8Encoding(false));
 			xmlDocument.Save(xmlTextWriter);
 			xmlTextWriter.Close();
-			DirectoryUtils.CheckDirectory(Path.GetDirectoryName(text3));
 			if (File.Exists(text3))
 			{
 				ShowLogWinForm.UpdateLogContentRichTextBox(File.ReadAllText(text3), "TEXTXML");
