@@ -42,11 +42,12 @@ namespace JALRERO.Frm.Frm
             else
             {
                 ThongTin thongtin = CurrentContext.ThongTinChung;
-                txtTenCoQuan.Text = thongtin.TenDonVi;
-                txtMaCoQuan.Text = thongtin.MaSoThue;
                 txtMaDonVi.Text = "";
                 txtMaCoQuan.Text = "";
                 txtTenCoQuan.Text = "";
+                txtMaDonVi.Text = thongtin.MaDonVi;
+                txtTenCoQuan.Text = thongtin.TenDonVi;
+                txtMaCoQuan.Text = thongtin.MaSoThue;
                 txtCQBHXHQL.Text = "";
                 txtTenChuTheCTS.Text = "";
                 txtTenToChucCKS.Text = "";
