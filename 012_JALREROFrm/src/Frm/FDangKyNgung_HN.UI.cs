@@ -38,6 +38,7 @@ namespace JALRERO.Frm.Frm
             }).Start();
 
             waitingForm.ShowDialog();
+            waitingForm.Dispose();
         }
     }
 }
