@@ -93,6 +93,10 @@ namespace JALRERO.Frm.Frm
                 {
                     ShowLogWinForm.ShowException_MessageBox(ex, false, "");
                 }
+                finally
+                {
+                    Invoke((MethodInvoker) delegate { waitingForm.Close(); });
+                }
             });
             thread.Start();
             waitingForm.ShowDialog(this);
