@@ -62,7 +62,7 @@ namespace JALRERO.Frm.Frm
                 ThongTin thongTinDuLieu = (ThongTin) ThongDiep.ThongTinDuLieu;
                 tO2N6c4dWH.solt = M1YNPVWwas.Text;
                 tO2N6c4dWH.sobienlai = GMnN4xp1DM.Text;
-                tO2N6c4dWH.lydobiendong = thongTinDuLieu.MaDonVi;
+                tO2N6c4dWH.lydobiendong = (string)qxyNJgqWU2.Value;
                 tO2N6c4dWH.sothe = FZ9NO3skRO.Text;
                 tO2N6c4dWH.hoten = gVrPxBukXp.Text;
                 tO2N6c4dWH.cccd = T6yP3RO3iL.Text;
@@ -102,7 +102,10 @@ namespace JALRERO.Frm.Frm
                 XmlUtil.FormatFile(xmlPath);
 
                 XmlDocument xmlDocument = new XmlDocument { PreserveWhitespace = false };
-                xmlDocument.Load(new XmlTextReader(xmlPath) { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
+                using (XmlTextReader reader = new XmlTextReader(xmlPath) { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null })
+                {
+                    xmlDocument.Load(reader);
+                }
                 XmlDeclaration declaration = xmlDocument.CreateXmlDeclaration("1.0", null, null);
                 declaration.Encoding = "";
                 declaration.Standalone = "";
