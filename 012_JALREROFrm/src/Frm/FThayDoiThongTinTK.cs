@@ -68,6 +68,7 @@ namespace JALRERO.Frm.Frm
 			try
 			{
 				InitializeComponent();
+				vldHighlight = new ValidateHighlight(this, null);
 				txtTenDN = TenDN;
 				txtMatKhau = MatKhau;
 				txtHoTen = HoTen;
