@@ -75,10 +75,20 @@ namespace JALRERO.Frm.Frm
                     LogFileType logFileType = LogFileType.Error;
                     LogFile.LogExceptionToFile(ex, logFileType, "");
                 }
+                try
+                {
+                    BeginInvoke(new Action(() => HienThiKetQua(khoiChayUpdateEnum, message)));
+                }
+                catch (InvalidOperationException)
+                {
+                }
             });
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+        }
 
+        void HienThiKetQua(TrangThaiUpdateEnum khoiChayUpdateEnum, string message)
+        {
             lblInfo.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
             if (khoiChayUpdateEnum == TrangThaiUpdateEnum.HasUpdate || khoiChayUpdateEnum == TrangThaiUpdateEnum.HasUpdateRequired || khoiChayUpdateEnum == TrangThaiUpdateEnum.MaintainUpdate)
             {

@@ -220,6 +220,10 @@ namespace Security.Tests.SystemScreens
                 {
                     // the check the dialog runs once idle (Application.Idle), as the message loop would
                     form.GetType().GetMethod("Handle_Shown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    // the check runs on a thread of its own and shows its answer on the dialog, which keeps answering meanwhile
+                    string waiting = form.Controls.Find("lblInfo", true)[0].Text;
+                    for (DateTime until = DateTime.Now.AddSeconds(60); form.Controls.Find("lblInfo", true)[0].Text == waiting && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                        Application.DoEvents();
                     AppDomain.CurrentDomain.SetData("info", form.Controls.Find("lblInfo", true)[0].Text);
                     AppDomain.CurrentDomain.SetData("offered", Field<Button>(form, "btnUpdate").Visible);
                     form.DialogResult = DialogResult.Cancel;
