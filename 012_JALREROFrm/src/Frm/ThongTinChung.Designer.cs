@@ -85,10 +85,10 @@ namespace JALRERO.Frm.Frm
             this.ultraExpandableGroupBox2.SuspendLayout();
             this.ultraExpandableGroupBoxPanel3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBoxPanel4)).BeginInit();
+            (this.ultraExpandableGroupBoxPanel4 as System.ComponentModel.ISupportInitialize)?.BeginInit();
             this.ultraExpandableGroupBoxPanel4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBoxPanel5)).BeginInit();
+            (this.ultraExpandableGroupBoxPanel5 as System.ComponentModel.ISupportInitialize)?.BeginInit();
             this.SuspendLayout();
             //
             // tableLayoutPanel1
@@ -500,10 +500,10 @@ namespace JALRERO.Frm.Frm
             this.ultraExpandableGroupBox2.ResumeLayout(false);
             this.ultraExpandableGroupBoxPanel3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBoxPanel4)).EndInit();
+            (this.ultraExpandableGroupBoxPanel4 as System.ComponentModel.ISupportInitialize)?.EndInit();
             this.ultraExpandableGroupBoxPanel4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBox4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ultraExpandableGroupBoxPanel5)).EndInit();
+            (this.ultraExpandableGroupBoxPanel5 as System.ComponentModel.ISupportInitialize)?.EndInit();
             this.ResumeLayout(false);
         }
 
