@@ -123,7 +123,7 @@ namespace JALRERO.Frm.Frm
 
         private void cbbCQBHXH_ValueChanged(object sender, System.EventArgs e)
         {
-            if (string.IsNullOrEmpty(cbbCQBHXH.Value.ToString()))
+            if (cbbCQBHXH.Value == null || string.IsNullOrEmpty(cbbCQBHXH.Value.ToString()))
             {
                 return;
             }
@@ -165,9 +165,9 @@ namespace JALRERO.Frm.Frm
                 }
                 txtMaDonVi.Text = Unit.MaDonVi;
                 txtMaSoThue.Text = Unit.MaSoThue;
-                mskMaCapDonVi.Text = Unit.MaCapDonVi.Trim();
+                mskMaCapDonVi.Text = (Unit.MaCapDonVi ?? string.Empty).Trim();
                 txtNgayThamGiaJALRERO.Text = Unit.NgayThamGiaJALRERO;
-                mskMaQuanHuyen.Text = Unit.MaQuanHuyen.Trim();
+                mskMaQuanHuyen.Text = (Unit.MaQuanHuyen ?? string.Empty).Trim();
                 txtNguoiLienHe.Text = Unit.NguoiLienHe;
                 txtSoTaiKhoan.Text = Unit.SoTaiKhoan;
                 txtNganHang.Text = Unit.NganHang;
@@ -238,8 +238,12 @@ namespace JALRERO.Frm.Frm
                 Unit.TenDonVi = txtTenDonVi.Value.ToString();
                 Unit.DiaChi = txtDiaChi.Value.ToString();
                 string message = JsonHelper.JsonSerializer<dmDonVi>(Unit);
+                result = true;
             }
-            result = true;
+            else
+            {
+                result = false;
+            }
             return result;
         }
 
