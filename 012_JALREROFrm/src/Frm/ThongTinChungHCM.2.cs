@@ -72,6 +72,11 @@ namespace JALRERO.Frm.Frm
                 if ((arr[arr.Count - 1].ToString().Trim() + "[TEXT_1]").Contains("[TEXT_2]"))
                 {
                     arr.RemoveAt(arr.Count - 1);
+                    if (arr.Count < 3)
+                    {
+                        txtDiaChi.Text = _currentOrganization.Address_OtherInfo;
+                        return;
+                    }
                 }
                 tinh = arr[arr.Count - 1].ToString().Trim() + "[TEXT_1]";
                 quan = arr[arr.Count - 2].ToString().Trim() + "[TEXT_1]";
@@ -199,8 +204,8 @@ namespace JALRERO.Frm.Frm
                 var huyen = QuanHuyenCL.LayQuanHuyenTheoTen(TinhThanhCL.LayTinhThanhTheoTen(cbbTinh.Value.ToString(), true).Ma, cbbHuyen.Value.ToString(), true);
                 _currentOrganization.Address_Province = huyen.Id;
                 DonviCL.UpdateOrganization(_currentOrganization);
+                ok = true;
             }
-            ok = true;
             return ok;
         }
         public override void btnLuu_Click()
@@ -231,9 +236,9 @@ namespace JALRERO.Frm.Frm
                 {new KeyValuePair<Control, string>(txtMaJALRERO, txtMaJALRERO.Text), InputType.NotEmpty},
                 {new KeyValuePair<Control, string>(txtMaDonVi, txtMaDonVi.Text), InputType.NotEmpty},
                 {new KeyValuePair<Control, string>(txtMaDVQLSDLDot, txtMaDVQLSDLDot.Text), InputType.NotEmpty},
-                {new KeyValuePair<Control, string>(cbbTinh, cbbTinh.Value.ToString()), InputType.NotEmpty},
-                {new KeyValuePair<Control, string>(cbbHuyen, cbbHuyen.Value.ToString()), InputType.NotEmpty},
-                {new KeyValuePair<Control, string>(cbbPhuongXa, cbbPhuongXa.Value.ToString()), InputType.NotEmpty},
+                {new KeyValuePair<Control, string>(cbbTinh, Convert.ToString(cbbTinh.Value)), InputType.NotEmpty},
+                {new KeyValuePair<Control, string>(cbbHuyen, Convert.ToString(cbbHuyen.Value)), InputType.NotEmpty},
+                {new KeyValuePair<Control, string>(cbbPhuongXa, Convert.ToString(cbbPhuongXa.Value)), InputType.NotEmpty},
             };
             ValidData = !_validator.Control(listValid);
             return ValidData;
