@@ -15,7 +15,7 @@ namespace JALRERO.Frm.Frm
         private static int soTab = 3;
         bool allowEdit = false;
         ModuleHeThong.UcBaseThongTin uc;
-        private readonly Bitmap bmp1;
+        private readonly Bitmap bmp1 = SystemIcons.Error.ToBitmap();
 
         private IContainer components;
         private UltraTabPageControl ultraTabPageControl1;
@@ -138,6 +138,7 @@ namespace JALRERO.Frm.Frm
                 else if (!this.CommandF5())
                 {
                     ZMessageNotify.OkError("Lưu thông tin không thành công!", "Lỗi");
+                    return;
                 }
                 else
                 {
@@ -169,7 +170,8 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                this.setEnbale(true);
+                this.setEnbale(false);
+                this.allowEdit = true;
                 this.btnLuu.Enabled = true;
                 this.btnHuy.Enabled = true;
                 this.btnSua.Enabled = false;
@@ -199,7 +201,10 @@ namespace JALRERO.Frm.Frm
 
         public void CommandESC()
         {
-            this.uc = new ThongTinChung();
+            if (CurrentContext.ThongTinChung.DiaBanHCM)
+                this.uc = new ThongTinChungHCM();
+            else
+                this.uc = new ThongTinChung();
             UIControls.AddControlToPanel(ultraPanel1, this.uc, "", "");
             this.setEnbale(true);
             this.uc.EnabledText2(true);
