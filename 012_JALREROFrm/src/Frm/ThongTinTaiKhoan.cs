@@ -90,10 +90,12 @@ namespace JALRERO.Frm.Frm
         {
             try
             {
-                FThayDoiThongTinTK fThayDoiThongTin = new FThayDoiThongTinTK();
-                if (fThayDoiThongTin.ShowDialog() == DialogResult.OK)
+                using (FThayDoiThongTinTK fThayDoiThongTin = new FThayDoiThongTinTK())
                 {
-                    fThayDoiThongTin.Dispose();
+                    if (fThayDoiThongTin.ShowDialog() == DialogResult.OK)
+                    {
+                        fThayDoiThongTin.Dispose();
+                    }
                 }
             }
             catch (Exception ex)
