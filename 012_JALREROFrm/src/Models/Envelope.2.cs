@@ -43,7 +43,7 @@ namespace JALRERO.Frm.Models
 
                 this.Content.Mobile = thongtincongty.DiDong;
                 this.Content.Contact = dangkyDichvu.NguoiGiaoDich;
-                return GenerateXML.CreateObject<JALRERO.Frm.Models.Envelope>(this, path);
+                return GenerateXML.CreateObject<global::JALRERO.Frm.Models.Envelope>(this, path);
             }
             catch (Exception e)
             {
@@ -52,7 +52,7 @@ namespace JALRERO.Frm.Models
             }
         }
 
-        public bool Generate_NG_IVAN(JALRERO.Utils.dangky_dichvu dangkyDichvu, ThongTin thongtincongty, string loai, string path)
+        public bool Generate_NG_IVAN(global::JALRERO.Utils.dangky_dichvu dangkyDichvu, ThongTin thongtincongty, string loai, string path)
         {
             try
             {
@@ -81,7 +81,7 @@ namespace JALRERO.Frm.Models
                 this.Content.Contact = thongtincongty.NguoiKy;
                 this.Content.CKYDTU_DVI = "";
                 this.Content.CKYDTU_IVAN = "";
-                return GenerateXML.CreateObject<JALRERO.Frm.Models.Envelope>(this, path);
+                return GenerateXML.CreateObject<global::JALRERO.Frm.Models.Envelope>(this, path);
             }
             catch (Exception e)
             {
