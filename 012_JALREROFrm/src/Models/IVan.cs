@@ -138,7 +138,11 @@ namespace JALRERO.Frm.Models
                             if (lines[0].Contains(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR))
                             {
                                 string[] ret = lines[0].Split(char.Parse(IVanConst.SPLIT_CONTENT_MESSAGE_CHAR));
-
+                                if (ret.Count() < 23)
+                                {
+                                    ZMessageNotify.OkStop("Thông tin đăng ký chưa đầy đủ", "Thông báo");
+                                    return null;
+                                }
                                 info = new dangky_dichvu();
                                 info.IdCongTy = ret[0];
                                 info.TenCongTy = ret[1];
@@ -333,9 +337,9 @@ namespace JALRERO.Frm.Models
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ex.LogExceptionToFile();
             }
 
             return c12;
