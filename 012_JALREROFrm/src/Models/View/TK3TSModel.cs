@@ -46,6 +46,7 @@ namespace JALRERO.Frm.Models.View
                 // bỏ qua cập nhật
                 if (TK3TSBackUp != null && TK3TS != null && ObjectUtil.Compare(TK3TS, TK3TSBackUp))
                 {
+                    service.RolbackTran(tran);
                     message = "skip";
                     return true;
                 }
@@ -208,7 +209,7 @@ namespace JALRERO.Frm.Models.View
                 ConvertProcess.ConvertOneParent<tkTK3TS, tkTK3TS>(dt, TK3TS);
                 TK3TS.ID = Guid.NewGuid().ToString();
                 TK3TS.dot_ke_khai_id = dot_ke_khai.ID;
-                TK3TSBackUp = ObjectUtil.CloneObject<tkTK3TS>(TK3TS);
+                TK3TSBackUp = null;
             }
             return TK3TS;
         }
