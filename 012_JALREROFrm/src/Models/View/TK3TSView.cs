@@ -16,8 +16,7 @@ namespace JALRERO.Frm.Models.View
             {
                 if (gioi_tinh == null)
                     return "";
-                gioi_tinh = gioi_tinh == "Nữ" ? "Nam" : "Nữ";
-                return gioi_tinh;
+                return gioi_tinh == "Nữ" ? "Nam" : "Nữ";
             }
         }
     }
