@@ -35,7 +35,6 @@ namespace JALRERO.Frm.Module595ToKhai
 
                 if (txtSoToRoiSoJALRERO.Value != null)
                     thongTinKhac.SoToRoiSoJALRERO = (int)txtSoToRoiSoJALRERO.Value;
-                Properties.Resources.warning_icon.ToBitmap();
 
                 foreach (UltraGridRow row in ugDanhSach.Rows.GetRowEnumerator(GridRowType.DataRow, null, null))
                 {
@@ -97,17 +96,19 @@ namespace JALRERO.Frm.Module595ToKhai
                         if (itemObject != null && StringUtil.IsNotNull(itemObject.PA)
                             && ListPhuongAn.GiamHan.Where(c => c.Loai == LoaiPhuongAn.Giam).Any(c => c.ma == itemObject.PA))
                         {
-                            var cell = row.Cells["MasoJALRERO"];
+                            var cell = row.Cells["SoDienThoai"];
                             Highlight.HighlightGrid_CellClear(ugDanhSach, cell);
                             if (StringUtil.IsNull(itemObject.SoDienThoai))
                             {
                                 Highlight.HighlightGrid_Cell(ugDanhSach, cell, "Bắt buộc");
                                 rowError = true;
+                                hasError = true;
                             }
                             else if (!IsPhoneNumber(itemObject.SoDienThoai))
                             {
                                 Highlight.HighlightGrid_Cell(ugDanhSach, cell, "Không hợp lệ");
                                 rowError = true;
+                                hasError = true;
                             }
                         }
                     }

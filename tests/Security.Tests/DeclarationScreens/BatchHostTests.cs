@@ -397,6 +397,31 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal("Trần Thị Bình", FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>().Query.ToList().Single(t => t.ID_PhuLuc_595 == phuLuc.ID).HoTen);
             Assert.Equal("Trần Văn Ba", ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Trần Thị Bình").ListTK1TS_PhuLuc_595.Single().Hoten_Chuho);
         }
+        /// <summary>D02-TS with TK1-TS (tkD02TK1): "Xét duyệt" flags a row that leaves (GH) without a phone number; with one, it passes.</summary>
+        [Fact]
+        public void D02TK1_Review_FlagsTheLeavingRowWithoutPhone()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TK1_TS", null))
+            {
+                dot = chon.LayDotKeKhai(8, 2026);
+            }
+            var shown = new List<string>();
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
+                UcBase595 tab = AddTab(host, "tkD02TK1",
+                    new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000061", PA = "GH", NgaySinh = "01/02/1990", GioiTinh = 1 });
+                var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                review();
+                ((D02TS_LaoDong_595_Model)tab.UgDanhSach.Rows[0].ListObject).SoDienThoai = "0900000006";
+                review();
+            }
+
+            Assert.Equal(new[] { "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "Dữ liệu tờ khai hợp lệ." }, shown.Take(2));
+        }
         /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
