@@ -111,11 +111,13 @@ namespace JALRERO.Frm.Module595ToKhai
                                 {
                                     Highlight.HighlightGrid_Cell(ugDanhSach, gridRow.Cells["Dienthoai_LH"], "Chưa nhập số điện thoại");
                                     hasError = true;
+                                    isError = true;
                                 }
                                 else if (!IsPhoneNumber((string)itemObject.SoDienThoai))
                                 {
                                     Highlight.HighlightGrid_Cell(ugDanhSach, gridRow.Cells["Dienthoai_LH"], "Số điện thoại không hợp lệ");
                                     hasError = true;
+                                    isError = true;
                                 }
                             }
                         }
