@@ -17,6 +17,7 @@ namespace JALRERO.Frm.Module595ToKhai
     public partial class tkD02TK1_Set : tkD02
     {
         private System.ComponentModel.IContainer components;
+        private System.Drawing.Image _olderrorImage;
 
         #region contructors
 
@@ -79,7 +80,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 {
                     thongtinkhac.SoToRoiSoJALRERO = (int?)txtSoToRoiSoJALRERO.Value;
                 }
-                System.Drawing.Image ims = Properties.Resources.olderror.ToBitmap();
+                System.Drawing.Image ims = _olderrorImage ?? (_olderrorImage = Properties.Resources.olderror.ToBitmap());
                 foreach (UltraGridRow row in ugDanhSach.Rows.GetRowEnumerator(GridRowType.DataRow, null, null))
                 {
                     isValiRow = false;
@@ -217,6 +218,11 @@ namespace JALRERO.Frm.Module595ToKhai
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && (_olderrorImage != null))
+            {
+                _olderrorImage.Dispose();
+                _olderrorImage = null;
+            }
         }
         #endregion
     }
