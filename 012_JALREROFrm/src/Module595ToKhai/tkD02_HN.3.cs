@@ -115,6 +115,10 @@ namespace JALRERO.Frm.Module595ToKhai
                         {
                             value = ""
                         };
+                        foreach (var item in listCell)
+                        {
+                            ultraRow.Cells[item].Activation = Activation.ActivateOnly;
+                        }
                         return;
                     }
                 }
@@ -124,7 +128,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     case 0:
                         l_cell = new
                         {
-                            value = ((nsLaoDongBase)ultraRow.ListObject).PA.ToString()
+                            value = ((nsLaoDongBase)ultraRow.ListObject).PA ?? string.Empty
                         };
                         if (l_cell.value == "1")
                         {
@@ -152,7 +156,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     case 1:
                         l_cell = new
                         {
-                            value = ((nsLaoDongBase)ultraRow.ListObject).PA.ToString()
+                            value = ((nsLaoDongBase)ultraRow.ListObject).PA ?? string.Empty
                         };
                         if (l_cell.value == "1")
                         {
@@ -179,7 +183,7 @@ namespace JALRERO.Frm.Module595ToKhai
                     case 2:
                         l_cell = new
                         {
-                            value = ((nsLaoDongBase)ultraRow.ListObject).PA.ToString()
+                            value = ((nsLaoDongBase)ultraRow.ListObject).PA ?? string.Empty
                         };
                         if (l_cell.value == "1")
                         {
@@ -206,14 +210,14 @@ namespace JALRERO.Frm.Module595ToKhai
                     case 3:
                         l_cell = new
                         {
-                            value = ((nsLaoDongBase)ultraRow.ListObject).PA.ToString()
+                            value = ((nsLaoDongBase)ultraRow.ListObject).PA ?? string.Empty
                         };
                         if (l_cell.value == "2")
                         {
-                            listCell.RemoveAt(4);
-                            listCell.RemoveAt(3);
-                            listCell.RemoveAt(2);
-                            listCell.RemoveAt(0);
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).PhuCapTNVK));
+                            listCell.Remove(_mapName.NameProperty(_ => _.TienLuong_DK));
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).TienLuong));
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).Ghichu));
                             foreach (var item in listCell)
                             {
                                 ultraRow.Cells[item].Activation = Activation.ActivateOnly;
@@ -222,8 +226,8 @@ namespace JALRERO.Frm.Module595ToKhai
                         }
                         if (l_cell.value == "3")
                         {
-                            listCell.RemoveAt(4);
-                            listCell.RemoveAt(2);
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).PhuCapTNVK));
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).TienLuong));
                             foreach (var item in listCell)
                             {
                                 if (((nsLaoDongBase)ultraRow.ListObject).Ghichu == null && ((nsLaoDongBase)ultraRow.ListObject).PA == "20160101" && item == _mapName.NameProperty(_ => _.PhuCapCV))
@@ -238,8 +242,8 @@ namespace JALRERO.Frm.Module595ToKhai
                         }
                         if (l_cell.value == "4")
                         {
-                            listCell.RemoveAt(3);
-                            listCell.RemoveAt(0);
+                            listCell.Remove(_mapName.NameProperty(_ => _.TienLuong_DK));
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).Ghichu));
                             foreach (var item in listCell)
                             {
                                 if (((nsLaoDongBase)ultraRow.ListObject).Ghichu == null && ((nsLaoDongBase)ultraRow.ListObject).PA == "20160101" && item == _mapName.NameProperty(_ => _.PhuCapTNVK))
@@ -254,9 +258,9 @@ namespace JALRERO.Frm.Module595ToKhai
                         }
                         if (l_cell.value == "8")
                         {
-                            listCell.RemoveAt(4);
-                            listCell.RemoveAt(3);
-                            listCell.RemoveAt(2);
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).PhuCapTNVK));
+                            listCell.Remove(_mapName.NameProperty(_ => _.TienLuong_DK));
+                            listCell.Remove(_mapName.NameProperty(_ => ((nsLaoDongBase)_).TienLuong));
                             foreach (var item in listCell)
                             {
                                 if (((nsLaoDongBase)ultraRow.ListObject).Ghichu == null && ((nsLaoDongBase)ultraRow.ListObject).PA == "20160101" && item == _mapName.NameProperty(_ => _.PhuCapCV))
