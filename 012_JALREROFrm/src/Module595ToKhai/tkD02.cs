@@ -286,7 +286,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 System.ConvertProcess.ConvertOneParent((TK1TS_ThanhVien_595_Model)careOf, (TK1TS_ThanhVien_595_Model)itemObject,
                     new string[] { "Id", "MaPhongBan", "Stt", "LyDoDieuChinh", "IdPhuLuc", "IdLaoDong", "" });
             }
-            else if (bandKey == typeof(TK1TS_LaoDong_595_Model).Name)
+            else if (bandKey == typeof(D02TS_LaoDong_595_Model).Name)
             {
                 System.ConvertProcess.ConvertOneParent(ObjectUtil.CloneObject<D02TS_LaoDong_595_Model>((D02TS_LaoDong_595_Model)careOf), (D02TS_LaoDong_595_Model)itemObject,
                     new string[] { "Id", "MaPhongBan", "PhongBan", "LyDoDieuChinh", "ListTK1TS_PhuLuc_595_Model", "" });

@@ -54,7 +54,7 @@ namespace JALRERO.Frm.Module595ToKhai
                             (TK1TS_ThanhVien_595_Model)rowclone, (TK1TS_ThanhVien_595_Model)model,
                             new string[] { "Field_A", "Field_B", "Field_C", "Field_D", "Field_E", "Field_F", "Field_G" });
                     }
-                    else if (keyName == typeof(TK1TS_LaoDong_595_Model).Name)
+                    else if (keyName == typeof(D02TS_LaoDong_595_HN_Model).Name)
                     {
                         ConvertProcess.ConvertOneParent<D02TS_LaoDong_595_HN_Model, D02TS_LaoDong_595_HN_Model>(
                             ObjectUtil.CloneObject<D02TS_LaoDong_595_HN_Model>((D02TS_LaoDong_595_HN_Model)rowclone), (D02TS_LaoDong_595_HN_Model)model,

@@ -74,7 +74,7 @@ namespace JALRERO.Frm.Module595ToKhai
                                 "STT"
                              });
             }
-            else if (key == typeof(TK1TS_LaoDong_595_Model).Name)
+            else if (key == typeof(D03TS_LaoDong_595_Model).Name)
             {
                 ConvertProcess.ConvertOneParent(ObjectUtil.CloneObject((D03TS_LaoDong_595_Model)oldObject),
                     (D03TS_LaoDong_595_Model)activeObject,

@@ -348,7 +348,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595_Model, TK1TS_ThanhVien_595_Model>((TK1TS_ThanhVien_595_Model)source, (TK1TS_ThanhVien_595_Model)target,
                     new string[] { "PropertyName_A", "PropertyName_F", "PropertyName_G", "PropertyName_H", "PropertyName_I", "PropertyName_J", "PropertyName_E" });
             }
-            else if (key == typeof(TK1TS_LaoDong_595_Model).Name)
+            else if (key == typeof(D05TS_LaoDong_595_Model).Name)
             {
                 ConvertProcess.ConvertOneParent<D05TS_LaoDong_595_Model, D05TS_LaoDong_595_Model>(((D05TS_LaoDong_595_Model)source).CloneObject(), (D05TS_LaoDong_595_Model)target,
                     new string[] { "PropertyName_A", "PropertyName_F", "PropertyName_K", "PropertyName_H", "PropertyName_L", "PropertyName_E" });
