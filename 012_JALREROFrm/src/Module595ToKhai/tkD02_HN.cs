@@ -92,10 +92,10 @@ namespace JALRERO.Frm.Module595ToKhai {
             result = false;
             try {
                 Cursor.Current = Cursors.WaitCursor;
-                foreach (UltraGridRow row in this.ugDanhSach.Rows) {
+                foreach (UltraGridRow row in this.ugDanhSach.Rows.GetRowEnumerator(GridRowType.DataRow, null, null)) {
                     string bandKey = row.Band.Key;
                     if (bandKey == _mapName.NameProperty<List<TK1TS_PhuLuc_595_Model>>(x => x.ListTK1TS_PhuLuc_595)) {
-                        if (this.ValidateToRow<TK1TS_PhuLuc_595, D02TS_LaoDong_595_HN_Model>(row)) {
+                        if (this.ValidateToRow<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>(row)) {
                             result = true;
                             row.ParentRow.ExpandAll();
                         }
@@ -103,7 +103,7 @@ namespace JALRERO.Frm.Module595ToKhai {
                     }
 
                     if (bandKey == _mapName_TK1TS_PhuLuc_595_Model.NameProperty<List<TK1TS_ThanhVien_595_Model>>(x => x.ListThanhVien_595)) {
-                        if (this.ValidateToRow<TK1TS_ThanhVien_595, D02TS_LaoDong_595_HN_Model>(row)) {
+                        if (this.ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(row)) {
                             result = true;
                             row.ParentRow.ParentRow.ExpandAll();
                         }
