@@ -38,49 +38,47 @@ namespace JALRERO.Frm.Module595ToKhai
                             && cbbLoaiDoiTuong.Value != null
                             && KiemTraLoaiDoiTuong(cbbLoaiDoiTuong.Value.ToString()))
                         {
-                            if (!chkTinhTienTheoNguoiThu.Checked)
+                            if (chkTinhTienTheoNguoiThu.Checked)
                             {
-                                return;
+                                double? tienDong = null;
+                                int? nguoiThu = (int?)ultraRow.Cells[this._mapName.NameProperty(t => t.NguoiThamGiaDRAROLORSo)].Value;
+                                if (nguoiThu.HasValue && nguoiThu.Value != 0)
+                                {
+                                    if (nguoiThu.Value == 1)
+                                    {
+                                        tienDong = (double)cbbLuongCoSo.Value;
+                                    }
+                                    if (nguoiThu.Value == 2)
+                                    {
+                                        tienDong = (double)cbbLuongCoSo.Value / 100d * 70d;
+                                    }
+                                    if (nguoiThu.Value == 3)
+                                    {
+                                        tienDong = (double)cbbLuongCoSo.Value / 100d * 60d;
+                                    }
+                                    if (nguoiThu.Value == 4)
+                                    {
+                                        tienDong = (double)cbbLuongCoSo.Value / 100d * 50d;
+                                    }
+                                    if (nguoiThu.Value == 5)
+                                    {
+                                        tienDong = (double)cbbLuongCoSo.Value / 100d * 40d;
+                                    }
+                                }
+
+                                if (tienDong.HasValue)
+                                {
+                                    ultraRow.Cells[this._mapName.NameProperty(t => t.Tiendong)].Value = tienDong;
+                                }
+
+                                double? tienDongHienTai = (double?)ultraRow.Cells[this._mapName.NameProperty(t => t.Tiendong)].Value;
+                                int? soThang = (int?)ultraRow.Cells[this._mapName.NameProperty(t => t.Sothang)].Value;
+                                int tyLeNsnn = ((int?)ultraRow.Cells[this._mapName.NameProperty(t => t.TyleNSNN)].Value).GetValueOrDefault();
+
+                                float? tongTien = (float?)(tienDongHienTai * 4.5 / 100 * soThang);
+                                float? tienNsnnHoTro = tongTien / 100 * tyLeNsnn;
+                                ultraRow.Cells[this._mapNameD03.NameProperty(t => t.TiendongHienThi)].Value = (int?)(tongTien - tienNsnnHoTro);
                             }
-
-                            double? tienDong = null;
-                            int? nguoiThu = (int?)ultraRow.Cells[this._mapName.NameProperty(t => t.NguoiThamGiaDRAROLORSo)].Value;
-                            if (nguoiThu.HasValue && nguoiThu.Value != 0)
-                            {
-                                if (nguoiThu.Value == 1)
-                                {
-                                    tienDong = (double)cbbLuongCoSo.Value;
-                                }
-                                if (nguoiThu.Value == 2)
-                                {
-                                    tienDong = (double)cbbLuongCoSo.Value / 100d * 70d;
-                                }
-                                if (nguoiThu.Value == 3)
-                                {
-                                    tienDong = (double)cbbLuongCoSo.Value / 100d * 60d;
-                                }
-                                if (nguoiThu.Value == 4)
-                                {
-                                    tienDong = (double)cbbLuongCoSo.Value / 100d * 50d;
-                                }
-                                if (nguoiThu.Value == 5)
-                                {
-                                    tienDong = (double)cbbLuongCoSo.Value / 100d * 40d;
-                                }
-                            }
-
-                            if (ultraRow.Cells[this._mapName.NameProperty(t => t.Tiendong)].Value != null)
-                            {
-                                ultraRow.Cells[this._mapName.NameProperty(t => t.Tiendong)].Value = tienDong;
-                            }
-
-                            double? tienDongHienTai = (double?)ultraRow.Cells[this._mapName.NameProperty(t => t.Tiendong)].Value;
-                            int? soThang = (int?)ultraRow.Cells[this._mapName.NameProperty(t => t.Sothang)].Value;
-                            int tyLeNsnn = ((int?)ultraRow.Cells[this._mapName.NameProperty(t => t.TyleNSNN)].Value).GetValueOrDefault();
-
-                            float? tongTien = (float?)(tienDongHienTai * 4.5 / 100 * soThang);
-                            float? tienNsnnHoTro = tongTien / 100 * tyLeNsnn;
-                            ultraRow.Cells[this._mapNameD03.NameProperty(t => t.TiendongHienThi)].Value = (int?)(tongTien - tienNsnnHoTro);
                         }
                     }
                 }

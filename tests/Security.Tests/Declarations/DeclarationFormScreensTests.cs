@@ -126,6 +126,27 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>D03-TS, household object type: a member whose amount is still empty gets the amount of their order.</summary>
+        [Fact]
+        public void D03_HouseholdMember_WithoutAnAmount_GetsTheAmountOfTheirOrder()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TS", 11);
+                Assert.True(host.ThemToKhai("tkD03"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "05";
+                Field<UltraCombo>(d03, "cbbLuongCoSo").Value = 2340000d;
+                var member = new D03TS_LaoDong_595_Model { HoTen = "Lê Văn Cường", NguoiThamGiaDRAROLORSo = 1, Sothang = 12, TyleNSNN = 0, Loai = 5 };
+                d03.GetBindingSource.Add(member);
+                d03.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+
+                Assert.Equal(2340000d, member.Tiendong);
+                Assert.Equal(1263600, member.TiendongHienThi);
+            }
+        }
+
         /// <summary>D05-TS: rows added in its tab are saved by the host's "save all" and come back with the batch.</summary>
         [Fact]
         public void D05_RowsAreSavedByTheHost_AndReloaded()
