@@ -41,7 +41,7 @@ namespace JALRERO.Frm.Module595ToKhai
             var cells = e.Cell.Row.Cells;
             if (cells[_mapD03LaoDong.NameProperty(x => x.PA)].Value == null)
                 return;
-            if (cells[_mapD03LaoDong.NameProperty(x => x.PA)].Value.ToString() != "")
+            if (cells[_mapD03LaoDong.NameProperty(x => x.PA)].Value.ToString() == "")
                 return;
             if (cells[_mapD03LaoDong.NameProperty(x => x.Tk1_Save)].Value == null)
                 return;
@@ -99,11 +99,10 @@ namespace JALRERO.Frm.Module595ToKhai
 
                     if (row.Band.Key == _mapName.NameProperty(x => x.ListTK1TS_PhuLuc_595))
                     {
-                        isValid = ValidateToRow<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>(row);
                         var objD03TSLaoDong = (D03TS_LaoDong_595_Model)row.ParentRow.ListObject;
                         if ((StringUtil.IsNull(objD03TSLaoDong.MasoJALRERO) || objD03TSLaoDong.Tk1_Save)
                             && (StringUtil.IsNull(objD03TSLaoDong.Maho_Giadinh)
-                                || cbbLoaiDoiTuong.Value.ToString() != LoaiDoiTuong.DAI_DIEN_PHAP_LUAT))
+                                || Convert.ToString(cbbLoaiDoiTuong.Value) != LoaiDoiTuong.DAI_DIEN_PHAP_LUAT))
                         {
                             isValid = ValidateToRow<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>(row);
                             var hasThanhVien = row.ChildBands[0].Rows.Count > 0;
@@ -142,7 +141,7 @@ namespace JALRERO.Frm.Module595ToKhai
                             var objTK1TSLaoDong = (D03TS_LaoDong_595_Model)row.ParentRow.ParentRow.ListObject;
                             if (objTK1TSLaoDong.Tk1_Save
                                 && (StringUtil.IsNull(objTK1TSLaoDong.Maho_Giadinh)
-                                    || cbbLoaiDoiTuong.Value.ToString() != LoaiDoiTuong.DAI_DIEN_PHAP_LUAT))
+                                    || Convert.ToString(cbbLoaiDoiTuong.Value) != LoaiDoiTuong.DAI_DIEN_PHAP_LUAT))
                             {
                                 isValid = ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(row);
                                 if (isValid)

@@ -147,6 +147,24 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>D03-TS with TK1-TS: choosing a plan for an employee who has a number marks their TK1-TS to be saved.</summary>
+        [Fact]
+        public void D03TK1_ChoosingAPlan_MarksTheTK1ToBeSaved()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TK1_TS", 5);
+                Assert.True(host.ThemToKhai("tkD03TK1"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                var employee = new D03TS_LaoDong_595_Model { HoTen = "Phạm Thị Dung", MasoJALRERO = "0100000031", Loai = 5 };
+                d03.GetBindingSource.Add(employee);
+                d03.UgDanhSach.Rows[0].Cells["PA"].Value = "TM";
+
+                Assert.True(employee.Tk1_Save);
+            }
+        }
+
         /// <summary>D05-TS: rows added in its tab are saved by the host's "save all" and come back with the batch.</summary>
         [Fact]
         public void D05_RowsAreSavedByTheHost_AndReloaded()
