@@ -66,7 +66,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             D03TS_ThongTinKhac_595 tt = new JALRERO.Core595.Domain.D03_TS.D03TS_ThongTinKhac_595();
             tt.SoTheDRAROLOR = Convert.ToInt32(this.txtSoTheDRAROLOR.Value);
-            tt.LuongCoSo = (ulong)decimal.Parse(this.cbbLuongCoSo.Value.ToString());
+            tt.LuongCoSo = (this.cbbLuongCoSo.Value == null) ? 0 : (ulong)decimal.Parse(this.cbbLuongCoSo.Value.ToString());
             tt.LoaiDoiTuong = (this.cbbLoaiDoiTuong.Value == null) ? "" : this.cbbLoaiDoiTuong.Value.ToString();
             tt.HinhThucTinh = (this.cbbHinhThucTinh.Value == null) ? "" : this.cbbHinhThucTinh.Value.ToString();
             var listModel = (List<D03TS_LaoDong_595_Model>)this.bindingSource.List;

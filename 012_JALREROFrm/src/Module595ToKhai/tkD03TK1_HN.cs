@@ -58,7 +58,7 @@ namespace JALRERO.Frm.Module595ToKhai
             #endregion
             try
             {
-                Properties.Resources.IconError.ToBitmap();
+                Properties.Resources.IconError.ToBitmap().Dispose();
                 //Validate Grid
                 foreach (UltraGridRow row in ugDanhSach.Rows.GetRowEnumerator(GridRowType.DataRow, null, null))
                 {
@@ -90,7 +90,7 @@ namespace JALRERO.Frm.Module595ToKhai
                             control.Add(_mapName.NameProperty(t => t.Maxa_HK), new CauHinhCotGrid { KeyCot = _mapName.NameProperty(t => t.Maxa_HK), CheckNotNull = true, CheckNotInList = true });
                             var controlBand = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>();
                             controlBand.Add(0, control);
-                            Highlight.ValidateToRow<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>(ugDanhSach, row, controlBand);
+                            rowError |= Highlight.ValidateToRow<TK1TS_PhuLuc_595, TK1TS_PhuLuc_595_Model>(ugDanhSach, row, controlBand);
                             if (rowError)
                             {
                                 isError = true;
@@ -158,7 +158,7 @@ namespace JALRERO.Frm.Module595ToKhai
             }
             var ttk = new D03TS_ThongTinKhac_595();
             ttk.SoTheDRAROLOR = (int)txtSoTheDRAROLOR.Value;
-            ttk.LuongCoSo = (ulong)cbbLuongCoSo.Value.ToString().ConvertStringToDoubleVN();
+            ttk.LuongCoSo = cbbLuongCoSo.Value == null ? 0 : (ulong)cbbLuongCoSo.Value.ToString().ConvertStringToDoubleVN();
             ttk.LoaiDoiTuong = this.cbbLoaiDoiTuong.Value == null ? "" : this.cbbLoaiDoiTuong.Value.ToString();
             //Add phòng ban
             var _PhongBan = FX.Core.IoC.Resolve<InsPhongBan595Service>();
