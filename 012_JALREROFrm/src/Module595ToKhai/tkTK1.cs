@@ -373,13 +373,13 @@ namespace JALRERO.Frm.Module595ToKhai
                     case "Maxa_KS":
                         row.Cells[_mapNameTK1.NameProperty(t => t.TenXa_KS)].Value = row.Cells[_mapNameTK1.NameProperty(t => t.Maxa_KS)].Text;
                         break;
-                    case "MaTinh_NN":
+                    case "Matinh_NN":
                         row.Cells[_mapNameTK1.NameProperty(t => t.TenTinh_NN)].Value = row.Cells[_mapNameTK1.NameProperty(t => t.Matinh_NN)].Text;
                         break;
-                    case "MaHuyen_NN":
+                    case "Mahuyen_NN":
                         row.Cells[_mapNameTK1.NameProperty(t => t.TenHuyen_NN)].Value = row.Cells[_mapNameTK1.NameProperty(t => t.Mahuyen_NN)].Text;
                         break;
-                    case "MaXa_NN":
+                    case "Maxa_NN":
                         row.Cells[_mapNameTK1.NameProperty(t => t.TenXa_NN)].Value = row.Cells[_mapNameTK1.NameProperty(t => t.Maxa_NN)].Text;
                         break;
                     case "DanToc":
