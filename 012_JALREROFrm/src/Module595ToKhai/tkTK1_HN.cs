@@ -55,12 +55,12 @@ namespace JALRERO.Frm.Module595ToKhai
                     return;
                 }
                 UltraGridCell cellQuocTich = ultraGridRow.Cells[_mapNameTK1.NameProperty(x => x.QuocTich)];
-                if (cellQuocTich != null)
+                if (cellQuocTich != null && (cellQuocTich.Value == null || string.IsNullOrEmpty(cellQuocTich.Value.ToString())))
                 {
                     cellQuocTich.Value = "MA_QUOC_TICH";
                 }
                 UltraGridCell cellDanToc = ultraGridRow.Cells[_mapNameTK1.NameProperty(x => x.DanToc)];
-                if (cellDanToc != null)
+                if (cellDanToc != null && (cellDanToc.Value == null || string.IsNullOrEmpty(cellDanToc.Value.ToString())))
                 {
                     cellDanToc.Value = "MA_DAN_TOC";
                 }
@@ -336,7 +336,10 @@ namespace JALRERO.Frm.Module595ToKhai
                             tk1TS_ThanhVien_595_Model.NguoiThamGia = 1;
                             tk1TS_ThanhVien_595_Model.NgaySinh = tk1TS_LaoDong_595_Model.NgaySinh;
                             tk1TS_ThanhVien_595_Model.CMND = tk1TS_LaoDong_595_Model.CMND;
-                            tk1TS_ThanhVien_595_Model.GioiTinh = tk1TS_LaoDong_595_Model.GioiTinh.Value;
+                            if (tk1TS_LaoDong_595_Model.GioiTinh.HasValue)
+                            {
+                                tk1TS_ThanhVien_595_Model.GioiTinh = tk1TS_LaoDong_595_Model.GioiTinh.Value;
+                            }
                             listThanhVien.Add(tk1TS_ThanhVien_595_Model);
                             tk1TS_PhuLuc_595_Model.ListThanhVien_595 = listThanhVien;
                             bindingSource.ResetBindings(false);
