@@ -51,35 +51,37 @@ namespace JALRERO.Frm.ModuleDungChung
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportFileList()
         {
-            SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-            if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            using (SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog())
             {
-                return;
-            }
-            List<string> list2 = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.IO.Directory.GetFiles(System.Windows.Forms.Application.StartupPath), IsCheckedFile));
-            List<Item> arrItem = new List<Item>();
-            foreach (string item in list2)
-            {
-                string date = getDateModified(item);
-                string fileName = System.IO.Path.GetFileName(item);
-                string mD = string.Empty;
-                using (MD5 mD2 = System.Security.Cryptography.MD5.Create())
+                if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
-                    using (FileStream stream = System.IO.File.OpenRead(item))
-                    {
-                        mD = getMD5Hash(mD2.ComputeHash(stream), useLowerCase: true);
-                    }
+                    return;
                 }
-                Item item2 = new Item();
-                item2.DateModified = date;
-                item2.FileName = fileName;
-                item2.MD5 = mD;
-                Item ite = item2;
-                arrItem.Add(ite);
-            }
-            using (StreamWriter obj2 = new StreamWriter(saveFileDialog.FileName + fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(93018)))
-            {
-                new System.Xml.Serialization.XmlSerializer(typeof(List<Item>)).Serialize(obj2, arrItem);
+                List<string> list2 = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.IO.Directory.GetFiles(System.Windows.Forms.Application.StartupPath), IsCheckedFile));
+                List<Item> arrItem = new List<Item>();
+                foreach (string item in list2)
+                {
+                    string date = getDateModified(item);
+                    string fileName = System.IO.Path.GetFileName(item);
+                    string mD = string.Empty;
+                    using (MD5 mD2 = System.Security.Cryptography.MD5.Create())
+                    {
+                        using (FileStream stream = System.IO.File.OpenRead(item))
+                        {
+                            mD = getMD5Hash(mD2.ComputeHash(stream), useLowerCase: true);
+                        }
+                    }
+                    Item item2 = new Item();
+                    item2.DateModified = date;
+                    item2.FileName = fileName;
+                    item2.MD5 = mD;
+                    Item ite = item2;
+                    arrItem.Add(ite);
+                }
+                using (StreamWriter obj2 = new StreamWriter(saveFileDialog.FileName + fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(93018)))
+                {
+                    new System.Xml.Serialization.XmlSerializer(typeof(List<Item>)).Serialize(obj2, arrItem);
+                }
             }
         }
 
