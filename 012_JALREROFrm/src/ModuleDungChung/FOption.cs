@@ -85,8 +85,10 @@ namespace JALRERO.Frm.ModuleDungChung
 
         private void lblDongBoXml_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FDongBoXML_NganHang fDongBoXML_NganHang = new FDongBoXML_NganHang();
-            fDongBoXML_NganHang.ShowDialog();
+            using (FDongBoXML_NganHang fDongBoXML_NganHang = new FDongBoXML_NganHang())
+            {
+                fDongBoXML_NganHang.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
