@@ -227,7 +227,7 @@ namespace JALRERO.Frm.ModuleDungChung
 			{
 				LogFile.LogExceptionToFile(ex2);
 				ZMessageNotify.OkError(GetString(282588), GetString(7760));
-				throw ex2;
+				return null;
 			}
 		}
 
@@ -250,6 +250,7 @@ namespace JALRERO.Frm.ModuleDungChung
 		private void ThucHienTraCuu()
 		{
 			this.XoaKetQua();
+			this.btnXuatWord.Enabled = false;
 			var text = this.txtMaSoJALRERO.Text.Trim();
 			var text2 = this.txtTuNgay.Text.Trim();
 			var text3 = this.txtDenNgay.Text.Trim();
@@ -313,14 +314,16 @@ namespace JALRERO.Frm.ModuleDungChung
 				new JALRERO.Utils.OpenXMLGenerateWord().ExportWord<GCN2_NoiDung_595>(text, GetString(282972), inforExportWord, list);
 				if (File.Exists(text))
 				{
-					var saveFileDialog = new SaveFileDialog();
-					saveFileDialog.FileName = Path.GetFileName(text);
-					saveFileDialog.Filter = GetString(103502) + Path.GetExtension(text);
-					saveFileDialog.Title = GetString(103520);
-					if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+					using (var saveFileDialog = new SaveFileDialog())
 					{
-						File.Copy(text, saveFileDialog.FileName, true);
-						ZMessageNotify.OkInformation(GetString(282984), GetString(7760));
+						saveFileDialog.FileName = Path.GetFileName(text);
+						saveFileDialog.Filter = GetString(103502) + Path.GetExtension(text);
+						saveFileDialog.Title = GetString(103520);
+						if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+						{
+							File.Copy(text, saveFileDialog.FileName, true);
+							ZMessageNotify.OkInformation(GetString(282984), GetString(7760));
+						}
 					}
 				}
 			}
@@ -328,7 +331,7 @@ namespace JALRERO.Frm.ModuleDungChung
 			{
 				LogFile.LogExceptionToFile(ex);
 				ZMessageNotify.OkError(GetString(283036), GetString(100740));
-				throw;
+				return;
 			}
 		}
 
