@@ -82,6 +82,10 @@ namespace JALRERO.Frm.ModuleDungChung
 
         private void cbbLoaiNgay_SelectionChanged(object sender, EventArgs e)
         {
+            if (!(cbbLoaiNgay.Value is short))
+            {
+                return;
+            }
             if (((short)cbbLoaiNgay.Value).Equals((short)0))
             {
                 txtNgaySinh.InputMask = "dd/MM/yyyy";
@@ -242,6 +246,7 @@ namespace JALRERO.Frm.ModuleDungChung
                 tThread.Start();
                 waitingForm.ShowDialog(this);
                 tThread.Join();
+                waitingForm.Dispose();
 
                 // Neu khac thanh cong thi in mess
                 if (enumMessageReturn != EnumMessageReturn.Susses)
