@@ -173,7 +173,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
                     if (sender is IXmlLineInfo lineInfo && lineInfo.HasLineInfo())
                     {
-                        var message = ProcessValidationXSDError((XElement)sender, args);
+                        var message = ProcessValidationXSDError(sender as XElement ?? (sender as XAttribute)?.Parent, args);
                         if (StringUtil.IsNotNull(message))
                             lstErrors.Add(message);
                     }
@@ -359,13 +359,14 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     waitingForm.ShowDialog(this);
                     thuThu.Join();
                     ThongBaoHoanTat(emr);
+                    return check;
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
