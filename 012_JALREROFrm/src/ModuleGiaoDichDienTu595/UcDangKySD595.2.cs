@@ -36,7 +36,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 //Thông tin đơn vị
                 KLsGyM081k.Text = CMT.MaDonVi;
                 h2IGpw8iIM.Text = CMT.TenDonVi;
-                SWEGnCQlvG.Text = CMT.DiDong.Trim();
+                SWEGnCQlvG.Text = (CMT.DiDong ?? "").Trim();
                 PLpGmKrD0S.Text = KLsGyM081k.Text;
 
                 if (_dangkyDichvu != null)
@@ -148,7 +148,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     PLpGmKrD0S.Enabled = e2TGefArWT.Checked;
                     PLpGmKrD0S.Text = e2TGefArWT.Checked ? "" : KLsGyM081k.Text;
                     h2IGpw8iIM.Text = CMT.TenDonVi;
-                    SWEGnCQlvG.Text = CMT.DienThoai.Trim();
+                    SWEGnCQlvG.Text = (CMT.DienThoai ?? "").Trim();
                 }
             }
             catch (Exception ex)
