@@ -168,7 +168,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 txDaiDienCoQuan.ReadOnly = rbKhongChonChungThuSo.Checked;
                 txDaiDienCoQuan.Text = rbKhongChonChungThuSo.Checked ? "" : txDaiDienCoQuan_Tmp.Text;
                 txChucVu.Text = CurrentContext.ThongTinChung.ChucVu;
-                txDienThoaiCoDinh.Text = (CurrentContext.ThongTinChung.DienThoai ?? "").Trim();
+                txDienThoaiCoDinh.Text = (CurrentContext.ThongTinChung.DienThoaiCoDinh ?? "").Trim();
                 return;
             }
 
@@ -192,7 +192,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
             txNguoiLienHe.Text = _dangkyDichvu.nguoi_lien_he;
             txNguoiLienHeCoDinh.Text = _dangkyDichvu.ho_ten_nlh_cd;
             txChucVu.Text = CurrentContext.ThongTinChung.ChucVu ?? "";
-            txDienThoaiCoDinh.Text = (CurrentContext.ThongTinChung.DienThoai ?? "").Trim();
+            txDienThoaiCoDinh.Text = (CurrentContext.ThongTinChung.DienThoaiCoDinh ?? "").Trim();
 
             if (_dangkyDichvu.loai_dv == "DVIV1")
             {
