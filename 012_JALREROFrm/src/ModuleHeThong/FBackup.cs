@@ -298,6 +298,7 @@ namespace JALRERO.Frm.ModuleHeThong
             set
             {
                 this._IsCloseAfterBackup = value;
+                this.btnSaoLuu.DialogResult = value ? DialogResult.OK : DialogResult.Cancel;
             }
         }
 
