@@ -108,6 +108,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
                         try
                         {
+                            des = "";
                             string chuoi = "";
                             chuoi = log[changelog - i - 1].changes;
                             if (chuoi == null)
