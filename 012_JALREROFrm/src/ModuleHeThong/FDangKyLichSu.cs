@@ -83,9 +83,9 @@ namespace JALRERO.Frm.ModuleHeThong
                 if (cauhinhCotGridXML.All(c => c.ViTriCot == -1))
                 {
                     int index = lstCauHinhCotGrids.Count;
-                    foreach (KeyValuePair<string, CauHinhCotGrid> p in lstCauHinhCotGrids)
+                    foreach (CauHinhCotGrid p in cauhinhCotGridXML)
                     {
-                        p.Value.ViTriCot = index++;
+                        p.ViTriCot = index++;
                     }
                 }
                 List<CauHinhCotGrid> result = cauhinhCotGridXML.Where(p => lstCauHinhCotGrids.All(c => c.Value.KeyCot != p.KeyCot)).Select(a => a).OrderBy(e => e.ViTriCot).ToList();
@@ -111,10 +111,16 @@ namespace JALRERO.Frm.ModuleHeThong
                 try
                 {
                     var paging = JALRERO.Utils.ConnectGateway.GetListDangKy(id, CurrentContext.ThongTinChung.DiaBanHN, _pageIndex, _pageSize);
-                    if (paging == null)
+                    if (paging == null || paging.listRegistration == null || paging.listRegistration.Count <= 0)
+                    {
+                        _totalRecord = 0;
+                        JALRERO.Frm.Utils.ThreadProcess.MyInvoke(this, () =>
+                        {
+                            ugDanhSach.DataSource = listTransModel;
+                            ZMessageNotify.OkInformation(JALRERO.Frm.Properties.Resources.ThongBaoKhongCoDuLieu, JALRERO.Frm.Properties.Resources.TieuDeThongBao);
+                        });
                         return;
-                    if (paging.listRegistration == null || paging.listRegistration.Count <= 0)
-                        return;
+                    }
                     _totalRecord = paging.TotalRecord;
                     List<RegistrationInfo> lstInfo = paging.listRegistration;
                     EnumHelper.GetEnumListModels<MauBieuEmail>();
@@ -191,6 +197,7 @@ namespace JALRERO.Frm.ModuleHeThong
                 }
             }).Start();
             waitingForm.ShowDialog(this);
+            waitingForm.Dispose();
 
             _totalPage = _totalRecord / _pageSize;
             if (_totalPage * _pageSize < _totalRecord)
@@ -231,7 +238,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
         private void btnTrangCuoi_Click(object sender, EventArgs e)
         {
-            _pageIndex = _totalPage - 1;
+            _pageIndex = Math.Max(_totalPage - 1, 0);
             LoadLichSuDangKy();
         }
 
@@ -240,7 +247,7 @@ namespace JALRERO.Frm.ModuleHeThong
             _pageIndex--;
             if (_pageIndex < 0)
             {
-                _pageIndex = _totalPage - 1;
+                _pageIndex = Math.Max(_totalPage - 1, 0);
             }
 
             LoadLichSuDangKy();
