@@ -161,6 +161,7 @@ namespace JALRERO.Frm.ModuleHeThong
             }
             else
             {
+                ugDanhSach.DataSource = new List<DangKyDichVuBaseModel>();
                 string thongBao = "Không có dữ liệu";
                 ZMessageNotify.OkInformation(thongBao, "Thông báo");
                 lblThongBao.Text = thongBao;
@@ -170,7 +171,7 @@ namespace JALRERO.Frm.ModuleHeThong
             if (totalPage * parSize < totalRecord)
                 totalPage++;
             lblTongSo.Text = "Tổng số " + totalRecord;
-            lblPage.Text = (currentPage + 1) + "/" + totalPage;
+            lblPage.Text = (currentPage + 1) + "/" + Math.Max(totalPage, 1);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -202,7 +203,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
         private void btnDen_click(object sender, EventArgs e)
         {
-            currentPage = totalPage - 1;
+            currentPage = Math.Max(totalPage - 1, 0);
             LoadLichSuDangKy();
         }
 
@@ -212,7 +213,7 @@ namespace JALRERO.Frm.ModuleHeThong
 
             if (currentPage < 0)
             {
-                currentPage = totalPage - 1;
+                currentPage = Math.Max(totalPage - 1, 0);
             }
             LoadLichSuDangKy();
         }
