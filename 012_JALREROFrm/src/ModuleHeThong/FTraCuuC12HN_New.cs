@@ -16,6 +16,10 @@ namespace JALRERO.Frm.ModuleHeThong
 	{
 		private DataTable dtmaster = new DataTable();
 
+		private string dtThang = "";
+
+		private string dtNam = "";
+
 		private IContainer components = null;
 
 		private Button btClose;
@@ -115,6 +119,8 @@ namespace JALRERO.Frm.ModuleHeThong
 				{
 					dg.DataSource = dataTable;
 					dtmaster = dataTable;
+					dtThang = cbThang.Text;
+					dtNam = cbNam.Text;
 					bttInPDF.Enabled = true;
 				}
 				else
@@ -136,12 +142,16 @@ namespace JALRERO.Frm.ModuleHeThong
 			UIControls.MoveObj(label4, this);
 			bttInPDF.Enabled = false;
 			cbThang.Text = DateTime.Now.Month.ToString("00");
+			for (int y = int.Parse((string)cbNam.Items[cbNam.Items.Count - 1]) + 1; y <= DateTime.Now.Year; y++)
+			{
+				cbNam.Items.Add(y.ToString());
+			}
 			cbNam.Text = DateTime.Now.Year.ToString();
 		}
 
 		private void bttInPDF_Click(object sender, EventArgs e)
 		{
-			Xls(dtmaster, cbThang.Text, cbNam.Text);
+			Xls(dtmaster, dtThang, dtNam);
 		}
 
 		protected override void Dispose(bool disposing)
