@@ -138,18 +138,22 @@ namespace JALRERO.Frm.ModuleKetXuat
                     OverwritePrompt = true,
                     FileName = string.Format("{0}_{1:yyyyMMddHHmmss}", Program.sMaDonVi, DateTime.Now)
                 };
-                if (openfiledialog.ShowDialog(this) == DialogResult.Cancel)
+                DialogResult dialogResult = openfiledialog.ShowDialog(this);
+                string fileName = openfiledialog.FileName;
+                openfiledialog.Dispose();
+                if (dialogResult == DialogResult.Cancel)
                     return;
-                if (string.IsNullOrEmpty(openfiledialog.FileName))
+                if (string.IsNullOrEmpty(fileName))
                     return;
 
                 var check = false;
                 FLoading1 waitingForm = new FLoading1();
 
-                Thread openingthread = new Thread(() => check = XuatFileKetQua(lst, openfiledialog.FileName, waitingForm));
+                Thread openingthread = new Thread(() => check = XuatFileKetQua(lst, fileName, waitingForm));
                 openingthread.Start();
                 waitingForm.ShowDialog(this);
                 openingthread.Join();
+                waitingForm.Dispose();
 
                 if (!check)
                 {
