@@ -34,6 +34,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             if (e.KeyCode == Keys.Enter)
             {
+                if (_lstTransactionInfo == null) return;
                 var _lstNhomView = FTimKiemHoSo.FilterNhom(_lstTransactionInfo.Where(x => string.IsNullOrEmpty(x.ma_quy_trinh)).ToList(), txt_Goto.Text);
                 if (_lstNhomView.Count > 0 && uTabNhomThuTuc.Tabs.Cast<UltraTab>().Any(r => r.Active) == true)
                 {
@@ -135,7 +136,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 CommonForm.SetWaitCursor(this, () =>
                 {
                     _lstTransactionInfo = DataController.GetAll_TransactionInfo();
-                    _lstTransactionInfo.RemoveAll(x => x.ma_quy_trinh.Equals("Q5-9-018.00")); // Loại bỏ phần kết xuất
+                    _lstTransactionInfo.RemoveAll(x => x.ma_quy_trinh == "Q5-9-018.00"); // Loại bỏ phần kết xuất
                     LoadGridLichSuGD(_lstTransactionInfo);
                 });
             }
