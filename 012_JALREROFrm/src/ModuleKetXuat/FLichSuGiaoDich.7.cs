@@ -25,6 +25,12 @@ namespace JALRERO.Frm.ModuleKetXuat
             waitingForm.Show(this);
             SaveFileDialog openfiledialog = new SaveFileDialog() { FileName = "DS KeKhai" };
             openfiledialog.Filter = "Excel 2013|*.xlsx";
+            if (openfiledialog.ShowDialog(this) != DialogResult.OK)
+            {
+                waitingForm.Close();
+                this.Cursor = Cursors.Default;
+                return;
+            }
             List<HoSoModel> lst = (List<HoSoModel>)grdDanhSach.DataSource;
             bool check = false;
             var thread = new System.Threading.Thread(() =>
@@ -42,6 +48,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     ThreadProcess.MyInvoke(this, () =>
                     {
                         waitingForm.Close();
+                        this.Cursor = Cursors.Default;
                     });
                 }
             });
