@@ -391,13 +391,13 @@ namespace JALRERO.Frm.ModuleKetXuat
 
                         if (!string.IsNullOrEmpty(head))
                         {
-                            head = new Regex(@"(\n\s+$\n){2,}", RegexOptions.IgnoreCase).Replace(head, "");
+                            head = new Regex(@"(\n\s+$\n){2,}", RegexOptions.IgnoreCase | RegexOptions.Multiline).Replace(head, "");
 
                             if (head.StartsWith("\\n"))
-                                head = head.Substring(1);
+                                head = head.Substring(2);
 
                             if (head.EndsWith("\\n"))
-                                head = head.Substring(0, head.Length - 1);
+                                head = head.Substring(0, head.Length - 2);
 
                             txtThongDiep.Text = head;
                         }
@@ -428,7 +428,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             var content = JALRERO.Utils.ConnectGateway.GetIvanContentByMessageId(messageid);
             rtemplate.Content = content;
             var record = JALRERO.Utils.ConnectGateway.GetIvanRecordByMessageId(messageid);
-            if (record != null)
+            if (record != null && record.Item != null)
             {
                 foreach (var item in record.Item)
                 {
@@ -439,7 +439,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             content.Record = record;
 
             var worklist = JALRERO.Utils.ConnectGateway.GetIvanWorklistByMessageId(messageid);
-            if (worklist != null)
+            if (worklist != null && worklist.Item != null)
             {
                 foreach (var item in worklist.Item)
                 {
