@@ -375,6 +375,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             threadLoading.Start();
             waitingForm.ShowDialog(this);
             threadLoading.Join();
+            waitingForm.Dispose();
 
             try
             {

@@ -130,6 +130,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 			thread.Start();
 			waitingForm.ShowDialog(this);
 			thread.Join();
+			waitingForm.Dispose();
 			try
 			{
 				ugDanhSach.DataSource = _lstItem;
