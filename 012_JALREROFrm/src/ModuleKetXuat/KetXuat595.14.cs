@@ -33,6 +33,10 @@ namespace JALRERO.Frm.ModuleKetXuat
                     ((KetXuatBaoCao_Model)ktBaoCao_Model).KetXuatToKhai(toKhaiKetXuat, hoSoModelGrid.folder_ket_xuat, ref check, ref rowsEffected, 1);
                     filexem = toKhaiKetXuat.fileXem;
                 }
+                catch (Exception ex)
+                {
+                    ShowLogWinForm.ShowException_MessageBox(ex, false);
+                }
                 finally
                 {
                     this.MyInvoke(() => waitingForm?.Close());
@@ -135,7 +139,10 @@ namespace JALRERO.Frm.ModuleKetXuat
             var openfiledialog = new SaveFileDialog();
             openfiledialog.FileName = FileStrings.JALRERO_ExportExcel + DateTime.Now.ToString(FileStrings.ShortDate2) + ".xlsx";
             openfiledialog.Filter = "Files XLS (*.xlsx)| *.xlsx";
-            openfiledialog.ShowDialog();
+            if (openfiledialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
 
             var dotKeKhai = (tkDotKeKhai)cbox_DotKeKhai.SelectedItem;
             var denngay = dotKeKhai.toDate.Date;
