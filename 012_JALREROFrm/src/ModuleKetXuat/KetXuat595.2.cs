@@ -101,13 +101,29 @@ namespace JALRERO.Frm.ModuleKetXuat
                     }
                     // Kiểm tra, nếu Serial lỗi thì chặn lại. Nếu không ký được thì hiển thị cảnh báo.
                     if (certUtil.SdkUtil.EGovCertSerial != null
-                        && aq7MHURa5Y.dangkydichvu.MaSoThue.FormatMaSoMLDonVi().Trim() ==
+                        && aq7MHURa5Y.dangkydichvu.MaSoThue.FormatMaSoMLDonVi().Trim() !=
                         certUtil.SdkUtil.EGovCertSerial.FormatMaSoMLDonVi().Trim()
                         && !listSoBoQuaThanhPhan.Contains(certUtil.SdkUtil.EGovCertSerial)
                     )
                     {
                         ZMessageNotify.OkError(@"Thông báo!",
                             @"Sai Token ký hoặc chưa khai báo ký bổ sung cho phần Giám Định");
+                        return;
+                    }
+
+                    if (bssourceScan.Any(y => y.HasOpenExport))
+                    {
+                        ZMessageNotify.OkError("Có lỗi phát sinh", "Hồ sơ đang được kết xuất");
+                        return;
+                    }
+                    if (bssourceScan.Any(y => y.HasOpenValid))
+                    {
+                        ZMessageNotify.OkError("Có lỗi phát sinh", "Vui lòng soát sổ trước khi kết xuất hồ sơ");
+                        return;
+                    }
+                    if (bssourceScan.All(y => y.HasOpenScan))
+                    {
+                        ZMessageNotify.OkError("Có lỗi phát sinh", "Vui lòng giải mã hồ sơ trước khi kết xuất hồ sơ");
                         return;
                     }
 
@@ -163,6 +179,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             _waitingForm.Close();
                         }));
                     });
+                    IntPtr waitingHandle = _waitingForm.Handle;
                     thProcessData.Start();
                     _waitingForm.ShowDialog(this);
                     thProcessData.Join();
