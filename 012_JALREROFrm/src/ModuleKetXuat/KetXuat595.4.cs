@@ -59,15 +59,25 @@ namespace JALRERO.Frm.ModuleKetXuat
 
         string check = "";
         var waitingForm = new FLoading1();
+        Exception loiXuat = null;
         Thread th = new Thread(() => {
-          aq7MHURa5Y.DoTaoXML595NopHoSo(hoSoData, openfiledialog.FileName);
+          try
+          {
+            aq7MHURa5Y.DoTaoXML595NopHoSo(hoSoData, openfiledialog.FileName);
+          }
+          catch (Exception exThread)
+          {
+            loiXuat = exThread;
+          }
           waitingForm.Invoke(new MethodInvoker(() => {
             waitingForm.Close();
           }));
         });
-        th.Start();
+        waitingForm.Shown += (s, e) => th.Start();
         waitingForm.ShowDialog(this);
         th.Join();
+        if (loiXuat != null)
+          throw loiXuat;
         qJuMRRwdJC();
 
         var rows = ugHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
@@ -92,6 +102,7 @@ namespace JALRERO.Frm.ModuleKetXuat
       catch (Exception ex)
       {
         UltilsLog.AddLogException(ex);
+        ZMessageNotify.OkError("Kết xuất hồ sơ ra file có lỗi, vui lòng kiểm tra.", "Lỗi");
       }
     }
 
