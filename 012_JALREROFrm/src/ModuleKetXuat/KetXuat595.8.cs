@@ -47,6 +47,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 _LaoDongService.RollbackTransaction(transaction);
                 Logger.LogMessage(LogFileType.Error, "KetNoiGateway_DANGKY_LAODONG_595: " + ex.ToString(), "");
+                throw;
             }
         }
 
