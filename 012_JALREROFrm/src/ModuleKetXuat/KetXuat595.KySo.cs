@@ -133,6 +133,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             {
                                 dotKeKhaiService.RolbackTran(tran);
                                 LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                                hoSo.loi_da_ky_all_tokhai = EKy.KhongThanhCong;
                             }
                             continue;
                         }
@@ -151,6 +152,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                ZMessageNotify.OkError(ex.Message, TieuDeLoiKySo);
             }
             finally
             {
