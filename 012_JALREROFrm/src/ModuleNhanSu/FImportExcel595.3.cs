@@ -32,6 +32,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 foreach (JALRERO.Core.Domain.nsNhanSu nsNhanSu in vSGqUGPtdD.Keys)
                 {
                     nsLaoDong laoDongInDatabase = null;
+                    nsQuaTrinhDong595 lsuDong = null;
                     SetWaitingText(waitingForm, string.Format("Đã import {0}/{1} bản ghi", count + 1, vSGqUGPtdD.Count));
 
                     var quaTrinhDong = (JALRERO.Core.Domain.nsQuaTrinhDong)serviceQuaTrinhDong.FindOneByMaSo(nsNhanSu.ma_so, mabhxh);
@@ -107,7 +108,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         nsLaoDong.PhuCapLuong = (int?)quaTrinhDong.phu_cap_luong;
                         nsLaoDong.PhuCapBosung = (int?)quaTrinhDong.phu_cap_khac ?? (int?)quaTrinhDong.cac_khoan_bo_sung;
 
-                        nsQuaTrinhDong595 lsuDong = new nsQuaTrinhDong595();
+                        lsuDong = new nsQuaTrinhDong595();
                         lsuDong.Id = Guid.NewGuid();
                         lsuDong.NgayTao = DateTime.Now;
                         lsuDong.LaoDongId = nsLaoDong.Id;
@@ -120,14 +121,13 @@ namespace JALRERO.Frm.ModuleNhanSu
                         lsuDong.TyleDong = nsLaoDong.TyleDong;
                         lsuDong.Mucdong = nsLaoDong.Mucdong;
                         lsuDong.MaSoThe = nsLaoDong.MaSoThe;
-                        serviceQuaTrinhDong595.CreateNew(lsuDong);
                     }
 
                     laoDongInDatabase = null;
                     if (!string.IsNullOrEmpty(nsLaoDong.MaSoThe))
                     {
-                        laoDongInDatabase = (nsLaoDong)serviceLaoDong.FindOneByMaSoThe(nsLaoDong.MaSoThe, mabhxh);
                         nsLaoDong.MaSoThe = nsLaoDong.MaSoThe.Trim();
+                        laoDongInDatabase = (nsLaoDong)serviceLaoDong.FindOneByMaSoThe(nsLaoDong.MaSoThe, mabhxh);
                     }
                     else
                     {
@@ -144,12 +144,19 @@ namespace JALRERO.Frm.ModuleNhanSu
                             ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDong>(nsLaoDong, laoDongInDatabase, new string[] { "Id" });
                             laoDongInDatabase.MaTinh = jNFqmpMOkI;
                             serviceLaoDong.Update(laoDongInDatabase);
+                            if (lsuDong != null)
+                            {
+                                lsuDong.LaoDongId = laoDongInDatabase.Id;
+                                serviceQuaTrinhDong595.CreateNew(lsuDong);
+                            }
                         }
                     }
                     else
                     {
                         nsLaoDong.MaTinh = jNFqmpMOkI;
                         serviceLaoDong.CreateNew(nsLaoDong);
+                        if (lsuDong != null)
+                            serviceQuaTrinhDong595.CreateNew(lsuDong);
                         serviceLaoDongSyn.CommitTransactionSync(ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDongSyn>(nsLaoDong)); //Đồng bộ dữ liệu sang bảng dữ liệu dồng bộ
                     }
 
@@ -167,6 +174,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             catch (Exception ex)
             {
                 serviceLaoDong.RollBackTransaction(transaction);
+                BeginInvoke(new Action(() => waitingForm.CloseWaiting()));
                 ShowLogWinForm.ShowException_MessageBox(ex, false, "");
             }
             finally
