@@ -33,8 +33,8 @@ namespace JALRERO.Frm.ModuleNhanSu
                 _ketQuaImport = _importService.ImportSMS(_fileName, GetWhereIdLDONActive(), GetWhereIdLTSNActive(), ref _thongBaoImport, strMessage => { waitingForm.UpdateWaitingFile(strMessage); });
                 Invoke(new Action(() =>
                 {
-                    if (_ketQuaImport == null) return;
                     waitingForm.CloseWaitDialog();
+                    if (_ketQuaImport == null) return;
                     _bindingSourceLaoDong.DataSource = _ketQuaImport.Keys.ToList();
                     grdLaoDongImport.DataSource = _bindingSourceLaoDong;
                     xtraTabControl1.Visible = true;
@@ -43,7 +43,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             catch (Exception ex)
             {
                 ex.ShowErrorMessage(LogFileType.Error, "");
-                Invoke(new Action(() => { xtraTabControl1.Visible = true; }));
+                Invoke(new Action(() => { waitingForm.CloseWaitDialog(); xtraTabControl1.Visible = true; }));
             }
         }
 
