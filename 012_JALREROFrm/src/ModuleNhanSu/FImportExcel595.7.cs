@@ -117,6 +117,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             catch (Exception exoe)
             {
                 LogFile.LogExceptionToFile(exoe, LogFileType._500_IMPORT_FILE_EXCEL_NHANSU, "");
+                ShowLogWinForm.ShowException_MessageBox(exoe);
             }
             finally
             {
