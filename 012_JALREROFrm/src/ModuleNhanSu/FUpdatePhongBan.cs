@@ -86,6 +86,11 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     data.ten = txtTen.Text.Trim();
                 }
+                else
+                {
+                    ZMessageNotify.OkError("Lỗi cập nhật", "Cập nhật phòng ban");
+                    return;
+                }
                 var ts = _phongBanService.BeginTran();
                 try
                 {
