@@ -33,9 +33,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                         var itemNhanSu = listNhanSuProcess.FirstOrDefault();
                         listNhanSuProcess.Remove(itemNhanSu);
                     }
+                    waitingForm.BeginInvoke((MethodInvoker)delegate { waitingForm.Close(); });
                 });
 
-                doProcessThread.Start();
+                waitingForm.Shown += (s, args) => doProcessThread.Start();
 
                 waitingForm.ShowDialog(this);
 
