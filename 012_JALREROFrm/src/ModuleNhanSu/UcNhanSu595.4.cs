@@ -311,7 +311,8 @@ namespace JALRERO.Frm.ModuleNhanSu
                 ExcelWrite excelWrite = new ExcelWrite();
                 excelWrite.WriteList(path, "DanhSachDung", lstData, TeamplateExcel.DanhSachTeamplateExcel, 2, null, null);
             }
-            ZMessageNotify.OkInformation("Không có thông tin mã thẻ, mã số JALRERO, họ tên trong danh sách người tham gia", "Thông báo");
+            else
+                ZMessageNotify.OkInformation("Không có thông tin mã thẻ, mã số JALRERO, họ tên trong danh sách người tham gia", "Thông báo");
         }
         #endregion
     }
