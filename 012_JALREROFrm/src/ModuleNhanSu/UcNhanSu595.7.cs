@@ -28,6 +28,10 @@ namespace JALRERO.Frm.ModuleNhanSu
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
+                ThreadProcess.MyInvoke(this, () =>
+                {
+                    MessageBox.Show("Tra cứu danh sách lao động không thành công. " + ex.Message);
+                });
             }
             finally
             {
