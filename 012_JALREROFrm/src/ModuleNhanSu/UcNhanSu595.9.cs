@@ -150,7 +150,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
                     UpdateStatusControl();
 
-                    if (allData.Count > 0)
+                    if (super.Count > 0)
                     {
                         int rowFirstIndex = 0;
 
@@ -228,7 +228,10 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             #endregion
 
-            Task.Run(() =>
+            bool waitingClosed = false;
+            try
+            {
+            ((Action)(() =>
             {
                 ThuchienTruyenGhiTang_595BL bussng = new ThuchienTruyenGhiTang_595BL();
 
@@ -334,14 +337,15 @@ namespace JALRERO.Frm.ModuleNhanSu
                         }
                         else
                         {
-                            msg = $"Lỗi cập nhật thông tin tham gia có ID = {ID} - {laoDongFromDB.HoTen}";
+                            msg = $"Lỗi cập nhật thông tin tham gia có ID = {ID} - {laoDongFromDB?.HoTen}";
+                            LogFile.LogMessageToFile(msg);
                         }
                     }
                     else if (action == DataConstant.ACTION_COMFIRM.YES && tinhTrangThamGia == dummyClass.TINH_TRANG_THAM_GIA.THAM_GIA)
                     {
                         LogFile.LogMessageToFile($"Đồng ý tham gia và tăng lao động {ID} vào Atom");
                         var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
-                        _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, UAQTHAMGIATIENICH);
+                        if (domainNsLaoDong != null) _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, UAQTHAMGIATIENICH);
 
                         // Đồng ý tham gia: Nghiệp vụ xác định ngày thẻ jalrero bắt buộc và drarolor
                         var nsldFromDb = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
@@ -360,7 +364,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     {
                         LogFile.LogMessageToFile($"Từ chối tham gia và tăng lao động {ID} vào Atom");
                         var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
-                        _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, KHONGGHITANGTIENICH);
+                        if (domainNsLaoDong != null) _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, KHONGGHITANGTIENICH);
 
                         // Từ chối tham gia: Nghiệp vụ xác định ngày thẻ jalrero bắt buộc và drarolor
                         if (domainNsLaoDong != null)
@@ -386,6 +390,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         this.InvokeIfNeeded(() =>
                         {
                             frmWaiting.Close();
+                            waitingClosed = true;
 
                             if (action != DataConstant.ACTION_COMFIRM.OTHER)
                             {
@@ -401,6 +406,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         this.InvokeIfNeeded(() =>
                         {
                             frmWaiting.Close();
+                            waitingClosed = true;
 
                             MsgBox.ShowWarning(MSG.EVAL_COUNT_RETRY + "3.");
                         });
@@ -412,7 +418,12 @@ namespace JALRERO.Frm.ModuleNhanSu
                         flagUpdateDBStatus = true;
                     }
                 }
-            }).Wait();
+            }))();
+            }
+            finally
+            {
+                if (!waitingClosed) this.InvokeIfNeeded(() => frmWaiting.Close());
+            }
         }
 
         /// <summary>
