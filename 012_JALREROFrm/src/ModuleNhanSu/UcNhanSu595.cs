@@ -174,7 +174,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 		{
 			int num = 0;
 			int num3 = totalItem % pageSize != 0 ? 1 : 0;
-			num = totalItem / pageSize + num3;
+			num = Math.Max(1, totalItem / pageSize + num3);
 			this.btnFirstPage.Visible = true;
 			this.btnPrevPage.Visible = true;
 			this.btnLastPage.Visible = true;
