@@ -121,9 +121,19 @@ namespace JALRERO.Frm.ModuleNhanSu
             {
                 this.Invoke((MethodInvoker)delegate
                 {
-                    N5CB5ykM5W.DataSource = LPkXOeEeus.GetNS_NgiphuTrucThuoc();
-                    success = true;
-                    waitingForm.Close();
+                    try
+                    {
+                        N5CB5ykM5W.DataSource = LPkXOeEeus.GetNS_NgiphuTrucThuoc();
+                        success = true;
+                    }
+                    catch (Exception)
+                    {
+                        success = false;
+                    }
+                    finally
+                    {
+                        waitingForm.Close();
+                    }
                 });
             });
 
