@@ -36,9 +36,9 @@ namespace JALRERO.Frm.ModuleNhanSu
                         if (item.CMND == null) item.CMND = string.Empty;
                         if (item.NgaySinh == null) item.NgaySinh = string.Empty;
                         if (item.HoTen.ToLower().Contains(txt)
-                            || item.MasoJALRERO.Contains(txt)
-                            || item.CMND.Contains(txt)
-                            || item.NgaySinh.Contains(txt))
+                            || item.MasoJALRERO.ToLower().Contains(txt)
+                            || item.CMND.ToLower().Contains(txt)
+                            || item.NgaySinh.ToLower().Contains(txt))
                             listFiltered.Add(item);
                     }
                     total = listFiltered.Count();
