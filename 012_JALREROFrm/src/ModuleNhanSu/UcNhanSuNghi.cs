@@ -125,6 +125,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                             svLaoDong.CommitTran(tran);
                             LoadGrid();
                         }
+                        else
+                        {
+                            svLaoDong.RolbackTran(tran);
+                        }
                     }
                     catch (Exception ex)
                     {
