@@ -136,7 +136,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             catch (Exception ew)
             {
                 ShowLogWinForm.ShowException_MessageBox(ew, false, "");
-                return false;
+                return true;
             }
         }
     }
