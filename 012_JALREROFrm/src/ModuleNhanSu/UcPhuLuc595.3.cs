@@ -47,7 +47,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             {
                 UIGrid.FixGrid(this.jN1WTirHJl);
 
-                Dictionary<string, CauHinhCotGrid> lstCauHinhCotGrids = GetList.LoadCauHinhGrid(Application.StartupPath + "uc1Grid.xml");
+                Dictionary<string, CauHinhCotGrid> lstCauHinhCotGrids = GetList.LoadCauHinhGrid(Path.Combine(Application.StartupPath, "uc1Grid.xml"));
                 string thongBao;
                 UIGrid.FixGridInTeamplate(jN1WTirHJl, lstCauHinhCotGrids, out thongBao, true, 0);
 
@@ -68,7 +68,7 @@ namespace JALRERO.Frm.ModuleNhanSu
             List<string> lstGridView = new List<string> { "uc1Grid" };
             foreach (var item in lstGridView)
             {
-                var pathCauHinhCotGrid = Application.StartupPath + string.Format("{0}.xml", item);
+                var pathCauHinhCotGrid = Path.Combine(Application.StartupPath, string.Format("{0}.xml", item));
                 if (File.Exists(pathCauHinhCotGrid))
                 {
                     var lstCotTeamp = GenerateXML.ReadFile<CauHinhCotGrid>(pathCauHinhCotGrid);
@@ -93,9 +93,9 @@ namespace JALRERO.Frm.ModuleNhanSu
                     if (lstCotTeamp.All(s => s.ViTriCot == 0))
                     {
                         var i = lstCauHinhCotGrids.Count;
-                        foreach (var cauHinhCot in lstCauHinhCotGrids)
+                        foreach (var cauHinhCot in lstCotTeamp)
                         {
-                            cauHinhCot.Value.ViTriCot = i++;
+                            cauHinhCot.ViTriCot = i++;
                         }
                     }
 
