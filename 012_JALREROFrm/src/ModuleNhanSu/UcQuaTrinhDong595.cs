@@ -100,6 +100,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     e.ErrorText = e.ErrorText.Replace("Input string was not in a correct format", "không đúng định dạng!");
                     e.Cancel = true;
+                    ZMessageNotify.OkError(e.ErrorText, @"Thông báo lỗi");
                 }
                 else if (e.ErrorText != "DataError")
                 {
