@@ -6,7 +6,10 @@ namespace JALRERO.Frm.ModuleToKhai
     {
         private void lnkTraCuuLichSu_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            new FTraCuuLichSuDKLanDau().ShowDialog();
+            using (FTraCuuLichSuDKLanDau f = new FTraCuuLichSuDKLanDau())
+            {
+                f.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
