@@ -133,6 +133,8 @@ namespace JALRERO.Frm.ModuleToKhai
             var enumMessageReturn = default(EnumMessageReturn);
             Thread thread = new Thread(() =>
             {
+                try
+                {
                 if (TaoDataChayThongTinTuGatewayHN(EnumLoaiToKhai.NguoiHoGiaDinh))
                 {
                     enumMessageReturn = ConnectGateway.SaveSingleDataToRestfulToGateway(
@@ -143,6 +145,11 @@ namespace JALRERO.Frm.ModuleToKhai
                     EnumFileMa2_ChuyenDeKhaiSinhConsts.HoGiaDinh_To_KhaiDKLanDauSDThe, (int)DbConnector.PageName.DangKyLanDauNNT, ConnectGateway.layIpVaPortRest);
 
                     senHSoToGatewaySuccess = true;
+                }
+                }
+                finally
+                {
+                    waitingForm.Close();
                 }
             });
 
@@ -239,7 +246,7 @@ namespace JALRERO.Frm.ModuleToKhai
                 // Check file size: return if > 2MB
                 duongDan = hoSoDinhKem.FileName;
 
-                if (Path.GetExtension(Path.GetFileName(duongDan)) != ".pdf")
+                if (!string.Equals(Path.GetExtension(Path.GetFileName(duongDan)), ".pdf", StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("Chỉ được chọn tệp đính kèm có định dạng file .pdf", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
