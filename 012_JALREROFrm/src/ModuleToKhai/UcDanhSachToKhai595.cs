@@ -125,7 +125,7 @@ namespace JALRERO.Frm.ModuleToKhai
                 if (Convert.ToString(ApplicationAssistant.GetFeatureValue(VariableName.objMenu, VariableName.vPHAN_QUYEN.QuaLichKeKhai, null)) == "1")
                 {
                     btnRollBack.Visible = true;
-                    btnRollBack.Enabled = true;
+                    btnRollBack.Enabled = !UtilsDanhSachToKhai.IsDotKeKhaiBoSung(tkDotKeKhai);
                 }
                 else
                 {
@@ -240,7 +240,9 @@ namespace JALRERO.Frm.ModuleToKhai
 
 
                 tabsKhaiXML.Enabled = true;
-                _tenTabActiveStartUp = UIControls.GetUcControlFromPanel<UcBase595>(UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage)).Name;
+                var activePanel = tabsKhaiXML.ActiveTab == null ? null : UIControls.GetUcControlFromPanel<UltraPanel>(tabsKhaiXML.ActiveTab.TabPage);
+                var activeUc = activePanel == null ? null : UIControls.GetUcControlFromPanel<UcBase595>(activePanel);
+                _tenTabActiveStartUp = activeUc == null ? null : activeUc.Name;
                 if (_thuTuc.danhSachToKhaiGiaoDien.Count > 0)
                 {
                     foreach (var item in _thuTuc.danhSachToKhaiGiaoDien)
