@@ -52,6 +52,7 @@ namespace JALRERO.Frm.ModuleToKhai
                 if (StringUtil.IsNull(givTxtMSTDonVi.Text))
                 {
                     ZMessageNotify.OkStop(any.BanChuaCoMaSoThueTrenChungThu, any.MaSoThueChuaThietLap);
+                    return;
                 }
                 try
                 {
@@ -84,7 +85,10 @@ namespace JALRERO.Frm.ModuleToKhai
                     File.ReadAllText(fileOut);
                     XmlDocument xmlDocSigned = new XmlDocument();
                     xmlDocSigned.PreserveWhitespace = false;
-                    xmlDocSigned.Load(new XmlTextReader(fileOut));
+                    using (XmlTextReader xmlReader = new XmlTextReader(fileOut))
+                    {
+                        xmlDocSigned.Load(xmlReader);
+                    }
                     XmlNode nn = xmlDocSigned.CreateXmlDeclaration("1.0", null, null);
                     ((XmlDeclaration)nn).Encoding = "UTF-8";
                     ((XmlDeclaration)nn).Standalone = "";
@@ -112,7 +116,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     byte[] bytes = File.ReadAllBytes(compressedFileName);
                     object[] result = null;
                     ServicesClient.GetServicesClient().SendRequest("TKTK3TSHN", "TK_HS00001_HN", "TH_HS00001_HN", "KK_TK3TS_HN", "900000000000", hoSoBase64, bytes, ref result);
-                    if (result != null && result[0].ToString().IndexOf(@"<ERROR>") != -1)
+                    if (result != null && result[0].ToString().IndexOf(@"<ERROR>") == -1)
                     {
                         ZMessageNotify.OkInformation("Nộp tờ khai thành công.", "Thông báo");
                     }
