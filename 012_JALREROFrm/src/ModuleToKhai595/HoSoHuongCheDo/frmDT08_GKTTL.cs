@@ -79,9 +79,10 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 
                 if (this.dteDenNgay.Value != null)
                 {
-                    DateTime? toDateVN = StringUtil.ConvertStringToDateVN(this.dteDenNgay.Value.ToString());
+                    DateTime? toDateVN = this.dteDenNgay.Value as DateTime? ?? StringUtil.ConvertStringToDateVN(this.dteDenNgay.Value.ToString());
                     if (!toDateVN.HasValue)
                     {
+                        flag = true;
                         ValidateHighlight.HighlightSet(dteDenNgay, null, "Đến ngày phải nhập dữ liệu");
                     }
                 }
