@@ -39,7 +39,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
             ugDanhSach.UpdateData();
             try
             {
-                Properties.Resources.save_error.ToBitmap();
+                Properties.Resources.save_error.ToBitmap().Dispose();
                 var roww = ugDanhSach.Rows.GetEnumerator();
                 while (roww.MoveNext())
                 {
