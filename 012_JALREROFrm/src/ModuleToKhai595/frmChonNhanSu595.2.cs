@@ -40,13 +40,14 @@ namespace JALRERO.Frm.ModuleToKhai595
 
 		private void frmChonNhanSu_Activated(object sender, EventArgs e)
 		{
+			Activated -= frmChonNhanSu_Activated;
 			FLoading1 waitingForm = new FLoading1();
 			Thread val = new Thread(() =>
 			{
 				LoadData();
 				waitingForm.Invoke(new Action(waitingForm.Close));
 			});
-			val.Start();
+			waitingForm.Shown += (s, a) => val.Start();
 			waitingForm.ShowDialog(this);
 			val.Abort();
 		}
