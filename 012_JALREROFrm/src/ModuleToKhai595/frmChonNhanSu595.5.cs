@@ -41,6 +41,11 @@ namespace JALRERO.Frm.ModuleToKhai595
             catch (Exception e)
             {
                 LogFile.LogExceptionToFile(e, LogFileType.ErrorRun, "");
+                ThreadProcess.MyInvoke(this, delegate
+                {
+                    MessageBox.Show(this, "Lỗi khi lấy danh sách nhân sự: " + e.Message, Text,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
                 return;
             }
             finally
