@@ -161,6 +161,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                 {
                                     cell.Appearance.BackColor = Color.White;
                                 }
+                                dialog.Dispose();
                             }
                         }
 
