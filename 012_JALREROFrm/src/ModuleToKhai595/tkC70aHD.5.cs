@@ -31,13 +31,18 @@ namespace JALRERO.Frm.ModuleToKhai595
                 if ((activeCell == null || activeCell.Column.Key == _property_C70aHD_595_Model.NameProperty(x => x.MaTinh))
                     && UIGrid.CheckRow(ultraRow, new string[]
                     {
-                        _property_C70aHD_595_Model.NameProperty(x => x.MaNganHang),
+                        _property_C70aHD_595_Model.NameProperty(x => x.MaTinh),
                         _property_C70aHD_595_Model.NameProperty(x => x.MaNganHang)
                     }))
                 {
                     UIValueList.GetVlstAuto(ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.MaTinh)],
                         ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.MaNganHang)], Cap.NganHang, null, null);
                 }
+            }
+
+            if (ultraRow == null)
+            {
+                return;
             }
 
             string[] CheDoDS = new string[]
