@@ -166,14 +166,19 @@ namespace JALRERO.Frm.ModuleToKhai595
 			{
 				case "T2":
 					return DayOfWeek.Monday;
+				case "T3":
 				case "TUE":
 					return DayOfWeek.Tuesday;
+				case "T4":
 				case "WED":
 					return DayOfWeek.Wednesday;
+				case "T5":
 				case "TH":
 					return DayOfWeek.Thursday;
+				case "T6":
 				case "FRI":
 					return DayOfWeek.Friday;
+				case "T7":
 				case "SAT":
 					return DayOfWeek.Saturday;
 				case "CN":
