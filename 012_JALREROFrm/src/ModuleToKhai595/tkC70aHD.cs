@@ -90,7 +90,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                         var check = ((C70aHD_595)cusList[i]).SoNgayDonViDeNghi;
                         if (check == null || check == 0)
                         {
-                            object.Equals(cusList[i].CHON, "0");
+                            cusList[i].CHON = "0";
                         }
                     }
                 }
