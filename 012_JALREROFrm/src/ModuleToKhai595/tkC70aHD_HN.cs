@@ -46,8 +46,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 if (type[i].BaseType != typeof(FormDialogBase)) continue;
                 var data = (C70aHD_595_Model)e.Cell.Row.ListObject;
-                var f = (Form)Activator.CreateInstance(type[i], new object[] { data });
-                f.ShowDialog();
+                using (var f = (Form)Activator.CreateInstance(type[i], new object[] { data }))
+                    f.ShowDialog();
             }
         }
 
@@ -193,7 +193,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected override Dictionary<int, List<string>> GetTeamplate()
         {
             Dictionary<int, List<string>> dicSheet = new Dictionary<int, List<string>>();
-            var files = new List<string> { Application.StartupPath + string.Format(@"{0}\tkC70aHD_HN.xlsx", @"Template") };
+            var files = new List<string> { Application.StartupPath + string.Format(@"\{0}\tkC70aHD_HN.xlsx", @"Template") };
             dicSheet.Add(0, files);
             return dicSheet;
         }
@@ -244,7 +244,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 }
                 if (activeCell == null || activeCell.Column.Key == _property_C70aHD_595_Model.NameProperty(x => x.MaTinh))
                 {
-                    if (UIGrid.CheckRow(ultraRow, new[] { _property_C70aHD_595_Model.NameProperty(x => x.MaNganHang), _property_C70aHD_595_Model.NameProperty(x => x.MaNganHang) }))
+                    if (UIGrid.CheckRow(ultraRow, new[] { _property_C70aHD_595_Model.NameProperty(x => x.MaTinh), _property_C70aHD_595_Model.NameProperty(x => x.MaNganHang) }))
                         UIValueList.GetVlstAuto(ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.MaTinh)],
                             ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.MaNganHang)], JALRERO.Enum.Cap.NganHang, null, null);
                 }
