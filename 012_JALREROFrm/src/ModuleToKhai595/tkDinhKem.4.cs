@@ -42,7 +42,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 var key = e.Cell.Column.Key;
                 if (key == _mapping.NameProperty(x => x.chon))
                 {
-                    OpenFileDialog fdl = new OpenFileDialog()
+                    using (OpenFileDialog fdl = new OpenFileDialog()
                     {
                         RestoreDirectory = true,
                         InitialDirectory = folderPathSaveFileDinhKem,
@@ -50,7 +50,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                         Multiselect = false,
                         CheckFileExists = true,
                         CheckPathExists = true
-                    };
+                    })
                     if (fdl.ShowDialog() == DialogResult.OK)
                     {
                         string fileGoc = fdl.FileName;
@@ -61,7 +61,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                             return;
                         }
 
-                        var liextfile = ".jpg|.png|.jpge|.bmp|.ico|.pdf|.doc|.docx|.xls|.xlsx|.sig".Split(new char[] { '|' }).ToList();
+                        var liextfile = ".jpg|.jpeg|.png|.jpge|.bmp|.ico|.pdf|.doc|.docx|.xls|.xlsx|.sig".Split(new char[] { '|' }).ToList();
                         if (liextfile.Any() && liextfile.Any(x => fileGoc.ToLower().EndsWith(x)))
                         {
                             if ((new FileInfo(fdl.FileName)).Length > 50 * 1000 * 1000) // kích thuoc file 50 MB
@@ -93,6 +93,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                         case ".jpg":
                                         case ".png":
                                         case ".jpge":
+                                        case ".jpeg":
                                         case ".bmp":
                                             cellXem.Appearance.Image = Properties.Resources.image_file;
                                             break;

@@ -797,6 +797,54 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
             Directory.Delete(folder, true);
         }
+        /// <summary>Attachments (tkDinhKem): a photo named .jpeg, as the file dialog's image filter offers it, is attached.</summary>
+        [Fact]
+        public void AJpegPhoto_IsAttached()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string jpeg = Path.Combine(folder, "Anh_giay_to.jpeg");
+            File.WriteAllText(jpeg, "ảnh giấy tờ");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                // the file dialog: the file's path typed, then "Open"
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null) return;
+                    answer.Stop();
+                    var controls = new List<Control>();
+                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                    {
+                        Control c = todo.Pop();
+                        controls.Add(c);
+                        foreach (Control child in c.Controls) todo.Push(child);
+                    }
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = jpeg;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                tab.GetBindingSource.AddNew();
+                tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+
+                Assert.True(File.Exists(((D01TS_ThongTin_595_Model)row.ListObject).DuongDanFile));
+            }
+            Directory.Delete(folder, true);
+        }
         /// <summary>"Xem mẫu hồ sơ" on D02-TS: the form's sample workbook is saved where the user chooses, with the import's columns.</summary>
         [Fact]
         public void D02_SampleFile_IsSavedWhereTheUserChooses()
