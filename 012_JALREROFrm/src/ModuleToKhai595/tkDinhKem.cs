@@ -111,7 +111,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             bool valid = false;
             if (!ultraValidator1.Validate(true, false).IsValid)
             {
-                valid = false;
+                valid = true;
             }
             else
             {
