@@ -31,6 +31,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
             #endregion
 
+            if (ultraRow == null)
+                return;
+
             string[] arrChanged = new string[] { };
             if (activeCell == null
                 || activeCell.Column.Key == _property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo)
