@@ -182,7 +182,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             bool ret = false;
             string invalidState = "Không hợp lệ!";
-            if (isrequire && String.IsNullOrWhiteSpace(cell.Value.ToString()))
+            if (!isrequire && String.IsNullOrWhiteSpace(cell.Value.ToString()))
             {
                 return true;
             }
