@@ -60,7 +60,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     {
                         if (workSheet.GetRow(j) != null)
                         {
-                            if (workSheet.GetRow(j).GetCell(0) != null)
+                            if (workSheet.GetRow(j).GetCell(0) != null && workSheet.GetRow(j).GetCell(0).CellType == CellType.String)
                             {
                                 if (workSheet.GetRow(j).GetCell(0).StringCellValue == "STT" ||
                                     workSheet.GetRow(j).GetCell(0).StringCellValue == "STT: Số thứ tự giảm dần")
@@ -143,7 +143,6 @@ namespace JALRERO.Frm.ModuleToKhai595
                                                 colMaCapCha = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Mã tỉnh cũ" || workSheet.GetRow(j).GetCell(col).StringCellValue == "Mã tỉnh đơn vị khác cũ (trường hợp chuyển tỉnh)")
                                             {
-                                                colOld3 = col + 1;
                                                 colMaTinhOld = col + 1;
                                             }
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Mã nhân sự" || workSheet.GetRow(j).GetCell(col).StringCellValue == "MA_NHAN_SU")
@@ -169,13 +168,13 @@ namespace JALRERO.Frm.ModuleToKhai595
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Tên cấp cha")
                                                 colOld11 = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Tên_doanh_nghiệp")
-                                                colOld2 = col + 1;
+                                                colTenDoanhNghiep = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Số_ĐKKD")
                                                 colOld3 = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Địa_chỉ_của_doanh_nghiệp")
-                                                colOld4 = col + 1;
+                                                colDiaChiDN = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Họ_tên_Thủ_trưởng_cơ_quan_đơn_vị")
-                                                colOld5 = col + 1;
+                                                colHoTenTPCT = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "ID_Chuỗi_Đơn_vị")
                                                 colOld6 = col + 1;
                                             else if (workSheet.GetRow(j).GetCell(col).StringCellValue == "Chuỗi_Đơn_vị")
@@ -297,7 +296,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                 if (colMaCapCha > 0 && row.GetCell((colMaCapCha - 1)) != null)
                                     record.MA_CAP_CHA = row.GetCell(colMaCapCha - 1).ToStringNull();
                                 if (colOld3 > 0 && row.GetCell((colOld3 - 1)) != null)
-                                    record.MA_TINH = row.GetCell(colOld3 - 1).ToStringNull();
+                                    record.SO_DKKD = row.GetCell(colOld3 - 1).ToStringNull();
                                 if (colOld4 > 0 && row.GetCell((colOld4 - 1)) != null)
                                     record.MA_NHAN_SU = row.GetCell(colOld4 - 1).ToStringNull();
                                 if (colOld5 > 0 && row.GetCell((colOld5 - 1)) != null)
