@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected override Dictionary<int, List<string>> GetTeamplate()
         {
             var dic = new Dictionary<int, List<string>>();
-            var lstSheet1 = new List<string>() { Application.StartupPath + "Report\\30B_TK.xlsx" };
+            var lstSheet1 = new List<string>() { System.IO.Path.Combine(Application.StartupPath, "Report\\30B_TK.xlsx") };
             dic.Add(0, lstSheet1);
             return dic;
         }
