@@ -125,7 +125,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
             try
             {
-                Properties.Resources.ratio.ToBitmap();
+                Properties.Resources.ratio.ToBitmap().Dispose();
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in this.ugDanhSach.Rows.GetRowEnumerator(Infragistics.Win.UltraWinGrid.GridRowType.DataRow, null, null))
                 {
                     if (row.Band.Key == _mapName.NameProperty(s => s.ListTK1TS_PhuLuc_595))
