@@ -14,6 +14,7 @@ namespace JALRERO.Frm
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
+                throw;
             }
         }
         public static void CloseConnection(this SQLiteConnection sqLiteConnection)
