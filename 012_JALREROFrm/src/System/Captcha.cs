@@ -39,11 +39,13 @@ namespace System
 
         private void VeDuongnhieu(Graphics g)
         {
-            SolidBrush colorBrush = new SolidBrush(Color.Green);
-
-            for (int i = 0; i < 20; i++)
+            using (SolidBrush colorBrush = new SolidBrush(Color.Green))
+            using (Pen linePen = new Pen(colorBrush, 2))
             {
-                g.DrawLines(new Pen(colorBrush, 2), VitriDuongnhieu());
+                for (int i = 0; i < 20; i++)
+                {
+                    g.DrawLines(linePen, VitriDuongnhieu());
+                }
             }
         }
         /// <summary>
@@ -71,24 +73,29 @@ namespace System
             Bitmap image = new Bitmap(200, 50, PixelFormat.Format32bppArgb);
             try
             {
-                Graphics g = Graphics.FromImage(image);
-                Pen colorPen = new Pen(Color.Yellow);
-                Rectangle rect = new Rectangle(0, 0, 200, 50);
-                SolidBrush brush = new SolidBrush(Color.Gray);
-                SolidBrush fontBrush = new SolidBrush(Color.White);
-                int x = 0;
-
-                g.DrawRectangle(colorPen, rect);
-
-                g.FillRectangle(brush, rect);
-
-                for (int j = 0; j < code.Length; j++)
+                using (Graphics g = Graphics.FromImage(image))
+                using (Pen colorPen = new Pen(Color.Yellow))
+                using (SolidBrush brush = new SolidBrush(Color.Gray))
+                using (SolidBrush fontBrush = new SolidBrush(Color.White))
                 {
-                    g.DrawString(code[j].ToString(), new Font(fontName, 10 + random.Next(14, 18)), fontBrush, new PointF(10 + x, 10));
-                    x += 20;
-                }
+                    Rectangle rect = new Rectangle(0, 0, 200, 50);
+                    int x = 0;
 
-                VeDuongnhieu(g);
+                    g.DrawRectangle(colorPen, rect);
+
+                    g.FillRectangle(brush, rect);
+
+                    for (int j = 0; j < code.Length; j++)
+                    {
+                        using (Font charFont = new Font(fontName, 10 + random.Next(14, 18)))
+                        {
+                            g.DrawString(code[j].ToString(), charFont, fontBrush, new PointF(10 + x, 10));
+                        }
+                        x += 20;
+                    }
+
+                    VeDuongnhieu(g);
+                }
             }
             catch (Exception ex)
             {
