@@ -39,7 +39,7 @@ namespace JALRERO.Frm.ModuleHeThong
             {
                 this.btnSaoLuu.DialogResult = DialogResult.Cancel;
             }
-            string defaultFolder = Application.StartupPath + GuiResInfoMng.Instance.DEFAULT_FOLDER;
+            string defaultFolder = System.IO.Path.Combine(Application.StartupPath, GuiResInfoMng.Instance.DEFAULT_FOLDER);
             string savedFolder = "";
             GuiResInfoMng.Instance.ReadFromRegistry(GuiResInfoMng.Instance.REGISTRY_BACKUP_FOLDER_KEY, out savedFolder);
             this.ultraTexteditor_duongdan.Text = string.IsNullOrEmpty(savedFolder) ? defaultFolder : savedFolder;

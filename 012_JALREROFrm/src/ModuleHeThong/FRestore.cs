@@ -25,7 +25,7 @@ namespace JALRERO.Frm.ModuleHeThong
             InitializeComponent();
             string thuMuc;
             GuiResInfoMng.Instance.ReadFromRegistry(GuiResInfoMng.Instance.REGISTRY_BACKUP_FOLDER_KEY, out thuMuc);
-            txtThuMuc.Text = string.IsNullOrEmpty(thuMuc) ? Application.StartupPath + GuiResInfoMng.Instance.DEFAULT_FOLDER : thuMuc;
+            txtThuMuc.Text = string.IsNullOrEmpty(thuMuc) ? Path.Combine(Application.StartupPath, GuiResInfoMng.Instance.DEFAULT_FOLDER) : thuMuc;
             HienThiNutSaoLuuTheoLan = false;
             LoadDanhSachFile();
         }

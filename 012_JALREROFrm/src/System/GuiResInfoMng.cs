@@ -59,7 +59,7 @@ namespace System
                 {
                     try
                     {
-                        targetFolder = mainPath + DEFAULT_FOLDER;
+                        targetFolder = Path.Combine(mainPath, DEFAULT_FOLDER);
                         Directory.CreateDirectory(targetFolder);
                     }
                     catch (Exception e)

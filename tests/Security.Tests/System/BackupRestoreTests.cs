@@ -50,6 +50,16 @@ namespace Security.Tests.SystemScreens
         }
 
         [Fact]
+        public void BackupToAMissingFolder_GoesToTheDefaultFolderInsideTheProgramFolder()
+        {
+            File.WriteAllText(DbFile, "du lieu");
+
+            Assert.Equal("", System.GuiResInfoMng.Instance.DoBackup(_main, Path.Combine(_root, "khong-co"), "DV001"));
+
+            Assert.Single(Directory.GetFiles(Path.Combine(_main, "SOLDALIX"), "THAMGIA_DV001_*.soldalix"));
+        }
+
+        [Fact]
         public void RestoreRefusesFilesThatAreNoBackup()
         {
             string other = Path.Combine(_target, "ghi_chu.txt");
