@@ -456,7 +456,7 @@ namespace System
                 {
                     Key = "Common.Msg.Query.Change.Message",
                     Message = "Dữ liệu bạn đang sửa chưa được lưu hoặc kiểm tra lại. Bạn có chắc chắn muốn chuyển dữ liệu?",
-                    TranslationToVietnamese = "Xoá bản ghi thành công"
+                    TranslationToVietnamese = "Dữ liệu bạn đang sửa chưa được lưu hoặc kiểm tra lại. Bạn có chắc chắn muốn chuyển dữ liệu?"
                 },
                 new TranslateLanguage()
                 {
