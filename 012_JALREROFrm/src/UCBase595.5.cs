@@ -24,7 +24,7 @@ namespace JALRERO.Frm
                 List<UltraGridRow> list = UgDanhSach.Rows.Cast<UltraGridRow>().ToList();
                 if (list.Count() > 0)
                 {
-                    row = list[UgDanhSach.DisplayLayout.Bands[0].Rows.Count - 1];
+                    row = list[list.Count - 1];
                 }
                 
             }
