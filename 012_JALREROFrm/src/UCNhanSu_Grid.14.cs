@@ -37,6 +37,7 @@ namespace JALRERO.Frm
 			{
 				ex.LogExceptionToFile();
 				success = false;
+				ThreadProcess.MyInvoke(this, () => { MessageBox.Show("Có lỗi khi xuất file Excel: " + ex.Message); });
 			}
 			finally
 			{
@@ -103,6 +104,10 @@ namespace JALRERO.Frm
 			{
 				ThreadProcess.MyInvoke(this, () => waitingForm.Close());
 			}
+			if (!success)
+			{
+				ThreadProcess.MyInvoke(this, () => { MessageBox.Show(messageResult); });
+			}
 		}
 
 		private void ReadExcellDataProviderMethod()
@@ -127,6 +132,7 @@ namespace JALRERO.Frm
 			catch (Exception ex)
 			{
 				ex.LogExceptionToFile();
+				ThreadProcess.MyInvoke(this, () => { MessageBox.Show("Có lỗi khi lấy dữ liệu: " + ex.Message); });
 			}
 			finally
 			{
