@@ -79,6 +79,11 @@ namespace JALRERO.Frm
                                 + "\r\n" + @"Vui lòng liên hệ với tác giả.",
                                 "FBHXH", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                if (fLuaChonThaoTac != null)
+                    fLuaChonThaoTac.Dispose();
+            }
         }
         #endregion
     }
