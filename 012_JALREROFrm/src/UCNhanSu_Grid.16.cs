@@ -40,7 +40,7 @@ namespace JALRERO.Frm
         /// </summary>
         private static bool TrungHoTen(TK1TS_ThanhVien_595 t, TK1TS_ThanhVien_595_Model thanhVienServer)
         {
-            return t.HoTen != null && t.HoTen.ToLower() == thanhVienServer.HoTen.ToLower();
+            return t.HoTen != null && thanhVienServer.HoTen != null && t.HoTen.ToLower() == thanhVienServer.HoTen.ToLower();
         }
 
         /// <summary>
