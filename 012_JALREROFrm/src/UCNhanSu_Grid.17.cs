@@ -71,7 +71,6 @@ namespace JALRERO.Frm
                             _nsLaoDongPS.Delete(laoDong);
                         }
                     }
-                    _nsLaoDongPS.CommitTran(transaction);
                 }
                 catch (Exception ex)
                 {
@@ -79,7 +78,6 @@ namespace JALRERO.Frm
                     throw ex;
                 }
 
-                transaction = _nsLaoDongPS.BeginTran();
                 try
                 {
                     int count = 0;
