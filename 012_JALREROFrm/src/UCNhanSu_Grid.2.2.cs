@@ -69,6 +69,8 @@ namespace JALRERO.Frm
                         }
                     }
 
+                    try
+                    {
                     var ccToken = api.ccToken(ttKeKhai.TenDangNhap, ttKeKhai.MatKhauMaHoa);
 
                     foreach (var item in ctx)
@@ -84,6 +86,18 @@ namespace JALRERO.Frm
                         _btnHuyCapNhatHangLoat_Click(_btnHuyCapNhatHangLoat, e);
                         _btnCapNhatHangLoat.Enabled = true;
                     });
+                    }
+                    catch (Exception exSync)
+                    {
+                        string exCodeSync = (++GlobalConstants.BIEN_DEM).ToString();
+                        exSync.ToLog("_btnCapNhatHangLoat_Click", "exCode=" + exCodeSync);
+                        frmWaiting.Invoke((MethodInvoker)delegate
+                        {
+                            frmWaiting.Close();
+                            MessageBox.Show(@"Cập nhật thất bại. Không kết nối được với dịch vụ.", "FBHXH", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            _btnCapNhatHangLoat.Enabled = true;
+                        });
+                    }
                 }).Start();
             }
             catch (Exception ex)
@@ -161,6 +175,11 @@ namespace JALRERO.Frm
                                 + "\r\n" + msg
                                 + "\r\n" + @"Vui lòng liên hệ với tác giả.",
                                 "FBHXH", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (fLuaChonThaoTac != null)
+                    fLuaChonThaoTac.Dispose();
             }
         }
         #endregion
