@@ -150,7 +150,7 @@ namespace JALRERO.Frm
                         //Valuelist Ngân hàng
                         if (cell == null || cell.Column.Key == master_MaTinhNganHang)
                         {
-                            if (Utils.UIGrid.CheckRow(row, master_MaNganHang, master_MaNganHang))
+                            if (Utils.UIGrid.CheckRow(row, master_MaTinhNganHang, master_MaNganHang))
                                 Utils.UIValueList.GetVlstAuto(row.Cells[master_MaTinhNganHang], row.Cells[master_MaNganHang], Cap.NganHang_ChiNhanh);
                         }
 

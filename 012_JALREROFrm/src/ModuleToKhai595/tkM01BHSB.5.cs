@@ -24,7 +24,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.LoaiCheDo)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNhomHuong)], Cap.CheDo, null, null);
                 }
                 if ((activeCell == null || activeCell.Column.Key == _property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang))
-                    && UIGrid.CheckRow(ultraRow, new string[] { _property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang), _property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang) }))
+                    && UIGrid.CheckRow(ultraRow, new string[] { _property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang), _property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang) }))
                 {
                     UIValueList.GetVlstAuto(ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaTinhNganHang)], ultraRow.Cells[_property_M01BHSB_595_Model.NameProperty(x => x.MaNganHang)], Cap.NganHang, null, null);
                 }
