@@ -10,7 +10,7 @@ namespace JALRERO.Frm
         {
             int totalPage = 0;
             int extraPage = totalRecord % recordPerPage == 0 ? 0 : 1;
-            totalPage = totalRecord / recordPerPage + extraPage;
+            totalPage = totalRecord == 0 ? 1 : totalRecord / recordPerPage + extraPage;
 
             this.ultraButton2.Enabled = true;
             this.ultraButton3.Enabled = true;
