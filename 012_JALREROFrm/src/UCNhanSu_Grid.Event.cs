@@ -96,15 +96,15 @@ namespace JALRERO.Frm
                         item.GiayToTuyThan = date2util.date2util_client.EncodeString(item.GiayToTuyThan ?? "");
                         if (!string.IsNullOrEmpty(item.Mathe))
                         {
-                            nsInDatabase = listNs.FirstOrDefault(l => l.Mathe.Trim() == item.Mathe);
+                            nsInDatabase = listNs.FirstOrDefault(l => l.Mathe != null && l.Mathe.Trim() == item.Mathe);
                         }
                         else if (!string.IsNullOrEmpty(item.GiayToTuyThan))
                         {
-                            nsInDatabase = listNs.FirstOrDefault(l => l.GiayToTuyThan.Trim() == item.GiayToTuyThan);
+                            nsInDatabase = listNs.FirstOrDefault(l => l.GiayToTuyThan != null && l.GiayToTuyThan.Trim() == item.GiayToTuyThan);
                         }
                         else if (!string.IsNullOrEmpty(item.HoVaTen))
                         {
-                            nsInDatabase = listNs.FirstOrDefault(l => l.HoVaTen.Trim() == item.HoVaTen);
+                            nsInDatabase = listNs.FirstOrDefault(l => l.HoVaTen != null && l.HoVaTen.Trim() == item.HoVaTen);
                         }
                     }
                     if (nsInDatabase != null)
@@ -267,7 +267,7 @@ namespace JALRERO.Frm
                 }
                 Invoke(new Action(() =>
                 {
-                    LoadParentGird(lstMotDonVi.Where(n => n.IsDaKhaiBao == true).Select(ff => ff.ID) as List<Guid>, "");
+                    LoadParentGird(lstMotDonVi.Where(n => n.IsDaKhaiBao == true).Select(ff => ff.ID).ToList(), "");
                 }));
             }
             catch (Exception ex)
