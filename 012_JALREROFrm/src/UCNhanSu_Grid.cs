@@ -249,6 +249,7 @@ namespace JALRERO.Frm
             thread.Start();
             frmWaiting.ShowDialog(this);
             thread.Join();
+            frmWaiting.Dispose();
         }
         #endregion
     }
