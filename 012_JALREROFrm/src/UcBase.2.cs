@@ -91,7 +91,7 @@ namespace JALRERO.Frm
         {
             try
             {
-                var script_insert = new FReadExcel(startIndexRow);
+                using (var script_insert = new FReadExcel(startIndexRow))
                 if (script_insert.ShowDialog() == DialogResult.OK)
                 {
                     NapDuLIeu(script_insert.dt, script_insert.AddNew);
@@ -138,7 +138,7 @@ namespace JALRERO.Frm
                                         ToolTipText = $"Hệ thống đã làm tròn STT [{row.Cells["TT"].Value}] :\n {cell.Column.Key} : {curValue} thành {valueRound} \nBạn có thể nhập tối đa 3 số sau dấu \",\""
                                     }
                                     );
-                                    continue;
+                                    value = valueRound.ToString();
                                 }
                             }
                             row.Cells[dataTable.Columns[j].ColumnName].Value = value;
@@ -183,7 +183,7 @@ namespace JALRERO.Frm
                                                 ToolTipText = $"Hệ thống đã làm tròn STT [{UIGrid.Current(UgDanhSach).Rows[i].Cells["TT"].Value}] :\n {cell.Column.Key} : {curValue} thành {valueRound} \nBạn có thể nhập tối đa 3 số sau dấu \",\""
                                             }
                                                     );
-                                            continue;
+                                            value = valueRound.ToString();
                                         }
                                     }
                                     UIGrid.Current(UgDanhSach).Rows[i].Cells[dataTable.Columns[j].ColumnName].Value = value;
@@ -222,7 +222,7 @@ namespace JALRERO.Frm
                                             ToolTipText = $"Hệ thống đã làm tròn STT [{row.Cells["TT"].Value}] :\n {cell.Column.Key} : {curValue} thành {valueRound} \nBạn có thể nhập tối đa 3 số sau dấu \",\""
                                         }
                                                 );
-                                        continue;
+                                        value = valueRound.ToString();
                                     }
                                 }
                                 row.Cells[dataTable.Columns[j].ColumnName].Value = value;
@@ -407,7 +407,7 @@ namespace JALRERO.Frm
                 if (e.Row.Band.Columns.Exists("TT"))
                 {
                     if (e.Row.Cells["TT"].Value == null || string.IsNullOrEmpty(e.Row.Cells["TT"].Value.ToString()))
-                        e.Row.Cells["TT"].Value = Guid.NewGuid().ToString();
+                        e.Row.Cells["TT"].Value = e.Row.Index + 1;
                 }
                 AfterRowInsert(sender, e);
             }
