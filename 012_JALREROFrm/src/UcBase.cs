@@ -89,7 +89,7 @@ namespace JALRERO.Frm
         {
             if (UgDanhSach != null)
             {
-                foreach (var item in UgDanhSach.KeyActionMappings.Cast<GridKeyActionMapping>().Where(i => (i.KeyCode & Keys.F2) == Keys.F2).ToList())
+                foreach (var item in UgDanhSach.KeyActionMappings.Cast<GridKeyActionMapping>().Where(i => i.KeyCode == Keys.F2).ToList())
                 {
                     UgDanhSach.KeyActionMappings.Remove(item);
                 }
