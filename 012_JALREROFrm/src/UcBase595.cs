@@ -154,6 +154,13 @@ namespace JALRERO.Frm
                     }
                 }
                 this.customCreationFilter = new CustomCreationFilter2();
+                if (this.ultraComboBoxNhansu != null)
+                {
+                    this.ultraComboBoxNhansu.InitializeLayout -= new InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
+                    this.ultraComboBoxNhansu.RowSelected -= new RowSelectedEventHandler(this.CboNhanSu_RowSelected);
+                    this.Controls.Remove(this.ultraComboBoxNhansu);
+                    this.ultraComboBoxNhansu.Dispose();
+                }
                 this.ultraComboBoxNhansu = new UltraCombo();
                 this.ultraComboBoxNhansu.InitializeLayout -= new InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
                 this.ultraComboBoxNhansu.InitializeLayout += new InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
