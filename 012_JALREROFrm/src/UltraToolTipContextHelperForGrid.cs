@@ -54,7 +54,7 @@ namespace JALRERO.Frm
                 toolTipInfo.ToolTipTitle = string.Format("{0}: Dòng {1}", celltmp.Column.Header.Caption.Replace("\r\n", ""), celltmp.Row.VisibleIndex + 1);
                 toolTipInfo.ToolTipImage = ToolTipImage.Info;
             }
-            else if (CompareMemCmp((Bitmap)celltmp.Appearance.Image, Properties.Resources.exlamation))
+            else if (IsExclamationImage((Bitmap)celltmp.Appearance.Image))
             {
                 toolTipInfo.ToolTipText = celltmp.Tag != null ? (string)celltmp.Tag : "Dữ liệu bị lỗi";
                 toolTipInfo.ToolTipTitle = string.Format("{0}: Dòng {1}", celltmp.Column.Header.Caption.Replace("\r\n", ""), celltmp.Row.VisibleIndex + 1);
@@ -67,6 +67,13 @@ namespace JALRERO.Frm
                 toolTipInfo.ToolTipImage = ToolTipImage.Warning;
             }
             return true;
+        }
+        private static bool IsExclamationImage(Bitmap? image)
+        {
+            using (Bitmap exclamation = Properties.Resources.exlamation)
+            {
+                return CompareMemCmp(image, exclamation);
+            }
         }
         public static bool CompareMemCmp(Bitmap? b1, Bitmap? b2)
         {
