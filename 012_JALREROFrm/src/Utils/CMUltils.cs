@@ -30,6 +30,7 @@ namespace JALRERO.Frm.Utils
             config.AppSettings.Settings.Remove(key);
             config.AppSettings.Settings.Add(key, value);
             config.Save(ConfigurationSaveMode.Modified, true);
+            ConfigurationManager.RefreshSection("appSettings");
         }
 
         static CMUltils()
