@@ -32,7 +32,7 @@ namespace JALRERO.Frm.Utils
                     {
                         if (txt.Name == prop.Name)
                         {
-                            txt.Text = (string)(prop.GetValue(doiTuong, null) ?? "");
+                            txt.Text = (prop.GetValue(doiTuong, null) ?? "").ToString();
                             dsControlsMapping.Add(control);
                         }
                     }
@@ -77,7 +77,7 @@ namespace JALRERO.Frm.Utils
                         Type propType = Type.GetType(prop.PropertyType.FullName);
                         if (txt.Name == prop.Name && propType != null)
                         {
-                            txt.Text = Convert.ChangeType(prop.GetValue(doiTuong, null) ?? "", propType).ToString();
+                            txt.Text = (prop.GetValue(doiTuong, null) ?? "").ToString();
                             dsControlsMapping.Add(control);
                         }
                     }
@@ -92,7 +92,7 @@ namespace JALRERO.Frm.Utils
                             Type propType = Type.GetType(prop.PropertyType.FullName);
                             if (propType != null)
                             {
-                                txt.Value = Convert.ChangeType(prop.GetValue(doiTuong, null) ?? "", propType);
+                                txt.Value = prop.GetValue(doiTuong, null) ?? "";
                                 dsControlsMapping.Add(control);
                             }
                         }
@@ -125,7 +125,7 @@ namespace JALRERO.Frm.Utils
                 }
                 if (control.HasChildren)
                 {
-                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) || !control.GetType().Name.Contains(typeof(UltraGrid).Name))
+                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) && !control.GetType().Name.Contains(typeof(UltraGrid).Name))
                     {
                         DayDuLieuLenControl(control, doiTuong, dsControlsMapping);
                     }
@@ -154,9 +154,9 @@ namespace JALRERO.Frm.Utils
                             else if (control.GetType().Name.Contains(typeof(UltraNumericEditor).Name))
                             {
                                 var txt = control as UltraNumericEditor;
-                                if (prop.PropertyType.Name == "System.String")
+                                if (prop.PropertyType == typeof(string))
                                 {
-                                    val = txt.Value.ToString();
+                                    val = txt.Value != null ? txt.Value.ToString() : null;
                                 }
                                 else
                                 {
@@ -178,7 +178,8 @@ namespace JALRERO.Frm.Utils
                             }
                             else if (control.GetType().Name.Contains(typeof(UltraDateTimeEditor).Name))
                             {
-                                val = Convert.ChangeType((control as UltraDateTimeEditor).Text, propType);
+                                var dte = control as UltraDateTimeEditor;
+                                val = dte.Value == null ? null : Convert.ChangeType(dte.Text, System.Nullable.GetUnderlyingType(propType) ?? propType);
                             }
                             else if (control.GetType().Name.Contains(typeof(UltraCheckEditor).Name))
                             {
@@ -202,7 +203,7 @@ namespace JALRERO.Frm.Utils
                     }
                     if (control.HasChildren)
                     {
-                        if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) || !control.GetType().Name.Contains(typeof(UltraGrid).Name))
+                        if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) && !control.GetType().Name.Contains(typeof(UltraGrid).Name))
                         {
                             LayDuLieuTuControl(control, doituong);
                         }
@@ -281,7 +282,7 @@ namespace JALRERO.Frm.Utils
                 }
                 if (control.HasChildren)
                 {
-                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) || !control.GetType().Name.Contains(typeof(UltraGrid).Name))
+                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) && !control.GetType().Name.Contains(typeof(UltraGrid).Name))
                     {
                         DayDuLieuLenControl(control, drRow);
                     }
@@ -327,7 +328,7 @@ namespace JALRERO.Frm.Utils
                     {
                         if (txt.Name == col.ColumnName && col.DataType == typeof(DateTime))
                         {
-                            if (drRow[col] != null)
+                            if (txt.Value != null)
                             {
                                 drRow[col] = (DateTime)txt.Value;
                             }
@@ -348,7 +349,7 @@ namespace JALRERO.Frm.Utils
                 }
                 if (control.HasChildren)
                 {
-                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) || !control.GetType().Name.Contains(typeof(UltraGrid).Name))
+                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) && !control.GetType().Name.Contains(typeof(UltraGrid).Name))
                     {
                         LayDuLieuTuControl(control, drRow);
                     }
@@ -432,7 +433,7 @@ namespace JALRERO.Frm.Utils
                 }
                 if (control.HasChildren)
                 {
-                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) || !control.GetType().Name.Contains(typeof(UltraGrid).Name))
+                    if (!control.GetType().Name.Contains(typeof(UltraCombo).Name) && !control.GetType().Name.Contains(typeof(UltraGrid).Name))
                     {
                         ResetAllControls(control, doiTuong);
                     }
