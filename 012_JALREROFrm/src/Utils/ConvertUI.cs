@@ -10,6 +10,7 @@ namespace JALRERO.Frm.Utils
     {
         public static string ChuanHoaChuoiDangSoUS(this string input, string s = "", bool get = true)
         {
+            CultureInfo originalCulture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             string mask = (StringUtil.IsNull(s) ? "n" : s);
             double value = input.ConvertStringToDoubleVN() ?? 0;
@@ -22,7 +23,8 @@ namespace JALRERO.Frm.Utils
                 modUltraMaskedEdit.Value = value;
             }
             object obj = (!get) ? ((object)modUltraMaskedEdit.Value.ToString()) : ((object)modUltraMaskedEdit.Text);
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            modUltraMaskedEdit.Dispose();
+            Thread.CurrentThread.CurrentCulture = originalCulture;
             return (string)obj;
         }
     }
