@@ -181,7 +181,8 @@ namespace JALRERO.Frm.Utils
             FileInfo info = new FileInfo(path);
             try
             {
-                fs = info.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                if (info.Exists)
+                    fs = info.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             }
             catch (IOException ioEx)
             {
