@@ -54,7 +54,7 @@ namespace JALRERO.Frm.Utils
                 else
                 {
                     message = JALRERO.Enum.EnumHelper.GetDescription(signStateType);
-                    return true;
+                    return signStateType == SignStateType.OK;
                 }
             }
             catch (Exception ex)
@@ -167,6 +167,7 @@ namespace JALRERO.Frm.Utils
                 }
                 finally
                 {
+                    process.Dispose();
                     RestoreDefaultOption();
 
                     if (File.Exists(tempFilePath))
@@ -472,7 +473,7 @@ namespace JALRERO.Frm.Utils
                 else
                 {
                     message = JALRERO.Enum.EnumHelper.GetDescription(signStateType);
-                    return true;
+                    return signStateType == SignStateType.OK;
                 }
             }
             catch (Exception ex)
@@ -585,6 +586,7 @@ namespace JALRERO.Frm.Utils
                 }
                 finally
                 {
+                    process.Dispose();
                     RestoreDefaultOption();
 
                     if (File.Exists(tempFilePath))
