@@ -99,7 +99,7 @@ namespace JALRERO.Frm.Utils
                 {
                     panelCore.ClientArea.Controls.Add(controlAdd);
                 }
-                else if (panelControl is Panel)
+                else if (panelControl is Panel || tabPanelCore != null || groupControl != null)
                 {
                     panelControl.Controls.Add(controlAdd);
                 }
@@ -112,19 +112,19 @@ namespace JALRERO.Frm.Utils
                 {
                     panelCore.ClientArea.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    panelCore.ClientArea.Controls[controlAdd.Name].Focus();
+                    controlAdd.Focus();
                 }
                 else if (panelControl is Panel || tabPanelCore != null)
                 {
                     panelControl.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    panelControl.Controls[controlAdd.Name].Focus();
+                    controlAdd.Focus();
                 }
                 else if (groupControl != null)
                 {
                     groupControl.Controls.Add(controlAdd);
                     controlAdd.Dock = DockStyle.Fill;
-                    groupControl.Controls[controlAdd.Name].Focus();
+                    controlAdd.Focus();
                 }
             }
         }
