@@ -650,7 +650,6 @@ namespace JALRERO.Frm.Utils
 
             ultraGrid.ActiveColScrollRegion.ScrollRowIntoView(ultraGrid.Rows[dongthu], ultraGrid.ActiveRowScrollRegion);
             ScrollThisRowIntoView(ultraGrid.Rows[dongthu]);
-            ultraGrid.PerformAction(UltraGridAction.LastRowInBand);
         }
         /// <summary>
         /// Trượt ghim trên grid

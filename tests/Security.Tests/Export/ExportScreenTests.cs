@@ -662,6 +662,41 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>Space pressed twice on a procedure ticks it and unticks it again; the other procedure keeps its tick.</summary>
+        [Fact]
+        public void SpacePressedTwiceOnAProcedure_TicksAndUnticksThatOneOnly()
+        {
+            gateway.Run(() =>
+            {
+                string unit = OpenProgram("00");
+                foreach (string maQuyTrinh in new[] { "TK3_TS", "D02_TS" })
+                {
+                    tkDotKeKhai dot = NewBatch(unit, maQuyTrinh);
+                    dot.hasdata = true;
+                    IoC.Resolve<ItkDotKeKhaiService>().Update(dot);
+                }
+                AnsweringOk(() =>
+                {
+                    using (var window = new Form())
+                    using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
+                    {
+                        window.Controls.Add(screen);
+                        window.Show();
+                        Application.DoEvents();
+                        var procedures = (UltraGrid)Field(screen, "ugThuTuc");
+                        Assert.Equal(2, procedures.Rows.Count);
+                        procedures.ActiveCell = procedures.Rows[0].Cells["chon"];
+                        // the procedures are the catalogue's, read once a process: an earlier test may have left a tick
+                        bool[] ticks = procedures.Rows.Cast<UltraGridRow>().Select(r => ((ThuTuc)r.ListObject).chon).ToArray();
+                        for (int press = 0; press < 2; press++)
+                            typeof(KetXuat595).GetMethod("ugridDSDVChup_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(screen, new object[] { procedures, new KeyPressEventArgs(' ') });
+                        Assert.Equal(ticks, procedures.Rows.Cast<UltraGridRow>().Select(r => ((ThuTuc)r.ListObject).chon));
+                    }
+                });
+            });
+        }
+
         /// <summary>
         /// "Xem" on a C70a-HD form whose row of group 21 has a long-term illness, its dossier not yet exported: the form's Excel
         /// (its view in the catalogue) is written into the folder the send then uses and names the illness.
