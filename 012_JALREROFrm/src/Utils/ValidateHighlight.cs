@@ -25,10 +25,10 @@ namespace JALRERO.Frm.Utils
 
         public ValidateHighlight(Control control, UltraGrid ultraGrid = null)
         {
-            _ultraToolTipManager.ContainingControl = control;
             _lstErrorProvider = new List<ErrorProvider>();
             _error = new ErrorProvider();
             _ultraToolTipManager = new UltraToolTipManager();
+            _ultraToolTipManager.ContainingControl = control;
             if (ultraGrid != null)
             {
                 _ultraToolTipContextHelperForGrid = new UltraToolTipContextHelperForGrid(ultraGrid, _ultraToolTipManager);
@@ -84,7 +84,7 @@ namespace JALRERO.Frm.Utils
                     e.Icon = GetIconWarring();
                 }
                 _error.Icon = GetIconWarring();
-                _ultraToolTipManager.ToolTipImage = ToolTipImage.Error;
+                _ultraToolTipManager.ToolTipImage = ToolTipImage.Warning;
             }
         }
         /// <typeparam name="T">Type la Class test, kieu la Class chuan</typeparam>
@@ -304,18 +304,18 @@ namespace JALRERO.Frm.Utils
                 if (i >= inputTypes.Count)
                 {
 
-                    inputParamList.Add(new InputParam {Input = row.Cells[i].Value.ToString(),InputType= InputType.NotInList });
+                    inputParamList.Add(new InputParam {Input = Convert.ToString(row.Cells[i].Value),InputType= InputType.NotInList });
                  
                 }
                 else if (inputTypes[i] == InputType.Date || inputTypes[i] == InputType.NotNullDate)
                 {
                     
-                    string str = string.IsNullOrEmpty(row.Cells[i].Value.ToString()) ? "" : StringUtil.ConvertDateToStringVN((DateTime)row.Cells[i].Value);
+                    string str = string.IsNullOrEmpty(Convert.ToString(row.Cells[i].Value)) ? "" : StringUtil.ConvertDateToStringVN((DateTime)row.Cells[i].Value);
                     inputParamList.Add(new InputParam { Input = str, InputType = inputTypes[i] });
                 }
                 else
                 {
-                    inputParamList.Add(new InputParam { Input = row.Cells[i].Value.ToString(), InputType = inputTypes[i] });
+                    inputParamList.Add(new InputParam { Input = Convert.ToString(row.Cells[i].Value), InputType = inputTypes[i] });
                 }
             }
             var validate = new ValidateData();
@@ -349,10 +349,10 @@ namespace JALRERO.Frm.Utils
             {
                 string s;
                 if (input.Value == InputType.Date || input.Value == InputType.NotNullDate)
-                    s = string.IsNullOrEmpty(row.Cells[input.Key].Value.ToString()) ? ""
+                    s = string.IsNullOrEmpty(Convert.ToString(row.Cells[input.Key].Value)) ? ""
                         : DateTime.Parse(row.Cells[input.Key].Value.ToString()).ToString(TextUtils.ApplicationDateFormat);
                 else
-                    s = row.Cells[input.Key].Value.ToString();
+                    s = Convert.ToString(row.Cells[input.Key].Value);
                 inputParamList.Add(new InputParam { Input = s, InputType = input.Value });
                 keyPairs.Add(dem++, input.Key);
             }
@@ -388,7 +388,6 @@ namespace JALRERO.Frm.Utils
                 }
             }
             _error?.Clear();
-            _error?.Dispose();
             _ultraToolTipContextHelperForGrid?.Dispose();
         }
 
@@ -548,7 +547,7 @@ namespace JALRERO.Frm.Utils
                         var ok = true;
                         foreach (ValueListItem value1 in comboEditor.Items)
                         {
-                            if (value1.DataValue == value)
+                            if (object.Equals(value1.DataValue, value))
                             {
                                 ok = false;
                                 break;
