@@ -60,6 +60,7 @@ namespace JALRERO.Frm.Utils
                     break;
             }
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         public enum FormBaseId
