@@ -12,7 +12,7 @@ namespace JALRERO.Frm
 {
     public class frmChonNhanSuToKhai : Form
     {
-        public List<NsLaoDongModel> GetNhanSuDaChon => ((List<NsLaoDongModel>)bsNhanSu.DataSource).Where(e => e.chon).ToList();
+        public List<NsLaoDongModel> GetNhanSuDaChon => ((List<NsLaoDongModel>)bsNhanSu.DataSource)?.Where(e => e.chon).ToList() ?? new List<NsLaoDongModel>();
 
         public frmChonNhanSuToKhai(List<BindingSource> _bindingSource)
         {
@@ -118,6 +118,10 @@ namespace JALRERO.Frm
         {
             bool _checked = chkChonTatCa.Checked;
             var lst = (List<NsLaoDongModel>)bsNhanSu.DataSource;
+            if (lst == null)
+            {
+                return;
+            }
             foreach (var o in lst)
             {
                 o.chon = _checked;
