@@ -1,10 +1,13 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace JALRERO.Frm
 {
     public partial class frmShowQuickMessage : Form
     {
+        [DllImport("user32.dll")]
+        private static extern bool SetLayeredWindowAttributes(IntPtr hwnd, uint crKey, byte bAlpha, uint dwFlags);
         public frmShowQuickMessage( string message)
         {
             InitializeComponent();
@@ -28,6 +31,8 @@ namespace JALRERO.Frm
         private void frmShowQuickMessage_HandleCreated(object sender, EventArgs e)
         {
             this.HandleCreated -= frmShowQuickMessage_HandleCreated;
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SetLayeredWindowAttributes(this.Handle, 0, 255, 0x2);  // LWA_ALPHA, fully opaque
             timer1.Start();
         }
 
