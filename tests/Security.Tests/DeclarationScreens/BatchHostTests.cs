@@ -397,6 +397,31 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal("Trần Thị Bình", FX.Core.IoC.Resolve<JALRERO.Interfaces595.ItkTK1TS_ThanhVien_595Service>().Query.ToList().Single(t => t.ID_PhuLuc_595 == phuLuc.ID).HoTen);
             Assert.Equal("Trần Văn Ba", ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single(r => r.HoTen == "Trần Thị Bình").ListTK1TS_PhuLuc_595.Single().Hoten_Chuho);
         }
+        /// <summary>D02-TS with TK1-TS (tkD02TK1): "Xét duyệt" flags a row that leaves (GH) without a phone number; with one, it passes.</summary>
+        [Fact]
+        public void D02TK1_Review_FlagsTheLeavingRowWithoutPhone()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TK1_TS", null))
+            {
+                dot = chon.LayDotKeKhai(8, 2026);
+            }
+            var shown = new List<string>();
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
+                UcBase595 tab = AddTab(host, "tkD02TK1",
+                    new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000061", PA = "GH", NgaySinh = "01/02/1990", GioiTinh = 1 });
+                var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                review();
+                ((D02TS_LaoDong_595_Model)tab.UgDanhSach.Rows[0].ListObject).SoDienThoai = "0900000006";
+                review();
+            }
+
+            Assert.Equal(new[] { "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "Dữ liệu tờ khai hợp lệ." }, shown.Take(2));
+        }
         /// <summary>
         /// A D02-TS dossier of three employees read as the main window's import opens the host (with the file): the save of every
         /// tab goes through (the attachments tab, which reads nothing from the file, shows its own rows) and the rows are there on reopening.
@@ -770,6 +795,54 @@ namespace Security.Tests.DeclarationScreens
             Directory.CreateDirectory(hoSo.folder_ket_xuat);
             ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
             Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
+            Directory.Delete(folder, true);
+        }
+        /// <summary>Attachments (tkDinhKem): a photo named .jpeg, as the file dialog's image filter offers it, is attached.</summary>
+        [Fact]
+        public void AJpegPhoto_IsAttached()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string jpeg = Path.Combine(folder, "Anh_giay_to.jpeg");
+            File.WriteAllText(jpeg, "ảnh giấy tờ");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                // the file dialog: the file's path typed, then "Open"
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null) return;
+                    answer.Stop();
+                    var controls = new List<Control>();
+                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
+                    {
+                        Control c = todo.Pop();
+                        controls.Add(c);
+                        foreach (Control child in c.Controls) todo.Push(child);
+                    }
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = jpeg;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                tab.GetBindingSource.AddNew();
+                tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+
+                Assert.True(File.Exists(((D01TS_ThongTin_595_Model)row.ListObject).DuongDanFile));
+            }
             Directory.Delete(folder, true);
         }
         /// <summary>"Xem mẫu hồ sơ" on D02-TS: the form's sample workbook is saved where the user chooses, with the import's columns.</summary>

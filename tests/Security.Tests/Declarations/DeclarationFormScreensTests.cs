@@ -126,6 +126,45 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>D03-TS, household object type: a member whose amount is still empty gets the amount of their order.</summary>
+        [Fact]
+        public void D03_HouseholdMember_WithoutAnAmount_GetsTheAmountOfTheirOrder()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TS", 11);
+                Assert.True(host.ThemToKhai("tkD03"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                Field<global::Infragistics.Win.UltraWinEditors.UltraComboEditor>(d03, "cbbLoaiDoiTuong").Value = "05";
+                Field<UltraCombo>(d03, "cbbLuongCoSo").Value = 2340000d;
+                var member = new D03TS_LaoDong_595_Model { HoTen = "Lê Văn Cường", NguoiThamGiaDRAROLORSo = 1, Sothang = 12, TyleNSNN = 0, Loai = 5 };
+                d03.GetBindingSource.Add(member);
+                d03.UgDanhSach.Rows.Refresh(RefreshRow.FireInitializeRow);
+
+                Assert.Equal(2340000d, member.Tiendong);
+                Assert.Equal(1263600, member.TiendongHienThi);
+            }
+        }
+
+        /// <summary>D03-TS with TK1-TS: choosing a plan for an employee who has a number marks their TK1-TS to be saved.</summary>
+        [Fact]
+        public void D03TK1_ChoosingAPlan_MarksTheTK1ToBeSaved()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TK1_TS", 5);
+                Assert.True(host.ThemToKhai("tkD03TK1"));
+                UcBase595 d03 = host.ToKhaiDangChon;
+                var employee = new D03TS_LaoDong_595_Model { HoTen = "Phạm Thị Dung", MasoJALRERO = "0100000031", Loai = 5 };
+                d03.GetBindingSource.Add(employee);
+                d03.UgDanhSach.Rows[0].Cells["PA"].Value = "TM";
+
+                Assert.True(employee.Tk1_Save);
+            }
+        }
+
         /// <summary>D05-TS: rows added in its tab are saved by the host's "save all" and come back with the batch.</summary>
         [Fact]
         public void D05_RowsAreSavedByTheHost_AndReloaded()
