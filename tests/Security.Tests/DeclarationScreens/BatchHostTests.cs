@@ -755,17 +755,7 @@ namespace Security.Tests.DeclarationScreens
                 // the file dialog: the file's path typed, then "Open"
                 answer.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                    if (dialog == null || pick == null) return;
-                    var controls = new List<Control>();
-                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
-                    {
-                        Control c = todo.Pop();
-                        controls.Add(c);
-                        foreach (Control child in c.Controls) todo.Push(child);
-                    }
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pick;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    if (pick != null) AnswerFileDialog(pick, "Open");
                 };
                 answer.Start();
                 form.Show();
@@ -815,21 +805,7 @@ namespace Security.Tests.DeclarationScreens
             using (var answer = new Timer { Interval = 200 })
             {
                 // the file dialog: the file's path typed, then "Open"
-                answer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                    if (dialog == null) return;
-                    answer.Stop();
-                    var controls = new List<Control>();
-                    for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
-                    {
-                        Control c = todo.Pop();
-                        controls.Add(c);
-                        foreach (Control child in c.Controls) todo.Push(child);
-                    }
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = jpeg;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-                };
+                answer.Tick += (s, e) => AnswerFileDialog(jpeg, "Open", answer);
                 answer.Start();
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot);
@@ -861,21 +837,7 @@ namespace Security.Tests.DeclarationScreens
                 using (var save = new Timer { Interval = 200 })
                 {
                     // the save dialog: the copy's path typed, then "Save"
-                    save.Tick += (s, e) =>
-                    {
-                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                        if (dialog == null) return;
-                        save.Stop();
-                        var controls = new List<Control>();
-                        for (var todo = new Stack<Control>(dialog.Controls.Cast<Control>()); todo.Count > 0;)
-                        {
-                            Control c = todo.Pop();
-                            controls.Add(c);
-                            foreach (Control child in c.Controls) todo.Push(child);
-                        }
-                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = copy;
-                        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                    };
+                    save.Tick += (s, e) => AnswerFileDialog(copy, "Save", save);
                     form.Show();
                     UcDanhSachToKhai595 host = OpenHost(form, dot);
                     Assert.True(host.ThemToKhai("tkD02"));
@@ -1074,6 +1036,16 @@ namespace Security.Tests.DeclarationScreens
                 Assert.NotNull(shown);
                 Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "txt_file_path", "btn_mo_file", "ultraOptionSet2", "btn_tong_hop", "btn_huy" });
             }
+        }
+
+        /// <summary>The file dialog, once shown: the path typed into its name box, then the button pressed (the timer that waits for it stopped).</summary>
+        private static void AnswerFileDialog(string path, string button, Timer waiting = null)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+            if (dialog == null) return;
+            waiting?.Stop();
+            Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         }
 
         private static IEnumerable<Control> Controls(Control root)
