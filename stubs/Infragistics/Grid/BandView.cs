@@ -459,6 +459,8 @@ namespace Infragistics.Win.UltraWinGrid
                     // a refused text leaves the cell with its value (Mono's view would keep it in edit mode and refuse it at each commit)
                     if (cell != null && (e.Context & DataGridViewDataErrorContexts.Commit) != 0 && !grid.RaiseDataError(cell, e.Exception, View.CurrentCell?.EditedFormattedValue).StayInEditMode) View.CancelEdit();
                 };
+                // the grid's own view passes its keys and mouse on through HostControl already; a child band's view passes them here
+                bool passOn() => View != grid.HostedControl;
                 View.KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.Delete && !View.IsCurrentCellInEditMode && View.SelectedRows.Count > 0 &&
@@ -467,17 +469,17 @@ namespace Infragistics.Win.UltraWinGrid
                         grid.DeleteRows(View.SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index < RowTotal).OrderBy(r => r.Index).Select(r => rows[r.Index]).ToArray(), true);
                         e.Handled = true;
                     }
-                    grid.OnKeyDown(e);
+                    if (passOn()) grid.OnKeyDown(e);
                 };
-                View.KeyPress += (s, e) => grid.OnKeyPress(e);
-                View.KeyUp += (s, e) => grid.OnKeyUp(e);
-                View.MouseDown += (s, e) => grid.OnMouseDown(e);
-                View.MouseUp += (s, e) => grid.OnMouseUp(e);
-                View.MouseClick += (s, e) => grid.OnMouseClick(e);
-                View.MouseDoubleClick += (s, e) => grid.OnMouseDoubleClick(e);
-                View.MouseMove += (s, e) => grid.OnMouseMove(e);
-                View.Click += (s, e) => grid.OnClick(e);
-                View.DoubleClick += (s, e) => grid.OnDoubleClick(e);
+                View.KeyPress += (s, e) => { if (passOn()) grid.OnKeyPress(e); };
+                View.KeyUp += (s, e) => { if (passOn()) grid.OnKeyUp(e); };
+                View.MouseDown += (s, e) => { if (passOn()) grid.OnMouseDown(e); };
+                View.MouseUp += (s, e) => { if (passOn()) grid.OnMouseUp(e); };
+                View.MouseClick += (s, e) => { if (passOn()) grid.OnMouseClick(e); };
+                View.MouseDoubleClick += (s, e) => { if (passOn()) grid.OnMouseDoubleClick(e); };
+                View.MouseMove += (s, e) => { if (passOn()) grid.OnMouseMove(e); };
+                View.Click += (s, e) => { if (passOn()) grid.OnClick(e); };
+                View.DoubleClick += (s, e) => { if (passOn()) grid.OnDoubleClick(e); };
                 View.Enter += (s, e) => grid.OnEnter(e);
                 View.Leave += (s, e) =>
                 {
