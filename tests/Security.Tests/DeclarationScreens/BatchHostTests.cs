@@ -114,6 +114,13 @@ namespace Security.Tests.DeclarationScreens
             return tab;
         }
 
+        /// <summary>The host's "Xét duyệt" link clicked: the open forms reviewed.</summary>
+        private static void Review(UcDanhSachToKhai595 host)
+        {
+            var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+        }
+
         /// <summary>The host's "save all tabs" button.</summary>
         private static void SaveAll(UcDanhSachToKhai595 host)
         {
@@ -219,13 +226,11 @@ namespace Security.Tests.DeclarationScreens
             {
                 form.Show();
                 UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
-                var review = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
-                MethodInfo click = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-                click.Invoke(review, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Review(host);
 
                 var row = host.ToKhaiDangChon.UgDanhSach.Rows[0];
                 row.Cells["MasoJALRERO"].Value = "";
-                click.Invoke(review, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Review(host);
                 Assert.Single(((TK1TS_LaoDong_595_Model)row.ListObject).ListTK1TS_PhuLuc_595);
                 SaveAll(host);
             }
@@ -375,16 +380,14 @@ namespace Security.Tests.DeclarationScreens
                 UcBase595 tab = AddTab(host, "tkD02TK1",
                     new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000051", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1 },
                     new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", PA = "TM", NgaySinh = "03/04/1995", GioiTinh = 0 });
-                var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
-                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
-                review();
+                Review(host);
                 Assert.Equal("Trần Thị Bình", ((D02TS_LaoDong_595_Model)tab.UgDanhSach.Rows[1].ListObject).ListTK1TS_PhuLuc_595.Single().ListThanhVien_595.Single().HoTen);
 
                 tab.UgDanhSach.ActiveRow = tab.UgDanhSach.Rows[1];
                 DataGridView[] views = tab.UgDanhSach.Controls.OfType<DataGridView>().ToArray();
                 TypeAndEnter(views[1], "Hoten_Chuho", 0, "Trần Văn Ba");
                 TypeAndEnter(views[1], "DienThoai", 0, "0900000005");
-                review();
+                Review(host);
                 SaveAll(host);
             }
 
@@ -413,11 +416,9 @@ namespace Security.Tests.DeclarationScreens
                 UcDanhSachToKhai595 host = OpenHost(form, dot, null, shown);
                 UcBase595 tab = AddTab(host, "tkD02TK1",
                     new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000061", PA = "GH", NgaySinh = "01/02/1990", GioiTinh = 1 });
-                var link = (LinkLabel)typeof(UcDanhSachToKhai595).GetField("linkLabelDieuChinh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
-                Action review = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
-                review();
+                Review(host);
                 ((D02TS_LaoDong_595_Model)tab.UgDanhSach.Rows[0].ListObject).SoDienThoai = "0900000006";
-                review();
+                Review(host);
             }
 
             Assert.Equal(new[] { "Tờ khai còn dữ liệu chưa hợp lệ, xin kiểm tra các ô được đánh dấu.", "Dữ liệu tờ khai hợp lệ." }, shown.Take(2));

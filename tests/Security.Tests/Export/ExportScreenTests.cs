@@ -102,6 +102,13 @@ namespace Security.Tests.Export
             File.WriteAllText(path, xsd);
         }
 
+        /// <summary>The shipped TK1-TS schema written where the batch's TK1-TS model looks for it (it joins its path to the base
+        /// folder, which in this domain ends in no separator).</summary>
+        private static void WriteTheTK1TSSchema(tkDotKeKhai dot)
+        {
+            WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+        }
+
         /// <summary>
         /// Opens KetXuat595 on the batch in a window (its load lists the batch's dossier), ticks the dossier and its forms as
         /// the user does (or as <paramref name="tick"/> does), presses send; returns the texts of the message boxes shown, each answered OK.
@@ -523,8 +530,7 @@ namespace Security.Tests.Export
                 using (var signing = new SigningFixture())
                 {
                     tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D02_TK1_TS");
-                    // the TK1-TS model joins its schema's path to the base folder, which in this domain ends in no separator
-                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    WriteTheTK1TSSchema(dot);
                     var d02 = new D02TS_TK1TS_Model_595_Service(dot);
                     var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
                     {
@@ -563,7 +569,7 @@ namespace Security.Tests.Export
                 using (var signing = new SigningFixture())
                 {
                     tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial, haNoi), "D02_TK1_OPTION");
-                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    WriteTheTK1TSSchema(dot);
                     var d02 = new D02TS_OptionTK1TS_Model_595_Service(dot);
                     var rows = (List<D02TS_LaoDong_595_Model>)d02.ConvertNhanSu(new List<NsLaoDongModel>
                     {
@@ -597,7 +603,7 @@ namespace Security.Tests.Export
                 using (var signing = new SigningFixture())
                 {
                     tkDotKeKhai dot = NewBatch(OpenProgram(signing.Serial), "D03_TK1_TS");
-                    WriteSchema(new TK1TS_Model_595_Service(dot), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SchemaXSD", "TK1-TS", "TK1-TS.XSD")));
+                    WriteTheTK1TSSchema(dot);
                     D03TS_Model_595_Service d03;
                     using (var form = new JALRERO.Frm.Module595ToKhai.tkD03TK1(dot, null))
                         d03 = (D03TS_Model_595_Service)form._model;
