@@ -128,6 +128,27 @@ namespace Security.Tests.Declarations
             Assert.Equal(2, exported.Count);
             Assert.Equal("1260000", exported["Phạm Thị Cúc"].Element("Tiendong").Value);
         }
+
+        /// <summary>D03-TS read back from a dossier (the form's file read): the rows of the file, and no blank row before them.</summary>
+        [Fact]
+        public void D03TS_DossierRead_GivesItsRowsOnly()
+        {
+            var model = new D03TS_Model_595_Service(_dot);
+            var rows = (List<D03TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+            {
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Bình", MasoJALRERO = "0100000011", NgaySinh = "01/02/1980", GioiTinh = 1 },
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Phạm Thị Cúc", MasoJALRERO = "0100000012", NgaySinh = "03/04/1982", GioiTinh = 0 },
+            });
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D03TS_ThongTinKhac_595 { LuongCoSo = 1800000, SoTheDRAROLOR = 2 }, null, out message), message);
+            string dossier = _dir + "hoso.xml";
+            File.WriteAllText(dossier, "<Hoso><NoiDung><ThongTinHoSo><MaThuTuc>D03_TS</MaThuTuc><ToKhais><FileToKhai><MaToKhai>D03-TS</MaToKhai><NoiDungFile>"
+                + Convert.ToBase64String(File.ReadAllBytes(new D03TS_Model_595_Service(_dot).ExportXML(_dir))) + "</NoiDungFile></FileToKhai></ToKhais></ThongTinHoSo></NoiDung></Hoso>");
+
+            var read = (List<object>)new D03TS_Model_595_Service(_dot).ImportXML(dossier, null, false);
+
+            Assert.Equal(new[] { "Lê Văn Bình", "Phạm Thị Cúc" }, ((List<D03TS_LaoDong_595_Model>)read[1]).Select(r => r.HoTen).OrderBy(x => x ?? ""));
+        }
     
         [Fact]
         public void D05TS_ModelFromTheContainerSavesReloadsAndExports()

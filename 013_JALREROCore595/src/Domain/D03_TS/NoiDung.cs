@@ -17,10 +17,7 @@ namespace JALRERO.Core595.Domain.D03_TS
         #endregion
         public NoiDung()
         {
-            LaoDong = new List<Domain.D03_TS.LaoDong>()
-            { new LaoDong(){
-                }
-            };
+            LaoDong = new List<Domain.D03_TS.LaoDong>();
         }
     }
 }
