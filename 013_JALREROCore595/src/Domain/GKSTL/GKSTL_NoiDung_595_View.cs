@@ -9,7 +9,7 @@ namespace JALRERO.Core595.Domain.GKSTL
     {
         public string TenBenhVien { get; set; }
 
-        public string TenDanToc { get; set; }
+        public new string TenDanToc { get { return base.TenDanToc; } set { base.TenDanToc = value; } }
 
         public string ThoiGianSinhStr { get; set; }
 
