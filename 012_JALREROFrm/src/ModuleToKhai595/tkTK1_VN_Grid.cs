@@ -111,7 +111,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                         NgaySinh=tk1ts.NgaySinh,
                                         CMND=tk1ts.CMND,
                                         NguoiThamGia=1,
-                                        GioiTinh=tk1ts.GioiTinh.Value
+                                        GioiTinh=tk1ts.GioiTinh
                                     }
                                 };
                             bindingSource.ResetBindings(false);

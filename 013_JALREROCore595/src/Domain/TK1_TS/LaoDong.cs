@@ -18,9 +18,9 @@ namespace JALRERO.Core595.Domain.TK1_TS
         private string _NgaySinh;
         [XmlElement(ElementName = "NgaySinh")]
         public virtual string NgaySinh { get { return _NgaySinh; } set { _NgaySinh = value; } }
-        private int _GioiTinh;
+        private int? _GioiTinh;
         [XmlElement(ElementName = "GioiTinh")]
-        public virtual int? GioiTinh { get { return _GioiTinh; } set { _GioiTinh = value.Value; } }
+        public virtual int? GioiTinh { get { return _GioiTinh; } set { _GioiTinh = value; } }
         private string _QuocTich;
         [XmlElement(ElementName = "QuocTich")]
         public virtual string QuocTich { get { return _QuocTich; } set { _QuocTich = value; } }
