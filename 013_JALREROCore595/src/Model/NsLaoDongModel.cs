@@ -112,9 +112,9 @@ namespace JALRERO.Core595.Model
         public void ChuyenDoiDonVi()
         {
             //Phụ cấp TNN
-            if (UltilsSupportCore.DoubleValue(TienLuong) + UltilsSupportCore.DoubleValue(PhuCapCV) + UltilsSupportCore.DoubleValue(PhuCapTNVK_) > 0)
+            if (UltilsSupportCore.DoubleValue(TienLuong) + UltilsSupportCore.DoubleValue(PhuCapCV) + UltilsSupportCore.DoubleValue(PhuCapTNVK) > 0)
             {
-                _PhuCapTNNgheQuyDoi = (int)((UltilsSupportCore.DoubleValue(PhuCapTNNghe) / (UltilsSupportCore.DoubleValue(TienLuong) + UltilsSupportCore.DoubleValue(PhuCapCV) + UltilsSupportCore.DoubleValue(PhuCapTNVK_))) * 100);
+                _PhuCapTNNgheQuyDoi = (int)((UltilsSupportCore.DoubleValue(PhuCapTNNghe) / (UltilsSupportCore.DoubleValue(TienLuong) + UltilsSupportCore.DoubleValue(PhuCapCV) + UltilsSupportCore.DoubleValue(PhuCapTNVK))) * 100);
             }
             if (UltilsSupportCore.DoubleValue(_PhuCapTNNgheQuyDoi) > 0)
             {
@@ -168,7 +168,7 @@ namespace JALRERO.Core595.Model
             }
             set
             {
-                if (UltilsSupportCore.ConvertStringToDateVN(value).HasValue)
+                if (string.IsNullOrEmpty(value) || UltilsSupportCore.ConvertStringToDateVN(value).HasValue)
                 {
                     _NgayBanHanh = UltilsSupportCore.ConvertStringToDateVN(value);
                 }
@@ -192,7 +192,7 @@ namespace JALRERO.Core595.Model
             }
             set
             {
-                if (UltilsSupportCore.ConvertStringToDateVN(value).HasValue)
+                if (string.IsNullOrEmpty(value) || UltilsSupportCore.ConvertStringToDateVN(value).HasValue)
                 {
                     _NgayHieuLuc = UltilsSupportCore.ConvertStringToDateVN(value);
                 }
@@ -269,7 +269,7 @@ namespace JALRERO.Core595.Model
         {
             get
             {
-                return _NangNhocDocHai;
+                return this.NangNhocDocHai == "888";
             }
             set
             {
