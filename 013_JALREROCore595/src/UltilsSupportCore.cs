@@ -138,7 +138,10 @@ namespace JALRERO.Core595
                 return null;
             }
 
-            DateTime newResult = DateTime.Parse(input, CultureInfoGlobal.CultureInfoVN);
+            if (!DateTime.TryParse(input, CultureInfoGlobal.CultureInfoVN, DateTimeStyles.None, out DateTime newResult))
+            {
+                return null;
+            }
 
             return newResult;
         }
