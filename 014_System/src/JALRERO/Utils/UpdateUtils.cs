@@ -108,14 +108,16 @@ namespace JALRERO.Utils
 
         private static bool CreateProcess(string path)
         {
-            Process proc = new Process();
-            proc.StartInfo.FileName = path;
-            if (File.Exists(path))
+            using (Process proc = new Process())
             {
-                proc.Start();
-                return true;
+                proc.StartInfo.FileName = path;
+                if (File.Exists(path))
+                {
+                    proc.Start();
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
     }
 }
