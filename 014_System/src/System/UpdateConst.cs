@@ -65,7 +65,7 @@ namespace System
         {
             XmlSerializer serializer = new XmlSerializer(typeof(UpdateApp));
 
-            WebClient wc = new WebClient();
+            using WebClient wc = new WebClient();
             wc.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
 
             LogFile.LogToFile(LogFileType.ERROR, linkCheck, "");
@@ -170,7 +170,7 @@ namespace System
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(UpdateAppLocal));
                 //lấy đường dẫn file Config hiện tại
-                FileInfo info = new FileInfo(AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory + "/Config/" + localApp);
+                FileInfo info = new FileInfo((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + "/Config/" + localApp);
 
                 if (info.Exists)
                 {
@@ -214,7 +214,7 @@ namespace System
 
                 XmlSerializer serializer = new XmlSerializer(typeof(UpdateAppLocal));
                 //lấy đường dẫn file Config hiện tại
-                FileInfo info = new FileInfo(AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory + "/Config/" + localApp);
+                FileInfo info = new FileInfo((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + "/Config/" + localApp);
 
                 if (info.Exists)
                 {
@@ -242,7 +242,7 @@ namespace System
                 }
 
                 XmlSerializer serializer2 = new XmlSerializer(typeof(UpdateAppLocal));
-                StreamWriter objStreamWriter = new StreamWriter(AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory + "/Config/" + localApp);
+                StreamWriter objStreamWriter = new StreamWriter((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + "/Config/" + localApp);
                 serializer2.Serialize(objStreamWriter, xmlLocal);
                 objStreamWriter.Close();
             }
@@ -263,7 +263,7 @@ namespace System
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(UpdateAppLocal));
                 //lấy đường dẫn file Config hiện tại
-                FileInfo info = new FileInfo(AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory + "/Config/" + localApp);
+                FileInfo info = new FileInfo((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + "/Config/" + localApp);
 
                 if (info.Exists)
                 {
