@@ -105,7 +105,7 @@ namespace JALRERO.Frm.Models.View
                             }
                             else
                             {
-                                thongTinChung.MaSoThue = (!organization.tax_code.Contains("79") ? organization.tax_code : organization.tax_code.Replace("79", ""));
+                                thongTinChung.MaSoThue = (!organization.tax_code.StartsWith("79") ? organization.tax_code : organization.tax_code.Substring(2));
                             }
                         }
                         OrganizationCache = organization;
