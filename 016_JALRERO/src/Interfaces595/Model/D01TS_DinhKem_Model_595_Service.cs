@@ -99,7 +99,10 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                 }
-                _thongTinService.CommitTran(tran);
+                if (count == 0 || count % 100 != 0)
+                {
+                    _thongTinService.CommitTran(tran);
+                }
                 eSave = ESave.Success;
             }
             catch (Exception ex)

@@ -57,9 +57,9 @@ namespace JALRERO.Interfaces595.Model
                 }
 
                 // Cap nhat du lieu trong grid
+                int i = 0;
                 if (lstUpdate != null)
                 {
-                    int i = 0;
                     List<D01TS_ThongTin_595_Model> lst = (List<D01TS_ThongTin_595_Model>)lstUpdate;
                     foreach (var updateModel in lst)
                     {
@@ -94,7 +94,10 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                 }
-                _srvThongTin.CommitTran(Uow);
+                if (i == 0 || i % 100 != 0)
+                {
+                    _srvThongTin.CommitTran(Uow);
+                }
                 resultType = ESave.SuccessfulUpdate;
             }
             catch (Exception ex)
