@@ -38,8 +38,8 @@ namespace JALRERO.Interfaces595.Model
                     model.ID = Guid.NewGuid();
 
 #if D02TS_MATINHHUYEN
-                if (!String.IsNullOrWhiteSpace(model.MaTinh))
-                    model.TenTinhHuyen = FX.Core.IoC.Resolve<IdmTinhService>().GetByMa(model.MaTinh).Ten;
+                if (!String.IsNullOrWhiteSpace(item.MaTinhHuyen))
+                    model.TenTinhHuyen = FX.Core.IoC.Resolve<IdmTinhService>().GetByMa(item.MaTinhHuyen).Ten;
 #endif
 
                 double? tienLuong_Convert = 0;
