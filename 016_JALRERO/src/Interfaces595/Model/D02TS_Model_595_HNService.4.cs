@@ -83,7 +83,7 @@ namespace JALRERO.Interfaces595.Model
                         property.Body.Type == typeof(decimal) || property.Body.Type == typeof(decimal?) ||
                         property.Body.Type == typeof(float) || property.Body.Type == typeof(float?))
                     {
-                        if (float.Parse(tValue.ToString()) % 1 == 0)
+                        if (tValue is decimal dValue ? dValue % 1 == 0 : Convert.ToDouble(tValue) % 1 == 0)
                         {
                             item.Style = StyleExcel.DangSoNguyen;
                         }

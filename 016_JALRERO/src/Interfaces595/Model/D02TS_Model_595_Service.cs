@@ -660,7 +660,7 @@ namespace JALRERO.Interfaces595.Model
                 property.Body.Type == typeof(Single?) ||
                 property.Body.Type == typeof(Single?)))
             {
-               if (float.Parse(val.ToString())%1 == 0) // Nếu là số nguyên
+               if (val is decimal dValue ? dValue % 1 == 0 : Convert.ToDouble(val) % 1 == 0) // Nếu là số nguyên
                {
                   styleDouble.Style = StyleExcel.Float_0;
                }
