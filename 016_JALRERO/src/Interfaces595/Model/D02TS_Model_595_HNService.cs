@@ -116,7 +116,10 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                 }
-                _itkD02_NSLaoDong_595Service.CommitTran(session_tran);
+                if (count == 0 || count % 100 != 0)
+                {
+                    _itkD02_NSLaoDong_595Service.CommitTran(session_tran);
+                }
                 result = ESave.isUpdated;
             }
             catch (Exception ex)

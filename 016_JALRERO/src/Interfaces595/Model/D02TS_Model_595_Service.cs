@@ -87,7 +87,8 @@ namespace JALRERO.Interfaces595.Model
                      oTran = _iService.BeginTran();
                }
             }
-            _iService.CommitTran(oTran);
+            if (index == 0 || index % 100 != 0)
+               _iService.CommitTran(oTran);
             esave = ESave.Success;
          }
          catch (Exception e)

@@ -144,7 +144,8 @@ namespace JALRERO.Interfaces595.Model
                             tran = _itkD02TSLaoDong595.BeginTran();
                     }
                 }
-                _itkD02TSLaoDong595.CommitTran(tran);
+                if (i == 0 || i % 100 != 0)
+                    _itkD02TSLaoDong595.CommitTran(tran);
                 flag = ESave.Success;
             }
             catch (Exception ex)

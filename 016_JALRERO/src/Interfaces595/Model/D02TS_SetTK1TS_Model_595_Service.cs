@@ -152,7 +152,10 @@ namespace JALRERO.Interfaces595.Model
                     }
 
                 }
-                _iTkD02TS_LaoDong_595Service.CommitTran(tran);
+                if (i == 0 || i % 100 != 0)
+                {
+                    _iTkD02TS_LaoDong_595Service.CommitTran(tran);
+                }
                 status = ESave.Success;
             }
             catch (Exception ex)

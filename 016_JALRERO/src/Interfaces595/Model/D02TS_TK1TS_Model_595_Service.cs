@@ -149,7 +149,8 @@ namespace JALRERO.Interfaces595.Model
                     }
                 }
 
-                laoDongService.CommitTran(transactionCase);
+                if (index == 0 || index % 100 != 0)
+                    laoDongService.CommitTran(transactionCase);
                 eSaveresult = Enum.ESave.SUCCESS;
             }
             catch (Exception ex)
