@@ -172,7 +172,10 @@ namespace JALRERO.Interfaces595.Model
                     }
                 }
 
-                d02LaoDongService.CommitTran(TRAN);
+                if (dem == 0 || dem % 100 != 0)
+                {
+                    d02LaoDongService.CommitTran(TRAN);
+                }
 
                 eSave = ESave.eUpdate;
             }
