@@ -209,7 +209,7 @@ namespace JALRERO.Interfaces595.Model
                 }
                 else
                 {
-                    var itemPL = (TK1TS_PhuLuc_595_Model)modelLaoDong.GetPhuLucLaoDong(itemTK1.ID);
+                    var itemPL = itemTK1 == null ? null : (TK1TS_PhuLuc_595_Model)modelLaoDong.GetPhuLucLaoDong(itemTK1.ID);
                     if (itemPL != null)
                     {
                         itemPL.ID = Guid.NewGuid();
@@ -261,9 +261,9 @@ namespace JALRERO.Interfaces595.Model
                     {
                         var reg = new System.Text.RegularExpressions.Regex(@"\<[^\<\>]*\>");
                         item.NgaySinh = reg.Replace(item.NgaySinh, string.Empty);
-                        if (item.NgaySinh.Trim().Contains("\n"))
+                        if (item.NgaySinh.Trim().Contains(" "))
                         {
-                            var arrng = item.NgaySinh.Split(new char[] { ' ' });
+                            var arrng = item.NgaySinh.Trim().Split(new char[] { ' ' });
                             if (arrng.Length > 0)
                                 item.NgaySinh = arrng[0];
                         }
