@@ -134,6 +134,7 @@ namespace JALRERO.Interfaces595.Model
                     {
 
                         ConvertProcess.ConvertOneParent(laoDongMod, oldD02, maPropertyDefault.NameProperty((NsLaoDongModel model) => model.ID));
+                        oldD02.ID_D02TS_STR = STT;
                         TK1TS_LaoDong_595 tk1 = tk1LaoDongService.Getbykey(laoDongMod.IDTk1);
                         if (tk1 != null)
                         {

@@ -151,6 +151,7 @@ namespace JALRERO.Interfaces595.Model
                     {
                         //trường hợp sửa luôn sửa tk1 nếu tìm thấy
                         model.ConvertOneParent(modelD03, maPropertyDefault.NameProperty(x => x.ID));
+                        modelD03.ID_D03TS_STR = stt;
 
                         //Trường hợp dữ liệu import chưa đúng hoặc
                         var modelTK1 = _itkD03Lt1.Getbykey((Guid)model.IDTk1);
@@ -189,7 +190,10 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                 }
-                _itkD03Ts.CommitTran(_Transaction);
+                if (updateCount == 0 || updateCount % 100 != 0)
+                {
+                    _itkD03Ts.CommitTran(_Transaction);
+                }
                 result = ESave.Success;
             }
             catch (Exception ex)

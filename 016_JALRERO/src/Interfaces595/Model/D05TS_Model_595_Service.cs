@@ -117,6 +117,7 @@ namespace JALRERO.Interfaces595.Model
                     {
                         //cập nhật thông tin người lao động
                         ConvertProcess.ConvertOneParent(item, lao_dong, new[] { maPropertyDefault.NameProperty(t => t.ID) });
+                        lao_dong.ID_D05TS_STR = currentIndex_Str;
 
                         var bienDong = serviceLaoDong.Getbykey(item.IDTk1);
                         if (bienDong != null)
