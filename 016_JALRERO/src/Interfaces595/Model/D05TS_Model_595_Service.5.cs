@@ -77,6 +77,10 @@ namespace JALRERO.Interfaces595.Model
             {
                 var obj = new PhuLuc_TK1TS_Model();
                 var tk1ts_laodong_595 = listTK1TS_LaoDong_595.SingleOrDefault(m => m.ID == item.ID);
+                if (tk1ts_laodong_595 == null)
+                {
+                    continue;
+                }
                 var laodong_load = servicePhuLuc.GetByIDLaoDong(tk1ts_laodong_595.ID);
                 if (laodong_load != null)
                 {
