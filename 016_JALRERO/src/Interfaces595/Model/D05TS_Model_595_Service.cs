@@ -154,7 +154,10 @@ namespace JALRERO.Interfaces595.Model
                         }
                     }
                 }
-                modelD05LaoDong.CommitTran(transaction);
+                if (currentIndex == 0 || currentIndex % 100 != 0)
+                {
+                    modelD05LaoDong.CommitTran(transaction);
+                }
                 _eSave = ESave.Success;
             }
             catch (Exception ex)
