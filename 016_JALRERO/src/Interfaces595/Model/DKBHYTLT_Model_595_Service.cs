@@ -136,7 +136,7 @@ namespace JALRERO.Interfaces595.Model
 
         public override object CopyData(string id_dot_sao_chep, object dataGrid, bool add_new)
         {
-            var list_sao_chep = (List<tk595_DKBHYTLT>)this.LoadData(id_dot_sao_chep);
+            var list_sao_chep = ((List<tk595_DKBHYTLT>)this.LoadData(id_dot_sao_chep)).CloneObject();
             List<tk595_DKBHYTLT> clone;
             if (dataGrid == null)
             {
@@ -151,8 +151,8 @@ namespace JALRERO.Interfaces595.Model
                 AddDictoryDelete(clone.Select(c => c.ID).ToList(), 0);
                 clone.Clear();
             }
+            foreach (var item in list_sao_chep) item.ID = Guid.NewGuid();
             clone.AddRange(list_sao_chep);
-            foreach (var item in clone) item.ID = Guid.NewGuid();
             return clone;
         }
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
