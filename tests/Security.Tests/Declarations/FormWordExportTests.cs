@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Domain.D01_TS;
@@ -72,6 +73,25 @@ namespace Security.Tests.Declarations
             Assert.Contains("Công ty A", text);
             Assert.Contains("Lê Văn Ốm", text);
             Assert.Contains("0100000052", text);
+        }
+
+        /// <summary>Rows copied from an earlier batch into a list of saved rows are added to them once, and the earlier batch keeps its own.</summary>
+        [Fact]
+        public void DKBHYT_RowsCopiedFromAnEarlierBatchAreAddedToTheSavedOnes()
+        {
+            var earlier = new tkDotKeKhai { ID = Guid.NewGuid().ToString(), to_chuc_id = "DV-01", ma_quy_trinh = "600", thang = 4, nam = 2024 };
+            string message;
+            Assert.True(new DKBHYT_Model_595_Service(earlier).Update(new Dictionary<int, List<Guid>>(), new List<tk595_DKBHYT> { new tk595_DKBHYT { ho_ten = "Lê Văn Cũ", loai = 1 } }, new tk595_DKBHYT_Info(), null, out message), message);
+            Assert.True(new DKBHYT_Model_595_Service(_dot).Update(new Dictionary<int, List<Guid>>(), new List<tk595_DKBHYT> { new tk595_DKBHYT { ho_ten = "Phan Thị Mới", loai = 1 } }, new tk595_DKBHYT_Info(), null, out message), message);
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+
+            var model = new DKBHYT_Model_595_Service(_dot);
+            object rows = model.CopyData(earlier.ID, model.LoadData(""), true);
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, model.LoadInfo(), null, out message), message);
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+
+            Assert.Equal(new[] { "Lê Văn Cũ", "Phan Thị Mới" }, ((IList<tk595_DKBHYT>)new DKBHYT_Model_595_Service(_dot).LoadData("")).Select(r => r.ho_ten).OrderBy(n => n));
+            Assert.Single((IList<tk595_DKBHYT>)new DKBHYT_Model_595_Service(earlier).LoadData(""));
         }
 
         [Fact]

@@ -168,10 +168,10 @@ namespace JALRERO.Interfaces595.Model
                 list_dgrd.Clear();
             }
 
-            list_dot_sao_chep = (List<tk595_DKBHYT>)this.LoadData(id_dot_sao_chep, false);
+            list_dot_sao_chep = ((List<tk595_DKBHYT>)this.LoadData(id_dot_sao_chep, false)).CloneObject();
             list_dgrd.AddRange(list_dot_sao_chep);
 
-            foreach (var model in list_dgrd)
+            foreach (var model in list_dot_sao_chep)
             {
                 model.ID = Guid.NewGuid();
             }
