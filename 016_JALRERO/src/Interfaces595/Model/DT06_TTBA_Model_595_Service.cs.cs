@@ -179,7 +179,7 @@ namespace JALRERO.Interfaces595.Model
                 if (item.GioiTinh.HasValue)
                 {
                     if (item.GioiTinh == 1)
-                        item.TenGioiTinh = "Nam&nbsp";
+                        item.TenGioiTinh = "Nam";
                     else
                         item.TenGioiTinh = "Nữ";
                 }
