@@ -74,7 +74,7 @@ namespace JALRERO.Interfaces595.Model
                 ConvertProcess.ConvertOneParent<GRV_NoiDung_595, GRV_NoiDung_595>(
                     infoUpdate,
                     tkData,
-                    new[] { "Id", "dot_ke_khai_id" }
+                    new[] { "ID", "dot_ke_khai_id" }
                 );
 
                 #endregion

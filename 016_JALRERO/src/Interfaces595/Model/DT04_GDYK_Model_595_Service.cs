@@ -49,7 +49,7 @@ namespace JALRERO.Interfaces595.Model
                     infoDelete = new GDYK_NoiDung_595();
                 }
                 
-                infoD04.ConvertOneParent(infoDelete, "DotKeKhaiId", "LanDieuChinh");
+                infoD04.ConvertOneParent(infoDelete, "ID", "dot_ke_khai_id", "DotKeKhaiId", "LanDieuChinh");
                 if (isAdd)
                 {
                     infoDelete.ID = Guid.NewGuid();

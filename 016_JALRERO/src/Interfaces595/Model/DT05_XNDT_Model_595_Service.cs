@@ -44,7 +44,7 @@ public class DT05_XNDT_Model_595_Service : BaseModel
 				isNew = true;
 				current = new XNDT_NoiDung_595();
 			}
-			source.ConvertOneParent(current, new string[] { "ID", "TrangThai" });
+			source.ConvertOneParent(current, new string[] { "ID", "dot_ke_khai_id", "TrangThai" });
 			if (isNew)
 			{
 				current.ID = Guid.NewGuid();

@@ -50,6 +50,8 @@ namespace JALRERO.Interfaces595.Model
                     item = new GKSTL_NoiDung_595();
                 }
 
+                var oldId = item.ID;
+                var oldDotId = item.dot_ke_khai_id;
                 ConvertProcess.ConvertOneParent(value, item, "NoiDung", "DotKeKhai");
                 if (isAddNew)
                 {
@@ -58,7 +60,11 @@ namespace JALRERO.Interfaces595.Model
                     gKSTLService.CreateNew(item);
                 }
                 else
+                {
+                    item.ID = oldId;
+                    item.dot_ke_khai_id = oldDotId;
                     gKSTLService.Update(item);
+                }
 
                 gKSTLService.CommitTran(_transaction);
                 result = ESave.SaveSuccess;
