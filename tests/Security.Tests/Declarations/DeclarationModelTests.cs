@@ -154,5 +154,20 @@ namespace Security.Tests.Declarations
             XDocument xml = XDocument.Load(file);
             Assert.Equal(new[] { "ĐINH THỊ YẾN", "NGÔ VĂN TÂM" }, xml.Descendants("LaoDong").Select(l => l.Element("HoTen").Value).OrderBy(x => x));
         }
+
+        /// <summary>A list of exactly 100 rows (the size at which the save commits a batch) is saved as one success, numbered from 1.</summary>
+        [Fact]
+        public void TK1TS_AHundredRowsAreSavedAndNumberedFromOne()
+        {
+            var model = new TK1TS_Model_595_Service(_dot);
+            var rows = (List<TK1TS_LaoDong_595_Model>)model.ConvertNhanSu(Enumerable.Range(1, 100).Select(i =>
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lao Dong " + i, MasoJALRERO = (100000000 + i).ToString("0000000000"), NgaySinh = "01/02/1990", GioiTinh = 1 }).ToList());
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+            NewSession();
+
+            var saved = (List<TK1TS_LaoDong_595_Model>)new TK1TS_Model_595_Service(_dot).LoadData("");
+            Assert.Equal(Enumerable.Range(1, 100), saved.Select(r => int.Parse(r.ID_TK1TS_STR)).OrderBy(n => n));
+        }
     }
 }

@@ -94,7 +94,7 @@ namespace JALRERO.Interfaces595.Model
 
                     var ITkLaoDong595 = this._tk1.Getbykey(itemTk1.ID);
 
-                    this.SaveTK1(itemTk1, ITkLaoDong595, index, nhanSuBase);
+                    this.SaveTK1(itemTk1, ITkLaoDong595, index - 1, nhanSuBase);
 
                     // commit và begin tran mới
                     if (index % 100 == 0)
@@ -109,7 +109,10 @@ namespace JALRERO.Interfaces595.Model
                     }
                 }
 
-                this._tk1.CommitTran(tranTK1);
+                if (index == 0 || index % 100 != 0)
+                {
+                    this._tk1.CommitTran(tranTK1);
+                }
 
                 enumkey = ESave.Success;
             }
