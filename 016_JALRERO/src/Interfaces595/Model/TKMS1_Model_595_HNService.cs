@@ -106,7 +106,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     lstColumnsDSLaoDong.Add(new DictonaryWriteExcel()
                     {
-                        DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(string.Empty, string.Empty).ToLower(), "(?:_)([a-z])", ""),
+                        DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(" ", string.Empty).ToLower(), "(?:_)([a-z])", ""),
                         NameProperty = item.destination
                     });
                 }
@@ -119,7 +119,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     lstColumnsDSLaoDongCT.Add(new DictonaryWriteExcel()
                     {
-                        DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(string.Empty, string.Empty).ToLower(), "(?:_)([a-z])", ""),
+                        DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(" ", string.Empty).ToLower(), "(?:_)([a-z])", ""),
                         NameProperty = item.destination
                     });
                 }
@@ -147,7 +147,7 @@ namespace JALRERO.Interfaces595.Model
                     {
                         lstColumnsPhuLuc.Add(new DictonaryWriteExcel()
                         {
-                            DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(string.Empty, string.Empty).ToLower(), "(?:_)([a-z])", ""),
+                            DisplayMember = Regex.Replace(StringUtil.TrimAll(item.source).Replace(" ", string.Empty).ToLower(), "(?:_)([a-z])", ""),
                             NameProperty = item.destination
                         });
                     }
