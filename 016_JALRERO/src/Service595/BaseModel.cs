@@ -92,12 +92,12 @@ namespace JALRERO.Service595
 
         private int GetNumberLevelPhuLuc(string o)
         {
-            return Regex.Matches(o, "..").Cast<Match>().DefaultIfEmpty().Max(m => m == null ? -1 : int.Parse(m.Groups[1].Value)) + 1;
+            return Regex.Matches(o, @"\{(\d+)\}").Cast<Match>().DefaultIfEmpty().Max(m => m == null ? -1 : int.Parse(m.Groups[1].Value)) + 1;
         }
 
         private string GetErrorMessageElement(IXmlLineInfo o, ValidationEventArgs e, bool errorAttribute = true)
         {
-            XElement element = (XElement)o;
+            XElement element = o as XElement;
             string message = e.Message;
             try
             {
@@ -149,6 +149,7 @@ namespace JALRERO.Service595
                             string text = File.ReadAllText(xmlFilePath);
                             text = StringUtil.CleanInvalidXmlChars(text);
                             File.WriteAllText(xmlFilePath, text, Encoding.UTF8);
+                            xmlDocument = XDocument.Load(xmlFilePath, LoadOptions.PreserveWhitespace | LoadOptions.SetBaseUri | LoadOptions.SetLineInfo);
                         }
                         else
                         {
@@ -205,6 +206,7 @@ namespace JALRERO.Service595
                 {
                     return;
                 }
+                var curentElement = o as XElement ?? ((XAttribute)o).Parent;
 
                 string message = GetErrorMessageElement(element, e, true);
                 if (!StringUtil.IsNotNull(message))
@@ -225,7 +227,6 @@ namespace JALRERO.Service595
                 XElement elementIndex = null;
                 if (lstMatch.Count > 0)
                 {
-                    var curentElement = (XElement)element;
                     var translate = translateResource.FirstOrDefault(p => message.ToLower().Contains(p.Key.ToLower()));
                     if (translate != null)
                     {
@@ -260,10 +261,10 @@ namespace JALRERO.Service595
                         }
 
                         int levelPhuLucReplace = GetNumberLevelPhuLuc(translate != null ? translate.TranslationToVietnamese : "");
-                        if (levelPhuLucReplace > lstMatch.Count)
+                        if (lstMatch.Count > levelPhuLucReplace)
                         {
                             var x = string.Join("}[", lstMatch.ToArray(), levelPhuLucReplace, lstMatch.Count - levelPhuLucReplace);
-                            lstMatch.RemoveRange(levelPhuLucReplace + 1, lstMatch.Count - levelPhuLucReplace);
+                            lstMatch.RemoveRange(levelPhuLucReplace + 1, lstMatch.Count - levelPhuLucReplace - 1);
                             lstMatch[levelPhuLucReplace] = x;
                         }
 
@@ -291,11 +292,11 @@ namespace JALRERO.Service595
                     }
                 }
 
-                if (((XElement)element).Name.LocalName != ElementIndexName)
+                if (curentElement.Name.LocalName != ElementIndexName)
                 {
                     lstErrors.Add(new DataError()
                     {
-                        PropertyName = ((XElement)element).Name.LocalName,
+                        PropertyName = curentElement.Name.LocalName,
                         Message = message,
                         IndexData = elementIndex == null ? ConstCommonIndexKey.IndexKeyOnTable : elementIndex.Value,
                     });
@@ -420,7 +421,14 @@ namespace JALRERO.Service595
                 var lstErrors = ValidateXMLByXSD(xmlDocument, schema, xsdFilePath);
                 foreach (DataError error in lstErrors)
                 {
-                    Errors.Add(error.PropertyName, error.Message);
+                    if (Errors.ContainsKey(error.PropertyName))
+                    {
+                        Errors[error.PropertyName] = Errors[error.PropertyName] + Environment.NewLine + error.Message;
+                    }
+                    else
+                    {
+                        Errors.Add(error.PropertyName, error.Message);
+                    }
                 }
 
             }
