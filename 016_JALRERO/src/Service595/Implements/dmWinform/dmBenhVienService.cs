@@ -21,7 +21,7 @@ namespace JALRERO.Service595.Implements.dmWinform
         /// <returns></returns>
         public dmBenhVien LayBenhVienTheoTenBenhVien(string maTinh, string tenBenhVien, bool UnsignString = true)
         {
-            var list = GetAll();
+            var list = GetListByMa(maTinh);
             if (list == null || list.Count == 0) return null;
             if (UnsignString)
             {
