@@ -38,13 +38,15 @@ namespace JALRERO.Service595.Implements.dmWinform
 
             {
                 tenThonXom = string.IsNullOrEmpty(tenThonXom) ? "" : UnsignString ? StringUtil.UnsignString(tenThonXom, " ") : tenThonXom;
+                if (string.IsNullOrWhiteSpace(tenThonXom))
+                    return null;
 
                 adArgs = new
                 {
                     tenThonXom = tenThonXom,
                 };
             }
-            var adList = GetAll();
+            var adList = GetListByMa(maTinh, maHuyen, maXa);
 
             //B1: Lấy theo điều kiện
             if (adList != null)
