@@ -128,8 +128,9 @@ namespace JALRERO.Service595.Implements
             {
                 keyword = "";
             }
+            var keyword_name = keyword.Trim().ToLower();
             keyword = keyword.Replace(".", string.Empty).Replace(",", string.Empty).Replace(" ", string.Empty).Replace("/", string.Empty);
-            var x = Query.Where(o => o.ToChucID == to_chuc_id && (o.HoTen.ToLower().Contains(keyword.ToLower()) ||
+            var x = Query.Where(o => o.ToChucID == to_chuc_id && (o.HoTen.ToLower().Contains(keyword_name) ||
                                                                 o.MasoJALRERO.Contains(keyword) ||
                                                                 o.CMND.Contains(keyword) ||
                                                                 o.NgaySinh.Contains(keyword)));
@@ -246,8 +247,9 @@ namespace JALRERO.Service595.Implements
             var table_name = ((NHibernate.Persister.Entity.AbstractEntityPersister)NHibernateSession.GetSessionImplementation().GetEntityPersister(null, emp_tem)).RootTableName;
 
             var sql = "update {0} set " + name.NameProperty(m => m.DaDongBo) + "=1";
-            sql += @" ,ngaySuaCuoi = getdate() ,ngaySua = getdate() , ngayTao = getdate(), amnd_state = 'mdlq', amnd_date <= getdate() ";
+            sql += @" ,ngaySuaCuoi = getdate() ,ngaySua = getdate() , ngayTao = getdate(), amnd_state = 'mdlq', amnd_date = getdate() ";
             sql = string.Format(sql, table_name);
+            sql += " where " + name.NameProperty(m => m.ID) + " in (@ID)";
             var rs = this.ExcuteNonQuery(sql, false, false, new SQLParam("@ID", listID.ToArray()));
             return b_ok;
         }
