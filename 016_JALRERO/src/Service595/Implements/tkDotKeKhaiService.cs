@@ -37,7 +37,7 @@ namespace JALRERO.Service595.Implements
         }
         public List<JALRERO.Core595.Domain.tkDotKeKhai> LayDotKeKhaiCon(string dot_ke_khai_id, string toChucID, string maQuyTrinh, int thang, int nam)
         {
-            var empl = GetToChucID(toChucID);
+            var empl = Query.Where(p => p.to_chuc_id == toChucID && p.amnd_state == "0");
             var list = empl.Where(p => p.ma_quy_trinh == maQuyTrinh && p.thang == thang && p.nam == nam && p.dot_ke_khai_id == dot_ke_khai_id);
             if (list.Any())
                 return list.OrderByDescending(p => p.amnd_date).ToList();
