@@ -184,7 +184,7 @@ namespace JALRERO.Service595.Model
                 ds_chi_tiet.Add(new Core595.Model.C70aHD_595_Model());
                 ds_om_dau.AddRange(ds_loc.Where(s => s.LoaiCheDo == "1"));
                 ds_thai_san.AddRange(ds_loc.Where(s => s.LoaiCheDo == "2"));
-                ds_duong_suc.AddRange(ds_loc.Where(s => s.LoaiCheDo == "2"));
+                ds_duong_suc.AddRange(ds_loc.Where(s => s.LoaiCheDo == "3"));
             }
 
             kq = excelWrite.WriteList(kq, sheetName, ds_ke_khai, tk_danh_sach.DanhSachTeamplateExcel, 13, null, null);
@@ -194,19 +194,19 @@ namespace JALRERO.Service595.Model
             if (ds_om_dau.Count > 0)
             {
                 var tk_om_dau = Teamplate_Omdau();
-                kq = excelWrite.WriteList(kq, "BAOOM", danh_sach, tk_om_dau.DanhSachTeamplateExcel, 2, tk_om_dau.Barcode, tk_om_dau.ChuKy);
+                kq = excelWrite.WriteList(kq, "BAOOM", ds_om_dau, tk_om_dau.DanhSachTeamplateExcel, 2, tk_om_dau.Barcode, tk_om_dau.ChuKy);
             }
             // kết xuất Thai sản
             if (ds_thai_san.Count > 0)
             {
                 var tk_thai_san = Teamplate_Thaisan();
-                kq = excelWrite.WriteList(kq, "THAISAN", danh_sach, tk_thai_san.DanhSachTeamplateExcel, 2, tk_thai_san.Barcode, tk_thai_san.ChuKy);
+                kq = excelWrite.WriteList(kq, "THAISAN", ds_thai_san, tk_thai_san.DanhSachTeamplateExcel, 2, tk_thai_san.Barcode, tk_thai_san.ChuKy);
             }
             // kết xuất Dưỡng sức
             if (ds_duong_suc.Count > 0)
             {
                 var tk_duong_suc = Teamplate_Duongsuc();
-                kq = excelWrite.WriteList(kq, "DUONGSUC", danh_sach, tk_duong_suc.DanhSachTeamplateExcel, 2, tk_duong_suc.Barcode, tk_duong_suc.ChuKy);
+                kq = excelWrite.WriteList(kq, "DUONGSUC", ds_duong_suc, tk_duong_suc.DanhSachTeamplateExcel, 2, tk_duong_suc.Barcode, tk_duong_suc.ChuKy);
             }
             return kq;
         }
