@@ -109,7 +109,10 @@ namespace JALRERO.Service595.Model
                 {
                     UpdateInfo(info, transaction2);
                 }
-                Delete(deletedId, transaction2);
+                if (!Delete(deletedId, transaction2))
+                {
+                    throw new Exception("Không xóa được dữ liệu C70aHD_595");
+                }
                 IdmNhomHuongService service = IoC.Resolve<IdmNhomHuongService>();
                 List<dmNhomHuong> source = service.GetAll();
                 PropertyDefault<dmNhomHuong> propDm = new PropertyDefault<dmNhomHuong>();
@@ -248,18 +251,20 @@ namespace JALRERO.Service595.Model
             {
                 if (dsId != null && dsId.ContainsKey(0) && dsId.Count > 0)
                 {
-                    var idc70A = dsId[0][0];
-                    ItkGCN2_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkGCS_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkGDYK_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkGKSTL_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkGKTTL_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkNNC_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkTDGDT_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkTTBA_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkTTMTH_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkXNDT_NoiDung_595Service.DeleteByIDC70a(idc70A);
-                    ItkGRV_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                    foreach (var idc70A in dsId[0])
+                    {
+                        ItkGCN2_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkGCS_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkGDYK_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkGKSTL_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkGKTTL_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkNNC_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkTDGDT_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkTTBA_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkTTMTH_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkXNDT_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                        ItkGRV_NoiDung_595Service.DeleteByIDC70a(idc70A);
+                    }
                     return ItkC70aHD_595Service.DeleteByListID(dsId[0]);
                 }
             }

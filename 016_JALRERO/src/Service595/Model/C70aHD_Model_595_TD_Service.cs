@@ -42,7 +42,10 @@ namespace JALRERO.Service595.Model
                     UpdateInfo(info, thisTransaction);
                 }
 
-                Delete(deletedId, thisTransaction);
+                if (!Delete(deletedId, thisTransaction))
+                {
+                    throw new Exception("Không xóa được dữ liệu C70aHD_595");
+                }
                 int index = 0;
                 List<C70aHD_595_Model> lstSave = lstUpdate as List<C70aHD_595_Model>;
                 foreach (C70aHD_595_Model item in lstSave)
@@ -97,18 +100,20 @@ namespace JALRERO.Service595.Model
             {
                 if (dsId != null && dsId.ContainsKey(0) && dsId.Count > 0)
                 {
-                    Guid id = dsId[0][0];
-                    ItkGCN2_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkGCS_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkGDYK_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkGKSTL_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkGKTTL_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkNNC_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkTDGDT_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkTTBA_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkTTMTH_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkXNDT_NoiDung_595Service.DeleteByIDC70a(id);
-                    ItkGRV_NoiDung_595Service.DeleteByIDC70a(id);
+                    foreach (Guid id in dsId[0])
+                    {
+                        ItkGCN2_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkGCS_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkGDYK_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkGKSTL_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkGKTTL_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkNNC_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkTDGDT_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkTTBA_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkTTMTH_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkXNDT_NoiDung_595Service.DeleteByIDC70a(id);
+                        ItkGRV_NoiDung_595Service.DeleteByIDC70a(id);
+                    }
                     return ItkC70aHD_595Service.DeleteByListID(dsId[0]);
                 }
             }
