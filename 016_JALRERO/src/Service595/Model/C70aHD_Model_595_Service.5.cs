@@ -94,9 +94,9 @@ namespace JALRERO.Service595.Model
                 if (string.IsNullOrWhiteSpace(val))
                     continue;
 
-                valueFixed += val;
-                if (countHeader != listValue.Count())
+                if (!string.IsNullOrEmpty(valueFixed))
                     valueFixed += ";";
+                valueFixed += val;
             }
 
             c70A_HD_model.GetType().GetProperty(keyC70a).SetValue(c70A_HD_model, valueFixed, null);
