@@ -52,13 +52,13 @@ namespace JALRERO.Service595.Model
         public void GenerateMaHD(JALRERO.Core595.Model.C70aHD_595_Model c70aHD_595_Model)
         {
             if (c70aHD_595_Model.NNC_NoiDung_595 != null)
-                c70aHD_595_Model.NNC_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.NNC.NNC_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.NNC_NoiDung_595.ID && c70aHD_595_Model.NNC_NoiDung_595.MaHoSo_HD != "");
+                c70aHD_595_Model.NNC_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.NNC.NNC_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.NNC_NoiDung_595.ID && a.MaHoSo_HD != "");
             if (c70aHD_595_Model.TTBA_NoiDung_595 != null)
-                c70aHD_595_Model.TTBA_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.TTBA.TTBA_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.TTBA_NoiDung_595.ID && c70aHD_595_Model.TTBA_NoiDung_595.MaHoSo_HD != "");
+                c70aHD_595_Model.TTBA_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.TTBA.TTBA_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.TTBA_NoiDung_595.ID && a.MaHoSo_HD != "");
             if (c70aHD_595_Model.TTMTH_NoiDung_595 != null)
-                c70aHD_595_Model.TTMTH_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.TTMTH.TTMTH_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.TTMTH_NoiDung_595.ID && c70aHD_595_Model.TTMTH_NoiDung_595.MaHoSo_HD != "");
+                c70aHD_595_Model.TTMTH_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.TTMTH.TTMTH_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.TTMTH_NoiDung_595.ID && a.MaHoSo_HD != "");
             if (c70aHD_595_Model.XNDT_NoiDung_595 != null)
-                c70aHD_595_Model.XNDT_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.XNDT_NoiDung_595.ID && c70aHD_595_Model.XNDT_NoiDung_595.MaHoSo_HD != "");
+                c70aHD_595_Model.XNDT_NoiDung_595 = ds.OfType<JALRERO.Core595.Domain.XNDT.XNDT_NoiDung_595>().FirstOrDefault(a => a.ID == c70aHD_595_Model.XNDT_NoiDung_595.ID && a.MaHoSo_HD != "");
             if(c70aHD_595_Model.NNC_NoiDung_595 == null && c70aHD_595_Model.TTBA_NoiDung_595 == null && c70aHD_595_Model.TTMTH_NoiDung_595 == null && c70aHD_595_Model.XNDT_NoiDung_595 == null)
             {
                 int _STT = ds.OfType<JALRERO.Core595.Model.C70aHD_595_Model>().Count(
