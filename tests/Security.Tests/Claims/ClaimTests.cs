@@ -81,6 +81,18 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void C70a_AHundredEmployees_AreSavedAndTheSaveSucceeds()
+        {
+            var model = new C70aHD_Model_595_Service(_batch);
+            var rows = Enumerable.Range(1, 100).Select(i => C70aRow("Nguoi " + i, "0101" + i.ToString("000000"), "1", "1")).ToList();
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+
+            NewSession();
+            Assert.Equal(100, ((List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("")).Count);
+        }
+
+        [Fact]
         public void C70a_ExcelExport_WritesTheUnitAndTheEmployeesIntoItsTemplate()
         {
             // the export reads the benefit look-up lists from the reference-list database the program's start makes

@@ -155,7 +155,10 @@ namespace JALRERO.Service595.Model
                         }
                     }
                 }
-                ItkC70aHD_595Service.CommitTran(transaction2);
+                if (count == 0 || count % 100 != 0)
+                {
+                    ItkC70aHD_595Service.CommitTran(transaction2);
+                }
                 eSave = ESave.Success;
             }
             catch (Exception ex)

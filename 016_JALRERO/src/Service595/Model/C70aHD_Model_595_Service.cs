@@ -111,7 +111,10 @@ namespace JALRERO.Service595.Model
                         }                        
                     }
                 }
-                ItkC70aHD_595Service.CommitTran(tran);
+                if (i == 0 || i % 100 != 0)
+                {
+                    ItkC70aHD_595Service.CommitTran(tran);
+                }
                 result = ESave.Success;
             }
             catch (Exception ex)

@@ -79,7 +79,10 @@ namespace JALRERO.Service595.Model
                         }
                     }
                 }
-                ItkC70aHD_595Service.CommitTran(thisTransaction);
+                if (index == 0 || index % 100 != 0)
+                {
+                    ItkC70aHD_595Service.CommitTran(thisTransaction);
+                }
                 eSave = ESave.Success;
             }
             catch (Exception ex)
