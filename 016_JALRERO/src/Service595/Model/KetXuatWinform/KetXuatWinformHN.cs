@@ -133,7 +133,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                         item.fileExportSigned = pathFileSigned;
                         item.loi_ket_xuat = EKetXuat.LOI_KHONG_XUAT_DUOC_FILE;
                     }
-                    if (dc.Length > Convert.ToInt64("10485760"))
+                    else if (dc.Length > Convert.ToInt64("10485760"))
                     {
                         item.loi_ket_xuat = EKetXuat.SIZE_FILE_QUA_10M;
                     }
@@ -252,6 +252,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     if (bytesBlob == null)
                     {
                         item.loi_ket_xuat = EKetXuat.LOI_KHONG_NEN_DUOC_FILE;
+                        continue;
                     }
                     item.so_ho_so_ao = Guid.NewGuid().ToString();
                     var ketqua = TaoGiaoDichService(item.fileExport, item, itkDotKeKhaiService.Getbykey(item.dot_ke_khai_id.ToString()), item.ListToKhaiModels.Count, system_version);

@@ -974,7 +974,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                         hoSoKetXuat.fileExportSigned = pathFileXML;
                         hoSoKetXuat.loi_ket_xuat = EKetXuat.BaoLoi;
                     }
-                    if (fileInfo.Length > Convert.ToInt64(JALRERO.Ultils.Constants.MaxFileSizeByte))
+                    else if (fileInfo.Length > Convert.ToInt64(JALRERO.Ultils.Constants.MaxFileSizeByte))
                     {
                         hoSoKetXuat.loi_ket_xuat = EKetXuat.BaoLoiTongFileVuotQuaMacDinh;
                     }
@@ -1048,6 +1048,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     if (bytes == null)
                     {
                         hoSoKetXuat.loi_ket_xuat = EKetXuat.FileKhongThayDoi;
+                        continue;
                     }
                     hoSoKetXuat.so_ho_so_ao = Guid.NewGuid().ToString();
                     //Taọ giao dịch từ web service
