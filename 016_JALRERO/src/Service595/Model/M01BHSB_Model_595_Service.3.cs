@@ -571,6 +571,10 @@ namespace JALRERO.Service595.Model
                         {
                             listNhom5_3.Add(m);
                         }
+                        else
+                        {
+                            listNhom5_4.Add(m);
+                        }
                     }
                     listNhom5_1.AddRange(SapXepDanhSach(listNhom5_1_1, true));
                     listNhom5_1.AddRange(SapXepDanhSach(listNhom5_1_2, true));
@@ -703,6 +707,9 @@ namespace JALRERO.Service595.Model
                 if (!listNhom.IsNullOrEmpty() && laNhomKhac)
                 {
                     listPhan1.AddRange(SapXepDanhSach(listPhatSinh.ToList(), false));
+                }
+                if (!listNhom.IsNullOrEmpty())
+                {
                     listPhan2.AddRange(SapXepDanhSach(listNhom.Where(x => !string.IsNullOrEmpty(x.LyDoDieuChinh)).ToList(), false));
                 }
             }
