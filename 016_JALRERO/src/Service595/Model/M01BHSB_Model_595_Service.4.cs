@@ -203,7 +203,7 @@ namespace JALRERO.Service595.Model
             string keyM01B)
         {
             PropertyInfo propNhomHuong = dmNhomHuong.GetType().GetProperty(KeyColumn);
-            var valdmNhomHuong = propNhomHuong.GetValue(dmNhomHuong, null);
+            var valdmNhomHuong = propNhomHuong != null ? propNhomHuong.GetValue(dmNhomHuong, null) : null;
             if (propNhomHuong == null || propNhomHuong.PropertyType != typeof(string) || valdmNhomHuong == null)
             {
                 return;
@@ -230,7 +230,7 @@ namespace JALRERO.Service595.Model
                         }
 
                         PropertyInfo propty = M01B_HD_model.GetType().GetProperty(arrycomponent[i]);
-                        object val = propty.GetValue(M01B_HD_model, null);
+                        object val = propty != null ? propty.GetValue(M01B_HD_model, null) : null;
                         if (propty != null && val != null)
                         {
                             valueGridview = val.ToString();
@@ -256,7 +256,7 @@ namespace JALRERO.Service595.Model
                 {
                     KeyValuePair<string, string> field = dicFielddRemove.FirstOrDefault();
                     PropertyInfo property = M01B_HD_model.GetType().GetProperty(field.Key);
-                    object val = property.GetValue(M01B_HD_model, null);
+                    object val = property != null ? property.GetValue(M01B_HD_model, null) : null;
                     if (property != null && val != null && !string.IsNullOrEmpty(val.ToString().Trim()))
                     {
                         value = value + dicFielddRemove[field.Key] +
