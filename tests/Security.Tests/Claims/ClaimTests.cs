@@ -117,6 +117,18 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void M01B_HundredRows_SavedInOneGo()
+        {
+            // the save commits every 100 rows; a list of exactly 100 rows is then saved and reported saved
+            var rows = Enumerable.Range(1, 100).Select(i => new M01BHSB_595_Model { HoTen = "Nguyen Van " + i, SoSoJALREROHienCo = (101000000 + i).ToString("0000000000"), LoaiCheDo = "1", TongSoNgay = 1 }).ToList();
+            string message;
+            Assert.True(new M01BHSB_Model_595_Service(_batch).Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+
+            NewSession();
+            Assert.Equal(100, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
+        }
+
+        [Fact]
         public void M01B_TwoEmployees_SavedReopenedAndExportedByPart()
         {
             var model = new M01BHSB_Model_595_Service(_batch);

@@ -48,7 +48,8 @@ namespace JALRERO.Service595.Model
             {
                 if (info != null)
                     UpdateInfo(info, t);
-                Delete(deletedId, t);
+                if (!Delete(deletedId, t))
+                    throw new InvalidOperationException("Delete failed.");
                 var stt = 0;
 
                 var list_create = (List<M01BHSB_595_Model>)lstUpdate;
@@ -75,11 +76,10 @@ namespace JALRERO.Service595.Model
                     UpdateCacToKhaiChungTu(item_m01B);
 
                     stt++;
-                    if (stt % 100 == 0)
+                    if (stt % 100 == 0 && stt < list_create.Count)
                     {
                         ItkM01BHSB_595Service.CommitTran(t);
-                        if (stt < list_create.Count)
-                            t = ItkM01BHSB_595Service.BeginTran();
+                        t = ItkM01BHSB_595Service.BeginTran();
                     }
                 }
 
@@ -226,7 +226,7 @@ namespace JALRERO.Service595.Model
             {
                 if (dsId != null && dsId.ContainsKey(0) && dsId.Count > 0)
                 {
-                    var id_dot_ke_khai = dsId[0][0];
+                    var id_dot_ke_khai = dsId[0].FirstOrDefault();
                     return ItkM01BHSB_595Service.DeleteByListID(dsId[0]);
                 }
             }

@@ -171,13 +171,10 @@ namespace JALRERO.Service595.Model
                         item_qt.DenThang = item_lao_dong.DenThang;
                         dsInsQuaTrinhDong595Service.CreateNew(item_qt);
                         count++;
-                        if (count % 100 == 0)
+                        if (count % 100 == 0 && count < data.Count)
                         {
                             dsInsLaoDongService.CommitTran(ItemGlobalObject);
-                            if (count < data.Count)
-                            {
-                                ItemGlobalObject = dsInsLaoDongService.BeginTran();
-                            }
+                            ItemGlobalObject = dsInsLaoDongService.BeginTran();
                         }
 
                         Model_Data.Add(model);
@@ -389,13 +386,10 @@ namespace JALRERO.Service595.Model
                             item_qt.DenThang = item_lao_dong.DenThang;
                             dsInsQuaTrinhDong595Service.CreateNew(item_qt);
                             count++;
-                            if (count % 100 == 0)
+                            if (count % 100 == 0 && count < lines.Count())
                             {
                                 dsInsLaoDongService.CommitTran(ItemGlobalObject);
-                                if (count < lines.Count())
-                                {
-                                    ItemGlobalObject = dsInsLaoDongService.BeginTran();
-                                }
+                                ItemGlobalObject = dsInsLaoDongService.BeginTran();
                             }
 
                             Model_Data.Add(model);

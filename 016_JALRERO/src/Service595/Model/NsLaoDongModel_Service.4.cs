@@ -205,11 +205,10 @@ namespace JALRERO.Service595.Model
                             dsInsQuaTrinhDong595Service.CreateNew(qtdong);
                             cout++;
                             //Sau 100 bản ghi sẽ commit
-                            if (cout % 100 == 0)
+                            if (cout % 100 == 0 && cout < lst_JSON_Laodong.Count())
                             {
                                 dsInsLaoDongService.CommitTran(_trans);
-                                if (cout < lst_JSON_Laodong.Count())
-                                    _trans = dsInsLaoDongService.BeginTran();
+                                _trans = dsInsLaoDongService.BeginTran();
                             }
                             lst_LaoDong.Add(nhansu);
                         }

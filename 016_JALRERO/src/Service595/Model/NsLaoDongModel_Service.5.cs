@@ -193,13 +193,10 @@ namespace JALRERO.Service595.Model
                             }
                             //Luu ky khi du 100
                             indexCurrent++;
-                            if (indexCurrent % 100 == 0)
+                            if (indexCurrent % 100 == 0 && indexCurrent < maxCount)
                             {
                                 srvLaoDong.CommitTran(tran);
-                                if (indexCurrent < maxCount)
-                                {
-                                    tran = srvLaoDong.BeginTran();
-                                }
+                                tran = srvLaoDong.BeginTran();
                             }
                         }
                         catch (System.Exception exItem)
@@ -250,13 +247,10 @@ namespace JALRERO.Service595.Model
                         InsLaoDongSynService.TaoMoi(rowItem.ConvertOneParent<nsLaoDong, nsLaoDongSyn>());
                         //Luu ky khi du 100
                         indexCurrent++;
-                        if (indexCurrent % 100 == 0)
+                        if (indexCurrent % 100 == 0 && indexCurrent < maxCount)
                         {
                             InsLaoDongSynService.CommitTran(tran);
-                            if (indexCurrent < maxCount)
-                            {
-                                tran = InsLaoDongSynService.BeginTran();
-                            }
+                            tran = InsLaoDongSynService.BeginTran();
                         }
                     }
                     InsLaoDongSynService.CommitTran(tran);

@@ -58,11 +58,9 @@ namespace JALRERO.Service595.Model
 				foreach(var item in lstSave) {
 					dsInsLaoDongService.Update(item);
 					count++;
-					if (count % 100 == 0) {
+					if (count % 100 == 0 && count < lstSave.Count) {
 						dsInsLaoDongService.CommitTran(tran);
-						if (count < lstSave.Count) {
-							tran = dsInsLaoDongService.BeginTran();
-						}
+						tran = dsInsLaoDongService.BeginTran();
 					}
 				}
 				dsInsLaoDongService.CommitTran(tran);
