@@ -48,7 +48,7 @@ namespace JALRERO.Service595.Model
             {
                 return int.Parse(row[value].ToString());
             }
-            catch { return 0; }
+            catch { return null; }
         }
         private double? GetCellValueDouble(DataRow row, string value)
         {
@@ -56,7 +56,7 @@ namespace JALRERO.Service595.Model
             {
                 return double.Parse(row[value].ToString());
             }
-            catch { return 0; }
+            catch { return null; }
         }
         private DateTime? GetCellValueDateTime(DataRow row, string value)
         {
