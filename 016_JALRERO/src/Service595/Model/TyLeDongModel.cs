@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace JALRERO.Service595.Model
@@ -22,7 +23,7 @@ namespace JALRERO.Service595.Model
         public static List<TyLeDong> LstTyLeDongModels;
         static TyLeDongModel()
         {
-            LstTyLeDongModels = ((AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory) + @"Config\TyLeDong.json").GetFileListObjectJson<TyLeDong>().OrderBy(c => c.TyLe).ToList();
+            LstTyLeDongModels = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.RelativeSearchPath ?? string.Empty, @"Config\TyLeDong.json").GetFileListObjectJson<TyLeDong>().OrderBy(c => c.TyLe).ToList();
         }
         public static PropertyDefault<TyLeDong> mapTLD = new PropertyDefault<TyLeDong>();
     }
