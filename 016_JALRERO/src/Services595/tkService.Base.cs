@@ -37,7 +37,9 @@ namespace JALRERO.Services595
 
         public void InActive(string dotId, string toChucId,string taiKhoan)
         {
-            string tableName = typeof(T).Name;
+            var entity = Activator.CreateInstance<T>();
+            var tableName = ((ILockable)this.NHibernateSession.GetSessionImplementation()
+                    .GetEntityPersister(null, entity)).RootTableName;
             string sql = "UPDATE [{0}] SET ACTIVE = 0 ";
             sql +=", NGUOI_CAP_NHAT_ID =@taiKhoan";
             sql += ",TRANG_THAI_XU_LY = @trangThaiXuLy";
