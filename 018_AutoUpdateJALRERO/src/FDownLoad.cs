@@ -93,7 +93,7 @@ public class FDownLoad : Form
             wc.CachePolicy = new RequestCachePolicy(_request);
             wc.DownloadFileCompleted += WC_DownloadFileCompleted;
             wc.DownloadProgressChanged += WC_DownloadProgressChanged;
-            Uri downloadUrl = (linkDownload!.StartsWith("files/", StringComparison.OrdinalIgnoreCase) ? new Uri(linkDownload) : new Uri("files/" + linkDownload));
+            Uri downloadUrl = (!linkDownload!.StartsWith("files/", StringComparison.OrdinalIgnoreCase) ? new Uri(linkDownload) : new Uri("files/" + linkDownload));
             LogFile.LogToFile(LogFileType.UPDATE, downloadUrl.Host);
             sw.Start();
             try
