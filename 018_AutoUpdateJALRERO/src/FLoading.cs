@@ -29,7 +29,8 @@ namespace AutoUpdateJALRERO {
 			RemoteVersionTimeout = 11,
 			RemoteVersionFailed = 12,
 			NoInternetConnection = 13,
-			AutoUpdateRunning = 14
+			AutoUpdateRunning = 14,
+			Cancelled = 15
 		}
 
 		private string file_execute_a_main = "";
@@ -42,6 +43,7 @@ namespace AutoUpdateJALRERO {
 		private UpdateState status;
 		private bool isDownloadComplete;
 		private bool isCancelled;
+		private bool isBackupFailed;
 		private Point mouseDownLocation;
 		private bool isDragging;
 		private IContainer components;
@@ -192,7 +194,7 @@ namespace AutoUpdateJALRERO {
 		}
 
 		private void m__RunWorkerCompleted(object c, RunWorkerCompletedEventArgs e) {
-			if (status != UpdateState.Success) {
+			if (status != UpdateState.Success && status != UpdateState.Cancelled) {
 				string message;
 				string caption;
 				switch (status) {
@@ -295,10 +297,11 @@ namespace AutoUpdateJALRERO {
 		}
 
 		private void labelClose_Click(object c, EventArgs e) {
+			if (m.IsBusy) {
+				m.CancelAsync();
+				return;
+			}
 			try {
-				if (m.IsBusy) {
-					m.CancelAsync();
-				}
 				Application.Exit();
 			} catch (Exception ex) {
 				LogFile.LogToFile(LogFileType.UPDATE, GetStringResource(4164) + ex.Message, "");
@@ -559,6 +562,12 @@ namespace AutoUpdateJALRERO {
 						version.ListFile = directoryInfo2.GetFiles(GetStringResource(5852), SearchOption.AllDirectories).ToList();
 						version.ParentPath = text2;
 						list.Add(version);
+					} else {
+						break;
+					}
+					if (m.CancellationPending) {
+						result = UpdateState.Cancelled;
+						break;
 					}
 				}
 				if (result == UpdateState.Success) {
@@ -579,6 +588,10 @@ namespace AutoUpdateJALRERO {
 						}
 					}
 					CopyFile(list3);
+					if (isBackupFailed) {
+						RestoreBackupFiles();
+						return UpdateState.CopyFailed;
+					}
 					result = ReplaceFiles(list3);
 					if (result != UpdateState.Success) {
 						RestoreBackupFiles();
@@ -636,6 +649,7 @@ namespace AutoUpdateJALRERO {
 		private void CopyFile(List<FileNewest> items) {
 			PostDownloadState(MessageStatus.MessageId.DisplayStatus, GetStringResource(4754));
 			LogFile.LogToFile(LogFileType.UPDATE, GetStringResource(4780), "");
+			isBackupFailed = false;
 			try {
 				string path = Path.Combine(Path.Combine(path_folder_local_appdata, GetStringResource(5830)), GetStringResource(5858));
 				if (Directory.Exists(path)) {
@@ -665,6 +679,7 @@ namespace AutoUpdateJALRERO {
 				LogFile.LogToFile(LogFileType.UPDATE, GetStringResource(4874), "");
 			} catch (Exception ex) {
 				LogFile.LogExceptionToFile(ex, LogFileType.EXCEPTION);
+				isBackupFailed = true;
 				LogFile.LogToFile(LogFileType.UPDATE, GetStringResource(4918) + ex.Message, "");
 			}
 		}
