@@ -94,10 +94,12 @@ namespace AutoUpdateJALRERO {
             UpdateApp result = null;
             XmlSerializer serializer = new XmlSerializer(typeof(UpdateApp));
 
-            WebClient client = new WebClient();
-            client.CachePolicy = new RequestCachePolicy(request);
-            LogFile.LogToFile(LogFileType.UPDATE, linkCheck, "");
-            string content = client.DownloadString(linkCheck);
+            string content;
+            using (WebClient client = new WebClient()) {
+                client.CachePolicy = new RequestCachePolicy(request);
+                LogFile.LogToFile(LogFileType.UPDATE, linkCheck, "");
+                content = client.DownloadString(linkCheck);
+            }
             LogFile.LogToFile(LogFileType.TRACE, content, "");
 
             TextReader reader = new StringReader(content);
@@ -148,7 +150,7 @@ namespace AutoUpdateJALRERO {
                 int count = 1;
                 for (int i = 0; i < processes.Length; i++) {
                     Process process = processes[i];
-                    if (count < processes.Length & isContinueApp) {
+                    if (!isContinueApp || count < processes.Length) {
                         process.Kill();
                         process.WaitForExit();
                         count++;
