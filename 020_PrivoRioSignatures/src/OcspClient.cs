@@ -267,14 +267,18 @@ namespace PrivoRio.Signatures
 		    req.ContentType = contentType;
 		    req.ContentLength = data.Length;
 		    req.Accept = accept;
-		    Stream stream = req.GetRequestStream();
-		    stream.Write(data, 0, data.Length);
-		    stream.Close();
-		    Stream respStr = ((HttpWebResponse) req.GetResponse()).
-		                         GetResponseStream();
-		    byte[] resp = ToByteArray(respStr);
-		    respStr.Close();
-		    return resp;
+		    using (Stream stream = req.GetRequestStream())
+		    {
+		        stream.Write(data, 0, data.Length);
+		        stream.Close();
+		    }
+		    using (HttpWebResponse httpResp = (HttpWebResponse) req.GetResponse())
+		    using (Stream respStr = httpResp.GetResponseStream())
+		    {
+		        byte[] resp = ToByteArray(respStr);
+		        respStr.Close();
+		        return resp;
+		    }
 		}
 
 	    [MethodImpl(MethodImplOptions.NoInlining)]
@@ -308,6 +312,10 @@ namespace PrivoRio.Signatures
             if (or.Responses.Length == 1)
             {
                 SingleResp resp = (SingleResp)or.Responses[0];
+                OcspClient client = new OcspClient();
+                client.ValidateNextUpdate(resp);
+                if (resp.NextUpdate == null)
+                    client.ValidateThisUpdate(resp);
                 Object status = resp.GetCertStatus();
                 if (status == CertificateStatus.Good)
                 {
@@ -367,7 +375,7 @@ namespace PrivoRio.Signatures
 
             // Check whether currentTime is before nextUpdate
             long nextUpdateLong = nextUpdate.Ticks;
-            DateTime currenttimeDatetime = DateTime.Now;
+            DateTime currenttimeDatetime = DateTime.UtcNow;
 
             long currentTime = currenttimeDatetime.Ticks;
             if (currentTime >= nextUpdateLong)
@@ -378,7 +386,7 @@ namespace PrivoRio.Signatures
         {
             // Check that thisUpdate is not further in the past than enforced by
             // policy
-            if (Math.Abs(resp.ThisUpdate.Ticks - DateTime.Now.Ticks) > _checkDuration)
+            if (Math.Abs((resp.ThisUpdate.ToUniversalTime() - DateTime.UtcNow).TotalMilliseconds) > _checkDuration)
             {
                 throw new Exception("thisUpdate in OCSP response is too far in the past.");
             }
