@@ -147,7 +147,8 @@ namespace PrivoRio.Signatures
                 using (MemoryStream st = new MemoryStream())
                 {
                     st.Write(data, 0, data.Length);
-                    Package package = Package.Open(st, FileMode.OpenOrCreate);
+                    using (Package package = Package.Open(st, FileMode.OpenOrCreate))
+                    {
                     if (cert == null)
                     {
                         Utils.LOG("GEN3-1003", "GEN3-3002");
@@ -179,6 +180,7 @@ namespace PrivoRio.Signatures
                         Utils.LOG("GEN3-1003", "GEN3-3009");
 
                     return 3;
+                    }
                 }
 
             }
@@ -211,7 +213,7 @@ namespace PrivoRio.Signatures
                 throw new ArgumentException();
             MemoryStream st = new MemoryStream();
 
-            using (st) { st.Write(data, 0, data.Length); return VerifyDigitalPackage(Package.Open(st, FileMode.OpenOrCreate)); }
+            using (st) { st.Write(data, 0, data.Length); using (Package package = Package.Open(st, FileMode.OpenOrCreate)) { return VerifyDigitalPackage(package); } }
         }
     }
 }
