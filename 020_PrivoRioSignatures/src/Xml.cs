@@ -260,7 +260,14 @@ namespace PrivoRio.Signatures
                 return false;
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.LoadXml(Encoding.UTF8.GetString(signedData));
+            try
+            {
+                doc.LoadXml(Encoding.UTF8.GetString(signedData));
+            }
+            catch (XmlException)
+            {
+                return false;
+            }
             SignedXml sign = new SignedXml(doc);
             XmlNodeList nodeList = doc.GetElementsByTagName("Signature");
             while (nodeList != null)
