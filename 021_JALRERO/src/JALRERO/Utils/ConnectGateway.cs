@@ -999,7 +999,7 @@ namespace JALRERO.Utils
 			object[] array = null;
 			byte[] filecontent = new byte[0];
 			ServicesClient.GetServicesClient().SendRequest(_senderCode, taikhoan, matkhau, _senderKey, GetString(1112), id_cong_ty, filecontent, ref array);
-			if (array == null || array[0].ToString().IndexOf(_successPrefix) == -1)
+			if (array == null || array.Length == 0 || array[0].ToString().IndexOf(_successPrefix) == -1)
 			{
 				LogFile.LogService(array, LogFileType.Service);
 				return dangKyDichVu;
@@ -1069,7 +1069,7 @@ namespace JALRERO.Utils
 				LogFile.LogToFile(LogFileType.Info, GetString(1176), "");
 				return dangKyDichVu;
 			}
-			if (array[0].ToString().IndexOf(_successPrefix) == -1)
+			if (array.Length == 0 || array[0].ToString().IndexOf(_successPrefix) == -1)
 			{
 				LogFile.LogService(array, LogFileType.Service);
 				return dangKyDichVu;
@@ -1143,7 +1143,7 @@ namespace JALRERO.Utils
 			object[] array = null;
 			byte[] filecontent = new byte[0];
 			ServicesClient.GetServicesClient().SendRequest(_senderCode, taikhoan, matkhau, _senderKey, GetString(1112), id_cong_ty, filecontent, ref array);
-			if (array == null || array[0].ToString().IndexOf(_successPrefix) == -1)
+			if (array == null || array.Length == 0 || array[0].ToString().IndexOf(_successPrefix) == -1)
 			{
 				LogFile.LogService(array, LogFileType.Service);
 				return dangKyDichVu;
@@ -1337,7 +1337,8 @@ namespace JALRERO.Utils
 				}
 				if (messageReturn.OutObject != null)
 				{
-					string a = messageReturn.OutObject.ToString();
+					object[] replyArray = messageReturn.OutObject as object[];
+					string a = (replyArray != null && replyArray.Length > 0) ? replyArray[0].ToString() : messageReturn.OutObject.ToString();
 					if (a == _deserializeErrorCode)
 					{
 						return EnumMessageReturn.Deserialize_Json_Error;
@@ -1520,6 +1521,7 @@ namespace JALRERO.Utils
 				outMessage = ex.Message;
 				LogFile.LogToFile(LogFileType.Service, GetString(1742), "");
 				LogFile.LogExceptionToFile(ex, LogFileType.Service, "");
+				return false;
 			}
 			outMessage = GetString(1816);
 			return false;
