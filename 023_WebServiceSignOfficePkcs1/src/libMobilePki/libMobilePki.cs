@@ -45,7 +45,7 @@ namespace libMobilePki
 
             }
 #endregion
-            else if (extFile.ToLower().Trim().Equals(".ppt") || extFile.ToLower().Trim().Equals(".pts"))
+            else if (extFile.ToLower().Trim().Equals(".ppt") || extFile.ToLower().Trim().Equals(".pts") || extFile.ToLower().Trim().Equals(".docx") || extFile.ToLower().Trim().Equals(".xlsx") || extFile.ToLower().Trim().Equals(".pptx"))
             {
                 HashSignOffice sign2 = new HashSignOffice();
                 hObject = sign2.SetHash(certBase64, pathFile); if (hObject == null)
@@ -88,7 +88,7 @@ namespace libMobilePki
                 }
             }
            #endregion
-            else if (extFile.ToLower().Trim().Equals(".ppt") || extFile.ToLower().Trim().Equals(".pts"))
+            else if (extFile.ToLower().Trim().Equals(".ppt") || extFile.ToLower().Trim().Equals(".pts") || extFile.ToLower().Trim().Equals(".docx") || extFile.ToLower().Trim().Equals(".xlsx") || extFile.ToLower().Trim().Equals(".pptx"))
             {
 
                
