@@ -56,7 +56,7 @@ namespace JALRERO.Services.CacheLayer
 
             if (q != null)
             {
-                return q.FirstOrDefault(x => x.ten.Trim().ToLower().UnsignString(" ").Contains(ten.Trim().ToLower()) || (ten.Trim().ToLower()).Contains(x.ten.Trim().ToLower().UnsignString(" ")));
+                return q.FirstOrDefault(x => x.ten.Trim().ToLower().UnsignString(" ").Contains(ten.Trim().ToLower().UnsignString(" ")) || (ten.Trim().ToLower().UnsignString(" ")).Contains(x.ten.Trim().ToLower().UnsignString(" ")));
             }
             return null;
         }
