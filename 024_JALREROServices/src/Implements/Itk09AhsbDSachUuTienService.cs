@@ -13,7 +13,7 @@ namespace JALRERO.Services.Implements
         {
             var query = Query.Where(x => x.reference_id == id_ref && x.amnd_state == "A" && x.to_chuc_id == toChucId);
             total = query.Count();
-            return query.OrderByDescending(e => e.amnd_date).ToList();
+            return query.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
         public System.Collections.Generic.List<tk09AHSB_DSachUuTien> LayTheoRefId(string id, string toChucId)
         {
