@@ -71,9 +71,10 @@ namespace JALRERO.Services.Implements
         }
 
         /// <summary>
-        /// This field is static, so all instances share it. Each method below points it at a fresh
+        /// This field is static and per thread, so all instances on one thread share it. Each method below points it at a fresh
         /// session, and the using block disposes that session when the method ends.
         /// </summary>
+        [System.ThreadStatic]
         private static ISession mySession;
         /// <summary>
         /// Hàm thêm danh sách nguồn dữ liệu

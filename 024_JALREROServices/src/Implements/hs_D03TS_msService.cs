@@ -21,9 +21,10 @@ namespace JALRERO.Services.Implements
         #region
 
         /// <summary>
-        /// This field is static and shared by all instances. Each method reassigns it, and the
+        /// This field is static and per thread, so all instances on one thread share it. Each method reassigns it, and the
         /// using block disposes the session at the end.
         /// </summary>
+        [System.ThreadStatic]
         private static ISession _mySession;
         public hs_D03TS_ms Load_hs_d03ts_ms(string dot_ke_khai_id, string loai_ho_so, string id_don_vi)
         {
