@@ -168,7 +168,7 @@ namespace JALRERO.Services.Implements
                 //xoa
                 var q = mySession.CreateQuery(@"delete hs_D03TS_dt as hs where hs.IdRef = :idref and hs.DT = :dt");
                 q.SetString("idref", idRef);
-                q.SetInt32("dt", doituong);
+                q.SetString("dt", doituong.ToString("D3"));
                 q.ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

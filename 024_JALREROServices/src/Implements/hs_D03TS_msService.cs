@@ -87,7 +87,7 @@ namespace JALRERO.Services.Implements
                 //xoa
                 var q = _mySession.CreateQuery(@"delete hs_D03TS_ms as hs where hs.IdRef = :idref and hs.LoaiHoSo = :doituong");
                 q.SetInt32("idref", idRef);
-                q.SetInt32("doituong", doiTuong);
+                q.SetString("doituong", doiTuong.ToString("D3"));
                 q.ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();
