@@ -55,7 +55,7 @@ namespace JALRERO.Services.Implements
                           && x.to_chuc_id == toChucId//Lọc theo Cơ quan JALRERO
                        select x);
             total = tmp.Count();
-            var items = (tmp.OrderByDescending(e => e.amnd_date)).ToList();
+            var items = (tmp.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID)).Skip(pageIndex * pageSize).Take(pageSize).ToList();
             return items;
         }
 
