@@ -19,7 +19,7 @@ namespace JALRERO.Services.Implements
             total = query.Count();
             if(total== 0)
                 return new List<tk05AHSB>();
-            var data = query.Skip((pageIndex - 1) * pageSize).Take(pageSize);
+            var data = query.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize);
             return data.ToList();
         }
         public List<tk05AHSB> LayTheoDotKeKhai(string dotId, string idDonVi)

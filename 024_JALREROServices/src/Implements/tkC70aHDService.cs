@@ -14,7 +14,7 @@ namespace JALRERO.Services.Implements
             var query = Query.Where(x => x.dot_ke_khai_id == dotId && x.to_chuc_id == congTyID && x.amnd_state == "A");
             total = query != null ? query.Count() : 0;
             if (total == 0) return new System.Collections.Generic.List<tkC70aHD>();
-            return query.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return query.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         public bool HasData(string dotId, string maQuyTrinh, string toChucId)

@@ -19,7 +19,7 @@ namespace JALRERO.Services.Implements
             total = q != null ? q.Count() : 0;
             if(total == 0)
                 return new List<tkD02TS>();
-            return q.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return q.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         public bool HasData(string dotId, string maQuyTrinh, string toChucId)

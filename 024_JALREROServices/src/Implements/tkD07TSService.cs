@@ -28,7 +28,7 @@ namespace JALRERO.Services.Implements
             total = items.Count();
             if (total == 0)
                 return new List<tkD07TS>();
-            return items.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return items.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
         public List<tkD07TS> LayTheoDotKeKhai(string dotId, string congTyID)
         {

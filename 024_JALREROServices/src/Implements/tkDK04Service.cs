@@ -29,7 +29,7 @@ namespace JALRERO.Services.Implements
             total = items.Count();
             if (total == 0)
                 return new List<tkDK04>();
-            return items.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return items.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
         public List<tkDK04> LayTheoDotKeKhai(string dotId, string idDonVi)
         {

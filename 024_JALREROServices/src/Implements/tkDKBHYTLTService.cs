@@ -21,7 +21,7 @@ namespace JALRERO.Services.Implements
             var tmpAll = GetAll().Where(x => x.dot_ke_khai_id == dotId && x.to_chuc_id == idDonVi && x.amnd_state == "A");
             total = tmpAll.Count();
             if (total == 0) return new List<tkDKBHYTLT>();
-            return tmpAll.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return tmpAll.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         public List<tkDKBHYTLT> LayTheoDotKeKhai(string dotId, string idDonVi)

@@ -25,7 +25,7 @@ namespace JALRERO.Services.Implements
                 && (x.to_khai == null || x.to_khai == ""));
             total = q.Count();
             if (total == 0) return new List<tkDinhKem>();
-            return q.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return q.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         public List<tkDinhKem> LayTheoDotKeKhai(string dotId, string congTyID)

@@ -16,7 +16,7 @@ namespace JALRERO.Services.Implements
             total = q.Count();
             if(total == 0)
                 return new List<tkTK1TS>();
-            return q.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return q.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         
@@ -62,7 +62,7 @@ namespace JALRERO.Services.Implements
             total = q.Count();
             if (total == 0)
                 return new List<tkTK1TS>();
-            return q.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return q.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
     }
 }
