@@ -15,7 +15,7 @@ namespace JALRERO.Services.Implements
             total = query.Count();
             if (total == 0)
                 return new System.Collections.Generic.List<tk09AHSB>();
-            var data = query.Skip((pageIndex - 1) * pageSize).Take(pageSize);
+            var data = query.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize);
             return data.ToList();
         }
         public System.Collections.Generic.List<tk09AHSB> LayTheoDotKeKhai(string dotId, string idDonVi)
