@@ -82,7 +82,7 @@ namespace JALRERO.Services.Implements
         public override void Copy(string dotNguon, string dotDich, string toChucId, string taiKhoan, string importType)
         {
             var FX_tkTK1TS = FX.Core.IoC.Resolve<ItkTK1TSService>();
-            var q = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A");
+            var q = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A").OrderBy(x => x.ID);
             int total = q.Count();
             if (total == 0)
                 return;

@@ -41,7 +41,7 @@ namespace JALRERO.Services.Implements
         {
             var tkTK1TSService = IoC.Resolve<ItkTK1TSService>();
 
-            var items = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A");
+            var items = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A").OrderBy(x => x.ID);
             var total = items.Count();
             if (total <= 0)
                 return;
