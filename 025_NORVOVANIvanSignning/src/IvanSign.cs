@@ -341,6 +341,7 @@ namespace NORVOVAN.Ivan.Signning
                 var xstoreMy = new X509Store(StoreName.My, StoreLocation.LocalMachine);
                 xstoreMy.Open(OpenFlags.ReadOnly);
                 var certum = xstoreMy.Certificates.GetEnumerator();
+                xstoreMy.Close();
                 while (certum.MoveNext())
                 {
                     var xcert = certum.Current;
@@ -475,9 +476,6 @@ namespace NORVOVAN.Ivan.Signning
                 dataObject.Data = xmlSigningTimeProperty.SelectNodes(".");
                 signature.AddObject(dataObject);
 
-                signedXml.ComputeSignature();
-
-                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 XmlNode xmlCreatedTmin = GetXmlNode(xmlDoc, "", rootNode + "/" + signedNode);
                 if (xmlCreatedTmin == null)
                 {
@@ -488,6 +486,10 @@ namespace NORVOVAN.Ivan.Signning
                         pNodeTmp.AppendChild(xmlCreatedTmin);
                     }
                 }
+
+                signedXml.ComputeSignature();
+
+                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 xmlCreatedTmin.AppendChild(xmlDigitalSignature);
 
                 xmlSigned = xmlDoc.OuterXml;
@@ -616,15 +618,16 @@ namespace NORVOVAN.Ivan.Signning
                 signedXml.KeyInfo = keyInfo;
                 signedXml.SignedInfo.CanonicalizationMethod = "http://www.w3.org/TR/2001/REC-xml-c14n-20010315";
 
+                if (xmldoc.DocumentElement != null)
+                {
+                    xmldoc.DocumentElement.AppendChild(ckyDvi);
+                }
+
                 // Tính toán chữ ký
                 signedXml.ComputeSignature();
 
                 var xmlDigitalSignature = signedXml.GetXml();
                 ckyDvi.AppendChild(xmlDigitalSignature);
-                if (xmldoc.DocumentElement != null)
-                {
-                    xmldoc.DocumentElement.AppendChild(ckyDvi);
-                }
 
                 k5Ws = xmldoc.OuterXml;
             }
@@ -663,9 +666,6 @@ namespace NORVOVAN.Ivan.Signning
                 signedXml.KeyInfo = keyInfo;
 
                 //ky vao
-                signedXml.ComputeSignature();
-
-                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 XmlNode xmlCreatedTmin = GetXmlNode(doc, "", nodeStart + "/" + nodeKy);
                 if (xmlCreatedTmin == null)
                 {
@@ -676,6 +676,10 @@ namespace NORVOVAN.Ivan.Signning
                         pNodeTmp.AppendChild(xmlCreatedTmin);
                     }
                 }
+
+                signedXml.ComputeSignature();
+
+                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 xmlCreatedTmin.AppendChild(xmlDigitalSignature);
 
                 return doc;
@@ -737,12 +741,16 @@ namespace NORVOVAN.Ivan.Signning
                             signedXml.KeyInfo = keyInfo;
                             signedXml.SignedInfo.CanonicalizationMethod = "http://www.w3.org/TR/2001/REC-xml-c14n-20010315";
 
+                            if (node1 != doc.DocumentElement)
+                            {
+                                doc.DocumentElement.AppendChild(node1);
+                            }
+
                             // Tính toán chữ ký
                             signedXml.ComputeSignature();
 
                             XmlElement xmlDigitalSignature = signedXml.GetXml();
                             node1.AppendChild(xmlDigitalSignature);
-                            doc.DocumentElement.AppendChild(node1);
 
                             File.WriteAllBytes(linkXml, Encoding.UTF8.GetBytes(doc.OuterXml));
                             listTransOk.Add(linkXml);
@@ -797,9 +805,12 @@ namespace NORVOVAN.Ivan.Signning
                             string xmlSign = null;
 
                             Sign_Enveloped_BH(doc, ref xmlSign, cert, nodeKy, "sigid", "proid", nodeStart);
-                            File.WriteAllBytes(linkXml, Encoding.UTF8.GetBytes(xmlSign));
+                            if (GetXmlNode(doc, "", nodeStart + "/" + nodeKy) != null)
+                            {
+                                File.WriteAllBytes(linkXml, Encoding.UTF8.GetBytes(xmlSign));
 
-                            listTransOk.Add(linkXml);
+                                listTransOk.Add(linkXml);
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -851,8 +862,11 @@ namespace NORVOVAN.Ivan.Signning
                             XmlDocument xmlSign = new XmlDocument();
                             Sign_Enveloped_BH(doc, ref xmlSign, cert, rootNode, "sigid", "proid", startNode);
 
-                            File.WriteAllBytes(linkXml, Encoding.UTF8.GetBytes(xmlSign.OuterXml));
-                            listTransOk.Add(linkXml);
+                            if (GetXmlNode(doc, "", startNode + "/" + rootNode) != null)
+                            {
+                                File.WriteAllBytes(linkXml, Encoding.UTF8.GetBytes(xmlSign.OuterXml));
+                                listTransOk.Add(linkXml);
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -934,9 +948,6 @@ namespace NORVOVAN.Ivan.Signning
                 dataObject.Data = xmlSigningProps.SelectNodes(".");
                 signature.AddObject(dataObject);
 
-                signedXml.ComputeSignature();
-
-                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 XmlNode xmlCreatedTmin = GetXmlNode(document, "", nodeStart + "/" + nodeKy);
                 if (xmlCreatedTmin == null)
                 {
@@ -947,6 +958,10 @@ namespace NORVOVAN.Ivan.Signning
                         pNodeTmp.AppendChild(xmlCreatedTmin);
                     }
                 }
+
+                signedXml.ComputeSignature();
+
+                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 xmlCreatedTmin.AppendChild(xmlDigitalSignature);
 
 

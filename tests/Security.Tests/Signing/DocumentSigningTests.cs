@@ -96,6 +96,18 @@ namespace Security.Tests.Signing
         }
 
         [Fact]
+        public void IvanSignXmlNew_AddsMissingSignNode_AndVerifies()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(Declaration);
+
+            NORVOVAN.Ivan.Signning.IvanSign.SignXMLNew(doc, fixture.Certificate, "/TKhai", "CKy_Dvi");
+
+            Assert.Equal("CKy_Dvi", doc.GetElementsByTagName("Signature")[0].ParentNode.Name);
+            Assert.True(Xml.Verify(Encoding.UTF8.GetBytes(doc.OuterXml)));
+        }
+
+        [Fact]
         public void PdfSign_SignsAndVerifies_ChangedPdfFails()
         {
             Pdf pdf = new Pdf(MakePdf("Original title"));
