@@ -177,6 +177,7 @@ namespace JALRERO.Core.Domain
                 culInfo.NumberFormat.NumberGroupSeparator = ",";
                 culInfo.NumberFormat.NumberDecimalDigits = 0;
                 culInfo.NumberFormat.NumberDecimalSeparator = ".";
+                if (tong_tien_dong_String == string.Empty) return null;
                 return Convert.ToDouble(tong_tien_dong_String, culInfo);
             }
             set
