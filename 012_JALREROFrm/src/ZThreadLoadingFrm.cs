@@ -132,7 +132,10 @@ namespace JALRERO.Frm
                             // disposed inside its own loop leaves that loop running)
                             if (!frm.Modal)
                                 frm.Dispose();
-                            th_ShowForm.IsBackground = false;
+                            if (th_ShowForm != null)
+                            {
+                                th_ShowForm.IsBackground = false;
+                            }
                         }
                         frm = null;
                     }

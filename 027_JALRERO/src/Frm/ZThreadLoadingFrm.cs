@@ -74,10 +74,18 @@ namespace JALRERO.Frm
         
         private static void ProcessThread(object c)
         {
-            if (frmLoading != null)
+            FLoading f = frmLoading;
+            if (f != null)
             {
-                UpdateLoading((string)c);
-                frmLoading.ShowDialog();
+                try
+                {
+                    UpdateLoading((string)c);
+                    f.ShowDialog();
+                }
+                catch (Exception e)
+                {
+                    LogFile.LogExceptionToFile(e, LogFileType.Error, "");
+                }
             }
         }
 
@@ -113,7 +121,8 @@ namespace JALRERO.Frm
                     {
                         frmLoading.Close();
                         frmLoading.Dispose();
-                        th.IsBackground = false;
+                        if (th != null)
+                            th.IsBackground = false;
                         Application.DoEvents();
                     }
 
