@@ -132,6 +132,33 @@ namespace Security.Tests.SignOffline
             Assert.Equal(0, new Pdf(File.ReadAllBytes(toKhai[3].fileExportSigned)).Verify());
             Assert.Equal(System.Security.EKy.ky_loi, list.Single().loi_da_ky_all_tokhai);
         }
+
+        [Fact]
+        public void Ky_APdfFormMissingFromTheZip_TellsTheSigningFailed()
+        {
+            var hoSo = new HoSoModel { chon = true, FilePath = fixture.Directory, FilePath_BanSao = Path.Combine(fixture.Directory, "bs.xml") };
+            FileToKhaiModel pdf = ToKhai("c12.pdf", "");
+            pdf.LoaiKetXuat = "PDF";
+            hoSo.ListToKhaiModels.Add(pdf);
+            string export = Path.Combine(fixture.Directory, "export2");
+            Directory.CreateDirectory(Path.Combine(export, "hoso"));
+            var table = System.DataTableProcess.ToDataTable(new List<JALRERO.Frm.ThongTin> { new JALRERO.Frm.ThongTin { TaiKhoan = "TA0001", MaDonVi = "TA0001" } });
+            table.TableName = "ThongTinDangNhap";
+            table.WriteXml(Path.Combine(export, "ThongTinDangNhap-TA0001.xml"), System.Data.XmlWriteMode.WriteSchema);
+            System.Xml.GenerateXML.CreateObject(hoSo, Path.Combine(export, "hoso", "TA0001--2026--12--600--x.xml"));
+            string zip = fixture.NewFile("hoso2.zip");
+            using (var z = new ZipFile())
+            {
+                z.AddDirectory(export); // the dossier's form file is not in the zip
+                z.Save(zip);
+            }
+
+            var messages = new List<string>();
+            ReadAndKy(zip, messages, screen =>
+                ((KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = fixture.Serial, TenToChucCKS = "Local Test CA" });
+
+            Assert.Contains(messages, m => m.StartsWith("Ký số hồ sơ không thành công"));
+        }
     }
     /// <summary>
     /// The zip the main program writes for the offline signer (012 KetXuatBaoCao_Model.ExportToKhaiSignOffline, on the dossier

@@ -24,6 +24,7 @@ namespace JALRERO.SignOffline.Frm
         #endregion
         private void KetchuyenBangke(FLoading waitingForm, List<HoSoModel> lstHoSoModels, CertUtil certUtil)
         {
+            _loiKySo = null;
             try
             {
                 LogFile.LogToFile(LogFileType.WARN, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + " - Bắt đầu ký số kết xuất báo cáo", string.Empty);
@@ -36,6 +37,7 @@ namespace JALRERO.SignOffline.Frm
             catch (System.Exception ex)
             {
                 LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
+                _loiKySo = ex.Message;
             }
             finally
             {

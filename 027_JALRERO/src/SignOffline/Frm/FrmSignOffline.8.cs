@@ -14,6 +14,7 @@ namespace JALRERO.SignOffline.Frm
   {
     private void XuatKyVaGuiHoSo(List<HoSoModel> lstHoSoModels, CertUtil certUtil, FLoading waitingForm)
     {
+      _loiKySo = null;
       try
       {
         LogFile.LogToFile(LogFileType.Info, StringUtil.ChuanHoaNgayThangNamGioPhutGiay(DateTime.Now) + "Kết xuất & ký HS ...", "");
@@ -26,6 +27,7 @@ namespace JALRERO.SignOffline.Frm
       catch (Exception ex)
       {
         LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+        _loiKySo = ex.Message;
       }
       finally
       {

@@ -37,6 +37,7 @@ namespace JALRERO.SignOffline.Frm
     private List<string> _danhSachCKS_Full;
     private Dictionary<Guid, FileSign> _dicDataSigned = new Dictionary<Guid, FileSign>();
     private List<string> lstCakCs_KeyChecked = new List<string>();
+    private string _loiKySo;
 
     private IContainer components;
     private UltraPanel pnlMain;
@@ -200,7 +201,11 @@ namespace JALRERO.SignOffline.Frm
       waitingForm.ShowDialog(this);
       td.Join();
 
-      if (lstHoSoModels.Any((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiDinhDangHoSo))
+      if (_loiKySo != null)
+      {
+        ZMessageNotify.OkError("Ký số hồ sơ không thành công: " + _loiKySo, "THÔNG BÁO");
+      }
+      else if (lstHoSoModels.Any((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiDinhDangHoSo))
       {
         ZMessageNotify.OkError("Hồ sơ không thể ký và gửi đi." + "\n" + "Vui lòng kiểm tra cấu trúc hồ sơ!", "THÔNG BÁO");
       }
