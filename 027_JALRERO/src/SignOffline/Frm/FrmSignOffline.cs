@@ -127,7 +127,7 @@ namespace JALRERO.SignOffline.Frm
         if (ieGrid == null) return;
         foreach (UltraGridRow row in ieGrid)
         {
-          if (row.Band.Key == "[object Object]")
+          if (row.Band.Key == typeof(HoSoModel).Name)
           {
             FormatRow(row);
             FormatChildRows(row);
@@ -209,7 +209,7 @@ namespace JALRERO.SignOffline.Frm
       {
         ZMessageNotify.OkError("Hồ sơ không thể ký và gửi đi." + "\n" + "Vui lòng kiểm tra cấu trúc hồ sơ!", "THÔNG BÁO");
       }
-      else if (lstHoSoModels.All((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiChungThuSo))
+      else if (lstHoSoModels.Count > 0 && lstHoSoModels.All((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiChungThuSo))
       {
         ZMessageNotify.OkError("Chữ ký số đã tồn tại trong hồ sơ." + "\n" + "Vui lòng kiểm tra lại loại chứng thư số đang sử dụng!", "THÔNG BÁO");
       }
