@@ -135,7 +135,7 @@ namespace JALRERO.Frm.ModuleHeThong
                         ZMessageNotify.OkError("", "");
                         return;
                     }
-                    if (txtPort.Value == null)
+                    if (txtPort.Value == null || int.Parse(txtPort.Value.ToString()) > 65535)
                     {
                         ZMessageNotify.OkError("", "");
                         return;

@@ -103,5 +103,19 @@ namespace Security.Tests.SystemScreens
             }
             Assert.Null(System.ProxyConfig.GetConfig());
         }
+
+        [Fact]
+        public void CustomProxyWithAPortAbove65535IsRefused()
+        {
+            using (var form = new FProxyConfig())
+            {
+                form.Show();
+                Find<UltraOptionSet>(form, "uOpChiDinhProxy").Value = "UseCustomProxy";
+                Find<UltraTextEditor>(form, "txtTenMayChu").Text = "127.0.0.1";
+                Find<UltraTextEditor>(form, "txtPort").Text = "70000";
+                Assert.NotNull(Save(form));
+            }
+            Assert.Null(System.ProxyConfig.GetConfig());
+        }
     }
 }

@@ -211,7 +211,7 @@ namespace JALRERO.SignOffline.FrmHeThong
             // nupProxyPort
             // 
             this.nupProxyPort.Location = new System.Drawing.Point(405, 28);
-            this.nupProxyPort.MaxValue = 99999;
+            this.nupProxyPort.MaxValue = 65535;
             this.nupProxyPort.Name = "nupProxyPort";
             this.nupProxyPort.Size = new System.Drawing.Size(65, 31);
             this.nupProxyPort.TabIndex = 1;
