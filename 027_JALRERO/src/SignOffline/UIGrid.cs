@@ -152,7 +152,7 @@ namespace JALRERO.SignOffline
                     }
                     else
                     {
-                        if (column.Hidden) continue;
+                        if (column.Hidden && cauhinh.AnCot) continue;
 
                         #region  SetColumnByThanhToan
                         column.Header.Caption = cauhinh.TenCot;
@@ -347,7 +347,7 @@ namespace JALRERO.SignOffline
 
             ScrollRowToCenter(ultraGrid.Rows[dongthu]);
 
-            ultraGrid.PerformAction(UltraGridAction.BelowCell);
+            ultraGrid.Focus();
         }
 
         /// <summary>
