@@ -55,8 +55,10 @@ namespace JALRERO.SignOffline.Utils
                 frm.Dock = DockStyle.Fill;
                 if (ultraPanel != null)
                     ultraPanel.ClientArea.Controls.Add(controlAdd);
-                else if (panelControl is Panel)
+                else if (panelControl is Panel || tabPage != null)
                     panelControl.Controls.Add(controlAdd);
+                else if (groupBox != null)
+                    groupBox.Controls.Add(controlAdd);
                 frm.StyleForm(name, text);
                 frm.Show();
                 return;
@@ -65,19 +67,19 @@ namespace JALRERO.SignOffline.Utils
             {
                 ultraPanel.ClientArea.Controls.Add(controlAdd);
                 controlAdd.Dock = DockStyle.Fill;
-                ultraPanel.ClientArea.Controls[controlAdd.Name].Focus();
+                controlAdd.Focus();
             }
             else if (panelControl is Panel || tabPage != null)
             {
                 panelControl.Controls.Add(controlAdd);
                 controlAdd.Dock = DockStyle.Fill;
-                panelControl.Controls[controlAdd.Name].Focus();
+                controlAdd.Focus();
             }
             else if (groupBox != null)
             {
                 groupBox.Controls.Add(controlAdd);
                 controlAdd.Dock = DockStyle.Fill;
-                groupBox.Controls[controlAdd.Name].Focus();
+                controlAdd.Focus();
             }
         }
     }
