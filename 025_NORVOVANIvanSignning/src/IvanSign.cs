@@ -432,7 +432,7 @@ namespace NORVOVAN.Ivan.Signning
             try
             {
                 XmlElement xmlSigningTimeProperty = null;
-                RSA key = (RSACryptoServiceProvider)cert.PrivateKey;
+                RSA key = cert.GetRSAPrivateKey();
 
                 xmlDoc.PreserveWhitespace = false;
                 SignedXml signedXml = new SignedXml(xmlDoc) { SigningKey = key };
@@ -651,7 +651,7 @@ namespace NORVOVAN.Ivan.Signning
             try
             {
                 SignedXml signedXml = new SignedXml(doc);
-                RSACryptoServiceProvider key = (RSACryptoServiceProvider)cert.PrivateKey;
+                RSA key = cert.GetRSAPrivateKey();
 
                 signedXml.SigningKey = key;
                 Reference reference = new Reference("");
@@ -902,7 +902,7 @@ namespace NORVOVAN.Ivan.Signning
             try
             {
                 XmlElement xmlSigningProps = null;
-                RSA key = (RSACryptoServiceProvider)cert.PrivateKey;
+                RSA key = cert.GetRSAPrivateKey();
 
                 document.PreserveWhitespace = true;
                 SignedXml signedXml = new SignedXml(document);

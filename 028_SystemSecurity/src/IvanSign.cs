@@ -21,7 +21,7 @@ namespace System.Security
 
 
                 // Config nâng cao của Xml Văn bản điện tử
-                var privateKey = (RSACryptoServiceProvider)cert.PrivateKey;
+                var privateKey = cert.GetRSAPrivateKey();
                 signedXml.SigningKey = privateKey;
                 Reference Ref = new Reference("");
                 var tran = new XmlDsigEnvelopedSignatureTransform();// quy định chứ ký xml
@@ -31,9 +31,6 @@ namespace System.Security
                 Keyinfo.AddClause(new RSAKeyValue(privateKey));
                 Keyinfo.AddClause(new KeyInfoX509Data(cert));
                 signedXml.KeyInfo = Keyinfo;
-                signedXml.ComputeSignature();
-                XmlElement xmlDigitalSignature = signedXml.GetXml();
-
                 // TÌM NODE XML KÝ VÀ THÔNG TIN VĂN BẢN
                 nodeMaVbhSend = SelectNode(doc, "", nodeStart + ResolveString(478) + nodeKy);
                 if (nodeMaVbhSend == null)
@@ -44,7 +41,13 @@ namespace System.Security
                     {
                         nodeGoc.AppendChild(nodeMaVbhSend);
                     }
+                    else
+                    {
+                        throw new Exception("Không tìm thấy node: " + nodeStart);
+                    }
                 }
+                signedXml.ComputeSignature();
+                XmlElement xmlDigitalSignature = signedXml.GetXml();
                 nodeMaVbhSend.AppendChild(xmlDigitalSignature);
                 return doc;
             }
@@ -64,7 +67,7 @@ namespace System.Security
             try
             {
                 XmlElement xmlObject = null;
-                RSA key = (RSACryptoServiceProvider)cert.PrivateKey;
+                RSA key = cert.GetRSAPrivateKey();
                 xmlDoc.PreserveWhitespace = false;
 
                 SignedXml signedXml4 = new SignedXml(xmlDoc);
@@ -97,9 +100,6 @@ namespace System.Security
                 xmlObject.AppendChild(xmlSignedProperty2);
                 newDataObject2.Data = xmlObject.SelectNodes(ResolveString(448));
                 currentSignature4new.AddObject(newDataObject2);
-                signedXml4.ComputeSignature();
-                xmlDigitalSignature = signedXml4.GetXml();
-
                 nodeVbhSend = SelectNode(xmlDoc, "", rootNode + ResolveString(478) + signedNode);
                 if (nodeVbhSend == null)
                 {
@@ -109,7 +109,13 @@ namespace System.Security
                     {
                         nodeGoc.AppendChild(nodeVbhSend);
                     }
+                    else
+                    {
+                        throw new Exception("Không tìm thấy node: " + rootNode);
+                    }
                 }
+                signedXml4.ComputeSignature();
+                xmlDigitalSignature = signedXml4.GetXml();
                 nodeVbhSend.AppendChild(xmlDigitalSignature);
                 xmlSigned = xmlDoc.OuterXml;
                 return xmlSigned;

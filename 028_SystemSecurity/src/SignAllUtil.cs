@@ -47,7 +47,7 @@ namespace System.Security
                 keyValue = GetLocalizedText(54);
                 rootId = GetLocalizedText(68);
 
-                Key = (RSACryptoServiceProvider)cert.PrivateKey;
+                Key = cert.GetRSAPrivateKey();
 
                 if (disablePreserveWhitespace)
                 {
@@ -192,7 +192,7 @@ namespace System.Security
             parentPath = GetLocalizedText(558);
 
             //verify certificate has private key
-            key = (RSACryptoServiceProvider)cert.PrivateKey;
+            key = cert.GetRSAPrivateKey();
 
             xmlDoc.PreserveWhitespace = false;
 

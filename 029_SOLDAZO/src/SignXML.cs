@@ -67,7 +67,7 @@ namespace SOLDAZO
                 // create sign object
                 SignedXml signed = new SignedXml(doc);
 
-                RSACryptoServiceProvider rsaKey = (RSACryptoServiceProvider)cert.PrivateKey;
+                RSA rsaKey = cert.GetRSAPrivateKey();
                 signed.SigningKey = rsaKey;
 
                 Reference signReference = new Reference("");
