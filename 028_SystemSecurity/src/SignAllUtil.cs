@@ -203,10 +203,11 @@ namespace System.Security
                 node = xmlDoc.CreateNode(XmlNodeType.Element, nodeName, null);
 
                 parentNode = xmlDoc.SelectSingleNode(parentPath);
-                if (parentNode != null)
+                if (parentNode == null)
                 {
-                    parentNode.AppendChild(node);
+                    return SigningStatus.Loi;
                 }
+                parentNode.AppendChild(node);
             }
 
             SignedXml signedXml = new SignedXml(xmlDoc);
