@@ -30,7 +30,7 @@ namespace SOLDAZO
             }
             else if (retObj101.ToList().Count > 0)
             {
-                messageLog = retObj101.Aggregate("", (o, u) => o + u.ToString());
+                messageLog = retObj101.Aggregate("", (o, u) => o + u?.ToString());
             }
             else
             {

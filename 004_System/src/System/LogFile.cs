@@ -180,7 +180,7 @@ namespace System
 
             if (retObj101 != null && retObj101.ToList().Count > 0)
             {
-                content = retObj101.Aggregate("", (current, t) => current + t.ToString());
+                content = retObj101.Aggregate("", (current, t) => current + t?.ToString());
                 LogToFile(logType, content);
             }
             else
