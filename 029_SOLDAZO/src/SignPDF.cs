@@ -94,6 +94,8 @@ namespace SOLDAZO
                 }
                 catch (Exception)
                 {
+                    os.Close();
+                    reader.Close();
                     return 500;
                 }
                 sgn.SetExternalDigest(encodedSig, hash, StringTable.Strings.PfwNBHN6M(2126));
@@ -169,6 +171,10 @@ namespace SOLDAZO
             try
             {
                 fileStream = fileInfo.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+            }
+            catch (FileNotFoundException)
+            {
+                return false;
             }
             catch (IOException)
             {
