@@ -13,7 +13,7 @@ namespace SOLDAZO
             UTF8Encoding encoding = new UTF8Encoding();
             byte[] data = encoding.GetBytes(text);
             byte[] hash = sha1.ComputeHash(data);
-            byte[] signature = privateKey.SignHash(hash, CryptoConfig.MapNameToOID("http://www.w3.org/2001/04/xmldsig-more#rsa-sha256"));
+            byte[] signature = privateKey.SignHash(hash, CryptoConfig.MapNameToOID("SHA1"));
             string signatureBase64 = Convert.ToBase64String(signature);
             string certificateBase64 = Convert.ToBase64String(certificate2.GetRawCertData());
             string[] result = new string[2];
