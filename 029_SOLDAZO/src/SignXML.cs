@@ -158,6 +158,8 @@ namespace SOLDAZO
             SignedXml signedXml = new SignedXml(Doc);
 
             X509Certificate2 cert = LetUserChooseCertificate();
+            if (cert == null)
+                throw new CryptographicException("No certificate was selected.");
 
             DateTime dateTSA;
 
@@ -191,10 +193,10 @@ namespace SOLDAZO
 
             // check time
             if (compareResult <= 0)
-                return;
+                throw new CryptographicException("The certificate is not valid for the given time.");
 
             if (certificateVerificationResult != "")
-                return;
+                throw new CryptographicException("Certificate verification failed: " + certificateVerificationResult);
 
             // Add the key to the SignedXml document.
             signedXml.SigningKey = cert.PrivateKey;
@@ -227,12 +229,18 @@ namespace SOLDAZO
         {
             X509Store store = new X509Store(StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
+            try
+            {
+                X509Certificate2Collection collection = X509Certificate2UI.SelectFromCollection((X509Certificate2Collection)store.Certificates, StringTable.Strings.PfwNBHN6M(2694), StringTable.Strings.PfwNBHN6M(2730), X509SelectionFlag.SingleSelection);
 
-            X509Certificate2Collection collection = X509Certificate2UI.SelectFromCollection((X509Certificate2Collection)store.Certificates, StringTable.Strings.PfwNBHN6M(2694), StringTable.Strings.PfwNBHN6M(2730), X509SelectionFlag.SingleSelection);
-
-            if (collection.Count <= 0)
-                return null;
-            return collection[0];
+                if (collection.Count <= 0)
+                    return null;
+                return collection[0];
+            }
+            finally
+            {
+                store.Close();
+            }
         }
         #endregion
     }
