@@ -204,9 +204,8 @@ namespace SOLDAZO
                 {
                     ((IDisposable)ms).Dispose();
                 }
+                webResponse.Close();
             }
-
-            webResponse.Close();
 
             return result;
         }

@@ -161,10 +161,10 @@ namespace SOLDAZO
                 stream.Write(requestBytes, 0, requestBytes.Length);
                 stream.Close();
             }
-            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            Stream stream2 = httpWebResponse.GetResponseStream();
             byte[] buffer = new byte[4096];
             byte[] result;
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (Stream stream2 = httpWebResponse.GetResponseStream())
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 int num;
@@ -173,8 +173,8 @@ namespace SOLDAZO
                     memoryStream.Write(buffer, 0, num);
                 }
                 result = memoryStream.ToArray();
+                httpWebResponse.Close();
             }
-            httpWebResponse.Close();
             return result;
         }//GetTSAResponse
 
