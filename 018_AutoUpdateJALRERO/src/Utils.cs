@@ -97,7 +97,7 @@ namespace AutoUpdateJALRERO
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void CopyFile(FileInfo file, string destinationFile)
         {
-            if ((file.Extension.ToLower() != ".xml") && (file.Name.ToLower() != ".txt"))
+            if ((file.Extension.ToLower() != ".xml") && (file.Extension.ToLower() != ".txt"))
             {
                 try
                 {
@@ -388,7 +388,7 @@ namespace AutoUpdateJALRERO
             //Trailing zeroes - Gắn số 0 còn dư vào chuỗi
             if (decimalPlaces > 0)
             {
-                formatBytes = formatBytes + ".";
+                formatBytes = "{0:#,0.";
             }
             int i;
             for (i = 0; i < decimalPlaces; i++)
