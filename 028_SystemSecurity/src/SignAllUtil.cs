@@ -47,7 +47,7 @@ namespace System.Security
                 keyValue = GetLocalizedText(54);
                 rootId = GetLocalizedText(68);
 
-                Key = (RSACryptoServiceProvider)cert.PrivateKey;
+                Key = cert.GetRSAPrivateKey();
 
                 if (disablePreserveWhitespace)
                 {
@@ -192,7 +192,7 @@ namespace System.Security
             parentPath = GetLocalizedText(558);
 
             //verify certificate has private key
-            key = (RSACryptoServiceProvider)cert.PrivateKey;
+            key = cert.GetRSAPrivateKey();
 
             xmlDoc.PreserveWhitespace = false;
 
@@ -203,10 +203,11 @@ namespace System.Security
                 node = xmlDoc.CreateNode(XmlNodeType.Element, nodeName, null);
 
                 parentNode = xmlDoc.SelectSingleNode(parentPath);
-                if (parentNode != null)
+                if (parentNode == null)
                 {
-                    parentNode.AppendChild(node);
+                    return SigningStatus.Loi;
                 }
+                parentNode.AppendChild(node);
             }
 
             SignedXml signedXml = new SignedXml(xmlDoc);

@@ -71,9 +71,10 @@ namespace JALRERO.Services.Implements
         }
 
         /// <summary>
-        /// This field is static, so all instances share it. Each method below points it at a fresh
+        /// This field is static and per thread, so all instances on one thread share it. Each method below points it at a fresh
         /// session, and the using block disposes that session when the method ends.
         /// </summary>
+        [System.ThreadStatic]
         private static ISession mySession;
         /// <summary>
         /// Hàm thêm danh sách nguồn dữ liệu
@@ -167,7 +168,7 @@ namespace JALRERO.Services.Implements
                 //xoa
                 var q = mySession.CreateQuery(@"delete hs_D03TS_dt as hs where hs.IdRef = :idref and hs.DT = :dt");
                 q.SetString("idref", idRef);
-                q.SetInt32("dt", doituong);
+                q.SetString("dt", doituong.ToString("D3"));
                 q.ExecuteUpdate();
                 CommitChanges();
                 mySession.Flush();

@@ -21,9 +21,10 @@ namespace JALRERO.Services.Implements
         #region
 
         /// <summary>
-        /// This field is static and shared by all instances. Each method reassigns it, and the
+        /// This field is static and per thread, so all instances on one thread share it. Each method reassigns it, and the
         /// using block disposes the session at the end.
         /// </summary>
+        [System.ThreadStatic]
         private static ISession _mySession;
         public hs_D03TS_ms Load_hs_d03ts_ms(string dot_ke_khai_id, string loai_ho_so, string id_don_vi)
         {
@@ -86,7 +87,7 @@ namespace JALRERO.Services.Implements
                 //xoa
                 var q = _mySession.CreateQuery(@"delete hs_D03TS_ms as hs where hs.IdRef = :idref and hs.LoaiHoSo = :doituong");
                 q.SetInt32("idref", idRef);
-                q.SetInt32("doituong", doiTuong);
+                q.SetString("doituong", doiTuong.ToString("D3"));
                 q.ExecuteUpdate();
                 CommitChanges();
                 _mySession.Flush();

@@ -30,7 +30,7 @@ namespace JALRERO.Services.Implements
             total = items.Count();
             if (total == 0)
                 return new List<tkD05TS>();
-            return items.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
+            return items.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID).Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList();
         }
 
         public bool HasData(string dotId, string maQuyTrinh, string toChucId)
@@ -41,7 +41,7 @@ namespace JALRERO.Services.Implements
         {
             var tkTK1TSService = IoC.Resolve<ItkTK1TSService>();
 
-            var items = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A");
+            var items = Query.Where(x => x.dot_ke_khai_id == dotNguon && x.to_chuc_id == toChucId && x.amnd_state == "A").OrderBy(x => x.ID);
             var total = items.Count();
             if (total <= 0)
                 return;

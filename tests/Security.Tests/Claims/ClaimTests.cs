@@ -81,6 +81,18 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void C70a_AHundredEmployees_AreSavedAndTheSaveSucceeds()
+        {
+            var model = new C70aHD_Model_595_Service(_batch);
+            var rows = Enumerable.Range(1, 100).Select(i => C70aRow("Nguoi " + i, "0101" + i.ToString("000000"), "1", "1")).ToList();
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+
+            NewSession();
+            Assert.Equal(100, ((List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("")).Count);
+        }
+
+        [Fact]
         public void C70a_ExcelExport_WritesTheUnitAndTheEmployeesIntoItsTemplate()
         {
             // the export reads the benefit look-up lists from the reference-list database the program's start makes
@@ -102,6 +114,18 @@ namespace Security.Tests.Claims
                 Assert.Equal("HS-01", sheet.Cells["B7"].Text);
                 Assert.Contains("Nguyen Van Om", Enumerable.Range(13, sheet.Dimension.End.Row).Select(r => sheet.Cells[r, 2].Text));
             }
+        }
+
+        [Fact]
+        public void M01B_HundredRows_SavedInOneGo()
+        {
+            // the save commits every 100 rows; a list of exactly 100 rows is then saved and reported saved
+            var rows = Enumerable.Range(1, 100).Select(i => new M01BHSB_595_Model { HoTen = "Nguyen Van " + i, SoSoJALREROHienCo = (101000000 + i).ToString("0000000000"), LoaiCheDo = "1", TongSoNgay = 1 }).ToList();
+            string message;
+            Assert.True(new M01BHSB_Model_595_Service(_batch).Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+
+            NewSession();
+            Assert.Equal(100, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
         }
 
         [Fact]

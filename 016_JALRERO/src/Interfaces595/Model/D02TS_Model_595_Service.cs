@@ -87,7 +87,8 @@ namespace JALRERO.Interfaces595.Model
                      oTran = _iService.BeginTran();
                }
             }
-            _iService.CommitTran(oTran);
+            if (index == 0 || index % 100 != 0)
+               _iService.CommitTran(oTran);
             esave = ESave.Success;
          }
          catch (Exception e)
@@ -660,7 +661,7 @@ namespace JALRERO.Interfaces595.Model
                 property.Body.Type == typeof(Single?) ||
                 property.Body.Type == typeof(Single?)))
             {
-               if (float.Parse(val.ToString())%1 == 0) // Nếu là số nguyên
+               if (val is decimal dValue ? dValue % 1 == 0 : Convert.ToDouble(val) % 1 == 0) // Nếu là số nguyên
                {
                   styleDouble.Style = StyleExcel.Float_0;
                }

@@ -134,6 +134,7 @@ namespace JALRERO.Interfaces595.Model
                     {
 
                         ConvertProcess.ConvertOneParent(laoDongMod, oldD02, maPropertyDefault.NameProperty((NsLaoDongModel model) => model.ID));
+                        oldD02.ID_D02TS_STR = STT;
                         TK1TS_LaoDong_595 tk1 = tk1LaoDongService.Getbykey(laoDongMod.IDTk1);
                         if (tk1 != null)
                         {
@@ -172,7 +173,10 @@ namespace JALRERO.Interfaces595.Model
                     }
                 }
 
-                d02LaoDongService.CommitTran(TRAN);
+                if (dem == 0 || dem % 100 != 0)
+                {
+                    d02LaoDongService.CommitTran(TRAN);
+                }
 
                 eSave = ESave.eUpdate;
             }

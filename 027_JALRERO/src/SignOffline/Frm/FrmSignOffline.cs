@@ -37,6 +37,7 @@ namespace JALRERO.SignOffline.Frm
     private List<string> _danhSachCKS_Full;
     private Dictionary<Guid, FileSign> _dicDataSigned = new Dictionary<Guid, FileSign>();
     private List<string> lstCakCs_KeyChecked = new List<string>();
+    private string _loiKySo;
 
     private IContainer components;
     private UltraPanel pnlMain;
@@ -126,7 +127,7 @@ namespace JALRERO.SignOffline.Frm
         if (ieGrid == null) return;
         foreach (UltraGridRow row in ieGrid)
         {
-          if (row.Band.Key == "[object Object]")
+          if (row.Band.Key == typeof(HoSoModel).Name)
           {
             FormatRow(row);
             FormatChildRows(row);
@@ -200,11 +201,15 @@ namespace JALRERO.SignOffline.Frm
       waitingForm.ShowDialog(this);
       td.Join();
 
-      if (lstHoSoModels.Any((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiDinhDangHoSo))
+      if (_loiKySo != null)
+      {
+        ZMessageNotify.OkError("Ký số hồ sơ không thành công: " + _loiKySo, "THÔNG BÁO");
+      }
+      else if (lstHoSoModels.Any((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiDinhDangHoSo))
       {
         ZMessageNotify.OkError("Hồ sơ không thể ký và gửi đi." + "\n" + "Vui lòng kiểm tra cấu trúc hồ sơ!", "THÔNG BÁO");
       }
-      else if (lstHoSoModels.All((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiChungThuSo))
+      else if (lstHoSoModels.Count > 0 && lstHoSoModels.All((item) => item.TinhTrangKx == TinhTrangKetXuat.KySaiChungThuSo))
       {
         ZMessageNotify.OkError("Chữ ký số đã tồn tại trong hồ sơ." + "\n" + "Vui lòng kiểm tra lại loại chứng thư số đang sử dụng!", "THÔNG BÁO");
       }
