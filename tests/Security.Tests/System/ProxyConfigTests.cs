@@ -93,26 +93,23 @@ namespace Security.Tests.SystemScreens
         [Fact]
         public void CustomProxyWithoutServerIsRefused()
         {
-            using (var form = new FProxyConfig())
-            {
-                form.Show();
-                Find<UltraOptionSet>(form, "uOpChiDinhProxy").Value = "UseCustomProxy";
-                Find<UltraTextEditor>(form, "txtTenMayChu").Text = "";
-                Find<UltraTextEditor>(form, "txtPort").Text = "3128";
-                Assert.NotNull(Save(form));
-            }
-            Assert.Null(System.ProxyConfig.GetConfig());
+            AssertCustomProxyRefused("", "3128");
         }
 
         [Fact]
         public void CustomProxyWithAPortAbove65535IsRefused()
         {
+            AssertCustomProxyRefused("127.0.0.1", "70000");
+        }
+
+        private static void AssertCustomProxyRefused(string server, string port)
+        {
             using (var form = new FProxyConfig())
             {
                 form.Show();
                 Find<UltraOptionSet>(form, "uOpChiDinhProxy").Value = "UseCustomProxy";
-                Find<UltraTextEditor>(form, "txtTenMayChu").Text = "127.0.0.1";
-                Find<UltraTextEditor>(form, "txtPort").Text = "70000";
+                Find<UltraTextEditor>(form, "txtTenMayChu").Text = server;
+                Find<UltraTextEditor>(form, "txtPort").Text = port;
                 Assert.NotNull(Save(form));
             }
             Assert.Null(System.ProxyConfig.GetConfig());
