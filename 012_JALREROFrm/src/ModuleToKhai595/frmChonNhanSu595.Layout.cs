@@ -9,7 +9,7 @@ using JALRERO.Core595.Model;
 namespace JALRERO.Frm.ModuleToKhai595
 {
     /// <summary>
-    /// Bố cục và nối sự kiện cho các trường của frmChonNhanSu595.cs (frmChonNhanSu595.3.cs là bố cục của một thiết kế
+    /// Bố cục và nối sự kiện cho các trường của frmChonNhanSu595.cs (frmChonNhanSu595.OtherLayout.cs là bố cục của một thiết kế
     /// khác với tên trường khác): tìm kiếm bên trái, danh sách đã chọn bên phải, nhấp đúp để chọn / bỏ chọn.
     /// </summary>
     public partial class frmChonNhanSu595

@@ -17,7 +17,7 @@ namespace Security.Tests.Claims
 {
     /// <summary>
     /// The C70a-HD screen as the batch host creates it (with the batch and its form), on the program's database: its rows,
-    /// its save, and the leave-day count of a row (tkC70aHD.7.cs). Runs under Xvfb.
+    /// its save, and the leave-day count of a row (tkC70aHD.RowEvents.cs). Runs under Xvfb.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class ClaimScreenTests : IDisposable

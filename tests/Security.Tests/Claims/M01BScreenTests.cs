@@ -16,7 +16,7 @@ namespace Security.Tests.Claims
 {
     /// <summary>
     /// The M01B-HSB screen as the batch host creates it (with the batch and its form), on the program's database:
-    /// its save with the batch and its row checks (tkM01BHSB.2.cs). Runs under Xvfb.
+    /// its save with the batch and its row checks (tkM01BHSB.Validation.cs). Runs under Xvfb.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class M01BScreenTests : IDisposable
