@@ -1,8 +1,0 @@
-namespace JALRERO.Frm.ModuleToKhai595
-{
-    using System.Windows.Forms;
-
-    public partial class FTk1_TS : Form
-    {
-    }
-}
