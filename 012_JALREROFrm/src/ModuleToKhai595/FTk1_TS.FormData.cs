@@ -57,16 +57,16 @@ namespace JALRERO.Frm.ModuleToKhai595
             try
             {
                 var listTinh = ((IdmTinhService)IoC.Resolve<IdmTinhService>()).GetAll();
-                LkY9BoTSxM.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.GioiTinh>(0);
-                rv4lwfsti4.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.CachTinhLuong>(0);
-                UICombo.SetDataSource(cML9petyfL, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "ma", "ten");
+                cboGioiTinh.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.GioiTinh>(0);
+                cboCachTinhLuong.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.CachTinhLuong>(0);
+                UICombo.SetDataSource(cboQuocTich, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "ma", "ten");
                 UICombo.SetDataSource(Rux9C1pr53, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "ma", "ten");
-                UICombo.SetDataSource(EdJl52f1Kd, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "ma", "ten");
-                UICombo.SetDataSource(l3I9gKTFq3, ((IdmLoaiGiayToService)IoC.Resolve<IdmLoaiGiayToService>()).GetAll(), "ma", "ten");
-                UICombo.SetDataSource(Ddc9Y3rEHF, listTinh, "ma", "ten");
-                UICombo.SetDataSource(p519UuQq5a, listTinh, "ma", "ten");
-                UICombo.SetDataSource(sNK9lOh1mH, listTinh, "ma", "ten");
-                UICombo.SetDataSource(vkyltadu7N, listTinh, "ma", "ten");
+                UICombo.SetDataSource(cboPhuongThuc, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboLoaiGiayTo, ((IdmLoaiGiayToService)IoC.Resolve<IdmLoaiGiayToService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboMaTinhKS, listTinh, "ma", "ten");
+                UICombo.SetDataSource(cboMaTinhNN, listTinh, "ma", "ten");
+                UICombo.SetDataSource(cboMaTinh, listTinh, "ma", "ten");
+                UICombo.SetDataSource(cboMaTinhBenhVien, listTinh, "ma", "ten");
             }
             catch (Exception ex)
             {
@@ -81,21 +81,21 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                var data = WGY9sLKklm();
-                ControlUtils.DayDuLieuLenControl(this, data, eWN9aN8jHa());
+                var data = DataSource;
+                ControlUtils.DayDuLieuLenControl(this, data, _dsControlChinh);
 
                 #region Gán combobox
 
                 try
                 {
-                    p519UuQq5a.Value = data.Matinh_NN;
-                    lOn9GeXB2O.Value = null;
-                    lOn9GeXB2O.Value = data.Mahuyen_NN;
-                    KZt9eiojET.Value = data.Maxa_NN;
-                    Ddc9Y3rEHF.Value = data.Matinh_KS;
-                    Q649j5ApiV.Value = null;
-                    Q649j5ApiV.Value = data.Mahuyen_KS;
-                    q749mMeaca.Value = data.Maxa_KS;
+                    cboMaTinhNN.Value = data.Matinh_NN;
+                    cboMaHuyenNN.Value = null;
+                    cboMaHuyenNN.Value = data.Mahuyen_NN;
+                    cboMaXaNN.Value = data.Maxa_NN;
+                    cboMaTinhKS.Value = data.Matinh_KS;
+                    cboMaHuyenKS.Value = null;
+                    cboMaHuyenKS.Value = data.Mahuyen_KS;
+                    cboMaXaKS.Value = data.Maxa_KS;
                     Rux9C1pr53.Value = data.DanToc;
                 }
                 catch (Exception ex)
@@ -115,26 +115,26 @@ namespace JALRERO.Frm.ModuleToKhai595
                 }
                 if (phuLuc != null)
                 {
-                    sNK9lOh1mH.Value = phuLuc.MaTinh;
-                    kWG9S89mmP.Value = phuLuc.MaHuyen;
-                    dVL9dugVZX.Value = phuLuc.MaXa;
-                    wra9ESQVjo.Value = phuLuc.MaThon;
-                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault(), FAh96AN6sW());
-                    gvE9AplktC.Value = phuLuc.ID;
+                    cboMaTinh.Value = phuLuc.MaTinh;
+                    cboMaHuyen.Value = phuLuc.MaHuyen;
+                    cboMaXa.Value = phuLuc.MaXa;
+                    cboMaThon.Value = phuLuc.MaThon;
+                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault(), _dsControlPhuLuc);
+                    txtIDPhuLuc.Value = phuLuc.ID;
 
                     if (phuLuc.ListThanhVien_595 == null)
                     {
                         phuLuc.ListThanhVien_595 = new List<TK1TS_ThanhVien_595_Model>();
                     }
-                    JC39y2MGuB.DataSource = phuLuc.ListThanhVien_595;
-                    Ytkl4VOydF.DataSource = JC39y2MGuB;
+                    bdsThanhVien.DataSource = phuLuc.ListThanhVien_595;
+                    Ytkl4VOydF.DataSource = bdsThanhVien;
                 }
                 else
                 {
                     //Nếu null thì sẽ hiển thị grid rỗng
-                    JC39y2MGuB.DataSource = new List<TK1TS_ThanhVien_595_Model>();
-                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, new TK1TS_PhuLuc_595_Model(), FAh96AN6sW());
-                    Ytkl4VOydF.DataSource = JC39y2MGuB;
+                    bdsThanhVien.DataSource = new List<TK1TS_ThanhVien_595_Model>();
+                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, new TK1TS_PhuLuc_595_Model(), _dsControlPhuLuc);
+                    Ytkl4VOydF.DataSource = bdsThanhVien;
                 }
 
                 #endregion
@@ -152,10 +152,10 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected bool ValidateData()
         {
             bool isValidated = true;
-            dAp98N3D7Y.ClearAllHighlight();
-            dAp98N3D7Y._lstErrorProvider = new List<ErrorProvider>();
-            isValidated = dAp98N3D7Y.ValidateToCauHinhCot(Name + "-" + Tag, eWN9aN8jHa(), false);
-            if (WGY9sLKklm() == null)
+            _validateHighlight.ClearAllHighlight();
+            _validateHighlight._lstErrorProvider = new List<ErrorProvider>();
+            isValidated = _validateHighlight.ValidateToCauHinhCot(Name + "-" + Tag, _dsControlChinh, false);
+            if (DataSource == null)
             {
                 return isValidated;
             }
@@ -165,22 +165,22 @@ namespace JALRERO.Frm.ModuleToKhai595
             if (Ytkl4VOydF.Rows.Count > 0)
             {
                 var rows = Ytkl4VOydF.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
-                var dicCauHinh = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>() { { 0, Em49NCZIgB } };
-                isValidated = dAp98N3D7Y.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", FAh96AN6sW(), false) && isValidated;
+                var dicCauHinh = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>() { { 0, listCauHinhCotGrid } };
+                isValidated = _validateHighlight.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", _dsControlPhuLuc, false) && isValidated;
                 bool isValid = true;
                 foreach (UltraGridRow row in rows)
                 {
                     if (row.Band.Key != typeof(TK1TS_ThanhVien_595_Model).Name) continue;
-                    if (WGY9sLKklm() == null) continue;
+                    if (DataSource == null) continue;
 
-                    if (dAp98N3D7Y.ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(Ytkl4VOydF, row, dicCauHinh))
+                    if (_validateHighlight.ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(Ytkl4VOydF, row, dicCauHinh))
                     {
                         isValid = false;
                     }
                 }
                 if (!isValid)
                 {
-                    dAp98N3D7Y.DisplayErrorOrder(Ytkl4VOydF, Name + "-" + Tag);
+                    _validateHighlight.DisplayErrorOrder(Ytkl4VOydF, Name + "-" + Tag);
                 }
                 isValidated = isValid && isValidated;
                 return isValidated;
@@ -190,8 +190,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 return isValidated;
             }
-            isValidated = dAp98N3D7Y.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", FAh96AN6sW(), false) && isValidated;
-            dAp98N3D7Y.DisplayErrorOrder(Ytkl4VOydF, Name + "-" + Tag);
+            isValidated = _validateHighlight.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", _dsControlPhuLuc, false) && isValidated;
+            _validateHighlight.DisplayErrorOrder(Ytkl4VOydF, Name + "-" + Tag);
 
             #endregion
 
@@ -204,10 +204,10 @@ namespace JALRERO.Frm.ModuleToKhai595
         /// <returns></returns>
         private bool GetFormData()
         {
-            var data = WGY9sLKklm();
+            var data = DataSource;
             ControlUtils.LayDuLieuTuControl(this, data);
             data.DanToc = data.MaDanToc;
-            if (l339QU2bY9)
+            if (_daXoaPhuLuc)
             {
                 return true;
             }
@@ -233,7 +233,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
             if (Ytkl4VOydF.Rows.Count > 0)
             {
-                phuLuc.ListThanhVien_595 = (List<TK1TS_ThanhVien_595_Model>)JC39y2MGuB.List;
+                phuLuc.ListThanhVien_595 = (List<TK1TS_ThanhVien_595_Model>)bdsThanhVien.List;
             }
 
             ControlUtils.LayDuLieuTuControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault());
@@ -245,13 +245,13 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         private void AddErrorTemplate(int id, List<Guid> list)
         {
-            if (YOu9VOR1IO().ContainsKey(id))
+            if (idDeleteDic.ContainsKey(id))
             {
-                YOu9VOR1IO()[id].AddRange(list);
+                idDeleteDic[id].AddRange(list);
             }
             else
             {
-                YOu9VOR1IO().Add(id, list);
+                idDeleteDic.Add(id, list);
             }
         }
     }

@@ -24,18 +24,18 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 string checkAccount;
                 UIGrid.FixGrid(Ytkl4VOydF, true, false);
-                UIGrid.FixGridInTeamplate(Ytkl4VOydF, Em49NCZIgB, out checkAccount, true, 0);
+                UIGrid.FixGridInTeamplate(Ytkl4VOydF, listCauHinhCotGrid, out checkAccount, true, 0);
             }
             catch (Exception ex)
             {
                 ex.ShowException_MessageBox();
             }
             UltraGridBand band0 = e.Layout.Bands[0];
-            UIGrid.GetValuesListEnum<GioiTinh>(band0, Rhf9PUuJY1.NameProperty(item => item.GioiTinh));
-            UIGrid.GetValuesListEnum<ECCNS>(band0, Rhf9PUuJY1.NameProperty(item => item.CCNS));
-            UIGrid.GetValuesListEnum<NguoiThamGia>(band0, Rhf9PUuJY1.NameProperty(item => item.NguoiThamGia));
-            UIGrid.GetValuesList<dmQuanHe>(band0, Rhf9PUuJY1.NameProperty(item => item.MoiQuanHe), IoC.Resolve<IdmQuanHeService>().GetAll(), "ma", "ten");
-            UIGrid.GetValuesList<dmTinh>(band0, Rhf9PUuJY1.NameProperty(item => item.Matinh_KS), IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
+            UIGrid.GetValuesListEnum<GioiTinh>(band0, _propertyThanhVien.NameProperty(item => item.GioiTinh));
+            UIGrid.GetValuesListEnum<ECCNS>(band0, _propertyThanhVien.NameProperty(item => item.CCNS));
+            UIGrid.GetValuesListEnum<NguoiThamGia>(band0, _propertyThanhVien.NameProperty(item => item.NguoiThamGia));
+            UIGrid.GetValuesList<dmQuanHe>(band0, _propertyThanhVien.NameProperty(item => item.MoiQuanHe), IoC.Resolve<IdmQuanHeService>().GetAll(), "ma", "ten");
+            UIGrid.GetValuesList<dmTinh>(band0, _propertyThanhVien.NameProperty(item => item.Matinh_KS), IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten");
             e.Layout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
         }
 

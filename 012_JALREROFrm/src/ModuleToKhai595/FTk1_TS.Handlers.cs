@@ -17,25 +17,25 @@ namespace JALRERO.Frm.ModuleToKhai595
         #region Form events
         private void cboMaTinh_ValueChanged(object sender, EventArgs e)
         {
-            if (sNK9lOh1mH.Value != null)
+            if (cboMaTinh.Value != null)
             {
-                UICombo.SetDataSource<dmHuyen>(kWG9S89mmP, ((IBaseDmServiceSQLite<dmHuyen, string>)GetHuyenService()).GetListByMa(sNK9lOh1mH.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmHuyen>(cboMaHuyen, ((IBaseDmServiceSQLite<dmHuyen, string>)GetHuyenService()).GetListByMa(cboMaTinh.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
         }
 
         private void cboMaHuyen_ValueChanged(object sender, EventArgs e)
         {
-            if (kWG9S89mmP.Value != null && sNK9lOh1mH.Value != null)
+            if (cboMaHuyen.Value != null && cboMaTinh.Value != null)
             {
-                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)GetXaService()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(cboMaXa, ((IdmXaService)GetXaService()).GetListByMa(cboMaTinh.Value.ToString(), cboMaHuyen.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
         }
 
         private void cboMaXa_ValueChanged(object sender, EventArgs e)
         {
-            if (dVL9dugVZX.Value != null && sNK9lOh1mH.Value != null && kWG9S89mmP.Value != null)
+            if (cboMaXa.Value != null && cboMaTinh.Value != null && cboMaHuyen.Value != null)
             {
-                UICombo.SetDataSource<dmThonXom>(wra9ESQVjo, ((IdmThonXomService)GetThonXomService()).GetListByMa(sNK9lOh1mH.Value.ToString(), kWG9S89mmP.Value.ToString(), dVL9dugVZX.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmThonXom>(cboMaThon, ((IdmThonXomService)GetThonXomService()).GetListByMa(cboMaTinh.Value.ToString(), cboMaHuyen.Value.ToString(), cboMaXa.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
         }
 
@@ -44,27 +44,27 @@ namespace JALRERO.Frm.ModuleToKhai595
             var temp = (UltraComboEditor)sender;
             if (temp.Value == null) return;
 
-            if (sender == lOn9GeXB2O)
+            if (sender == cboMaHuyenNN)
             {
-                if (p519UuQq5a.Value == null) return;
-                UICombo.SetDataSource<dmXa>(KZt9eiojET, ((IdmXaService)GetXaService()).GetListByMa(p519UuQq5a.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
-                if (Q649j5ApiV.Value == null)
+                if (cboMaTinhNN.Value == null) return;
+                UICombo.SetDataSource<dmXa>(cboMaXaNN, ((IdmXaService)GetXaService()).GetListByMa(cboMaTinhNN.Value.ToString(), temp.Value.ToString()), HiddenText(2684), HiddenText(2692));
+                if (cboMaHuyenKS.Value == null)
                 {
-                    Q649j5ApiV.Value = lOn9GeXB2O.Value;
+                    cboMaHuyenKS.Value = cboMaHuyenNN.Value;
                 }
             }
-            else if (sender == Q649j5ApiV)
+            else if (sender == cboMaHuyenKS)
             {
-                if (Ddc9Y3rEHF.Value == null) return;
-                UICombo.SetDataSource<dmXa>(q749mMeaca, ((IdmXaService)GetXaService()).GetListByMa(Ddc9Y3rEHF.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
-                if (lOn9GeXB2O.Value == null)
+                if (cboMaTinhKS.Value == null) return;
+                UICombo.SetDataSource<dmXa>(cboMaXaKS, ((IdmXaService)GetXaService()).GetListByMa(cboMaTinhKS.Value.ToString(), temp.Value.ToString()), HiddenText(2684), HiddenText(2692));
+                if (cboMaHuyenNN.Value == null)
                 {
-                    lOn9GeXB2O.Value = Q649j5ApiV.Value;
+                    cboMaHuyenNN.Value = cboMaHuyenKS.Value;
                 }
             }
-            else if (sender == kWG9S89mmP)
+            else if (sender == cboMaHuyen)
             {
-                UICombo.SetDataSource<dmXa>(dVL9dugVZX, ((IdmXaService)GetXaService()).GetListByMa(sNK9lOh1mH.Value.ToString(), temp.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmXa>(cboMaXa, ((IdmXaService)GetXaService()).GetListByMa(cboMaTinh.Value.ToString(), temp.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
         }
 
@@ -74,17 +74,17 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 if (!ValidateData())
                 {
-                    MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247364), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(HiddenText(247364), HiddenText(7760), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 if (!GetFormData()) return;
 
-                SetTk1Save(WGY9sLKklm(), true);
-                if (k9A9vyZ464 != null)
+                SetTk1Save(DataSource, true);
+                if (CallbackAction != null)
                 {
-                    k9A9vyZ464();
+                    CallbackAction();
                 }
-                MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247470), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(HiddenText(247470), HiddenText(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
             {
@@ -100,17 +100,17 @@ namespace JALRERO.Frm.ModuleToKhai595
             switch ((int)temp.Value)
             {
                 case 2:
-                    rBC9IofTXw.InputMask = Ipa0HZeekqlXm3DMQMA0(247518);
+                    txtCMND.InputMask = HiddenText(247518);
                     break;
                 case 1:
-                    rBC9IofTXw.InputMask = Ipa0HZeekqlXm3DMQMA0(205050);
+                    txtCMND.InputMask = HiddenText(205050);
                     break;
                 case 0:
-                    rBC9IofTXw.InputMask = Ipa0HZeekqlXm3DMQMA0(204966);
-                    rBC9IofTXw.EditAs = EditAsType.String;
+                    txtCMND.InputMask = HiddenText(204966);
+                    txtCMND.EditAs = EditAsType.String;
                     break;
                 default:
-                    rBC9IofTXw.EditAs = EditAsType.String;
+                    txtCMND.EditAs = EditAsType.String;
                     break;
             }
         }
@@ -119,21 +119,21 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), WGY9sLKklm(), true, (string[])ToStringArray(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
-                if (!string.IsNullOrEmpty(Convert.ToString(gvE9AplktC.Value)))
+                ConvertProcess.ConvertOneParent<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595_Model>(new TK1TS_LaoDong_595_Model(), DataSource, true, (string[])ToStringArray(ConvertProcess.GetSameProperty<TK1TS_LaoDong_595_Model, D02TS_LaoDong_595>(false)));
+                if (!string.IsNullOrEmpty(Convert.ToString(txtIDPhuLuc.Value)))
                 {
-                    AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(gvE9AplktC.Value)) });
+                    AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(txtIDPhuLuc.Value)) });
                 }
-                WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
-                SetTk1Save(WGY9sLKklm(), false);
-                il1LjZnZDT();
-                AddErrorTemplate(0, new List<Guid>() { GetIDTk1(WGY9sLKklm()) });
-                MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247530), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DataSource.ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
+                SetTk1Save(DataSource, false);
+                InvokeCallback();
+                AddErrorTemplate(0, new List<Guid>() { GetIDTk1(DataSource) });
+                MessageBox.Show(HiddenText(247530), HiddenText(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
             catch (Exception ex)
             {
-                EdesoEemiCbCjUWcr2Ka(ex, LogFileType.Error, "");
+                LogException(ex, LogFileType.Error, "");
             }
         }
 
@@ -141,28 +141,28 @@ namespace JALRERO.Frm.ModuleToKhai595
         {
             try
             {
-                AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(gvE9AplktC.Value)) });
-                WGY9sLKklm().ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
+                AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(txtIDPhuLuc.Value)) });
+                DataSource.ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
                 var phuLuc = new TK1TS_PhuLuc_595_Model();
-                ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(vQRlmYL7GT, phuLuc, FAh96AN6sW());
-                l339QU2bY9 = true;
-                il1LjZnZDT();
-                MessageBox.Show(Ipa0HZeekqlXm3DMQMA0(247586), Ipa0HZeekqlXm3DMQMA0(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(vQRlmYL7GT, phuLuc, _dsControlPhuLuc);
+                _daXoaPhuLuc = true;
+                InvokeCallback();
+                MessageBox.Show(HiddenText(247586), HiddenText(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
             {
-                EdesoEemiCbCjUWcr2Ka(ex, LogFileType.Error, "");
+                LogException(ex, LogFileType.Error, "");
             }
         }
 
         private void lblLoaiNNCaNhan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            nnXL1eSDyD();
+            ShowLoaiNNCaNhan();
         }
 
         private void lblHuongDan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            cttLhx7yV1(null, null);
+            ShowHuongDan(null, null);
         }
 
         private void FTK1_TS_FormClosing(object sender, FormClosingEventArgs e)
@@ -177,9 +177,9 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (lkk9f9kC9M != null))
+            if (disposing && (components != null))
             {
-                lkk9f9kC9M.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -10,52 +10,42 @@ namespace JALRERO.Frm.ModuleToKhai595
     using JALRERO.Core595.Domain;
     using JALRERO.Core595.Model;
 
-    // Layout of the TK1-TS dialog, with the fields its handlers (.2, .3, .5, .6) use. FTk1_TS.cs declares another
+    // Layout of the TK1-TS dialog, with the fields its handlers (FormData, GridEvents, RowInput, Handlers) use. FTk1_TS.cs declares another
     // layout's fields: those it wires (the member grid, the place combos, the move label) are the same controls here.
     partial class FTk1_TS
     {
-        private UltraComboEditor LkY9BoTSxM, rv4lwfsti4, cML9petyfL, Rux9C1pr53, EdJl52f1Kd, l3I9gKTFq3;
-        private UltraComboEditor p519UuQq5a, lOn9GeXB2O, KZt9eiojET, Ddc9Y3rEHF, Q649j5ApiV, q749mMeaca;
-        private UltraComboEditor sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo, vkyltadu7N, rlDlaAbci6;
-        private UltraTextEditor gvE9AplktC;
+        private UltraComboEditor cboGioiTinh, cboCachTinhLuong, cboQuocTich, Rux9C1pr53, cboPhuongThuc, cboLoaiGiayTo;
+        private UltraComboEditor cboMaTinhNN, cboMaHuyenNN, cboMaXaNN, cboMaTinhKS, cboMaHuyenKS, cboMaXaKS;
+        private UltraComboEditor cboMaTinh, cboMaHuyen, cboMaXa, cboMaThon, cboMaTinhBenhVien, cboMaBenhVien;
+        private UltraTextEditor txtIDPhuLuc;
         private UltraCheckEditor chkDienPhuLuc;
-        private UltraMaskedEdit rBC9IofTXw;
+        private UltraMaskedEdit txtCMND;
         private UltraGroupBox vQRlmYL7GT;
         private UltraGrid Ytkl4VOydF;
-        private BindingSource JC39y2MGuB;
+        private BindingSource bdsThanhVien;
         private UltraButton inflP9H5In, btnXoa, btnXoaPhuLuc, btnDong;
         private LinkLabel lblLoaiNNCaNhan, lblHuongDan;
 
-        /// <summary>Controls filled from the declarant (eWN9aN8jHa) and from the appendix (FAh96AN6sW).</summary>
+        /// <summary>Controls filled from the declarant and from the appendix.</summary>
         private readonly List<Control> _dsControlChinh = new List<Control>(), _dsControlPhuLuc = new List<Control>();
-        private Dictionary<string, CauHinhCotGrid> Em49NCZIgB { get { return listCauHinhCotGrid; } }
         /// <summary>Set when the appendix is deleted: the save keeps no appendix.</summary>
-        private bool l339QU2bY9;
+        private bool _daXoaPhuLuc;
 
-        private PropertyDefault<TK1TS_ThanhVien_595> Rhf9PUuJY1 { get { return _propertyThanhVien; } }
-        private System.ComponentModel.IContainer lkk9f9kC9M { get { return components; } }
-        private Action k9A9vyZ464 { get { return CallbackAction; } }
-        private D02TS_LaoDong_595_Model WGY9sLKklm() { return DataSource; }
-        private List<Control> eWN9aN8jHa() { return _dsControlChinh; }
-        private List<Control> FAh96AN6sW() { return _dsControlPhuLuc; }
-        private Dictionary<int, List<Guid>> YOu9VOR1IO() { return idDeleteDic; }
-        private JALRERO.Frm.Utils.ValidateHighlight dAp98N3D7Y { get { return _validateHighlight; } }
-
-        private JALRERO.Interfaces595.IdmBenhVienService _mn { get { return ServiceDanhMuc.IdmBenhVienService; } }
-        private JALRERO.Interfaces595.IdmHuyenService _cv { get { return ServiceDanhMuc.IdmHuyenService; } }
+        private JALRERO.Interfaces595.IdmBenhVienService _benhVienService { get { return ServiceDanhMuc.IdmBenhVienService; } }
+        private JALRERO.Interfaces595.IdmHuyenService _huyenService { get { return ServiceDanhMuc.IdmHuyenService; } }
 
         /// <summary>Hidden texts of this dialog: the first commit ships no table, each id shows as "[id]".</summary>
-        private static string Ipa0HZeekqlXm3DMQMA0(int id) { return "[" + id + "]"; }
+        private static string HiddenText(int id) { return "[" + id + "]"; }
 
-        private static void EdesoEemiCbCjUWcr2Ka(Exception ex, LogFileType type, string path) { ex.LogExceptionToFile(type, path); }
+        private static void LogException(Exception ex, LogFileType type, string path) { ex.LogExceptionToFile(type, path); }
 
         /// <summary>After a delete: the caller's grid is refreshed (the callback it handed in).</summary>
-        private void il1LjZnZDT() { if (CallbackAction != null) CallbackAction(); }
+        private void InvokeCallback() { if (CallbackAction != null) CallbackAction(); }
 
         // F2 / "Loại NN cá nhân" and the help link: the first commit holds no body for them and their callers don't
         // show what they do; they do nothing here.
-        private void nnXL1eSDyD() { }
-        private void cttLhx7yV1(object sender, EventArgs e) { }
+        private void ShowLoaiNNCaNhan() { }
+        private void ShowHuongDan(object sender, EventArgs e) { }
 
         /// <summary>Column settings of the member grid (a missing file gives the grid's own columns).</summary>
         private enum ENumDanhMuc
@@ -79,7 +69,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            JC39y2MGuB = new BindingSource(components);
+            bdsThanhVien = new BindingSource(components);
             pBtnMove = new Label { Dock = DockStyle.Top, Height = 24, Text = "TK1-TS", Name = "pBtnMove" };
             var pnlChinh = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 230, Name = "pnlChinh" };
             Func<string, UltraComboEditor> combo = name => { var c = new UltraComboEditor { Name = name, Width = 180 }; pnlChinh.Controls.Add(new Label { Text = name, Width = 110 }); pnlChinh.Controls.Add(c); return c; };
@@ -87,35 +77,35 @@ namespace JALRERO.Frm.ModuleToKhai595
             var txtNgaySinh = new UltraTextEditor { Name = "NgaySinh", Width = 180 };
             pnlChinh.Controls.Add(new Label { Text = "HoTen", Width = 110 }); pnlChinh.Controls.Add(txtHoTen);
             pnlChinh.Controls.Add(new Label { Text = "NgaySinh", Width = 110 }); pnlChinh.Controls.Add(txtNgaySinh);
-            LkY9BoTSxM = combo("GioiTinh");
-            cML9petyfL = combo("QuocTich");
+            cboGioiTinh = combo("GioiTinh");
+            cboQuocTich = combo("QuocTich");
             Rux9C1pr53 = combo("MaDanToc");
-            l3I9gKTFq3 = combo("LoaiGiayTo");
-            rBC9IofTXw = new UltraMaskedEdit { Name = "CMND", Width = 180 };
-            pnlChinh.Controls.Add(new Label { Text = "CMND", Width = 110 }); pnlChinh.Controls.Add(rBC9IofTXw);
-            EdJl52f1Kd = combo("Phuongthuc");
-            rv4lwfsti4 = combo("CachTinhLuong");
-            p519UuQq5a = combo("Matinh_NN");
-            lOn9GeXB2O = combo("Mahuyen_NN");
-            KZt9eiojET = combo("Maxa_NN");
-            Ddc9Y3rEHF = combo("Matinh_KS");
-            Q649j5ApiV = combo("Mahuyen_KS");
-            q749mMeaca = combo("Maxa_KS");
-            vkyltadu7N = combo("MaTinhBenhVien");
-            rlDlaAbci6 = combo("MaBenhVien");
+            cboLoaiGiayTo = combo("LoaiGiayTo");
+            txtCMND = new UltraMaskedEdit { Name = "CMND", Width = 180 };
+            pnlChinh.Controls.Add(new Label { Text = "CMND", Width = 110 }); pnlChinh.Controls.Add(txtCMND);
+            cboPhuongThuc = combo("Phuongthuc");
+            cboCachTinhLuong = combo("CachTinhLuong");
+            cboMaTinhNN = combo("Matinh_NN");
+            cboMaHuyenNN = combo("Mahuyen_NN");
+            cboMaXaNN = combo("Maxa_NN");
+            cboMaTinhKS = combo("Matinh_KS");
+            cboMaHuyenKS = combo("Mahuyen_KS");
+            cboMaXaKS = combo("Maxa_KS");
+            cboMaTinhBenhVien = combo("MaTinhBenhVien");
+            cboMaBenhVien = combo("MaBenhVien");
             vQRlmYL7GT = new UltraGroupBox { Dock = DockStyle.Top, Height = 90, Name = "grb_DieuKien_595", Text = "Phụ lục" };
             var pnlPhuLuc = new FlowLayoutPanel { Dock = DockStyle.Fill };
             vQRlmYL7GT.Controls.Add(pnlPhuLuc);
-            sNK9lOh1mH = new UltraComboEditor { Name = "MaTinh", Width = 150 };
-            kWG9S89mmP = new UltraComboEditor { Name = "MaHuyen", Width = 150 };
-            dVL9dugVZX = new UltraComboEditor { Name = "MaXa", Width = 150 };
-            wra9ESQVjo = new UltraComboEditor { Name = "MaThon", Width = 150 };
+            cboMaTinh = new UltraComboEditor { Name = "MaTinh", Width = 150 };
+            cboMaHuyen = new UltraComboEditor { Name = "MaHuyen", Width = 150 };
+            cboMaXa = new UltraComboEditor { Name = "MaXa", Width = 150 };
+            cboMaThon = new UltraComboEditor { Name = "MaThon", Width = 150 };
             var txtHotenChuho = new UltraTextEditor { Name = "Hoten_Chuho", Width = 150 };
             var txtDienThoaiPhuLuc = new UltraTextEditor { Name = "DienThoai", Width = 150 };
-            gvE9AplktC = new UltraTextEditor { Name = "IDPhuLuc", Visible = false };
+            txtIDPhuLuc = new UltraTextEditor { Name = "IDPhuLuc", Visible = false };
             chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục", Width = 180 };
-            foreach (Control box in new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, sNK9lOh1mH, kWG9S89mmP, dVL9dugVZX, wra9ESQVjo }) { pnlPhuLuc.Controls.Add(new Label { Text = box.Name, Width = 110 }); pnlPhuLuc.Controls.Add(box); }
-            pnlPhuLuc.Controls.Add(gvE9AplktC); pnlChinh.Controls.Add(chkDienPhuLuc);
+            foreach (Control box in new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, cboMaTinh, cboMaHuyen, cboMaXa, cboMaThon }) { pnlPhuLuc.Controls.Add(new Label { Text = box.Name, Width = 110 }); pnlPhuLuc.Controls.Add(box); }
+            pnlPhuLuc.Controls.Add(txtIDPhuLuc); pnlChinh.Controls.Add(chkDienPhuLuc);
             Ytkl4VOydF = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             Ytkl4VOydF.InitializeRow += Ytkl4VOydF_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
@@ -132,19 +122,19 @@ namespace JALRERO.Frm.ModuleToKhai595
             btnDong.Click += btnDong_Click;
             lblLoaiNNCaNhan.LinkClicked += lblLoaiNNCaNhan_LinkClicked;
             lblHuongDan.LinkClicked += lblHuongDan_LinkClicked;
-            vkyltadu7N.ValueChanged += cboCOde2ComboCode_ValueTc;
-            sNK9lOh1mH.ValueChanged += cboCOde2ComboCode_ValueTc;
-            kWG9S89mmP.ValueChanged += cboHuyenDiaChi_ValueChanged;
-            dVL9dugVZX.ValueChanged += cboMaXa_ValueChanged;
-            l3I9gKTFq3.ValueChanged += rdoCaNhan_CheckedChanged;
+            cboMaTinhBenhVien.ValueChanged += cboCOde2ComboCode_ValueTc;
+            cboMaTinh.ValueChanged += cboCOde2ComboCode_ValueTc;
+            cboMaHuyen.ValueChanged += cboHuyenDiaChi_ValueChanged;
+            cboMaXa.ValueChanged += cboMaXa_ValueChanged;
+            cboLoaiGiayTo.ValueChanged += rdoCaNhan_CheckedChanged;
             FormClosing += FTK1_TS_FormClosing;
 
             // the other layout's names of the same controls (FTk1_TS.cs)
             ultThanhVien = Ytkl4VOydF;
-            cbxMatinhTH = p519UuQq5a; ultraComboEditor1 = Ddc9Y3rEHF;
-            cbxMahuyenTH = lOn9GeXB2O; ultraComboEditor5 = Q649j5ApiV;
-            cbxMaxaTH = KZt9eiojET; ultraComboEditor10 = q749mMeaca; cbNhaMayThuocDien = dVL9dugVZX;
-            cbTinhTP_ChuDN = Ddc9Y3rEHF; cbQuanHuyen_ChuDN = Q649j5ApiV; cbKhucVuc = q749mMeaca;
+            cbxMatinhTH = cboMaTinhNN; ultraComboEditor1 = cboMaTinhKS;
+            cbxMahuyenTH = cboMaHuyenNN; ultraComboEditor5 = cboMaHuyenKS;
+            cbxMaxaTH = cboMaXaNN; ultraComboEditor10 = cboMaXaKS; cbNhaMayThuocDien = cboMaXa;
+            cbTinhTP_ChuDN = cboMaTinhKS; cbQuanHuyen_ChuDN = cboMaHuyenKS; cbKhucVuc = cboMaXaKS;
 
             Controls.Add(Ytkl4VOydF);
             Controls.Add(vQRlmYL7GT);

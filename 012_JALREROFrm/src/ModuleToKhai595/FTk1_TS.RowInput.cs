@@ -19,33 +19,33 @@ namespace JALRERO.Frm.ModuleToKhai595
             }
         }
 
-        void SetDefaultValue(UltraGridRow _rad, UltraGridCell _rac = null)
+        void SetDefaultValue(UltraGridRow row, UltraGridCell cell = null)
         {
             try
             {
-                if (_rad != null)
+                if (row != null)
                 {
-                    if (_rac == null
-                        || _rac.Column.Key == Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS))
+                    if (cell == null
+                        || cell.Column.Key == _propertyThanhVien.NameProperty(_ta => _ta.Matinh_KS))
                     {
-                        if (UIGrid.CheckRow(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)))//tinh def huyen
+                        if (UIGrid.CheckRow(row, _propertyThanhVien.NameProperty(_ta => _ta.Matinh_KS), _propertyThanhVien.NameProperty(_ta => _ta.Mahuyen_KS)))//tinh def huyen
                         {
-                            UIValueList.GetVlstAuto(_rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS)]
-                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)]
+                            UIValueList.GetVlstAuto(row.Cells[_propertyThanhVien.NameProperty(_ta => _ta.Matinh_KS)]
+                                , row.Cells[_propertyThanhVien.NameProperty(_ta => _ta.Mahuyen_KS)]
                                 , JALRERO.Enum.Cap.Huyen
                                 , null, null);
 
                         }
                     }
-                    if (_rac == null
-                        || _rac.Column.Key == Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS))
+                    if (cell == null
+                        || cell.Column.Key == _propertyThanhVien.NameProperty(_ta => _ta.Mahuyen_KS))
                     {
-                        if (UIGrid.CheckRow(_rad, Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS), Rhf9PUuJY1.NameProperty(_ta => _ta.Maxa_KS)))//huyen def xa
+                        if (UIGrid.CheckRow(row, _propertyThanhVien.NameProperty(_ta => _ta.Matinh_KS), _propertyThanhVien.NameProperty(_ta => _ta.Mahuyen_KS), _propertyThanhVien.NameProperty(_ta => _ta.Maxa_KS)))//huyen def xa
                         {
-                            UIValueList.GetVlstAuto(_rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Matinh_KS)]
-                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Mahuyen_KS)]
+                            UIValueList.GetVlstAuto(row.Cells[_propertyThanhVien.NameProperty(_ta => _ta.Matinh_KS)]
+                                , row.Cells[_propertyThanhVien.NameProperty(_ta => _ta.Mahuyen_KS)]
                                 , JALRERO.Enum.Cap.Xa
-                                , _rad.Cells[Rhf9PUuJY1.NameProperty(_ta => _ta.Maxa_KS)], null);
+                                , row.Cells[_propertyThanhVien.NameProperty(_ta => _ta.Maxa_KS)], null);
 
                         }
                     }
@@ -64,7 +64,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private void btnCopy_Click(object sender, EventArgs e)
         {
             Dictionary<int, List<Guid>> _rlid = new Dictionary<int, List<Guid>>();
-            UIGrid.DeleteRowGrid<Guid>(Ytkl4VOydF, _rlid, "", Ipa0HZeekqlXm3DMQMA0(110742));
+            UIGrid.DeleteRowGrid<Guid>(Ytkl4VOydF, _rlid, "", HiddenText(110742));
             foreach (var item in _rlid)
             {
                 AddErrorTemplate(2, item.Value);
@@ -73,7 +73,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
         private void btnF2_Click(object sender, EventArgs e)
         {
-            nnXL1eSDyD();
+            ShowLoaiNNCaNhan();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -82,7 +82,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 if (keyData == Keys.F2)
                 {
-                    nnXL1eSDyD();
+                    ShowLoaiNNCaNhan();
                 }
                 else if (keyData == Keys.F5)
                 {
@@ -109,18 +109,18 @@ namespace JALRERO.Frm.ModuleToKhai595
                 return;
             }
 
-            if (_cbo == q749mMeaca)
+            if (_cbo == cboMaXaKS)
             {
-                if (KZt9eiojET.Value == null)
+                if (cboMaXaNN.Value == null)
                 {
-                    KZt9eiojET.Value = q749mMeaca.Value;
+                    cboMaXaNN.Value = cboMaXaKS.Value;
                 }
             }
-            else if (_cbo == KZt9eiojET)
+            else if (_cbo == cboMaXaNN)
             {
-                if (q749mMeaca.Value == null)
+                if (cboMaXaKS.Value == null)
                 {
-                    q749mMeaca.Value = KZt9eiojET.Value;
+                    cboMaXaKS.Value = cboMaXaNN.Value;
                 }
             }
         }
@@ -133,29 +133,29 @@ namespace JALRERO.Frm.ModuleToKhai595
                 return;
             }
 
-            if (_cbo == vkyltadu7N)//benh vien
+            if (_cbo == cboMaTinhBenhVien)//benh vien
             {
-                UICombo.SetDataSource<dmBenhVien>(rlDlaAbci6, _mn.GetListByMa(_cbo.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmBenhVien>(cboMaBenhVien, _benhVienService.GetListByMa(_cbo.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
-            else if (_cbo == Ddc9Y3rEHF)
+            else if (_cbo == cboMaTinhKS)
             {
-                UICombo.SetDataSource<dmHuyen>(Q649j5ApiV, _cv.GetListByMa(_cbo.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
-                if (p519UuQq5a.Value == null)
+                UICombo.SetDataSource<dmHuyen>(cboMaHuyenKS, _huyenService.GetListByMa(_cbo.Value.ToString()), HiddenText(2684), HiddenText(2692));
+                if (cboMaTinhNN.Value == null)
                 {
-                    p519UuQq5a.Value = Ddc9Y3rEHF.Value;
+                    cboMaTinhNN.Value = cboMaTinhKS.Value;
                 }
             }
-            else if (_cbo == p519UuQq5a)
+            else if (_cbo == cboMaTinhNN)
             {
-                UICombo.SetDataSource<dmHuyen>(lOn9GeXB2O, _cv.GetListByMa(_cbo.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
-                if (Ddc9Y3rEHF.Value == null)
+                UICombo.SetDataSource<dmHuyen>(cboMaHuyenNN, _huyenService.GetListByMa(_cbo.Value.ToString()), HiddenText(2684), HiddenText(2692));
+                if (cboMaTinhKS.Value == null)
                 {
-                    Ddc9Y3rEHF.Value = p519UuQq5a.Value;
+                    cboMaTinhKS.Value = cboMaTinhNN.Value;
                 }
             }
-            else if (_cbo == sNK9lOh1mH)
+            else if (_cbo == cboMaTinh)
             {
-                UICombo.SetDataSource<dmHuyen>(kWG9S89mmP, _cv.GetListByMa(_cbo.Value.ToString()), Ipa0HZeekqlXm3DMQMA0(2684), Ipa0HZeekqlXm3DMQMA0(2692));
+                UICombo.SetDataSource<dmHuyen>(cboMaHuyen, _huyenService.GetListByMa(_cbo.Value.ToString()), HiddenText(2684), HiddenText(2692));
             }
         }
         #endregion
