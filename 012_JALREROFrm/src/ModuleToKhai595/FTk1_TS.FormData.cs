@@ -60,7 +60,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 cboGioiTinh.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.GioiTinh>(0);
                 cboCachTinhLuong.ValueList = UIValueList.GetValueListEnum<JALRERO.Enum.CachTinhLuong>(0);
                 UICombo.SetDataSource(cboQuocTich, ((IdmQuocGiaService)IoC.Resolve<IdmQuocGiaService>()).GetAll(), "ma", "ten");
-                UICombo.SetDataSource(Rux9C1pr53, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "ma", "ten");
+                UICombo.SetDataSource(cboMaDanToc, ((IdmDanTocService)IoC.Resolve<IdmDanTocService>()).GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboPhuongThuc, ((IdmPhuongThucDongService)IoC.Resolve<IdmPhuongThucDongService>()).GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboLoaiGiayTo, ((IdmLoaiGiayToService)IoC.Resolve<IdmLoaiGiayToService>()).GetAll(), "ma", "ten");
                 UICombo.SetDataSource(cboMaTinhKS, listTinh, "ma", "ten");
@@ -96,7 +96,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     cboMaHuyenKS.Value = null;
                     cboMaHuyenKS.Value = data.Mahuyen_KS;
                     cboMaXaKS.Value = data.Maxa_KS;
-                    Rux9C1pr53.Value = data.DanToc;
+                    cboMaDanToc.Value = data.DanToc;
                 }
                 catch (Exception ex)
                 {

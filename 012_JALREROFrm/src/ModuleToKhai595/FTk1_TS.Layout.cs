@@ -14,7 +14,7 @@ namespace JALRERO.Frm.ModuleToKhai595
     // layout's fields: those it wires (the member grid, the place combos, the move label) are the same controls here.
     partial class FTk1_TS
     {
-        private UltraComboEditor cboGioiTinh, cboCachTinhLuong, cboQuocTich, Rux9C1pr53, cboPhuongThuc, cboLoaiGiayTo;
+        private UltraComboEditor cboGioiTinh, cboCachTinhLuong, cboQuocTich, cboMaDanToc, cboPhuongThuc, cboLoaiGiayTo;
         private UltraComboEditor cboMaTinhNN, cboMaHuyenNN, cboMaXaNN, cboMaTinhKS, cboMaHuyenKS, cboMaXaKS;
         private UltraComboEditor cboMaTinh, cboMaHuyen, cboMaXa, cboMaThon, cboMaTinhBenhVien, cboMaBenhVien;
         private UltraTextEditor txtIDPhuLuc;
@@ -79,7 +79,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             pnlChinh.Controls.Add(new Label { Text = "NgaySinh", Width = 110 }); pnlChinh.Controls.Add(txtNgaySinh);
             cboGioiTinh = combo("GioiTinh");
             cboQuocTich = combo("QuocTich");
-            Rux9C1pr53 = combo("MaDanToc");
+            cboMaDanToc = combo("MaDanToc");
             cboLoaiGiayTo = combo("LoaiGiayTo");
             txtCMND = new UltraMaskedEdit { Name = "CMND", Width = 180 };
             pnlChinh.Controls.Add(new Label { Text = "CMND", Width = 110 }); pnlChinh.Controls.Add(txtCMND);

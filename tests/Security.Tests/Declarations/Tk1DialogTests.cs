@@ -64,7 +64,7 @@ namespace Security.Tests.Declarations
                 dialog = new FTk1_TS(row, new Dictionary<int, List<Guid>>(), () => { });
                 dialog.Show();
                 Assert.Empty(shown);
-                Assert.NotEmpty(Field<UltraComboEditor>(dialog, "Rux9C1pr53").Items);
+                Assert.NotEmpty(Field<UltraComboEditor>(dialog, "cboMaDanToc").Items);
                 Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
                 Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
                 Assert.False(row.Tk1_Save);
@@ -108,7 +108,7 @@ namespace Security.Tests.Declarations
                 answer.Start();
                 dialog = new FTk1_TS(row, deleted, () => calledBack++);
                 dialog.Show();
-                Field<UltraComboEditor>(dialog, "Rux9C1pr53").Value = "01";
+                Field<UltraComboEditor>(dialog, "cboMaDanToc").Value = "01";
 
                 Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
 
