@@ -23,7 +23,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraGroupBox vQRlmYL7GT;
         private UltraGrid Ytkl4VOydF;
         private BindingSource bdsThanhVien;
-        private UltraButton inflP9H5In, btnXoa, btnXoaPhuLuc, btnDong;
+        private UltraButton btnGhi, btnXoa, btnXoaPhuLuc, btnDong;
         private LinkLabel lblLoaiNNCaNhan, lblHuongDan;
 
         /// <summary>Controls filled from the declarant and from the appendix.</summary>
@@ -109,14 +109,14 @@ namespace JALRERO.Frm.ModuleToKhai595
             Ytkl4VOydF = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             Ytkl4VOydF.InitializeRow += Ytkl4VOydF_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
-            inflP9H5In = new UltraButton { Text = "Ghi (F5)", Name = "btnGhi" };
+            btnGhi = new UltraButton { Text = "Ghi (F5)", Name = "btnGhi" };
             btnXoa = new UltraButton { Text = "Xóa TK1", Name = "btnXoa" };
             btnXoaPhuLuc = new UltraButton { Text = "Xóa phụ lục", Name = "btnXoaPhuLuc" };
             btnDong = new UltraButton { Text = "Đóng", Name = "btnDong" };
             lblLoaiNNCaNhan = new LinkLabel { Text = "F2", AutoSize = true };
             lblHuongDan = new LinkLabel { Text = "?", AutoSize = true };
-            pnlNut.Controls.AddRange(new Control[] { btnDong, inflP9H5In, btnXoa, btnXoaPhuLuc, lblLoaiNNCaNhan, lblHuongDan });
-            inflP9H5In.Click += ValidControls;
+            pnlNut.Controls.AddRange(new Control[] { btnDong, btnGhi, btnXoa, btnXoaPhuLuc, lblLoaiNNCaNhan, lblHuongDan });
+            btnGhi.Click += ValidControls;
             btnXoa.Click += btnXoa_Click;
             btnXoaPhuLuc.Click += btnXoaPhuLuc_Click;
             btnDong.Click += btnDong_Click;

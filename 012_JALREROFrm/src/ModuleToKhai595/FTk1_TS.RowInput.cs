@@ -86,7 +86,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 }
                 else if (keyData == Keys.F5)
                 {
-                    inflP9H5In.PerformClick();
+                    btnGhi.PerformClick();
                 }
                 else if (keyData == Keys.F11)
                 {

@@ -66,7 +66,7 @@ namespace Security.Tests.Declarations
                 Assert.Empty(shown);
                 Assert.NotEmpty(Field<UltraComboEditor>(dialog, "cboMaDanToc").Items);
                 Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
                 Assert.False(row.Tk1_Save);
 
                 Control phuLuc = Field<Control>(dialog, "vQRlmYL7GT");
@@ -77,7 +77,7 @@ namespace Security.Tests.Declarations
                 members.BeginEdit(true);
                 members.EditingControl.Text = "Trần Thị Bình";
                 members.EndEdit();
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
 
                 Assert.True(row.Tk1_Save);
                 Assert.Equal(new[] { "01", "VN" }, new[] { row.DanToc, row.QuocTich });
@@ -110,7 +110,7 @@ namespace Security.Tests.Declarations
                 dialog.Show();
                 Field<UltraComboEditor>(dialog, "cboMaDanToc").Value = "01";
 
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
 
                 Assert.True(row.Tk1_Save);
                 Assert.Equal(1, calledBack);
