@@ -119,7 +119,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     cboMaHuyen.Value = phuLuc.MaHuyen;
                     cboMaXa.Value = phuLuc.MaXa;
                     cboMaThon.Value = phuLuc.MaThon;
-                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault(), _dsControlPhuLuc);
+                    ControlUtils.DayDuLieuLenControl(grbPhuLuc, data.ListTK1TS_PhuLuc_595.FirstOrDefault(), _dsControlPhuLuc);
                     txtIDPhuLuc.Value = phuLuc.ID;
 
                     if (phuLuc.ListThanhVien_595 == null)
@@ -133,7 +133,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 {
                     //Nếu null thì sẽ hiển thị grid rỗng
                     bdsThanhVien.DataSource = new List<TK1TS_ThanhVien_595_Model>();
-                    ControlUtils.DayDuLieuLenControl(vQRlmYL7GT, new TK1TS_PhuLuc_595_Model(), _dsControlPhuLuc);
+                    ControlUtils.DayDuLieuLenControl(grbPhuLuc, new TK1TS_PhuLuc_595_Model(), _dsControlPhuLuc);
                     Ytkl4VOydF.DataSource = bdsThanhVien;
                 }
 
@@ -236,7 +236,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 phuLuc.ListThanhVien_595 = (List<TK1TS_ThanhVien_595_Model>)bdsThanhVien.List;
             }
 
-            ControlUtils.LayDuLieuTuControl(vQRlmYL7GT, data.ListTK1TS_PhuLuc_595.FirstOrDefault());
+            ControlUtils.LayDuLieuTuControl(grbPhuLuc, data.ListTK1TS_PhuLuc_595.FirstOrDefault());
 
             #endregion
 

@@ -144,7 +144,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 AddErrorTemplate(1, new List<Guid>() { Guid.Parse(Convert.ToString(txtIDPhuLuc.Value)) });
                 DataSource.ListTK1TS_PhuLuc_595 = new List<TK1TS_PhuLuc_595_Model>();
                 var phuLuc = new TK1TS_PhuLuc_595_Model();
-                ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(vQRlmYL7GT, phuLuc, _dsControlPhuLuc);
+                ControlUtils.DayDuLieuLenControl<TK1TS_PhuLuc_595_Model>(grbPhuLuc, phuLuc, _dsControlPhuLuc);
                 _daXoaPhuLuc = true;
                 InvokeCallback();
                 MessageBox.Show(HiddenText(247586), HiddenText(7760), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

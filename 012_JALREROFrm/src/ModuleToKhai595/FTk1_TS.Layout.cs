@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraTextEditor txtIDPhuLuc;
         private UltraCheckEditor chkDienPhuLuc;
         private UltraMaskedEdit txtCMND;
-        private UltraGroupBox vQRlmYL7GT;
+        private UltraGroupBox grbPhuLuc;
         private UltraGrid Ytkl4VOydF;
         private BindingSource bdsThanhVien;
         private UltraButton btnGhi, btnXoa, btnXoaPhuLuc, btnDong;
@@ -93,9 +93,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             cboMaXaKS = combo("Maxa_KS");
             cboMaTinhBenhVien = combo("MaTinhBenhVien");
             cboMaBenhVien = combo("MaBenhVien");
-            vQRlmYL7GT = new UltraGroupBox { Dock = DockStyle.Top, Height = 90, Name = "grb_DieuKien_595", Text = "Phụ lục" };
+            grbPhuLuc = new UltraGroupBox { Dock = DockStyle.Top, Height = 90, Name = "grb_DieuKien_595", Text = "Phụ lục" };
             var pnlPhuLuc = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            vQRlmYL7GT.Controls.Add(pnlPhuLuc);
+            grbPhuLuc.Controls.Add(pnlPhuLuc);
             cboMaTinh = new UltraComboEditor { Name = "MaTinh", Width = 150 };
             cboMaHuyen = new UltraComboEditor { Name = "MaHuyen", Width = 150 };
             cboMaXa = new UltraComboEditor { Name = "MaXa", Width = 150 };
@@ -137,7 +137,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             cbTinhTP_ChuDN = cboMaTinhKS; cbQuanHuyen_ChuDN = cboMaHuyenKS; cbKhucVuc = cboMaXaKS;
 
             Controls.Add(Ytkl4VOydF);
-            Controls.Add(vQRlmYL7GT);
+            Controls.Add(grbPhuLuc);
             Controls.Add(pnlChinh);
             Controls.Add(pBtnMove);
             Controls.Add(pnlNut);

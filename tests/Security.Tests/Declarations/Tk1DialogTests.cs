@@ -69,7 +69,7 @@ namespace Security.Tests.Declarations
                 Field<UltraButton>(dialog, "btnGhi").PerformClick();
                 Assert.False(row.Tk1_Save);
 
-                Control phuLuc = Field<Control>(dialog, "vQRlmYL7GT");
+                Control phuLuc = Field<Control>(dialog, "grbPhuLuc");
                 phuLuc.Controls.Find("Hoten_Chuho", true).Single().Text = "Trần Văn Ba";
                 phuLuc.Controls.Find("DienThoai", true).Single().Text = "0900000005";
                 DataGridView members = Field<Control>(dialog, "Ytkl4VOydF").Controls.OfType<DataGridView>().First();
