@@ -23,8 +23,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             try
             {
                 string checkAccount;
-                UIGrid.FixGrid(Ytkl4VOydF, true, false);
-                UIGrid.FixGridInTeamplate(Ytkl4VOydF, listCauHinhCotGrid, out checkAccount, true, 0);
+                UIGrid.FixGrid(ugThanhVien, true, false);
+                UIGrid.FixGridInTeamplate(ugThanhVien, listCauHinhCotGrid, out checkAccount, true, 0);
             }
             catch (Exception ex)
             {
