@@ -11,7 +11,7 @@ namespace JALRERO.Frm.ModuleToKhai595
     public partial class FTk1_TS : Form
     {
         #region-------------------init gird -------------
-        private void Ytkl4VOydF_InitializeRow(object sender, InitializeRowEventArgs e)
+        private void ultThanhVien_InitializeRow(object sender, InitializeRowEventArgs e)
         {
             if (e.Row != null)
             {

@@ -137,7 +137,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             if (ultThanhVien == null) return;
 
             ultThanhVien.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.UgDanhSach_InitializeLayout);
-            ultThanhVien.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.Ytkl4VOydF_InitializeRow);
+            ultThanhVien.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.ultThanhVien_InitializeRow);
             ultThanhVien.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(this.UgDanhSach_Error);
             ultThanhVien.CellDataError += new Infragistics.Win.UltraWinGrid.CellDataErrorEventHandler(this.UgDanhSach_CellDataError);
             ultThanhVien.AfterRowInsert += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ultThanhVien_AfterRowInsert);
