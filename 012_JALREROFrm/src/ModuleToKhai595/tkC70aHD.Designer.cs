@@ -275,7 +275,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.optLuaChon.Name = "optLuaChon";
             this.optLuaChon.Size = new System.Drawing.Size(986, 32);
             this.optLuaChon.TabIndex = 96;
-            this.optLuaChon.ValueChanged += new System.EventHandler(this.qERlLxtMsh);
+            this.optLuaChon.ValueChanged += new System.EventHandler(this.optLuaChon_ValueChanged);
             // 
             // tkC70aHD
             // 

@@ -58,7 +58,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 			base.bindingSource.AllowNew = true;
 		}
 
-		private void qERlLxtMsh(object sender, EventArgs e)
+		private void optLuaChon_ValueChanged(object sender, EventArgs e)
 		{
 			try
 			{
