@@ -94,7 +94,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 string ngayNghiTuan = (cellNgayNghiTuan + string.Empty).ToUpper().Trim();
                 if (string.IsNullOrEmpty(ngayNghiTuan))
                 {
-                    ngayNghiTuan = fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243522);
+                    ngayNghiTuan = M01BHSBStrings.Get(243522);
                 }
                 DateTime? ngayTu = StringUtil.ConvertStringToDateVN(tuNgay);
                 DateTime? ngayDen = StringUtil.ConvertStringToDateVN(denNgay);
@@ -174,37 +174,37 @@ namespace JALRERO.Frm.ModuleToKhai595
             isConvertSuccess = true;
             switch (ngayNghi)
             {
-                case var case4 when case4 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243328):
+                case var case4 when case4 == M01BHSBStrings.Get(243328):
                     {
                         return DayOfWeek.Monday;
                     }
 
-                case var case5 when case5 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243336):
+                case var case5 when case5 == M01BHSBStrings.Get(243336):
                     {
                         return DayOfWeek.Tuesday;
                     }
 
-                case var case6 when case6 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243344):
+                case var case6 when case6 == M01BHSBStrings.Get(243344):
                     {
                         return DayOfWeek.Wednesday;
                     }
 
-                case var case7 when case7 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243536):
+                case var case7 when case7 == M01BHSBStrings.Get(243536):
                     {
                         return DayOfWeek.Thursday;
                     }
 
-                case var case8 when case8 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243352):
+                case var case8 when case8 == M01BHSBStrings.Get(243352):
                     {
                         return DayOfWeek.Friday;
                     }
 
-                case var case9 when case9 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243360):
+                case var case9 when case9 == M01BHSBStrings.Get(243360):
                     {
                         return DayOfWeek.Saturday;
                     }
 
-                case var case10 when case10 == fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243544):
+                case var case10 when case10 == M01BHSBStrings.Get(243544):
                     {
                         return DayOfWeek.Sunday;
                     }
@@ -235,14 +235,14 @@ namespace JALRERO.Frm.ModuleToKhai595
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lnkHuongDan_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MessageBox.Show(fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243552));
+            MessageBox.Show(M01BHSBStrings.Get(243552));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnLichSu_Click(Object sender, EventArgs e)
         {
             // The notice-history form and the check box this reads exist nowhere, and no control calls this handler.
 #if FRM_LICHSU_PHATSINH
-            frmLichSuPhatSinhTBao.Instance.LoadDanhSachLichSuChuaDoc(fIqLGD229lSjJ5WdNe.agEqKED229l9bJ93oU2.xfQ7qnPWZAdMd3T56(243054), Convert.ToBoolean(UWXnJJgnyV.Checked.ToString()), null);
+            frmLichSuPhatSinhTBao.Instance.LoadDanhSachLichSuChuaDoc(M01BHSBStrings.Get(243054), Convert.ToBoolean(UWXnJJgnyV.Checked.ToString()), null);
 #endif
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
