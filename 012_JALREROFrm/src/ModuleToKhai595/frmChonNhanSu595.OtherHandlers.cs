@@ -12,28 +12,28 @@ namespace JALRERO.Frm.ModuleToKhai595
 	{
 		private void dgvDsChon_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (ZGridview.GetRowsSelected(N1vLPQOtZw).Count != 0 && e.RowIndex >= 0 && e.ColumnIndex == 0)
+			if (ZGridview.GetRowsSelected(dgvDsChon).Count != 0 && e.RowIndex >= 0 && e.ColumnIndex == 0)
 			{
-				NhanSu nhanSu = ICPnF2bHwh[e.RowIndex];
-				if (gvTLvXyTTF.Checked && JdkngLjRJ7.Exists((NhanSu t) => nhanSu.MaNV.Equals(t.MaNV)) && ZMessageNotify.YesNoQuestion(VSCompatible.Properties.Resources.frmChonNhanSu595_err0, Text) == DialogResult.No)
+				NhanSu nhanSu = _danhSachNhanSu[e.RowIndex];
+				if (gvTLvXyTTF.Checked && _danhSachChon.Exists((NhanSu t) => nhanSu.MaNV.Equals(t.MaNV)) && ZMessageNotify.YesNoQuestion(VSCompatible.Properties.Resources.frmChonNhanSu595_err0, Text) == DialogResult.No)
 				{
 					return;
 				}
-				JdkngLjRJ7.Add(nhanSu);
+				_danhSachChon.Add(nhanSu);
 				woYnWhBDcc();
 			}
 		}
 
 		private void dgvCbc_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (ZGridview.GetRowsSelected(LVbLJgAHSo).Count != 0 && e.RowIndex >= 0 && e.ColumnIndex == 0)
+			if (ZGridview.GetRowsSelected(dgvCbc).Count != 0 && e.RowIndex >= 0 && e.ColumnIndex == 0)
 			{
-				NhanSu nhanSu = JdkngLjRJ7[e.RowIndex];
-				if (!JdkngLjRJ7.Exists((NhanSu t) => nhanSu.MaNV.Equals(t.MaNV)))
+				NhanSu nhanSu = _danhSachChon[e.RowIndex];
+				if (!_danhSachChon.Exists((NhanSu t) => nhanSu.MaNV.Equals(t.MaNV)))
 				{
 					return;
 				}
-				JdkngLjRJ7.Remove(nhanSu);
+				_danhSachChon.Remove(nhanSu);
 				woYnWhBDcc();
 			}
 		}
@@ -54,7 +54,7 @@ namespace JALRERO.Frm.ModuleToKhai595
 
 		private void cboAll_CheckedChanged(object sender, EventArgs e)
 		{
-			WFqnEIxfTu = 1;
+			_pageIndex = 1;
 			QUHnCDpNh0();
 		}
 
@@ -71,9 +71,9 @@ namespace JALRERO.Frm.ModuleToKhai595
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && VSDnz0D9nZ != null)
+			if (disposing && components != null)
 			{
-				VSDnz0D9nZ.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
