@@ -37,11 +37,11 @@ namespace JALRERO.Frm.ModuleToKhai595
             Infragistics.Win.Appearance appearanceField4 = new Infragistics.Win.Appearance();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.lblField3 = new Infragistics.Win.Misc.UltraLabel();
-            this.txtField3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtSoTaiKhoan = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblField1 = new Infragistics.Win.Misc.UltraLabel();
-            this.txtField1 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMaDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblField6 = new Infragistics.Win.Misc.UltraLabel();
-            this.txtField6 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMoTai = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblField2 = new Infragistics.Win.Misc.UltraLabel();
             this.flowLayoutManager1 = new Infragistics.Win.Misc.UltraFlowLayoutManager(this.components);
             this.flowLayoutManager2 = new Infragistics.Win.Misc.UltraFlowLayoutManager(this.components);
@@ -52,18 +52,18 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.pnlMain = new Infragistics.Win.Misc.UltraPanel();
             this.ugDanhSach = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.pnlThongTin = new Infragistics.Win.Misc.UltraPanel();
-            this.txtField5 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtChiNhanh = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblField5 = new Infragistics.Win.Misc.UltraLabel();
-            this.chkOption1 = new System.Windows.Forms.CheckBox();
+            this.chkKemHoSoGiay = new System.Windows.Forms.CheckBox();
             this.chkOption2 = new System.Windows.Forms.CheckBox();
             this.lnkHuongDan = new System.Windows.Forms.LinkLabel();
-            this.txtField4 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.txtField2 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtThuTruongDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtSoDienThoai = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblField4 = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSoTaiKhoan)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMaDonVi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMoTai)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowLayoutManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowLayoutManager2)).BeginInit();
             this.pnlFooter.ClientArea.SuspendLayout();
@@ -73,9 +73,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             ((System.ComponentModel.ISupportInitialize)(this.ugDanhSach)).BeginInit();
             this.pnlThongTin.ClientArea.SuspendLayout();
             this.pnlThongTin.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField5)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtChiNhanh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtThuTruongDonVi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSoDienThoai)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -102,12 +102,12 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.lblField3.TabIndex = 91;
             this.lblField3.Text = "";
             // 
-            // txtField3
+            // txtSoTaiKhoan
             // 
-            this.txtField3.Location = new System.Drawing.Point(397, 10);
-            this.txtField3.Name = "SoTaiKhoan";
-            this.txtField3.Size = new System.Drawing.Size(159, 21);
-            this.txtField3.TabIndex = 88;
+            this.txtSoTaiKhoan.Location = new System.Drawing.Point(397, 10);
+            this.txtSoTaiKhoan.Name = "SoTaiKhoan";
+            this.txtSoTaiKhoan.Size = new System.Drawing.Size(159, 21);
+            this.txtSoTaiKhoan.TabIndex = 88;
             // 
             // lblField1
             // 
@@ -123,13 +123,13 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.lblField1.TabIndex = 95;
             this.lblField1.Text = "";
             // 
-            // txtField1
+            // txtMaDonVi
             // 
-            this.txtField1.Location = new System.Drawing.Point(106, 10);
-            this.txtField1.Name = "MaDonVi";
-            this.txtField1.ReadOnly = true;
-            this.txtField1.Size = new System.Drawing.Size(159, 21);
-            this.txtField1.TabIndex = 94;
+            this.txtMaDonVi.Location = new System.Drawing.Point(106, 10);
+            this.txtMaDonVi.Name = "MaDonVi";
+            this.txtMaDonVi.ReadOnly = true;
+            this.txtMaDonVi.Size = new System.Drawing.Size(159, 21);
+            this.txtMaDonVi.TabIndex = 94;
             // 
             // lblField6
             // 
@@ -145,13 +145,13 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.lblField6.TabIndex = 93;
             this.lblField6.Text = "";
             // 
-            // txtField6
+            // txtMoTai
             // 
-            this.txtField6.Location = new System.Drawing.Point(680, 10);
-            this.txtField6.Name = "MoTai";
-            this.txtField6.ReadOnly = true;
-            this.txtField6.Size = new System.Drawing.Size(159, 21);
-            this.txtField6.TabIndex = 92;
+            this.txtMoTai.Location = new System.Drawing.Point(680, 10);
+            this.txtMoTai.Name = "MoTai";
+            this.txtMoTai.ReadOnly = true;
+            this.txtMoTai.Size = new System.Drawing.Size(159, 21);
+            this.txtMoTai.TabIndex = 92;
             // 
             // lblField2
             // 
@@ -270,20 +270,20 @@ namespace JALRERO.Frm.ModuleToKhai595
             // 
             // pnlThongTin.ClientArea
             // 
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField5);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtChiNhanh);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField5);
-            this.pnlThongTin.ClientArea.Controls.Add(this.chkOption1);
+            this.pnlThongTin.ClientArea.Controls.Add(this.chkKemHoSoGiay);
             this.pnlThongTin.ClientArea.Controls.Add(this.chkOption2);
             this.pnlThongTin.ClientArea.Controls.Add(this.lnkHuongDan);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField3);
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField3);
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField4);
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField2);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtSoTaiKhoan);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtThuTruongDonVi);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtSoDienThoai);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField4);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField1);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField2);
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField1);
-            this.pnlThongTin.ClientArea.Controls.Add(this.txtField6);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtMaDonVi);
+            this.pnlThongTin.ClientArea.Controls.Add(this.txtMoTai);
             this.pnlThongTin.ClientArea.Controls.Add(this.lblField6);
             this.pnlThongTin.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlThongTin.Location = new System.Drawing.Point(0, 0);
@@ -291,13 +291,13 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.pnlThongTin.Size = new System.Drawing.Size(986, 162);
             this.pnlThongTin.TabIndex = 80;
             // 
-            // txtField5
+            // txtChiNhanh
             // 
-            this.txtField5.Location = new System.Drawing.Point(397, 66);
-            this.txtField5.Name = "ChiNhanh";
-            this.txtField5.ReadOnly = true;
-            this.txtField5.Size = new System.Drawing.Size(442, 21);
-            this.txtField5.TabIndex = 100;
+            this.txtChiNhanh.Location = new System.Drawing.Point(397, 66);
+            this.txtChiNhanh.Name = "ChiNhanh";
+            this.txtChiNhanh.ReadOnly = true;
+            this.txtChiNhanh.Size = new System.Drawing.Size(442, 21);
+            this.txtChiNhanh.TabIndex = 100;
             // 
             // lblField5
             // 
@@ -313,17 +313,17 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.lblField5.TabIndex = 99;
             this.lblField5.Text = "";
             // 
-            // chkOption1
+            // chkKemHoSoGiay
             // 
-            this.chkOption1.AutoSize = true;
-            this.chkOption1.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Bold);
-            this.chkOption1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.chkOption1.Location = new System.Drawing.Point(106, 67);
-            this.chkOption1.Name = "chkOption1";
-            this.chkOption1.Size = new System.Drawing.Size(147, 19);
-            this.chkOption1.TabIndex = 98;
-            this.chkOption1.Text = "";
-            this.chkOption1.UseVisualStyleBackColor = true;
+            this.chkKemHoSoGiay.AutoSize = true;
+            this.chkKemHoSoGiay.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Bold);
+            this.chkKemHoSoGiay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.chkKemHoSoGiay.Location = new System.Drawing.Point(106, 67);
+            this.chkKemHoSoGiay.Name = "chkOption1";
+            this.chkKemHoSoGiay.Size = new System.Drawing.Size(147, 19);
+            this.chkKemHoSoGiay.TabIndex = 98;
+            this.chkKemHoSoGiay.Text = "";
+            this.chkKemHoSoGiay.UseVisualStyleBackColor = true;
             // 
             // chkOption2
             // 
@@ -352,20 +352,20 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.lnkHuongDan.Text = "";
             this.lnkHuongDan.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkHuongDan_LinkClicked);
             // 
-            // txtField4
+            // txtThuTruongDonVi
             // 
-            this.txtField4.Location = new System.Drawing.Point(397, 38);
-            this.txtField4.Name = "ThuTruongDonVi";
-            this.txtField4.ReadOnly = true;
-            this.txtField4.Size = new System.Drawing.Size(159, 21);
-            this.txtField4.TabIndex = 90;
+            this.txtThuTruongDonVi.Location = new System.Drawing.Point(397, 38);
+            this.txtThuTruongDonVi.Name = "ThuTruongDonVi";
+            this.txtThuTruongDonVi.ReadOnly = true;
+            this.txtThuTruongDonVi.Size = new System.Drawing.Size(159, 21);
+            this.txtThuTruongDonVi.TabIndex = 90;
             // 
-            // txtField2
+            // txtSoDienThoai
             // 
-            this.txtField2.Location = new System.Drawing.Point(106, 38);
-            this.txtField2.Name = "SoDienThoai";
-            this.txtField2.Size = new System.Drawing.Size(159, 21);
-            this.txtField2.TabIndex = 90;
+            this.txtSoDienThoai.Location = new System.Drawing.Point(106, 38);
+            this.txtSoDienThoai.Name = "SoDienThoai";
+            this.txtSoDienThoai.Size = new System.Drawing.Size(159, 21);
+            this.txtSoDienThoai.TabIndex = 90;
             // 
             // lblField4
             // 
@@ -391,9 +391,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.Name = "tkM01BHSB";
             this.ClientSize = new System.Drawing.Size(986, 512);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSoTaiKhoan)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMaDonVi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMoTai)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowLayoutManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowLayoutManager2)).EndInit();
             this.pnlFooter.ClientArea.ResumeLayout(false);
@@ -406,9 +406,9 @@ namespace JALRERO.Frm.ModuleToKhai595
             this.pnlThongTin.ClientArea.ResumeLayout(false);
             this.pnlThongTin.ClientArea.PerformLayout();
             this.pnlThongTin.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.txtField5)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtField2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtChiNhanh)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtThuTruongDonVi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSoDienThoai)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -419,26 +419,26 @@ namespace JALRERO.Frm.ModuleToKhai595
         private Infragistics.Win.Misc.UltraPanel pnlMain;
         public Infragistics.Win.UltraWinGrid.UltraGrid ugDanhSach;
         private Infragistics.Win.Misc.UltraLabel lblCanhBao;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField2;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoDienThoai;
         private Infragistics.Win.Misc.UltraLabel lblField1;
         private System.Windows.Forms.LinkLabel lnkHuongDan;
         private Infragistics.Win.Misc.UltraLabel lblField4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField6;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMoTai;
         private Infragistics.Win.Misc.UltraLabel lblField2;
         private Infragistics.Win.Misc.UltraLabel lblField5;
         private System.Windows.Forms.CheckBox chkOption2;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField4;
-        private System.Windows.Forms.CheckBox chkOption1;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoTaiKhoan;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtThuTruongDonVi;
+        private System.Windows.Forms.CheckBox chkKemHoSoGiay;
         private Infragistics.Win.Misc.UltraPanel pnlThongTin;
         private Infragistics.Win.Misc.UltraPanel pnlFooter;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField1;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaDonVi;
         private Infragistics.Win.Misc.UltraLabel lblField6;
         private Infragistics.Win.Misc.UltraLabel lblGhiChu;
         private Infragistics.Win.Misc.UltraLabel lblThongBao;
         private System.Windows.Forms.Panel pnlTop;
         private Infragistics.Win.Misc.UltraLabel lblField3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtField5;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtChiNhanh;
         private Infragistics.Win.Misc.UltraFlowLayoutManager flowLayoutManager1;
         private Infragistics.Win.Misc.UltraFlowLayoutManager flowLayoutManager2;
     }

@@ -28,7 +28,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             _thongTinKhac = _thongTinKhac ?? new M01BHSB_ThongTinKhac_595_Model();
 
             ControlUtils.LayDuLieuTuControl(this, _thongTinKhac);
-            _thongTinKhac.KemHoSoGiay = (chkOption1.Checked ? 1 : 0);
+            _thongTinKhac.KemHoSoGiay = (chkKemHoSoGiay.Checked ? 1 : 0);
             _thongTinKhac.GhiChu = _thongTinKhac.GhiChu ?? "";
             return model.Update(_model.IdDelete, list, _thongTinKhac, null, out mess, d =>
             {

@@ -28,9 +28,9 @@ namespace JALRERO.Frm.ModuleToKhai595
                 ////Kiem tra gia tri hop le
                 var dicControl = new Dictionary<Control, InputType>()
                 {
-                    {txtField1,InputType.IS_REQUIRED},
-                    {txtField2,InputType.IS_REQUIRED},
-                    {txtField3,InputType.IS_REQUIRED}
+                    {txtMaDonVi,InputType.IS_REQUIRED},
+                    {txtSoDienThoai,InputType.IS_REQUIRED},
+                    {txtSoTaiKhoan,InputType.IS_REQUIRED}
                 };
 
                 foreach (UltraGridRow row in ugDanhSach.Rows)

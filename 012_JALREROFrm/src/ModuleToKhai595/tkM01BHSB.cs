@@ -154,7 +154,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                     _thongTinKhac.ThuTruongDonVi = string.IsNullOrWhiteSpace(_thongTinKhac.ThuTruongDonVi) ? org.NguoiKy : _thongTinKhac.ThuTruongDonVi;
                 }
                 ControlUtils.DayDuLieuLenControl(this, _thongTinKhac);
-                chkOption1.Checked = _thongTinKhac.KemHoSoGiay == 1;
+                chkKemHoSoGiay.Checked = _thongTinKhac.KemHoSoGiay == 1;
             }
             catch (Exception ex)
             {
