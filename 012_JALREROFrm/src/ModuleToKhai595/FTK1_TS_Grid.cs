@@ -18,11 +18,9 @@ namespace JALRERO.Frm.ModuleToKhai595
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing;
-            if (flag)
+            if (disposing)
             {
-                bool flag2 = this.components != null;
-                if (flag2)
+                if (this.components != null)
                 {
                     this.components.Dispose();
                 }

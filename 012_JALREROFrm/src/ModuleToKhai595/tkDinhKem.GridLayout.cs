@@ -64,12 +64,12 @@ namespace JALRERO.Frm.ModuleToKhai595
 		{
 			try
 			{
-				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.CoQuanBanHanh)].Value = (object)"Cơ quan JALRERO";
-				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.HoTen)].Value = (object)string.Empty;
-				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.SoVanBan)].Value = (object)"NORVOVAN-VNP-VN/CV-HTHN-19786";
+				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.CoQuanBanHanh)].Value = "Cơ quan JALRERO";
+				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.HoTen)].Value = string.Empty;
+				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.SoVanBan)].Value = "NORVOVAN-VNP-VN/CV-HTHN-19786";
 				e.Row.Cells[_mapName.NameProperty((NsLaoDongModel x) => x.NgayBanHanh)].Value = DateTime.Now.ToString(NgayHienThi);
 				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.NgayHieuLuc)].Value = DateTime.Now.ToString(NgayHienThi);
-				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.Loai)].Value = (object)default(LoaiToKhai);
+				e.Row.Cells[_mapping.NameProperty((D01TS_ThongTin_595_Model x) => x.Loai)].Value = default(LoaiToKhai);
 				UgDanhSach.ActiveRow.Update();
 			}
 			catch (Exception exception)

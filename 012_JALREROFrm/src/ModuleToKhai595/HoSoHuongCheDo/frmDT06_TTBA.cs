@@ -114,7 +114,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
                 C70aHd595Model.TTBA_NoiDung_595 = new TTBA_NoiDung_595();
             }
             ControlUtils.LayDuLieuTuControl(this, C70aHd595Model.TTBA_NoiDung_595);
-            C70aHd595Model.TTBA_NoiDung_595.TenBenhVien = (string)cboBenhVien.Text;
+            C70aHd595Model.TTBA_NoiDung_595.TenBenhVien = cboBenhVien.Text;
             return true;
         }
 
