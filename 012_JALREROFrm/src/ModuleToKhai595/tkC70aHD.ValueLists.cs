@@ -136,8 +136,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             {
                 bool chonTuDSNhanSu = (bool)ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.ChonTuDSNhanSu)].Value;
                 string vMaNhomHD = (string)ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.MaNhomHuong)].Value;
-                string[] varthinhxx = new string[] { "UNREADABLE_1", "UNREADABLE_2", "UNREADABLE_3", "UNREADABLE_4" };
-                if (!string.IsNullOrEmpty(vMaNhomHD) & chonTuDSNhanSu && varthinhxx.Contains(vMaNhomHD.Trim()))
+                string[] dsMaNhomHuong = new string[] { "UNREADABLE_1", "UNREADABLE_2", "UNREADABLE_3", "UNREADABLE_4" };
+                if (!string.IsNullOrEmpty(vMaNhomHD) & chonTuDSNhanSu && dsMaNhomHuong.Contains(vMaNhomHD.Trim()))
                 {
                     ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.SoCMND)].Value = "";
                     ultraRow.Cells[_property_C70aHD_595_Model.NameProperty(x => x.ChonTuDSNhanSu)].Value = false;
