@@ -64,20 +64,20 @@ namespace Security.Tests.Declarations
                 dialog = new FTk1_TS(row, new Dictionary<int, List<Guid>>(), () => { });
                 dialog.Show();
                 Assert.Empty(shown);
-                Assert.NotEmpty(Field<UltraComboEditor>(dialog, "Rux9C1pr53").Items);
+                Assert.NotEmpty(Field<UltraComboEditor>(dialog, "cboMaDanToc").Items);
                 Field<UltraCheckEditor>(dialog, "chkDienPhuLuc").Checked = true;
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
                 Assert.False(row.Tk1_Save);
 
-                Control phuLuc = Field<Control>(dialog, "vQRlmYL7GT");
+                Control phuLuc = Field<Control>(dialog, "grbPhuLuc");
                 phuLuc.Controls.Find("Hoten_Chuho", true).Single().Text = "Trần Văn Ba";
                 phuLuc.Controls.Find("DienThoai", true).Single().Text = "0900000005";
-                DataGridView members = Field<Control>(dialog, "Ytkl4VOydF").Controls.OfType<DataGridView>().First();
+                DataGridView members = Field<Control>(dialog, "ugThanhVien").Controls.OfType<DataGridView>().First();
                 members.CurrentCell = members["HoTen", 0];
                 members.BeginEdit(true);
                 members.EditingControl.Text = "Trần Thị Bình";
                 members.EndEdit();
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
 
                 Assert.True(row.Tk1_Save);
                 Assert.Equal(new[] { "01", "VN" }, new[] { row.DanToc, row.QuocTich });
@@ -108,9 +108,9 @@ namespace Security.Tests.Declarations
                 answer.Start();
                 dialog = new FTk1_TS(row, deleted, () => calledBack++);
                 dialog.Show();
-                Field<UltraComboEditor>(dialog, "Rux9C1pr53").Value = "01";
+                Field<UltraComboEditor>(dialog, "cboMaDanToc").Value = "01";
 
-                Field<UltraButton>(dialog, "inflP9H5In").PerformClick();
+                Field<UltraButton>(dialog, "btnGhi").PerformClick();
 
                 Assert.True(row.Tk1_Save);
                 Assert.Equal(1, calledBack);
