@@ -7,172 +7,172 @@ namespace DataObject {
             this.SetConnection();
         }
         // _____________Public properties - START_____________
-        private string iIThvOnweH = "";
+        private string _id = "";
         public virtual string ID {
-            get { return iIThvOnweH; }
-            set { iIThvOnweH = value; }
+            get { return _id; }
+            set { _id = value; }
         }
 
-        private string cS2hdQIVcM = "";
+        private string _amnd_state = "";
         public virtual string amnd_state {
-            get { return cS2hdQIVcM; }
-            set { cS2hdQIVcM = value; }
+            get { return _amnd_state; }
+            set { _amnd_state = value; }
         }
 
-        private DateTime VN9h5tdeA8 = DateTime.Now;
+        private DateTime _amnd_date = DateTime.Now;
         public virtual DateTime amnd_date {
-            get { return VN9h5tdeA8; }
-            set { VN9h5tdeA8 = value; }
+            get { return _amnd_date; }
+            set { _amnd_date = value; }
         }
 
-        private string rCbhx7faI5 = "";
+        private string _amnd_officer = "";
         public virtual string amnd_officer {
-            get { return rCbhx7faI5; }
-            set { rCbhx7faI5 = value; }
+            get { return _amnd_officer; }
+            set { _amnd_officer = value; }
         }
 
-        private string LM7hrspdWj = "";
+        private string _amnd_prev = "";
         public virtual string amnd_prev {
-            get { return LM7hrspdWj; }
-            set { LM7hrspdWj = value; }
+            get { return _amnd_prev; }
+            set { _amnd_prev = value; }
         }
 
-        private int RyBhAAp73f = 0;
+        private int _amnd_type = 0;
         public virtual int amnd_type {
-            get { return RyBhAAp73f; }
-            set { RyBhAAp73f = value; }
+            get { return _amnd_type; }
+            set { _amnd_type = value; }
         }
 
-        private string h9NhMnp1jp = "";
+        private string _fileName = "";
         public virtual string fileName {
-            get { return h9NhMnp1jp; }
-            set { h9NhMnp1jp = value; }
+            get { return _fileName; }
+            set { _fileName = value; }
         }
 
-        private string whEhplSsB1 = "";
+        private string _fileAttachPath = "";
         public virtual string fileAttachPath {
-            get { return whEhplSsB1; }
-            set { whEhplSsB1 = value; }
+            get { return _fileAttachPath; }
+            set { _fileAttachPath = value; }
         }
 
-        private string VSXhPUFSLd = "";
+        private string _fileAttachType = "";
         public virtual string fileAttachType {
-            get { return VSXhPUFSLd; }
-            set { VSXhPUFSLd = value; }
+            get { return _fileAttachType; }
+            set { _fileAttachType = value; }
         }
 
-        private string GbNhODHbtN = "";
+        private string _messageId = "";
         public virtual string messageId {
-            get { return GbNhODHbtN; }
-            set { GbNhODHbtN = value; }
+            get { return _messageId; }
+            set { _messageId = value; }
         }
 
-        private string Py0hUEK5Dm = "";
+        private string _unitInFold = "";
         public virtual string unitInFold {
-            get { return Py0hUEK5Dm; }
-            set { Py0hUEK5Dm = value; }
+            get { return _unitInFold; }
+            set { _unitInFold = value; }
         }
 
-        private string sjPhZ6WVFG = "";
+        private string _recordNetId = "";
         public virtual string recordNetId {
-            get { return sjPhZ6WVFG; }
-            set { sjPhZ6WVFG = value; }
+            get { return _recordNetId; }
+            set { _recordNetId = value; }
         }
 
-        private string DZZhDhOIwG = "";
+        private string _formNo = "";
         public virtual string formNo {
-            get { return DZZhDhOIwG; }
-            set { DZZhDhOIwG = value; }
+            get { return _formNo; }
+            set { _formNo = value; }
         }
 
-        private string SvQhl6R0KF = "";
+        private string _dia_chi_server_attachFile = "";
         public virtual string dia_chi_server_attachFile {
-            get { return SvQhl6R0KF; }
-            set { SvQhl6R0KF = value; }
+            get { return _dia_chi_server_attachFile; }
+            set { _dia_chi_server_attachFile = value; }
         }
 
-        private string HKdhBl0xU0 = "";
+        private string _thu_muc_goc_luu_fileAttach = "";
         public virtual string thu_muc_goc_luu_fileAttach {
-            get { return HKdhBl0xU0; }
-            set { HKdhBl0xU0 = value; }
+            get { return _thu_muc_goc_luu_fileAttach; }
+            set { _thu_muc_goc_luu_fileAttach = value; }
         }
 
-        private string gcGhWmxAIN = "";
+        private string _thu_muc_fileAttach = "";
         public virtual string thu_muc_fileAttach {
-            get { return gcGhWmxAIN; }
-            set { gcGhWmxAIN = value; }
+            get { return _thu_muc_fileAttach; }
+            set { _thu_muc_fileAttach = value; }
         }
 
-        private string XCHhI9vbKk = "";
+        private string _ten_fileAttach = "";
         public virtual string ten_fileAttach {
-            get { return XCHhI9vbKk; }
-            set { XCHhI9vbKk = value; }
+            get { return _ten_fileAttach; }
+            set { _ten_fileAttach = value; }
         }
 
-        private string t6IhiUHQwu = "";
+        private string _file_size = "";
         public virtual string file_size {
-            get { return t6IhiUHQwu; }
-            set { t6IhiUHQwu = value; }
+            get { return _file_size; }
+            set { _file_size = value; }
         }
 
-        private string PQfhtM8d0m = "";
+        private string _add_info_1 = "";
         public virtual string add_info_1 {
-            get { return PQfhtM8d0m; }
-            set { PQfhtM8d0m = value; }
+            get { return _add_info_1; }
+            set { _add_info_1 = value; }
         }
 
-        private string C6WhbyeWjF = "";
+        private string _add_info_2 = "";
         public virtual string add_info_2 {
-            get { return C6WhbyeWjF; }
-            set { C6WhbyeWjF = value; }
+            get { return _add_info_2; }
+            set { _add_info_2 = value; }
         }
 
-        private string Gcih6pUQ4T = "";
+        private string _add_info_3 = "";
         public virtual string add_info_3 {
-            get { return Gcih6pUQ4T; }
-            set { Gcih6pUQ4T = value; }
+            get { return _add_info_3; }
+            set { _add_info_3 = value; }
         }
 
-        private string bxJh3gVECB = "";
+        private string _add_info_4 = "";
         public virtual string add_info_4 {
-            get { return bxJh3gVECB; }
-            set { bxJh3gVECB = value; }
+            get { return _add_info_4; }
+            set { _add_info_4 = value; }
         }
 
-        private string rrVhH834QV = "";
+        private string _add_info_5 = "";
         public virtual string add_info_5 {
-            get { return rrVhH834QV; }
-            set { rrVhH834QV = value; }
+            get { return _add_info_5; }
+            set { _add_info_5 = value; }
         }
 
-        private string IyPhukVIuG = "";
+        private string _add_info_6 = "";
         public virtual string add_info_6 {
-            get { return IyPhukVIuG; }
-            set { IyPhukVIuG = value; }
+            get { return _add_info_6; }
+            set { _add_info_6 = value; }
         }
 
-        private string hI6hKv6UYU = "";
+        private string _add_info_7 = "";
         public virtual string add_info_7 {
-            get { return hI6hKv6UYU; }
-            set { hI6hKv6UYU = value; }
+            get { return _add_info_7; }
+            set { _add_info_7 = value; }
         }
 
-        private string VBmh1dW672 = "";
+        private string _add_info_8 = "";
         public virtual string add_info_8 {
-            get { return VBmh1dW672; }
-            set { VBmh1dW672 = value; }
+            get { return _add_info_8; }
+            set { _add_info_8 = value; }
         }
 
-        private string WSDheQr4lp = "";
+        private string _add_info_9 = "";
         public virtual string add_info_9 {
-            get { return WSDheQr4lp; }
-            set { WSDheQr4lp = value; }
+            get { return _add_info_9; }
+            set { _add_info_9 = value; }
         }
 
-        private string o15hnaTUwU = "";
+        private string _add_info_10 = "";
         public virtual string add_info_10 {
-            get { return o15hnaTUwU; }
-            set { o15hnaTUwU = value; }
+            get { return _add_info_10; }
+            set { _add_info_10 = value; }
         }
         // _____________Public properties - END_____________
 

@@ -1,87 +1,87 @@
 namespace DataObject {
     public class HocSinh_SinhVien_HN_2018 : BaseDomain {
-        private string thThk0JcAk = "";
+        private string _ma_huyen = "";
         public virtual string ma_huyen {
-            get { return thThk0JcAk; }
-            set { thThk0JcAk = value; }
+            get { return _ma_huyen; }
+            set { _ma_huyen = value; }
         }
 
-        private string PihhRayC7Z = "";
+        private string _ma_don_vi = "";
         public virtual string ma_don_vi {
-            get { return PihhRayC7Z; }
-            set { PihhRayC7Z = value; }
+            get { return _ma_don_vi; }
+            set { _ma_don_vi = value; }
         }
 
-        private string X1WhVMsUMo = "";
+        private string _so_jalrero = "";
         public virtual string so_jalrero {
-            get { return X1WhVMsUMo; }
-            set { X1WhVMsUMo = value; }
+            get { return _so_jalrero; }
+            set { _so_jalrero = value; }
         }
 
-        private string JguhTeHHwM = "";
+        private string _ma_the = "";
         public virtual string ma_the {
-            get { return JguhTeHHwM; }
-            set { JguhTeHHwM = value; }
+            get { return _ma_the; }
+            set { _ma_the = value; }
         }
 
-        private string y5LhELF9Nn = "";
+        private string _ho_ten = "";
         public virtual string ho_ten {
-            get { return y5LhELF9Nn; }
-            set { y5LhELF9Nn = value; }
+            get { return _ho_ten; }
+            set { _ho_ten = value; }
         }
 
-        private string Q2ChCNoL3h = "";
+        private string _gioi_tinh = "";
         public virtual string gioi_tinh {
-            get { return Q2ChCNoL3h; }
-            set { Q2ChCNoL3h = value; }
+            get { return _gioi_tinh; }
+            set { _gioi_tinh = value; }
         }
 
-        private string abEhYGRW5T = "";
+        private string _ngay_sinh = "";
         public virtual string ngay_sinh {
-            get { return abEhYGRW5T; }
-            set { abEhYGRW5T = value; }
+            get { return _ngay_sinh; }
+            set { _ngay_sinh = value; }
         }
 
-        private string fSvhc6J3lS = "";
+        private string _ma_benh_vien = "";
         public virtual string ma_benh_vien {
-            get { return fSvhc6J3lS; }
-            set { fSvhc6J3lS = value; }
+            get { return _ma_benh_vien; }
+            set { _ma_benh_vien = value; }
         }
 
-        private string cq8hSdyJMZ = "";
+        private string _ma_xa_tam_tru = "";
         public virtual string ma_xa_tam_tru {
-            get { return cq8hSdyJMZ; }
-            set { cq8hSdyJMZ = value; }
+            get { return _ma_xa_tam_tru; }
+            set { _ma_xa_tam_tru = value; }
         }
 
-        private string zpshfNDTs9 = "";
+        private string _ma_huyen_tam_tru = "";
         public virtual string ma_huyen_tam_tru {
-            get { return zpshfNDTs9; }
-            set { zpshfNDTs9 = value; }
+            get { return _ma_huyen_tam_tru; }
+            set { _ma_huyen_tam_tru = value; }
         }
 
-        private string bFnhGGS9O7 = "";
+        private string _ma_tinh_tam_tru = "";
         public virtual string ma_tinh_tam_tru {
-            get { return bFnhGGS9O7; }
-            set { bFnhGGS9O7 = value; }
+            get { return _ma_tinh_tam_tru; }
+            set { _ma_tinh_tam_tru = value; }
         }
 
-        private string oqKh0hT625 = "";
+        private string _dia_chi_tam_tru = "";
         public virtual string dia_chi_tam_tru {
-            get { return oqKh0hT625; }
-            set { oqKh0hT625 = value; }
+            get { return _dia_chi_tam_tru; }
+            set { _dia_chi_tam_tru = value; }
         }
 
-        private string bIQhsReOhN = "";
+        private string _dia_chi_thuong_tru = "";
         public virtual string dia_chi_thuong_tru {
-            get { return bIQhsReOhN; }
-            set { bIQhsReOhN = value; }
+            get { return _dia_chi_thuong_tru; }
+            set { _dia_chi_thuong_tru = value; }
         }
 
-        private string oF6h91yDG2 = "";
+        private string _ma_phong_ban = "";
         public virtual string ma_phong_ban {
-            get { return oF6h91yDG2; }
-            set { oF6h91yDG2 = value; }
+            get { return _ma_phong_ban; }
+            set { _ma_phong_ban = value; }
         }
     }
 }
