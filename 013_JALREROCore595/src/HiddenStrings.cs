@@ -1,18 +1,18 @@
 // Stand-ins for the hidden string tables this assembly calls: the text is not decoded, each id is shown as "[id]".
-internal static class jW1UB2IuufWaYTl4Ei
+internal static class HiddenStrings
 {
-    internal static class zD68TUlRI7PCd4k2ja
+    internal static class Table
     {
-        internal static string DMKoH0MmNs(int id)
+        internal static string Get(int id)
         {
             return "[" + id + "]";
         }
     }
 }
 
-internal static class MHthSqW0T8mA9qOIQG40
+internal static class HiddenValues
 {
-    internal static object OPjO7Uw6ttEZk8Bfvk6(int id)
+    internal static object Get(int id)
     {
         return "[" + id + "]";
     }

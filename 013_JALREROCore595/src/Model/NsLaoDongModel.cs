@@ -603,15 +603,15 @@ namespace JALRERO.Core595.Model
                 switch (TrangThaiTimKiem)
                 {
                     case 1:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(900);
+                        return (string)HiddenValues.Get(900);
                     case 2:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(950);
+                        return (string)HiddenValues.Get(950);
                     case 3:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(1004);
+                        return (string)HiddenValues.Get(1004);
                     case -1:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(1064);
+                        return (string)HiddenValues.Get(1064);
                     default:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(1142);
+                        return (string)HiddenValues.Get(1142);
                 }
             }
             set { }
@@ -645,9 +645,9 @@ namespace JALRERO.Core595.Model
                 switch (GioiTinh)
                 {
                     case 1:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(1178);
+                        return (string)HiddenValues.Get(1178);
                     default:
-                        return (string)MHthSqW0T8mA9qOIQG40.OPjO7Uw6ttEZk8Bfvk6(1170);
+                        return (string)HiddenValues.Get(1170);
                 }
             }
             set { }

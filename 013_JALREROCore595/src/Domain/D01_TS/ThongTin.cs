@@ -190,7 +190,7 @@ namespace JALRERO.Core595.Domain.D01_TS
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStoredString(int id)
         {
-            return jW1UB2IuufWaYTl4Ei.zD68TUlRI7PCd4k2ja.DMKoH0MmNs(id);
+            return HiddenStrings.Table.Get(id);
         }
     }
 }
