@@ -12,7 +12,7 @@ namespace RuntimeSupport
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 	    public ModuleInitializer()
 	    {
-		    VISMj0qUvMMgyJE0QsY(this);
+		    InitializeInstance(this);
 	    }
 
 		    private static bool initialized;

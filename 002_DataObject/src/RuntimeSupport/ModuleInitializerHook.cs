@@ -3,7 +3,7 @@ namespace RuntimeSupport
     // Start-up hook the obfuscator left behind; it does nothing in this build.
     internal partial class ModuleInitializer
     {
-        private static void VISMj0qUvMMgyJE0QsY(object instance)
+        private static void InitializeInstance(object instance)
         {
         }
     }

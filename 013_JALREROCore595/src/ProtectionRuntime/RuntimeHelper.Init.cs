@@ -1,6 +1,6 @@
 namespace ProtectionRuntime {
     internal partial class RuntimeHelper {
-        private static void DJovZqnAaKN0soQtYbO(RuntimeHelper helper) {
+        private static void InitializeInstance(RuntimeHelper helper) {
             initialized = true;
         }
     }

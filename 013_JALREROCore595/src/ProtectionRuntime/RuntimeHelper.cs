@@ -10,7 +10,7 @@ namespace ProtectionRuntime {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RuntimeHelper() {
-            DJovZqnAaKN0soQtYbO(this);
+            InitializeInstance(this);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace CoreRuntime
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeHelper()
 		{
-			S9BFrEpIXivUkZLgnGN(this);
+			InitializeInstance(this);
 		}
 	}
 }

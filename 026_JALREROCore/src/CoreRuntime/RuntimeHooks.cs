@@ -3,7 +3,7 @@ namespace CoreRuntime
 {
     internal partial class RuntimeHelper
     {
-        private static void S9BFrEpIXivUkZLgnGN(object instance)
+        private static void InitializeInstance(object instance)
         {
         }
     }
@@ -13,17 +13,17 @@ namespace JALRERO.Core.Domain
 {
     public partial class hs_D02TS_dt
     {
-        private static void hOF5xwAs7QR17BcQUhv(object instance)
+        private static void InitializeInstance(object instance)
         {
         }
     }
 }
 
-namespace P4ToK0G0fUJaOpwrNl
+namespace CoreRuntime
 {
-    internal static class QrLIkNXX0ixpgHvjXV
+    internal static class RuntimeStartup
     {
-        internal static void WD5VGsmzOYwe0()
+        internal static void Initialize()
         {
         }
     }

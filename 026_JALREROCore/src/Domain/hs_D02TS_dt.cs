@@ -2276,7 +2276,7 @@ namespace JALRERO.Core.Domain {
         
         public hs_D02TS_dt() {
             InitializeRuntime();
-            hOF5xwAs7QR17BcQUhv(this);
+            InitializeInstance(this);
         }
         
         internal static void SetCT01(object target, object value) {
@@ -2460,7 +2460,7 @@ namespace JALRERO.Core.Domain {
         }
 
         internal static void InitializeRuntime() {
-            P4ToK0G0fUJaOpwrNl.QrLIkNXX0ixpgHvjXV.WD5VGsmzOYwe0();
+            CoreRuntime.RuntimeStartup.Initialize();
         }
     }
 }
