@@ -124,7 +124,7 @@ namespace JALRERO.Core595.Domain.M01BHSB
         [XmlElement(ElementName = "NgayGiamDinh")]
         public virtual string NgayGiamDinh { get { return _ngayGiamDinh ?? ""; } set { _ngayGiamDinh = value; } }
         [XmlIgnore]
-        public virtual int? TyLeSuyGiam { get { return _tyLeSuyGiam; } set { _tyLeSuyGiam = value; TyLeSuyGiam_Str = string.Concat((object)value); } }
+        public virtual int? TyLeSuyGiam { get { return _tyLeSuyGiam; } set { _tyLeSuyGiam = value; TyLeSuyGiam_Str = string.Concat(value); } }
         [XmlElement(ElementName = "TyLeSuyGiam")]
         public virtual string TyLeSuyGiam_Str { get { return this.TyLeSuyGiam == null ? "" : TyLeSuyGiam.ToString(); } set { byte x; if (Byte.TryParse(value, out x)) this._tyLeSuyGiam = x; } }
         [XmlElement(ElementName = "TuNgayDonVi")]
