@@ -38,8 +38,7 @@ namespace JALRERO.Services.Implements
 
         public List<hs_D01b_pl1> GetByD01bTSId(string idD01bTS)
         {
-            var itams = Query.Where(x => x.IdD01bTS == idD01bTS).ToList();
-            return itams;
+            return Query.Where(x => x.IdD01bTS == idD01bTS).ToList();
         }
 
         public bool HasData(string congTyID, string idKyKeKhai, string bieuMau)

@@ -134,11 +134,10 @@ namespace JALRERO.Services.Implements
 
         public List<nsPhongBan> GetTreePhongBan(string id, string toChucId)
         {
-            var tmp = (from e in Query
+            return (from e in Query
                        where e.phong_ban_id == id && e.amnd_state == "A"
                        && e.to_chuc_id == toChucId
                        select e).OrderByDescending(e => e.amnd_date).OrderBy(x => x.isSystem).ThenBy(x => x.ten).ToList();
-            return tmp;
         }
 
         public void GetTatCaPhongBanOCapCon(string id, string toChucId, List<nsPhongBan> lstPhongBanCon)

@@ -55,8 +55,7 @@ namespace JALRERO.Services.Implements
                           && x.to_chuc_id == toChucId//Lọc theo Cơ quan JALRERO
                        select x);
             total = tmp.Count();
-            var items = (tmp.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID)).Skip(pageIndex * pageSize).Take(pageSize).ToList();
-            return items;
+            return (tmp.OrderByDescending(e => e.amnd_date).ThenBy(e => e.ID)).Skip(pageIndex * pageSize).Take(pageSize).ToList();
         }
 
         /// <summary>
@@ -96,8 +95,7 @@ namespace JALRERO.Services.Implements
                           && x.to_chuc_id == toChucId
                        orderby x.amnd_date
                        select x);
-            var items = tmp.OrderByDescending(x => x.ngay_bat_dau).ToList();
-            return items;
+            return tmp.OrderByDescending(x => x.ngay_bat_dau).ToList();
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace JALRERO.Services.Implements
         public tkD02TS_InfoService(string sessionFactoryConfigPath) : base(sessionFactoryConfigPath) { }
         public tkD02TS_Info LayTheoDotKeKhai(string dotId, string congTyID)
         {
-            var q = Query.FirstOrDefault(x => x.dot_ke_khai_id == dotId && x.to_chuc_id == congTyID && x.amnd_state == "A");
-            return q;
+            return Query.FirstOrDefault(x => x.dot_ke_khai_id == dotId && x.to_chuc_id == congTyID && x.amnd_state == "A");
         }
 
         public tkD02TS_Info LayTheoRefId(string add_info_3, string congTyID)

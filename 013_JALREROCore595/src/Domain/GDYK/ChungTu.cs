@@ -227,8 +227,7 @@ namespace JALRERO.Core595.Domain.GDYK
             {
                 try
                 {
-                    string value = _tyLeSuyGiam != null ? String.Format("{0}%", int.Parse(_tyLeSuyGiam)) : "";
-                    return value;
+                    return _tyLeSuyGiam != null ? String.Format("{0}%", int.Parse(_tyLeSuyGiam)) : "";
                 }
                 catch (Exception exc)
                 {
