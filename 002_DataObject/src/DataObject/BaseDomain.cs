@@ -61,7 +61,7 @@ namespace DataObject
     }
 }
 
-// Namespaces that files of the program name in using directives (HosoCn.cs; 012 FMainNew.6, frmChonNhanSu595,
+// Namespaces that files of the program name in using directives (HosoCn.cs; 012 FMainNew.Helpers, frmChonNhanSu595,
 // FDangKySDThayDoi_HN, UcNgungIvanKhac.3); no type of them is known.
 namespace CS_Core
 {
