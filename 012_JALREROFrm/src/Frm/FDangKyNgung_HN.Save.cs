@@ -10,7 +10,7 @@ using JALRERO.Utils;
 namespace JALRERO.Frm.Frm
 {
     // Constructor, checks and the sending of the stop request over the fields of .4/.UI; the steps follow the helpers
-    // of FDangKyNgung_HN.3.cs (FDangKyNgung_HN.cs and .2.cs are other designs under the same name).
+    // of FDangKyNgung_HN.Helpers.cs (FDangKyNgung_HN.cs and .SignSend.cs are other designs under the same name).
     public partial class FDangKyNgung_HN : FControl
     {
         /// <summary>The unit's registration held by the gateway (null when the unit has none).</summary>

@@ -10,7 +10,7 @@ using JALRERO.Utils;
 namespace JALRERO.Frm.Frm
 {
     // Checks and the sending of the change over the fields of FDangKySDThayDoi_HN.cs; the steps follow the helpers of
-    // FDangKySDThayDoi_HN.3.cs (FDangKySDThayDoi_HN.2.cs and .Designer.cs are other designs under the same name).
+    // FDangKySDThayDoi_HN.Helpers.cs (FDangKySDThayDoi_HN.Events.cs and .Designer.cs are other designs under the same name).
     public sealed partial class FDangKySDThayDoi_HN : Form
     {
         /// <summary>True when a field of the new certificate is missing (the failing controls are marked).</summary>

@@ -18,7 +18,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 {
     public partial class KetXuat595 : UserControl
     {
-        // Moved aside from KetXuat595.5.cs (its GetDanhSachThuTuc and KhoaNutHienThi are built): EKetXuat.CanhBao/HoanThanh,
+        // Moved aside from KetXuat595.ThuTuc.cs (its GetDanhSachThuTuc and KhoaNutHienThi are built): EKetXuat.CanhBao/HoanThanh,
         // WriteExcelEventArgs.Percent, mService, the fields KUlMqY4VTa, SNHM2xKSFC, YWsM1Akpih, m4GM4jEv3D, vRDMyU87vR and the
         // grid's pinned-total calls exist nowhere, and ColumnStyle names two types here.
         /// <summary>
