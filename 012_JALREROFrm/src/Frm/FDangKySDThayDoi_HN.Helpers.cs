@@ -48,297 +48,297 @@ namespace JALRERO.Frm.Frm
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool oUNuZ84QA5LwxvZKri2S(object a) {
+        internal static bool FileExists(object a) {
             return File.Exists((string)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object rwC7fr4QnsnKm3BIGUPd(object a) {
+        internal static object GetFileExtension(object a) {
             return Path.GetExtension((string)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool VdukxY4QLb4oxr7CruNy(object a, object b) {
+        internal static bool StringsDiffer(object a, object b) {
             return (string)a != (string)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object kLcgsl4QW9qqNNgrJ8us(object a, object b) {
+        internal static object GetDangKyDichVuContentHN(object a, object b) {
             return IVan.GetDangKyDichVuContentHN((dangky_dichvu)a, (string)b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object zdIcoh4QTFr6KHZZwW0O(object a) {
+        internal static object CompressFile(object a) {
             return CompressMultiFile.Compress((FileInfo)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object SfH0464QpCcow1EbDtl1(object a) {
+        internal static object ReadAllBytes(object a) {
             return File.ReadAllBytes((string)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object Fo23l64Qh8TcjdPkATE8() {
+        internal static object GetServicesClient() {
             return ServicesClient.GetServicesClient();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object b0UEdw4Qs5NON78owVBw(object a) {
+        internal static object GetTaiKhoan(object a) {
             return ((ThongTin)a).TaiKhoan;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object Twu1XW4QOvemlCFcYCj6(object a) {
+        internal static object GetMatKhauMaHoa(object a) {
             return ((ThongTin)a).MatKhauMaHoa;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int Q2BqSy4QMUVyL0faNI4f(object a, object b) {
+        internal static int IndexOfText(object a, object b) {
             return ((string)a).IndexOf((string)b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult WIMqWA4Q1vTAVQDqascx(object a) {
+        internal static DialogResult ShowFormDialog(object a) {
             return ((Form)a).ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void fXQ33o4Q8MKtfoHNhBfr(object a) {
+        internal static void DisposeComponent(object a) {
             ((System.ComponentModel.Component)a).Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void dMwYD54Q5sPeGas8l81J(object a) {
+        internal static void DisposeObject(object a) {
             ((IDisposable)a).Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void yNl1Gs4Qj4IdrW3jeG4G(object a, bool b) {
+        internal static void DisposeForm(object a, bool b) {
             ((FDangKySDThayDoi_HN)a).Dispose(b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SK3jgC4Q2PZX8QjHlhV6(object a) {
+        internal static void SuspendControlLayout(object a) {
             ((Control)a).SuspendLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void VXP2HZ4Qbw62WrJyibhr(object a) {
+        internal static void BeginInitComponent(object a) {
             ((System.ComponentModel.ISupportInitialize)a).BeginInit();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void nSWbM74QDF5rdXmTLa8M(object a) {
+        internal static void SuspendChildLayout(object a) {
             ((Control)a).SuspendLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color Qpoe5E4QROGgpOfDxipm() {
+        internal static Color GetWhiteColor() {
             return Color.White;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void zPLLTm4Q9XNCodBd0YSR(object a, Color b) {
+        internal static void SetControlBackColor(object a, Color b) {
             ((Control)a).BackColor = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object Tf7YXk4QVnCV2FTxHCYd(object a) {
+        internal static object GetControls(object a) {
             return ((Control)a).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void bjb2U24Qif28AbdbIF9I(object a, object b) {
+        internal static void AddControl(object a, object b) {
             ((Control.ControlCollection)a).Add((Control)b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void sYllFx4Qr3FmFHwkpyxF(object a, DockStyle b) {
+        internal static void SetDock(object a, DockStyle b) {
             ((Control)a).Dock = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void M9fmic4QEwc4iuLeLao1(object a, Point b) {
+        internal static void SetLocation(object a, Point b) {
             ((Control)a).Location = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Wig8PD4Q6iShvhrSbVmL(object a, object b) {
+        internal static void SetControlName(object a, object b) {
             ((Control)a).Name = (string)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void vCRFNe4QHEEklriR3tZs(object a, System.Drawing.Size b) {
+        internal static void SetControlSize(object a, System.Drawing.Size b) {
             ((Control)a).Size = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RxYnG64Qob4f7tgZBTly(object a, int b) {
+        internal static void SetTabIndex(object a, int b) {
             ((Control)a).TabIndex = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color adN1lD4QI0yjsShVBuZK() {
+        internal static Color GetBlackColor() {
             return Color.Black;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void fm4fJF4QzsRbf3YdHpGb(object a, Color b) {
+        internal static void SetAppearanceForeColor(object a, Color b) {
             ((Infragistics.Win.AppearanceBase)a).ForeColor = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Sfidbv4YXBW6k2NR5IfW(object a, object b) {
+        internal static void SetControlAppearance(object a, object b) {
             ((Infragistics.Win.Misc.ControlBase)a).Appearance = (Infragistics.Win.AppearanceBase)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void R51NDv4Y4KhJAablTilp(object a, bool b) {
+        internal static void SetAutoSizeValue(object a, bool b) {
             ((Control)a).AutoSize = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void klgx5N4YKsGr3EZrawRk(object a, object b) {
+        internal static void SetControlFont(object a, object b) {
             ((Control)a).Font = (Font)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color EJlQIv4Ye6NTKUpVEMID() {
+        internal static Color GetActiveCaptionTextColor() {
             return SystemColors.ActiveCaptionText;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ydHBfQ4YmRvYb0sb1INW(object a, Color b) {
+        internal static void SetControlForeColor(object a, Color b) {
             ((Control)a).ForeColor = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color kXTyV94Yl4AN6KqqGSfg(int a, int b, int c) {
+        internal static System.Drawing.Color ColorFromRgb(int a, int b, int c) {
             return System.Drawing.Color.FromArgb(a, b, c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Jeb5874YQjBhLEoUD6kx(object a, System.Drawing.Color b) {
+        internal static void SetAppearanceBackColor(object a, System.Drawing.Color b) {
             ((Infragistics.Win.AppearanceBase)a).BackColor = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void TVI1Qh4YYaZcXTUiiyRU(object a, System.Drawing.Color b) {
+        internal static void SetAppearanceBackColor2(object a, System.Drawing.Color b) {
             ((Infragistics.Win.AppearanceBase)a).BackColor2 = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void eqbwRr4YvoqG0Uf0G7vG(object a, System.Drawing.Color b) {
+        internal static void SetBackColorDisabled(object a, System.Drawing.Color b) {
             ((Infragistics.Win.AppearanceBase)a).BackColorDisabled = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void jfak8y4YxoZ5kufgus12(object a, System.Drawing.Color b) {
+        internal static void SetBackColorDisabled2(object a, System.Drawing.Color b) {
             ((Infragistics.Win.AppearanceBase)a).BackColorDisabled2 = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void yQCah34YUmyRkx8mXf7q(object a, Color b) {
+        internal static void SetForeColorDisabled(object a, Color b) {
             ((Infragistics.Win.AppearanceBase)a).ForeColorDisabled = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void yLc91Z4Ya5IwxYr3Mrag(object a, System.Drawing.Color b) {
+        internal static void SetBackColorInternal(object a, System.Drawing.Color b) {
             ((Infragistics.Win.Misc.ControlBase)a).BackColorInternal = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ttnqeM4YZooQDhom9P0L(object a, bool b) {
+        internal static void SetUseAppStyling(object a, bool b) {
             ((Infragistics.Win.UltraControlBase)a).UseAppStyling = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void clZtPy4Y0MXwYFWIRyLU(object a, bool b) {
+        internal static void SetTextEditorReadOnly(object a, bool b) {
             ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)a).ReadOnly = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void X9CpH94Y3P8iHkUpWNlK(object a, object b) {
+        internal static void SetFormatProvider(object a, object b) {
             ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)a).FormatProvider = (IFormatProvider)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void FxAPi94YgR9I3YmbNLY2(object a, object b) {
+        internal static void SetMaskInput(object a, object b) {
             ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)a).MaskInput = (string)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void aEd9Cl4YqmJku3Lcnq0G(object a, bool b) {
+        internal static void SetMaskedEditorReadOnly(object a, bool b) {
             ((Infragistics.Win.UltraWinEditors.UltraWinEditorMaskedControlBase)a).ReadOnly = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object g1ZjfL4YNGMx5la2U5Lh() {
+        internal static object GetCloseImage() {
             return global::JALRERO.Frm.Properties.Resources.close_vector_dangkysudung;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void dR2yqf4YCvOr5w3HUWmp(object a, object b) {
+        internal static void SetAppearanceImage(object a, object b) {
             ((Infragistics.Win.AppearanceBase)a).Image = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ItHgNW4YdBCMyRwIdEMV(object a, object b) {
+        internal static void AddClick(object a, object b) {
             ((Control)a).Click += (System.EventHandler)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LibSb74YJBIdy8T02983(object a, SizeF b) {
+        internal static void SetAutoScaleDimensions(object a, SizeF b) {
             ((ContainerControl)a).AutoScaleDimensions = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void sZQ1Yf4Yce6qRGtBGQ0Y(object a, AutoScaleMode b) {
+        internal static void SetAutoScaleModeValue(object a, AutoScaleMode b) {
             ((ContainerControl)a).AutoScaleMode = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void QqLooh4YtvNyNebelEZt(object a, System.Drawing.Size b) {
+        internal static void SetFormClientSize(object a, System.Drawing.Size b) {
             ((Form)a).ClientSize = b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object u3es6I4Y7fsGDfwSImgk(object a) {
+        internal static object GetOwnControls(object a) {
             return ((System.Windows.Forms.Control)a).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object MSSvY54YSGHiN0CmUsdk(object a, object b) {
+        internal static object GetResourceObject(object a, object b) {
             return ((System.Resources.ResourceManager)a).GetObject((string)b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void u6TRpw4YP8W3RiEQ2TXi(object a, object b) {
+        internal static void SetFormIcon(object a, object b) {
             ((Form)a).Icon = (System.Drawing.Icon)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SL01Hc4Ykm4xKA2E3jkr(object a, object b) {
+        internal static void SetFormName(object a, object b) {
             ((Control)a).Name = (string)b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void KiZGU94YBbPG31PmPaem(object a, bool b) {
+        internal static void ResumeChildLayout(object a, bool b) {
             ((Control)a).ResumeLayout(b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RLW1PH4YyYXldFfWOYew(object a) {
+        internal static void PerformControlLayout(object a) {
             ((Control)a).PerformLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void oWoP6a4YGaryjTrvUiKj(object a) {
+        internal static void EndInitComponent(object a) {
             ((System.ComponentModel.ISupportInitialize)a).EndInit();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void d3Up4u4Yf4dTNFgiyKWO(object a, bool b) {
+        internal static void ResumeControlLayout(object a, bool b) {
             ((Control)a).ResumeLayout(b);
         }
     }
