@@ -34,7 +34,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 ZMessageNotify.OkError("Chưa chọn chữ ký số đăng ký dịch vụ.", "Thông báo lỗi");
                 return;
             }
-            qJuMRRwdJC();
+            UpdateHoSoGridData();
             var lstHoso = (List<HoSoModel>)m4GM4jEv3D.DataSource;
             if (lstHoso.Count <= 0)
             {
@@ -79,7 +79,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             thread.Start();
             waitingForm.ShowDialog(this);
             thread.Join();
-            qJuMRRwdJC();
+            UpdateHoSoGridData();
 
             IEnumerable rows = ugHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
             if (rows == null)
@@ -185,7 +185,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             HoSoModel _hoSoModel = null;
             bool check;
-            qJuMRRwdJC();
+            UpdateHoSoGridData();
             var lstHosoModel = (List<HoSoModel>)m4GM4jEv3D.DataSource;
             if (lstHosoModel.Count <= 0)
             {

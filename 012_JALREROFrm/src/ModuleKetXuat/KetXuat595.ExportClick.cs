@@ -27,7 +27,7 @@ namespace JALRERO.Frm.ModuleKetXuat
       try
       {
         Fw5Mx3lvsZ(4);
-        qJuMRRwdJC();
+        UpdateHoSoGridData();
         List<HoSoModel> hoSoData = (List<HoSoModel>)m4GM4jEv3D.DataSource;
         if (hoSoData.Count <= 0)
         {
@@ -78,7 +78,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         th.Join();
         if (loiXuat != null)
           throw loiXuat;
-        qJuMRRwdJC();
+        UpdateHoSoGridData();
 
         var rows = ugHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
         if (rows == null)

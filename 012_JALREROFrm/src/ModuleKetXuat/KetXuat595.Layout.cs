@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 {
     /// <summary>
     /// The layout and wiring of the export screen that no piece holds: the designer code for the fields the pieces declare,
-    /// the batch loader <see cref="co"/> that KetXuat595_Load starts, the dossier list of the chosen month, and the send
+    /// the batch loader <see cref="BatchLoader"/> that KetXuat595_Load starts, the dossier list of the chosen month, and the send
     /// button that runs the pieces' export, signing and sending (_threadCheckXML) with the certificate of the registration.
     /// </summary>
     public partial class KetXuat595
@@ -98,7 +98,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             ultraButton3.Name = "btnNapLai";
             ultraButton3.Text = "Nạp lại";
             ultraButton3.AutoSize = true;
-            ultraButton3.Click += (s, e) => PHOMKrKWSA();
+            ultraButton3.Click += (s, e) => HienThiDanhSachHoSo();
             ultraButton4.Name = "btnThuMuc";
             ultraButton4.Text = "Thư mục kết xuất";
             ultraButton4.AutoSize = true;
@@ -122,14 +122,14 @@ namespace JALRERO.Frm.ModuleKetXuat
             Controls.Add(panelFilter);
             Name = "KetXuat595";
             Size = new Size(1000, 600);
-            cboThang.SelectionChanged += (s, e) => PHOMKrKWSA();
+            cboThang.SelectionChanged += (s, e) => HienThiDanhSachHoSo();
             ResumeLayout(false);
         }
 
         /// <summary>Loads the batches and procedures of the unit on a worker thread (KetXuat595_Load starts it behind FLoading1).</summary>
-        private class co
+        private class BatchLoader
         {
-            public KetXuat595 ada;
+            public KetXuat595 owner;
             public List<ThuTuc> data;
             public List<tkDotKeKhai> lstHasdata;
             public List<tkDotKeKhai> lst;
@@ -137,20 +137,20 @@ namespace JALRERO.Frm.ModuleKetXuat
             public ZConstMoi.EDotKeKhai edotKeKhai;
             public FLoading1 waitingForm;
 
-            public void adf()
+            public void Run()
             {
-                ada.waitingForm = waitingForm;
-                ada.edotKeKhai = edotKeKhai;
-                ada.data = data;
-                ada.lst = lst;
-                ada.lstHasdata = lstHasdata;
-                ada.listHoSoModels = listHoSoModels;
-                ada.Process();
-                data = ada.data ?? new List<ThuTuc>();
-                lst = ada.lst ?? new List<tkDotKeKhai>();
-                lstHasdata = ada.lstHasdata ?? new List<tkDotKeKhai>();
-                listHoSoModels = ada.listHoSoModels;
-                edotKeKhai = ada.edotKeKhai;
+                owner.waitingForm = waitingForm;
+                owner.edotKeKhai = edotKeKhai;
+                owner.data = data;
+                owner.lst = lst;
+                owner.lstHasdata = lstHasdata;
+                owner.listHoSoModels = listHoSoModels;
+                owner.Process();
+                data = owner.data ?? new List<ThuTuc>();
+                lst = owner.lst ?? new List<tkDotKeKhai>();
+                lstHasdata = owner.lstHasdata ?? new List<tkDotKeKhai>();
+                listHoSoModels = owner.listHoSoModels;
+                edotKeKhai = owner.edotKeKhai;
             }
         }
 
@@ -158,11 +158,11 @@ namespace JALRERO.Frm.ModuleKetXuat
         {
             ugThuTuc.UpdateData();
             ugThuTuc.Refresh();
-            PHOMKrKWSA();
+            HienThiDanhSachHoSo();
         }
 
         /// <summary>The dossiers (one per batch) of the ticked procedures in the chosen month.</summary>
-        private void PHOMKrKWSA()
+        private void HienThiDanhSachHoSo()
         {
             if (dkk != null || baoCao_Model == null)
             {
@@ -183,7 +183,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         }
 
         /// <summary>Writes the grid's edits (ticks) back to the dossiers.</summary>
-        private void qJuMRRwdJC()
+        private void UpdateHoSoGridData()
         {
             ugHoSo.UpdateData();
         }
@@ -208,7 +208,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 
         private void loadDanhSachHoSo()
         {
-            PHOMKrKWSA();
+            HienThiDanhSachHoSo();
         }
 
         /// <summary>Exports one form of a dossier to look at, returns its file.</summary>
@@ -279,7 +279,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         /// <summary>The ticked dossiers that hold forms, or null with the reason.</summary>
         internal List<HoSoModel> DanhSachHoSoGui(out string thongBao)
         {
-            qJuMRRwdJC();
+            UpdateHoSoGridData();
             thongBao = null;
             var dsHoSo = (m_dmDichVuDongBindingSource.DataSource as List<HoSoModel> ?? new List<HoSoModel>())
                 .Where(h => h.chon && h.ListToKhaiModels != null && h.ListToKhaiModels.Any(t => t.chon)).ToList();

@@ -142,7 +142,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             SetComboDataSource(cboThang, list2);
             if (!list.Any())
             {
-                PHOMKrKWSA();
+                HienThiDanhSachHoSo();
                 return;
             }
 
@@ -156,24 +156,24 @@ namespace JALRERO.Frm.ModuleKetXuat
             {
                 SetComboSelectedIndex(cboThang, 0);
             }
-            PHOMKrKWSA();
+            HienThiDanhSachHoSo();
         }
 
         public void KetXuat595_Load()
         {
-            co cO = new co();
-            cO.ada = this;
-            cO.data = new List<ThuTuc>();
-            cO.lstHasdata = new List<tkDotKeKhai>();
-            cO.lst = new List<tkDotKeKhai>();
-            cO.listHoSoModels = null;
+            BatchLoader loader = new BatchLoader();
+            loader.owner = this;
+            loader.data = new List<ThuTuc>();
+            loader.lstHasdata = new List<tkDotKeKhai>();
+            loader.lst = new List<tkDotKeKhai>();
+            loader.listHoSoModels = null;
             cboNam.SelectionChanged += UltraComboEditor2_SelectionChanged;
             progressBar.Value = 0;
-            cO.edotKeKhai = ZConstMoi.EDotKeKhai.None;
-            cO.waitingForm = new FLoading1();
-            Thread thread = new Thread(cO.adf);
+            loader.edotKeKhai = ZConstMoi.EDotKeKhai.None;
+            loader.waitingForm = new FLoading1();
+            Thread thread = new Thread(loader.Run);
             StartThread(thread);
-            ShowDialogOwner(cO.waitingForm, this);
+            ShowDialogOwner(loader.waitingForm, this);
             JoinThread(thread);
             try
             {
@@ -184,7 +184,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     SetEnabled(cboNam, false);
                     SetText(cboNam, GetNam(dkk).ToString());
                     SetText(cboThang, GetThang(dkk).ToString());
-                    if (cO.listHoSoModels != null && CountHoSo(cO.listHoSoModels) > 0)
+                    if (loader.listHoSoModels != null && CountHoSo(loader.listHoSoModels) > 0)
                     {
                         KhoaNutHienThi(1);
                     }
@@ -193,32 +193,32 @@ namespace JALRERO.Frm.ModuleKetXuat
                         KhoaNutHienThi(0);
                     }
                     ClearBinding(m_dmDichVuDongBindingSource);
-                    if (cO.listHoSoModels != null && cO.listHoSoModels.Any())
+                    if (loader.listHoSoModels != null && loader.listHoSoModels.Any())
                     {
-                        SetBindingDataSource(m_dmDichVuDongBindingSource, cO.listHoSoModels);
+                        SetBindingDataSource(m_dmDichVuDongBindingSource, loader.listHoSoModels);
                         SetGridDataSource(ugHoSo, m_dmDichVuDongBindingSource);
                         ExpandAllRows(GetGridRows(ugHoSo), true);
                     }
-                    qJuMRRwdJC();
+                    UpdateHoSoGridData();
                 }
                 else
                 {
                     SetVisible(panelFilter, true);
                     SetEnabled(cboThang, true);
                     SetEnabled(cboNam, true);
-                    if (CountThuTuc(cO.data) > 0)
+                    if (CountThuTuc(loader.data) > 0)
                     {
-                        SetBindingDataSource(m_dmBindingSource, cO.data);
+                        SetBindingDataSource(m_dmBindingSource, loader.data);
                         SetGridDataBinding(ugThuTuc, m_dmBindingSource, null);
                     }
-                    if (CountDotKeKhai(cO.lst) > 0)
+                    if (CountDotKeKhai(loader.lst) > 0)
                     {
-                        SetComboDataSource(cboNam, cO.lst.GroupBy((tkDotKeKhai x) => x.nam).Select((IGrouping<int, tkDotKeKhai> x) => x.Key).ToList());
-                        if (cO.lst.Any((tkDotKeKhai x) => x.nam == DateTime.Now.Year))
+                        SetComboDataSource(cboNam, loader.lst.GroupBy((tkDotKeKhai x) => x.nam).Select((IGrouping<int, tkDotKeKhai> x) => x.Key).ToList());
+                        if (loader.lst.Any((tkDotKeKhai x) => x.nam == DateTime.Now.Year))
                         {
                             cboNam.Value = DateTime.Now.Year;
                         }
-                        else if (cO.lst.Any())
+                        else if (loader.lst.Any())
                         {
                             SetComboSelectedIndex(cboNam, 0);
                         }
@@ -227,7 +227,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 
                 if (((KetXuatBaoCao_Model)baoCao_Model).dangkydichvu == null)
                 {
-                    cO.edotKeKhai = ZConstMoi.EDotKeKhai.NoRegisterIVAN;
+                    loader.edotKeKhai = ZConstMoi.EDotKeKhai.NoRegisterIVAN;
                 }
                 else if (GetDiaBanHN(GetThongTinChung()))
                 {
@@ -252,19 +252,19 @@ namespace JALRERO.Frm.ModuleKetXuat
                 LogExceptionAddMessage(ex, "Có lỗi trong quá trình load dữ liệu", "");
             }
 
-            if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NoExistData)
+            if (loader.edotKeKhai == ZConstMoi.EDotKeKhai.NoExistData)
             {
                 ZMessageNotify.OkInformation("Không có dữ liệu.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NoRegisterIVAN)
+            else if (loader.edotKeKhai == ZConstMoi.EDotKeKhai.NoRegisterIVAN)
             {
                 ZMessageNotify.OkInformation("Không lấy được thông tin hồ sơ.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.Error)
+            else if (loader.edotKeKhai == ZConstMoi.EDotKeKhai.Error)
             {
                 ZMessageNotify.OkInformation("Có lỗi trong quá trình kết xuất hồ sơ.", "Thông báo!");
             }
-            else if (cO.edotKeKhai == ZConstMoi.EDotKeKhai.NotDataHash)
+            else if (loader.edotKeKhai == ZConstMoi.EDotKeKhai.NotDataHash)
             {
                 ZMessageNotify.OkInformation("Chưa chọn tháng đợt kê khai cộng với C12-HN.", "Thông báo!");
             }
