@@ -19,54 +19,54 @@ namespace JALRERO.Frm.ModuleKetXuat
     public partial class KetXuat595 : UserControl
     {
         // Moved aside from KetXuat595.ThuTuc.cs (its GetDanhSachThuTuc and KhoaNutHienThi are built): EKetXuat.CanhBao/HoanThanh,
-        // WriteExcelEventArgs.Percent, mService, the fields KUlMqY4VTa, SNHM2xKSFC, YWsM1Akpih, m4GM4jEv3D, vRDMyU87vR and the
-        // grid's pinned-total calls exist nowhere, and ColumnStyle names two types here.
+        // WriteExcelEventArgs.Percent, mService and the grid's pinned-total calls exist nowhere, and ColumnStyle names two
+        // types here.
         /// <summary>
         /// kiểm tra và highlight lỗi về mảng lỗi
         /// </summary>
         /// <param name="row"></param>
         private void RowLoiData(UltraGridRow row)
         {
-            if (row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat)].Value == null)
+            if (row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value == null)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
                 return;
             }
 
-            EKetXuat eKetXuat = (EKetXuat)row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat)].Value;
+            EKetXuat eKetXuat = (EKetXuat)row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat)].Value;
             if (eKetXuat == EKetXuat.Loi)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.error;
             }
             else if (eKetXuat == EKetXuat.CanhBao)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.warning;
             }
             else if (eKetXuat == EKetXuat.HoanThanh)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = Properties.Resources.success;
                 row.Refresh();
             }
             else
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
+                row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].Appearance.Image = null;
             }
 
-            row.Cells[vRDMyU87vR.NameProperty(p => p.loi_ket_xuat_str)].ToolTipText = "";
+            row.Cells[_hoSoProperty.NameProperty(p => p.loi_ket_xuat_str)].ToolTipText = "";
         }
 
         private void SetHorizalingRow(UltraGridRow row)
         {
-            if (row.Cells[vRDMyU87vR.NameProperty(p => p.folder_ket_xuat)].Value == null)
+            if (row.Cells[_hoSoProperty.NameProperty(p => p.folder_ket_xuat)].Value == null)
             {
-                row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Refresh();
+                row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Refresh();
                 return;
             }
 
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Style = ColumnStyle.Button;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.Image = Properties.Resources.folder;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
-            row.Cells[vRDMyU87vR.NameProperty(p => p.thu_muc)].Appearance.TextVAlign = Infragistics.Win.VAlign.Middle;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Style = ColumnStyle.Button;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.Image = Properties.Resources.folder;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
+            row.Cells[_hoSoProperty.NameProperty(p => p.thu_muc)].Appearance.TextVAlign = Infragistics.Win.VAlign.Middle;
         }
 
         List<HoSoModel> LayDanhSach()
@@ -76,7 +76,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             int month = 0;
             int year = 0;
 
-            if (KUlMqY4VTa.Value == null || SNHM2xKSFC.Value == null)
+            if (cboNam.Value == null || cboThang.Value == null)
             {
                 list = new List<HoSoModel>();
             }
@@ -85,9 +85,9 @@ namespace JALRERO.Frm.ModuleKetXuat
 
             if (dsThuTuc.Count > 0)
             {
-                if (int.TryParse(SNHM2xKSFC.Text, out month) && int.TryParse(KUlMqY4VTa.Text, out year))
+                if (int.TryParse(cboThang.Text, out month) && int.TryParse(cboNam.Text, out year))
                 {
-                    YWsM1Akpih.Value = 0;
+                    progressBar.Value = 0;
                     FLoading1 waitingForm = new FLoading1();
                     void DoExport()
                     {
@@ -99,7 +99,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             {
                                 foreach (var hoSo in list)
                                 {
-                                    YWsM1Akpih.Value = (int)(1.0 * i++ / list.Count * 100);
+                                    progressBar.Value = (int)(1.0 * i++ / list.Count * 100);
 
                                     try
                                     {
@@ -119,7 +119,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     waitingForm.ShowDialog(this);
                     exportThread.Join();
 
-                    YWsM1Akpih.Value = 100;
+                    progressBar.Value = 100;
                 }
             }
             else
@@ -137,11 +137,11 @@ namespace JALRERO.Frm.ModuleKetXuat
                 KhoaNutHienThi(0);
             }
 
-            m4GM4jEv3D.Clear();
+            m_dmDichVuDongBindingSource.Clear();
             if (list != null && list.Any())
             {
-                m4GM4jEv3D.DataSource = list;
-                ugHoSo.DataSource = m4GM4jEv3D;
+                m_dmDichVuDongBindingSource.DataSource = list;
+                ugHoSo.DataSource = m_dmDichVuDongBindingSource;
                 ugHoSo.Rows.ExpandAll(true);
             }
 

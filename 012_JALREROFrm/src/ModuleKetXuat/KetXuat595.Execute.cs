@@ -29,13 +29,13 @@ namespace JALRERO.Frm.ModuleKetXuat
                 new FThongBaoChuyenDoiHeThongHN().ShowDialog();
                 return;
             }
-            if (((JALRERO.Service595.Model.KetXuatBaoCao_Model)aq7MHURa5Y).dangkydichvu == null)
+            if (((JALRERO.Service595.Model.KetXuatBaoCao_Model)baoCao_Model).dangkydichvu == null)
             {
                 ZMessageNotify.OkError("Chưa chọn chữ ký số đăng ký dịch vụ.", "Thông báo lỗi");
                 return;
             }
             UpdateHoSoGridData();
-            var lstHoso = (List<HoSoModel>)m4GM4jEv3D.DataSource;
+            var lstHoso = (List<HoSoModel>)m_dmDichVuDongBindingSource.DataSource;
             if (lstHoso.Count <= 0)
             {
                 ZMessageNotify.OkError("Dữ liệu cần xuất trống.", "Thông báo");
@@ -59,7 +59,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             }.Select(x => x).ToList();
             CertUtil certUtil = new CertUtil();
             string cert = "";
-            if (!certUtil.GetCert(((ThongTin)Globals.Config).CerHN, ref cert, ((JALRERO.Service595.Model.KetXuatBaoCao_Model)aq7MHURa5Y).dangkydichvu.ToString()))
+            if (!certUtil.GetCert(((ThongTin)Globals.Config).CerHN, ref cert, ((JALRERO.Service595.Model.KetXuatBaoCao_Model)baoCao_Model).dangkydichvu.ToString()))
             {
                 ZMessageNotify.OkStop(string.IsNullOrEmpty(cert)
                     ? "Không tìm thấy chứng thư số hiện tại trên máy hoặc mật khẩu token không chính xác !"
@@ -67,7 +67,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 return;
             }
             if (certUtil.Cert.SerialNumber != null
-                && ((JALRERO.Service595.Model.KetXuatBaoCao_Model)aq7MHURa5Y).dangkydichvu.ToString().Trim().ToUpper() != certUtil.Cert.SerialNumber.Trim().ToUpper()
+                && ((JALRERO.Service595.Model.KetXuatBaoCao_Model)baoCao_Model).dangkydichvu.ToString().Trim().ToUpper() != certUtil.Cert.SerialNumber.Trim().ToUpper()
                 && !lstmember.Contains(certUtil.Cert.SerialNumber))
             {
                 ZMessageNotify.OkError("Chữ ký số chưa được đăng ký, yêu cầu chọn lại chữ ký số.", "Thông báo lỗi");
@@ -93,9 +93,9 @@ namespace JALRERO.Frm.ModuleKetXuat
                     continue;
                 }
                 TO2MQAtBbu.Reset();
-                if (item.Cells[vRDMyU87vR.NameProperty(m => m.message_loi_validate)].Value != null)
+                if (item.Cells[_hoSoProperty.NameProperty(m => m.message_loi_validate)].Value != null)
                 {
-                    TO2MQAtBbu.SetHighlightFirstColumn(ugHoSo, item, item.Cells[vRDMyU87vR.NameProperty(m => m.message_loi_validate)].Text);
+                    TO2MQAtBbu.SetHighlightFirstColumn(ugHoSo, item, item.Cells[_hoSoProperty.NameProperty(m => m.message_loi_validate)].Text);
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 return;
             }
             AvUMMEQu1S(lstHoso);
-            Fw5Mx3lvsZ(3);
+            KhoaNutHienThi(3);
             FMessageConfirmAfterSendTransaction test = new FMessageConfirmAfterSendTransaction();
             test.Hide = false;
             DialogResult mb = test.ShowDialog(this);
@@ -186,7 +186,7 @@ namespace JALRERO.Frm.ModuleKetXuat
             HoSoModel _hoSoModel = null;
             bool check;
             UpdateHoSoGridData();
-            var lstHosoModel = (List<HoSoModel>)m4GM4jEv3D.DataSource;
+            var lstHosoModel = (List<HoSoModel>)m_dmDichVuDongBindingSource.DataSource;
             if (lstHosoModel.Count <= 0)
             {
                 ZMessageNotify.OkError("Dữ liệu cần xuất trống.", "Thông báo");
@@ -198,7 +198,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                                        "không thể thực hiện xuất phản hồi cho bệnh viện.", "Thông báo");
                 return;
             }
-            if (((JALRERO.Service595.Model.KetXuatBaoCao_Model)aq7MHURa5Y).dangkydichvu == null)
+            if (((JALRERO.Service595.Model.KetXuatBaoCao_Model)baoCao_Model).dangkydichvu == null)
             {
                 ZMessageNotify.OkError("Chưa chọn chữ ký số đăng ký dịch vụ.", "Thông báo lỗi");
                 return;

@@ -26,9 +26,9 @@ namespace JALRERO.Frm.ModuleKetXuat
     {
       try
       {
-        Fw5Mx3lvsZ(4);
+        KhoaNutHienThi(4);
         UpdateHoSoGridData();
-        List<HoSoModel> hoSoData = (List<HoSoModel>)m4GM4jEv3D.DataSource;
+        List<HoSoModel> hoSoData = (List<HoSoModel>)m_dmDichVuDongBindingSource.DataSource;
         if (hoSoData.Count <= 0)
         {
           ZMessageNotify.OkError("Danh sách Hồ sơ cần kết xuất trống", "Thông báo");
@@ -40,7 +40,7 @@ namespace JALRERO.Frm.ModuleKetXuat
           ZMessageNotify.OkError("Hồ sơ cần kết xuất chưa gửi hoặc chưa ký. Kiểm tra lại!", "Thông báo");
           return;
         }
-        if (aq7MHURa5Y.dangkydichvu == null)
+        if (baoCao_Model.dangkydichvu == null)
         {
           ZMessageNotify.OkError(Resource.KetXuat_DangKyDichVu, "Thông báo");
           return;
@@ -63,7 +63,7 @@ namespace JALRERO.Frm.ModuleKetXuat
         Thread th = new Thread(() => {
           try
           {
-            aq7MHURa5Y.DoTaoXML595NopHoSo(hoSoData, openfiledialog.FileName);
+            baoCao_Model.DoTaoXML595NopHoSo(hoSoData, openfiledialog.FileName);
           }
           catch (Exception exThread)
           {
@@ -109,39 +109,39 @@ namespace JALRERO.Frm.ModuleKetXuat
     [MethodImpl(MethodImplOptions.NoInlining)]
     void CapNhatTrangThaiGui(UltraGridRow row)
     {
-      object giaTri = row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui)].Value;
+      object giaTri = row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui)].Value;
       if (giaTri == null)
       {
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
         return;
       }
       EGui trangThai = (EGui)Convert.ToInt32(giaTri);
       if (trangThai == EGui.DaGui)
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_ThanhCong;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_ThanhCong;
       else if (trangThai == EGui.GuiLoi)
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_Loi;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = Resource.Icon_Loi;
       else
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
-      row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_gui_str)].Value = "";
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui_str)].Appearance.Image = null;
+      row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_gui_str)].Value = "";
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     void CapNhatTrangThaiKy(UltraGridRow row)
     {
-      object giaTri = row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky)].Value;
+      object giaTri = row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky)].Value;
       if (giaTri == null)
       {
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
         return;
       }
       EKy trangThai = (EKy)Convert.ToInt32(giaTri);
       if (trangThai == EKy.DaKy)
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_ThanhCong;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_ThanhCong;
       else if (trangThai == EKy.KyLoi)
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_Loi;
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = Resource.Icon_Loi;
       else
-        row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
-      row.Cells[vRDMyU87vR.NameProperty(hoso => hoso.loi_da_ky_str)].Value = "";
+        row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky_str)].Appearance.Image = null;
+      row.Cells[_hoSoProperty.NameProperty(hoso => hoso.loi_da_ky_str)].Value = "";
     }
   }
 }

@@ -43,7 +43,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                 {
                     CapNhatDanhSachHoSoChon();
                     // lấy những hồ sơ check
-                    var bssourceScan = (List<HoSoModel>)m4GM4jEv3D.DataSource;
+                    var bssourceScan = (List<HoSoModel>)m_dmDichVuDongBindingSource.DataSource;
 
                     if (bssourceScan.Count() <= 0)
                     {
@@ -58,7 +58,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                         return;
                     }
                     // Kiểm tra đăng ký dịch vụ
-                    if (aq7MHURa5Y.dangkydichvu == null)
+                    if (baoCao_Model.dangkydichvu == null)
                     {
                         ZMessageNotify.OkError(@"Thông báo", @"Lỗi đăng ký dịch vụ.");
                         return;
@@ -84,7 +84,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     }
 
                     if (!certUtil.GetCert(ThongTin.MaTinh, out SerialNo,
-                        aq7MHURa5Y.dangkydichvu.MaSoThue))
+                        baoCao_Model.dangkydichvu.MaSoThue))
                     {
                         ZMessageNotify.OkStop(string.IsNullOrEmpty(SerialNo) ? @"Không tìm thấy USB Token" : SerialNo,
                             ZMessageNotify.CAPTION_ERROR);
@@ -101,7 +101,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                     }
                     // Kiểm tra, nếu Serial lỗi thì chặn lại. Nếu không ký được thì hiển thị cảnh báo.
                     if (certUtil.SdkUtil.EGovCertSerial != null
-                        && aq7MHURa5Y.dangkydichvu.MaSoThue.FormatMaSoMLDonVi().Trim() !=
+                        && baoCao_Model.dangkydichvu.MaSoThue.FormatMaSoMLDonVi().Trim() !=
                         certUtil.SdkUtil.EGovCertSerial.FormatMaSoMLDonVi().Trim()
                         && !listSoBoQuaThanhPhan.Contains(certUtil.SdkUtil.EGovCertSerial)
                     )
@@ -140,7 +140,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                             }
 
                             var base64Controller = new HTTPBase64_Controller();
-                            var ret = base64Controller.UploadBase64JsonHN(aq7MHURa5Y, listJsonByeTe);
+                            var ret = base64Controller.UploadBase64JsonHN(baoCao_Model, listJsonByeTe);
 
                             _waitingForm.Invoke((Action)(() =>
                             {
