@@ -161,9 +161,9 @@ namespace JALRERO.Frm.Frm
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && Dfo8kG3Qiq != null)
+			if (disposing && components != null)
 			{
-				Dfo8kG3Qiq.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

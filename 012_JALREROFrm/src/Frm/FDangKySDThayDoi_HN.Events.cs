@@ -238,9 +238,9 @@ namespace JALRERO.Frm.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (vOjNMo4sCn != null))
+            if (disposing && (components != null))
             {
-                vOjNMo4sCn.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

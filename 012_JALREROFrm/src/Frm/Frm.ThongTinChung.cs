@@ -61,8 +61,8 @@ namespace JALRERO.Frm.Frm
         {
             if (disposing)
             {
-                if (VhOvYdQomI != null)
-                    VhOvYdQomI.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }

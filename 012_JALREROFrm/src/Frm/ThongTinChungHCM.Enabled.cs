@@ -114,9 +114,9 @@ namespace JALRERO.Frm.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (LgwJIO30Ay != null))
+            if (disposing && (components != null))
             {
-                LgwJIO30Ay.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
