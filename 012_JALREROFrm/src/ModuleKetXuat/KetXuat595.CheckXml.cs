@@ -65,13 +65,11 @@ namespace JALRERO.Frm.ModuleKetXuat
 					{
 						foreach (FileToKhaiModel fileToKhaiModel in hoSoModel.ListToKhaiModels)
 						{
-							bool flag6 = dictionary.ContainsKey(fileToKhaiModel.ID.ToString());
-							if (flag6)
+							if (dictionary.ContainsKey(fileToKhaiModel.ID.ToString()))
 							{
 								SignServiceParam signServiceParam2 = dictionary[fileToKhaiModel.ID.ToString()];
 								fileToKhaiModel.fileExportSigned = signServiceParam2.des;
-								bool flag7 = StringUtil.IsNotNull(fileToKhaiModel.fileExportSigned) && File.Exists(fileToKhaiModel.fileExportSigned) && signServiceParam2.success;
-								if (flag7)
+								if (StringUtil.IsNotNull(fileToKhaiModel.fileExportSigned) && File.Exists(fileToKhaiModel.fileExportSigned) && signServiceParam2.success)
 								{
 									fileToKhaiModel.loi_da_ky = EKy.DaKy;
 								}
@@ -119,8 +117,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 				thongTin = CurrentContext.ThongTinChung;
 				if (!thongTin.DiaBanHN)
 				{
-					bool flag17 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy);
-					if (flag17)
+					if (lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy))
 					{
 						return;
 					}
@@ -128,8 +125,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 				bool diaBanDN = thongTin.DiaBanDN;
 				if (diaBanDN)
 				{
-					bool flag18 = lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy);
-					if (flag18)
+					if (lstHoSoModels.Any((HoSoModel x) => x.loi_da_ky != EKy.DaKy))
 					{
 						return;
 					}
