@@ -22,7 +22,7 @@ namespace JALRERO.Frm.Utils
                 modUltraMaskedEdit.InputMask = "nn,nnn." + mask.Replace('#', 'n').Replace('0', 'n');
                 modUltraMaskedEdit.Value = value;
             }
-            object obj = (!get) ? ((object)modUltraMaskedEdit.Value.ToString()) : ((object)modUltraMaskedEdit.Text);
+            object obj = (!get) ? modUltraMaskedEdit.Value.ToString() : modUltraMaskedEdit.Text;
             modUltraMaskedEdit.Dispose();
             Thread.CurrentThread.CurrentCulture = originalCulture;
             return (string)obj;
