@@ -94,7 +94,7 @@ namespace JALRERO.Interfaces595.Model
             // stt
             List<DictonaryWriteExcel> excelSTT = excelData.DanhSachTeamplateExcel;
             teamplate = new DictonaryWriteExcel();
-            PropertyDefault<D02TS_LaoDong_595_HN_Model> x = S9fAuhFxAC;
+            PropertyDefault<D02TS_LaoDong_595_HN_Model> x = d02PropertyDefault;
             teamplate.SetNameProperty(x.NameProperty(m => m.STT));
             teamplate.SetColNumber(CellExcel.A);
             excelSTT.Add(teamplate);
@@ -102,7 +102,7 @@ namespace JALRERO.Interfaces595.Model
             // Ho ten
             List<DictonaryWriteExcel> excelTen = excelData.DanhSachTeamplateExcel;
             teamplate = new DictonaryWriteExcel();
-            PropertyDefault<D02TS_LaoDong_595_HN_Model> property = S9fAuhFxAC;
+            PropertyDefault<D02TS_LaoDong_595_HN_Model> property = d02PropertyDefault;
             teamplate.SetNameProperty(property.NameProperty(m => m.HoTen));
             teamplate.SetColNumber(CellExcel.B);
             excelTen.Add(teamplate);
@@ -110,7 +110,7 @@ namespace JALRERO.Interfaces595.Model
             // ma so bao hiem xa hoi
             List<DictonaryWriteExcel> excelMaBH = excelData.DanhSachTeamplateExcel;
             teamplate = new DictonaryWriteExcel();
-            PropertyDefault<D02TS_LaoDong_595_HN_Model> property1 = S9fAuhFxAC;
+            PropertyDefault<D02TS_LaoDong_595_HN_Model> property1 = d02PropertyDefault;
             teamplate.SetNameProperty(property1.NameProperty(m => m.MasoJALRERO));
             teamplate.SetColNumber(CellExcel.H);
             excelMaBH.Add(teamplate);
@@ -190,18 +190,18 @@ namespace JALRERO.Interfaces595.Model
             // Bang tra the
             List<DictonaryWriteExcel> bangTraThe = new List<DictonaryWriteExcel>();
             DictonaryWriteExcel cot = new DictonaryWriteExcel();
-            cot.SetNameProperty(S9fAuhFxAC.NameProperty(m => m.STT));
+            cot.SetNameProperty(d02PropertyDefault.NameProperty(m => m.STT));
             bangTraThe.Add(cot);
 
             cot = new DictonaryWriteExcel();
-            cot.SetNameProperty(S9fAuhFxAC.NameProperty(m => m.HoTen));
+            cot.SetNameProperty(d02PropertyDefault.NameProperty(m => m.HoTen));
             cot.SetColNumber(CellExcel.B);
             cot.SetColMergeNumber(CellExcel.G);
             cot.SetMerge(true);
             bangTraThe.Add(cot);
 
             cot = new DictonaryWriteExcel();
-            cot.SetNameProperty(S9fAuhFxAC.NameProperty(m => m.SoTheDRAROLOR));
+            cot.SetNameProperty(d02PropertyDefault.NameProperty(m => m.SoTheDRAROLOR));
             cot.SetColNumber(CellExcel.H);
             cot.SetColMergeNumber(CellExcel.L);
             cot.SetMerge(true);
