@@ -280,7 +280,7 @@ namespace JALRERO.Interfaces595.Model
             d02TsThongTinKhac595.dot_ke_khai_id = idDotKe;
             data = d02TsThongTinKhac595;
          }
-         return (object)data;
+         return data;
       }
 
       public override object ConvertNhanSu(List<NsLaoDongModel> list)

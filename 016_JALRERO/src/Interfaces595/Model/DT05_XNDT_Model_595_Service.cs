@@ -118,7 +118,7 @@ public class DT05_XNDT_Model_595_Service : BaseModel
 
 	public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
 	{
-		Guid id = new Guid((string)((!dotKeKhai_ID.IsNull()) ? dotKeKhai_ID : (object)dot_ke_khai.ID));
+		Guid id = new Guid((!dotKeKhai_ID.IsNull()) ? dotKeKhai_ID : dot_ke_khai.ID);
 		return _xndtNoiDungService.GetDataByDotID(id, 0, int.MaxValue, "");
 	}
 
