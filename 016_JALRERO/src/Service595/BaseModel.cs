@@ -564,8 +564,7 @@ namespace JALRERO.Service595
             Hoso hoso = new Hoso();
             hoso.NoiDung = new NoiDung();
             hoso.NoiDung = GenerateXML.ConvertXmlNode<NoiDung>(GenerateXML.GetXmlNode(filePath, "NoiDung"));
-            var lstFileToKhai = hoso.NoiDung.ThongTinHoSo.ToKhais.FileToKhai;
-            return lstFileToKhai;
+            return hoso.NoiDung.ThongTinHoSo.ToKhais.FileToKhai;
         }
 
         protected T GetDataToKhai<T>(List<FileToKhai> lst) where T : class

@@ -233,8 +233,7 @@ namespace JALRERO.Interfaces595.Model
             xml.NoiDung.BangKe.ThongTin = new List<ThongTin>();
             // Thông tin
             ConvertProcess.ConvertParent<D01TS_ThongTin_595_Model, ThongTin>(lstThongTin, xml.NoiDung.BangKe.ThongTin);
-            string file = GenerateXML.WriteFile(xml, path + FileNameXSD + ".xml");
-            return file;
+            return GenerateXML.WriteFile(xml, path + FileNameXSD + ".xml");
         }
 
         public string ExportExcelDinhKem(string path, string pathBarCode, string pathChuKy, int pageIndex, int pageSize, string soHoSo = "")
@@ -348,8 +347,7 @@ namespace JALRERO.Interfaces595.Model
         }
         public override string GetXSDFilePath()
         {
-            string url = string.Format("{0}/Files/{1}/{1}.xsd", AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory, FileNameXSD);
-            return url;
+            return string.Format("{0}/Files/{1}/{1}.xsd", AppDomain.CurrentDomain.RelativeSearchPath ?? AppDomain.CurrentDomain.BaseDirectory, FileNameXSD);
         }
 
         public override object ImportNsLaoDongToGrid(object dataGrid, Dictionary<Guid, NsLaoDongModel> list)

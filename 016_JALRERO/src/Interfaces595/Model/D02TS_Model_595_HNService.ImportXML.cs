@@ -61,8 +61,7 @@ namespace JALRERO.Interfaces595.Model
         }
         public override List<NsLaoDongModel> ConvertDataByNsLaoDongModel(object dataGrid)
         {
-            var result = ConvertProcess.ConvertParent<D02TS_LaoDong_595_HN_Model, NsLaoDongModel>(dataGrid != null ? ((List<D02TS_LaoDong_595_HN_Model>)dataGrid).CloneObject() : new List<D02TS_LaoDong_595_HN_Model>());
-            return result;
+            return ConvertProcess.ConvertParent<D02TS_LaoDong_595_HN_Model, NsLaoDongModel>(dataGrid != null ? ((List<D02TS_LaoDong_595_HN_Model>)dataGrid).CloneObject() : new List<D02TS_LaoDong_595_HN_Model>());
         }
     }
 }

@@ -114,8 +114,7 @@ namespace JALRERO.Interfaces595.Model
         public override object LoadInfo()
         {
             var tkid = new Guid(dot_ke_khai.ID);
-            var dataInfo = _iTkService.GetInfoByDotID(tkid);
-            return dataInfo;
+            return _iTkService.GetInfoByDotID(tkid);
         }
 
         /// <summary>
@@ -191,8 +190,7 @@ namespace JALRERO.Interfaces595.Model
         public override object LoadData(string dotKeKhai_ID, bool loadPhuLuc = false)
         {
             var tkid = new Guid(StringUtil.IsNull(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID);
-            var listData = _iTkService.GetDataByDotID(tkid);
-            return listData;
+            return _iTkService.GetDataByDotID(tkid);
         }
 
         /// <summary>
@@ -205,8 +203,7 @@ namespace JALRERO.Interfaces595.Model
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
             var id = new Guid(dot_ke_khai.ID);
-            var hasData = _iTkService.HasData(id, maQuyTrinh, maToKhai, toChucId);
-            return hasData;
+            return _iTkService.HasData(id, maQuyTrinh, maToKhai, toChucId);
         }
 
         /// <summary>
@@ -216,8 +213,7 @@ namespace JALRERO.Interfaces595.Model
         public override string GetXSDFilePath()
         {
             var assem = AppDomain.CurrentDomain;
-            var xsdFile = (assem.RelativeSearchPath ?? assem.BaseDirectory) + string.Format(SoChuyenDoi.DF_PATH_XSD, "D01-GRV", "D01-GRV");
-            return xsdFile;
+            return (assem.RelativeSearchPath ?? assem.BaseDirectory) + string.Format(SoChuyenDoi.DF_PATH_XSD, "D01-GRV", "D01-GRV");
         }
 
         public override string ExportWord(string path, string pathBarCode, string pathChuKy, string tenCQBHXH)

@@ -44,8 +44,7 @@ namespace JALRERO.Interfaces595.Model
         {
             if (dsId.ContainsKey(0))
             {
-                var rs = _serviceGCN2.DeleteByListID(dsId[0]);
-                return rs;
+                return _serviceGCN2.DeleteByListID(dsId[0]);
             }
             return true;
         }
@@ -58,8 +57,7 @@ namespace JALRERO.Interfaces595.Model
         public override object LoadInfo()
         {
             var id = new Guid(dot_ke_khai.ID);
-            var rs = _serviceGCN2.GetInfoByDotID(id, 0, 0);
-            return rs;
+            return _serviceGCN2.GetInfoByDotID(id, 0, 0);
         }
 
         ///<summary>Xóa dữ liệu theo mã đơn vị và mã đợt kê khai</summary>

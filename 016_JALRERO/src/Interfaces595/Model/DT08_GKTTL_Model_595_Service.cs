@@ -66,8 +66,7 @@ namespace JALRERO.Interfaces595.Model {
 
         public override object LoadInfo() {
             var dotKeKhaiID = new Guid(dot_ke_khai.ID);
-            var info = _BusinessService.GetInfoByDotID(dotKeKhaiID);
-            return info;
+            return _BusinessService.GetInfoByDotID(dotKeKhaiID);
         }
 
         public override bool Delete(Dictionary<int, List<Guid>> dsId, object transaction) {

@@ -56,8 +56,7 @@ namespace JALRERO.Service595.Model
         public override object LoadInfo()
         {
             Guid id = new Guid(dot_ke_khai.ID);
-            var data = ItkC70aHD_ThongTinKhac_595Service.GetInfoByDotID(id);
-            return data;
+            return ItkC70aHD_ThongTinKhac_595Service.GetInfoByDotID(id);
         }
         public override bool Update(Dictionary<int, List<Guid>> deletedId, object lstUpdate, object info, object transaction, out string message, Action<int> updateProcess = null)
         {

@@ -86,8 +86,7 @@ namespace JALRERO.Service595.Model
         #region kết xuất xml tờ khai cả hồ sơ
         private int GenNumer(string resolve)
         {
-            int max = (from Match item in Regex.Matches(resolve, "(?<=_)[0-9]+(?=.xml)").Cast<Match>().DefaultIfEmpty() select Convert.ToInt32(item.Value)).Max() + 1;
-            return max;
+            return (from Match item in Regex.Matches(resolve, "(?<=_)[0-9]+(?=.xml)").Cast<Match>().DefaultIfEmpty() select Convert.ToInt32(item.Value)).Max() + 1;
         }
 
         public string ProcessValidationXSDError(XElement sender, ValidationEventArgs args)

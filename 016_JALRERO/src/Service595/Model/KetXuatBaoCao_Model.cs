@@ -105,8 +105,7 @@ namespace JALRERO.Service595.Model
         }
         public bool DiaBanHN()
         {
-            bool diaBanHN = false;
-            return diaBanHN;
+            return false;
         }
         protected DataObject.Organization GetOrganization(string taikhoan, string matkhau)
         {

@@ -80,8 +80,7 @@ namespace JALRERO.Service595.Model
         public override bool Hasdata(string maQuyTrinh, string maToKhai, string toChucId)
         {
             var _dot_ke_khai_id=new Guid(this.dot_ke_khai.ID);
-            var has = ItkM01BHSB_595Service.HasData(_dot_ke_khai_id, maQuyTrinh,maToKhai,toChucId);
-            return has;
+            return ItkM01BHSB_595Service.HasData(_dot_ke_khai_id, maQuyTrinh,maToKhai,toChucId);
         }
 
         public override object ImportNsLaoDongToGrid(object dataGrid, Dictionary<Guid, NsLaoDongModel> list)
