@@ -182,11 +182,11 @@ namespace JALRERO.Service595.Model
             string value = string.Empty;
             try
             {
-                if (((string)c70A_HD_model.LoaiDieuKien).IsNotNull())
+                if (c70A_HD_model.LoaiDieuKien.IsNotNull())
                 {
                     var giaTri = c70A_HD_model.GiaTriLoaiDieuKien;
                     PropertyInfo type = null;
-                    if ((string)c70A_HD_model.LoaiDieuKien == MappingColumn_LoaiNhomHuong.DieuKienSinhCon_PhauThuat.ToString())
+                    if (c70A_HD_model.LoaiDieuKien == MappingColumn_LoaiNhomHuong.DieuKienSinhCon_PhauThuat.ToString())
                     {
                         c70A_HD_model.DieuKienSinhCon = MappingColumn_LoaiNhomHuong.DieuKienSinhCon.ToString();
                         type = c70A_HD_model.GetType().GetProperty(MappingColumn_LoaiNhomHuong.DieuKienSinhCon.ToString());
@@ -222,7 +222,7 @@ namespace JALRERO.Service595.Model
             try
             {
                 PropertyInfo type = null;
-                if ((string)c70A_HD_model.LoaiDieuKien == MappingColumn_LoaiNhomHuong.DieuKienSinhCon_PhauThuat.ToString())
+                if (c70A_HD_model.LoaiDieuKien == MappingColumn_LoaiNhomHuong.DieuKienSinhCon_PhauThuat.ToString())
                 {
                     c70A_HD_model.DieuKienSinhCon = MappingColumn_LoaiNhomHuong.DieuKienSinhCon.ToString();
                     type = c70A_HD_model.GetType().GetProperty(MappingColumn_LoaiNhomHuong.DieuKienSinhCon.ToString());

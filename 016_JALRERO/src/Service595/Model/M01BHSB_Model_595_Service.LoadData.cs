@@ -18,7 +18,7 @@ namespace JALRERO.Service595.Model
             var data = new List<M01BHSB_595_Model>();
 
             M01BHSB_595_Model model = null;
-            var id = Guid.Parse(string.IsNullOrEmpty(dotKeKhai_ID) ? (string)dot_ke_khai.ID : dotKeKhai_ID);
+            var id = Guid.Parse(string.IsNullOrEmpty(dotKeKhai_ID) ? dot_ke_khai.ID : dotKeKhai_ID);
 
             var data_db = ItkM01BHSB_595Service.GetDataByDotID(id, 0, int.MaxValue, "");
 
@@ -40,10 +40,10 @@ namespace JALRERO.Service595.Model
 
                 data.Add(model);
 
-                if (ID_Cu == item_db.ID.ToString() || LaoDong_ID_cu == (string)item_db.LaoDong_ID)
+                if (ID_Cu == item_db.ID.ToString() || LaoDong_ID_cu == item_db.LaoDong_ID)
                 {
                     ID_Cu = item_db.ID.ToString();
-                    LaoDong_ID_cu = (string)item_db.LaoDong_ID;
+                    LaoDong_ID_cu = item_db.LaoDong_ID;
                 }
 
                 stt++;
