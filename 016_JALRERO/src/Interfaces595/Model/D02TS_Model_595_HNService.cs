@@ -222,18 +222,18 @@ namespace JALRERO.Interfaces595.Model
 
         public override bool Delete(Dictionary<int, List<Guid>> dsId, object transaction)
         {
-            if (dsId.ContainsKey(1))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_PhuLuc))
             {
-                 IoC.Resolve<ItkTK1TS_PhuLuc_595Service>().DeleteByListID(dsId[1]);
+                 IoC.Resolve<ItkTK1TS_PhuLuc_595Service>().DeleteByListID(dsId[(int)ETableName.eTK1TS_PhuLuc]);
             }
-            if (dsId.ContainsKey(2))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_ThanhVien))
             {
-                 IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().DeleteByListID(dsId[2]);
+                 IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().DeleteByListID(dsId[(int)ETableName.eTK1TS_ThanhVien]);
             }
-            if (dsId.ContainsKey(0))
+            if (dsId.ContainsKey((int)ETableName.eD02TS_LaoDong))
             {
-                 _itkD02_NSLaoDong_595Service.DeleteByListID(dsId[0]);
-                return _itkD02_NSLaoDong_595Service.DeleteByListID(dsId[0]);
+                 _itkD02_NSLaoDong_595Service.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
+                return _itkD02_NSLaoDong_595Service.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
             }
             return true;
         }

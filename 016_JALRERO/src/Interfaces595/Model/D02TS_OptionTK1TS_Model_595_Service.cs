@@ -183,21 +183,21 @@ namespace JALRERO.Interfaces595.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Boolean Delete(Dictionary<int, List<Guid>> dsId, Object transaction)
         {
-            if (dsId.ContainsKey(1))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_PhuLuc))
             {
                 var phulucService = FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>();
-                phulucService.DeleteByListID(dsId[1]);
+                phulucService.DeleteByListID(dsId[(int)ETableName.eTK1TS_PhuLuc]);
             }
-            if (dsId.ContainsKey(2))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_ThanhVien))
             {
                 var thanhvienService = FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>();
-                thanhvienService.DeleteByListID(dsId[2]);
+                thanhvienService.DeleteByListID(dsId[(int)ETableName.eTK1TS_ThanhVien]);
             }
-            if (dsId.ContainsKey(0))
+            if (dsId.ContainsKey((int)ETableName.eD02TS_LaoDong))
             {
-                _iTkTK1TS_LaoDong_595Service.DeleteByListID(dsId[0]);
-                _iTkTK1TS_LaoDong_595Service.DeleteByReference_Id(dsId[0]);
-                return _itkD02TSLaoDong595.DeleteByListID(dsId[0]);
+                _iTkTK1TS_LaoDong_595Service.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
+                _iTkTK1TS_LaoDong_595Service.DeleteByReference_Id(dsId[(int)ETableName.eD02TS_LaoDong]);
+                return _itkD02TSLaoDong595.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
             }
             return true;
         }

@@ -191,19 +191,19 @@ namespace JALRERO.Interfaces595.Model
         }
         public override bool Delete(Dictionary<int, List<Guid>> dsId, object transaction)
         {
-            if (dsId.ContainsKey(1))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_PhuLuc))
             {
-                FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>().DeleteByListID(dsId[1]);
+                FX.Core.IoC.Resolve<ItkTK1TS_PhuLuc_595Service>().DeleteByListID(dsId[(int)ETableName.eTK1TS_PhuLuc]);
             }
-            if (dsId.ContainsKey(2))
+            if (dsId.ContainsKey((int)ETableName.eTK1TS_ThanhVien))
             {
-                FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().DeleteByListID(dsId[2]);
+                FX.Core.IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().DeleteByListID(dsId[(int)ETableName.eTK1TS_ThanhVien]);
             }
-            if (dsId.ContainsKey(0))
+            if (dsId.ContainsKey((int)ETableName.eD02TS_LaoDong))
             {
-                base._iTkTK1TS_LaoDong_595Service.DeleteByListID(dsId[0]);
-                base._iTkTK1TS_LaoDong_595Service.DeleteByReference_Id(dsId[0]);
-                return _iTkD02TS_LaoDong_595Service.DeleteByListID(dsId[0]);
+                base._iTkTK1TS_LaoDong_595Service.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
+                base._iTkTK1TS_LaoDong_595Service.DeleteByReference_Id(dsId[(int)ETableName.eD02TS_LaoDong]);
+                return _iTkD02TS_LaoDong_595Service.DeleteByListID(dsId[(int)ETableName.eD02TS_LaoDong]);
             }
 
             return true;
