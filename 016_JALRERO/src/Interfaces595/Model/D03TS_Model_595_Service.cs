@@ -99,7 +99,7 @@ namespace JALRERO.Interfaces595.Model
                 {
                     bool isNew = false;
                     //kiểm tra xem mode cần lưu là thêm mới hay sửa , nếu là sửa thì lấy ở trong dbcross ra; 
-                    var modelD03 = _itkD03Ts.Getbykey((Guid)model.IDD03);
+                    var modelD03 = _itkD03Ts.Getbykey(model.IDD03);
                     if (null == modelD03)
                     {
                         isNew = true;
@@ -154,7 +154,7 @@ namespace JALRERO.Interfaces595.Model
                         modelD03.ID_D03TS_STR = stt;
 
                         //Trường hợp dữ liệu import chưa đúng hoặc
-                        var modelTK1 = _itkD03Lt1.Getbykey((Guid)model.IDTk1);
+                        var modelTK1 = _itkD03Lt1.Getbykey(model.IDTk1);
                         if (modelTK1 != null)
                         {
                             model.ConvertOneParent(modelTK1, maPropertyDefault.NameProperty(x => x.ID));
