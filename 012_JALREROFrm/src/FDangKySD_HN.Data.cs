@@ -14,7 +14,7 @@ using JALRERO.Utils;
 namespace JALRERO.Frm
 {
     // Constructor, checks and the sending of the registration, over the fields the handlers of .2/.4 use; their
-    // steps follow the helpers of FDangKySD_HN.3.cs (FDangKySD_HN.cs is another design under the same name).
+    // steps follow the helpers of FDangKySD_HN.Proxies.cs (FDangKySD_HN.cs is another design under the same name).
     public partial class FDangKySD_HN : Form
     {
         public bool ValidData { get; private set; }

@@ -147,7 +147,7 @@ namespace JALRERO.Frm
     {
       ((Form)a).ClientSize = b;
     }
-#if GET_CONTROLS // a repeat of .8's GetControls
+#if GET_CONTROLS // a repeat of .LayoutProxies' GetControls
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetControls(object a)
     {

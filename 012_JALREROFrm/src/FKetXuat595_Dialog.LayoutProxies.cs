@@ -93,7 +93,7 @@ namespace JALRERO.Frm
 			File.Copy((string)a, (string)b, c);
 		}
 
-#if CELL_APPEARANCE // same name and parameters as .7's GetCellAppearance (a column's cell appearance)
+#if CELL_APPEARANCE // same name and parameters as .Proxies' GetCellAppearance (a column's cell appearance)
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCellAppearance(object a)
 		{

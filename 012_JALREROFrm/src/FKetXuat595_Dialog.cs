@@ -54,7 +54,7 @@ public partial class FKetXuat595_Dialog : Form
     this.tkDotKeKhai_Ket_Xuat = tkDotKeKhai;
   }
 
-#if FRM_E2E // frmE2EKetXuat exists nowhere; the load that stands is FKetXuat595_Dialog.2's
+#if FRM_E2E // frmE2EKetXuat exists nowhere; the load that stands is FKetXuat595_Dialog.Send's
   private void FKetXuat595_Dialog_Load(object sender, EventArgs e) => frmE2EKetXuat.setFont(this);
 #endif
 

@@ -389,7 +389,7 @@ namespace JALRERO.Frm
             linkLabel4.LinkClicked += linkLabel_Download_LinkClicked;
             linkLabel5.LinkClicked += linkLabel_HuongDan_LinkClicked;
 
-            // Save, delete, delete all and Excel import (UCNhanSu_Grid.5)
+            // Save, delete, delete all and Excel import (UCNhanSu_Grid.Toolbar)
             btnGhi = new UltraButton { Text = "Ghi", Size = new Size(70, 24), Name = "btnGhi" };
             btnXoa = new UltraButton { Text = "Xóa", Size = new Size(70, 24), Name = "btnXoa" };
             btnXoaTatCa = new UltraButton { Text = "Xóa tất cả", Size = new Size(80, 24), Name = "btnXoaTatCa" };

@@ -1,4 +1,4 @@
-// Moved aside from UCNhanSu_Grid.5.cs: these handlers call UltraGrid_AfterCellUpdate (UCNhanSu_Grid.7.cs, which needs
+// Moved aside from UCNhanSu_Grid.Toolbar.cs: these handlers call UltraGrid_AfterCellUpdate (UCNhanSu_Grid.AfterCellUpdate.cs, which needs
 // UIGrid.CheckCell/SetFormat*/Convert*, UpdateGridToValueList, Cap.NganHang_ChiNhanh and ECCNS.NgayThangNam that exist
 // nowhere) under its scrambled name, and a scrambled template helper NJYRNVMrZB defined nowhere. Left out of the build.
 using System;

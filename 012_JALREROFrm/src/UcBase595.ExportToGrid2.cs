@@ -30,7 +30,7 @@ namespace JALRERO.Frm
 {
     public partial class UcBase595 : UserControl
     {
-        // ExportToGrid_2, moved aside from UcBase595.4.cs: it writes TK1-TS members that the models do not have.
+        // ExportToGrid_2, moved aside from UcBase595.ExporterEvents.cs: it writes TK1-TS members that the models do not have.
         public virtual void ExportToGrid_2(string filepath)
         {
             FMainNew fMainNew = null;
