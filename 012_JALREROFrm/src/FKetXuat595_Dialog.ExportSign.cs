@@ -414,7 +414,7 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetString(int a)
       {
-        return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
+        return RuntimeSupport.HiddenStrings.Get(a);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

@@ -77,7 +77,7 @@ namespace JALRERO.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveValue(int id)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return RuntimeSupport.HiddenStrings.Get(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -251,7 +251,7 @@ namespace JALRERO.Frm
 
 		private static string GetString(int id)
 		{
-			return (string)fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+			return (string)RuntimeSupport.HiddenStrings.Get(id);
 		}
 
 		/// <summary>

@@ -9,7 +9,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using EncodedStrings = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr;
+using HiddenStrings = RuntimeSupport.HiddenStrings;
 
 namespace JALRERO.Frm
 {
@@ -20,19 +20,19 @@ namespace JALRERO.Frm
 		{
 			if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
 			{
-				ZMessageBoxAutoClosing.Show(EncodedStrings.dXPwtrP7IZq(172594), EncodedStrings.dXPwtrP7IZq(172646), 1000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
+				ZMessageBoxAutoClosing.Show(HiddenStrings.Get(172594), HiddenStrings.Get(172646), 1000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
 				Application.Exit();
 				return;
 			}
 			FSplashScreen.ShowSplashScreen();
-			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(172692));
+			FSplashScreen.SetStatus(HiddenStrings.Get(172692));
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(172740));
+			FSplashScreen.SetStatus(HiddenStrings.Get(172740));
 			Application.DoEvents();
 			try
 			{
-				using (Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format(EncodedStrings.dXPwtrP7IZq(172780), EncodedStrings.dXPwtrP7IZq(172820))))
+				using (Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format(HiddenStrings.Get(172780), HiddenStrings.Get(172820))))
 				{
 					if (manifestResourceStream != null)
 					{
@@ -46,30 +46,30 @@ namespace JALRERO.Frm
 			}
 			try
 			{
-				System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo(EncodedStrings.dXPwtrP7IZq(168660));
-				cultureInfo.NumberFormat.NumberGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
-				cultureInfo.NumberFormat.NumberDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
-				cultureInfo.NumberFormat.PercentDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
-				cultureInfo.NumberFormat.CurrencyGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
-				cultureInfo.NumberFormat.PercentGroupSeparator = EncodedStrings.dXPwtrP7IZq(172902);
-				cultureInfo.NumberFormat.CurrencySymbol = EncodedStrings.dXPwtrP7IZq(172908);
-				cultureInfo.NumberFormat.CurrencyDecimalSeparator = EncodedStrings.dXPwtrP7IZq(172918);
+				System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo(HiddenStrings.Get(168660));
+				cultureInfo.NumberFormat.NumberGroupSeparator = HiddenStrings.Get(172902);
+				cultureInfo.NumberFormat.NumberDecimalSeparator = HiddenStrings.Get(172918);
+				cultureInfo.NumberFormat.PercentDecimalSeparator = HiddenStrings.Get(172918);
+				cultureInfo.NumberFormat.CurrencyGroupSeparator = HiddenStrings.Get(172902);
+				cultureInfo.NumberFormat.PercentGroupSeparator = HiddenStrings.Get(172902);
+				cultureInfo.NumberFormat.CurrencySymbol = HiddenStrings.Get(172908);
+				cultureInfo.NumberFormat.CurrencyDecimalSeparator = HiddenStrings.Get(172918);
 				cultureInfo.NumberFormat.NumberDecimalDigits = 0;
 				cultureInfo.NumberFormat.CurrencyDecimalDigits = 0;
-				cultureInfo.DateTimeFormat.DateSeparator = EncodedStrings.dXPwtrP7IZq(107020);
-				cultureInfo.DateTimeFormat.AMDesignator = EncodedStrings.dXPwtrP7IZq(172862);
-				cultureInfo.DateTimeFormat.PMDesignator = EncodedStrings.dXPwtrP7IZq(172870);
-				cultureInfo.DateTimeFormat.ShortDatePattern = EncodedStrings.dXPwtrP7IZq(172878);
+				cultureInfo.DateTimeFormat.DateSeparator = HiddenStrings.Get(107020);
+				cultureInfo.DateTimeFormat.AMDesignator = HiddenStrings.Get(172862);
+				cultureInfo.DateTimeFormat.PMDesignator = HiddenStrings.Get(172870);
+				cultureInfo.DateTimeFormat.ShortDatePattern = HiddenStrings.Get(172878);
 				Thread.CurrentThread.CurrentUICulture = cultureInfo;
 				Application.CurrentCulture = cultureInfo;
 				Thread.CurrentThread.CurrentCulture = cultureInfo;
 			}
 			catch (Exception ex2)
 			{
-				ZMessageBoxAutoClosing.Show(EncodedStrings.dXPwtrP7IZq(172924), EncodedStrings.dXPwtrP7IZq(172646), 3000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
+				ZMessageBoxAutoClosing.Show(HiddenStrings.Get(172924), HiddenStrings.Get(172646), 3000, MessageBoxButtons.OK, DialogResult.None, MessageBoxIcon.Asterisk);
 				ShowLogWinForm.ShowException_MessageBox(ex2, true, "");
 			}
-			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173022));
+			FSplashScreen.SetStatus(HiddenStrings.Get(173022));
 			Application.DoEvents();
 			try
 			{
@@ -83,7 +83,7 @@ namespace JALRERO.Frm
 			{
 				ShowLogWinForm.ShowException_MessageBox(ex3, true, "");
 			}
-			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173054));
+			FSplashScreen.SetStatus(HiddenStrings.Get(173054));
 			try
 			{
 				if (JALRERO.Frm.Utils.UpdateFrm.CapNhatPhanMem(true) == KhoiChayUpdateEnum.PhienBanMoi)
@@ -104,14 +104,14 @@ namespace JALRERO.Frm
 
 		private static void CheckMissingFiles()
 		{
-			string str = EncodedStrings.dXPwtrP7IZq(173092);
-			string text = Application.StartupPath + EncodedStrings.dXPwtrP7IZq(173124) + str;
+			string str = HiddenStrings.Get(173092);
+			string text = Application.StartupPath + HiddenStrings.Get(173124) + str;
 			try
 			{
-				FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173152));
+				FSplashScreen.SetStatus(HiddenStrings.Get(173152));
 				if (!File.Exists(text))
 				{
-					LogFile.LogToFile(LogFileType.FILE, EncodedStrings.dXPwtrP7IZq(173220), "");
+					LogFile.LogToFile(LogFileType.FILE, HiddenStrings.Get(173220), "");
 				}
 				else
 				{
@@ -151,34 +151,34 @@ namespace JALRERO.Frm
 
 		private static void InitializeDatabase()
 		{
-			string text = EncodedStrings.dXPwtrP7IZq(173320);
+			string text = HiddenStrings.Get(173320);
 			string text2 = AutoSQLiteHelper.DatabasePath;
 			try
 			{
 				if (!File.Exists(text2))
 				{
-					FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173342));
-					LogFile.LogToFile(LogFileType.FILE, EncodedStrings.dXPwtrP7IZq(173398), "");
+					FSplashScreen.SetStatus(HiddenStrings.Get(173342));
+					LogFile.LogToFile(LogFileType.FILE, HiddenStrings.Get(173398), "");
 					File.WriteAllBytes(text2, JALRERO.Frm.Properties.Resources.OpwbnX1pIr());
 				}
 			}
 			catch (Exception ex)
 			{
-				ZMessageNotify.OkError(EncodedStrings.dXPwtrP7IZq(173562), EncodedStrings.dXPwtrP7IZq(100740));
+				ZMessageNotify.OkError(HiddenStrings.Get(173562), HiddenStrings.Get(100740));
 				LogFile.LogExceptionToFile(ex, LogFileType.ERROR, "");
 			}
-			FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173620));
+			FSplashScreen.SetStatus(HiddenStrings.Get(173620));
 			AutoSQLiteHelper.Instance.RunExcuteAutoSQLScript();
 			try
 			{
-				FSplashScreen.SetStatus(EncodedStrings.dXPwtrP7IZq(173690));
+				FSplashScreen.SetStatus(HiddenStrings.Get(173690));
 				Bootstrapper.InitializeContainer();
 				Bootstrapper.InitializeDanhMuc();
 				Bootstrapper.InitializeNhibernate(text2);
 			}
 			catch (Exception ex2)
 			{
-				LogFile.LogExceptionAddMessage(ex2, EncodedStrings.dXPwtrP7IZq(173744), "");
+				LogFile.LogExceptionAddMessage(ex2, HiddenStrings.Get(173744), "");
 			}
 		}
 	}

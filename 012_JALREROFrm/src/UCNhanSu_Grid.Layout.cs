@@ -35,7 +35,7 @@ namespace JALRERO.Frm
 
         private static string hkO3UOJqNODqsxkW5Lh(int id)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return RuntimeSupport.HiddenStrings.Get(id);
         }
 
         /// <summary>Settings of the program (appSettings).</summary>

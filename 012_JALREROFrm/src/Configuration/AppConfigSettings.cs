@@ -97,7 +97,7 @@ namespace JALRERO.Frm.Configuration
 
 		private static object DecryptString(int id)
 		{
-			return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+			return RuntimeSupport.HiddenStrings.Get(id);
 		}
 		#endregion
 

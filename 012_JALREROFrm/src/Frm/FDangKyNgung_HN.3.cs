@@ -146,7 +146,7 @@ namespace JALRERO.Frm.Frm
 
         internal static object GetString(int a)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
+            return RuntimeSupport.HiddenStrings.Get(a);
         }
 
         internal static void SetTenCongTy(object a, object b)

@@ -44,12 +44,12 @@ namespace JALRERO.Frm.Frm
             {
                 if (keyData == (Keys.K | Keys.Control))
                 {
-                    ChonChucNang(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(187762), false, "", null, null, true);
+                    ChonChucNang(RuntimeSupport.HiddenStrings.Get(187762), false, "", null, null, true);
                     return true;
                 }
                 else if (keyData == (Keys.L | Keys.Control))
                 {
-                    ChonChucNang(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(103858), false, "", null, null, true);
+                    ChonChucNang(RuntimeSupport.HiddenStrings.Get(103858), false, "", null, null, true);
                     return true;
                 }
                 else if (keyData == (Keys.O | Keys.Control | Keys.Alt))
@@ -59,7 +59,7 @@ namespace JALRERO.Frm.Frm
                 }
                 else if (keyData == (Keys.I | Keys.Control | Keys.Alt))
                 {
-                    string dataFolder = string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(1674));
+                    string dataFolder = string.Concat(Application.StartupPath, RuntimeSupport.HiddenStrings.Get(1674));
                     if (!DirectoryExists(dataFolder))
                         CreateDirectory(dataFolder);
                     StartProcess(dataFolder);
@@ -68,7 +68,7 @@ namespace JALRERO.Frm.Frm
                 else if (keyData == (Keys.P | Keys.Control | Keys.Alt))
                 {
                     string s = DateTime.Now.ToString("yyyyMMdd");
-                    string dayFolder = (string)ConcatThree(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(92258), s);
+                    string dayFolder = (string)ConcatThree(Application.StartupPath, RuntimeSupport.HiddenStrings.Get(92258), s);
                     if (!DirectoryExists(dayFolder))
                         CreateDirectory(dayFolder);
                     StartProcess(dayFolder);
@@ -127,7 +127,7 @@ namespace JALRERO.Frm.Frm
             }
             else
             {
-                ZThreadLoadingFrm.ShowForm(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188480), null);
+                ZThreadLoadingFrm.ShowForm(RuntimeSupport.HiddenStrings.Get(188480), null);
                 string g = (string)Application.StartupPath;
                 d = (string)DoBackup(GetGuiResInfoManager(), g, c, GetMaDonVi(CurrentContext.ThongTinChung));
                 CloseLoadingForm();
@@ -285,10 +285,10 @@ namespace JALRERO.Frm.Frm
             object[] resultArray = null;
             var xmlMess = new List<QuickMessage>();
             var servicesClient = ServicesClient.GetServicesClient();
-            string function_code = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188356);
-            string soft_code = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188372);
+            string function_code = RuntimeSupport.HiddenStrings.Get(188356);
+            string soft_code = RuntimeSupport.HiddenStrings.Get(188372);
             byte[] dataInput = new byte[0];
-            servicesClient.SendRequest(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(167858), function_code, soft_code, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(167872), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188388), "", dataInput, ref resultArray);
+            servicesClient.SendRequest(RuntimeSupport.HiddenStrings.Get(167858), function_code, soft_code, RuntimeSupport.HiddenStrings.Get(167872), RuntimeSupport.HiddenStrings.Get(188388), "", dataInput, ref resultArray);
             if (resultArray != null)
             {
                 if (resultArray[0].ToString().IndexOf("0000") != -1)
@@ -329,7 +329,7 @@ namespace JALRERO.Frm.Frm
             try
             {
                 GetTenDangNhap(CurrentContext.ThongTinChung);
-                if (!IsFirstRunAfterUpdate(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188338)))
+                if (!IsFirstRunAfterUpdate(RuntimeSupport.HiddenStrings.Get(188338)))
                 {
                     ShowFormDialog(new FChangeLog());
                 }
@@ -440,7 +440,7 @@ namespace JALRERO.Frm.Frm
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnOpenExternal(object a, System.EventArgs b)
         {
-            StartProcessWithArguments(string.Concat(Application.StartupPath, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(188706)), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(173320));
+            StartProcessWithArguments(string.Concat(Application.StartupPath, RuntimeSupport.HiddenStrings.Get(188706)), RuntimeSupport.HiddenStrings.Get(173320));
         }
     }
 }

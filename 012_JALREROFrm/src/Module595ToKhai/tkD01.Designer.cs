@@ -31,7 +31,7 @@ namespace JALRERO.Frm.Module595ToKhai
             LoadEvenGrid();
 
             _listLoaiVanBan = System.JsonUtils.GetFileListObjectJson<JALRERO.Core.Domain.dmBase>(System.Windows.Forms.Application.StartupPath
-                + fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(214848));
+                + RuntimeSupport.HiddenStrings.Get(214848));
         }
 
         private System.ComponentModel.IContainer components;
@@ -76,9 +76,9 @@ namespace JALRERO.Frm.Module595ToKhai
                 new Action<int>(index =>
                 {
                     int percent = index * 100 / list.Count;
-                    ZThreadLoadingFrm.UpdateLoading(string.Concat(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(291480),
+                    ZThreadLoadingFrm.UpdateLoading(string.Concat(RuntimeSupport.HiddenStrings.Get(291480),
                         percent,
-                        fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(165814)));
+                        RuntimeSupport.HiddenStrings.Get(165814)));
                 }));
         }
 
@@ -161,7 +161,7 @@ namespace JALRERO.Frm.Module595ToKhai
         protected override System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<string>> GetTeamplate()
         {
             return new System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<string>> {
-                { 0, new System.Collections.Generic.List<string> { System.Windows.Forms.Application.StartupPath + string.Format(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(7920), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(214918)) } }
+                { 0, new System.Collections.Generic.List<string> { System.Windows.Forms.Application.StartupPath + string.Format(RuntimeSupport.HiddenStrings.Get(7920), RuntimeSupport.HiddenStrings.Get(214918)) } }
             };
         }
         #endregion phuong thuc
@@ -198,7 +198,7 @@ namespace JALRERO.Frm.Module595ToKhai
                 }
 
                 e.Layout.PerformAutoResizeColumns(true, Infragistics.Win.UltraWinGrid.PerformAutoSizeType.VisibleRows);
-                JALRERO.Frm.Utils.UIGridColumn.CheckColumn_And_SetData(ug, _mapName.NameProperty(c => c.TenLoaiVanBan), JALRERO.Frm.Utils.UIValueList.CreateValueList(_listLoaiVanBan, fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(2692), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(2692), false),
+                JALRERO.Frm.Utils.UIGridColumn.CheckColumn_And_SetData(ug, _mapName.NameProperty(c => c.TenLoaiVanBan), JALRERO.Frm.Utils.UIValueList.CreateValueList(_listLoaiVanBan, RuntimeSupport.HiddenStrings.Get(2692), RuntimeSupport.HiddenStrings.Get(2692), false),
                     0);
 
                 var textEditorHoTen = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -320,9 +320,9 @@ namespace JALRERO.Frm.Module595ToKhai
             this.ultraTextEditor1.Location = new System.Drawing.Point(16, 143);
             this.ultraTextEditor1.MaxLength = 255;
             this.ultraTextEditor1.Multiline = true;
-            this.ultraTextEditor1.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(214946);
+            this.ultraTextEditor1.Name = RuntimeSupport.HiddenStrings.Get(214946);
             this.ultraTextEditor1.NullText = "Thông tin kèm theo các chỉ tiêu chi tiết";
-            appearance1.FontData.ItalicAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(198952);
+            appearance1.FontData.ItalicAsString = RuntimeSupport.HiddenStrings.Get(198952);
             appearance1.ForeColor = System.Drawing.Color.Silver;
             this.ultraTextEditor1.NullTextAppearance = appearance1;
             this.ultraTextEditor1.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
@@ -332,15 +332,15 @@ namespace JALRERO.Frm.Module595ToKhai
             // ultraLabel3
             // 
             this.ultraLabel3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            appearance2.TextHAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(104472);
-            appearance2.TextVAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(108552);
+            appearance2.TextHAlignAsString = RuntimeSupport.HiddenStrings.Get(104472);
+            appearance2.TextVAlignAsString = RuntimeSupport.HiddenStrings.Get(108552);
             this.ultraLabel3.Appearance = appearance2;
-            this.ultraLabel3.Font = new System.Drawing.Font(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(7632), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ultraLabel3.Font = new System.Drawing.Font(RuntimeSupport.HiddenStrings.Get(7632), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ultraLabel3.Location = new System.Drawing.Point(16, 111);
-            this.ultraLabel3.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(169530);
+            this.ultraLabel3.Name = RuntimeSupport.HiddenStrings.Get(169530);
             this.ultraLabel3.Size = new System.Drawing.Size(820, 32);
             this.ultraLabel3.TabIndex = 74;
-            this.ultraLabel3.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(215372);
+            this.ultraLabel3.Text = RuntimeSupport.HiddenStrings.Get(215372);
             // 
             // ultraTextEditor2
             // 
@@ -349,9 +349,9 @@ namespace JALRERO.Frm.Module595ToKhai
             this.ultraTextEditor2.Location = new System.Drawing.Point(16, 65);
             this.ultraTextEditor2.MaxLength = 255;
             this.ultraTextEditor2.Multiline = true;
-            this.ultraTextEditor2.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(215446);
+            this.ultraTextEditor2.Name = RuntimeSupport.HiddenStrings.Get(215446);
             this.ultraTextEditor2.NullText = "Bảng kê C12-TS";
-            appearance3.FontData.ItalicAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(198952);
+            appearance3.FontData.ItalicAsString = RuntimeSupport.HiddenStrings.Get(198952);
             appearance3.ForeColor = System.Drawing.Color.Silver;
             this.ultraTextEditor2.NullTextAppearance = appearance3;
             this.ultraTextEditor2.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
@@ -361,31 +361,31 @@ namespace JALRERO.Frm.Module595ToKhai
             // ultraLabel7
             // 
             this.ultraLabel7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            appearance4.TextHAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(104472);
-            appearance4.TextVAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(108552);
+            appearance4.TextHAlignAsString = RuntimeSupport.HiddenStrings.Get(104472);
+            appearance4.TextVAlignAsString = RuntimeSupport.HiddenStrings.Get(108552);
             this.ultraLabel7.Appearance = appearance4;
-            this.ultraLabel7.Font = new System.Drawing.Font(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(7632), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ultraLabel7.Font = new System.Drawing.Font(RuntimeSupport.HiddenStrings.Get(7632), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ultraLabel7.Location = new System.Drawing.Point(16, 34);
-            this.ultraLabel7.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(169962);
+            this.ultraLabel7.Name = RuntimeSupport.HiddenStrings.Get(169962);
             this.ultraLabel7.Size = new System.Drawing.Size(820, 31);
             this.ultraLabel7.TabIndex = 72;
-            this.ultraLabel7.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(215772);
+            this.ultraLabel7.Text = RuntimeSupport.HiddenStrings.Get(215772);
             // 
             // ultraLabel4
             // 
             appearance5.BackColor = System.Drawing.Color.Transparent;
             appearance5.BackColor2 = System.Drawing.Color.Transparent;
-            appearance5.TextHAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(108854);
+            appearance5.TextHAlignAsString = RuntimeSupport.HiddenStrings.Get(108854);
             appearance5.TextTrimming = Infragistics.Win.TextTrimming.None;
-            appearance5.TextVAlignAsString = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(108552);
+            appearance5.TextVAlignAsString = RuntimeSupport.HiddenStrings.Get(108552);
             this.ultraLabel4.Appearance = appearance5;
             this.ultraLabel4.Dock = System.Windows.Forms.DockStyle.Top;
             this.ultraLabel4.Font = new System.Drawing.Font("Microsoft Sans Serif", 16.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ultraLabel4.Location = new System.Drawing.Point(0, 0);
-            this.ultraLabel4.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(170032);
+            this.ultraLabel4.Name = RuntimeSupport.HiddenStrings.Get(170032);
             this.ultraLabel4.Size = new System.Drawing.Size(857, 30);
             this.ultraLabel4.TabIndex = 70;
-            this.ultraLabel4.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(215862);
+            this.ultraLabel4.Text = RuntimeSupport.HiddenStrings.Get(215862);
             // 
             // ultraGrid1
             // 

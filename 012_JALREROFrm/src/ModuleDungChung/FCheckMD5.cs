@@ -39,12 +39,12 @@ namespace JALRERO.Frm.ModuleDungChung
             try
             {
                 ExportFileList();
-                ZMessageNotify.OkInformation(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279472), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279504));
+                ZMessageNotify.OkInformation(RuntimeSupport.HiddenStrings.Get(279472), RuntimeSupport.HiddenStrings.Get(279504));
             }
             catch (System.Exception ex)
             {
                 LogFile.LogExceptionToFile(ex, System.LogFileType.Error, "");
-                ZMessageNotify.OkError(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279514), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279504));
+                ZMessageNotify.OkError(RuntimeSupport.HiddenStrings.Get(279514), RuntimeSupport.HiddenStrings.Get(279504));
             }
         }
 
@@ -78,7 +78,7 @@ namespace JALRERO.Frm.ModuleDungChung
                     Item ite = item2;
                     arrItem.Add(ite);
                 }
-                using (StreamWriter obj2 = new StreamWriter(saveFileDialog.FileName + fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(93018)))
+                using (StreamWriter obj2 = new StreamWriter(saveFileDialog.FileName + RuntimeSupport.HiddenStrings.Get(93018)))
                 {
                     new System.Xml.Serialization.XmlSerializer(typeof(List<Item>)).Serialize(obj2, arrItem);
                 }
@@ -89,7 +89,7 @@ namespace JALRERO.Frm.ModuleDungChung
         private static bool IsCheckedFile(string path)
         {
             string extension = System.IO.Path.GetExtension(path);
-            return extension == fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(294036) || extension == fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(294048);
+            return extension == RuntimeSupport.HiddenStrings.Get(294036) || extension == RuntimeSupport.HiddenStrings.Get(294048);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace JALRERO.Frm.ModuleDungChung
             StringBuilder stringBuilder = new StringBuilder(buffer.Length * 2);
             for (int i = 0; i < buffer.Length; i++)
             {
-                stringBuilder.Append(buffer[i].ToString(useLowerCase ? fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(197446) : fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279542)));
+                stringBuilder.Append(buffer[i].ToString(useLowerCase ? RuntimeSupport.HiddenStrings.Get(197446) : RuntimeSupport.HiddenStrings.Get(279542)));
             }
             return stringBuilder.ToString();
         }
@@ -107,7 +107,7 @@ namespace JALRERO.Frm.ModuleDungChung
         private string getDateModified(string path)
         {
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
-            return string.Format(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279550), fileInfo.LastWriteTime.Day, fileInfo.LastWriteTime.Month, fileInfo.LastWriteTime.Year, fileInfo.LastWriteTime.ToShortTimeString());
+            return string.Format(RuntimeSupport.HiddenStrings.Get(279550), fileInfo.LastWriteTime.Day, fileInfo.LastWriteTime.Month, fileInfo.LastWriteTime.Year, fileInfo.LastWriteTime.ToShortTimeString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -135,7 +135,7 @@ namespace JALRERO.Frm.ModuleDungChung
                 string s = string.Empty;
                 using (WebClient client = new System.Net.WebClient())
                 {
-                    s = client.DownloadString(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279584));
+                    s = client.DownloadString(RuntimeSupport.HiddenStrings.Get(279584));
                 }
                 serverItems = Deserialize<List<Item>>(s);
                 List<Item> items = new List<Item>();
@@ -171,23 +171,23 @@ namespace JALRERO.Frm.ModuleDungChung
                             Item local = System.Linq.Enumerable.SingleOrDefault(items, t => t.FileName == server.FileName);
                             if (server.DateModified != local.DateModified)
                             {
-                                itemView.Status = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279674);
+                                itemView.Status = RuntimeSupport.HiddenStrings.Get(279674);
                                 itemView.Code = codeDateChanged;
                             }
                             else if (server.MD5 != local.MD5)
                             {
-                                itemView.Status = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279740);
+                                itemView.Status = RuntimeSupport.HiddenStrings.Get(279740);
                                 itemView.Code = codeMd5Changed;
                             }
                             else
                             {
-                                itemView.Status = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279782);
+                                itemView.Status = RuntimeSupport.HiddenStrings.Get(279782);
                                 itemView.Code = codeUnchanged;
                             }
                         }
                         else
                         {
-                            itemView.Status = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279790);
+                            itemView.Status = RuntimeSupport.HiddenStrings.Get(279790);
                             itemView.Code = codeMissing;
                         }
                         list.Add(itemView);
@@ -211,7 +211,7 @@ namespace JALRERO.Frm.ModuleDungChung
             catch (System.Exception ex)
             {
                 LogFile.LogExceptionToFile(ex, System.LogFileType.Error, "");
-                ZMessageNotify.OkError(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279828), fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279504));
+                ZMessageNotify.OkError(RuntimeSupport.HiddenStrings.Get(279828), RuntimeSupport.HiddenStrings.Get(279504));
             }
         }
 
@@ -259,60 +259,60 @@ namespace JALRERO.Frm.ModuleDungChung
             this.btnExport.ForeColor = System.Drawing.Color.White;
             this.btnExport.Location = new System.Drawing.Point(10, 13);
             this.btnExport.Margin = new System.Windows.Forms.Padding(4);
-            this.btnExport.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279920);
+            this.btnExport.Name = RuntimeSupport.HiddenStrings.Get(279920);
             this.btnExport.Size = new System.Drawing.Size(184, 32);
             this.btnExport.TabIndex = 0;
-            this.btnExport.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(279960);
+            this.btnExport.Text = RuntimeSupport.HiddenStrings.Get(279960);
             this.btnExport.UseVisualStyleBackColor = false;
             this.btnExport.Click += new System.EventHandler(btnExport_Click);
             this.btnCheck.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
             this.btnCheck.ForeColor = System.Drawing.Color.Yellow;
             this.btnCheck.Location = new System.Drawing.Point(202, 13);
             this.btnCheck.Margin = new System.Windows.Forms.Padding(4);
-            this.btnCheck.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280000);
+            this.btnCheck.Name = RuntimeSupport.HiddenStrings.Get(280000);
             this.btnCheck.Size = new System.Drawing.Size(184, 32);
             this.btnCheck.TabIndex = 1;
-            this.btnCheck.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280018);
+            this.btnCheck.Text = RuntimeSupport.HiddenStrings.Get(280018);
             this.btnCheck.UseVisualStyleBackColor = false;
             this.btnCheck.Click += new System.EventHandler(btnCheck_Click);
             this.grdFiles.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.grdFiles.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdFiles.Location = new System.Drawing.Point(12, 52);
-            this.grdFiles.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(222584);
+            this.grdFiles.Name = RuntimeSupport.HiddenStrings.Get(222584);
             this.grdFiles.Size = new System.Drawing.Size(838, 392);
             this.grdFiles.TabIndex = 2;
             this.rdoAll.AutoSize = true;
             this.rdoAll.Checked = true;
             this.rdoAll.Location = new System.Drawing.Point(407, 19);
-            this.rdoAll.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280070);
+            this.rdoAll.Name = RuntimeSupport.HiddenStrings.Get(280070);
             this.rdoAll.Size = new System.Drawing.Size(41, 21);
             this.rdoAll.TabIndex = 3;
             this.rdoAll.TabStop = true;
-            this.rdoAll.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(198926);
+            this.rdoAll.Text = RuntimeSupport.HiddenStrings.Get(198926);
             this.rdoAll.UseVisualStyleBackColor = true;
             this.rdoAll.CheckedChanged += new System.EventHandler(rdoAll_CheckedChanged);
             this.rdoDateChanged.AutoSize = true;
             this.rdoDateChanged.Location = new System.Drawing.Point(470, 19);
-            this.rdoDateChanged.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280092);
+            this.rdoDateChanged.Name = RuntimeSupport.HiddenStrings.Get(280092);
             this.rdoDateChanged.Size = new System.Drawing.Size(107, 21);
             this.rdoDateChanged.TabIndex = 3;
-            this.rdoDateChanged.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280128);
+            this.rdoDateChanged.Text = RuntimeSupport.HiddenStrings.Get(280128);
             this.rdoDateChanged.UseVisualStyleBackColor = true;
             this.rdoDateChanged.CheckedChanged += new System.EventHandler(rdoDateChanged_CheckedChanged);
             this.rdoMd5Changed.AutoSize = true;
             this.rdoMd5Changed.Location = new System.Drawing.Point(583, 19);
-            this.rdoMd5Changed.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280154);
+            this.rdoMd5Changed.Name = RuntimeSupport.HiddenStrings.Get(280154);
             this.rdoMd5Changed.Size = new System.Drawing.Size(72, 21);
             this.rdoMd5Changed.TabIndex = 3;
-            this.rdoMd5Changed.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280194);
+            this.rdoMd5Changed.Text = RuntimeSupport.HiddenStrings.Get(280194);
             this.rdoMd5Changed.UseVisualStyleBackColor = true;
             this.rdoMd5Changed.CheckedChanged += new System.EventHandler(rdoFilter_CheckedChanged);
             this.rdoMissing.AutoSize = true;
             this.rdoMissing.Location = new System.Drawing.Point(661, 19);
-            this.rdoMissing.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280214);
+            this.rdoMissing.Name = RuntimeSupport.HiddenStrings.Get(280214);
             this.rdoMissing.Size = new System.Drawing.Size(84, 21);
             this.rdoMissing.TabIndex = 3;
-            this.rdoMissing.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280246);
+            this.rdoMissing.Text = RuntimeSupport.HiddenStrings.Get(280246);
             this.rdoMissing.UseVisualStyleBackColor = true;
             this.rdoMissing.CheckedChanged += new System.EventHandler(rdoFilter_CheckedChanged);
             this.AutoScaleDimensions = new System.Drawing.SizeF(8f, 17f);
@@ -325,12 +325,12 @@ namespace JALRERO.Frm.ModuleDungChung
             this.Controls.Add(this.grdFiles);
             this.Controls.Add(this.btnCheck);
             this.Controls.Add(this.btnExport);
-            this.Font = new System.Drawing.Font(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(8772), 10.25f);
+            this.Font = new System.Drawing.Font(RuntimeSupport.HiddenStrings.Get(8772), 10.25f);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
-            this.Name = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280270);
-            this.Text = fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(280270);
+            this.Name = RuntimeSupport.HiddenStrings.Get(280270);
+            this.Text = RuntimeSupport.HiddenStrings.Get(280270);
             ((System.ComponentModel.ISupportInitialize)this.grdFiles).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

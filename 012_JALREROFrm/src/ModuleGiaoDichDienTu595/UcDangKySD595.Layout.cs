@@ -33,7 +33,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
         private static string GetResourceString(int id)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return RuntimeSupport.HiddenStrings.Get(id);
         }
 
         private void InitializeComponent()

@@ -284,7 +284,7 @@ namespace JALRERO.Frm.ModuleHeThong
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetString(int id)
         {
-            return (string) fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return (string) RuntimeSupport.HiddenStrings.Get(id);
         }
 
         public bool IsCloseAfterBackup

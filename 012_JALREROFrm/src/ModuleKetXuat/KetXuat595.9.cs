@@ -150,7 +150,7 @@ namespace JALRERO.Frm.ModuleKetXuat
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetString(int id)
 		{
-			return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+			return RuntimeSupport.HiddenStrings.Get(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -117,7 +117,7 @@ namespace JALRERO.Frm.ModuleNhanSu
         }
         internal static object wOecfdK7SJsbl4Yx2dSV(int a)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
+            return RuntimeSupport.HiddenStrings.Get(a);
         }
         internal static void PmeyHTK7PQGGl3MHTQ27(object a, object b)
         {

@@ -41,7 +41,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
         private static string GetText(int id)
         {
-            return (string)fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return (string)RuntimeSupport.HiddenStrings.Get(id);
         }
 
         private void InitializeComponent()

@@ -100,7 +100,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
         internal static object GetString(int a)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
+            return RuntimeSupport.HiddenStrings.Get(a);
         }
 
         internal static object ReadIni(object a, object b, object c)

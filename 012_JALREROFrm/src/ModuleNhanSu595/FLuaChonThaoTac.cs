@@ -85,7 +85,7 @@ namespace JALRERO.Frm.ModuleNhanSu595
 
 		private static string GetString(int id)
 		{
-			return (string)fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+			return (string)RuntimeSupport.HiddenStrings.Get(id);
 		}
 
 		private void InitializeComponent()

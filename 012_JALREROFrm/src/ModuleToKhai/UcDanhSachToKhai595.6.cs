@@ -72,7 +72,7 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int a)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
+            return RuntimeSupport.HiddenStrings.Get(a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

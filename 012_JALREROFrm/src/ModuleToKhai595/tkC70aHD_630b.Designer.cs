@@ -21,7 +21,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         protected override Dictionary<int, List<string>> GetTeamplate()
         {
             Dictionary<int, List<string>> dictionary = new Dictionary<int, List<string>>();
-            List<string> list = new List<string> { Application.StartupPath + string.Format(fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(7920), (object) fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(249710)) };
+            List<string> list = new List<string> { Application.StartupPath + string.Format(RuntimeSupport.HiddenStrings.Get(7920), (object) RuntimeSupport.HiddenStrings.Get(249710)) };
             dictionary.Add(0, list);
             return dictionary;
         }

@@ -67,7 +67,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
 
         private static string GetString(int id)
         {
-            return (string)fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return (string)RuntimeSupport.HiddenStrings.Get(id);
         }
 
         protected override void LoadData()
