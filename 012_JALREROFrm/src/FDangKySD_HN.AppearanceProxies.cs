@@ -203,7 +203,7 @@ namespace JALRERO.Frm
 				{
 					ThongTin thongTin = CurrentContext.ThongTinChung;
 					dangky_dichvu dangKy = thongTin.DiaBanHN ? ConnectGateway.GetDangKyDichVuInfoHN(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa) : ConnectGateway.GetDangKyDichVuInfo(thongTin.IdDonVi, thongTin.TaiKhoan, thongTin.MatKhauMaHoa);
-					Owner.MxKVRMe38q = dangKy;
+					Owner._dangKyDichVu = dangKy;
 					if (fillControlsAction == null)
 					{
 						fillControlsAction = FillControls;
@@ -227,7 +227,7 @@ namespace JALRERO.Frm
 			internal void FillControls()
 			{
 				ThongTin thongTin = CurrentContext.ThongTinChung;
-				dangky_dichvu dangKy = Owner.MxKVRMe38q;
+				dangky_dichvu dangKy = Owner._dangKyDichVu;
 				Owner.bv9VVdA771.Text = "";
 				Owner.xIHVJUuU46.Text = "";
 				Owner.bv9VVdA771.Text = thongTin.MaDonVi;
@@ -247,13 +247,13 @@ namespace JALRERO.Frm
 					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;
 					Owner.TmbVBojVqi.Text = dangKy.Email;
 					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
-					Owner.RLsViHIOxM.Text = dangKy.masothue;
+					Owner.txtMaSoThue.Text = dangKy.masothue;
 					if (thongTin.DiaBanHN)
 					{
-						Owner.WvuV8X0mWr.Value = dangKy.NgayCapCMND;
-						Owner.EriVoEusZS.Text = dangKy.NguoiGiaoDich;
-						Owner.cjLVyN4ZBL.Text = dangKy.SoCMND;
-						Owner.qKdVb0Z4Nl.Text = dangKy.TenTinhCapCMND;
+						Owner.dtNgayCapCMND.Value = dangKy.NgayCapCMND;
+						Owner.txtNguoiGiaoDich.Text = dangKy.NguoiGiaoDich;
+						Owner.txtSoCMND.Text = dangKy.SoCMND;
+						Owner.cboNoiCapCMND.Text = dangKy.TenTinhCapCMND;
 					}
 				}
 				else
@@ -261,23 +261,23 @@ namespace JALRERO.Frm
 					Owner.xIHVJUuU46.Text = thongTin.TenCQBHXH;
 					Owner.xIHVJUuU46.Tag = thongTin.MaCQBHXH;
 					Owner.nfyVkfnwg3.Text = thongTin.TenDonVi;
-					Owner.RLsViHIOxM.Text = thongTin.MaSoThue;
+					Owner.txtMaSoThue.Text = thongTin.MaSoThue;
 					if (thongTin.DiaBanHN)
 					{
 						PropertyDefault<dmTinh> property = new PropertyDefault<dmTinh>();
 						List<dmTinh> tinhThanh = IoC.Resolve<IdmTinhService>().GetAll();
-						Owner.qKdVb0Z4Nl.DataSource = tinhThanh;
-						Owner.qKdVb0Z4Nl.DisplayMember = property.NameProperty(d => d.ten);
-						Owner.qKdVb0Z4Nl.ValueMember = property.NameProperty(d => d.ID);
+						Owner.cboNoiCapCMND.DataSource = tinhThanh;
+						Owner.cboNoiCapCMND.DisplayMember = property.NameProperty(d => d.ten);
+						Owner.cboNoiCapCMND.ValueMember = property.NameProperty(d => d.ID);
 						if (tinhThanh.Count > 0)
 						{
-							Owner.qKdVb0Z4Nl.SelectedIndex = 0;
+							Owner.cboNoiCapCMND.SelectedIndex = 0;
 						}
-						Owner.WvuV8X0mWr.Value = DateTime.Now.AddDays(-1d);
+						Owner.dtNgayCapCMND.Value = DateTime.Now.AddDays(-1d);
 					}
 				}
 				Owner.M2YVQiDAPo.Enabled = dangKy == null;
-				Owner.uYKVC8n797.Enabled = dangKy == null;
+				Owner.btnDocChungThu.Enabled = dangKy == null;
 				Owner.SetExtraFieldsVisible(thongTin.DiaBanHN);
 				Owner.SetExtraFieldsEnabled(thongTin.DiaBanHN && dangKy == null);
 			}

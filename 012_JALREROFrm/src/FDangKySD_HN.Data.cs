@@ -20,7 +20,7 @@ namespace JALRERO.Frm
         public bool ValidData { get; private set; }
         protected readonly ValidateHighlight ValidateHighlight;
         /// <summary>The unit's registration held by the gateway (null when the unit has none yet).</summary>
-        private dangky_dichvu MxKVRMe38q;
+        private dangky_dichvu _dangKyDichVu;
 
         public FDangKySD_HN()
         {
@@ -56,9 +56,9 @@ namespace JALRERO.Frm
                 };
                 if (CurrentContext.ThongTinChung.DiaBanHN)
                 {
-                    inputMappings.Add(EriVoEusZS, InputType.RequiredInput);
-                    inputMappings.Add(cjLVyN4ZBL, InputType.RequiredInput);
-                    inputMappings.Add(WvuV8X0mWr, InputType.RequiredInput);
+                    inputMappings.Add(txtNguoiGiaoDich, InputType.RequiredInput);
+                    inputMappings.Add(txtSoCMND, InputType.RequiredInput);
+                    inputMappings.Add(dtNgayCapCMND, InputType.RequiredInput);
                 }
                 return ValidateHighlight.TextBox(inputMappings, true);
             }
@@ -97,10 +97,10 @@ namespace JALRERO.Frm
                 dangKy.IdCongTy = thongTin.IdDonVi;
                 if (thongTin.DiaBanHN)
                 {
-                    dangKy.NguoiGiaoDich = EriVoEusZS.Text;
-                    dangKy.SoCMND = cjLVyN4ZBL.Text;
-                    dangKy.NgayCapCMND = (DateTime)WvuV8X0mWr.Value;
-                    dangKy.TenTinhCapCMND = qKdVb0Z4Nl.Text;
+                    dangKy.NguoiGiaoDich = txtNguoiGiaoDich.Text;
+                    dangKy.SoCMND = txtSoCMND.Text;
+                    dangKy.NgayCapCMND = (DateTime)dtNgayCapCMND.Value;
+                    dangKy.TenTinhCapCMND = cboNoiCapCMND.Text;
                 }
                 dangKy.DangKyID = Guid.NewGuid().ToString();
 
@@ -144,7 +144,7 @@ namespace JALRERO.Frm
                     ZMessageNotify.OkError("Gửi hồ sơ đăng ký không thành công");
                     return false;
                 }
-                MxKVRMe38q = dangKy;
+                _dangKyDichVu = dangKy;
                 ZMessageNotify.OkInformation("Gửi hồ sơ đăng ký thành công");
                 return true;
             }

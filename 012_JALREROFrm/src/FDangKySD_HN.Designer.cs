@@ -11,7 +11,7 @@ namespace JALRERO.Frm
             this.lblTenDonVi = new Infragistics.Win.Misc.UltraLabel();
             this.nfyVkfnwg3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
-            this.RLsViHIOxM = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMaSoThue = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
             this.xIHVJUuU46 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
@@ -28,15 +28,15 @@ namespace JALRERO.Frm
             this.TmbVBojVqi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
             this.xgSVGH57sI = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.nuKVv8xGjP = new Infragistics.Win.Misc.UltraLabel();
-            this.EriVoEusZS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.JvOVPJOyBd = new Infragistics.Win.Misc.UltraLabel();
-            this.cjLVyN4ZBL = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.A7yVMpE9gU = new Infragistics.Win.Misc.UltraLabel();
-            this.WvuV8X0mWr = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.xl9V48Ch0L = new Infragistics.Win.Misc.UltraLabel();
-            this.qKdVb0Z4Nl = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.uYKVC8n797 = new Infragistics.Win.Misc.UltraButton();
+            this.lblNguoiGiaoDich = new Infragistics.Win.Misc.UltraLabel();
+            this.txtNguoiGiaoDich = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblSoCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.txtSoCMND = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblNgayCapCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.dtNgayCapCMND = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.lblNoiCapCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.cboNoiCapCMND = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.btnDocChungThu = new Infragistics.Win.Misc.UltraButton();
             this.M2YVQiDAPo = new Infragistics.Win.Misc.UltraButton();
             this.btnDong = new Infragistics.Win.Misc.UltraButton();
             this.pnlMain = new System.Windows.Forms.Panel();
@@ -81,12 +81,12 @@ namespace JALRERO.Frm
             this.lblMaSoThue.TabIndex = 4;
             this.lblMaSoThue.Text = "Mã số thuế";
             //
-            // RLsViHIOxM
+            // txtMaSoThue
             //
-            this.RLsViHIOxM.Location = new System.Drawing.Point(240, 76);
-            this.RLsViHIOxM.Name = "RLsViHIOxM";
-            this.RLsViHIOxM.Size = new System.Drawing.Size(460, 22);
-            this.RLsViHIOxM.TabIndex = 5;
+            this.txtMaSoThue.Location = new System.Drawing.Point(240, 76);
+            this.txtMaSoThue.Name = "txtMaSoThue";
+            this.txtMaSoThue.Size = new System.Drawing.Size(460, 22);
+            this.txtMaSoThue.TabIndex = 5;
             //
             // lblCoQuanQuanLy
             //
@@ -208,74 +208,74 @@ namespace JALRERO.Frm
             this.xgSVGH57sI.Size = new System.Drawing.Size(460, 22);
             this.xgSVGH57sI.TabIndex = 21;
             //
-            // nuKVv8xGjP
+            // lblNguoiGiaoDich
             //
-            this.nuKVv8xGjP.Location = new System.Drawing.Point(16, 349);
-            this.nuKVv8xGjP.Name = "nuKVv8xGjP";
-            this.nuKVv8xGjP.Size = new System.Drawing.Size(220, 20);
-            this.nuKVv8xGjP.TabIndex = 22;
-            this.nuKVv8xGjP.Text = "Người giao dịch";
+            this.lblNguoiGiaoDich.Location = new System.Drawing.Point(16, 349);
+            this.lblNguoiGiaoDich.Name = "lblNguoiGiaoDich";
+            this.lblNguoiGiaoDich.Size = new System.Drawing.Size(220, 20);
+            this.lblNguoiGiaoDich.TabIndex = 22;
+            this.lblNguoiGiaoDich.Text = "Người giao dịch";
             //
-            // EriVoEusZS
+            // txtNguoiGiaoDich
             //
-            this.EriVoEusZS.Location = new System.Drawing.Point(240, 346);
-            this.EriVoEusZS.Name = "EriVoEusZS";
-            this.EriVoEusZS.Size = new System.Drawing.Size(460, 22);
-            this.EriVoEusZS.TabIndex = 23;
+            this.txtNguoiGiaoDich.Location = new System.Drawing.Point(240, 346);
+            this.txtNguoiGiaoDich.Name = "txtNguoiGiaoDich";
+            this.txtNguoiGiaoDich.Size = new System.Drawing.Size(460, 22);
+            this.txtNguoiGiaoDich.TabIndex = 23;
             //
-            // JvOVPJOyBd
+            // lblSoCMND
             //
-            this.JvOVPJOyBd.Location = new System.Drawing.Point(16, 379);
-            this.JvOVPJOyBd.Name = "JvOVPJOyBd";
-            this.JvOVPJOyBd.Size = new System.Drawing.Size(220, 20);
-            this.JvOVPJOyBd.TabIndex = 24;
-            this.JvOVPJOyBd.Text = "Số CMND/CCCD";
+            this.lblSoCMND.Location = new System.Drawing.Point(16, 379);
+            this.lblSoCMND.Name = "lblSoCMND";
+            this.lblSoCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblSoCMND.TabIndex = 24;
+            this.lblSoCMND.Text = "Số CMND/CCCD";
             //
-            // cjLVyN4ZBL
+            // txtSoCMND
             //
-            this.cjLVyN4ZBL.Location = new System.Drawing.Point(240, 376);
-            this.cjLVyN4ZBL.Name = "cjLVyN4ZBL";
-            this.cjLVyN4ZBL.Size = new System.Drawing.Size(460, 22);
-            this.cjLVyN4ZBL.TabIndex = 25;
+            this.txtSoCMND.Location = new System.Drawing.Point(240, 376);
+            this.txtSoCMND.Name = "txtSoCMND";
+            this.txtSoCMND.Size = new System.Drawing.Size(460, 22);
+            this.txtSoCMND.TabIndex = 25;
             //
-            // A7yVMpE9gU
+            // lblNgayCapCMND
             //
-            this.A7yVMpE9gU.Location = new System.Drawing.Point(16, 409);
-            this.A7yVMpE9gU.Name = "A7yVMpE9gU";
-            this.A7yVMpE9gU.Size = new System.Drawing.Size(220, 20);
-            this.A7yVMpE9gU.TabIndex = 26;
-            this.A7yVMpE9gU.Text = "Ngày cấp";
+            this.lblNgayCapCMND.Location = new System.Drawing.Point(16, 409);
+            this.lblNgayCapCMND.Name = "lblNgayCapCMND";
+            this.lblNgayCapCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblNgayCapCMND.TabIndex = 26;
+            this.lblNgayCapCMND.Text = "Ngày cấp";
             //
-            // WvuV8X0mWr
+            // dtNgayCapCMND
             //
-            this.WvuV8X0mWr.Location = new System.Drawing.Point(240, 406);
-            this.WvuV8X0mWr.Name = "WvuV8X0mWr";
-            this.WvuV8X0mWr.Size = new System.Drawing.Size(160, 22);
-            this.WvuV8X0mWr.TabIndex = 27;
+            this.dtNgayCapCMND.Location = new System.Drawing.Point(240, 406);
+            this.dtNgayCapCMND.Name = "dtNgayCapCMND";
+            this.dtNgayCapCMND.Size = new System.Drawing.Size(160, 22);
+            this.dtNgayCapCMND.TabIndex = 27;
             //
-            // xl9V48Ch0L
+            // lblNoiCapCMND
             //
-            this.xl9V48Ch0L.Location = new System.Drawing.Point(16, 439);
-            this.xl9V48Ch0L.Name = "xl9V48Ch0L";
-            this.xl9V48Ch0L.Size = new System.Drawing.Size(220, 20);
-            this.xl9V48Ch0L.TabIndex = 28;
-            this.xl9V48Ch0L.Text = "Nơi cấp";
+            this.lblNoiCapCMND.Location = new System.Drawing.Point(16, 439);
+            this.lblNoiCapCMND.Name = "lblNoiCapCMND";
+            this.lblNoiCapCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblNoiCapCMND.TabIndex = 28;
+            this.lblNoiCapCMND.Text = "Nơi cấp";
             //
-            // qKdVb0Z4Nl
+            // cboNoiCapCMND
             //
-            this.qKdVb0Z4Nl.Location = new System.Drawing.Point(240, 436);
-            this.qKdVb0Z4Nl.Name = "qKdVb0Z4Nl";
-            this.qKdVb0Z4Nl.Size = new System.Drawing.Size(460, 22);
-            this.qKdVb0Z4Nl.TabIndex = 29;
+            this.cboNoiCapCMND.Location = new System.Drawing.Point(240, 436);
+            this.cboNoiCapCMND.Name = "cboNoiCapCMND";
+            this.cboNoiCapCMND.Size = new System.Drawing.Size(460, 22);
+            this.cboNoiCapCMND.TabIndex = 29;
             //
-            // uYKVC8n797
+            // btnDocChungThu
             //
-            this.uYKVC8n797.Location = new System.Drawing.Point(240, 476);
-            this.uYKVC8n797.Name = "uYKVC8n797";
-            this.uYKVC8n797.Size = new System.Drawing.Size(140, 28);
-            this.uYKVC8n797.TabIndex = 100;
-            this.uYKVC8n797.Text = "Đọc chứng thư số";
-            this.uYKVC8n797.Click += new System.EventHandler(this.OnReadCertificateClick);
+            this.btnDocChungThu.Location = new System.Drawing.Point(240, 476);
+            this.btnDocChungThu.Name = "btnDocChungThu";
+            this.btnDocChungThu.Size = new System.Drawing.Size(140, 28);
+            this.btnDocChungThu.TabIndex = 100;
+            this.btnDocChungThu.Text = "Đọc chứng thư số";
+            this.btnDocChungThu.Click += new System.EventHandler(this.OnReadCertificateClick);
             //
             // M2YVQiDAPo
             //
@@ -303,7 +303,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblMaDonVi);
             this.pnlMain.Controls.Add(this.nfyVkfnwg3);
             this.pnlMain.Controls.Add(this.lblTenDonVi);
-            this.pnlMain.Controls.Add(this.RLsViHIOxM);
+            this.pnlMain.Controls.Add(this.txtMaSoThue);
             this.pnlMain.Controls.Add(this.lblMaSoThue);
             this.pnlMain.Controls.Add(this.xIHVJUuU46);
             this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
@@ -321,15 +321,15 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblEmail);
             this.pnlMain.Controls.Add(this.xgSVGH57sI);
             this.pnlMain.Controls.Add(this.lblSoDienThoai);
-            this.pnlMain.Controls.Add(this.EriVoEusZS);
-            this.pnlMain.Controls.Add(this.nuKVv8xGjP);
-            this.pnlMain.Controls.Add(this.cjLVyN4ZBL);
-            this.pnlMain.Controls.Add(this.JvOVPJOyBd);
-            this.pnlMain.Controls.Add(this.WvuV8X0mWr);
-            this.pnlMain.Controls.Add(this.A7yVMpE9gU);
-            this.pnlMain.Controls.Add(this.qKdVb0Z4Nl);
-            this.pnlMain.Controls.Add(this.xl9V48Ch0L);
-            this.pnlMain.Controls.Add(this.uYKVC8n797);
+            this.pnlMain.Controls.Add(this.txtNguoiGiaoDich);
+            this.pnlMain.Controls.Add(this.lblNguoiGiaoDich);
+            this.pnlMain.Controls.Add(this.txtSoCMND);
+            this.pnlMain.Controls.Add(this.lblSoCMND);
+            this.pnlMain.Controls.Add(this.dtNgayCapCMND);
+            this.pnlMain.Controls.Add(this.lblNgayCapCMND);
+            this.pnlMain.Controls.Add(this.cboNoiCapCMND);
+            this.pnlMain.Controls.Add(this.lblNoiCapCMND);
+            this.pnlMain.Controls.Add(this.btnDocChungThu);
             this.pnlMain.Controls.Add(this.M2YVQiDAPo);
             this.pnlMain.Controls.Add(this.btnDong);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -350,14 +350,14 @@ namespace JALRERO.Frm
             this.ResumeLayout(false);
         }
 
-        private System.ComponentModel.IContainer iRCVsMsPvF = null;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlMain;
         private Infragistics.Win.Misc.UltraLabel lblMaDonVi;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor bv9VVdA771;
         private Infragistics.Win.Misc.UltraLabel lblTenDonVi;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor nfyVkfnwg3;
         private Infragistics.Win.Misc.UltraLabel lblMaSoThue;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor RLsViHIOxM;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaSoThue;
         private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor xIHVJUuU46;
         private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
@@ -374,15 +374,15 @@ namespace JALRERO.Frm
         private Infragistics.Win.UltraWinEditors.UltraTextEditor TmbVBojVqi;
         private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor xgSVGH57sI;
-        private Infragistics.Win.Misc.UltraLabel nuKVv8xGjP;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor EriVoEusZS;
-        private Infragistics.Win.Misc.UltraLabel JvOVPJOyBd;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor cjLVyN4ZBL;
-        private Infragistics.Win.Misc.UltraLabel A7yVMpE9gU;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor WvuV8X0mWr;
-        private Infragistics.Win.Misc.UltraLabel xl9V48Ch0L;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor qKdVb0Z4Nl;
-        private Infragistics.Win.Misc.UltraButton uYKVC8n797;
+        private Infragistics.Win.Misc.UltraLabel lblNguoiGiaoDich;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtNguoiGiaoDich;
+        private Infragistics.Win.Misc.UltraLabel lblSoCMND;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoCMND;
+        private Infragistics.Win.Misc.UltraLabel lblNgayCapCMND;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtNgayCapCMND;
+        private Infragistics.Win.Misc.UltraLabel lblNoiCapCMND;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cboNoiCapCMND;
+        private Infragistics.Win.Misc.UltraButton btnDocChungThu;
         private Infragistics.Win.Misc.UltraButton M2YVQiDAPo;
         private Infragistics.Win.Misc.UltraButton btnDong;
     }

@@ -10,22 +10,22 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetExtraFieldsVisible(bool visible)
         {
-            nuKVv8xGjP.Visible = visible;
-            JvOVPJOyBd.Visible = visible;
-            A7yVMpE9gU.Visible = visible;
-            xl9V48Ch0L.Visible = visible;
-            EriVoEusZS.Visible = visible;
-            cjLVyN4ZBL.Visible = visible;
-            WvuV8X0mWr.Visible = visible;
-            qKdVb0Z4Nl.Visible = visible;
+            lblNguoiGiaoDich.Visible = visible;
+            lblSoCMND.Visible = visible;
+            lblNgayCapCMND.Visible = visible;
+            lblNoiCapCMND.Visible = visible;
+            txtNguoiGiaoDich.Visible = visible;
+            txtSoCMND.Visible = visible;
+            dtNgayCapCMND.Visible = visible;
+            cboNoiCapCMND.Visible = visible;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetExtraFieldsEnabled(bool enabled)
         {
-            EriVoEusZS.Enabled = enabled;
-            cjLVyN4ZBL.Enabled = enabled;
-            WvuV8X0mWr.Enabled = enabled;
-            qKdVb0Z4Nl.Enabled = enabled;
+            txtNguoiGiaoDich.Enabled = enabled;
+            txtSoCMND.Enabled = enabled;
+            dtNgayCapCMND.Enabled = enabled;
+            cboNoiCapCMND.Enabled = enabled;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadCertificateInfo()
@@ -100,7 +100,7 @@ namespace JALRERO.Frm
                 dangky_dichvu registration = new dangky_dichvu();
                 registration.MaDonVi = bv9VVdA771.Text;
                 registration.TenCongTy = nfyVkfnwg3.Text;
-                registration.masothue = RLsViHIOxM.Text;
+                registration.masothue = txtMaSoThue.Text;
                 registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
                 registration.TenToChucCKS = JffV1pTOUH.Text;
                 registration.SoSerialCTS = WNEVpLlYFO.Text;
@@ -120,9 +120,9 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && iRCVsMsPvF != null)
+            if (disposing && components != null)
             {
-                iRCVsMsPvF.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
