@@ -228,9 +228,9 @@ namespace JALRERO.Frm
 			{
 				ThongTin thongTin = CurrentContext.ThongTinChung;
 				dangky_dichvu dangKy = Owner._dangKyDichVu;
-				Owner.bv9VVdA771.Text = "";
+				Owner.txtMaDonVi.Text = "";
 				Owner.xIHVJUuU46.Text = "";
-				Owner.bv9VVdA771.Text = thongTin.MaDonVi;
+				Owner.txtMaDonVi.Text = thongTin.MaDonVi;
 				if (dangKy != null)
 				{
 					Owner.nfyVkfnwg3.Text = dangKy.TenCongTy;

@@ -45,7 +45,7 @@ namespace JALRERO.Frm
             {
                 IDictionary<Control, InputType> inputMappings = new Dictionary<Control, InputType>
                 {
-                    { bv9VVdA771, InputType.RequiredInput },
+                    { txtMaDonVi, InputType.RequiredInput },
                     { nfyVkfnwg3, InputType.RequiredInput },
                     { GV7Ve8Ex1R, InputType.RequiredInput },
                     { WNEVpLlYFO, InputType.RequiredInput },
@@ -77,7 +77,7 @@ namespace JALRERO.Frm
                 ThongTin thongTin = ObjectUtil.CloneObject<ThongTin>(CurrentContext.ThongTinChung);
                 dangky_dichvu dangKy = new dangky_dichvu();
                 dangKy.TenCongTy = nfyVkfnwg3.Text;
-                dangKy.MaDonVi = bv9VVdA771.Text;
+                dangKy.MaDonVi = txtMaDonVi.Text;
                 dangKy.CoQuanJALREROQuanLy = xIHVJUuU46.Tag as string;
                 dangKy.TenChuTheCTS = GV7Ve8Ex1R.Text;
                 dangKy.TenToChucCKS = JffV1pTOUH.Text;
@@ -91,7 +91,7 @@ namespace JALRERO.Frm
                 dangKy.NgayNgungDichVu = DateTime.Now;
                 dangKy.LyDoNgung = "";
                 dangKy.tenfilehoso = "";
-                dangKy.madonvi = bv9VVdA771.Text;
+                dangKy.madonvi = txtMaDonVi.Text;
                 dangKy.masothue = thongTin.MaSoThue;
                 dangKy.macoquanql = thongTin.MaCQBHXH;
                 dangKy.IdCongTy = thongTin.IdDonVi;

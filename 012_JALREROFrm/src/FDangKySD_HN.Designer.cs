@@ -7,7 +7,7 @@ namespace JALRERO.Frm
         private void InitializeComponent()
         {
             this.lblMaDonVi = new Infragistics.Win.Misc.UltraLabel();
-            this.bv9VVdA771 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMaDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenDonVi = new Infragistics.Win.Misc.UltraLabel();
             this.nfyVkfnwg3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
@@ -51,12 +51,12 @@ namespace JALRERO.Frm
             this.lblMaDonVi.TabIndex = 0;
             this.lblMaDonVi.Text = "Mã đơn vị";
             //
-            // bv9VVdA771
+            // txtMaDonVi
             //
-            this.bv9VVdA771.Location = new System.Drawing.Point(240, 16);
-            this.bv9VVdA771.Name = "bv9VVdA771";
-            this.bv9VVdA771.Size = new System.Drawing.Size(460, 22);
-            this.bv9VVdA771.TabIndex = 1;
+            this.txtMaDonVi.Location = new System.Drawing.Point(240, 16);
+            this.txtMaDonVi.Name = "txtMaDonVi";
+            this.txtMaDonVi.Size = new System.Drawing.Size(460, 22);
+            this.txtMaDonVi.TabIndex = 1;
             //
             // lblTenDonVi
             //
@@ -299,7 +299,7 @@ namespace JALRERO.Frm
             //
             this.pnlMain.AutoScroll = true;
             this.pnlMain.BackColor = System.Drawing.Color.White;
-            this.pnlMain.Controls.Add(this.bv9VVdA771);
+            this.pnlMain.Controls.Add(this.txtMaDonVi);
             this.pnlMain.Controls.Add(this.lblMaDonVi);
             this.pnlMain.Controls.Add(this.nfyVkfnwg3);
             this.pnlMain.Controls.Add(this.lblTenDonVi);
@@ -353,7 +353,7 @@ namespace JALRERO.Frm
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlMain;
         private Infragistics.Win.Misc.UltraLabel lblMaDonVi;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor bv9VVdA771;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaDonVi;
         private Infragistics.Win.Misc.UltraLabel lblTenDonVi;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor nfyVkfnwg3;
         private Infragistics.Win.Misc.UltraLabel lblMaSoThue;

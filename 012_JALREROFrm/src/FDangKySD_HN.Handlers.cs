@@ -98,7 +98,7 @@ namespace JALRERO.Frm
             try
             {
                 dangky_dichvu registration = new dangky_dichvu();
-                registration.MaDonVi = bv9VVdA771.Text;
+                registration.MaDonVi = txtMaDonVi.Text;
                 registration.TenCongTy = nfyVkfnwg3.Text;
                 registration.masothue = txtMaSoThue.Text;
                 registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
