@@ -233,7 +233,7 @@ namespace JALRERO.Frm
 				Owner.txtMaDonVi.Text = thongTin.MaDonVi;
 				if (dangKy != null)
 				{
-					Owner.nfyVkfnwg3.Text = dangKy.TenCongTy;
+					Owner.txtTenDonVi.Text = dangKy.TenCongTy;
 					dmCQBHXH coQuan = IoC.Resolve<IdmCQBHXHService>().Query.Where(d => d.ma == dangKy.macoquanql || d.ma_cu == dangKy.macoquanql).FirstOrDefault();
 					if (coQuan != null)
 					{
@@ -260,7 +260,7 @@ namespace JALRERO.Frm
 				{
 					Owner.xIHVJUuU46.Text = thongTin.TenCQBHXH;
 					Owner.xIHVJUuU46.Tag = thongTin.MaCQBHXH;
-					Owner.nfyVkfnwg3.Text = thongTin.TenDonVi;
+					Owner.txtTenDonVi.Text = thongTin.TenDonVi;
 					Owner.txtMaSoThue.Text = thongTin.MaSoThue;
 					if (thongTin.DiaBanHN)
 					{

@@ -46,7 +46,7 @@ namespace JALRERO.Frm
                 IDictionary<Control, InputType> inputMappings = new Dictionary<Control, InputType>
                 {
                     { txtMaDonVi, InputType.RequiredInput },
-                    { nfyVkfnwg3, InputType.RequiredInput },
+                    { txtTenDonVi, InputType.RequiredInput },
                     { GV7Ve8Ex1R, InputType.RequiredInput },
                     { WNEVpLlYFO, InputType.RequiredInput },
                     { InFVWtf3bI, InputType.RequiredInput },
@@ -76,7 +76,7 @@ namespace JALRERO.Frm
             {
                 ThongTin thongTin = ObjectUtil.CloneObject<ThongTin>(CurrentContext.ThongTinChung);
                 dangky_dichvu dangKy = new dangky_dichvu();
-                dangKy.TenCongTy = nfyVkfnwg3.Text;
+                dangKy.TenCongTy = txtTenDonVi.Text;
                 dangKy.MaDonVi = txtMaDonVi.Text;
                 dangKy.CoQuanJALREROQuanLy = xIHVJUuU46.Tag as string;
                 dangKy.TenChuTheCTS = GV7Ve8Ex1R.Text;

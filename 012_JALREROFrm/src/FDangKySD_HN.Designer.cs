@@ -9,7 +9,7 @@ namespace JALRERO.Frm
             this.lblMaDonVi = new Infragistics.Win.Misc.UltraLabel();
             this.txtMaDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenDonVi = new Infragistics.Win.Misc.UltraLabel();
-            this.nfyVkfnwg3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
             this.txtMaSoThue = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
@@ -66,12 +66,12 @@ namespace JALRERO.Frm
             this.lblTenDonVi.TabIndex = 2;
             this.lblTenDonVi.Text = "Tên đơn vị";
             //
-            // nfyVkfnwg3
+            // txtTenDonVi
             //
-            this.nfyVkfnwg3.Location = new System.Drawing.Point(240, 46);
-            this.nfyVkfnwg3.Name = "nfyVkfnwg3";
-            this.nfyVkfnwg3.Size = new System.Drawing.Size(460, 22);
-            this.nfyVkfnwg3.TabIndex = 3;
+            this.txtTenDonVi.Location = new System.Drawing.Point(240, 46);
+            this.txtTenDonVi.Name = "txtTenDonVi";
+            this.txtTenDonVi.Size = new System.Drawing.Size(460, 22);
+            this.txtTenDonVi.TabIndex = 3;
             //
             // lblMaSoThue
             //
@@ -301,7 +301,7 @@ namespace JALRERO.Frm
             this.pnlMain.BackColor = System.Drawing.Color.White;
             this.pnlMain.Controls.Add(this.txtMaDonVi);
             this.pnlMain.Controls.Add(this.lblMaDonVi);
-            this.pnlMain.Controls.Add(this.nfyVkfnwg3);
+            this.pnlMain.Controls.Add(this.txtTenDonVi);
             this.pnlMain.Controls.Add(this.lblTenDonVi);
             this.pnlMain.Controls.Add(this.txtMaSoThue);
             this.pnlMain.Controls.Add(this.lblMaSoThue);
@@ -355,7 +355,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblMaDonVi;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaDonVi;
         private Infragistics.Win.Misc.UltraLabel lblTenDonVi;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor nfyVkfnwg3;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenDonVi;
         private Infragistics.Win.Misc.UltraLabel lblMaSoThue;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaSoThue;
         private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;

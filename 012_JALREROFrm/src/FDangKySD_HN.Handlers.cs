@@ -99,7 +99,7 @@ namespace JALRERO.Frm
             {
                 dangky_dichvu registration = new dangky_dichvu();
                 registration.MaDonVi = txtMaDonVi.Text;
-                registration.TenCongTy = nfyVkfnwg3.Text;
+                registration.TenCongTy = txtTenDonVi.Text;
                 registration.masothue = txtMaSoThue.Text;
                 registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
                 registration.TenToChucCKS = JffV1pTOUH.Text;

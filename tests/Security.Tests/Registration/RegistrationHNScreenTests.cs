@@ -133,7 +133,7 @@ namespace Security.Tests.Registration
                 using (var form = new FDangKySD_HN())
                 {
                     Assert.Equal("TA0001A", Field<UltraTextEditor>(form, "txtMaDonVi").Text);
-                    Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "nfyVkfnwg3").Text);
+                    Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "txtTenDonVi").Text);
                     FillCertificate(form);
                     Click(form, "OnSaveClick");
                     Assert.True(form.ValidData);
