@@ -229,7 +229,7 @@ namespace JALRERO.Frm
 				ThongTin thongTin = CurrentContext.ThongTinChung;
 				dangky_dichvu dangKy = Owner._dangKyDichVu;
 				Owner.txtMaDonVi.Text = "";
-				Owner.xIHVJUuU46.Text = "";
+				Owner.txtCoQuanQuanLy.Text = "";
 				Owner.txtMaDonVi.Text = thongTin.MaDonVi;
 				if (dangKy != null)
 				{
@@ -237,9 +237,9 @@ namespace JALRERO.Frm
 					dmCQBHXH coQuan = IoC.Resolve<IdmCQBHXHService>().Query.Where(d => d.ma == dangKy.macoquanql || d.ma_cu == dangKy.macoquanql).FirstOrDefault();
 					if (coQuan != null)
 					{
-						Owner.xIHVJUuU46.Text = coQuan.ten;
+						Owner.txtCoQuanQuanLy.Text = coQuan.ten;
 					}
-					Owner.xIHVJUuU46.Tag = dangKy.macoquanql;
+					Owner.txtCoQuanQuanLy.Tag = dangKy.macoquanql;
 					Owner.GV7Ve8Ex1R.Text = dangKy.TenChuTheCTS;
 					Owner.JffV1pTOUH.Text = dangKy.TenToChucCKS;
 					Owner.WNEVpLlYFO.Text = dangKy.SoSerialCTS;
@@ -258,8 +258,8 @@ namespace JALRERO.Frm
 				}
 				else
 				{
-					Owner.xIHVJUuU46.Text = thongTin.TenCQBHXH;
-					Owner.xIHVJUuU46.Tag = thongTin.MaCQBHXH;
+					Owner.txtCoQuanQuanLy.Text = thongTin.TenCQBHXH;
+					Owner.txtCoQuanQuanLy.Tag = thongTin.MaCQBHXH;
 					Owner.txtTenDonVi.Text = thongTin.TenDonVi;
 					Owner.txtMaSoThue.Text = thongTin.MaSoThue;
 					if (thongTin.DiaBanHN)

@@ -78,7 +78,7 @@ namespace JALRERO.Frm
                 dangky_dichvu dangKy = new dangky_dichvu();
                 dangKy.TenCongTy = txtTenDonVi.Text;
                 dangKy.MaDonVi = txtMaDonVi.Text;
-                dangKy.CoQuanJALREROQuanLy = xIHVJUuU46.Tag as string;
+                dangKy.CoQuanJALREROQuanLy = txtCoQuanQuanLy.Tag as string;
                 dangKy.TenChuTheCTS = GV7Ve8Ex1R.Text;
                 dangKy.TenToChucCKS = JffV1pTOUH.Text;
                 dangKy.SoSerialCTS = WNEVpLlYFO.Text;

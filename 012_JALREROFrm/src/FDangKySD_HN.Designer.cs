@@ -13,7 +13,7 @@ namespace JALRERO.Frm
             this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
             this.txtMaSoThue = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
-            this.xIHVJUuU46 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtCoQuanQuanLy = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
             this.GV7Ve8Ex1R = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
@@ -96,12 +96,12 @@ namespace JALRERO.Frm
             this.lblCoQuanQuanLy.TabIndex = 6;
             this.lblCoQuanQuanLy.Text = "Cơ quan BHXH quản lý";
             //
-            // xIHVJUuU46
+            // txtCoQuanQuanLy
             //
-            this.xIHVJUuU46.Location = new System.Drawing.Point(240, 106);
-            this.xIHVJUuU46.Name = "xIHVJUuU46";
-            this.xIHVJUuU46.Size = new System.Drawing.Size(460, 22);
-            this.xIHVJUuU46.TabIndex = 7;
+            this.txtCoQuanQuanLy.Location = new System.Drawing.Point(240, 106);
+            this.txtCoQuanQuanLy.Name = "txtCoQuanQuanLy";
+            this.txtCoQuanQuanLy.Size = new System.Drawing.Size(460, 22);
+            this.txtCoQuanQuanLy.TabIndex = 7;
             //
             // lblTenChuThe
             //
@@ -305,7 +305,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblTenDonVi);
             this.pnlMain.Controls.Add(this.txtMaSoThue);
             this.pnlMain.Controls.Add(this.lblMaSoThue);
-            this.pnlMain.Controls.Add(this.xIHVJUuU46);
+            this.pnlMain.Controls.Add(this.txtCoQuanQuanLy);
             this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
             this.pnlMain.Controls.Add(this.GV7Ve8Ex1R);
             this.pnlMain.Controls.Add(this.lblTenChuThe);
@@ -359,7 +359,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblMaSoThue;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaSoThue;
         private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor xIHVJUuU46;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCoQuanQuanLy;
         private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor GV7Ve8Ex1R;
         private Infragistics.Win.Misc.UltraLabel lblToChucCap;

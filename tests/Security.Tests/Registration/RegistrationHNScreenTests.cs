@@ -161,7 +161,7 @@ namespace Security.Tests.Registration
                     using (var form = new FDangKySD_HN())
                     {
                         Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "WNEVpLlYFO").Text);
-                        Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "xIHVJUuU46").Text);
+                        Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "txtCoQuanQuanLy").Text);
                         Assert.False(Field<Control>(form, "M2YVQiDAPo").Enabled);
                     }
                 });
