@@ -240,7 +240,7 @@ namespace JALRERO.Frm
 						Owner.txtCoQuanQuanLy.Text = coQuan.ten;
 					}
 					Owner.txtCoQuanQuanLy.Tag = dangKy.macoquanql;
-					Owner.GV7Ve8Ex1R.Text = dangKy.TenChuTheCTS;
+					Owner.txtTenChuTheCTS.Text = dangKy.TenChuTheCTS;
 					Owner.JffV1pTOUH.Text = dangKy.TenToChucCKS;
 					Owner.WNEVpLlYFO.Text = dangKy.SoSerialCTS;
 					Owner.InFVWtf3bI.Value = dangKy.ThoiHanTuNgay;

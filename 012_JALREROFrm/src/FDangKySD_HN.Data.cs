@@ -47,7 +47,7 @@ namespace JALRERO.Frm
                 {
                     { txtMaDonVi, InputType.RequiredInput },
                     { txtTenDonVi, InputType.RequiredInput },
-                    { GV7Ve8Ex1R, InputType.RequiredInput },
+                    { txtTenChuTheCTS, InputType.RequiredInput },
                     { WNEVpLlYFO, InputType.RequiredInput },
                     { InFVWtf3bI, InputType.RequiredInput },
                     { adBVYKGZab, InputType.RequiredInput },
@@ -79,7 +79,7 @@ namespace JALRERO.Frm
                 dangKy.TenCongTy = txtTenDonVi.Text;
                 dangKy.MaDonVi = txtMaDonVi.Text;
                 dangKy.CoQuanJALREROQuanLy = txtCoQuanQuanLy.Tag as string;
-                dangKy.TenChuTheCTS = GV7Ve8Ex1R.Text;
+                dangKy.TenChuTheCTS = txtTenChuTheCTS.Text;
                 dangKy.TenToChucCKS = JffV1pTOUH.Text;
                 dangKy.SoSerialCTS = WNEVpLlYFO.Text;
                 dangKy.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;

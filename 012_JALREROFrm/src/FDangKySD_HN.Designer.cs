@@ -15,7 +15,7 @@ namespace JALRERO.Frm
             this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
             this.txtCoQuanQuanLy = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
-            this.GV7Ve8Ex1R = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenChuTheCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
             this.JffV1pTOUH = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
@@ -111,12 +111,12 @@ namespace JALRERO.Frm
             this.lblTenChuThe.TabIndex = 8;
             this.lblTenChuThe.Text = "Tên chủ thể chứng thư số";
             //
-            // GV7Ve8Ex1R
+            // txtTenChuTheCTS
             //
-            this.GV7Ve8Ex1R.Location = new System.Drawing.Point(240, 136);
-            this.GV7Ve8Ex1R.Name = "GV7Ve8Ex1R";
-            this.GV7Ve8Ex1R.Size = new System.Drawing.Size(460, 22);
-            this.GV7Ve8Ex1R.TabIndex = 9;
+            this.txtTenChuTheCTS.Location = new System.Drawing.Point(240, 136);
+            this.txtTenChuTheCTS.Name = "txtTenChuTheCTS";
+            this.txtTenChuTheCTS.Size = new System.Drawing.Size(460, 22);
+            this.txtTenChuTheCTS.TabIndex = 9;
             //
             // lblToChucCap
             //
@@ -307,7 +307,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblMaSoThue);
             this.pnlMain.Controls.Add(this.txtCoQuanQuanLy);
             this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
-            this.pnlMain.Controls.Add(this.GV7Ve8Ex1R);
+            this.pnlMain.Controls.Add(this.txtTenChuTheCTS);
             this.pnlMain.Controls.Add(this.lblTenChuThe);
             this.pnlMain.Controls.Add(this.JffV1pTOUH);
             this.pnlMain.Controls.Add(this.lblToChucCap);
@@ -361,7 +361,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCoQuanQuanLy;
         private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor GV7Ve8Ex1R;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenChuTheCTS;
         private Infragistics.Win.Misc.UltraLabel lblToChucCap;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor JffV1pTOUH;
         private Infragistics.Win.Misc.UltraLabel lblSoSerial;

@@ -43,7 +43,7 @@ namespace JALRERO.Frm
                 InFVWtf3bI.Value = certUtil.TuNgay;
                 WNEVpLlYFO.Text = certUtil.SoSerialCTS;
                 JffV1pTOUH.Text = certUtil.TenToChucCapCKS;
-                GV7Ve8Ex1R.Text = certUtil.TenChuTheCTS;
+                txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
                 TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
                 xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
             }
@@ -101,7 +101,7 @@ namespace JALRERO.Frm
                 registration.MaDonVi = txtMaDonVi.Text;
                 registration.TenCongTy = txtTenDonVi.Text;
                 registration.masothue = txtMaSoThue.Text;
-                registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
+                registration.TenChuTheCTS = txtTenChuTheCTS.Text;
                 registration.TenToChucCKS = JffV1pTOUH.Text;
                 registration.SoSerialCTS = WNEVpLlYFO.Text;
                 registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
