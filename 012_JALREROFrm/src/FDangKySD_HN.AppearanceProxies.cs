@@ -241,7 +241,7 @@ namespace JALRERO.Frm
 					}
 					Owner.txtCoQuanQuanLy.Tag = dangKy.macoquanql;
 					Owner.txtTenChuTheCTS.Text = dangKy.TenChuTheCTS;
-					Owner.JffV1pTOUH.Text = dangKy.TenToChucCKS;
+					Owner.txtTenToChucCKS.Text = dangKy.TenToChucCKS;
 					Owner.WNEVpLlYFO.Text = dangKy.SoSerialCTS;
 					Owner.InFVWtf3bI.Value = dangKy.ThoiHanTuNgay;
 					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;

@@ -80,7 +80,7 @@ namespace JALRERO.Frm
                 dangKy.MaDonVi = txtMaDonVi.Text;
                 dangKy.CoQuanJALREROQuanLy = txtCoQuanQuanLy.Tag as string;
                 dangKy.TenChuTheCTS = txtTenChuTheCTS.Text;
-                dangKy.TenToChucCKS = JffV1pTOUH.Text;
+                dangKy.TenToChucCKS = txtTenToChucCKS.Text;
                 dangKy.SoSerialCTS = WNEVpLlYFO.Text;
                 dangKy.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
                 dangKy.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;

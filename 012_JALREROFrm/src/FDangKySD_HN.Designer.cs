@@ -17,7 +17,7 @@ namespace JALRERO.Frm
             this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
             this.txtTenChuTheCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
-            this.JffV1pTOUH = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenToChucCKS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
             this.WNEVpLlYFO = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
@@ -126,12 +126,12 @@ namespace JALRERO.Frm
             this.lblToChucCap.TabIndex = 10;
             this.lblToChucCap.Text = "Tổ chức cấp chứng thư số";
             //
-            // JffV1pTOUH
+            // txtTenToChucCKS
             //
-            this.JffV1pTOUH.Location = new System.Drawing.Point(240, 166);
-            this.JffV1pTOUH.Name = "JffV1pTOUH";
-            this.JffV1pTOUH.Size = new System.Drawing.Size(460, 22);
-            this.JffV1pTOUH.TabIndex = 11;
+            this.txtTenToChucCKS.Location = new System.Drawing.Point(240, 166);
+            this.txtTenToChucCKS.Name = "txtTenToChucCKS";
+            this.txtTenToChucCKS.Size = new System.Drawing.Size(460, 22);
+            this.txtTenToChucCKS.TabIndex = 11;
             //
             // lblSoSerial
             //
@@ -309,7 +309,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
             this.pnlMain.Controls.Add(this.txtTenChuTheCTS);
             this.pnlMain.Controls.Add(this.lblTenChuThe);
-            this.pnlMain.Controls.Add(this.JffV1pTOUH);
+            this.pnlMain.Controls.Add(this.txtTenToChucCKS);
             this.pnlMain.Controls.Add(this.lblToChucCap);
             this.pnlMain.Controls.Add(this.WNEVpLlYFO);
             this.pnlMain.Controls.Add(this.lblSoSerial);
@@ -363,7 +363,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenChuTheCTS;
         private Infragistics.Win.Misc.UltraLabel lblToChucCap;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor JffV1pTOUH;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenToChucCKS;
         private Infragistics.Win.Misc.UltraLabel lblSoSerial;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor WNEVpLlYFO;
         private Infragistics.Win.Misc.UltraLabel lblTuNgay;

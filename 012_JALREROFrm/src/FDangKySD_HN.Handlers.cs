@@ -42,7 +42,7 @@ namespace JALRERO.Frm
                 adBVYKGZab.Value = certUtil.DenNgay;
                 InFVWtf3bI.Value = certUtil.TuNgay;
                 WNEVpLlYFO.Text = certUtil.SoSerialCTS;
-                JffV1pTOUH.Text = certUtil.TenToChucCapCKS;
+                txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
                 txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
                 TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
                 xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
@@ -102,7 +102,7 @@ namespace JALRERO.Frm
                 registration.TenCongTy = txtTenDonVi.Text;
                 registration.masothue = txtMaSoThue.Text;
                 registration.TenChuTheCTS = txtTenChuTheCTS.Text;
-                registration.TenToChucCKS = JffV1pTOUH.Text;
+                registration.TenToChucCKS = txtTenToChucCKS.Text;
                 registration.SoSerialCTS = WNEVpLlYFO.Text;
                 registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
                 registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;

@@ -106,7 +106,7 @@ namespace Security.Tests.Registration
             X509Certificate2 cert = store.Certificates.Find(X509FindType.FindBySerialNumber, Environment.GetEnvironmentVariable(SerialVariable), false)[0];
             store.Close();
             Field<UltraTextEditor>(form, "txtTenChuTheCTS").Text = cert.GetNameInfo(X509NameType.SimpleName, false);
-            Field<UltraTextEditor>(form, "JffV1pTOUH").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
+            Field<UltraTextEditor>(form, "txtTenToChucCKS").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
             Field<UltraTextEditor>(form, "WNEVpLlYFO").Text = cert.SerialNumber;
             Field<UltraDateTimeEditor>(form, "InFVWtf3bI").Value = cert.NotBefore.Date;
             Field<UltraDateTimeEditor>(form, "adBVYKGZab").Value = cert.NotAfter.Date;
