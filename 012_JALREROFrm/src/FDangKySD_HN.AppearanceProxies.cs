@@ -242,7 +242,7 @@ namespace JALRERO.Frm
 					Owner.txtCoQuanQuanLy.Tag = dangKy.macoquanql;
 					Owner.txtTenChuTheCTS.Text = dangKy.TenChuTheCTS;
 					Owner.txtTenToChucCKS.Text = dangKy.TenToChucCKS;
-					Owner.WNEVpLlYFO.Text = dangKy.SoSerialCTS;
+					Owner.txtSoSerialCTS.Text = dangKy.SoSerialCTS;
 					Owner.InFVWtf3bI.Value = dangKy.ThoiHanTuNgay;
 					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;
 					Owner.TmbVBojVqi.Text = dangKy.Email;

@@ -48,7 +48,7 @@ namespace JALRERO.Frm
                     { txtMaDonVi, InputType.RequiredInput },
                     { txtTenDonVi, InputType.RequiredInput },
                     { txtTenChuTheCTS, InputType.RequiredInput },
-                    { WNEVpLlYFO, InputType.RequiredInput },
+                    { txtSoSerialCTS, InputType.RequiredInput },
                     { InFVWtf3bI, InputType.RequiredInput },
                     { adBVYKGZab, InputType.RequiredInput },
                     { TmbVBojVqi, InputType.RequiredInput },
@@ -81,7 +81,7 @@ namespace JALRERO.Frm
                 dangKy.CoQuanJALREROQuanLy = txtCoQuanQuanLy.Tag as string;
                 dangKy.TenChuTheCTS = txtTenChuTheCTS.Text;
                 dangKy.TenToChucCKS = txtTenToChucCKS.Text;
-                dangKy.SoSerialCTS = WNEVpLlYFO.Text;
+                dangKy.SoSerialCTS = txtSoSerialCTS.Text;
                 dangKy.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
                 dangKy.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
                 dangKy.Email = TmbVBojVqi.Text;

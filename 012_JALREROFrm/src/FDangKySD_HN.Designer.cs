@@ -19,7 +19,7 @@ namespace JALRERO.Frm
             this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
             this.txtTenToChucCKS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
-            this.WNEVpLlYFO = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtSoSerialCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
             this.InFVWtf3bI = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
@@ -141,12 +141,12 @@ namespace JALRERO.Frm
             this.lblSoSerial.TabIndex = 12;
             this.lblSoSerial.Text = "Số serial chứng thư số";
             //
-            // WNEVpLlYFO
+            // txtSoSerialCTS
             //
-            this.WNEVpLlYFO.Location = new System.Drawing.Point(240, 196);
-            this.WNEVpLlYFO.Name = "WNEVpLlYFO";
-            this.WNEVpLlYFO.Size = new System.Drawing.Size(460, 22);
-            this.WNEVpLlYFO.TabIndex = 13;
+            this.txtSoSerialCTS.Location = new System.Drawing.Point(240, 196);
+            this.txtSoSerialCTS.Name = "txtSoSerialCTS";
+            this.txtSoSerialCTS.Size = new System.Drawing.Size(460, 22);
+            this.txtSoSerialCTS.TabIndex = 13;
             //
             // lblTuNgay
             //
@@ -311,7 +311,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblTenChuThe);
             this.pnlMain.Controls.Add(this.txtTenToChucCKS);
             this.pnlMain.Controls.Add(this.lblToChucCap);
-            this.pnlMain.Controls.Add(this.WNEVpLlYFO);
+            this.pnlMain.Controls.Add(this.txtSoSerialCTS);
             this.pnlMain.Controls.Add(this.lblSoSerial);
             this.pnlMain.Controls.Add(this.InFVWtf3bI);
             this.pnlMain.Controls.Add(this.lblTuNgay);
@@ -365,7 +365,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblToChucCap;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenToChucCKS;
         private Infragistics.Win.Misc.UltraLabel lblSoSerial;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor WNEVpLlYFO;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoSerialCTS;
         private Infragistics.Win.Misc.UltraLabel lblTuNgay;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor InFVWtf3bI;
         private Infragistics.Win.Misc.UltraLabel lblDenNgay;

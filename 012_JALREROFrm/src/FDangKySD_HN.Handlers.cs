@@ -41,7 +41,7 @@ namespace JALRERO.Frm
                 }
                 adBVYKGZab.Value = certUtil.DenNgay;
                 InFVWtf3bI.Value = certUtil.TuNgay;
-                WNEVpLlYFO.Text = certUtil.SoSerialCTS;
+                txtSoSerialCTS.Text = certUtil.SoSerialCTS;
                 txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
                 txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
                 TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
@@ -103,7 +103,7 @@ namespace JALRERO.Frm
                 registration.masothue = txtMaSoThue.Text;
                 registration.TenChuTheCTS = txtTenChuTheCTS.Text;
                 registration.TenToChucCKS = txtTenToChucCKS.Text;
-                registration.SoSerialCTS = WNEVpLlYFO.Text;
+                registration.SoSerialCTS = txtSoSerialCTS.Text;
                 registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
                 registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
                 registration.Email = TmbVBojVqi.Text;

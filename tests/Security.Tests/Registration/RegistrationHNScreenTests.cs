@@ -107,7 +107,7 @@ namespace Security.Tests.Registration
             store.Close();
             Field<UltraTextEditor>(form, "txtTenChuTheCTS").Text = cert.GetNameInfo(X509NameType.SimpleName, false);
             Field<UltraTextEditor>(form, "txtTenToChucCKS").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
-            Field<UltraTextEditor>(form, "WNEVpLlYFO").Text = cert.SerialNumber;
+            Field<UltraTextEditor>(form, "txtSoSerialCTS").Text = cert.SerialNumber;
             Field<UltraDateTimeEditor>(form, "InFVWtf3bI").Value = cert.NotBefore.Date;
             Field<UltraDateTimeEditor>(form, "adBVYKGZab").Value = cert.NotAfter.Date;
             Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "a@b.vn";
@@ -160,7 +160,7 @@ namespace Security.Tests.Registration
                 {
                     using (var form = new FDangKySD_HN())
                     {
-                        Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "WNEVpLlYFO").Text);
+                        Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
                         Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "txtCoQuanQuanLy").Text);
                         Assert.False(Field<Control>(form, "M2YVQiDAPo").Enabled);
                     }
