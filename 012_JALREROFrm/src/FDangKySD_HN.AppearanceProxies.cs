@@ -243,7 +243,7 @@ namespace JALRERO.Frm
 					Owner.txtTenChuTheCTS.Text = dangKy.TenChuTheCTS;
 					Owner.txtTenToChucCKS.Text = dangKy.TenToChucCKS;
 					Owner.txtSoSerialCTS.Text = dangKy.SoSerialCTS;
-					Owner.InFVWtf3bI.Value = dangKy.ThoiHanTuNgay;
+					Owner.dtThoiHanTu.Value = dangKy.ThoiHanTuNgay;
 					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;
 					Owner.TmbVBojVqi.Text = dangKy.Email;
 					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);

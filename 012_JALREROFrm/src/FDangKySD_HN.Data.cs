@@ -49,7 +49,7 @@ namespace JALRERO.Frm
                     { txtTenDonVi, InputType.RequiredInput },
                     { txtTenChuTheCTS, InputType.RequiredInput },
                     { txtSoSerialCTS, InputType.RequiredInput },
-                    { InFVWtf3bI, InputType.RequiredInput },
+                    { dtThoiHanTu, InputType.RequiredInput },
                     { adBVYKGZab, InputType.RequiredInput },
                     { TmbVBojVqi, InputType.RequiredInput },
                     { xgSVGH57sI, InputType.RequiredInput }
@@ -82,7 +82,7 @@ namespace JALRERO.Frm
                 dangKy.TenChuTheCTS = txtTenChuTheCTS.Text;
                 dangKy.TenToChucCKS = txtTenToChucCKS.Text;
                 dangKy.SoSerialCTS = txtSoSerialCTS.Text;
-                dangKy.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
+                dangKy.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 dangKy.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
                 dangKy.Email = TmbVBojVqi.Text;
                 dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(xgSVGH57sI.Value));

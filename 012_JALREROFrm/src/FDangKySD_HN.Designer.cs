@@ -21,7 +21,7 @@ namespace JALRERO.Frm
             this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
             this.txtSoSerialCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
-            this.InFVWtf3bI = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dtThoiHanTu = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
             this.adBVYKGZab = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
@@ -156,12 +156,12 @@ namespace JALRERO.Frm
             this.lblTuNgay.TabIndex = 14;
             this.lblTuNgay.Text = "Hiệu lực từ ngày";
             //
-            // InFVWtf3bI
+            // dtThoiHanTu
             //
-            this.InFVWtf3bI.Location = new System.Drawing.Point(240, 226);
-            this.InFVWtf3bI.Name = "InFVWtf3bI";
-            this.InFVWtf3bI.Size = new System.Drawing.Size(160, 22);
-            this.InFVWtf3bI.TabIndex = 15;
+            this.dtThoiHanTu.Location = new System.Drawing.Point(240, 226);
+            this.dtThoiHanTu.Name = "dtThoiHanTu";
+            this.dtThoiHanTu.Size = new System.Drawing.Size(160, 22);
+            this.dtThoiHanTu.TabIndex = 15;
             //
             // lblDenNgay
             //
@@ -313,7 +313,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblToChucCap);
             this.pnlMain.Controls.Add(this.txtSoSerialCTS);
             this.pnlMain.Controls.Add(this.lblSoSerial);
-            this.pnlMain.Controls.Add(this.InFVWtf3bI);
+            this.pnlMain.Controls.Add(this.dtThoiHanTu);
             this.pnlMain.Controls.Add(this.lblTuNgay);
             this.pnlMain.Controls.Add(this.adBVYKGZab);
             this.pnlMain.Controls.Add(this.lblDenNgay);
@@ -367,7 +367,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblSoSerial;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoSerialCTS;
         private Infragistics.Win.Misc.UltraLabel lblTuNgay;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor InFVWtf3bI;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanTu;
         private Infragistics.Win.Misc.UltraLabel lblDenNgay;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor adBVYKGZab;
         private Infragistics.Win.Misc.UltraLabel lblEmail;

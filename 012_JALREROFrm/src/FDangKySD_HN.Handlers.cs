@@ -40,7 +40,7 @@ namespace JALRERO.Frm
                     return;
                 }
                 adBVYKGZab.Value = certUtil.DenNgay;
-                InFVWtf3bI.Value = certUtil.TuNgay;
+                dtThoiHanTu.Value = certUtil.TuNgay;
                 txtSoSerialCTS.Text = certUtil.SoSerialCTS;
                 txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
                 txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
@@ -104,7 +104,7 @@ namespace JALRERO.Frm
                 registration.TenChuTheCTS = txtTenChuTheCTS.Text;
                 registration.TenToChucCKS = txtTenToChucCKS.Text;
                 registration.SoSerialCTS = txtSoSerialCTS.Text;
-                registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
+                registration.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
                 registration.Email = TmbVBojVqi.Text;
                 registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
