@@ -244,7 +244,7 @@ namespace JALRERO.Frm
 					Owner.txtTenToChucCKS.Text = dangKy.TenToChucCKS;
 					Owner.txtSoSerialCTS.Text = dangKy.SoSerialCTS;
 					Owner.dtThoiHanTu.Value = dangKy.ThoiHanTuNgay;
-					Owner.adBVYKGZab.Value = dangKy.ThoiHanDenNgay;
+					Owner.dtThoiHanDen.Value = dangKy.ThoiHanDenNgay;
 					Owner.TmbVBojVqi.Text = dangKy.Email;
 					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
 					Owner.txtMaSoThue.Text = dangKy.masothue;

@@ -50,7 +50,7 @@ namespace JALRERO.Frm
                     { txtTenChuTheCTS, InputType.RequiredInput },
                     { txtSoSerialCTS, InputType.RequiredInput },
                     { dtThoiHanTu, InputType.RequiredInput },
-                    { adBVYKGZab, InputType.RequiredInput },
+                    { dtThoiHanDen, InputType.RequiredInput },
                     { TmbVBojVqi, InputType.RequiredInput },
                     { xgSVGH57sI, InputType.RequiredInput }
                 };
@@ -83,7 +83,7 @@ namespace JALRERO.Frm
                 dangKy.TenToChucCKS = txtTenToChucCKS.Text;
                 dangKy.SoSerialCTS = txtSoSerialCTS.Text;
                 dangKy.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
-                dangKy.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
+                dangKy.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
                 dangKy.Email = TmbVBojVqi.Text;
                 dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(xgSVGH57sI.Value));
                 dangKy.NgayDangKy = DateTime.Now;

@@ -23,7 +23,7 @@ namespace JALRERO.Frm
             this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
             this.dtThoiHanTu = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
-            this.adBVYKGZab = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dtThoiHanDen = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
             this.TmbVBojVqi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
@@ -171,12 +171,12 @@ namespace JALRERO.Frm
             this.lblDenNgay.TabIndex = 16;
             this.lblDenNgay.Text = "Hiệu lực đến ngày";
             //
-            // adBVYKGZab
+            // dtThoiHanDen
             //
-            this.adBVYKGZab.Location = new System.Drawing.Point(240, 256);
-            this.adBVYKGZab.Name = "adBVYKGZab";
-            this.adBVYKGZab.Size = new System.Drawing.Size(160, 22);
-            this.adBVYKGZab.TabIndex = 17;
+            this.dtThoiHanDen.Location = new System.Drawing.Point(240, 256);
+            this.dtThoiHanDen.Name = "dtThoiHanDen";
+            this.dtThoiHanDen.Size = new System.Drawing.Size(160, 22);
+            this.dtThoiHanDen.TabIndex = 17;
             //
             // lblEmail
             //
@@ -315,7 +315,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblSoSerial);
             this.pnlMain.Controls.Add(this.dtThoiHanTu);
             this.pnlMain.Controls.Add(this.lblTuNgay);
-            this.pnlMain.Controls.Add(this.adBVYKGZab);
+            this.pnlMain.Controls.Add(this.dtThoiHanDen);
             this.pnlMain.Controls.Add(this.lblDenNgay);
             this.pnlMain.Controls.Add(this.TmbVBojVqi);
             this.pnlMain.Controls.Add(this.lblEmail);
@@ -369,7 +369,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblTuNgay;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanTu;
         private Infragistics.Win.Misc.UltraLabel lblDenNgay;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor adBVYKGZab;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanDen;
         private Infragistics.Win.Misc.UltraLabel lblEmail;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor TmbVBojVqi;
         private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;

@@ -39,7 +39,7 @@ namespace JALRERO.Frm
                 {
                     return;
                 }
-                adBVYKGZab.Value = certUtil.DenNgay;
+                dtThoiHanDen.Value = certUtil.DenNgay;
                 dtThoiHanTu.Value = certUtil.TuNgay;
                 txtSoSerialCTS.Text = certUtil.SoSerialCTS;
                 txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
@@ -105,7 +105,7 @@ namespace JALRERO.Frm
                 registration.TenToChucCKS = txtTenToChucCKS.Text;
                 registration.SoSerialCTS = txtSoSerialCTS.Text;
                 registration.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
-                registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
+                registration.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
                 registration.Email = TmbVBojVqi.Text;
                 registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
                 registration.NgayDangKy = DateTime.Now;

@@ -109,7 +109,7 @@ namespace Security.Tests.Registration
             Field<UltraTextEditor>(form, "txtTenToChucCKS").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
             Field<UltraTextEditor>(form, "txtSoSerialCTS").Text = cert.SerialNumber;
             Field<UltraDateTimeEditor>(form, "dtThoiHanTu").Value = cert.NotBefore.Date;
-            Field<UltraDateTimeEditor>(form, "adBVYKGZab").Value = cert.NotAfter.Date;
+            Field<UltraDateTimeEditor>(form, "dtThoiHanDen").Value = cert.NotAfter.Date;
             Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "a@b.vn";
             Field<UltraTextEditor>(form, "xgSVGH57sI").Text = "0900000000";
         }
