@@ -245,7 +245,7 @@ namespace JALRERO.Frm
 					Owner.txtSoSerialCTS.Text = dangKy.SoSerialCTS;
 					Owner.dtThoiHanTu.Value = dangKy.ThoiHanTuNgay;
 					Owner.dtThoiHanDen.Value = dangKy.ThoiHanDenNgay;
-					Owner.TmbVBojVqi.Text = dangKy.Email;
+					Owner.txtEmail.Text = dangKy.Email;
 					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
 					Owner.txtMaSoThue.Text = dangKy.masothue;
 					if (thongTin.DiaBanHN)

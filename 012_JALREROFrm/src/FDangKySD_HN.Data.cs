@@ -51,7 +51,7 @@ namespace JALRERO.Frm
                     { txtSoSerialCTS, InputType.RequiredInput },
                     { dtThoiHanTu, InputType.RequiredInput },
                     { dtThoiHanDen, InputType.RequiredInput },
-                    { TmbVBojVqi, InputType.RequiredInput },
+                    { txtEmail, InputType.RequiredInput },
                     { xgSVGH57sI, InputType.RequiredInput }
                 };
                 if (CurrentContext.ThongTinChung.DiaBanHN)
@@ -84,7 +84,7 @@ namespace JALRERO.Frm
                 dangKy.SoSerialCTS = txtSoSerialCTS.Text;
                 dangKy.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 dangKy.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
-                dangKy.Email = TmbVBojVqi.Text;
+                dangKy.Email = txtEmail.Text;
                 dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(xgSVGH57sI.Value));
                 dangKy.NgayDangKy = DateTime.Now;
                 dangKy.DangHoatDong = true;

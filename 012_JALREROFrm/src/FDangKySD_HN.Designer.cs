@@ -25,7 +25,7 @@ namespace JALRERO.Frm
             this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
             this.dtThoiHanDen = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
-            this.TmbVBojVqi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtEmail = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
             this.xgSVGH57sI = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblNguoiGiaoDich = new Infragistics.Win.Misc.UltraLabel();
@@ -186,12 +186,12 @@ namespace JALRERO.Frm
             this.lblEmail.TabIndex = 18;
             this.lblEmail.Text = "Email";
             //
-            // TmbVBojVqi
+            // txtEmail
             //
-            this.TmbVBojVqi.Location = new System.Drawing.Point(240, 286);
-            this.TmbVBojVqi.Name = "TmbVBojVqi";
-            this.TmbVBojVqi.Size = new System.Drawing.Size(460, 22);
-            this.TmbVBojVqi.TabIndex = 19;
+            this.txtEmail.Location = new System.Drawing.Point(240, 286);
+            this.txtEmail.Name = "txtEmail";
+            this.txtEmail.Size = new System.Drawing.Size(460, 22);
+            this.txtEmail.TabIndex = 19;
             //
             // lblSoDienThoai
             //
@@ -317,7 +317,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblTuNgay);
             this.pnlMain.Controls.Add(this.dtThoiHanDen);
             this.pnlMain.Controls.Add(this.lblDenNgay);
-            this.pnlMain.Controls.Add(this.TmbVBojVqi);
+            this.pnlMain.Controls.Add(this.txtEmail);
             this.pnlMain.Controls.Add(this.lblEmail);
             this.pnlMain.Controls.Add(this.xgSVGH57sI);
             this.pnlMain.Controls.Add(this.lblSoDienThoai);
@@ -371,7 +371,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblDenNgay;
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanDen;
         private Infragistics.Win.Misc.UltraLabel lblEmail;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor TmbVBojVqi;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmail;
         private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor xgSVGH57sI;
         private Infragistics.Win.Misc.UltraLabel lblNguoiGiaoDich;

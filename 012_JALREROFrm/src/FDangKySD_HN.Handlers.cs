@@ -44,7 +44,7 @@ namespace JALRERO.Frm
                 txtSoSerialCTS.Text = certUtil.SoSerialCTS;
                 txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
                 txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
-                TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
+                txtEmail.Text = CurrentContext.ThongTinChung.Email ?? "";
                 xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
             }
             catch (Exception ex)
@@ -106,7 +106,7 @@ namespace JALRERO.Frm
                 registration.SoSerialCTS = txtSoSerialCTS.Text;
                 registration.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 registration.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
-                registration.Email = TmbVBojVqi.Text;
+                registration.Email = txtEmail.Text;
                 registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
                 registration.NgayDangKy = DateTime.Now;
                 registration.DangHoatDong = true;

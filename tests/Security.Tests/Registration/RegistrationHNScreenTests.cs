@@ -110,7 +110,7 @@ namespace Security.Tests.Registration
             Field<UltraTextEditor>(form, "txtSoSerialCTS").Text = cert.SerialNumber;
             Field<UltraDateTimeEditor>(form, "dtThoiHanTu").Value = cert.NotBefore.Date;
             Field<UltraDateTimeEditor>(form, "dtThoiHanDen").Value = cert.NotAfter.Date;
-            Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "a@b.vn";
+            Field<UltraTextEditor>(form, "txtEmail").Text = "a@b.vn";
             Field<UltraTextEditor>(form, "xgSVGH57sI").Text = "0900000000";
         }
 
@@ -418,7 +418,7 @@ namespace Security.Tests.Registration
                     using (var form = new FDangKySD_HN())
                     {
                         FillCertificate(form);
-                        Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "";
+                        Field<UltraTextEditor>(form, "txtEmail").Text = "";
                         Click(form, "OnSaveClick");
                         Assert.False(form.ValidData);
                     }
