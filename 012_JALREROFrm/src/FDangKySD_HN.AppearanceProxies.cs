@@ -246,7 +246,7 @@ namespace JALRERO.Frm
 					Owner.dtThoiHanTu.Value = dangKy.ThoiHanTuNgay;
 					Owner.dtThoiHanDen.Value = dangKy.ThoiHanDenNgay;
 					Owner.txtEmail.Text = dangKy.Email;
-					Owner.xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
+					Owner.txtSoDienThoai.Value = ControlUtils.ConvertPhoneNumber(dangKy.SoDienThoai);
 					Owner.txtMaSoThue.Text = dangKy.masothue;
 					if (thongTin.DiaBanHN)
 					{

@@ -52,7 +52,7 @@ namespace JALRERO.Frm
                     { dtThoiHanTu, InputType.RequiredInput },
                     { dtThoiHanDen, InputType.RequiredInput },
                     { txtEmail, InputType.RequiredInput },
-                    { xgSVGH57sI, InputType.RequiredInput }
+                    { txtSoDienThoai, InputType.RequiredInput }
                 };
                 if (CurrentContext.ThongTinChung.DiaBanHN)
                 {
@@ -85,7 +85,7 @@ namespace JALRERO.Frm
                 dangKy.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 dangKy.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
                 dangKy.Email = txtEmail.Text;
-                dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(xgSVGH57sI.Value));
+                dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(txtSoDienThoai.Value));
                 dangKy.NgayDangKy = DateTime.Now;
                 dangKy.DangHoatDong = true;
                 dangKy.NgayNgungDichVu = DateTime.Now;

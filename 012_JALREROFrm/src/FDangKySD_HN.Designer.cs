@@ -27,7 +27,7 @@ namespace JALRERO.Frm
             this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
             this.txtEmail = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
-            this.xgSVGH57sI = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtSoDienThoai = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblNguoiGiaoDich = new Infragistics.Win.Misc.UltraLabel();
             this.txtNguoiGiaoDich = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoCMND = new Infragistics.Win.Misc.UltraLabel();
@@ -201,12 +201,12 @@ namespace JALRERO.Frm
             this.lblSoDienThoai.TabIndex = 20;
             this.lblSoDienThoai.Text = "Số điện thoại";
             //
-            // xgSVGH57sI
+            // txtSoDienThoai
             //
-            this.xgSVGH57sI.Location = new System.Drawing.Point(240, 316);
-            this.xgSVGH57sI.Name = "xgSVGH57sI";
-            this.xgSVGH57sI.Size = new System.Drawing.Size(460, 22);
-            this.xgSVGH57sI.TabIndex = 21;
+            this.txtSoDienThoai.Location = new System.Drawing.Point(240, 316);
+            this.txtSoDienThoai.Name = "txtSoDienThoai";
+            this.txtSoDienThoai.Size = new System.Drawing.Size(460, 22);
+            this.txtSoDienThoai.TabIndex = 21;
             //
             // lblNguoiGiaoDich
             //
@@ -319,7 +319,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.lblDenNgay);
             this.pnlMain.Controls.Add(this.txtEmail);
             this.pnlMain.Controls.Add(this.lblEmail);
-            this.pnlMain.Controls.Add(this.xgSVGH57sI);
+            this.pnlMain.Controls.Add(this.txtSoDienThoai);
             this.pnlMain.Controls.Add(this.lblSoDienThoai);
             this.pnlMain.Controls.Add(this.txtNguoiGiaoDich);
             this.pnlMain.Controls.Add(this.lblNguoiGiaoDich);
@@ -373,7 +373,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblEmail;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmail;
         private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor xgSVGH57sI;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoDienThoai;
         private Infragistics.Win.Misc.UltraLabel lblNguoiGiaoDich;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtNguoiGiaoDich;
         private Infragistics.Win.Misc.UltraLabel lblSoCMND;

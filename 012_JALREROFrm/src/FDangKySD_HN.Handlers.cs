@@ -45,7 +45,7 @@ namespace JALRERO.Frm
                 txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
                 txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
                 txtEmail.Text = CurrentContext.ThongTinChung.Email ?? "";
-                xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
+                txtSoDienThoai.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
             }
             catch (Exception ex)
             {
@@ -107,7 +107,7 @@ namespace JALRERO.Frm
                 registration.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
                 registration.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
                 registration.Email = txtEmail.Text;
-                registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
+                registration.SoDienThoai = txtSoDienThoai.Value.ToString().Trim();
                 registration.NgayDangKy = DateTime.Now;
                 registration.DangHoatDong = true;
                 registration.LyDoNgung = "";

@@ -111,7 +111,7 @@ namespace Security.Tests.Registration
             Field<UltraDateTimeEditor>(form, "dtThoiHanTu").Value = cert.NotBefore.Date;
             Field<UltraDateTimeEditor>(form, "dtThoiHanDen").Value = cert.NotAfter.Date;
             Field<UltraTextEditor>(form, "txtEmail").Text = "a@b.vn";
-            Field<UltraTextEditor>(form, "xgSVGH57sI").Text = "0900000000";
+            Field<UltraTextEditor>(form, "txtSoDienThoai").Text = "0900000000";
         }
 
         private static int Listed(string organizationId)
