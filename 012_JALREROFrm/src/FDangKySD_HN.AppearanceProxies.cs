@@ -276,7 +276,7 @@ namespace JALRERO.Frm
 						Owner.dtNgayCapCMND.Value = DateTime.Now.AddDays(-1d);
 					}
 				}
-				Owner.M2YVQiDAPo.Enabled = dangKy == null;
+				Owner.btnDangKy.Enabled = dangKy == null;
 				Owner.btnDocChungThu.Enabled = dangKy == null;
 				Owner.SetExtraFieldsVisible(thongTin.DiaBanHN);
 				Owner.SetExtraFieldsEnabled(thongTin.DiaBanHN && dangKy == null);

@@ -37,7 +37,7 @@ namespace JALRERO.Frm
             this.lblNoiCapCMND = new Infragistics.Win.Misc.UltraLabel();
             this.cboNoiCapCMND = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.btnDocChungThu = new Infragistics.Win.Misc.UltraButton();
-            this.M2YVQiDAPo = new Infragistics.Win.Misc.UltraButton();
+            this.btnDangKy = new Infragistics.Win.Misc.UltraButton();
             this.btnDong = new Infragistics.Win.Misc.UltraButton();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.pnlMain.SuspendLayout();
@@ -277,14 +277,14 @@ namespace JALRERO.Frm
             this.btnDocChungThu.Text = "Đọc chứng thư số";
             this.btnDocChungThu.Click += new System.EventHandler(this.OnReadCertificateClick);
             //
-            // M2YVQiDAPo
+            // btnDangKy
             //
-            this.M2YVQiDAPo.Location = new System.Drawing.Point(390, 476);
-            this.M2YVQiDAPo.Name = "M2YVQiDAPo";
-            this.M2YVQiDAPo.Size = new System.Drawing.Size(140, 28);
-            this.M2YVQiDAPo.TabIndex = 101;
-            this.M2YVQiDAPo.Text = "Đăng ký";
-            this.M2YVQiDAPo.Click += new System.EventHandler(this.OnSaveClick);
+            this.btnDangKy.Location = new System.Drawing.Point(390, 476);
+            this.btnDangKy.Name = "btnDangKy";
+            this.btnDangKy.Size = new System.Drawing.Size(140, 28);
+            this.btnDangKy.TabIndex = 101;
+            this.btnDangKy.Text = "Đăng ký";
+            this.btnDangKy.Click += new System.EventHandler(this.OnSaveClick);
             //
             // btnDong
             //
@@ -330,7 +330,7 @@ namespace JALRERO.Frm
             this.pnlMain.Controls.Add(this.cboNoiCapCMND);
             this.pnlMain.Controls.Add(this.lblNoiCapCMND);
             this.pnlMain.Controls.Add(this.btnDocChungThu);
-            this.pnlMain.Controls.Add(this.M2YVQiDAPo);
+            this.pnlMain.Controls.Add(this.btnDangKy);
             this.pnlMain.Controls.Add(this.btnDong);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(0, 0);
@@ -383,7 +383,7 @@ namespace JALRERO.Frm
         private Infragistics.Win.Misc.UltraLabel lblNoiCapCMND;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cboNoiCapCMND;
         private Infragistics.Win.Misc.UltraButton btnDocChungThu;
-        private Infragistics.Win.Misc.UltraButton M2YVQiDAPo;
+        private Infragistics.Win.Misc.UltraButton btnDangKy;
         private Infragistics.Win.Misc.UltraButton btnDong;
     }
 }

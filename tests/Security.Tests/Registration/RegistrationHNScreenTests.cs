@@ -162,7 +162,7 @@ namespace Security.Tests.Registration
                     {
                         Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
                         Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "txtCoQuanQuanLy").Text);
-                        Assert.False(Field<Control>(form, "M2YVQiDAPo").Enabled);
+                        Assert.False(Field<Control>(form, "btnDangKy").Enabled);
                     }
                 });
             });
