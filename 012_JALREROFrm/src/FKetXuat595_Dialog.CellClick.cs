@@ -11,7 +11,7 @@ namespace JALRERO.Frm
     public partial class FKetXuat595_Dialog : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void JwjxteWaJ1(object sender, CellEventArgs e)
+        private void ultragrid_ClickCellButton(object sender, CellEventArgs e)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace JALRERO.Frm
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void njSxahxdgb(UltraGridRow row)
+        private void ShowSendStatus(UltraGridRow row)
         {
             UltraGridCell trangThaiCell = row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(m => m.loi_da_gui_str)];
             UltraGridCell guiCell = row.Cells[PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<EGui>(m => m.loi_da_gui)];

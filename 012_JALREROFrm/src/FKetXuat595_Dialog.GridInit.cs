@@ -80,14 +80,14 @@ namespace JALRERO.Frm
                     UltraGridRow row = e.Row;
                     if (row.Band.Index == 0)
                     {
-                        eV9xbDXNHG(row);
-                        VmTxkiaOGN(row);
-                        njSxahxdgb(row);
+                        ShowExportStatus(row);
+                        ShowSignStatus(row);
+                        ShowSendStatus(row);
                     }
                     else if (row.Band.Index == 1)
                     {
-                        eV9xbDXNHG(row);
-                        VmTxkiaOGN(row);
+                        ShowExportStatus(row);
+                        ShowSignStatus(row);
                     }
                 }
             }

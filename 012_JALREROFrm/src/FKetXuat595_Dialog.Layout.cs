@@ -54,7 +54,7 @@ namespace JALRERO.Frm
             ultragrid.Dock = DockStyle.Fill;
             ultragrid.InitializeLayout += uGrid_DSFileDL_InitializeLayout_Core;
             ultragrid.InitializeRow += uGrid_DSFileDL_InitializeRow;
-            ultragrid.ClickCellButton += JwjxteWaJ1;
+            ultragrid.ClickCellButton += ultragrid_ClickCellButton;
 
             labelMessage.Text = "Lỗi của hồ sơ:";
             labelMessage.Dock = DockStyle.Top;
@@ -73,7 +73,7 @@ namespace JALRERO.Frm
             btnClose.Name = "btnClose";
             btnClose.Text = "Đóng, xem lịch sử giao dịch";
             btnClose.AutoSize = true;
-            btnClose.Click += VQWxMgbQW4;
+            btnClose.Click += btnClose_Click;
             // no piece gives these two a handler
             btnClear.Visible = false;
             btnUpdateE2E.Visible = false;

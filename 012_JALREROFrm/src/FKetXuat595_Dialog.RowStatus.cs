@@ -16,7 +16,7 @@ namespace JALRERO.Frm
 {
     public partial class FKetXuat595_Dialog : Form
     {
-        private void VmTxkiaOGN(Infragistics.Win.UltraWinGrid.UltraGridRow row)
+        private void ShowSignStatus(Infragistics.Win.UltraWinGrid.UltraGridRow row)
         {
             string cotTrangThaiKy = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<System.Security.EKy>(p => p.loi_da_ky);
             string cotTrangThaiKyStr = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_da_ky_str);
@@ -39,7 +39,7 @@ namespace JALRERO.Frm
             }
         }
 
-        private void eV9xbDXNHG(Infragistics.Win.UltraWinGrid.UltraGridRow row)
+        private void ShowExportStatus(Infragistics.Win.UltraWinGrid.UltraGridRow row)
         {
             string cotKetXuat = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty<EKetXuat>(p => p.loi_ket_xuat);
             string cotKetXuatStr = PropertyDefault_Khai_Trung_Dieu_Chinh_21a.NameProperty(p => p.loi_ket_xuat_str);
@@ -74,7 +74,7 @@ namespace JALRERO.Frm
         }
 
 #if DS_HO_SO_DA_KY // KetXuatExcel and HoSoModel.ten_dang_nhap/mat_khau exist nowhere
-        private void tPkx618acG(object sender, System.EventArgs e)
+        private void ExportSignedList_Click(object sender, System.EventArgs e)
         {
             FLoading1 waitingForm = null;
             bool check = false;
@@ -138,7 +138,7 @@ namespace JALRERO.Frm
         }
 #endif
 
-        private void VQWxMgbQW4(object sender, System.EventArgs e)
+        private void btnClose_Click(object sender, System.EventArgs e)
         {
             IsOpenTransactionHistoryAfterClose = true;
             this.Close();

@@ -100,8 +100,8 @@ namespace JALRERO.Frm
                 {
                     if (!(item.ListObject is HoSoModel)) continue;
                     tvVxyZYQwT.ResetView();
-                    VmTxkiaOGN(item);
-                    njSxahxdgb(item);
+                    ShowSignStatus(item);
+                    ShowSendStatus(item);
                 }
 
                 if (lstHoSoModels.Any(p => p.ListToKhaiModels.Any(pp => pp.quetmathe == 0)))

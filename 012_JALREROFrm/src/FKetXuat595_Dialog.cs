@@ -190,8 +190,8 @@ public partial class FKetXuat595_Dialog : Form
             {
               if (row.Band.Key == "ListToKhaiModels")
               {
-                this.njSxahxdgb(row);
-                this.VmTxkiaOGN(row);
+                this.ShowSendStatus(row);
+                this.ShowSignStatus(row);
               }
             }
             this.ultragrid.Rows.ExpandAll(false);
