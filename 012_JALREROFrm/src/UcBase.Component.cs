@@ -26,34 +26,34 @@ namespace JALRERO.Frm
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && PBb0p1fbnr != null)
+			if (disposing && components != null)
 			{
-				PBb0p1fbnr.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
 		{
-			PBb0p1fbnr = new Container();
-			mtL018gVoF = new ContextMenuStrip(PBb0p1fbnr);
-			p400Y1hp34 = new ToolStripMenuItem();
-			mtL018gVoF.SuspendLayout();
+			components = new Container();
+			contextMenuStripGrid = new ContextMenuStrip(components);
+			toolStripMenuItemGrid = new ToolStripMenuItem();
+			contextMenuStripGrid.SuspendLayout();
 			base.SuspendLayout();
-			mtL018gVoF.Items.AddRange(new ToolStripItem[] { p400Y1hp34 });
-			mtL018gVoF.Name = "contextMenuStrip1";
-			mtL018gVoF.Size = new Size(139, 26);
-			p400Y1hp34.Name = "Delete";
-			p400Y1hp34.ShortcutKeys = Keys.Control | Keys.T;
-			p400Y1hp34.Size = new Size(138, 22);
-			p400Y1hp34.Text = "Xóa dòng (Ctrl+T)";
+			contextMenuStripGrid.Items.AddRange(new ToolStripItem[] { toolStripMenuItemGrid });
+			contextMenuStripGrid.Name = "contextMenuStrip1";
+			contextMenuStripGrid.Size = new Size(139, 26);
+			toolStripMenuItemGrid.Name = "Delete";
+			toolStripMenuItemGrid.ShortcutKeys = Keys.Control | Keys.T;
+			toolStripMenuItemGrid.Size = new Size(138, 22);
+			toolStripMenuItemGrid.Text = "Xóa dòng (Ctrl+T)";
 			base.AutoScaleDimensions = new SizeF(7f, 17f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			base.Margin = new Padding(3, 4, 3, 4);
 			base.Name = "UcBase";
 			base.Size = new Size(642, 359);
-			mtL018gVoF.ResumeLayout(false);
+			contextMenuStripGrid.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
 

@@ -371,9 +371,9 @@ namespace JALRERO.Frm
             {
                 ZMessageNotify.OkWarning("Chưa có bản ghi nào để xóa ?", MsgDialogTitle.NotifyI);
             }
-            if (i >= 0 && UgDanhSach.Rows.Count >= i && !string.IsNullOrEmpty(kjQ02cgU2m))
+            if (i >= 0 && UgDanhSach.Rows.Count >= i && !string.IsNullOrEmpty(headerCaptionFirst))
             {
-                nameColumn = kjQ02cgU2m;
+                nameColumn = headerCaptionFirst;
                 UIGrid.ChiToiDong(UgDanhSach, i, UgDanhSach.DisplayLayout.Bands[0].Columns[nameColumn].Index);
             }
         }
@@ -384,7 +384,7 @@ namespace JALRERO.Frm
         {
             UltraGridRow row = UgDanhSach.DisplayLayout.Bands[0].AddNew();
             if (row != null)
-                UIGrid.ChiToiDong(UgDanhSach, row.Index, UgDanhSach.DisplayLayout.Bands[0].Columns[kjQ02cgU2m].Index);
+                UIGrid.ChiToiDong(UgDanhSach, row.Index, UgDanhSach.DisplayLayout.Bands[0].Columns[headerCaptionFirst].Index);
             return row;
         }
         /// <summary>

@@ -86,39 +86,39 @@ namespace JALRERO.Frm
 
                 var band = grid.DisplayLayout.Bands[0];
 
-                kjQ02cgU2m = string.Empty;
-                UIGrid.FixGridInTeamplate(grid, _ds, out kjQ02cgU2m, true);
+                headerCaptionFirst = string.Empty;
+                UIGrid.FixGridInTeamplate(grid, _ds, out headerCaptionFirst, true);
 
                 grid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
 
-                mg70ZRa1Bl = typeof(JALRERO.Core.Domain.tkTK1TS).GetProperties().ToList().All(h1N0WvIqPS);
-                if (mg70ZRa1Bl)
+                isTK1TSGrid = typeof(JALRERO.Core.Domain.tkTK1TS).GetProperties().ToList().All(HasGridColumn);
+                if (isTK1TSGrid)
                 {
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.quoc_tich)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.quoc_tich)].SetGridValueList(
                         UIValueList.CreateValueList<dmQuocTich>(QuocTichCL.LayDmQuocTich(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.que_quan_ma_tinh_thanh)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.que_quan_ma_tinh_thanh)].SetGridValueList(
                         UIValueList.CreateValueList<dmTinhThanh>(TinhThanhCL.LayDmTinhThanh(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.ho_khau_ma_tinh_thanh)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.ho_khau_ma_tinh_thanh)].SetGridValueList(
                         UIValueList.CreateValueList<dmTinhThanh>(TinhThanhCL.LayDmTinhThanh(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.dia_chi_ma_tinh_thanh)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.dia_chi_ma_tinh_thanh)].SetGridValueList(
                         UIValueList.CreateValueList<dmTinhThanh>(TinhThanhCL.LayDmTinhThanh(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.kcb_ma_tinh_thanh)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.kcb_ma_tinh_thanh)].SetGridValueList(
                         UIValueList.CreateValueList<dmTinhThanh>(TinhThanhCL.LayDmTinhThanh(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.gioi_tinh)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.gioi_tinh)].SetGridValueList(
                         UIValueList.GetValueListEnum<GioiTinh>());
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.phuong_thuc_dong)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.phuong_thuc_dong)].SetGridValueList(
                         JALRERO.Frm.Utils.UIValueList.GetValueListEnum<PhuongThucDongJALRERO>());
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.cmnd_ma_noi_cap)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.cmnd_ma_noi_cap)].SetGridValueList(
                         UIValueList.CreateValueList<dmTinhThanh>(TinhThanhCL.LayDmTinhThanh(), TEXT, VALUE));
 
-                    band.Columns[QnL0qBgmpy.NameProperty(c => c.dan_toc)].SetGridValueList(
+                    band.Columns[propertyDefault.NameProperty(c => c.dan_toc)].SetGridValueList(
                         UIValueList.CreateValueList<dmDanToc>(DanTocCL.LayDmDanToc(), TEXT, VALUE));
                 }
 
