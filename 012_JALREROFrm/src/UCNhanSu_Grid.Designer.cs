@@ -29,8 +29,8 @@ namespace JALRERO.Frm
                 this.ultraButton5.Enabled = false;
             }
 
-            this.ultraLabel2.Text = string.Concat(currentPage.ToString(), hkO3UOJqNODqsxkW5Lh(107020), (object)totalPage);
-            this.ultraLabel1.Text = hkO3UOJqNODqsxkW5Lh(107026) + totalRecord.ToString();
+            this.ultraLabel2.Text = string.Concat(currentPage.ToString(), GetString(107020), (object)totalPage);
+            this.ultraLabel1.Text = GetString(107026) + totalRecord.ToString();
         }
     }
 }

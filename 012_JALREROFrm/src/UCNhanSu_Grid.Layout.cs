@@ -33,7 +33,7 @@ namespace JALRERO.Frm
         private readonly List<TK1TS_PhuLuc_595_Model> lstNsPhuLucXoa = new List<TK1TS_PhuLuc_595_Model>();
         private readonly List<TK1TS_ThanhVien_595_Model> lstNsThanhVienXoa = new List<TK1TS_ThanhVien_595_Model>();
 
-        private static string hkO3UOJqNODqsxkW5Lh(int id)
+        private static string GetString(int id)
         {
             return RuntimeSupport.HiddenStrings.Get(id);
         }
