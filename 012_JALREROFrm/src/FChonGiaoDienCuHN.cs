@@ -325,7 +325,7 @@ namespace JALRERO.Frm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetString(int id)
 		{
-			return (string)RuntimeSupport.HiddenStrings.Get(id);
+			return RuntimeSupport.HiddenStrings.Get(id);
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetResourceImage()
     {
-      return (object)Properties.Resources.mru6si63eD();
+      return Properties.Resources.mru6si63eD();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetButtonImage(object a, object b)
@@ -65,7 +65,7 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetResourceObject(object a, object b)
     {
-      return (object)((ResourceManager)a).GetObject((string)b);
+      return ((ResourceManager)a).GetObject((string)b);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetBackgroundImage(object a, object b)
@@ -85,7 +85,7 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetHandCursor()
     {
-      return (object)Cursors.Hand;
+      return Cursors.Hand;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetCursor(object a, object b)
@@ -125,7 +125,7 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetImages(object a)
     {
-      return (object)((ImageList)a).Images;
+      return ((ImageList)a).Images;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetImageKeyName(object a, int b, object c)
@@ -151,7 +151,7 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetControls(object a)
     {
-      return (object)((Control)a).Controls;
+      return ((Control)a).Controls;
     }
 #endif
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -202,12 +202,12 @@ namespace JALRERO.Frm
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetMaThuTuc(object a)
     {
-      return (object)((JALRERO.Core595.Model.ThuTuc)a).maThuTuc;
+      return ((JALRERO.Core595.Model.ThuTuc)a).maThuTuc;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetMaQuyTrinh(object a)
     {
-      return (object)((tkDotKeKhai)a).ma_quy_trinh;
+      return ((tkDotKeKhai)a).ma_quy_trinh;
     }
 
     private sealed partial class ExportSignContext
@@ -408,7 +408,7 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object FormatDateTime(DateTime a)
       {
-        return (object)StringUtil.ChuanHoaNgayThangNamGioPhutGiay(a);
+        return StringUtil.ChuanHoaNgayThangNamGioPhutGiay(a);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -420,13 +420,13 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object Concat(object a, object b)
       {
-        return (object)string.Concat((string)a, (string)b);
+        return string.Concat((string)a, (string)b);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object WriteLog(LogFileType a, object b, object c)
       {
-        return (object)LogFile.LogToFile(a, (string)b, (string)c);
+        return LogFile.LogToFile(a, (string)b, (string)c);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -438,25 +438,25 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetThongTinChung()
       {
-        return (object)CurrentContext.ThongTinChung;
+        return CurrentContext.ThongTinChung;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetMaCoQuan(object a)
       {
-        return (object)((ThongTin)a).MaCQBHXH;
+        return ((ThongTin)a).MaCQBHXH;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetMaDonVi(object a)
       {
-        return (object)((ThongTin)a).MaDonVi;
+        return ((ThongTin)a).MaDonVi;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object Concat(object a, object b, object c, object d)
       {
-        return (object)string.Concat((string)a, (string)b, (string)c, (string)d);
+        return string.Concat((string)a, (string)b, (string)c, (string)d);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -468,7 +468,7 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetTaiKhoan(object a)
       {
-        return (object)((ThongTin)a).TaiKhoan;
+        return ((ThongTin)a).TaiKhoan;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -486,7 +486,7 @@ namespace JALRERO.Frm
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static object GetFileExport(object a)
       {
-        return (object)((FileToKhaiModel)a).fileExport;
+        return ((FileToKhaiModel)a).fileExport;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

@@ -251,7 +251,7 @@ namespace JALRERO.Frm
 
 		private static string GetString(int id)
 		{
-			return (string)RuntimeSupport.HiddenStrings.Get(id);
+			return RuntimeSupport.HiddenStrings.Get(id);
 		}
 
 		/// <summary>
