@@ -153,8 +153,7 @@ namespace JALRERO.Frm
 
                         // lưu vào danh sách người bị xung đột
                         List<NsLaoDongModel> ctx = GetListNsErrorDataException();
-                        bool isExist = ctx.Any(t => t.ID_LaoDong_595 == nsDong.ID);
-                        if (!isExist)
+                        if (!ctx.Any(t => t.ID_LaoDong_595 == nsDong.ID))
                         {
                             NsLaoDongModel nss = MappingHelper<nsLaoDong, NsLaoDongModel>.map(nsDong);
                             nss.ID_LaoDong_595 = nsDong.ID;
