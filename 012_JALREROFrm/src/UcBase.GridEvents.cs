@@ -78,7 +78,7 @@ namespace JALRERO.Frm
         {
             try
             {
-                var _ds = Ehx0fiYRfM();
+                var _ds = GetConfigCot();
 
                 var grid = (UltraGrid)a;
 
