@@ -7,37 +7,37 @@ namespace JALRERO.Frm
         private void InitializeComponent()
         {
             this.lblMaDonVi = new Infragistics.Win.Misc.UltraLabel();
-            this.bv9VVdA771 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMaDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenDonVi = new Infragistics.Win.Misc.UltraLabel();
-            this.nfyVkfnwg3 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenDonVi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblMaSoThue = new Infragistics.Win.Misc.UltraLabel();
-            this.RLsViHIOxM = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtMaSoThue = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblCoQuanQuanLy = new Infragistics.Win.Misc.UltraLabel();
-            this.xIHVJUuU46 = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtCoQuanQuanLy = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTenChuThe = new Infragistics.Win.Misc.UltraLabel();
-            this.GV7Ve8Ex1R = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenChuTheCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblToChucCap = new Infragistics.Win.Misc.UltraLabel();
-            this.JffV1pTOUH = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtTenToChucCKS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoSerial = new Infragistics.Win.Misc.UltraLabel();
-            this.WNEVpLlYFO = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtSoSerialCTS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblTuNgay = new Infragistics.Win.Misc.UltraLabel();
-            this.InFVWtf3bI = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dtThoiHanTu = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblDenNgay = new Infragistics.Win.Misc.UltraLabel();
-            this.adBVYKGZab = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.dtThoiHanDen = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
             this.lblEmail = new Infragistics.Win.Misc.UltraLabel();
-            this.TmbVBojVqi = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.txtEmail = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.lblSoDienThoai = new Infragistics.Win.Misc.UltraLabel();
-            this.xgSVGH57sI = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.nuKVv8xGjP = new Infragistics.Win.Misc.UltraLabel();
-            this.EriVoEusZS = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.JvOVPJOyBd = new Infragistics.Win.Misc.UltraLabel();
-            this.cjLVyN4ZBL = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.A7yVMpE9gU = new Infragistics.Win.Misc.UltraLabel();
-            this.WvuV8X0mWr = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.xl9V48Ch0L = new Infragistics.Win.Misc.UltraLabel();
-            this.qKdVb0Z4Nl = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.uYKVC8n797 = new Infragistics.Win.Misc.UltraButton();
-            this.M2YVQiDAPo = new Infragistics.Win.Misc.UltraButton();
+            this.txtSoDienThoai = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblNguoiGiaoDich = new Infragistics.Win.Misc.UltraLabel();
+            this.txtNguoiGiaoDich = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblSoCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.txtSoCMND = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblNgayCapCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.dtNgayCapCMND = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+            this.lblNoiCapCMND = new Infragistics.Win.Misc.UltraLabel();
+            this.cboNoiCapCMND = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.btnDocChungThu = new Infragistics.Win.Misc.UltraButton();
+            this.btnDangKy = new Infragistics.Win.Misc.UltraButton();
             this.btnDong = new Infragistics.Win.Misc.UltraButton();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.pnlMain.SuspendLayout();
@@ -51,12 +51,12 @@ namespace JALRERO.Frm
             this.lblMaDonVi.TabIndex = 0;
             this.lblMaDonVi.Text = "Mã đơn vị";
             //
-            // bv9VVdA771
+            // txtMaDonVi
             //
-            this.bv9VVdA771.Location = new System.Drawing.Point(240, 16);
-            this.bv9VVdA771.Name = "bv9VVdA771";
-            this.bv9VVdA771.Size = new System.Drawing.Size(460, 22);
-            this.bv9VVdA771.TabIndex = 1;
+            this.txtMaDonVi.Location = new System.Drawing.Point(240, 16);
+            this.txtMaDonVi.Name = "txtMaDonVi";
+            this.txtMaDonVi.Size = new System.Drawing.Size(460, 22);
+            this.txtMaDonVi.TabIndex = 1;
             //
             // lblTenDonVi
             //
@@ -66,12 +66,12 @@ namespace JALRERO.Frm
             this.lblTenDonVi.TabIndex = 2;
             this.lblTenDonVi.Text = "Tên đơn vị";
             //
-            // nfyVkfnwg3
+            // txtTenDonVi
             //
-            this.nfyVkfnwg3.Location = new System.Drawing.Point(240, 46);
-            this.nfyVkfnwg3.Name = "nfyVkfnwg3";
-            this.nfyVkfnwg3.Size = new System.Drawing.Size(460, 22);
-            this.nfyVkfnwg3.TabIndex = 3;
+            this.txtTenDonVi.Location = new System.Drawing.Point(240, 46);
+            this.txtTenDonVi.Name = "txtTenDonVi";
+            this.txtTenDonVi.Size = new System.Drawing.Size(460, 22);
+            this.txtTenDonVi.TabIndex = 3;
             //
             // lblMaSoThue
             //
@@ -81,12 +81,12 @@ namespace JALRERO.Frm
             this.lblMaSoThue.TabIndex = 4;
             this.lblMaSoThue.Text = "Mã số thuế";
             //
-            // RLsViHIOxM
+            // txtMaSoThue
             //
-            this.RLsViHIOxM.Location = new System.Drawing.Point(240, 76);
-            this.RLsViHIOxM.Name = "RLsViHIOxM";
-            this.RLsViHIOxM.Size = new System.Drawing.Size(460, 22);
-            this.RLsViHIOxM.TabIndex = 5;
+            this.txtMaSoThue.Location = new System.Drawing.Point(240, 76);
+            this.txtMaSoThue.Name = "txtMaSoThue";
+            this.txtMaSoThue.Size = new System.Drawing.Size(460, 22);
+            this.txtMaSoThue.TabIndex = 5;
             //
             // lblCoQuanQuanLy
             //
@@ -96,12 +96,12 @@ namespace JALRERO.Frm
             this.lblCoQuanQuanLy.TabIndex = 6;
             this.lblCoQuanQuanLy.Text = "Cơ quan BHXH quản lý";
             //
-            // xIHVJUuU46
+            // txtCoQuanQuanLy
             //
-            this.xIHVJUuU46.Location = new System.Drawing.Point(240, 106);
-            this.xIHVJUuU46.Name = "xIHVJUuU46";
-            this.xIHVJUuU46.Size = new System.Drawing.Size(460, 22);
-            this.xIHVJUuU46.TabIndex = 7;
+            this.txtCoQuanQuanLy.Location = new System.Drawing.Point(240, 106);
+            this.txtCoQuanQuanLy.Name = "txtCoQuanQuanLy";
+            this.txtCoQuanQuanLy.Size = new System.Drawing.Size(460, 22);
+            this.txtCoQuanQuanLy.TabIndex = 7;
             //
             // lblTenChuThe
             //
@@ -111,12 +111,12 @@ namespace JALRERO.Frm
             this.lblTenChuThe.TabIndex = 8;
             this.lblTenChuThe.Text = "Tên chủ thể chứng thư số";
             //
-            // GV7Ve8Ex1R
+            // txtTenChuTheCTS
             //
-            this.GV7Ve8Ex1R.Location = new System.Drawing.Point(240, 136);
-            this.GV7Ve8Ex1R.Name = "GV7Ve8Ex1R";
-            this.GV7Ve8Ex1R.Size = new System.Drawing.Size(460, 22);
-            this.GV7Ve8Ex1R.TabIndex = 9;
+            this.txtTenChuTheCTS.Location = new System.Drawing.Point(240, 136);
+            this.txtTenChuTheCTS.Name = "txtTenChuTheCTS";
+            this.txtTenChuTheCTS.Size = new System.Drawing.Size(460, 22);
+            this.txtTenChuTheCTS.TabIndex = 9;
             //
             // lblToChucCap
             //
@@ -126,12 +126,12 @@ namespace JALRERO.Frm
             this.lblToChucCap.TabIndex = 10;
             this.lblToChucCap.Text = "Tổ chức cấp chứng thư số";
             //
-            // JffV1pTOUH
+            // txtTenToChucCKS
             //
-            this.JffV1pTOUH.Location = new System.Drawing.Point(240, 166);
-            this.JffV1pTOUH.Name = "JffV1pTOUH";
-            this.JffV1pTOUH.Size = new System.Drawing.Size(460, 22);
-            this.JffV1pTOUH.TabIndex = 11;
+            this.txtTenToChucCKS.Location = new System.Drawing.Point(240, 166);
+            this.txtTenToChucCKS.Name = "txtTenToChucCKS";
+            this.txtTenToChucCKS.Size = new System.Drawing.Size(460, 22);
+            this.txtTenToChucCKS.TabIndex = 11;
             //
             // lblSoSerial
             //
@@ -141,12 +141,12 @@ namespace JALRERO.Frm
             this.lblSoSerial.TabIndex = 12;
             this.lblSoSerial.Text = "Số serial chứng thư số";
             //
-            // WNEVpLlYFO
+            // txtSoSerialCTS
             //
-            this.WNEVpLlYFO.Location = new System.Drawing.Point(240, 196);
-            this.WNEVpLlYFO.Name = "WNEVpLlYFO";
-            this.WNEVpLlYFO.Size = new System.Drawing.Size(460, 22);
-            this.WNEVpLlYFO.TabIndex = 13;
+            this.txtSoSerialCTS.Location = new System.Drawing.Point(240, 196);
+            this.txtSoSerialCTS.Name = "txtSoSerialCTS";
+            this.txtSoSerialCTS.Size = new System.Drawing.Size(460, 22);
+            this.txtSoSerialCTS.TabIndex = 13;
             //
             // lblTuNgay
             //
@@ -156,12 +156,12 @@ namespace JALRERO.Frm
             this.lblTuNgay.TabIndex = 14;
             this.lblTuNgay.Text = "Hiệu lực từ ngày";
             //
-            // InFVWtf3bI
+            // dtThoiHanTu
             //
-            this.InFVWtf3bI.Location = new System.Drawing.Point(240, 226);
-            this.InFVWtf3bI.Name = "InFVWtf3bI";
-            this.InFVWtf3bI.Size = new System.Drawing.Size(160, 22);
-            this.InFVWtf3bI.TabIndex = 15;
+            this.dtThoiHanTu.Location = new System.Drawing.Point(240, 226);
+            this.dtThoiHanTu.Name = "dtThoiHanTu";
+            this.dtThoiHanTu.Size = new System.Drawing.Size(160, 22);
+            this.dtThoiHanTu.TabIndex = 15;
             //
             // lblDenNgay
             //
@@ -171,12 +171,12 @@ namespace JALRERO.Frm
             this.lblDenNgay.TabIndex = 16;
             this.lblDenNgay.Text = "Hiệu lực đến ngày";
             //
-            // adBVYKGZab
+            // dtThoiHanDen
             //
-            this.adBVYKGZab.Location = new System.Drawing.Point(240, 256);
-            this.adBVYKGZab.Name = "adBVYKGZab";
-            this.adBVYKGZab.Size = new System.Drawing.Size(160, 22);
-            this.adBVYKGZab.TabIndex = 17;
+            this.dtThoiHanDen.Location = new System.Drawing.Point(240, 256);
+            this.dtThoiHanDen.Name = "dtThoiHanDen";
+            this.dtThoiHanDen.Size = new System.Drawing.Size(160, 22);
+            this.dtThoiHanDen.TabIndex = 17;
             //
             // lblEmail
             //
@@ -186,12 +186,12 @@ namespace JALRERO.Frm
             this.lblEmail.TabIndex = 18;
             this.lblEmail.Text = "Email";
             //
-            // TmbVBojVqi
+            // txtEmail
             //
-            this.TmbVBojVqi.Location = new System.Drawing.Point(240, 286);
-            this.TmbVBojVqi.Name = "TmbVBojVqi";
-            this.TmbVBojVqi.Size = new System.Drawing.Size(460, 22);
-            this.TmbVBojVqi.TabIndex = 19;
+            this.txtEmail.Location = new System.Drawing.Point(240, 286);
+            this.txtEmail.Name = "txtEmail";
+            this.txtEmail.Size = new System.Drawing.Size(460, 22);
+            this.txtEmail.TabIndex = 19;
             //
             // lblSoDienThoai
             //
@@ -201,90 +201,90 @@ namespace JALRERO.Frm
             this.lblSoDienThoai.TabIndex = 20;
             this.lblSoDienThoai.Text = "Số điện thoại";
             //
-            // xgSVGH57sI
+            // txtSoDienThoai
             //
-            this.xgSVGH57sI.Location = new System.Drawing.Point(240, 316);
-            this.xgSVGH57sI.Name = "xgSVGH57sI";
-            this.xgSVGH57sI.Size = new System.Drawing.Size(460, 22);
-            this.xgSVGH57sI.TabIndex = 21;
+            this.txtSoDienThoai.Location = new System.Drawing.Point(240, 316);
+            this.txtSoDienThoai.Name = "txtSoDienThoai";
+            this.txtSoDienThoai.Size = new System.Drawing.Size(460, 22);
+            this.txtSoDienThoai.TabIndex = 21;
             //
-            // nuKVv8xGjP
+            // lblNguoiGiaoDich
             //
-            this.nuKVv8xGjP.Location = new System.Drawing.Point(16, 349);
-            this.nuKVv8xGjP.Name = "nuKVv8xGjP";
-            this.nuKVv8xGjP.Size = new System.Drawing.Size(220, 20);
-            this.nuKVv8xGjP.TabIndex = 22;
-            this.nuKVv8xGjP.Text = "Người giao dịch";
+            this.lblNguoiGiaoDich.Location = new System.Drawing.Point(16, 349);
+            this.lblNguoiGiaoDich.Name = "lblNguoiGiaoDich";
+            this.lblNguoiGiaoDich.Size = new System.Drawing.Size(220, 20);
+            this.lblNguoiGiaoDich.TabIndex = 22;
+            this.lblNguoiGiaoDich.Text = "Người giao dịch";
             //
-            // EriVoEusZS
+            // txtNguoiGiaoDich
             //
-            this.EriVoEusZS.Location = new System.Drawing.Point(240, 346);
-            this.EriVoEusZS.Name = "EriVoEusZS";
-            this.EriVoEusZS.Size = new System.Drawing.Size(460, 22);
-            this.EriVoEusZS.TabIndex = 23;
+            this.txtNguoiGiaoDich.Location = new System.Drawing.Point(240, 346);
+            this.txtNguoiGiaoDich.Name = "txtNguoiGiaoDich";
+            this.txtNguoiGiaoDich.Size = new System.Drawing.Size(460, 22);
+            this.txtNguoiGiaoDich.TabIndex = 23;
             //
-            // JvOVPJOyBd
+            // lblSoCMND
             //
-            this.JvOVPJOyBd.Location = new System.Drawing.Point(16, 379);
-            this.JvOVPJOyBd.Name = "JvOVPJOyBd";
-            this.JvOVPJOyBd.Size = new System.Drawing.Size(220, 20);
-            this.JvOVPJOyBd.TabIndex = 24;
-            this.JvOVPJOyBd.Text = "Số CMND/CCCD";
+            this.lblSoCMND.Location = new System.Drawing.Point(16, 379);
+            this.lblSoCMND.Name = "lblSoCMND";
+            this.lblSoCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblSoCMND.TabIndex = 24;
+            this.lblSoCMND.Text = "Số CMND/CCCD";
             //
-            // cjLVyN4ZBL
+            // txtSoCMND
             //
-            this.cjLVyN4ZBL.Location = new System.Drawing.Point(240, 376);
-            this.cjLVyN4ZBL.Name = "cjLVyN4ZBL";
-            this.cjLVyN4ZBL.Size = new System.Drawing.Size(460, 22);
-            this.cjLVyN4ZBL.TabIndex = 25;
+            this.txtSoCMND.Location = new System.Drawing.Point(240, 376);
+            this.txtSoCMND.Name = "txtSoCMND";
+            this.txtSoCMND.Size = new System.Drawing.Size(460, 22);
+            this.txtSoCMND.TabIndex = 25;
             //
-            // A7yVMpE9gU
+            // lblNgayCapCMND
             //
-            this.A7yVMpE9gU.Location = new System.Drawing.Point(16, 409);
-            this.A7yVMpE9gU.Name = "A7yVMpE9gU";
-            this.A7yVMpE9gU.Size = new System.Drawing.Size(220, 20);
-            this.A7yVMpE9gU.TabIndex = 26;
-            this.A7yVMpE9gU.Text = "Ngày cấp";
+            this.lblNgayCapCMND.Location = new System.Drawing.Point(16, 409);
+            this.lblNgayCapCMND.Name = "lblNgayCapCMND";
+            this.lblNgayCapCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblNgayCapCMND.TabIndex = 26;
+            this.lblNgayCapCMND.Text = "Ngày cấp";
             //
-            // WvuV8X0mWr
+            // dtNgayCapCMND
             //
-            this.WvuV8X0mWr.Location = new System.Drawing.Point(240, 406);
-            this.WvuV8X0mWr.Name = "WvuV8X0mWr";
-            this.WvuV8X0mWr.Size = new System.Drawing.Size(160, 22);
-            this.WvuV8X0mWr.TabIndex = 27;
+            this.dtNgayCapCMND.Location = new System.Drawing.Point(240, 406);
+            this.dtNgayCapCMND.Name = "dtNgayCapCMND";
+            this.dtNgayCapCMND.Size = new System.Drawing.Size(160, 22);
+            this.dtNgayCapCMND.TabIndex = 27;
             //
-            // xl9V48Ch0L
+            // lblNoiCapCMND
             //
-            this.xl9V48Ch0L.Location = new System.Drawing.Point(16, 439);
-            this.xl9V48Ch0L.Name = "xl9V48Ch0L";
-            this.xl9V48Ch0L.Size = new System.Drawing.Size(220, 20);
-            this.xl9V48Ch0L.TabIndex = 28;
-            this.xl9V48Ch0L.Text = "Nơi cấp";
+            this.lblNoiCapCMND.Location = new System.Drawing.Point(16, 439);
+            this.lblNoiCapCMND.Name = "lblNoiCapCMND";
+            this.lblNoiCapCMND.Size = new System.Drawing.Size(220, 20);
+            this.lblNoiCapCMND.TabIndex = 28;
+            this.lblNoiCapCMND.Text = "Nơi cấp";
             //
-            // qKdVb0Z4Nl
+            // cboNoiCapCMND
             //
-            this.qKdVb0Z4Nl.Location = new System.Drawing.Point(240, 436);
-            this.qKdVb0Z4Nl.Name = "qKdVb0Z4Nl";
-            this.qKdVb0Z4Nl.Size = new System.Drawing.Size(460, 22);
-            this.qKdVb0Z4Nl.TabIndex = 29;
+            this.cboNoiCapCMND.Location = new System.Drawing.Point(240, 436);
+            this.cboNoiCapCMND.Name = "cboNoiCapCMND";
+            this.cboNoiCapCMND.Size = new System.Drawing.Size(460, 22);
+            this.cboNoiCapCMND.TabIndex = 29;
             //
-            // uYKVC8n797
+            // btnDocChungThu
             //
-            this.uYKVC8n797.Location = new System.Drawing.Point(240, 476);
-            this.uYKVC8n797.Name = "uYKVC8n797";
-            this.uYKVC8n797.Size = new System.Drawing.Size(140, 28);
-            this.uYKVC8n797.TabIndex = 100;
-            this.uYKVC8n797.Text = "Đọc chứng thư số";
-            this.uYKVC8n797.Click += new System.EventHandler(this.OnReadCertificateClick);
+            this.btnDocChungThu.Location = new System.Drawing.Point(240, 476);
+            this.btnDocChungThu.Name = "btnDocChungThu";
+            this.btnDocChungThu.Size = new System.Drawing.Size(140, 28);
+            this.btnDocChungThu.TabIndex = 100;
+            this.btnDocChungThu.Text = "Đọc chứng thư số";
+            this.btnDocChungThu.Click += new System.EventHandler(this.OnReadCertificateClick);
             //
-            // M2YVQiDAPo
+            // btnDangKy
             //
-            this.M2YVQiDAPo.Location = new System.Drawing.Point(390, 476);
-            this.M2YVQiDAPo.Name = "M2YVQiDAPo";
-            this.M2YVQiDAPo.Size = new System.Drawing.Size(140, 28);
-            this.M2YVQiDAPo.TabIndex = 101;
-            this.M2YVQiDAPo.Text = "Đăng ký";
-            this.M2YVQiDAPo.Click += new System.EventHandler(this.OnSaveClick);
+            this.btnDangKy.Location = new System.Drawing.Point(390, 476);
+            this.btnDangKy.Name = "btnDangKy";
+            this.btnDangKy.Size = new System.Drawing.Size(140, 28);
+            this.btnDangKy.TabIndex = 101;
+            this.btnDangKy.Text = "Đăng ký";
+            this.btnDangKy.Click += new System.EventHandler(this.OnSaveClick);
             //
             // btnDong
             //
@@ -299,38 +299,38 @@ namespace JALRERO.Frm
             //
             this.pnlMain.AutoScroll = true;
             this.pnlMain.BackColor = System.Drawing.Color.White;
-            this.pnlMain.Controls.Add(this.bv9VVdA771);
+            this.pnlMain.Controls.Add(this.txtMaDonVi);
             this.pnlMain.Controls.Add(this.lblMaDonVi);
-            this.pnlMain.Controls.Add(this.nfyVkfnwg3);
+            this.pnlMain.Controls.Add(this.txtTenDonVi);
             this.pnlMain.Controls.Add(this.lblTenDonVi);
-            this.pnlMain.Controls.Add(this.RLsViHIOxM);
+            this.pnlMain.Controls.Add(this.txtMaSoThue);
             this.pnlMain.Controls.Add(this.lblMaSoThue);
-            this.pnlMain.Controls.Add(this.xIHVJUuU46);
+            this.pnlMain.Controls.Add(this.txtCoQuanQuanLy);
             this.pnlMain.Controls.Add(this.lblCoQuanQuanLy);
-            this.pnlMain.Controls.Add(this.GV7Ve8Ex1R);
+            this.pnlMain.Controls.Add(this.txtTenChuTheCTS);
             this.pnlMain.Controls.Add(this.lblTenChuThe);
-            this.pnlMain.Controls.Add(this.JffV1pTOUH);
+            this.pnlMain.Controls.Add(this.txtTenToChucCKS);
             this.pnlMain.Controls.Add(this.lblToChucCap);
-            this.pnlMain.Controls.Add(this.WNEVpLlYFO);
+            this.pnlMain.Controls.Add(this.txtSoSerialCTS);
             this.pnlMain.Controls.Add(this.lblSoSerial);
-            this.pnlMain.Controls.Add(this.InFVWtf3bI);
+            this.pnlMain.Controls.Add(this.dtThoiHanTu);
             this.pnlMain.Controls.Add(this.lblTuNgay);
-            this.pnlMain.Controls.Add(this.adBVYKGZab);
+            this.pnlMain.Controls.Add(this.dtThoiHanDen);
             this.pnlMain.Controls.Add(this.lblDenNgay);
-            this.pnlMain.Controls.Add(this.TmbVBojVqi);
+            this.pnlMain.Controls.Add(this.txtEmail);
             this.pnlMain.Controls.Add(this.lblEmail);
-            this.pnlMain.Controls.Add(this.xgSVGH57sI);
+            this.pnlMain.Controls.Add(this.txtSoDienThoai);
             this.pnlMain.Controls.Add(this.lblSoDienThoai);
-            this.pnlMain.Controls.Add(this.EriVoEusZS);
-            this.pnlMain.Controls.Add(this.nuKVv8xGjP);
-            this.pnlMain.Controls.Add(this.cjLVyN4ZBL);
-            this.pnlMain.Controls.Add(this.JvOVPJOyBd);
-            this.pnlMain.Controls.Add(this.WvuV8X0mWr);
-            this.pnlMain.Controls.Add(this.A7yVMpE9gU);
-            this.pnlMain.Controls.Add(this.qKdVb0Z4Nl);
-            this.pnlMain.Controls.Add(this.xl9V48Ch0L);
-            this.pnlMain.Controls.Add(this.uYKVC8n797);
-            this.pnlMain.Controls.Add(this.M2YVQiDAPo);
+            this.pnlMain.Controls.Add(this.txtNguoiGiaoDich);
+            this.pnlMain.Controls.Add(this.lblNguoiGiaoDich);
+            this.pnlMain.Controls.Add(this.txtSoCMND);
+            this.pnlMain.Controls.Add(this.lblSoCMND);
+            this.pnlMain.Controls.Add(this.dtNgayCapCMND);
+            this.pnlMain.Controls.Add(this.lblNgayCapCMND);
+            this.pnlMain.Controls.Add(this.cboNoiCapCMND);
+            this.pnlMain.Controls.Add(this.lblNoiCapCMND);
+            this.pnlMain.Controls.Add(this.btnDocChungThu);
+            this.pnlMain.Controls.Add(this.btnDangKy);
             this.pnlMain.Controls.Add(this.btnDong);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(0, 0);
@@ -350,40 +350,40 @@ namespace JALRERO.Frm
             this.ResumeLayout(false);
         }
 
-        private System.ComponentModel.IContainer iRCVsMsPvF = null;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel pnlMain;
         private Infragistics.Win.Misc.UltraLabel lblMaDonVi;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor bv9VVdA771;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaDonVi;
         private Infragistics.Win.Misc.UltraLabel lblTenDonVi;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor nfyVkfnwg3;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenDonVi;
         private Infragistics.Win.Misc.UltraLabel lblMaSoThue;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor RLsViHIOxM;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMaSoThue;
         private Infragistics.Win.Misc.UltraLabel lblCoQuanQuanLy;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor xIHVJUuU46;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCoQuanQuanLy;
         private Infragistics.Win.Misc.UltraLabel lblTenChuThe;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor GV7Ve8Ex1R;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenChuTheCTS;
         private Infragistics.Win.Misc.UltraLabel lblToChucCap;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor JffV1pTOUH;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtTenToChucCKS;
         private Infragistics.Win.Misc.UltraLabel lblSoSerial;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor WNEVpLlYFO;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoSerialCTS;
         private Infragistics.Win.Misc.UltraLabel lblTuNgay;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor InFVWtf3bI;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanTu;
         private Infragistics.Win.Misc.UltraLabel lblDenNgay;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor adBVYKGZab;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtThoiHanDen;
         private Infragistics.Win.Misc.UltraLabel lblEmail;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor TmbVBojVqi;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmail;
         private Infragistics.Win.Misc.UltraLabel lblSoDienThoai;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor xgSVGH57sI;
-        private Infragistics.Win.Misc.UltraLabel nuKVv8xGjP;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor EriVoEusZS;
-        private Infragistics.Win.Misc.UltraLabel JvOVPJOyBd;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor cjLVyN4ZBL;
-        private Infragistics.Win.Misc.UltraLabel A7yVMpE9gU;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor WvuV8X0mWr;
-        private Infragistics.Win.Misc.UltraLabel xl9V48Ch0L;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor qKdVb0Z4Nl;
-        private Infragistics.Win.Misc.UltraButton uYKVC8n797;
-        private Infragistics.Win.Misc.UltraButton M2YVQiDAPo;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoDienThoai;
+        private Infragistics.Win.Misc.UltraLabel lblNguoiGiaoDich;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtNguoiGiaoDich;
+        private Infragistics.Win.Misc.UltraLabel lblSoCMND;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtSoCMND;
+        private Infragistics.Win.Misc.UltraLabel lblNgayCapCMND;
+        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtNgayCapCMND;
+        private Infragistics.Win.Misc.UltraLabel lblNoiCapCMND;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cboNoiCapCMND;
+        private Infragistics.Win.Misc.UltraButton btnDocChungThu;
+        private Infragistics.Win.Misc.UltraButton btnDangKy;
         private Infragistics.Win.Misc.UltraButton btnDong;
     }
 }

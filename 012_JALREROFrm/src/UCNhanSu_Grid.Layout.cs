@@ -33,9 +33,9 @@ namespace JALRERO.Frm
         private readonly List<TK1TS_PhuLuc_595_Model> lstNsPhuLucXoa = new List<TK1TS_PhuLuc_595_Model>();
         private readonly List<TK1TS_ThanhVien_595_Model> lstNsThanhVienXoa = new List<TK1TS_ThanhVien_595_Model>();
 
-        private static string hkO3UOJqNODqsxkW5Lh(int id)
+        private static string GetString(int id)
         {
-            return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(id);
+            return RuntimeSupport.HiddenStrings.Get(id);
         }
 
         /// <summary>Settings of the program (appSettings).</summary>
@@ -389,7 +389,7 @@ namespace JALRERO.Frm
             linkLabel4.LinkClicked += linkLabel_Download_LinkClicked;
             linkLabel5.LinkClicked += linkLabel_HuongDan_LinkClicked;
 
-            // Save, delete, delete all and Excel import (UCNhanSu_Grid.5)
+            // Save, delete, delete all and Excel import (UCNhanSu_Grid.Toolbar)
             btnGhi = new UltraButton { Text = "Ghi", Size = new Size(70, 24), Name = "btnGhi" };
             btnXoa = new UltraButton { Text = "Xóa", Size = new Size(70, 24), Name = "btnXoa" };
             btnXoaTatCa = new UltraButton { Text = "Xóa tất cả", Size = new Size(80, 24), Name = "btnXoaTatCa" };

@@ -10,22 +10,22 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetExtraFieldsVisible(bool visible)
         {
-            nuKVv8xGjP.Visible = visible;
-            JvOVPJOyBd.Visible = visible;
-            A7yVMpE9gU.Visible = visible;
-            xl9V48Ch0L.Visible = visible;
-            EriVoEusZS.Visible = visible;
-            cjLVyN4ZBL.Visible = visible;
-            WvuV8X0mWr.Visible = visible;
-            qKdVb0Z4Nl.Visible = visible;
+            lblNguoiGiaoDich.Visible = visible;
+            lblSoCMND.Visible = visible;
+            lblNgayCapCMND.Visible = visible;
+            lblNoiCapCMND.Visible = visible;
+            txtNguoiGiaoDich.Visible = visible;
+            txtSoCMND.Visible = visible;
+            dtNgayCapCMND.Visible = visible;
+            cboNoiCapCMND.Visible = visible;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetExtraFieldsEnabled(bool enabled)
         {
-            EriVoEusZS.Enabled = enabled;
-            cjLVyN4ZBL.Enabled = enabled;
-            WvuV8X0mWr.Enabled = enabled;
-            qKdVb0Z4Nl.Enabled = enabled;
+            txtNguoiGiaoDich.Enabled = enabled;
+            txtSoCMND.Enabled = enabled;
+            dtNgayCapCMND.Enabled = enabled;
+            cboNoiCapCMND.Enabled = enabled;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadCertificateInfo()
@@ -39,13 +39,13 @@ namespace JALRERO.Frm
                 {
                     return;
                 }
-                adBVYKGZab.Value = certUtil.DenNgay;
-                InFVWtf3bI.Value = certUtil.TuNgay;
-                WNEVpLlYFO.Text = certUtil.SoSerialCTS;
-                JffV1pTOUH.Text = certUtil.TenToChucCapCKS;
-                GV7Ve8Ex1R.Text = certUtil.TenChuTheCTS;
-                TmbVBojVqi.Text = CurrentContext.ThongTinChung.Email ?? "";
-                xgSVGH57sI.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
+                dtThoiHanDen.Value = certUtil.DenNgay;
+                dtThoiHanTu.Value = certUtil.TuNgay;
+                txtSoSerialCTS.Text = certUtil.SoSerialCTS;
+                txtTenToChucCKS.Text = certUtil.TenToChucCapCKS;
+                txtTenChuTheCTS.Text = certUtil.TenChuTheCTS;
+                txtEmail.Text = CurrentContext.ThongTinChung.Email ?? "";
+                txtSoDienThoai.Value = ControlUtils.ConvertPhoneNumber((CurrentContext.ThongTinChung.DienThoai ?? "").Trim());
             }
             catch (Exception ex)
             {
@@ -98,16 +98,16 @@ namespace JALRERO.Frm
             try
             {
                 dangky_dichvu registration = new dangky_dichvu();
-                registration.MaDonVi = bv9VVdA771.Text;
-                registration.TenCongTy = nfyVkfnwg3.Text;
-                registration.masothue = RLsViHIOxM.Text;
-                registration.TenChuTheCTS = GV7Ve8Ex1R.Text;
-                registration.TenToChucCKS = JffV1pTOUH.Text;
-                registration.SoSerialCTS = WNEVpLlYFO.Text;
-                registration.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
-                registration.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
-                registration.Email = TmbVBojVqi.Text;
-                registration.SoDienThoai = xgSVGH57sI.Value.ToString().Trim();
+                registration.MaDonVi = txtMaDonVi.Text;
+                registration.TenCongTy = txtTenDonVi.Text;
+                registration.masothue = txtMaSoThue.Text;
+                registration.TenChuTheCTS = txtTenChuTheCTS.Text;
+                registration.TenToChucCKS = txtTenToChucCKS.Text;
+                registration.SoSerialCTS = txtSoSerialCTS.Text;
+                registration.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
+                registration.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
+                registration.Email = txtEmail.Text;
+                registration.SoDienThoai = txtSoDienThoai.Value.ToString().Trim();
                 registration.NgayDangKy = DateTime.Now;
                 registration.DangHoatDong = true;
                 registration.LyDoNgung = "";
@@ -120,9 +120,9 @@ namespace JALRERO.Frm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && iRCVsMsPvF != null)
+            if (disposing && components != null)
             {
-                iRCVsMsPvF.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

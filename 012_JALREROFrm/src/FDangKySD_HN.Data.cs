@@ -14,13 +14,13 @@ using JALRERO.Utils;
 namespace JALRERO.Frm
 {
     // Constructor, checks and the sending of the registration, over the fields the handlers of .2/.4 use; their
-    // steps follow the helpers of FDangKySD_HN.3.cs (FDangKySD_HN.cs is another design under the same name).
+    // steps follow the helpers of FDangKySD_HN.Proxies.cs (FDangKySD_HN.cs is another design under the same name).
     public partial class FDangKySD_HN : Form
     {
         public bool ValidData { get; private set; }
         protected readonly ValidateHighlight ValidateHighlight;
         /// <summary>The unit's registration held by the gateway (null when the unit has none yet).</summary>
-        private dangky_dichvu MxKVRMe38q;
+        private dangky_dichvu _dangKyDichVu;
 
         public FDangKySD_HN()
         {
@@ -45,20 +45,20 @@ namespace JALRERO.Frm
             {
                 IDictionary<Control, InputType> inputMappings = new Dictionary<Control, InputType>
                 {
-                    { bv9VVdA771, InputType.RequiredInput },
-                    { nfyVkfnwg3, InputType.RequiredInput },
-                    { GV7Ve8Ex1R, InputType.RequiredInput },
-                    { WNEVpLlYFO, InputType.RequiredInput },
-                    { InFVWtf3bI, InputType.RequiredInput },
-                    { adBVYKGZab, InputType.RequiredInput },
-                    { TmbVBojVqi, InputType.RequiredInput },
-                    { xgSVGH57sI, InputType.RequiredInput }
+                    { txtMaDonVi, InputType.RequiredInput },
+                    { txtTenDonVi, InputType.RequiredInput },
+                    { txtTenChuTheCTS, InputType.RequiredInput },
+                    { txtSoSerialCTS, InputType.RequiredInput },
+                    { dtThoiHanTu, InputType.RequiredInput },
+                    { dtThoiHanDen, InputType.RequiredInput },
+                    { txtEmail, InputType.RequiredInput },
+                    { txtSoDienThoai, InputType.RequiredInput }
                 };
                 if (CurrentContext.ThongTinChung.DiaBanHN)
                 {
-                    inputMappings.Add(EriVoEusZS, InputType.RequiredInput);
-                    inputMappings.Add(cjLVyN4ZBL, InputType.RequiredInput);
-                    inputMappings.Add(WvuV8X0mWr, InputType.RequiredInput);
+                    inputMappings.Add(txtNguoiGiaoDich, InputType.RequiredInput);
+                    inputMappings.Add(txtSoCMND, InputType.RequiredInput);
+                    inputMappings.Add(dtNgayCapCMND, InputType.RequiredInput);
                 }
                 return ValidateHighlight.TextBox(inputMappings, true);
             }
@@ -76,31 +76,31 @@ namespace JALRERO.Frm
             {
                 ThongTin thongTin = ObjectUtil.CloneObject<ThongTin>(CurrentContext.ThongTinChung);
                 dangky_dichvu dangKy = new dangky_dichvu();
-                dangKy.TenCongTy = nfyVkfnwg3.Text;
-                dangKy.MaDonVi = bv9VVdA771.Text;
-                dangKy.CoQuanJALREROQuanLy = xIHVJUuU46.Tag as string;
-                dangKy.TenChuTheCTS = GV7Ve8Ex1R.Text;
-                dangKy.TenToChucCKS = JffV1pTOUH.Text;
-                dangKy.SoSerialCTS = WNEVpLlYFO.Text;
-                dangKy.ThoiHanTuNgay = (DateTime)InFVWtf3bI.Value;
-                dangKy.ThoiHanDenNgay = (DateTime)adBVYKGZab.Value;
-                dangKy.Email = TmbVBojVqi.Text;
-                dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(xgSVGH57sI.Value));
+                dangKy.TenCongTy = txtTenDonVi.Text;
+                dangKy.MaDonVi = txtMaDonVi.Text;
+                dangKy.CoQuanJALREROQuanLy = txtCoQuanQuanLy.Tag as string;
+                dangKy.TenChuTheCTS = txtTenChuTheCTS.Text;
+                dangKy.TenToChucCKS = txtTenToChucCKS.Text;
+                dangKy.SoSerialCTS = txtSoSerialCTS.Text;
+                dangKy.ThoiHanTuNgay = (DateTime)dtThoiHanTu.Value;
+                dangKy.ThoiHanDenNgay = (DateTime)dtThoiHanDen.Value;
+                dangKy.Email = txtEmail.Text;
+                dangKy.SoDienThoai = ControlUtils.ConvertPhoneNumber(Convert.ToString(txtSoDienThoai.Value));
                 dangKy.NgayDangKy = DateTime.Now;
                 dangKy.DangHoatDong = true;
                 dangKy.NgayNgungDichVu = DateTime.Now;
                 dangKy.LyDoNgung = "";
                 dangKy.tenfilehoso = "";
-                dangKy.madonvi = bv9VVdA771.Text;
+                dangKy.madonvi = txtMaDonVi.Text;
                 dangKy.masothue = thongTin.MaSoThue;
                 dangKy.macoquanql = thongTin.MaCQBHXH;
                 dangKy.IdCongTy = thongTin.IdDonVi;
                 if (thongTin.DiaBanHN)
                 {
-                    dangKy.NguoiGiaoDich = EriVoEusZS.Text;
-                    dangKy.SoCMND = cjLVyN4ZBL.Text;
-                    dangKy.NgayCapCMND = (DateTime)WvuV8X0mWr.Value;
-                    dangKy.TenTinhCapCMND = qKdVb0Z4Nl.Text;
+                    dangKy.NguoiGiaoDich = txtNguoiGiaoDich.Text;
+                    dangKy.SoCMND = txtSoCMND.Text;
+                    dangKy.NgayCapCMND = (DateTime)dtNgayCapCMND.Value;
+                    dangKy.TenTinhCapCMND = cboNoiCapCMND.Text;
                 }
                 dangKy.DangKyID = Guid.NewGuid().ToString();
 
@@ -144,7 +144,7 @@ namespace JALRERO.Frm
                     ZMessageNotify.OkError("Gửi hồ sơ đăng ký không thành công");
                     return false;
                 }
-                MxKVRMe38q = dangKy;
+                _dangKyDichVu = dangKy;
                 ZMessageNotify.OkInformation("Gửi hồ sơ đăng ký thành công");
                 return true;
             }
