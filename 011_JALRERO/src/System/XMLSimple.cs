@@ -70,7 +70,7 @@ namespace System
             set { _cellIndex = value; }
         }
 
-        /// <summary>Tên thuộc tính dưới tên mà các mẫu excel dùng (UcNhanSuNghi.3).</summary>
+        /// <summary>Tên thuộc tính dưới tên mà các mẫu excel dùng (UcNhanSuNghi.ExcelTemplate).</summary>
         [XmlIgnore]
         public string Property
         {

@@ -20,7 +20,7 @@ using Xunit;
 namespace Security.Tests.Personnel
 {
     /// <summary>
-    /// "Đồng bộ từ máy chủ" of the employee list (UcNhanSu595.8) against the stand-in gateway. The body runs in the
+    /// "Đồng bộ từ máy chủ" of the employee list (UcNhanSu595.ServerSync) against the stand-in gateway. The body runs in the
     /// gateway client's domain (GatewayFixture.Run), on the program's database opened there.
     /// </summary>
     [Collection("Gateway")]

@@ -6,7 +6,7 @@ namespace JALRERO.Service595.Model
 {
     public partial class NsLaoDongModel_Service
     {
-        /// <summary>The appendix, with its members, of the employee stored under this insurance number (UcNhanSu595.5, whose handler nothing wires); null when there is none.</summary>
+        /// <summary>The appendix, with its members, of the employee stored under this insurance number (UcNhanSu595.LinkHandlers, whose handler nothing wires); null when there is none.</summary>
         public TK1TS_PhuLuc_595_Model GetLatestByMaNS(string maSoJALRERO)
         {
             if (string.IsNullOrEmpty(maSoJALRERO))
