@@ -6,7 +6,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 {
     public partial class UcNhanSu595 : System.Windows.Forms.UserControl
     {
-        private void zXOZfhbMk5(System.Collections.Generic.List<DataObject.HocSinh_SinhVien_HN_2018> list, string result2)
+        private void XuatDanhSachHocSinhSinhVien(System.Collections.Generic.List<DataObject.HocSinh_SinhVien_HN_2018> list, string result2)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace JALRERO.Frm.ModuleNhanSu
     public partial class UcNhanSu595 : UserControl
     {
         #region GRID EVENT
-        private void en7Z0IQbgU(object a, InitializeLayoutEventArgs b)
+        private void grvDanhSach_InitializeLayout(object a, InitializeLayoutEventArgs b)
         {
             Dictionary<string, CauHinhCotGrid> cauHinhCot;
             UIGrid.FixGrid(grvDanhSach, false, false);
@@ -59,7 +59,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 .ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmTinhService>().GetAll(), "ma", "ten", false);
             band.Columns[propertyDefault.NameProperty(x => x.MaBenhVien)].ValueList = UIValueList.CreateValueList(IoC.Resolve<IdmBenhVienService>().GetAll(), "ma", "ten", false);
         }
-        private void YbjZswNnms(object a, KeyEventArgs b)
+        private void txtKeyWord_KeyDown(object a, KeyEventArgs b)
         {
 
             if (b.KeyCode == Keys.Return)
@@ -68,37 +68,37 @@ namespace JALRERO.Frm.ModuleNhanSu
                 LoadGrid();
             }
         }
-        private void rL0Z3x7AtT(object a, EditorButtonEventArgs b)
+        private void txtKeyWord_EditorButtonClick(object a, EditorButtonEventArgs b)
         {
             LoadGrid();
         }
-        private void oNJZ5AY8mo(object a, EventArgs b)
+        private void ThemMoi_Click(object a, EventArgs b)
         {
             if (new FNhanSuChiTiet595(null).ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 LoadGrid();
         }
-        private void hFPZVSui5d(object a, EventArgs b)
+        private void btnFirstPage_Click(object a, EventArgs b)
         {
             currentPage = 1;
             LoadGrid();
         }
-        private void QAWZDlailf(object a, EventArgs b)
+        private void btnPrevPage_Click(object a, EventArgs b)
         {
             currentPage--;
             LoadGrid();
         }
-        private void aqhZttXFHl(object a, EventArgs b)
+        private void btnNextPage_Click(object a, EventArgs b)
         {
             currentPage++;
             LoadGrid();
         }
-        private void nFAZaKjekU(object a, EventArgs b)
+        private void btnLastPage_Click(object a, EventArgs b)
         {
             currentPage = TotalPage;
             LoadGrid();
         }
 
-        private void Lm1Zk0ZHfk(object a, EventArgs b)
+        private void NhapTuExcel_LinkClicked(object a, EventArgs b)
         {
             FChonFileImportNhanSu chonFile = new FChonFileImportNhanSu();
 
@@ -114,7 +114,7 @@ namespace JALRERO.Frm.ModuleNhanSu
         #endregion buttons
 
         #region UI EVENT
-        private void KRMZbXPM2n(object a, InitializeRowEventArgs b)
+        private void grvDanhSach_InitializeRow(object a, InitializeRowEventArgs b)
         {
             LoadValueKCB(b.Row);
 

@@ -112,12 +112,12 @@ namespace JALRERO.Frm.ModuleNhanSu
             btnNextPageTop.Click += next;
             btnLastPage.Click += (s, e) => GoToPage(TotalPage);
             btnDelete.Click += (s, e) => XoaNhanSuDaChon();
-            ultraButton1.Click += oNJZ5AY8mo;
-            linkLabel1.LinkClicked += Lm1Zk0ZHfk;
+            ultraButton1.Click += ThemMoi_Click;
+            linkLabel1.LinkClicked += NhapTuExcel_LinkClicked;
             linkLabel2.LinkClicked += lnk_CreateTeamplate_LinkClicked;
             lnkDongBo.LinkClicked += (s, e) => DongBoNhanSuTuMayChu();
-            grvDanhSach.InitializeLayout += en7Z0IQbgU;
-            grvDanhSach.InitializeRow += KRMZbXPM2n;
+            grvDanhSach.InitializeLayout += grvDanhSach_InitializeLayout;
+            grvDanhSach.InitializeRow += grvDanhSach_InitializeRow;
             grvDanhSach.DoubleClickCell += grLienQuan_DoubleClickCell;
             Load += (s, e) => LoadGrid();
         }
@@ -288,7 +288,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                             if (listDownloaded.All(t => t.so_jalrero != item.so_jalrero))
                                 listDownloaded.Add(item);
                     }
-                    Owner.zXOZfhbMk5(listDownloaded, pathOfDownloadFile);
+                    Owner.XuatDanhSachHocSinhSinhVien(listDownloaded, pathOfDownloadFile);
                 }
                 catch (Exception ex)
                 {

@@ -40,7 +40,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 }
 
                 frmWaiting.Update("Ghi ra file xml");
-                zXOZfhbMk5(listDownloaded, pathOfDownloadFile);
+                XuatDanhSachHocSinhSinhVien(listDownloaded, pathOfDownloadFile);
                 ThreadProcess.MyInvoke(this, (Action)(() =>
                 {
                     frmWaiting.Close();
