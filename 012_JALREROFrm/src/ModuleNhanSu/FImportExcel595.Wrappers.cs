@@ -42,397 +42,397 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             wqFFxjKBuFjCVMY7b3W3(ErBqyr0o94, obj);
         }
-        internal static bool CvoF7IK7QCoS5fffgXh5()
+        internal static bool AlwaysTrue()
         {
             return true;
         }
-        internal static bool KOlfLFK7YJF5CgbaCG0G()
+        internal static bool AlwaysFalse()
         {
             return false;
         }
-        internal static void gV5SQXK7vtbjmjNRu6nh()
+        internal static void InitializeRuntime()
         {
             RmIkcajMnhGdLUcbCl.c3f0K5m9nlmekmncJf.JgQvfLhzFl16F();
         }
-        internal static void ieBGkFK7x35lSrv7T3tK(object a, DialogResult b)
+        internal static void SetDialogResult(object a, DialogResult b)
         {
             ((Form)a).DialogResult = b;
         }
-        internal static void PauMOVK7U6eKwUG3bhVM(object a, object b)
+        internal static void AddInitializeLayoutHandler(object a, object b)
         {
             ((UltraGrid)a).InitializeLayout += (InitializeLayoutEventHandler)b;
         }
 
-        internal static void w65VS6K7ajVX13VrCKFH(object a, object b)
+        internal static void AddErrorHandler(object a, object b)
         {
             ((UltraGrid)a).Error += (ErrorEventHandler)b;
         }
-        internal static void RaaflWK7ZK2dVBZQRyMe(object a, object b)
+        internal static void AddCellDataErrorHandler(object a, object b)
         {
             ((UltraGrid)a).CellDataError += (CellDataErrorEventHandler)b;
         }
-        internal static void bgm7yYK70kJJbZBOFF5S(object a, bool b)
+        internal static void SetEnabled(object a, bool b)
         {
             ((Control)a).Enabled = b;
         }
-        internal static ErrorType hPIGdvK73obu3JWP6prg(object a)
+        internal static ErrorType GetErrorType(object a)
         {
             return ((ErrorEventArgs)a).ErrorType;
         }
-        internal static object lKFskNK7gm8HoGGLJjOg(object a)
+        internal static object GetMultiCellOperationErrorInfo(object a)
         {
             return ((ErrorEventArgs)a).MultiCellOperationErrorInfo;
         }
-        internal static object HOlMpRK7qldPnEqXwR9p(object a)
+        internal static object GetErrorCell(object a)
         {
             return ((MultiCellOperationErrorInfo)a).ErrorCell;
         }
-        internal static void hhUXrfK7NSUaR8qYY4fW(object a, bool b)
+        internal static void SetCancel(object a, bool b)
         {
             ((System.ComponentModel.CancelEventArgs)a).Cancel = b;
         }
-        internal static object dvVPPwK7CHNADUW9JYQR(object a)
+        internal static object GetSelected(object a)
         {
             return ((UltraGrid)a).Selected;
         }
-        internal static object qqt1IMK7d7B9Mbq2Cy7w(object a)
+        internal static object GetSelectedCells(object a)
         {
             return ((Selected)a).Cells;
         }
-        internal static int sSCn9NK7J2bHIXEjLUQr(object a)
+        internal static int GetCount(object a)
         {
             return ((SparseCollectionBase)a).Count;
         }
-        internal static object mqFhlyK7cQKTf9dNWFrf(object a)
+        internal static object GetCellRow(object a)
         {
             return ((UltraGridCell)a).Row;
         }
-        internal static int hf7fXQK7tvVQED6yUUvl(object a)
+        internal static int GetRowIndex(object a)
         {
             return ((UltraGridRow)a).Index;
         }
-        internal static object rmC0YEK77GH04TTXUHMq(object a, int b)
+        internal static object GetSelectedCellAt(object a, int b)
         {
             return ((SelectedCellsCollection)a)[b];
         }
-        internal static object wOecfdK7SJsbl4Yx2dSV(int a)
+        internal static object GetString(int a)
         {
             return fIqLGD229lSjJ5WdNe.vOwRpbgfrkMmQd3Bpr.dXPwtrP7IZq(a);
         }
-        internal static void PmeyHTK7PQGGl3MHTQ27(object a, object b)
+        internal static void SetErrorText(object a, object b)
         {
             ((ErrorEventArgs)a).ErrorText = (string)b;
         }
-        internal static object Nkgxp7K7kZ8BgWyklbYt(object a)
+        internal static object GetErrorText(object a)
         {
             return ((ErrorEventArgs)a).ErrorText;
         }
-        internal static void y6sD5uK7BAs3neT3YQrs(object a, bool b)
+        internal static void SetRaiseErrorEvent(object a, bool b)
         {
             ((CellDataErrorEventArgs)a).RaiseErrorEvent = b;
         }
-        internal static void U9W0STK7yJQtxIbVxynE(object a, bool b)
+        internal static void SetStayInEditMode(object a, bool b)
         {
             ((CellDataErrorEventArgs)a).StayInEditMode = b;
         }
-        internal static object ADOEQBK7Gm4u8rZa5R4Z(object a)
+        internal static object GetLayout(object a)
         {
             return ((InitializeLayoutEventArgs)a).Layout;
         }
-        internal static object Rq10FiK7fCIIqn5AHpZO(object a)
+        internal static object GetBands(object a)
         {
             return ((UltraGridLayout)a).Bands;
         }
-        internal static object vWkZwNK7uLmr9WjX4t8O(object a, int b)
+        internal static object GetBandAt(object a, int b)
         {
             return ((BandsCollection)a)[b];
         }
-        internal static object B9v5QiK7FAKB8IWAiLSF(object a)
+        internal static object GetBandColumns(object a)
         {
             return ((UltraGridBand)a).Columns;
         }
-        internal static object cri3W2K7wceGk0AfHMII(object a)
+        internal static object GetColumnEnumerator(object a)
         {
             return ((ColumnsCollection)a).GetEnumerator();
         }
-        internal static object UNSYAbK7AUA7onV9Dhas(object a)
+        internal static object GetCurrentColumn(object a)
         {
             return ((ColumnEnumerator)a).Current;
         }
-        internal static void rvXEEWK7njv9RNp8Vl6e(object a, bool b)
+        internal static void SetColumnHidden(object a, bool b)
         {
             ((UltraGridColumn)a).Hidden = b;
         }
-        internal static object U11vH9K7LGERstkwxBCy(object a)
+        internal static object GetColumnHeader(object a)
         {
             return ((UltraGridColumn)a).Header;
         }
-        internal static object mIaV71K7Wj0iTNdUTFga(object a)
+        internal static object GetMappingItem595Title(object a)
         {
             return ((MappingItem595)a).title;
         }
-        internal static void h6sc7MK7TlCDEireGAlf(object a, object b)
+        internal static void SetHeaderCaption(object a, object b)
         {
             ((HeaderBase)a).Caption = (string)b;
         }
 
-        internal static bool mgE4mUK7py419EHXgTLu(object a)
+        internal static bool MoveNextColumn(object a)
         {
             return ((DisposableObjectEnumeratorBase)a).MoveNext();
         }
-        internal static void g5vQ5jK7hWaPgx1NlAKl(object a)
+        internal static void DisposeObject(object a)
         {
             ((IDisposable)a).Dispose();
         }
-        internal static object zwvVHNK7s9KMdRJc20mJ(object a)
+        internal static object GetMappingItemTitle(object a)
         {
             return ((MappingItem)a).title;
         }
-        internal static void Hve8ThK7OUDULTqTFE0M(object a)
+        internal static void CloseForm(object a)
         {
             ((Form)a).Close();
         }
-        internal static void XF7lr5K7M9SqRUw5spk7(object a)
+        internal static void StartThread(object a)
         {
             ((Thread)a).Start();
         }
-        internal static DialogResult CGY8LGK71i8QcdNcqVD0(object a, object b)
+        internal static DialogResult ShowDialogWithOwner(object a, object b)
         {
             return ((Form)a).ShowDialog((IWin32Window)b);
         }
-        internal static void Gx08ETK78QmevZ0LGJkb(object a)
+        internal static void JoinThread(object a)
         {
             ((Thread)a).Join();
         }
-        internal static object Ik1d7JK75LT2sDnSCJ3E(object a, LogFileType b, object c)
+        internal static object LogException(object a, LogFileType b, object c)
         {
             return LogFile.LogExceptionToFile((Exception)a, b, (string)c);
         }
-        internal static int b69vKWK7jCg0yqeDmQcT(object a)
+        internal static int GetLaoDong595Count(object a)
         {
             return ((Dictionary<nsLaoDong, nsQuaTrinhDong595>)a).Count;
         }
-        internal static bool HRPhRdK72qcUFFxQbHMc(object a)
+        internal static bool IsRadioChecked(object a)
         {
             return ((RadioButton)a).Checked;
         }
-        internal static void jvTYDOK7bFHJHKb1QJqv(object a, bool b)
+        internal static void SetShowInTaskbar(object a, bool b)
         {
             ((Form)a).ShowInTaskbar = b;
         }
-        internal static object oQMQnUK7DeR304qlTyPx(object a)
+        internal static object GetPhongBanID(object a)
         {
             return ((FPhongBanSelect)a).PhongBanID;
         }
-        internal static void rJ3FuEK7R6yvwElIU5tM(object a)
+        internal static void UpdateGridData(object a)
         {
             ((UltraGridBase)a).UpdateData();
         }
-        internal static object w9ifJ8K79Q00P1AHBTPX(object a, object b, object c)
+        internal static object ConcatObjects(object a, object b, object c)
         {
             return string.Concat(a, b, c);
         }
-        internal static object tJSEXqK7VVK3XG9MbtXb(object a, object b)
+        internal static object Concat2(object a, object b)
         {
             return string.Concat((string)a, (string)b);
         }
-        internal static object RLHUx8K7iS0fW1orU6HH(object a)
+        internal static object ConcatArray(object a)
         {
             return string.Concat((object[])a);
         }
-        internal static int zGeQttK7rxaeVCAyeL8R(object a)
+        internal static int GetNhanSuCount(object a)
         {
             return ((Dictionary<JALRERO.Core.Domain.nsNhanSu, JALRERO.Core.Domain.nsQuaTrinhDong>)a).Count;
         }
-        internal static void UITCh3K7E3PdRJNhXocr(object a, object b)
+        internal static void StartThreadWithArg(object a, object b)
         {
             ((Thread)a).Start(b);
         }
-        internal static object u8nN38K76Xo5TOKoJBqJ(object a)
+        internal static object GetHoTen(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).ho_ten;
         }
-        internal static bool CF42cvK7HZegAafcE8QK(object a)
+        internal static bool IsNullOrEmptyString(object a)
         {
             return string.IsNullOrEmpty((string)a);
         }
-        internal static object T0NuJjK7ohYgD5knJq0t(object a)
+        internal static object GetHo(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).ho;
         }
-        internal static object zvDmS5K7IQ0YspyZ361K(object a)
+        internal static object GetTen(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).ten;
         }
-        internal static object hf1TwoK7zmCYUTsWcjaK(object a, object b, object c)
+        internal static object Concat3(object a, object b, object c)
         {
             return string.Concat((string)a, (string)b, (string)c);
         }
-        internal static void MewNibKSXIF9Ae69PmJO(object a, object b)
+        internal static void SetHoTenNhanSu(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).ho_ten = (string)b;
         }
-        internal static object HAYpCRKS4NplsOSvqFpq(object a)
+        internal static object GetKcbMaBenhVien(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).kcb_ma_benh_vien;
         }
-        internal static object HBPZ3sKSKTx7Hi7SmU1K(object a, object b)
+        internal static object SplitChars(object a, object b)
         {
             return ((string)a).Split((char[])b);
         }
-        internal static void MqvxS3KSe6Zjdtgswfs4(object a, object b)
+        internal static void SetKcbMaTinhThanh(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).kcb_ma_tinh_thanh = (string)b;
         }
-        internal static void WLYMkKKSmA94VQoIjH7b(object a, object b)
+        internal static void SetKcbMaBenhVien(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).kcb_ma_benh_vien = (string)b;
         }
-        internal static object tcvekCKSluik48BMPIAg(object a)
+        internal static object GetNgaySinh(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).ngay_sinh;
         }
-        internal static bool QfRXOYKSQfKSWTQddEgI(object a)
+        internal static bool IsNotNullString(object a)
         {
             return StringUtil.IsNotNull((string)a);
         }
-        internal static int lMUltVKSYZo1fPgKRkUT(object a)
+        internal static int GetLength(object a)
         {
             return ((string)a).Length;
         }
-        internal static object T5jPEdKSvPmTUc5RFaKq(DateTime a)
+        internal static object FormatDateVN(DateTime a)
         {
             return StringUtil.ConvertDateToStringVN(a);
         }
-        internal static void VVZBckKSx9xFyF9V1gBp(object a, object b)
+        internal static void SetNgaySinhNhanSu(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).ngay_sinh = (string)b;
         }
-        internal static object dK6fR3KSUBKnw6caUhLa(object a)
+        internal static object GetCmndNgayCap(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).cmnd_ngay_cap;
         }
-        internal static void iy0Ar0KSakK6ivw5sJaI(object a, object b)
+        internal static void SetCmndNgayCap(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).cmnd_ngay_cap = (string)b;
         }
-        internal static object Bu0FwXKSZ9T5IOssOAjc(object a)
+        internal static object GetCmndMaNoiCap(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).cmnd_ma_noi_cap;
         }
-        internal static object rcQ2aVKS0tpxRecaf6FG(object a)
+        internal static object TrimString(object a)
         {
             return ((string)a).Trim();
         }
-        internal static object H6UOsCKS3jwC7oblmeGC(object a, bool b)
+        internal static object LayTinhThanhTheoTen(object a, bool b)
         {
             return TinhThanhCL.LayTheoTen((string)a, b);
         }
-        internal static object MsHwwnKSgpCths5su4v8(object a)
+        internal static object GetMa(object a)
         {
             return ((JALRERO.Core.Domain.dmBase)a).ma;
         }
-        internal static void KwNcrVKSqyqAQeQDHfb9(object a, object b)
+        internal static void SetCmndMaNoiCap(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).cmnd_ma_noi_cap = (string)b;
         }
-        internal static object DtBClSKSNADamVT9gTal(object a)
+        internal static object GetDanhMucTen(object a)
         {
             return ((JALRERO.Core.Domain.dmBase)a).ten;
         }
-        internal static void iEUPjjKSCJNOpvxEKhWN(object a, object b)
+        internal static void SetCmndTenNoiCap(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).cmnd_ten_noi_cap = (string)b;
         }
-        internal static object ptASXxKSdOLpcDsKIYKd(object a)
+        internal static object GetGioiTinhText(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).gioi_tinh_;
         }
-        internal static void lXcYdOKSJMFidV76Jlol(object a, int b)
+        internal static void SetGioiTinh(object a, int b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).gioi_tinh = b;
         }
-        internal static object EwM8xFKScA217enwotha(object a)
+        internal static object GetQueQuanChiTiet(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_chi_tiet;
         }
-        internal static object t39u07KStKwxhIKNhM9u(object a, object b, StringSplitOptions c)
+        internal static object SplitStrings(object a, object b, StringSplitOptions c)
         {
             return ((string)a).Split((string[])b, c);
         }
-        internal static void cu0uF2KS7ZNLpDZHMKe5(object a, object b)
+        internal static void SetQueQuanTenPhuongXa(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ten_phuong_xa = (string)b;
         }
-        internal static object BpWrTFKSSSS68BmI8BPP(object a)
+        internal static object ToLowerString(object a)
         {
             return ((string)a).ToLower();
         }
-        internal static void Aa56k3KSPK4pibVXsNUY(object a, int b, object c, int d, int e)
+        internal static void CopyArray(object a, int b, object c, int d, int e)
         {
             Array.Copy((Array)a, b, (Array)c, d, e);
         }
-        internal static object GMicMoKSk1jw60LSHlEy(object a, object b)
+        internal static object JoinStrings(object a, object b)
         {
             return string.Join((string)a, (string[])b);
         }
-        internal static bool pNnTevKSB5TyYcvAnOAe(object a, object b)
+        internal static bool StringEquals(object a, object b)
         {
             return (string)a == (string)b;
         }
-        internal static void uHRnMaKSybITkdTBgH6o(object a, object b)
+        internal static void SetQueQuanMaTinhThanh(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ma_tinh_thanh = (string)b;
         }
-        internal static void G1hcH6KSG2J2r6rChIf8(object a, object b)
+        internal static void SetQueQuanTenTinhThanh(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ten_tinh_thanh = (string)b;
         }
-        internal static object Xy2fIZKSfJRVcvNEYJno(object a, object b, bool c)
+        internal static object LayQuanHuyenTheoTen(object a, object b, bool c)
         {
             return QuanHuyenCL.LayTheoTen((string)a, (string)b, c);
         }
-        internal static void Axa31gKSuIKx8iPMoQ5m(object a, object b)
+        internal static void SetQueQuanMaQuanHuyen(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ma_quan_huyen = (string)b;
         }
-        internal static void uuybbDKSFVUgwwtlrvRI(object a, object b)
+        internal static void SetQueQuanTenQuanHuyen(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ten_quan_huyen = (string)b;
         }
-        internal static object UA4JBEKSwDotoSwvG3wb(object a, object b, object c, bool d)
+        internal static object LayPhuongXaTheoTen(object a, object b, object c, bool d)
         {
             return PhuongXaCL.LayTheoTen((string)a, (string)b, (string)c, d);
         }
-        internal static void dY0CMTKSAZafexKGfatf(object a, object b)
+        internal static void SetQueQuanMaPhuongXa(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).que_quan_ma_phuong_xa = (string)b;
         }
-        internal static object C0N7lqKSnvvxBmgXa7jG(object a)
+        internal static object GetDiaChiChiTiet(object a)
         {
             return ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_chi_tiet;
         }
-        internal static void bmioLfKSLBxKhUT3EjJW(object a, object b)
+        internal static void SetDiaChiMaTinhThanh(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ma_tinh_thanh = (string)b;
         }
-        internal static void GyLPA2KSWEk2aFkeMilu(object a, object b)
+        internal static void SetDiaChiTenTinhThanh(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ten_tinh_thanh = (string)b;
         }
-        internal static void L7L243KSTdnMS0fItPrB(object a, object b)
+        internal static void SetDiaChiMaQuanHuyen(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ma_quan_huyen = (string)b;
         }
-        internal static void iHbkIXKSphTC9wo6yWfo(object a, object b)
+        internal static void SetDiaChiTenQuanHuyen(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ten_quan_huyen = (string)b;
         }
-        internal static void ek5b68KShsPX3lLgqqy7(object a, object b)
+        internal static void SetDiaChiMaPhuongXa(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ma_phuong_xa = (string)b;
         }
-        internal static void SpopDaKSsx7Wms6e5BLQ(object a, object b)
+        internal static void SetDiaChiTenPhuongXa(object a, object b)
         {
             ((JALRERO.Core.Domain.nsNhanSu)a).dia_chi_ten_phuong_xa = (string)b;
         }
