@@ -12,7 +12,7 @@ namespace JALRERO.Frm.ModuleNhanSu
           object sender,
           ReadExcelEventArgs e)
         {
-            this.lrjmUkKSIG9L3AT76Hlh(loading, this.Y0ngKwKSoRThbpLlAkBl(e));
+            this.UpdateLoading(loading, this.GetReadExcelMessage(e));
         }
 
         private string CheckNameColumns(string sheetName)

@@ -29,11 +29,11 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             try
             {
-                foreach (JALRERO.Core.Domain.nsNhanSu nsNhanSu in vSGqUGPtdD.Keys)
+                foreach (JALRERO.Core.Domain.nsNhanSu nsNhanSu in _importData.Keys)
                 {
                     nsLaoDong laoDongInDatabase = null;
                     nsQuaTrinhDong595 lsuDong = null;
-                    SetWaitingText(waitingForm, string.Format("Đã import {0}/{1} bản ghi", count + 1, vSGqUGPtdD.Count));
+                    SetWaitingText(waitingForm, string.Format("Đã import {0}/{1} bản ghi", count + 1, _importData.Count));
 
                     var quaTrinhDong = (JALRERO.Core.Domain.nsQuaTrinhDong)serviceQuaTrinhDong.FindOneByMaSo(nsNhanSu.ma_so, mabhxh);
 
@@ -136,10 +136,10 @@ namespace JALRERO.Frm.ModuleNhanSu
 
                     if (laoDongInDatabase != null)
                     {
-                        if (!iLjqCgfL81)
+                        if (!_khongHoiLai)
                             Invoke(new Action(() => ConfirmOverwrite(laoDongInDatabase)));
 
-                        if (hVqqWgCvKA)
+                        if (_ghiDe)
                         {
                             ConvertProcess.ConvertOneParent<nsLaoDong, nsLaoDong>(nsLaoDong, laoDongInDatabase, new string[] { "Id" });
                             laoDongInDatabase.MaTinh = jNFqmpMOkI;

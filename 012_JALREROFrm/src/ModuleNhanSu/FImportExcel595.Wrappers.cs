@@ -20,7 +20,7 @@ namespace JALRERO.Frm.ModuleNhanSu
     {
         private int CheckHD(object obj)
         {
-            if (!iLjqCgfL81)
+            if (!_khongHoiLai)
             {
                 hb closure = new hb();
                 closure.apt = this;
@@ -31,7 +31,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 }
                 eWu1xyKkkOGOsKyTGOXx(this, new Action(closure.apu));
             }
-            if (!hVqqWgCvKA)
+            if (!_ghiDe)
             {
                 return 7;
             }
