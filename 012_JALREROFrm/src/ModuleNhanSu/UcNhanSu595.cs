@@ -139,7 +139,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 			this.cbPhongBan.DataSource = null;
 			this.cbPhongBan.ResetText();
 			this.phongBanService.DongBoPhongBan(Global_595.valueAccounts.CMS_MA_DV, Global_595.valueAccounts.MA_TINH_DN, Global_595.valueAccounts.DM_MA_TINH_DN);
-			phongBanList = this.phongBanService.LayDanhSachPhongBan((string)Global_595.valueAccounts.CMS_MA_DV);
+			phongBanList = this.phongBanService.LayDanhSachPhongBan(Global_595.valueAccounts.CMS_MA_DV);
 			this.cbPhongBan.DataSource = phongBanList;
 			this.cbPhongBan.ValueMember = "ID";
 			this.cbPhongBan.DisplayMember = "ten";

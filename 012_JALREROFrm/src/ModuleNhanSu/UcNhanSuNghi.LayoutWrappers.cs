@@ -362,7 +362,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
 			internal void ExportReport()
 			{
-				string text = (string)FilePathProcess.SaveDialogCopyFile595("BaoNghiOm_TheoThang", "0");
+				string text = FilePathProcess.SaveDialogCopyFile595("BaoNghiOm_TheoThang", "0");
 				if (text != string.Empty)
 				{
 					owner.CreateExcelTeamplate(text);
