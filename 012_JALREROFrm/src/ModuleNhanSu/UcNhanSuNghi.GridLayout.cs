@@ -25,13 +25,13 @@ namespace JALRERO.Frm.ModuleNhanSu
         #region event
         private void ultraGrid1_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
-            UltraGridBand band = N5CB5ykM5W.DisplayLayout.Bands[0];
+            UltraGridBand band = uGrid.DisplayLayout.Bands[0];
 
             foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
             {
-                if (isJBuxufU8.ContainsKey(column.Key))
+                if (_DicOrderProp.ContainsKey(column.Key))
                 {
-                    column.Header.Caption = isJBuxufU8[column.Key];
+                    column.Header.Caption = _DicOrderProp[column.Key];
                 }
                 else
                 {
@@ -39,10 +39,10 @@ namespace JALRERO.Frm.ModuleNhanSu
                 }
             }
 
-            band.Columns[MS8X7XNArk.NameProperty(x => x.CMND)].Width =
-            band.Columns[MS8X7XNArk.NameProperty(x => x.NgaySinh)].Width = 100;
+            band.Columns[df.NameProperty(x => x.CMND)].Width =
+            band.Columns[df.NameProperty(x => x.NgaySinh)].Width = 100;
 
-            var ctr = band.Columns[MS8X7XNArk.NameProperty(x => x.Restore)];
+            var ctr = band.Columns[df.NameProperty(x => x.Restore)];
 
             ctr.Width = 32;
             ctr.MaxWidth = ctr.MinWidth = 32;
@@ -57,9 +57,9 @@ namespace JALRERO.Frm.ModuleNhanSu
             ctr.Header.Fixed = true;
             ctr.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
             ctr.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
-            ctr.CellAppearance.Image = RIhBPx4OdG.Images[0];
+            ctr.CellAppearance.Image = imageList1.Images[0];
 
-            var ctrD = band.Columns[MS8X7XNArk.NameProperty(x => x.Delete)];
+            var ctrD = band.Columns[df.NameProperty(x => x.Delete)];
             ctrD.Width = 32;
             ctrD.MaxWidth = ctrD.MinWidth = 32;
 
@@ -73,15 +73,15 @@ namespace JALRERO.Frm.ModuleNhanSu
             ctrD.Header.Fixed = true;
             ctrD.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
             ctrD.CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
-            ctrD.CellAppearance.Image = RIhBPx4OdG.Images[1];
+            ctrD.CellAppearance.Image = imageList1.Images[1];
 
-            band.Columns[MS8X7XNArk.NameProperty(x => x.HoTen)].Width =
-            band.Columns[MS8X7XNArk.NameProperty(x => x.ChucVu)].Width = 200;
+            band.Columns[df.NameProperty(x => x.HoTen)].Width =
+            band.Columns[df.NameProperty(x => x.ChucVu)].Width = 200;
 
-            UltraGridColumn MaSoJALRERO_ = band.Columns[MS8X7XNArk.NameProperty(x => x.MasoJALRERO)];
+            UltraGridColumn MaSoJALRERO_ = band.Columns[df.NameProperty(x => x.MasoJALRERO)];
             MaSoJALRERO_.Width = 150;
 
-            band.Columns[MS8X7XNArk.NameProperty<double>(x => x.TienLuong)].Width = 150;
+            band.Columns[df.NameProperty<double>(x => x.TienLuong)].Width = 150;
         }
 
         void btDelete_Click(object sender, EventArgs e)
@@ -93,7 +93,7 @@ namespace JALRERO.Frm.ModuleNhanSu
 
             List<Guid> list = new List<Guid>();
             foreach (nsLaoDong a in
-                ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)ildBwMqUXw).Query.Where(x =>
+                ((LORSANIA.Data.IBaseService<nsLaoDong, Guid>)svLaoDong).Query.Where(x =>
                     x.ToChucID == CurrentContext.ThongTinChung.IdDonVi &&
                     x.amnd_state == AmndStateType.Insert.GetText())
                     )
@@ -102,7 +102,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     list.Add(a.Id);
                 }
             }
-            if (LPkXOeEeus.Delete(list))
+            if (_service.Delete(list))
             {
                 LoadGrid();
             }
@@ -123,7 +123,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     try
                     {
-                        N5CB5ykM5W.DataSource = LPkXOeEeus.GetNS_NgiphuTrucThuoc();
+                        uGrid.DataSource = _service.GetNS_NgiphuTrucThuoc();
                         success = true;
                     }
                     catch (Exception)
