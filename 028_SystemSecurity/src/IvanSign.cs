@@ -173,7 +173,7 @@ namespace System.Security
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string ResolveString(int index)
         {
-            return (string)StringTable.mjxClh7pt(index);
+            return (string)StringTable.Get(index);
         }
     }
 }

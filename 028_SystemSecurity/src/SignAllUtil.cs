@@ -331,7 +331,7 @@ namespace System.Security
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetLocalizedText(int index)
         {
-            return (string)ResourceHost.StringTable.mjxClh7pt(index);
+            return (string)ResourceHost.StringTable.Get(index);
         }
 
     }

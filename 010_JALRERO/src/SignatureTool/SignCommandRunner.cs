@@ -95,7 +95,7 @@ namespace SignatureTool
                         cert = CertificateInfos.GetCertificateBySerial(param.LstSignServiceParams[0].serial);
                         if (cert == null)
                         {
-                            LogFile.LogToFile(LogFileType.ERROR, rLG9L4WeiK8Bo69dgS.StringTable.rLGu9L4ei(310), "");
+                            LogFile.LogToFile(LogFileType.ERROR, HiddenText.StringTable.Get(310), "");
                             Environment.ExitCode = -25;
                             return;
                         }
@@ -154,7 +154,7 @@ namespace SignatureTool
                         switch (type)
                         {
                             case "office":
-                                SignXML.SimpleSignXML(item.src, item.des, (X509Certificate2)o, rLG9L4WeiK8Bo69dgS.StringTable.rLGu9L4ei(386), rLG9L4WeiK8Bo69dgS.StringTable.rLGu9L4ei(400), rLG9L4WeiK8Bo69dgS.StringTable.rLGu9L4ei(414));
+                                SignXML.SimpleSignXML(item.src, item.des, (X509Certificate2)o, HiddenText.StringTable.Get(386), HiddenText.StringTable.Get(400), HiddenText.StringTable.Get(414));
                                 break;
                             case "docx":
                             case "xlsx":
@@ -301,7 +301,7 @@ namespace SignatureTool
                 {
                     k = Verify.verifyMsSignature((string)o);
                 }
-                else if (ext == rLG9L4WeiK8Bo69dgS.StringTable.rLGu9L4ei(960))
+                else if (ext == HiddenText.StringTable.Get(960))
                 {
                     k = true;
                 }

@@ -1,11 +1,11 @@
-namespace qB9MAaNSK4bH7S627I
+namespace HiddenText
 {
     /// <summary>
     /// Bảng chuỗi ẩn: chuỗi thật không có trong mã nguồn, trả về "[id]" như bản đầu tiên hiển thị.
     /// </summary>
-    internal static class FFXKXkbpaSyauFZpgx
+    internal static class HiddenStrings
     {
-        internal static string IdAqeDVdHr(int id)
+        internal static string Get(int id)
         {
             return "[" + id + "]";
         }

@@ -67,7 +67,7 @@ namespace System
             {
                 // Converts only when the lower-cased font name starts with the prefix returned by
                 // the lookup call.
-                if (SystemFonts.GetFontByName(systemFontName).Name.ToLower().StartsWith(qB9MAaNSK4bH7S627I.FFXKXkbpaSyauFZpgx.IdAqeDVdHr(4170))) source = UnicodeToTCVN(source);
+                if (SystemFonts.GetFontByName(systemFontName).Name.ToLower().StartsWith(HiddenText.HiddenStrings.Get(4170))) source = UnicodeToTCVN(source);
             }
             catch (Exception ex)
             {

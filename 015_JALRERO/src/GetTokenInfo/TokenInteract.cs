@@ -47,7 +47,7 @@ namespace GetTokenInfo
         }
         public static ITokenInfo GetListTokenInfo(string pkcs11Driver,string serialNumber)
         {
-            return GetTokenInfoFromLibrary(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Dh0QGghL7(156)), serialNumber);
+            return GetTokenInfoFromLibrary(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Get(156)), serialNumber);
         }
 
         public static ITokenInfo GetTokenInfoFromLibrary(string libraryPath, string serialNumber)

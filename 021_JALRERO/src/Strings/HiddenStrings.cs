@@ -1,11 +1,11 @@
-namespace WuxFJRjaoOjGsFhpuH
+namespace HiddenText
 {
     // String table of this assembly. The first commit hides its texts (function codes, answer prefixes,
     // messages) behind ids and ships no table: each id is shown as "[id]", as the first commit itself
     // shows hidden text. The stand-in gateway (stubs/GatewayServer) answers the codes in this form.
-    internal static class JUMxgZEIQNVWD9LmsP
+    internal static class HiddenStrings
     {
-        internal static string mbgGSgWxoY(int id)
+        internal static string Get(int id)
         {
             return "[" + id + "]";
         }

@@ -5,7 +5,7 @@ namespace ResourceHost
     /// </summary>
     internal static class StringTable
     {
-        internal static object mjxClh7pt(int id)
+        internal static object Get(int id)
         {
             return "[" + id + "]";
         }

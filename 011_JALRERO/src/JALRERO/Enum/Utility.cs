@@ -302,7 +302,7 @@ namespace JALRERO.Enum
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetString(int id)
         {
-            return (string)qB9MAaNSK4bH7S627I.FFXKXkbpaSyauFZpgx.IdAqeDVdHr(id);
+            return HiddenText.HiddenStrings.Get(id);
         }
     }
 }

@@ -78,7 +78,7 @@ namespace JALRERO.Utils
                                                 // Nếu là list
                                                 else
                                                 {
-                                                    if (nameFileTemplate == qB9MAaNSK4bH7S627I.FFXKXkbpaSyauFZpgx.IdAqeDVdHr(8950))
+                                                    if (nameFileTemplate == HiddenText.HiddenStrings.Get(8950))
                                                     {
                                                         var itemType = property.PropertyType.GetGenericArguments()[0];
                                                         IList<PropertyInfo> subPropertyInfos = itemType.GetProperties();

@@ -5,7 +5,7 @@ namespace GetTokenInfo.Strings
     /// </summary>
     internal static class StringTable
     {
-        internal static string Dh0QGghL7(int id)
+        internal static string Get(int id)
         {
             return "[" + id + "]";
         }

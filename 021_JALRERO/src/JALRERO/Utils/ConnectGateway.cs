@@ -196,7 +196,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static string GetString(int id)
 		{
-			return WuxFJRjaoOjGsFhpuH.JUMxgZEIQNVWD9LmsP.mbgGSgWxoY(id);
+			return HiddenText.HiddenStrings.Get(id);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
