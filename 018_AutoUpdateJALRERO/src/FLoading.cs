@@ -731,7 +731,7 @@ namespace AutoUpdateJALRERO {
 		}
 
 		private static string GetStringResource(int id) {
-			return LocalizedStrings.StringLookup.MUdUSpbcK6(id);
+			return LocalizedStrings.StringLookup.Get(id);
 		}
 
 		protected override void Dispose(bool disposing) {

@@ -74,17 +74,17 @@ namespace AutoUpdateJALRERO {
         static UpdateConst() {
             Bootstrapper.Prepare();
             ApplicationStartPath = Application.StartupPath;
-            LocalVersionApp = Messages.MUdUSpbcK6(8024);
-            LocalVersionAppJson = Messages.MUdUSpbcK6(8042);
-            LocalVersionAppAU = Messages.MUdUSpbcK6(8080);
-            LocalVersionAppAUJson = Messages.MUdUSpbcK6(8110);
-            linkXML = ConfigurationManager.AppSettings["linkXML"] ?? Messages.MUdUSpbcK6(1452);
-            linkXMLAU = ConfigurationManager.AppSettings["linkXMLAU"] ?? Messages.MUdUSpbcK6(1546);
-            linkXML_Test = ConfigurationManager.AppSettings["linkXML_Test"] ?? Messages.MUdUSpbcK6(8152);
-            linkXMLAU_Test = ConfigurationManager.AppSettings["linkXMLAU_Test"] ?? Messages.MUdUSpbcK6(8256);
-            StartApplication = Messages.MUdUSpbcK6(8358);
-            AutoUpdateExe = Messages.MUdUSpbcK6(8386);
-            AutoUpdate_AUExe = Messages.MUdUSpbcK6(8426);
+            LocalVersionApp = Messages.Get(8024);
+            LocalVersionAppJson = Messages.Get(8042);
+            LocalVersionAppAU = Messages.Get(8080);
+            LocalVersionAppAUJson = Messages.Get(8110);
+            linkXML = ConfigurationManager.AppSettings["linkXML"] ?? Messages.Get(1452);
+            linkXMLAU = ConfigurationManager.AppSettings["linkXMLAU"] ?? Messages.Get(1546);
+            linkXML_Test = ConfigurationManager.AppSettings["linkXML_Test"] ?? Messages.Get(8152);
+            linkXMLAU_Test = ConfigurationManager.AppSettings["linkXMLAU_Test"] ?? Messages.Get(8256);
+            StartApplication = Messages.Get(8358);
+            AutoUpdateExe = Messages.Get(8386);
+            AutoUpdate_AUExe = Messages.Get(8426);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace AutoUpdateJALRERO {
             }
             catch (Exception ex) {
                 if (index > 0) {
-                    LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(8470) + index, "");
+                    LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(8470) + index, "");
                 }
                 LogFile.LogExceptionToFile(ex, LogFileType.UPDATE);
                 result = false;

@@ -24,40 +24,40 @@ namespace AutoUpdateLauncher {
             string updateMode;
             ProxyConfig proxyConfig = null;
 
-            setting = ConfigurationManager.AppSettings[Messages.MUdUSpbcK6(7678)];
+            setting = ConfigurationManager.AppSettings[Messages.Get(7678)];
             if (!string.IsNullOrEmpty(setting) && int.TryParse(setting, out cacheLevel)) {
                 checkCacheLevel = (RequestCacheLevel)cacheLevel;
             }
 
-            setting = ConfigurationManager.AppSettings[Messages.MUdUSpbcK6(7716)];
+            setting = ConfigurationManager.AppSettings[Messages.Get(7716)];
             if (!string.IsNullOrEmpty(setting) && int.TryParse(setting, out cacheLevel)) {
                 downloadCacheLevel = (RequestCacheLevel)cacheLevel;
             }
 
-            updateMode = ConfigurationManager.AppSettings[Messages.MUdUSpbcK6(7756)];
+            updateMode = ConfigurationManager.AppSettings[Messages.Get(7756)];
             int updateTypeValue = 0;
             if (!string.IsNullOrEmpty(updateMode) && int.TryParse(updateMode, out updateTypeValue)) {
                 updateType = (ConfixUpdate)updateTypeValue;
             }
 
-            if (updateMode == Messages.MUdUSpbcK6(7770)) {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7776), "");
-                localVersionPath = Application.StartupPath + Messages.MUdUSpbcK6(4212) + UpdateConst.LocalVersionAppAU;
+            if (updateMode == Messages.Get(7770)) {
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7776), "");
+                localVersionPath = Application.StartupPath + Messages.Get(4212) + UpdateConst.LocalVersionAppAU;
                 linkCheck = UpdateConst.linkXMLAU;
             }
-            else if (updateMode == Messages.MUdUSpbcK6(7814)) {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7820), "");
-                localVersionPath = Application.StartupPath + Messages.MUdUSpbcK6(4212) + UpdateConst.LocalVersionApp;
+            else if (updateMode == Messages.Get(7814)) {
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7820), "");
+                localVersionPath = Application.StartupPath + Messages.Get(4212) + UpdateConst.LocalVersionApp;
                 linkCheck = UpdateConst.linkXML_Test;
             }
-            else if (updateMode == Messages.MUdUSpbcK6(7846)) {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7852), "");
-                localVersionPath = Application.StartupPath + Messages.MUdUSpbcK6(4212) + UpdateConst.LocalVersionAppAU;
+            else if (updateMode == Messages.Get(7846)) {
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7852), "");
+                localVersionPath = Application.StartupPath + Messages.Get(4212) + UpdateConst.LocalVersionAppAU;
                 linkCheck = UpdateConst.linkXMLAU_Test;
             }
             else {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7900), "");
-                localVersionPath = Application.StartupPath + Messages.MUdUSpbcK6(4212) + UpdateConst.LocalVersionApp;
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7900), "");
+                localVersionPath = Application.StartupPath + Messages.Get(4212) + UpdateConst.LocalVersionApp;
                 linkCheck = UpdateConst.linkXML;
             }
 
@@ -66,15 +66,15 @@ namespace AutoUpdateLauncher {
             Bootstrapper.Prepare();
 
             try {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7942), "");
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7942), "");
                 proxyConfig = ProxyConfig.GetConfig();
                 if (proxyConfig != null) {
-                    LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7964), "");
+                    LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7964), "");
                     proxyConfig.SetProxy();
                 }
             }
             catch (Exception ex) {
-                LogFile.LogToFile(LogFileType.UPDATE, Messages.MUdUSpbcK6(7986) + ex.Message, "");
+                LogFile.LogToFile(LogFileType.UPDATE, Messages.Get(7986) + ex.Message, "");
                 LogFile.LogExceptionToFile(ex, LogFileType.EXCEPTION);
             }
 

@@ -5,9 +5,9 @@ namespace LocalizedStrings
     /// </summary>
     public static class StringLookup
     {
-        public static string MUdUSpbcK6(int id)
+        public static string Get(int id)
         {
-            return ResourceText.Messages.MUdUSpbcK6(id);
+            return ResourceText.Messages.Get(id);
         }
     }
 }

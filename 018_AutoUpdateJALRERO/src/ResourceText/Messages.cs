@@ -6,14 +6,14 @@ namespace ResourceText
     /// </summary>
     public static class Messages
     {
-        public static string MUdUSpbcK6(int id)
+        public static string Get(int id)
         {
             return "[" + id + "]";
         }
 
         public static string Value(int id)
         {
-            return MUdUSpbcK6(id);
+            return Get(id);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Security.Tests.Updater
                 File.Copy(Path.Combine(bin, file), Path.Combine(appDir, file));
             }
             // where LauncherProgram looks for the local version of the main program
-            localVersionFile = appDir + ResourceText.Messages.MUdUSpbcK6(4212) + AutoUpdateJALRERO.UpdateConst.LocalVersionApp;
+            localVersionFile = appDir + ResourceText.Messages.Get(4212) + AutoUpdateJALRERO.UpdateConst.LocalVersionApp;
         }
 
         public void Dispose()
