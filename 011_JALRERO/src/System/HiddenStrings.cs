@@ -12,11 +12,11 @@ namespace HiddenText
     }
 }
 
-namespace yFANrTTnw1Rpo7phYD
+namespace RuntimeSupport
 {
-    internal partial class gITMvMk510ieFJw5Oh
+    internal partial class RuntimeHelper
     {
-        private static void a342BLkSGCO46kjCrqP(object instance)
+        private static void OnConstruct(object instance)
         {
         }
     }

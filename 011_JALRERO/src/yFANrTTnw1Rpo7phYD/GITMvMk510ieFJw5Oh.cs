@@ -1,20 +1,20 @@
 using System.Runtime.CompilerServices;
 
-namespace yFANrTTnw1Rpo7phYD
+namespace RuntimeSupport
 {
-    internal partial class gITMvMk510ieFJw5Oh
+    internal partial class RuntimeHelper
     {
         private static bool initialized;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void otP9nHMzkYTvy()
+        internal static void Initialize()
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public gITMvMk510ieFJw5Oh()
+        public RuntimeHelper()
         {
-            a342BLkSGCO46kjCrqP(this);
+            OnConstruct(this);
         }
     }
 }

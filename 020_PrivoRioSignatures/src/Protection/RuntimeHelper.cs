@@ -15,7 +15,7 @@ namespace Protection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeHelper()
 		{
-			Oucem46yGlHNLf7YMfV(this);
+			OnConstruct(this);
 		}
 	}
 }

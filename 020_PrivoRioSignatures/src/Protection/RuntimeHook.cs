@@ -2,7 +2,7 @@ namespace Protection
 {
     internal partial class RuntimeHelper
     {
-        private static void Oucem46yGlHNLf7YMfV(object instance)
+        private static void OnConstruct(object instance)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace GatewayRuntime {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RuntimeHelper() {
-            al15CsSXa4BvRZcbp99(this);
+            OnConstruct(this);
         }
     }
 }

@@ -12,12 +12,12 @@ namespace HiddenText
     }
 }
 
-namespace Jwnm3KWmA9vLclICZr
+namespace GatewayRuntime
 {
     // Start-up hook the obfuscator left behind; it does nothing in this build.
-    internal static class eF4MoadbXsKGMqE25s
+    internal static class StartupHook
     {
-        internal static void D2xiWBfzGSPa4()
+        internal static void Initialize()
         {
         }
     }
@@ -27,7 +27,7 @@ namespace GatewayRuntime
 {
     internal partial class RuntimeHelper
     {
-        private static void al15CsSXa4BvRZcbp99(object instance)
+        private static void OnConstruct(object instance)
         {
         }
     }

@@ -202,7 +202,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void InitializeRuntime()
 		{
-			Jwnm3KWmA9vLclICZr.eF4MoadbXsKGMqE25s.D2xiWBfzGSPa4();
+			GatewayRuntime.StartupHook.Initialize();
 		}
 
 		/// <summary>
