@@ -56,7 +56,7 @@ namespace SOLDAZO
                 appearance.SetVisibleSignature(pageSize, 1, null);
                 appearance.SignDate = DateTime.Now;
                 appearance.SetCrypto(null, chain, null, null);
-                BaseFont baseFont = BaseFont.CreateFont(StringTable.Strings.PfwNBHN6M(2016), StringTable.Strings.PfwNBHN6M(2040), true, true, Properties.Resources.itZ6KNbmk(), null);
+                BaseFont baseFont = BaseFont.CreateFont(StringTable.Strings.PfwNBHN6M(2016), StringTable.Strings.PfwNBHN6M(2040), true, true, Properties.Resources.SignatureFont(), null);
                 baseFont.Subset = false;
                 iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 10f);
                 font.Color = iTextSharp.text.BaseColor.Red;

@@ -8,7 +8,7 @@ namespace SOLDAZO.Properties
     /// </summary>
     internal static class Resources
     {
-        internal static byte[] itZ6KNbmk()
+        internal static byte[] SignatureFont()
         {
             string[] paths =
             {
