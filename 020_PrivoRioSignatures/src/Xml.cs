@@ -293,7 +293,7 @@ namespace PrivoRio.Signatures
                 XmlNodeList certNode = docTo_Sign.GetElementsByTagName("X509Certificate");
                 if (certNode.Count == 1)
                 {
-                    strEncodedCert = (string)certNode.Item(0).InnerXml;
+                    strEncodedCert = certNode.Item(0).InnerXml;
                 }
 
                 //get the certificate from encoded string

@@ -695,7 +695,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static DataObject.Model.TransactionPaging GetListTransaction_ByDotKeKhaiID(string id_cong_ty, List<string> lstList)
 		{
-			string str = id_cong_ty + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + _serializer.Serialize((object)lstList) + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + 1;
+			string str = id_cong_ty + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + _serializer.Serialize(lstList) + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + 1;
 			string o = str;
 			string c = _cmdListTransactionNew;
 			MessageReturn messageReturn = SendToGateway(o, c, false);
@@ -962,7 +962,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static EnumMessageReturn UpdateListSmsRegisters(string username, string passHashed, List<DataObject.SMSRegister> lst)
 		{
-			string content = StringUtil.Base64Encode(_serializer.Serialize((object)lst));
+			string content = StringUtil.Base64Encode(_serializer.Serialize(lst));
 			return SendWithAccount(username, passHashed, content, _cmdUpdateSmsRegisters, true).OutEnum;
 		}
 

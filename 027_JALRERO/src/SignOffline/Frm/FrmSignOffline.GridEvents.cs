@@ -71,7 +71,7 @@ namespace JALRERO.SignOffline.Frm
                 {
                     HoSoModel hoSo = (HoSoModel)e.Cell.Row.ParentRow.ListObject;
                     FileToKhaiModel toKhaiKetXuat = (FileToKhaiModel)e.Cell.Row.ListObject;
-                    if (GlobalUtils.IsNotNull(toKhaiKetXuat.path) && File.Exists((string)toKhaiKetXuat.file))
+                    if (GlobalUtils.IsNotNull(toKhaiKetXuat.path) && File.Exists(toKhaiKetXuat.file))
                     {
                         filexem = (string)toKhaiKetXuat.file;
                     }
