@@ -42,8 +42,7 @@ namespace AutoUpdateJALRERO
 				}
 				else
 				{
-					bool flag2 = showMessageException;
-					if( flag2 )
+					if( showMessageException )
 					{
 						MessageBox.Show( exception.Message, Messages.Value( 4142 ) );
 					}

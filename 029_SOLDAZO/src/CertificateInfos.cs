@@ -60,8 +60,7 @@ namespace SOLDAZO
         public static string getCertBase64()
         {
             X509Certificate2 certificate = (X509Certificate2)GetCertificate();
-            string certBase64 = Convert.ToBase64String(certificate.GetRawCertData());
-            return certBase64;
+            return Convert.ToBase64String(certificate.GetRawCertData());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -70,8 +70,7 @@ namespace SOLDAZO
                     break;
                 }
                 FileInfo fileOut = new FileInfo(pathLogFile);
-                bool flag = (fileOut.Length / 1024f / 1024f) > 5f;
-                if (flag)
+                if ((fileOut.Length / 1024f / 1024f) > 5f)
                 {
                     i++;
                 }

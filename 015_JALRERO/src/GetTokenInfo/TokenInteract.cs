@@ -139,8 +139,7 @@ namespace GetTokenInfo
         public static string Serialize<T>(T dataJson)
         {
             var serializer = new JavaScriptSerializer();
-            var serializedResult = serializer.Serialize(dataJson);
-            return serializedResult;
+            return serializer.Serialize(dataJson);
         }
     }
 }

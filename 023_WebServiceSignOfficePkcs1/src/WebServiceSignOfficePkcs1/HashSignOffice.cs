@@ -104,8 +104,7 @@ namespace WebServiceSignOfficePkcs1 {
                 docx.Close();
                 docx = null;
                 manager = null;
-                byte[] signed = (byte[])SignDocumentSerializer.ReadFileBytes(saveFilePathName);
-                return signed;
+                return (byte[])SignDocumentSerializer.ReadFileBytes(saveFilePathName);
             } catch (Exception) {
                 throw;
             }

@@ -15,8 +15,7 @@ namespace System.Xml
             var serializer = new XmlSerializer(typeof(T));
             using (TextReader reader = new StringReader(dataString))
             {
-                var result = (T)serializer.Deserialize(reader);
-                return result;
+                return (T)serializer.Deserialize(reader);
             }
         }
 
@@ -242,8 +241,7 @@ namespace System.Xml
         {
             var _xmlDoc = new XmlDocument();
             _xmlDoc.LoadXml(xml);
-            var obj = GenerateXML.ConvertXmlDocument<TR>(_xmlDoc);
-            return obj;
+            return GenerateXML.ConvertXmlDocument<TR>(_xmlDoc);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

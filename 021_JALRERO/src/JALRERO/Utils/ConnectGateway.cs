@@ -1266,8 +1266,7 @@ namespace JALRERO.Utils
 				MessageReturn messageReturn = SendToGateway(id_c12 + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + noticeType, _cmdFileC12VN, false);
 				if (messageReturn != null && messageReturn.OutEnum == EnumMessageReturn.ThanhCong)
 				{
-					string text = messageReturn.OutObject as string;
-					return text;
+					return messageReturn.OutObject as string;
 				}
 			}
 			catch (Exception ex)
