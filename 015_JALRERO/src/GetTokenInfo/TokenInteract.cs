@@ -47,7 +47,7 @@ namespace GetTokenInfo
         }
         public static ITokenInfo GetListTokenInfo(string pkcs11Driver,string serialNumber)
         {
-            return GetTokenInfoFromLibrary(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Dh0QGghL7(156)), serialNumber);
+            return GetTokenInfoFromLibrary(Path.Combine(Environment.SystemDirectory, pkcs11Driver + Strings.StringTable.Get(156)), serialNumber);
         }
 
         public static ITokenInfo GetTokenInfoFromLibrary(string libraryPath, string serialNumber)
@@ -139,8 +139,7 @@ namespace GetTokenInfo
         public static string Serialize<T>(T dataJson)
         {
             var serializer = new JavaScriptSerializer();
-            var serializedResult = serializer.Serialize(dataJson);
-            return serializedResult;
+            return serializer.Serialize(dataJson);
         }
     }
 }

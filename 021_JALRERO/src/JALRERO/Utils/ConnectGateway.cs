@@ -196,13 +196,13 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static string GetString(int id)
 		{
-			return WuxFJRjaoOjGsFhpuH.JUMxgZEIQNVWD9LmsP.mbgGSgWxoY(id);
+			return HiddenText.HiddenStrings.Get(id);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void InitializeRuntime()
 		{
-			Jwnm3KWmA9vLclICZr.eF4MoadbXsKGMqE25s.D2xiWBfzGSPa4();
+			GatewayRuntime.StartupHook.Initialize();
 		}
 
 		/// <summary>
@@ -695,7 +695,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static DataObject.Model.TransactionPaging GetListTransaction_ByDotKeKhaiID(string id_cong_ty, List<string> lstList)
 		{
-			string str = id_cong_ty + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + _serializer.Serialize((object)lstList) + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + 1;
+			string str = id_cong_ty + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + _serializer.Serialize(lstList) + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + 1;
 			string o = str;
 			string c = _cmdListTransactionNew;
 			MessageReturn messageReturn = SendToGateway(o, c, false);
@@ -962,7 +962,7 @@ namespace JALRERO.Utils
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static EnumMessageReturn UpdateListSmsRegisters(string username, string passHashed, List<DataObject.SMSRegister> lst)
 		{
-			string content = StringUtil.Base64Encode(_serializer.Serialize((object)lst));
+			string content = StringUtil.Base64Encode(_serializer.Serialize(lst));
 			return SendWithAccount(username, passHashed, content, _cmdUpdateSmsRegisters, true).OutEnum;
 		}
 
@@ -1266,8 +1266,7 @@ namespace JALRERO.Utils
 				MessageReturn messageReturn = SendToGateway(id_c12 + IVanConst.SPLIT_CONTENT_MESSAGE_CHAR + noticeType, _cmdFileC12VN, false);
 				if (messageReturn != null && messageReturn.OutEnum == EnumMessageReturn.ThanhCong)
 				{
-					string text = messageReturn.OutObject as string;
-					return text;
+					return messageReturn.OutObject as string;
 				}
 			}
 			catch (Exception ex)
