@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinEditors;
 namespace JALRERO.Frm.ModuleToKhai
 {
     // Layout of the Hà Nội first-registration screen (the form has no designer file): the unit's fields that
-    // senHSToGateWayGUID (.5) sends, the lists NapComboBoxs fills, the attachment and the buttons of FDangKyLanDauHN_595.cs.
+    // senHSToGateWayGUID (.Send) sends, the lists NapComboBoxs fills, the attachment and the buttons of FDangKyLanDauHN_595.cs.
     public partial class FDangKyLanDauHN_595
     {
         private UltraComboEditor cbBoChuQuan;
