@@ -19,7 +19,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 {
     /// <summary>
     /// Đăng ký sử dụng giao dịch điện tử: bố cục các control khai báo trong UcDangKySD595.cs, và nạp, kiểm tra, thông báo,
-    /// tờ khai đăng ký (Hoso/NoiDung của JALRERO.Core595.XML.DangKy, loại giao dịch 4) theo cách UcDangKySD595.2/.3 làm
+    /// tờ khai đăng ký (Hoso/NoiDung của JALRERO.Core595.XML.DangKy, loại giao dịch 4) theo cách UcDangKySD595.Overrides/.XmlDangKy làm
     /// trên các control mang tên khác (hai phần đó dùng tên control không khai báo ở đâu nên không được build).
     /// </summary>
     public partial class UcDangKySD595
