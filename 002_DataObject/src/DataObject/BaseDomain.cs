@@ -62,7 +62,7 @@ namespace DataObject
 }
 
 // Namespaces that files of the program name in using directives (HosoCn.cs; 012 FMainNew.6, frmChonNhanSu595,
-// FDangKySDThayDoi_HN, UcNgungIvanKhac.3); no type of them is known.
+// FDangKySDThayDoi_HN, UcNgungIvanKhac.LoadDataSet); no type of them is known.
 namespace CS_Core
 {
 }

@@ -15,7 +15,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 {
     /// <summary>
     /// Ngừng giao dịch điện tử qua IVAN khác: bố cục các control khai báo trong UcNgungIvanKhac.cs, và kiểm tra, thông báo,
-    /// tờ khai ngừng (Hoso/NoiDung của JALRERO.Core595.XML.Ngung, loại giao dịch 6) theo cách UcNgungIvanKhac.2 làm trên
+    /// tờ khai ngừng (Hoso/NoiDung của JALRERO.Core595.XML.Ngung, loại giao dịch 6) theo cách UcNgungIvanKhac.Overrides làm trên
     /// các control mang tên khác (phần đó dùng tên control và model không khai báo ở đâu nên không được build).
     /// </summary>
     public partial class UcNgungIvanKhac
