@@ -23,29 +23,29 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
             var hoso = new Hoso();
             hoso.NoiDung.TenDVi = ThongTinDonVi595.Current.TenDonVi;
             hoso.NoiDung.LoaiDVi = 1;
-            hoso.NoiDung.MST = WcuCbZCBa4.Text;
+            hoso.NoiDung.MST = txtMST.Text;
             hoso.NoiDung.MCQuan = ThongTinDonVi595.Current.MaCoQuanJALRERO;
             hoso.NoiDung.MGDV = ThongTinDonVi595.Current.MaGiaoDichVu;
             hoso.NoiDung.NLap = NgayThangHelper.DateToString595(DateTime.Now);
-            hoso.NoiDung.TNgay = _dangkyDichvu.TNgay = NgayThangHelper.DateToString595((DateTime)X61CnJqSCp.Value);
+            hoso.NoiDung.TNgay = _dangkyDichvu.TNgay = NgayThangHelper.DateToString595((DateTime)dtTuNgayNgung.Value);
             hoso.NoiDung.NKy = NgayThangHelper.DateToString595(DateTime.Now);
-            hoso.NoiDung.NNhan = _dangkyDichvu.NNhan = (h3OCSbagPu.Text == "") ? eBiC9Rq7gC.Text : eBiC9Rq7gC.Text + " - " + h3OCSbagPu.Text;
-            hoso.NoiDung.TenDVi = OHuC8ejvMZ.Text;
-            hoso.NoiDung.MaDVi = _dangkyDichvu.MaDVi = OHuC8ejvMZ.Value.ToString();
-            hoso.NoiDung.LoaiDVi = whaCv8L52b.Checked ? 0 : 1;
-            hoso.NoiDung.MST = _dangkyDichvu.MST = V4ECHlmBQE.Text;
+            hoso.NoiDung.NNhan = _dangkyDichvu.NNhan = (txt_LyDoKhac.Text == "") ? cboLyDo.Text : cboLyDo.Text + " - " + txt_LyDoKhac.Text;
+            hoso.NoiDung.TenDVi = cboDonVi.Text;
+            hoso.NoiDung.MaDVi = _dangkyDichvu.MaDVi = cboDonVi.Value.ToString();
+            hoso.NoiDung.LoaiDVi = rdoCaNhan.Checked ? 0 : 1;
+            hoso.NoiDung.MST = _dangkyDichvu.MST = txtMSTDonVi.Text;
             hoso.NoiDung.MCQuan = _dangkyDichvu.MCQuan = ThongTinDonVi595.Current.MaCoQuanJALRERO;
-            hoso.NoiDung.MGDV = _dangkyDichvu.MGDV = V1mCP6R8rN.Text;
+            hoso.NoiDung.MGDV = _dangkyDichvu.MGDV = txtMaGiaoDichVu.Text;
             hoso.Id = "HSo";
-            _dangkyDichvu.SoLaoDong = int.Parse(rZMCUpdc2X.Value.ToString());
-            _dangkyDichvu.DienThoai = _dangkyDichvu.DienThoaiLienHe = QtMCfTYllE.Text;
-            _dangkyDichvu.ThoiHan = Convert.ToInt32(rC0CZKDS0h.Text);
-            _dangkyDichvu.GiaTri = Convert.ToInt32(n6pCmcy1no.Text);
-            _dangkyDichvu.TenNguoiDaiDien = MS2CRJvo7i.Text;
-            _dangkyDichvu.SoCMND = NEOCsUWRRX.Text;
-            _dangkyDichvu.NoiCap = AuPC5bR1AT.Text;
-            _dangkyDichvu.NgayCap = NgayThangHelper.DateToString595((DateTime)DoNCDXAXko.Value);
-            _dangkyDichvu.NgayHetHan = NgayThangHelper.DateToString595((DateTime)eeDCad3NfF.Value);
+            _dangkyDichvu.SoLaoDong = int.Parse(numSoLaoDong.Value.ToString());
+            _dangkyDichvu.DienThoai = _dangkyDichvu.DienThoaiLienHe = txtDienThoai.Text;
+            _dangkyDichvu.ThoiHan = Convert.ToInt32(txtThoiHan.Text);
+            _dangkyDichvu.GiaTri = Convert.ToInt32(txtGiaTri.Text);
+            _dangkyDichvu.TenNguoiDaiDien = txtTenNguoiDaiDien.Text;
+            _dangkyDichvu.SoCMND = txtSoCMND.Text;
+            _dangkyDichvu.NoiCap = txtNoiCap.Text;
+            _dangkyDichvu.NgayCap = NgayThangHelper.DateToString595((DateTime)dtNgayCap.Value);
+            _dangkyDichvu.NgayHetHan = NgayThangHelper.DateToString595((DateTime)dtNgayHetHan.Value);
             _dangkyDichvu.DaGui = false;
             _dangkyDichvu.MaDonVi = ThongTinDonVi595.Current.MaDonVi;
             _dangkyDichvu.LoaiDangKy = 6;
@@ -60,9 +60,9 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (C4vCK2j5ZA != null))
+            if (disposing && (components != null))
             {
-                C4vCK2j5ZA.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
