@@ -21,17 +21,17 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 				{
 					{ jXFUdACDqC, InputType.Alphabet | InputType.Numeric },
 					{ O86UGTwCPR, InputType.Alphabet | InputType.Numeric },
-					{ KtMUZClc8g, InputType.Alphabet | InputType.Numeric },
-					{ gToUIuPYQS, InputType.Alphabet | InputType.Numeric },
-					{ E9XUJFUtCx, InputType.Alphabet | InputType.Numeric },
-					{ p7fUvVCJbT, InputType.Alphabet | InputType.Numeric },
-					{ SmCUo0bFTl, InputType.Alphabet | InputType.Numeric },
-					{ H5JUQGiflD, InputType.Alphabet | InputType.Numeric },
-					{ BtYUeFvLPu, InputType.Alphabet | InputType.Numeric },
-					{ zujUL7MvxV, InputType.Alphabet | InputType.Numeric },
-					{ UdWUl2pPCP, InputType.Alphabet | InputType.Numeric },
-					{ ARVUhiFZYX, InputType.Alphabet | InputType.Numeric },
-					{ yUMUjU3972, InputType.Numeric },
+					{ txtMaQuanHe, InputType.Alphabet | InputType.Numeric },
+					{ cboDoiTuong, InputType.Alphabet | InputType.Numeric },
+					{ txtMaThe, InputType.Alphabet | InputType.Numeric },
+					{ txtHoTen, InputType.Alphabet | InputType.Numeric },
+					{ txtSoCMND, InputType.Alphabet | InputType.Numeric },
+					{ dtNgayCap, InputType.Alphabet | InputType.Numeric },
+					{ dtNgayThang, InputType.Alphabet | InputType.Numeric },
+					{ txtMaQuyMo, InputType.Alphabet | InputType.Numeric },
+					{ txtMaTinhCap, InputType.Alphabet | InputType.Numeric },
+					{ txtMaKhuVuc, InputType.Alphabet | InputType.Numeric },
+					{ txtQuocTich, InputType.Numeric },
 				};
 
 				if (ValidateHighlight.TextBox(dict, true))
@@ -70,12 +70,12 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 		protected override DangKyDichVuBase CreateXMLDangKy(DK_IVAN_595 dkiIvan, DangKyDichVuBase dangKyDichVuBase)
 		{
 			Hoso hoso = new Hoso();
-			hoso.THONGTINGUOINEND02SLDK.Ten_DTuong = gToUIuPYQS.Text;
-			hoso.THONGTINGUOINEND02SLDK.Ma_DTuong = _dangkyDichvu.Ma_DTUONG = gToUIuPYQS.Value.ToString();
-			hoso.THONGTINGUOINEND02SLDK.Tinh_Trang_Thang = vAEUX9b6D6.Checked ? 0 : 1;
-			hoso.THONGTINGUOINEND02SLDK.Ma_Dinh_Danh = _dangkyDichvu.MA_DINHDANH = VtnU1AWmpQ.Text;
+			hoso.THONGTINGUOINEND02SLDK.Ten_DTuong = cboDoiTuong.Text;
+			hoso.THONGTINGUOINEND02SLDK.Ma_DTuong = _dangkyDichvu.Ma_DTUONG = cboDoiTuong.Value.ToString();
+			hoso.THONGTINGUOINEND02SLDK.Tinh_Trang_Thang = rdoTinhTrangThang.Checked ? 0 : 1;
+			hoso.THONGTINGUOINEND02SLDK.Ma_Dinh_Danh = _dangkyDichvu.MA_DINHDANH = txtMaDinhDanh.Text;
 			hoso.THONGTINGUOINEND02SLDK.Ngay_Thang = _dangkyDichvu.Ngay_Thang = Convert.ToString(DateTime.Now);
-			hoso.THONGTINGUOINEND02SLDK.Ma_Quan_He = _dangkyDichvu.MA_QUANHE = KtMUZClc8g.Text;
+			hoso.THONGTINGUOINEND02SLDK.Ma_Quan_He = _dangkyDichvu.MA_QUANHE = txtMaQuanHe.Text;
 			hoso.THONGTINGUOINEND02SLDK.Tinh_Trang_Ngay = Convert.ToString(DateTime.Now);
 			hoso.THONGTINGUOINEND02SLDK.Ngay_Lap = Convert.ToString(DateTime.Now);
 			hoso.THONGTINGUOINEND02SLDK.Ngay_Ky = Convert.ToString(DateTime.Now);
@@ -83,16 +83,16 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
 			hoso.TEN_KHUVUC = "";
 			_dangkyDichvu.Ten_User = "";
-			_dangkyDichvu.MA_THE = E9XUJFUtCx.Text;
-			_dangkyDichvu.Ho_Ten = p7fUvVCJbT.Text;
-			_dangkyDichvu.SO_CMND = SmCUo0bFTl.Text;
-			_dangkyDichvu.Ngay_Cap = Convert.ToString((DateTime)H5JUQGiflD.Value);
-			_dangkyDichvu.NGAY_THANG = Convert.ToString((DateTime)BtYUeFvLPu.Value);
+			_dangkyDichvu.MA_THE = txtMaThe.Text;
+			_dangkyDichvu.Ho_Ten = txtHoTen.Text;
+			_dangkyDichvu.SO_CMND = txtSoCMND.Text;
+			_dangkyDichvu.Ngay_Cap = Convert.ToString((DateTime)dtNgayCap.Value);
+			_dangkyDichvu.NGAY_THANG = Convert.ToString((DateTime)dtNgayThang.Value);
 			_dangkyDichvu.NGAY_LAP = Convert.ToString(DateTime.Now);
-			_dangkyDichvu.MA_QUYMO = Convert.ToInt32(zujUL7MvxV.Value.ToString());
-			_dangkyDichvu.QUOC_TICH = _dangkyDichvu.MA_QUOCTICH = yUMUjU3972.Text;
-			_dangkyDichvu.Ma_KHUVUC = ARVUhiFZYX.Text.Trim();
-			_dangkyDichvu.MATINHCAP = UdWUl2pPCP.Text.Trim();
+			_dangkyDichvu.MA_QUYMO = Convert.ToInt32(txtMaQuyMo.Value.ToString());
+			_dangkyDichvu.QUOC_TICH = _dangkyDichvu.MA_QUOCTICH = txtQuocTich.Text;
+			_dangkyDichvu.Ma_KHUVUC = txtMaKhuVuc.Text.Trim();
+			_dangkyDichvu.MATINHCAP = txtMaTinhCap.Text.Trim();
 			_dangkyDichvu.NguoiLap_Bieu = false;
 			_dangkyDichvu.NGAY_CT = DateTime.Now;
 			_dangkyDichvu.Loai_Gd = 6;
@@ -106,9 +106,9 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 		{
 			if (disposing)
 			{
-				if (xs3U8os6XA != null)
+				if (components != null)
 				{
-					xs3U8os6XA.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);
