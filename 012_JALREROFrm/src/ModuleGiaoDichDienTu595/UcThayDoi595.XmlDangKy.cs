@@ -10,29 +10,29 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         protected override DataObject.DangKyDichVuBase CreateXMLDangKy(DK_IVAN_595 dkiIvan, DataObject.DangKyDichVuBase dangKyDichVuBase)
         {
             Hoso hoso = new Hoso();
-            hoso.NoiDung.THOIGIAN = WSRmVT3aOH.Text;
-            hoso.NoiDung.MA_TO = _dangkyDichvu.MA_TO = WSRmVT3aOH.Value.ToString();
-            hoso.NoiDung.GIOITINH = (a48m8p4TRW.Checked ? 0 : 1);
-            _dangkyDichvu.HOVATEN = WwHmxVC8oI.Text;
-            hoso.NoiDung.CMND = GrGmaN5w1u.Text;
+            hoso.NoiDung.THOIGIAN = cboThoiGian.Text;
+            hoso.NoiDung.MA_TO = _dangkyDichvu.MA_TO = cboThoiGian.Value.ToString();
+            hoso.NoiDung.GIOITINH = (rdoGioiTinh.Checked ? 0 : 1);
+            _dangkyDichvu.HOVATEN = txtHoVaTen.Text;
+            hoso.NoiDung.CMND = txtCMND.Text;
             hoso.NoiDung.DIENTHOAI = _dangkyDichvu.DIENTHOAI = SystemInfo.DonVi.DienThoai;
-            hoso.NoiDung.HOMTHU = _dangkyDichvu.HOMTHU = EWCmyBVJdZ.Text;
-            hoso.NoiDung.MANV = _dangkyDichvu.MANV = ffQmHl3V2E.Tag.ToString().Trim();
-            hoso.NoiDung.DIACHI = _dangkyDichvu.GHICHU = _dangkyDichvu.DIACHI = SD7mQFvwy9.Text;
+            hoso.NoiDung.HOMTHU = _dangkyDichvu.HOMTHU = txtHomThu.Text;
+            hoso.NoiDung.MANV = _dangkyDichvu.MANV = txtMaNV.Tag.ToString().Trim();
+            hoso.NoiDung.DIACHI = _dangkyDichvu.GHICHU = _dangkyDichvu.DIACHI = txtDiaChi.Text;
             hoso.NoiDung.MA_CSKCB = SystemInfo.DonVi.MaCSKCB;
-            hoso.NoiDung.MA_CSYT = _dangkyDichvu.MA_ICARE = UsingCommon.IpmObject(t4BmPx4w0w.Text);
+            hoso.NoiDung.MA_CSYT = _dangkyDichvu.MA_ICARE = UsingCommon.IpmObject(txtMaCSYT.Text);
             hoso.NoiDung.MA_KV = SystemInfo.DonVi.MaKhuVuc.Trim();
-            hoso.NoiDung.CAP_CU = _dangkyDichvu.QUOCTICH = UsingCommon.IpmObject(n8omf5b1X8.Text);
+            hoso.NoiDung.CAP_CU = _dangkyDichvu.QUOCTICH = UsingCommon.IpmObject(txtCapCu.Text);
             hoso.NoiDung.NGAY_CHAM_SOC = UsingCommon.IpmYyyyMmdd(DateTime.Now);
             hoso.NoiDung.NGAYLAP = _dangkyDichvu.NGAYLAP = UsingCommon.IpmYyyyMmdd(DateTime.Now);
-            hoso.NoiDung.PHUONGTHUC = UsingCommon.IpmToInt(_dangkyDichvu.PHUONGTHUC = Vp2mDvPELO.Checked ? "[unreadable]" : "[unreadable]");
+            hoso.NoiDung.PHUONGTHUC = UsingCommon.IpmToInt(_dangkyDichvu.PHUONGTHUC = rdoPhuongThuc.Checked ? "[unreadable]" : "[unreadable]");
             hoso.NoiDung.NGAYKY = UsingCommon.IpmYyyyMmdd(DateTime.Now);
             hoso.CHUKY = "";
-            _dangkyDichvu.MA_TINH = todmElNmMr.Text;
-            _dangkyDichvu.MA_HUYEN = r18m7EbKCE.Text;
-            _dangkyDichvu.MA_XA = i5Jmgi7gA2.Text;
-            _dangkyDichvu.NGAYTHAMGIA = UsingCommon.IpmYyyyMmdd((DateTime)nVMmroK7bd.Value);
-            _dangkyDichvu.NGAYHIEULUC = UsingCommon.IpmYyyyMmdd((DateTime)IERmOceM4g.Value);
+            _dangkyDichvu.MA_TINH = txtMaTinh.Text;
+            _dangkyDichvu.MA_HUYEN = txtMaHuyen.Text;
+            _dangkyDichvu.MA_XA = txtMaXa.Text;
+            _dangkyDichvu.NGAYTHAMGIA = UsingCommon.IpmYyyyMmdd((DateTime)dtNgayThamGia.Value);
+            _dangkyDichvu.NGAYHIEULUC = UsingCommon.IpmYyyyMmdd((DateTime)dtNgayHieuLuc.Value);
             _dangkyDichvu.LA_THAYDOI = true;
             _dangkyDichvu.NGUOITAO = SystemInfo.DonVi.TenDangNhap;
             _dangkyDichvu.LOAI_DANGKY = 5;
@@ -45,9 +45,9 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && SE4mwn6IUV != null)
+            if (disposing && components != null)
             {
-                SE4mwn6IUV.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
