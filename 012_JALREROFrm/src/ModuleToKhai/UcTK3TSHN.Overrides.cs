@@ -27,19 +27,19 @@ namespace JALRERO.Frm.ModuleToKhai
             obj2.Content.AttackItem = new DangKyLayMaDonVi.AttackItem();
             obj2.Content.AttackItem.Item = new DangKyLayMaDonVi.Item();
             obj2.Content.MaDonVi = GetMaDonVi();
-            obj2.Content.MaCQBHXH = this.Csjjuu9EDy.Value.ToString();
-            obj2.Content.MaTinh = this.IpHjiIckQC.Value.ToString();
-            obj2.Content.MaSoThue = this.kYuY9BBK81.Text.Trim();
-            obj2.Content.TenDonVi = this.hG1YlJ7T2X.Text;
-            obj2.Content.DiaChi = this.w9SjwOStJ9.Text;
+            obj2.Content.MaCQBHXH = this.cboCoQuanJalrero.Value.ToString();
+            obj2.Content.MaTinh = this.cboTinh.Value.ToString();
+            obj2.Content.MaSoThue = this.txtMaSoThue.Text.Trim();
+            obj2.Content.TenDonVi = this.txtTenDonVi.Text;
+            obj2.Content.DiaChi = this.txtDiaChi.Text;
             obj2.Content.GhiChu = "";
-            obj2.Content.DienThoai = this.NF9YZDLbLv.Text;
-            obj2.Content.Email = this.Ab3jxxROYT.Text;
-            obj2.Content.NguoiLienHe = this.HXZYpfbSCh.Text;
-            obj2.Content.SoGiayTo = this.DoNjDQ2id9.Text.Trim();
-            obj2.Content.DiaChiLienHe = this.QSUj0Gyxhw.Text;
-            obj2.Content.DienThoaiLienHe = this.diQjsVpOeY.Text;
-            obj2.Content.EmailLienHe = this.zKoYmGJZLg.Text;
+            obj2.Content.DienThoai = this.txtDienThoai.Text;
+            obj2.Content.Email = this.txtEmail.Text;
+            obj2.Content.NguoiLienHe = this.txtNguoiLienHe.Text;
+            obj2.Content.SoGiayTo = this.txtSoGiayTo.Text.Trim();
+            obj2.Content.DiaChiLienHe = this.txtDiaChiLienHe.Text;
+            obj2.Content.DienThoaiLienHe = this.txtDienThoaiLienHe.Text;
+            obj2.Content.EmailLienHe = this.txtEmailLienHe.Text;
             obj2.Content.TuNgay = certUtil.NotBefore.ToString();
             obj2.Content.DenNgay = certUtil.NotAfter.ToString();
             obj2.Content.SerialNumber = certUtil.SerialNumber;
@@ -75,7 +75,7 @@ namespace JALRERO.Frm.ModuleToKhai
             outObj.tu_ngay = certUtil.NotBefore.ToShortDateString();
             outObj.den_ngay = certUtil.NotAfter.ToShortDateString();
             outObj.issuer = obj2.Content.Issuer;
-            outObj.ma_pb = ((dmCQBHXH) this.Csjjuu9EDy.SelectedItem.DataValue).Code;
+            outObj.ma_pb = ((dmCQBHXH) this.cboCoQuanJalrero.SelectedItem.DataValue).Code;
             outObj.ma_cqbhxh_ql = obj2.Content.MaCQBHXH;
             outObj.ma_tinh_ql = outObj.ma_tinh;
             return fileName;
@@ -84,9 +84,9 @@ namespace JALRERO.Frm.ModuleToKhai
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.B9GYQd1VIW != null))
+            if (disposing && (this.components != null))
             {
-                this.B9GYQd1VIW.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -105,30 +105,30 @@ namespace JALRERO.Frm.ModuleToKhai
         public override bool SaveData()
         {
             string ErrorMsg = "";
-            if (this.UboYHWoVXy.TK3TS == null)
+            if (this._entModel.TK3TS == null)
             {
-                this.UboYHWoVXy.TK3TS = new tkTK3TS();
+                this._entModel.TK3TS = new tkTK3TS();
             }
-            this.UboYHWoVXy.TK3TS.CoQuanJALRERO = this.Csjjuu9EDy.Text;
-            this.UboYHWoVXy.TK3TS.TenDonVi = this.hG1YlJ7T2X.Text;
-            this.UboYHWoVXy.TK3TS.TenGiaoDich = this.RTNYLZ2xAK.Text;
-            this.UboYHWoVXy.TK3TS.MaSoThue = this.kYuY9BBK81.Text.Trim();
-            this.UboYHWoVXy.TK3TS.DiaChi = this.w9SjwOStJ9.Text;
-            this.UboYHWoVXy.TK3TS.DiaChiGiaoDich = this.sOrYEwRHEy.Text;
-            this.UboYHWoVXy.TK3TS.Tinh = this.IpHjiIckQC.Text;
-            this.UboYHWoVXy.TK3TS.SoGiayTo = this.DoNjDQ2id9.Text.Trim();
-            this.UboYHWoVXy.TK3TS.EmailLienHe = this.zKoYmGJZLg.Text;
-            this.UboYHWoVXy.TK3TS.LoaiHinh = this.lnRY1r5I9c.Text;
-            this.UboYHWoVXy.TK3TS.NganhNghe = this.HrQYYkQBVd.Text;
-            this.UboYHWoVXy.TK3TS.DienThoai = this.NF9YZDLbLv.Text;
-            this.UboYHWoVXy.TK3TS.NgayCap = this.d9LjaaTUGa.Text;
-            this.UboYHWoVXy.TK3TS.NguoiLienHe = this.HXZYpfbSCh.Text;
-            this.UboYHWoVXy.TK3TS.ChucVu = this.JQFYhguVSO.Text;
-            this.UboYHWoVXy.TK3TS.GhiChu = "";
-            this.UboYHWoVXy.TK3TS.Huyen = this.HRdjt9MxFm.Text;
-            this.UboYHWoVXy.TK3TS.MaHuyen = (string) this.w7hYFDFWE9.Value;
-            this.UboYHWoVXy.TK3TS.MaXa = this.rKUYWOB0PG.Value.ToString();
-            return this.UboYHWoVXy.Update(_model.IdDelete.ToArray(), out ErrorMsg, null);
+            this._entModel.TK3TS.CoQuanJALRERO = this.cboCoQuanJalrero.Text;
+            this._entModel.TK3TS.TenDonVi = this.txtTenDonVi.Text;
+            this._entModel.TK3TS.TenGiaoDich = this.txtTenGiaoDich.Text;
+            this._entModel.TK3TS.MaSoThue = this.txtMaSoThue.Text.Trim();
+            this._entModel.TK3TS.DiaChi = this.txtDiaChi.Text;
+            this._entModel.TK3TS.DiaChiGiaoDich = this.txtDiaChiGiaoDich.Text;
+            this._entModel.TK3TS.Tinh = this.cboTinh.Text;
+            this._entModel.TK3TS.SoGiayTo = this.txtSoGiayTo.Text.Trim();
+            this._entModel.TK3TS.EmailLienHe = this.txtEmailLienHe.Text;
+            this._entModel.TK3TS.LoaiHinh = this.txtLoaiHinh.Text;
+            this._entModel.TK3TS.NganhNghe = this.txtNganhNghe.Text;
+            this._entModel.TK3TS.DienThoai = this.txtDienThoai.Text;
+            this._entModel.TK3TS.NgayCap = this.txtNgayCap.Text;
+            this._entModel.TK3TS.NguoiLienHe = this.txtNguoiLienHe.Text;
+            this._entModel.TK3TS.ChucVu = this.txtChucVu.Text;
+            this._entModel.TK3TS.GhiChu = "";
+            this._entModel.TK3TS.Huyen = this.txtHuyen.Text;
+            this._entModel.TK3TS.MaHuyen = (string) this.cboHuyen.Value;
+            this._entModel.TK3TS.MaXa = this.cboXa.Value.ToString();
+            return this._entModel.Update(_model.IdDelete.ToArray(), out ErrorMsg, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -138,20 +138,20 @@ namespace JALRERO.Frm.ModuleToKhai
             try
             {
                 System.Collections.Generic.IDictionary<Control, InputType> dictionary = new System.Collections.Generic.Dictionary<Control, InputType>();
-                dictionary.Add(this.Csjjuu9EDy, InputType.NullOrEmpty);
-                dictionary.Add(this.IpHjiIckQC, InputType.NullOrEmpty);
-                dictionary.Add(this.kYuY9BBK81, InputType.NullOrEmpty);
-                dictionary.Add(this.hG1YlJ7T2X, InputType.NullOrEmpty);
-                dictionary.Add(this.w9SjwOStJ9, InputType.NullOrEmpty);
-                dictionary.Add(this.sOrYEwRHEy, InputType.NullOrEmpty);
-                dictionary.Add(this.lnRY1r5I9c, InputType.NullOrEmpty);
-                dictionary.Add(this.HrQYYkQBVd, InputType.NullOrEmpty);
-                dictionary.Add(this.Ab3jxxROYT, InputType.NullOrEmpty);
-                dictionary.Add(this.NF9YZDLbLv, InputType.NullOrEmpty);
-                dictionary.Add(this.QSUj0Gyxhw, InputType.NullOrEmpty);
-                dictionary.Add(this.diQjsVpOeY, InputType.NullOrEmpty);
-                dictionary.Add(this.zKoYmGJZLg, InputType.NullOrEmpty);
-                dictionary.Add(this.rKUYWOB0PG, InputType.NullOrEmpty);
+                dictionary.Add(this.cboCoQuanJalrero, InputType.NullOrEmpty);
+                dictionary.Add(this.cboTinh, InputType.NullOrEmpty);
+                dictionary.Add(this.txtMaSoThue, InputType.NullOrEmpty);
+                dictionary.Add(this.txtTenDonVi, InputType.NullOrEmpty);
+                dictionary.Add(this.txtDiaChi, InputType.NullOrEmpty);
+                dictionary.Add(this.txtDiaChiGiaoDich, InputType.NullOrEmpty);
+                dictionary.Add(this.txtLoaiHinh, InputType.NullOrEmpty);
+                dictionary.Add(this.txtNganhNghe, InputType.NullOrEmpty);
+                dictionary.Add(this.txtEmail, InputType.NullOrEmpty);
+                dictionary.Add(this.txtDienThoai, InputType.NullOrEmpty);
+                dictionary.Add(this.txtDiaChiLienHe, InputType.NullOrEmpty);
+                dictionary.Add(this.txtDienThoaiLienHe, InputType.NullOrEmpty);
+                dictionary.Add(this.txtEmailLienHe, InputType.NullOrEmpty);
+                dictionary.Add(this.cboXa, InputType.NullOrEmpty);
                 flag = _Highlight.TextBox(dictionary, true);
             }
             catch (Exception exception)
