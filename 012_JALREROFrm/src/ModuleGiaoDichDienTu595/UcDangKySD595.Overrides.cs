@@ -24,20 +24,20 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
         {
             try
             {
-                SetEnable(aAdGAbCrjM, true);
-                KLsGyM081k.Text = "";
-                cTBG5anO8H = IoC.Resolve<IdmCQBHXHService>().GetAll().OrderBy(x => x.MaCoQuanJALRERO).ToList();
+                SetEnable(cboTinh, true);
+                txtMaDonVi.Text = "";
+                _dsCoQuanBHXH = IoC.Resolve<IdmCQBHXHService>().GetAll().OrderBy(x => x.MaCoQuanJALRERO).ToList();
                 List<dmTinh> lstTinh = IoC.Resolve<IdmTinhService>().GetAll().OrderBy(x => x.Ten).ToList();
 
                 //Fill combobox Tinh
-                aAdGAbCrjM.DataSource = lstTinh;
-                aAdGAbCrjM.DisplayMember = "Ten";
+                cboTinh.DataSource = lstTinh;
+                cboTinh.DisplayMember = "Ten";
 
                 //Thông tin đơn vị
-                KLsGyM081k.Text = CMT.MaDonVi;
-                h2IGpw8iIM.Text = CMT.TenDonVi;
+                txtMaDonVi.Text = CMT.MaDonVi;
+                txtTenDonVi.Text = CMT.TenDonVi;
                 SWEGnCQlvG.Text = (CMT.DiDong ?? "").Trim();
-                PLpGmKrD0S.Text = KLsGyM081k.Text;
+                PLpGmKrD0S.Text = txtMaDonVi.Text;
 
                 if (_dangkyDichvu != null)
                 {
@@ -45,16 +45,16 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     UouGDsGu8e.Enabled = false;
                     aW7GdLROuK.Enabled = false;
                     deSGZ9TWhU.Enabled = false;
-                    h2IGpw8iIM.Enabled = false;
+                    txtTenDonVi.Enabled = false;
                     SWEGnCQlvG.Enabled = false;
                     wPRGW9kXgI.Enabled = false;
                     q1UGXuLlh6.Enabled = false;
                     iNiGYydEQx.Enabled = false;
-                    aAdGAbCrjM.Enabled = false;
-                    GvfGEqYe9O.Enabled = false;
+                    cboTinh.Enabled = false;
+                    cboCoQuanBHXH.Enabled = false;
 
                     CWWGQOP1yy.Text = _dangkyDichvu.MasoThue;
-                    dmCQBHXH coquanBH = cTBG5anO8H.FirstOrDefault(g6uG3IkfNA);
+                    dmCQBHXH coquanBH = _dsCoQuanBHXH.FirstOrDefault(g6uG3IkfNA);
                     if (coquanBH != null)
                     {
                         dmTinh tinh = lstTinh.FirstOrDefault(x => x.Ma == coquanBH.TinhID);
@@ -62,22 +62,22 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                         {
                             if (coquanBH.TinhID == lstTinh[i].Ma)
                             {
-                                aAdGAbCrjM.SelectedIndex = i;
+                                cboTinh.SelectedIndex = i;
                                 break;
                             }
                         }
                         if (tinh != null)
                         {
                             //Fill combobox Đơn vị kê khai
-                            cTBG5anO8H = cTBG5anO8H.Where(x => x.TinhID == tinh.Ma).ToList();
-                            GvfGEqYe9O.DataSource = cTBG5anO8H;
-                            GvfGEqYe9O.DisplayMember = "Ten";
-                            for (int i = 0; i < cTBG5anO8H.Count; i++)
+                            _dsCoQuanBHXH = _dsCoQuanBHXH.Where(x => x.TinhID == tinh.Ma).ToList();
+                            cboCoQuanBHXH.DataSource = _dsCoQuanBHXH;
+                            cboCoQuanBHXH.DisplayMember = "Ten";
+                            for (int i = 0; i < _dsCoQuanBHXH.Count; i++)
                             {
-                                if (cTBG5anO8H[i].Ma == _dangkyDichvu.CoQuanJALRERO
-                                    || cTBG5anO8H[i].MaCoQuanJALRERO == _dangkyDichvu.CoQuanJALRERO)
+                                if (_dsCoQuanBHXH[i].Ma == _dangkyDichvu.CoQuanJALRERO
+                                    || _dsCoQuanBHXH[i].MaCoQuanJALRERO == _dangkyDichvu.CoQuanJALRERO)
                                 {
-                                    GvfGEqYe9O.SelectedIndex = i;
+                                    cboCoQuanBHXH.SelectedIndex = i;
                                     break;
                                 }
                             }
@@ -96,7 +96,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     deSGZ9TWhU.Text = (_dangkyDichvu.DienThoai ?? "").Trim();
                     q1UGXuLlh6.Text = _dangkyDichvu.NguoiLienHe;
                     iNiGYydEQx.Text = _dangkyDichvu.NguoiDaiDien;
-                    h2IGpw8iIM.Text = CMT.TenDonVi ?? "";
+                    txtTenDonVi.Text = CMT.TenDonVi ?? "";
                     SWEGnCQlvG.Text = (CMT.DienThoai ?? "").Trim();
 
                     if (_dangkyDichvu.MuaTheDRAROLOR == GlobalConstants.LYDOCAPLAI)
@@ -108,7 +108,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 }
                 else
                 {
-                    dmCQBHXH coquanBH = cTBG5anO8H.FirstOrDefault(x => x.MaCoQuanJALRERO == CMT.MaCQBHXH);
+                    dmCQBHXH coquanBH = _dsCoQuanBHXH.FirstOrDefault(x => x.MaCoQuanJALRERO == CMT.MaCQBHXH);
                     if (coquanBH != null)
                     {
                         dmTinh tinh = lstTinh.FirstOrDefault(x => x.Ma == coquanBH.TinhID);
@@ -116,22 +116,22 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                         {
                             if (coquanBH.TinhID == lstTinh[i].Ma)
                             {
-                                aAdGAbCrjM.SelectedIndex = i;
+                                cboTinh.SelectedIndex = i;
                                 break;
                             }
                         }
                         if (tinh != null)
                         {
                             //Fill combobox Đơn vị kê khai
-                            cTBG5anO8H = cTBG5anO8H.Where(x => x.TinhID == tinh.Ma).ToList();
-                            GvfGEqYe9O.DataSource = cTBG5anO8H;
-                            GvfGEqYe9O.DisplayMember = "Ten";
-                            for (int i = 0; i < cTBG5anO8H.Count; i++)
+                            _dsCoQuanBHXH = _dsCoQuanBHXH.Where(x => x.TinhID == tinh.Ma).ToList();
+                            cboCoQuanBHXH.DataSource = _dsCoQuanBHXH;
+                            cboCoQuanBHXH.DisplayMember = "Ten";
+                            for (int i = 0; i < _dsCoQuanBHXH.Count; i++)
                             {
-                                if (cTBG5anO8H[i].Ma == CMT.MaCQBHXH
-                                    || cTBG5anO8H[i].MaCoQuanJALRERO == CMT.MaCQBHXH)
+                                if (_dsCoQuanBHXH[i].Ma == CMT.MaCQBHXH
+                                    || _dsCoQuanBHXH[i].MaCoQuanJALRERO == CMT.MaCQBHXH)
                                 {
-                                    GvfGEqYe9O.SelectedIndex = i;
+                                    cboCoQuanBHXH.SelectedIndex = i;
                                     break;
                                 }
                             }
@@ -146,8 +146,8 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     deSGZ9TWhU.Text = (CMT.DienThoai ?? "").Trim();
                     V8pGUYnoVr.Checked = true;
                     PLpGmKrD0S.Enabled = e2TGefArWT.Checked;
-                    PLpGmKrD0S.Text = e2TGefArWT.Checked ? "" : KLsGyM081k.Text;
-                    h2IGpw8iIM.Text = CMT.TenDonVi;
+                    PLpGmKrD0S.Text = e2TGefArWT.Checked ? "" : txtMaDonVi.Text;
+                    txtTenDonVi.Text = CMT.TenDonVi;
                     SWEGnCQlvG.Text = (CMT.DienThoai ?? "").Trim();
                 }
             }
@@ -189,11 +189,11 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 bool b = false;
                 System.Collections.Generic.IDictionary<System.Windows.Forms.Control, JALRERO.Data.Validate.InputType> dic = new System.Collections.Generic.Dictionary<System.Windows.Forms.Control, JALRERO.Data.Validate.InputType>()
                 {
-                    {h2IGpw8iIM, InputType.Empty},
-                    {KLsGyM081k, InputType.Empty},
+                    {txtTenDonVi, InputType.Empty},
+                    {txtMaDonVi, InputType.Empty},
                     {CWWGQOP1yy, InputType.Empty},
                     {PSwG4EYMdJ, InputType.Empty},
-                    {GvfGEqYe9O, InputType.Empty},
+                    {cboCoQuanBHXH, InputType.Empty},
                     {T38GaAQyJn, InputType.Empty},
                     {y6gGbhdKC7, InputType.Empty},
                     {H4kGMLC22J, InputType.Empty},

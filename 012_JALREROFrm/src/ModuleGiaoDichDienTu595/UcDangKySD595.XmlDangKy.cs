@@ -25,10 +25,10 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
             ThongTinDN thongtinDN = xml.ThongTinDN;
 
             // Cơ quan JALRERO
-            thongtinDN.TenCoQuanJALRERO = GvfGEqYe9O.Text;
-            if (GvfGEqYe9O.SelectedItem != null)
+            thongtinDN.TenCoQuanJALRERO = cboCoQuanBHXH.Text;
+            if (cboCoQuanBHXH.SelectedItem != null)
             {
-                string maCoQuan = ((dmCQBHXH)GvfGEqYe9O.SelectedItem.ListObject).ma;
+                string maCoQuan = ((dmCQBHXH)cboCoQuanBHXH.SelectedItem.ListObject).ma;
                 _dangkyDichvu.MaCQBHXH = maCoQuan;
                 thongtinDN.MaCoQuanJALRERO = maCoQuan;
             }
@@ -92,7 +92,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
             var selectedItem = ((UltraComboEditor)sender).SelectedItem;
             if (selectedItem != null)
             {
-                GvfGEqYe9O.DataSource = cTBG5anO8H
+                cboCoQuanBHXH.DataSource = _dsCoQuanBHXH
                                 .Where(x => x.ma_cu.Substring(0, 3) == ((dmCQBHXH)selectedItem.ListObject).ma_cu.Substring(0, 3))
                                 .OrderBy(v => v.ma).ToList();
             }
