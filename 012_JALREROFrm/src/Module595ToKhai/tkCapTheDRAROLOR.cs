@@ -65,8 +65,7 @@ namespace JALRERO.Frm.Module595ToKhai
             };
             dkbhytItems = (List<tk595_DKBHYT>)bindingSource.DataSource;
             string sMessage = "";
-            bool b = _dkbhytModel.Update(_model.IdDelete, dkbhytItems, dkbhytInfoItem, null, out sMessage);
-            return b;
+            return _dkbhytModel.Update(_model.IdDelete, dkbhytItems, dkbhytInfoItem, null, out sMessage);
         }
         public override bool ValidateData()
         {

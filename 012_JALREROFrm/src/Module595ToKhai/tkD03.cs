@@ -83,8 +83,7 @@ namespace JALRERO.Frm.Module595ToKhai
             }
 #endif
             string error = "";
-            bool rs = this._model.Update(_model.IdDelete, listModel, tt, null, out error, null);
-            return rs;
+            return this._model.Update(_model.IdDelete, listModel, tt, null, out error, null);
         }
 
         #region Validate

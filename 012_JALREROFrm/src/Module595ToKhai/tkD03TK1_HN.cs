@@ -148,7 +148,7 @@ namespace JALRERO.Frm.Module595ToKhai
 #endif
             string message = "";
             double dLuongCoSo = 0;
-            if (double.TryParse((string)cbbLuongCoSo.Text, out dLuongCoSo))
+            if (double.TryParse(cbbLuongCoSo.Text, out dLuongCoSo))
             {
                 foreach (var item in lstPhuLuc2)
                 {
