@@ -36,7 +36,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                 //Thông tin đơn vị
                 txtMaDonVi.Text = CMT.MaDonVi;
                 txtTenDonVi.Text = CMT.TenDonVi;
-                SWEGnCQlvG.Text = (CMT.DiDong ?? "").Trim();
+                txtDienThoai.Text = (CMT.DiDong ?? "").Trim();
                 PLpGmKrD0S.Text = txtMaDonVi.Text;
 
                 if (_dangkyDichvu != null)
@@ -46,7 +46,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     aW7GdLROuK.Enabled = false;
                     deSGZ9TWhU.Enabled = false;
                     txtTenDonVi.Enabled = false;
-                    SWEGnCQlvG.Enabled = false;
+                    txtDienThoai.Enabled = false;
                     wPRGW9kXgI.Enabled = false;
                     q1UGXuLlh6.Enabled = false;
                     iNiGYydEQx.Enabled = false;
@@ -92,12 +92,12 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     gsnGPIVhyb.Value = _dangkyDichvu.DenNgayThamGiaDRAROLOR;
 
                     wPRGW9kXgI.Text = _dangkyDichvu.Email;
-                    PSwG4EYMdJ.Text = _dangkyDichvu.DiaDiem;
+                    txtDiaChi.Text = _dangkyDichvu.DiaDiem;
                     deSGZ9TWhU.Text = (_dangkyDichvu.DienThoai ?? "").Trim();
                     q1UGXuLlh6.Text = _dangkyDichvu.NguoiLienHe;
                     iNiGYydEQx.Text = _dangkyDichvu.NguoiDaiDien;
                     txtTenDonVi.Text = CMT.TenDonVi ?? "";
-                    SWEGnCQlvG.Text = (CMT.DienThoai ?? "").Trim();
+                    txtDienThoai.Text = (CMT.DienThoai ?? "").Trim();
 
                     if (_dangkyDichvu.MuaTheDRAROLOR == GlobalConstants.LYDOCAPLAI)
                         ABwG9wKvlH.Checked = true;
@@ -139,7 +139,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     }
 
                     CWWGQOP1yy.Text = CMT.MaSoThue;
-                    PSwG4EYMdJ.Text = CMT.DiaChi;
+                    txtDiaChi.Text = CMT.DiaChi;
                     q1UGXuLlh6.Text = CMT.NguoiDaiDien;
                     iNiGYydEQx.Text = CMT.NguoiDaiDien;
                     wPRGW9kXgI.Text = CMT.Email ?? "";
@@ -148,7 +148,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     PLpGmKrD0S.Enabled = e2TGefArWT.Checked;
                     PLpGmKrD0S.Text = e2TGefArWT.Checked ? "" : txtMaDonVi.Text;
                     txtTenDonVi.Text = CMT.TenDonVi;
-                    SWEGnCQlvG.Text = (CMT.DienThoai ?? "").Trim();
+                    txtDienThoai.Text = (CMT.DienThoai ?? "").Trim();
                 }
             }
             catch (Exception ex)
@@ -192,7 +192,7 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     {txtTenDonVi, InputType.Empty},
                     {txtMaDonVi, InputType.Empty},
                     {CWWGQOP1yy, InputType.Empty},
-                    {PSwG4EYMdJ, InputType.Empty},
+                    {txtDiaChi, InputType.Empty},
                     {cboCoQuanBHXH, InputType.Empty},
                     {T38GaAQyJn, InputType.Empty},
                     {y6gGbhdKC7, InputType.Empty},
