@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace JALRERO.Service595.Model
 {
-    /// <summary>Address text built from commune, district and province names (NsLaoDongModel_Service.3).</summary>
+    /// <summary>Address text built from commune, district and province names (NsLaoDongModel_Service.HoSoCN).</summary>
     internal static class DiaChiExtensions
     {
         /// <summary>Drops the empty parts of "xa, huyen, tinh" and their separators.</summary>
