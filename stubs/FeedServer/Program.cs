@@ -1,4 +1,4 @@
-// Stand-in for the feed hosts that the welcome screen (012 ModuleHeThong/UCWellComeScreen) reads; the real ones
+// Stand-in for the feed hosts that the welcome screen (JALRERO.Frm ModuleHeThong/UCWellComeScreen) reads; the real ones
 // can't be had here. It serves a folder over HTTP GET on 127.0.0.1 (by default the feeds/ folder beside it):
 // the news feed data/htmls/thongbao_csdl.xml (<Articles><Post Id Title Image Description/>, three posts, images
 // under data/images/), the hospital list data/ListBV.xml and the long-term disease list data/ListBenhDaiNgay.xml.

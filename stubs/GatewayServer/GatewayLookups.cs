@@ -1,5 +1,5 @@
 // Stand-in for the gateway's look-up functions (the real registry of insured persons and of sick-leave certificates
-// can't be had here), written from what the client (021 ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi,
+// can't be had here), written from what the client (JALRERO.Utils.Gateway ConnectGateway.GetTraCuuMaSoJalreroTheoTieuChi,
 // TraCuuGiayChungNhanNghiViecHuongJALRERO) sends and parses. It answers from its own records in the store:
 //   "insured":      { hoTen, ngaySinh, gioiTinh, maTinh, maHuyen, maXa, maSoJalrero, trangThai }
 //   "sick_leave":   { maSoJalrero, tuNgay, denNgay, soSeri, noiDung: [17 fields as the certificate screen shows them] }

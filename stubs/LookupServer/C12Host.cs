@@ -1,5 +1,5 @@
 // Stand-in for the C12 notice service (the real one can't be had here), written from what its client
-// (021 JALRERO.Utils.C12Service) sends and parses: a POST whose body is the JSON of MessageInput
+// (JALRERO.Utils.Gateway JALRERO.Utils.C12Service) sends and parses: a POST whose body is the JSON of MessageInput
 // { Method: "GetListC12" | "GetFileC12", Params: JSON of ParamC12 { ma_tinh, ma_huyen, ma_don_vi, tai_khoan, thang, nam } },
 // answered by "Data=" + Base64(UTF-8 of "<EMessage name>|<payload>"). It answers from its own notices, a JSON
 // list of rows { ma_huyen, ma_don_vi, thang, nam, ...columns of the notice } (C12Data.json).

@@ -2,7 +2,7 @@
 // unimplemented (it throws NotImplementedException). It signs and verifies Office (OPC) packages with
 // the package classes Mono has and SignedXml: a signature part reached through the origin part, whose
 // package Object holds a Manifest of part digests. Only the members the project calls are here,
-// including the two-step HashDataFile/SignFile used by the remote hash signer (023).
+// including the two-step HashDataFile/SignFile used by the remote hash signer (WebServiceSignOfficePkcs1).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,6 @@
 // Stand-in for the Windows profile functions (kernel32 GetPrivateProfileString / WritePrivateProfileString), which Mono
-// does not have: the same reads and writes of "[section]" / "key=value" lines, in managed code. Compiled into 004
-// (JALRERO.System.Log); both IniFile classes (004's System.IniFile, 011's JALRERO.Frm.Utils.IniFile) read and write through it.
+// does not have: the same reads and writes of "[section]" / "key=value" lines, in managed code. Compiled into JALRERO.System.Log
+// (JALRERO.System.Log); both IniFile classes (JALRERO.System.Log's System.IniFile, JALRERO.Utils's JALRERO.Frm.Utils.IniFile) read and write through it.
 namespace System
 {
     using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Stand-in for the update server that the updater (018_AutoUpdateJALRERO) and the main program's update
-// check (014_System UpdateConst.GetVersions) call; the real server can't be had here. It serves the files of
+// Stand-in for the update server that the updater (AutoUpdateJALRERO) and the main program's update
+// check (JALRERO.System.Update UpdateConst.GetVersions) call; the real server can't be had here. It serves the files of
 // one folder over HTTP GET on 127.0.0.1: the version lists (UpdateApp XML: item/number, linkUrl, fileName,
 // dateModified, changes) and the zip packages their linkUrl names. Anything else is 404.
 using System;

@@ -68,7 +68,7 @@ namespace Security.Tests.Export
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            // shipped by 012 beside the program; written here when the build did not copy them
+            // shipped by JALRERO.Frm beside the program; written here when the build did not copy them
             Directory.CreateDirectory(Path.Combine(baseDir, "BoMaXML"));
             if (!File.Exists(Path.Combine(baseDir, "BoMaXML", "Hoso.xsd")))
                 File.WriteAllText(Path.Combine(baseDir, "BoMaXML", "Hoso.xsd"), HosoXsd);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Security.Tests.History
 {
-    /// <summary>012 SignUtil, which signs an exported dossier with the user's certificate before it is sent.</summary>
+    /// <summary>JALRERO.Frm SignUtil, which signs an exported dossier with the user's certificate before it is sent.</summary>
     [Collection("Signing")]
     public class SignUtilTests
     {

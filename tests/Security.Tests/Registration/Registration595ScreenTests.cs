@@ -22,7 +22,7 @@ using Xunit;
 namespace Security.Tests.Registration
 {
     /// <summary>
-    /// The 595 e-service screens (012 ModuleGiaoDichDienTu595: register UcDangKySD595, change UcThayDoi595, stop
+    /// The 595 e-service screens (JALRERO.Frm ModuleGiaoDichDienTu595: register UcDangKySD595, change UcThayDoi595, stop
     /// UcNgungDichVu595, stop with another provider UcNgungIvanKhac) driven through their own handlers under Xvfb: each
     /// loads the unit's registration from the stand-in gateway (UcDangKyBase.LoadForm), takes the local test certificate
     /// by its serial, builds its Hoso file, signs it and sends it through ConnectGateway; the history then lists it.

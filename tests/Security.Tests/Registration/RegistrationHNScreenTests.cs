@@ -27,7 +27,7 @@ using Xunit;
 namespace Security.Tests.Registration
 {
     /// <summary>
-    /// The Hà Nội e-service registration, change and stop screens (012 FDangKySD_HN, Frm/FDangKySDThayDoi_HN, Frm/FDangKyNgung_HN) driven through their
+    /// The Hà Nội e-service registration, change and stop screens (JALRERO.Frm FDangKySD_HN, Frm/FDangKySDThayDoi_HN, Frm/FDangKyNgung_HN) driven through their
     /// own handlers under Xvfb: each reads the unit's registration from the stand-in gateway, builds its file, signs it
     /// with the local test certificate and sends it through ConnectGateway; the registration history then lists it.
     /// The screens name the managing office through IoC's reference lists (Data\DanhMuc.sdb), hence the collection.

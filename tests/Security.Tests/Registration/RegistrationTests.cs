@@ -14,7 +14,7 @@ using Xunit;
 namespace Security.Tests.Registration
 {
     /// <summary>
-    /// The Hanoi e-service registration files (012 Models: Envelope, DK_IVAN, IVan) built, signed with the local test
+    /// The Hanoi e-service registration files (JALRERO.Frm Models: Envelope, DK_IVAN, IVan) built, signed with the local test
     /// certificate, sent through ConnectGateway to the
     /// stand-in gateway and read back from the registration history. The bodies run in the gateway client's domain;
     /// the certificate's serial reaches it through the process environment.
@@ -84,8 +84,8 @@ namespace Security.Tests.Registration
         }
 
         /// <summary>
-        /// Signs the file with the program's in-process XML signer (029 SignXML.SimpleSignXML, as 012 SignUtil.SignInside does;
-        /// 028 IvanSign.SignXMLNew, which the screens name, builds its XPath from hidden strings) and checks the signature.
+        /// Signs the file with the program's in-process XML signer (SOLDAZO SignXML.SimpleSignXML, as JALRERO.Frm SignUtil.SignInside does;
+        /// JALRERO.SystemSecurity IvanSign.SignXMLNew, which the screens name, builds its XPath from hidden strings) and checks the signature.
         /// </summary>
         private static string Sign(string path)
         {

@@ -18,7 +18,7 @@ using FrmSignOffline = SignOffline::JALRERO.SignOffline.Frm.FrmSignOffline;
 namespace Security.Tests.SignOffline
 {
     /// <summary>
-    /// 027 signing screen: a .zip exported by the main app is read, and "Ký" signs its declarations with the certificate
+    /// JALRERO.SignOffline signing screen: a .zip exported by the main app is read, and "Ký" signs its declarations with the certificate
     /// in the user's store. No gateway here: the test sets the registration by code.
     /// </summary>
     [Collection("Signing")]
@@ -61,7 +61,7 @@ namespace Security.Tests.SignOffline
         }
 
         /// <summary>
-        /// The user's steps on 027's screen: the zip in "File hồ sơ", "Đọc file", then "Ký" (<paramref name="beforeKy"/> runs
+        /// The user's steps on JALRERO.SignOffline's screen: the zip in "File hồ sơ", "Đọc file", then "Ký" (<paramref name="beforeKy"/> runs
         /// between them); the boxes shown go into <paramref name="messages"/>, the dossiers read are answered.
         /// </summary>
         internal static List<HoSoModel> ReadAndKy(string zip, List<string> messages, Action<FrmSignOffline> beforeKy = null)
@@ -161,8 +161,8 @@ namespace Security.Tests.SignOffline
         }
     }
     /// <summary>
-    /// The zip the main program writes for the offline signer (012 KetXuatBaoCao_Model.ExportToKhaiSignOffline, on the dossier
-    /// the export dialog loads for a batch) is read by 027 ("Đọc file") once the export folder is gone, as on another machine,
+    /// The zip the main program writes for the offline signer (JALRERO.Frm KetXuatBaoCao_Model.ExportToKhaiSignOffline, on the dossier
+    /// the export dialog loads for a batch) is read by JALRERO.SignOffline ("Đọc file") once the export folder is gone, as on another machine,
     /// and "Ký" signs the forms it holds with the unit's certificate.
     /// </summary>
     [Collection("Gateway")]
@@ -192,7 +192,7 @@ namespace Security.Tests.SignOffline
         }
 
         /// <summary>
-        /// "Ký" on the main program's zip in 027 with 027's own .config (its client's address set to this fixture's stand-in):
+        /// "Ký" on the main program's zip in JALRERO.SignOffline with JALRERO.SignOffline's own .config (its client's address set to this fixture's stand-in):
         /// "Đọc file" logs in at the gateway with the zip's login info and gets the unit's registration, whose certificate
         /// "Ký" signs the form with.
         /// </summary>
@@ -219,7 +219,7 @@ namespace Security.Tests.SignOffline
             });
         }
 
-        // in 027's domain (the domain is not unloaded, see GatewayFixture.Dispose)
+        // in JALRERO.SignOffline's domain (the domain is not unloaded, see GatewayFixture.Dispose)
         private static void ReadAndSign()
         {
             System.UtilsLibrary.URL = (string)AppDomain.CurrentDomain.GetData("url");

@@ -9,7 +9,7 @@ using SignUtil = SignOffline::JALRERO.SignOffline.SignUtil;
 
 namespace Security.Tests.SignOffline
 {
-    /// <summary>027 SignOffline: signing the listed files with the certificate from the user's store.</summary>
+    /// <summary>JALRERO.SignOffline SignOffline: signing the listed files with the certificate from the user's store.</summary>
     [Collection("Signing")]
     public class SignOfflineSignUtilTests
     {

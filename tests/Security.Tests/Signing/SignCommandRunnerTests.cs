@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Security.Tests.Signing
 {
-    /// <summary>The out-of-process signer SOLDAZO.SignUtil.exe, started the way 012 SignUtil starts it.</summary>
+    /// <summary>The out-of-process signer SOLDAZO.SignUtil.exe, started the way JALRERO.Frm SignUtil starts it.</summary>
     [Collection("Signing")]
     public class SignCommandRunnerTests
     {

@@ -10,7 +10,7 @@ namespace Security.Tests.SystemScreens
 {
     /// <summary>
     /// Options FOption (main-window menu): a ticked option is saved with [Lưu] into the program's ini file
-    /// (JALRERO.Utils\ECLookUplite.ini beside it, through 011 IniFile) and shown ticked when the screen opens again.
+    /// (JALRERO.Utils\ECLookUplite.ini beside it, through JALRERO.Utils IniFile) and shown ticked when the screen opens again.
     /// </summary>
     public class OptionsTests
     {

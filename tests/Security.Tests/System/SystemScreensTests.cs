@@ -32,7 +32,7 @@ namespace Security.Tests.SystemScreens
             this.gateway = gateway;
         }
 
-        /// <summary>The context a successful login sets (016 AccountModel.LayThongTinTaiKhoan), from the gateway's answer.</summary>
+        /// <summary>The context a successful login sets (JALRERO.Service595 AccountModel.LayThongTinTaiKhoan), from the gateway's answer.</summary>
         private static ThongTin LogIn()
         {
             var answer = new MessageReturn();

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Security.Tests.Utils
 {
-    /// <summary>Shared 012/011 utilities the screens rest on: tab order from position.</summary>
+    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
