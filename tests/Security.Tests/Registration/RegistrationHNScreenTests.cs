@@ -27,7 +27,7 @@ using Xunit;
 namespace Security.Tests.Registration
 {
     /// <summary>
-    /// The Hà Nội e-service registration, change and stop screens (012 FDangKySD_HN, Frm/FDangKySDThayDoi_HN, Frm/FDangKyNgung_HN) driven through their
+    /// The Hà Nội e-service registration, change and stop screens (JALRERO.Frm FDangKySD_HN, Frm/FDangKySDThayDoi_HN, Frm/FDangKyNgung_HN) driven through their
     /// own handlers under Xvfb: each reads the unit's registration from the stand-in gateway, builds its file, signs it
     /// with the local test certificate and sends it through ConnectGateway; the registration history then lists it.
     /// The screens name the managing office through IoC's reference lists (Data\DanhMuc.sdb), hence the collection.
@@ -105,13 +105,13 @@ namespace Security.Tests.Registration
             store.Open(OpenFlags.ReadOnly);
             X509Certificate2 cert = store.Certificates.Find(X509FindType.FindBySerialNumber, Environment.GetEnvironmentVariable(SerialVariable), false)[0];
             store.Close();
-            Field<UltraTextEditor>(form, "GV7Ve8Ex1R").Text = cert.GetNameInfo(X509NameType.SimpleName, false);
-            Field<UltraTextEditor>(form, "JffV1pTOUH").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
-            Field<UltraTextEditor>(form, "WNEVpLlYFO").Text = cert.SerialNumber;
-            Field<UltraDateTimeEditor>(form, "InFVWtf3bI").Value = cert.NotBefore.Date;
-            Field<UltraDateTimeEditor>(form, "adBVYKGZab").Value = cert.NotAfter.Date;
-            Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "a@b.vn";
-            Field<UltraTextEditor>(form, "xgSVGH57sI").Text = "0900000000";
+            Field<UltraTextEditor>(form, "txtTenChuTheCTS").Text = cert.GetNameInfo(X509NameType.SimpleName, false);
+            Field<UltraTextEditor>(form, "txtTenToChucCKS").Text = cert.GetNameInfo(X509NameType.SimpleName, true);
+            Field<UltraTextEditor>(form, "txtSoSerialCTS").Text = cert.SerialNumber;
+            Field<UltraDateTimeEditor>(form, "dtThoiHanTu").Value = cert.NotBefore.Date;
+            Field<UltraDateTimeEditor>(form, "dtThoiHanDen").Value = cert.NotAfter.Date;
+            Field<UltraTextEditor>(form, "txtEmail").Text = "a@b.vn";
+            Field<UltraTextEditor>(form, "txtSoDienThoai").Text = "0900000000";
         }
 
         private static int Listed(string organizationId)
@@ -132,8 +132,8 @@ namespace Security.Tests.Registration
             {
                 using (var form = new FDangKySD_HN())
                 {
-                    Assert.Equal("TA0001A", Field<UltraTextEditor>(form, "bv9VVdA771").Text);
-                    Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "nfyVkfnwg3").Text);
+                    Assert.Equal("TA0001A", Field<UltraTextEditor>(form, "txtMaDonVi").Text);
+                    Assert.Equal("Công ty thử nghiệm", Field<UltraTextEditor>(form, "txtTenDonVi").Text);
                     FillCertificate(form);
                     Click(form, "OnSaveClick");
                     Assert.True(form.ValidData);
@@ -160,9 +160,9 @@ namespace Security.Tests.Registration
                 {
                     using (var form = new FDangKySD_HN())
                     {
-                        Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "WNEVpLlYFO").Text);
-                        Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "xIHVJUuU46").Text);
-                        Assert.False(Field<Control>(form, "M2YVQiDAPo").Enabled);
+                        Assert.Equal(listed.so_serial, Field<UltraTextEditor>(form, "txtSoSerialCTS").Text);
+                        Assert.Equal("Bảo hiểm xã hội quận Ba Đình", Field<UltraTextEditor>(form, "txtCoQuanQuanLy").Text);
+                        Assert.False(Field<Control>(form, "btnDangKy").Enabled);
                     }
                 });
             });
@@ -418,7 +418,7 @@ namespace Security.Tests.Registration
                     using (var form = new FDangKySD_HN())
                     {
                         FillCertificate(form);
-                        Field<UltraTextEditor>(form, "TmbVBojVqi").Text = "";
+                        Field<UltraTextEditor>(form, "txtEmail").Text = "";
                         Click(form, "OnSaveClick");
                         Assert.False(form.ValidData);
                     }

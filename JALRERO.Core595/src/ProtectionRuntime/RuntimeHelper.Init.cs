@@ -1,0 +1,7 @@
+namespace ProtectionRuntime {
+    internal partial class RuntimeHelper {
+        private static void InitializeInstance(RuntimeHelper helper) {
+            initialized = true;
+        }
+    }
+}
