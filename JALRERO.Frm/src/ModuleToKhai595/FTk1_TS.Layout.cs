@@ -107,7 +107,6 @@ namespace JALRERO.Frm.ModuleToKhai595
             foreach (Control box in new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, cboMaTinh, cboMaHuyen, cboMaXa, cboMaThon }) { pnlPhuLuc.Controls.Add(new Label { Text = box.Name, Width = 110 }); pnlPhuLuc.Controls.Add(box); }
             pnlPhuLuc.Controls.Add(txtIDPhuLuc); pnlChinh.Controls.Add(chkDienPhuLuc);
             ugThanhVien = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
-            ugThanhVien.InitializeRow += ultThanhVien_InitializeRow;
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
             btnGhi = new UltraButton { Text = "Ghi (F5)", Name = "btnGhi" };
             btnXoa = new UltraButton { Text = "Xóa TK1", Name = "btnXoa" };
