@@ -26,28 +26,28 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraGridRow AddNewRow()
         {
             UltraGridRow row = null;
-            if (ugThanhVien.ActiveRow != null)
+            if (ultThanhVien.ActiveRow != null)
             {
-                UltraGridBand band = ugThanhVien.ActiveRow.Band;
-                if (band.Index == 1 && ugThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, band, null).Cast<UltraGridRow>().Any())
+                UltraGridBand band = ultThanhVien.ActiveRow.Band;
+                if (band.Index == 1 && ultThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, band, null).Cast<UltraGridRow>().Any())
                 {
                     return row;
                 }
                 row = band.AddNew();
                 return row;
             }
-            if (ugThanhVien.ActiveCell == null)
+            if (ultThanhVien.ActiveCell == null)
             {
                 return row;
             }
-            UltraGridBand cellBand = ugThanhVien.ActiveCell.Row.Band;
-            if (cellBand.Index != 1 || !ugThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, cellBand, null).Cast<UltraGridRow>().Any())
+            UltraGridBand cellBand = ultThanhVien.ActiveCell.Row.Band;
+            if (cellBand.Index != 1 || !ultThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, cellBand, null).Cast<UltraGridRow>().Any())
             {
                 row = cellBand.AddNew();
             }
             if (row != null)
             {
-                UIGrid.ChiToiDong(ugThanhVien, row.Index, ugThanhVien.ActiveCell.Column.Index);
+                UIGrid.ChiToiDong(ultThanhVien, row.Index, ultThanhVien.ActiveCell.Column.Index);
             }
             return row;
         }
@@ -127,14 +127,14 @@ namespace JALRERO.Frm.ModuleToKhai595
                         phuLuc.ListThanhVien_595 = new List<TK1TS_ThanhVien_595_Model>();
                     }
                     bdsThanhVien.DataSource = phuLuc.ListThanhVien_595;
-                    ugThanhVien.DataSource = bdsThanhVien;
+                    ultThanhVien.DataSource = bdsThanhVien;
                 }
                 else
                 {
                     //Nếu null thì sẽ hiển thị grid rỗng
                     bdsThanhVien.DataSource = new List<TK1TS_ThanhVien_595_Model>();
                     ControlUtils.DayDuLieuLenControl(grbPhuLuc, new TK1TS_PhuLuc_595_Model(), _dsControlPhuLuc);
-                    ugThanhVien.DataSource = bdsThanhVien;
+                    ultThanhVien.DataSource = bdsThanhVien;
                 }
 
                 #endregion
@@ -162,9 +162,9 @@ namespace JALRERO.Frm.ModuleToKhai595
 
             #region validate dien_phuluc
 
-            if (ugThanhVien.Rows.Count > 0)
+            if (ultThanhVien.Rows.Count > 0)
             {
-                var rows = ugThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
+                var rows = ultThanhVien.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
                 var dicCauHinh = new Dictionary<int, Dictionary<string, CauHinhCotGrid>>() { { 0, listCauHinhCotGrid } };
                 isValidated = _validateHighlight.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", _dsControlPhuLuc, false) && isValidated;
                 bool isValid = true;
@@ -173,14 +173,14 @@ namespace JALRERO.Frm.ModuleToKhai595
                     if (row.Band.Key != typeof(TK1TS_ThanhVien_595_Model).Name) continue;
                     if (DataSource == null) continue;
 
-                    if (_validateHighlight.ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(ugThanhVien, row, dicCauHinh))
+                    if (_validateHighlight.ValidateToRow<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595_Model>(ultThanhVien, row, dicCauHinh))
                     {
                         isValid = false;
                     }
                 }
                 if (!isValid)
                 {
-                    _validateHighlight.DisplayErrorOrder(ugThanhVien, Name + "-" + Tag);
+                    _validateHighlight.DisplayErrorOrder(ultThanhVien, Name + "-" + Tag);
                 }
                 isValidated = isValid && isValidated;
                 return isValidated;
@@ -191,7 +191,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 return isValidated;
             }
             isValidated = _validateHighlight.ValidateToCauHinhCot(Name + "-" + "grb_DieuKien_595", _dsControlPhuLuc, false) && isValidated;
-            _validateHighlight.DisplayErrorOrder(ugThanhVien, Name + "-" + Tag);
+            _validateHighlight.DisplayErrorOrder(ultThanhVien, Name + "-" + Tag);
 
             #endregion
 
@@ -231,7 +231,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                 phuLuc.ListThanhVien_595 = new List<TK1TS_ThanhVien_595_Model>();
             }
 
-            if (ugThanhVien.Rows.Count > 0)
+            if (ultThanhVien.Rows.Count > 0)
             {
                 phuLuc.ListThanhVien_595 = (List<TK1TS_ThanhVien_595_Model>)bdsThanhVien.List;
             }

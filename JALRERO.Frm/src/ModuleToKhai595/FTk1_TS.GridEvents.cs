@@ -23,8 +23,8 @@ namespace JALRERO.Frm.ModuleToKhai595
             try
             {
                 string checkAccount;
-                UIGrid.FixGrid(ugThanhVien, true, false);
-                UIGrid.FixGridInTeamplate(ugThanhVien, listCauHinhCotGrid, out checkAccount, true, 0);
+                UIGrid.FixGrid(ultThanhVien, true, false);
+                UIGrid.FixGridInTeamplate(ultThanhVien, listCauHinhCotGrid, out checkAccount, true, 0);
             }
             catch (Exception ex)
             {

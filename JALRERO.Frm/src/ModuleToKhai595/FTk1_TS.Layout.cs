@@ -21,7 +21,6 @@ namespace JALRERO.Frm.ModuleToKhai595
         private UltraCheckEditor chkDienPhuLuc;
         private UltraMaskedEdit txtCMND;
         private UltraGroupBox grbPhuLuc;
-        private UltraGrid ugThanhVien;
         private BindingSource bdsThanhVien;
         private UltraButton btnGhi, btnXoa, btnXoaPhuLuc, btnDong;
         private LinkLabel lblLoaiNNCaNhan, lblHuongDan;
@@ -106,7 +105,7 @@ namespace JALRERO.Frm.ModuleToKhai595
             chkDienPhuLuc = new UltraCheckEditor { Name = "DienPhuLuc", Text = "Kê khai phụ lục", Width = 180 };
             foreach (Control box in new Control[] { txtHotenChuho, txtDienThoaiPhuLuc, cboMaTinh, cboMaHuyen, cboMaXa, cboMaThon }) { pnlPhuLuc.Controls.Add(new Label { Text = box.Name, Width = 110 }); pnlPhuLuc.Controls.Add(box); }
             pnlPhuLuc.Controls.Add(txtIDPhuLuc); pnlChinh.Controls.Add(chkDienPhuLuc);
-            ugThanhVien = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
+            ultThanhVien = new UltraGrid { Dock = DockStyle.Fill, Name = "ultThanhVien" };
             var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
             btnGhi = new UltraButton { Text = "Ghi (F5)", Name = "btnGhi" };
             btnXoa = new UltraButton { Text = "Xóa TK1", Name = "btnXoa" };
@@ -129,13 +128,12 @@ namespace JALRERO.Frm.ModuleToKhai595
             FormClosing += FTK1_TS_FormClosing;
 
             // the other layout's names of the same controls (FTk1_TS.cs)
-            ultThanhVien = ugThanhVien;
             cbxMatinhTH = cboMaTinhNN; ultraComboEditor1 = cboMaTinhKS;
             cbxMahuyenTH = cboMaHuyenNN; ultraComboEditor5 = cboMaHuyenKS;
             cbxMaxaTH = cboMaXaNN; ultraComboEditor10 = cboMaXaKS; cbNhaMayThuocDien = cboMaXa;
             cbTinhTP_ChuDN = cboMaTinhKS; cbQuanHuyen_ChuDN = cboMaHuyenKS; cbKhucVuc = cboMaXaKS;
 
-            Controls.Add(ugThanhVien);
+            Controls.Add(ultThanhVien);
             Controls.Add(grbPhuLuc);
             Controls.Add(pnlChinh);
             Controls.Add(pBtnMove);

@@ -64,7 +64,7 @@ namespace JALRERO.Frm.ModuleToKhai595
         private void btnCopy_Click(object sender, EventArgs e)
         {
             Dictionary<int, List<Guid>> _rlid = new Dictionary<int, List<Guid>>();
-            UIGrid.DeleteRowGrid<Guid>(ugThanhVien, _rlid, "", HiddenText(110742));
+            UIGrid.DeleteRowGrid<Guid>(ultThanhVien, _rlid, "", HiddenText(110742));
             foreach (var item in _rlid)
             {
                 AddErrorTemplate(2, item.Value);

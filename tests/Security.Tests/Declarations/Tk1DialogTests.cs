@@ -72,7 +72,7 @@ namespace Security.Tests.Declarations
                 Control phuLuc = Field<Control>(dialog, "grbPhuLuc");
                 phuLuc.Controls.Find("Hoten_Chuho", true).Single().Text = "Trần Văn Ba";
                 phuLuc.Controls.Find("DienThoai", true).Single().Text = "0900000005";
-                DataGridView members = Field<Control>(dialog, "ugThanhVien").Controls.OfType<DataGridView>().First();
+                DataGridView members = Field<Control>(dialog, "ultThanhVien").Controls.OfType<DataGridView>().First();
                 members.CurrentCell = members["HoTen", 0];
                 members.BeginEdit(true);
                 members.EditingControl.Text = "Trần Thị Bình";
