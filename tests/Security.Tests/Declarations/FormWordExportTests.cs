@@ -118,6 +118,23 @@ namespace Security.Tests.Declarations
             Assert.Contains("Đổi địa chỉ", text);
         }
 
+        /// <summary>The paper's body holds the template's content, not the template's body inside another one.</summary>
+        [Fact]
+        public void TK3TS_PaperHoldsOneBody()
+        {
+            string message;
+            Assert.True(new TK3TS_Model_595_Service(_dot).Update(null, null, new TK3TS_NoiDung_595 { MaDonVi = "DV-01", TenDonVi = "Công ty C", NoiDungs = "Đổi địa chỉ" }, null, out message), message);
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+            DossierExportTests.ShipBesideTestHost(AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\Mau595.docx");
+            string word = new TK3TS_Model_595_Service(_dot).ExportWord(_dir, "", "", "JALRERO Ha Noi").Replace('\\', Path.DirectorySeparatorChar);
+            using (var doc = WordprocessingDocument.Open(word, false))
+            {
+                Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(doc).Select(e => e.Description));
+                Assert.Empty(doc.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Body>());
+            }
+        }
+
         [Fact]
         public void D01TS_PapersFillTheTableOfThePaper()
         {

@@ -185,7 +185,7 @@ namespace JALRERO.Utils
                             {
                             }
                        
-                            wordResult.MainDocumentPart.Document.Body.Append(eCloneNode);
+                            wordResult.MainDocumentPart.Document.Body.Append(eCloneNode.Elements().Select(e => e.CloneNode(true)));
                         }
                         indexLoop++;
                         if (indexLoop < listDataCount)
