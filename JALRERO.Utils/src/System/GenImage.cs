@@ -245,7 +245,7 @@ namespace System
         public static string GeneralName(string filenameFix, string code, int h = 0)
         {
             string folder = Application.StartupPath + @"\Temp\" + DateTime.Now.ToString("dd/MM/yyyy");
-            string fileName = string.Format("{0}-{1}.PNG", DateTime.Now.ToString("dd/MM/yyyy"), filenameFix);
+            string fileName = string.Format("/{0}-{1}.PNG", DateTime.Now.ToString("ddMMyyyy"), filenameFix);
             string filePath = folder + fileName;
             System.Drawing.Font fontName = default(System.Drawing.Font);
             int width, height;
@@ -287,6 +287,7 @@ namespace System
             dlgraphic.PixelOffsetMode = PixelOffsetMode.HighQuality;
             dlgraphic.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
             dlgraphic.DrawString(code, fontName, brush1, 0f, 1f);
+            filePath = Path.GetFullPath(filePath); // mapped once the folder exists (MONO_IOMAP): libgdiplus saves by the path as given
             dl.Save(filePath, ImageFormat.Png);
             return filePath;
         }

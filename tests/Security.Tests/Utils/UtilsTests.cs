@@ -1,10 +1,13 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using JALRERO.Frm;
 using Xunit;
 
 namespace Security.Tests.Utils
 {
-    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position.</summary>
+    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position, the name image of a
+    /// signature.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -38,6 +41,30 @@ namespace Security.Tests.Utils
             panel.OderByTabIndexControlInControlContainer(isAcrossFirst: false);
             Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { a.TabIndex, c.TabIndex, b.TabIndex, box.TabIndex });
             Assert.True(inner2.TabIndex < inner1.TabIndex);
+        }
+
+        /// <summary>The name image of a signature stamp is written under Temp/&lt;date&gt; beside the program (its folder and name had no separator between them).</summary>
+        [Fact]
+        public void NameImage_IsWrittenUnderTheDaysFolder()
+        {
+            // the stamp's font ships beside the program (Application.StartupPath: here the test host's folder); DejaVu stands in for it
+            string font = Path.Combine(Application.StartupPath, "Templates", "SVN-Jellyka-Mom-Wants-Me-To-Learn-Poetry.ttf");
+            bool shipped = File.Exists(font);
+            if (!shipped)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(font));
+                File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", font);
+            }
+            try
+            {
+                string image = GenImage.GeneralName(Guid.NewGuid().ToString("N"), "Công ty A");
+                Assert.True(File.Exists(image), image);
+                File.Delete(image);
+            }
+            finally
+            {
+                if (!shipped) File.Delete(font);
+            }
         }
     }
 }
