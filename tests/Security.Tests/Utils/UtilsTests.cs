@@ -7,7 +7,7 @@ using Xunit;
 namespace Security.Tests.Utils
 {
     /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position, the name image of a
-    /// signature.</summary>
+    /// signature, an object written as XML.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -64,6 +64,23 @@ namespace Security.Tests.Utils
             finally
             {
                 if (!shipped) File.Delete(font);
+            }
+        }
+
+        /// <summary>With no object to write, CreateObject answers false and leaves the file as it was (it emptied it).</summary>
+        [Fact]
+        public void CreateObject_WithNoObject_LeavesTheFile()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<Hoso />");
+            try
+            {
+                Assert.False(System.Xml.GenerateXML.CreateObject<string>(null, file));
+                Assert.Equal("<Hoso />", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

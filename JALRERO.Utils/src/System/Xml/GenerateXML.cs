@@ -108,6 +108,10 @@ namespace System.Xml
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CreateObject<T>(T obj, string duongDan)
         {
+            if (obj == null || string.IsNullOrEmpty(duongDan))
+            {
+                return false;
+            }
             var path = Path.GetDirectoryName(duongDan);
             if (path != null && !Directory.Exists(path))
             {
@@ -116,11 +120,6 @@ namespace System.Xml
             var objWriter = new StreamWriter(duongDan);
             try
             {
-                if (obj == null || string.IsNullOrEmpty(duongDan))
-                {
-                    return false;
-                }
-
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
                 serializer.Serialize(objWriter, obj);
                 return true;
