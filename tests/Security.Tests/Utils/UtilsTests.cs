@@ -1,10 +1,12 @@
+using System.Globalization;
 using System.Windows.Forms;
+using JALRERO.Enum;
 using JALRERO.Frm;
 using Xunit;
 
 namespace Security.Tests.Utils
 {
-    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position.</summary>
+    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position, money formats.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -38,6 +40,13 @@ namespace Security.Tests.Utils
             panel.OderByTabIndexControlInControlContainer(isAcrossFirst: false);
             Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { a.TabIndex, c.TabIndex, b.TabIndex, box.TabIndex });
             Assert.True(inner2.TabIndex < inner1.TabIndex);
+        }
+
+        [Fact]
+        public void TienSms_GroupsWholeAmountsByThousands()
+        {
+            Assert.Equal("1,234", 1234d.ToString(DinhDangTien.Tien_SMS, CultureInfo.InvariantCulture));
+            Assert.Equal("1.234.567", 1234567d.ToString(DinhDangTien.Tien_SMS, new CultureInfo("vi-VN")));
         }
     }
 }

@@ -476,7 +476,7 @@ namespace JALRERO.Enum
     {
 
         public const string HeSo_SMS = "##0,###";
-        public const string Tien_SMS = "###.###.###.###.##0";
+        public const string Tien_SMS = "###,###,###,###,##0";
 
         public const string HeSo_VN = "###,###,###,###,##0";
         public const string Tien_VN = "#0.###";
