@@ -1,13 +1,15 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using JALRERO.Enum;
 using JALRERO.Frm;
 using Xunit;
 
 namespace Security.Tests.Utils
 {
     /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position, the name image of a
-    /// signature, an object written as XML.</summary>
+    /// signature, an object written as XML, money formats.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -82,6 +84,13 @@ namespace Security.Tests.Utils
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void TienSms_GroupsWholeAmountsByThousands()
+        {
+            Assert.Equal("1,234", 1234d.ToString(DinhDangTien.Tien_SMS, CultureInfo.InvariantCulture));
+            Assert.Equal("1.234.567", 1234567d.ToString(DinhDangTien.Tien_SMS, new CultureInfo("vi-VN")));
         }
     }
 }
