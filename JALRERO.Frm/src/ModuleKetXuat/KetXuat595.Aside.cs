@@ -112,6 +112,7 @@ namespace JALRERO.Frm.ModuleKetXuat
                                 }
                             }));
                         }
+                        ThreadProcess.MyInvoke(this, () => waitingForm.Close());
                     }
 
                     Thread exportThread = new Thread(DoExport);
