@@ -302,6 +302,7 @@ namespace JALRERO
                     foreach (var item in lstViewTraCuu)
                     {
                         string maSoJALRERO = "";
+                        item.isSuccess = false;
 
                         try
                         {

@@ -225,6 +225,50 @@ namespace Security.Tests.Registration
             return messages;
         }
 
+        /// <summary>
+        /// A row found in one look-up and then sent again with its commune cleared gets the screen's "missing information" text;
+        /// saving the list then keeps the insured number found before (the row's success no longer stays from the earlier look-up).
+        /// </summary>
+        [Fact]
+        public void HouseholdLookUp_ARowThatFailsItsNextLookUp_KeepsTheInsuredNumberSavedBefore()
+        {
+            lookups.Run(() =>
+            {
+                var saved = new List<string>();
+                FromMainWindow("121", screen =>
+                {
+                    if (!(screen is FTraCuuHoGiaDinh)) return;
+                    // the program's business database (the look-up's fresh one has no employee table), the lists' database again after
+                    var lists = LORSANIA.Data.NHibernateSessionManager.Instance.CustomConfigHandler;
+                    string db = Path.Combine(Path.GetTempPath(), "lookup-employees-" + Guid.NewGuid().ToString("N") + ".v6");
+                    Security.Tests.Services.DataServicesTests.OpenProgramDatabase(db);
+                    try
+                    {
+                        var employees = IoC.Resolve<JALRERO.Interfaces595.InsLaoDongService>();
+                        var an = new JALRERO.Core595.Model.NsLaoDongModel { ID = Guid.NewGuid(), ToChucID = "DV-01", HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", GioiTinh = 1, Matinh_KS = "01", Mahuyen_KS = "001", Maxa_KS = "00001" };
+                        employees.CreateNew(new JALRERO.Core595.Domain.nsLaoDong { ID = an.ID, ToChucID = an.ToChucID, HoTen = an.HoTen, NgaySinh = an.NgaySinh, GioiTinh = an.GioiTinh });
+                        screen.GetType().GetMethod("ThemVaoDanhSach", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { an });
+                        var row = Field<List<TraCuuHoGiaDinhViewModel>>(screen, "lstViewTraCuu").Single();
+                        Click(screen, "btnTraCuu_Click");
+                        Click(screen, "btnCapNhatVaoDanhSach_Click");
+                        saved.Add(employees.Getbykey(an.ID).MasoJALRERO);
+                        row.Maxa_KS = "";
+                        Click(screen, "btnTraCuu_Click");
+                        saved.Add(row.KQTraCuu);
+                        Click(screen, "btnCapNhatVaoDanhSach_Click");
+                        saved.Add(employees.Getbykey(an.ID).MasoJALRERO);
+                    }
+                    finally
+                    {
+                        LORSANIA.Data.NHibernateSessionManager.Instance.Reset();
+                        LORSANIA.Data.NHibernateSessionManager.Instance.CustomConfigHandler = lists;
+                        try { File.Delete(db); } catch (IOException) { }
+                    }
+                });
+                Assert.Equal(new[] { "0123456789", "Nhập thiếu thông tin tra cứu", "0123456789" }, saved);
+            });
+        }
+
         [Fact]
         public void SickLeaveScreen_ShowsTheCertificateOnRecord_AndItsMessageForAnUnknownOne()
         {
