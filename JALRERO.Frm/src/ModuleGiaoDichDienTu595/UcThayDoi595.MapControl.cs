@@ -92,8 +92,8 @@ namespace JALRERO.Frm.ModuleGiaoDichDienTu595
                     // cert die
                     flag = false;
                     MessageBox.Show("Chứng thư số của bạn hiện đang " + ((ReasonRevocation)check.Data).Reason + ", vui lòng sử dụng chứng thư số khác", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
-                return;
             }
             #endregion
 
