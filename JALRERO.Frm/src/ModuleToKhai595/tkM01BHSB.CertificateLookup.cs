@@ -43,8 +43,6 @@ namespace JALRERO.Frm.ModuleToKhai595
             if (!string.IsNullOrEmpty(M01BHSB_595_Model.MaCT))
             {
                 msg = "Dòng này đã có giấy chứng nhận nghỉ việc hưởng JALRERO. Bạn có muốn tra cứu lại không?";
-                M01BHSB_595_Model.MaCT = "";
-                M01BHSB_595_Model.SoSeri = "";
             }
 
             FQuickConfirm confirm = new FQuickConfirm(msg, "", "", false);
@@ -57,6 +55,8 @@ namespace JALRERO.Frm.ModuleToKhai595
                     gcn = frm.GCN2_NoiDung_595;
                     if (gcn != null)
                     {
+                        M01BHSB_595_Model.MaCT = "";
+                        M01BHSB_595_Model.SoSeri = "";
                         c.Row.Cells["TuNgay"].Value = gcn.TuNgay;
                         c.Row.Cells["DenNgay"].Value = gcn.DenNgay;
                         c.Row.Cells["SoSeri"].Value = gcn.SoLuuTru;

@@ -185,6 +185,51 @@ namespace Security.Tests.Claims
             }
         }
 
+        /// <summary>A row that has a certificate keeps its code and serial when the user declines to look it up again.</summary>
+        [Fact]
+        public void CertificateQuestion_AnsweredNo_KeepsTheRowsCertificate()
+        {
+            string ini = Path.Combine(Application.StartupPath, "JALRERO.Utils", "ECLookUplite.ini");
+            string before = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            if (before != null) File.Delete(ini);
+            int asked = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FQuickConfirm f in Application.OpenForms.OfType<FQuickConfirm>().ToList())
+                {
+                    asked++;
+                    f.Controls.OfType<Button>().Single(b => b.Text == "Không").PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                tkM01BHSB screen = Open();
+                var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
+                var row = new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", SoJALRERO = "0123456789", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024", MaCT = "KCB-0001", SoSeri = "LT-0001" };
+                rows.Add(row);
+                screen.GetBindingSource.ResetBindings(false);
+                _owner.Show();
+                Application.DoEvents();
+                // the user starts typing in the row's start date and answers No to the look-up question
+                var view = screen.Controls.Find("ugDanhSach", true).Single().Controls.OfType<DataGridView>().First();
+                view.CurrentCell = view[view.Columns["TuNgay"].Index, 0];
+                view.BeginEdit(true);
+                view.EndEdit();
+
+                Assert.Equal(1, asked);
+                Assert.Equal("KCB-0001", row.MaCT);
+                Assert.Equal("LT-0001", row.SoSeri);
+                screen.Dispose();
+            }
+            finally
+            {
+                timer.Dispose();
+                if (before != null) File.WriteAllText(ini, before);
+            }
+        }
+
         [Fact]
         public void Validate_AnAdjustmentWithoutItsReasonIsReported()
         {
