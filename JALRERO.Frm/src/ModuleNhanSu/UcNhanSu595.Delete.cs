@@ -93,13 +93,17 @@ namespace JALRERO.Frm.ModuleNhanSu
         {
             try
             {
-                string id = (string)GetActiveRowCellValue("ID");
+                string id = Convert.ToString(GetActiveRowCellValue("ID"));
                 bool updated = false;
                 if (String.IsNullOrEmpty(id))
                 {
                     return;
                 }
-                CreateExcelTeamplate(id);
+                updated = new FNhanSuChiTiet595((NsLaoDongModel)grvDanhSach.ActiveRow.ListObject).ShowDialog(this) == DialogResult.OK;
+                if (updated)
+                {
+                    LoadGrid();
+                }
             }
             catch (Exception ex)
             {

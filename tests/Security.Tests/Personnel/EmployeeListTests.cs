@@ -176,6 +176,27 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void RowDoubleClick_OpensTheActiveRowsEmployee()
+        {
+            nsLaoDong an = _employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", GioiTinh = 1 });
+            UcNhanSu595 list = ShowList();
+            Field<UltraGrid>(list, "grvDanhSach").Rows[0].Activate();
+            Guid opened = Guid.Empty;
+
+            List<string> boxes = Answering(() => typeof(UcNhanSu595).GetMethod("grdData_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty }), f =>
+            {
+                var form = f as FNhanSuChiTiet595;
+                if (form == null) return false;
+                opened = form.NsLaoDong.ID;
+                form.BeginInvoke(new Action(form.Close));
+                return true;
+            });
+
+            Assert.Empty(boxes);
+            Assert.Equal(an.ID, opened);
+        }
+
+        [Fact]
         public void Import_GoesThroughTheFileChoiceAndTheImportScreen()
         {
             IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
