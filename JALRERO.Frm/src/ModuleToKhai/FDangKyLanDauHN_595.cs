@@ -144,7 +144,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     (int)EnumLoaiThaoTacVoiFileHoSo.ThemMoiHoSo,
                     EnumFileMa2_ChuyenDeKhaiSinhConsts.HoGiaDinh_To_KhaiDKLanDauSDThe, (int)DbConnector.PageName.DangKyLanDauNNT, ConnectGateway.layIpVaPortRest);
 
-                    senHSoToGatewaySuccess = true;
+                    senHSoToGatewaySuccess = enumMessageReturn == EnumMessageReturn.Success;
                 }
                 }
                 finally
