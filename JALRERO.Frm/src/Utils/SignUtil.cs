@@ -400,7 +400,7 @@ namespace JALRERO.Frm.Utils
                             result = Verify.verifyMsSignature(path);
                             break;
                         case ".xml":
-                            result = true;
+                            result = PrivoRio.Signatures.Xml.Verify(File.ReadAllBytes(path));
                             break;
                         default:
                             signStateType = SignStateType.UNKNOWN_FILE_EXTENSION;

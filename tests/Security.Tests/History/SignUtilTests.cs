@@ -35,6 +35,28 @@ namespace Security.Tests.History
         }
 
         [Fact]
+        public void VerifyAll_AcceptsSignedXml_AndRefusesItOnceChanged()
+        {
+            string src = fixture.NewFile("hoso.xml");
+            string des = fixture.NewFile("hoso_signed.xml");
+            File.WriteAllText(src, "<Hoso><NoiDung><ThongTinHoSo><MaThuTuc>600</MaThuTuc></ThongTinHoSo></NoiDung></Hoso>");
+            Dictionary<string, SignServiceParam> items = new Dictionary<string, SignServiceParam>
+            {
+                { "1", new SignServiceParam("1", src, des, fixture.Serial, "xml") }
+            };
+            string message;
+            Assert.True(JALRERO.Frm.Utils.SignUtil.Sign(items, fixture.Certificate, out message), message);
+
+            SignStateType state;
+            Assert.True(JALRERO.Frm.Utils.SignUtil.VerifyAll(des, out state));
+            Assert.Equal(SignStateType.OK, state);
+
+            File.WriteAllText(des, File.ReadAllText(des).Replace("<MaThuTuc>600</MaThuTuc>", "<MaThuTuc>601</MaThuTuc>"));
+            Assert.False(JALRERO.Frm.Utils.SignUtil.VerifyAll(des, out state));
+            Assert.Equal(SignStateType.INVALID_SIGNATURE, state);
+        }
+
+        [Fact]
         public void Sign_IsNoSuccess_ForAnEmptyBatch_OrWithoutCertificate()
         {
             string message;
