@@ -271,6 +271,8 @@ namespace SOLDAZO
 			byte[] array;
 			X509CrlParser x509CrlParser;
 			X509Crl x509Crl;
+			List<string> issuerCertUrls;
+			Org.BouncyCastle.X509.X509Certificate issuerCert;
 			if (Cert == null)
 			{
 				throw new ArgumentNullException(StringTable.Strings.PfwNBHN6M(34));
@@ -291,6 +293,18 @@ namespace SOLDAZO
 			}
 			x509CrlParser = new X509CrlParser();
 			x509Crl = x509CrlParser.ReadCrl(array);
+			issuerCertUrls = CertExtention.GetAuthorityInformationAccessIssuerCertUrl(Cert);
+			if (issuerCertUrls.Count == 0)
+			{
+				throw new Exception("CA ISSUER on cert Url Not Found!");
+			}
+			issuerCert = x509CertificateParser.ReadCertificate(webClient.DownloadData(new Uri(issuerCertUrls[0])));
+			x509Certificate.Verify(issuerCert.GetPublicKey());
+			if (!x509Crl.IssuerDN.Equivalent(x509Certificate.IssuerDN))
+			{
+				throw new Exception("CRL issuer does not match!");
+			}
+			x509Crl.Verify(issuerCert.GetPublicKey());
 			if (x509Crl.IsRevoked(x509Certificate))
 			{
 				return CrlCertStatus.REVOKED;
