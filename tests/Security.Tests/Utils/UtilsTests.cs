@@ -1,10 +1,15 @@
+using System;
+using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
+using JALRERO.Enum;
 using JALRERO.Frm;
 using Xunit;
 
 namespace Security.Tests.Utils
 {
-    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position.</summary>
+    /// <summary>Shared JALRERO.Frm/JALRERO.Utils utilities the screens rest on: tab order from position, the name image of a
+    /// signature, an object written as XML, money formats.</summary>
     public class UtilsTests
     {
         private static Panel Layout(out Control a, out Control b, out Control c, out Panel box, out Control inner1, out Control inner2)
@@ -38,6 +43,54 @@ namespace Security.Tests.Utils
             panel.OderByTabIndexControlInControlContainer(isAcrossFirst: false);
             Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { a.TabIndex, c.TabIndex, b.TabIndex, box.TabIndex });
             Assert.True(inner2.TabIndex < inner1.TabIndex);
+        }
+
+        /// <summary>The name image of a signature stamp is written under Temp/&lt;date&gt; beside the program (its folder and name had no separator between them).</summary>
+        [Fact]
+        public void NameImage_IsWrittenUnderTheDaysFolder()
+        {
+            // the stamp's font ships beside the program (Application.StartupPath: here the test host's folder); DejaVu stands in for it
+            string font = Path.Combine(Application.StartupPath, "Templates", "SVN-Jellyka-Mom-Wants-Me-To-Learn-Poetry.ttf");
+            bool shipped = File.Exists(font);
+            if (!shipped)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(font));
+                File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", font);
+            }
+            try
+            {
+                string image = GenImage.GeneralName(Guid.NewGuid().ToString("N"), "Công ty A");
+                Assert.True(File.Exists(image), image);
+                File.Delete(image);
+            }
+            finally
+            {
+                if (!shipped) File.Delete(font);
+            }
+        }
+
+        /// <summary>With no object to write, CreateObject answers false and leaves the file as it was (it emptied it).</summary>
+        [Fact]
+        public void CreateObject_WithNoObject_LeavesTheFile()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<Hoso />");
+            try
+            {
+                Assert.False(System.Xml.GenerateXML.CreateObject<string>(null, file));
+                Assert.Equal("<Hoso />", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TienSms_GroupsWholeAmountsByThousands()
+        {
+            Assert.Equal("1,234", 1234d.ToString(DinhDangTien.Tien_SMS, CultureInfo.InvariantCulture));
+            Assert.Equal("1.234.567", 1234567d.ToString(DinhDangTien.Tien_SMS, new CultureInfo("vi-VN")));
         }
     }
 }
