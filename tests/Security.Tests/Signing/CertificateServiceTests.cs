@@ -66,25 +66,10 @@ namespace Security.Tests.Signing
             // the certificate's CRL address serves a list with the issuer's name but signed by another key, which leaves out the revoked serial
             using (var forged = new SignServers.OcspServer(fixture.CaCertificate, SigningFixture.NewKey().Private))
             {
-                var generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
-                generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks + 2));
-                generator.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Revoked Test"));
-                generator.SetIssuerDN(fixture.CaCertificate.SubjectDN);
-                generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-                generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
-                generator.SetPublicKey(SigningFixture.NewKey().Public);
-                generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.AuthorityInfoAccess, false, new Org.BouncyCastle.Asn1.X509.AuthorityInformationAccess(
-                    new Org.BouncyCastle.Asn1.X509.AccessDescription(Org.BouncyCastle.Asn1.X509.AccessDescription.IdADCAIssuers,
-                        new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, forged.IssuerUrl))));
-                generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.CrlDistributionPoints, false, new Org.BouncyCastle.Asn1.X509.CrlDistPoint(new[]
-                {
-                    new Org.BouncyCastle.Asn1.X509.DistributionPoint(new Org.BouncyCastle.Asn1.X509.DistributionPointName(new Org.BouncyCastle.Asn1.X509.GeneralNames(
-                        new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, forged.CrlUrl))), null, null)
-                }));
-                var bc = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", fixture.CaKey.Private));
-                fixture.Ocsp.Revoke(bc.SerialNumber);
+                X509Certificate2 cert = fixture.IssueCertificate(DateTime.UtcNow.AddYears(1), forged);
+                fixture.Ocsp.Revoke(new Org.BouncyCastle.Math.BigInteger(cert.SerialNumber, 16));
 
-                Assert.ThrowsAny<Exception>(() => Verify.CrlVerifyCert(new X509Certificate2(bc.GetEncoded())));
+                Assert.ThrowsAny<Exception>(() => Verify.CrlVerifyCert(cert));
             }
         }
 

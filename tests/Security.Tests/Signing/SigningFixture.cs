@@ -65,11 +65,12 @@ namespace Security.Tests.Signing
             return Path.Combine(Directory, Guid.NewGuid().ToString("N") + "_" + name);
         }
 
-        /// <summary>A certificate issued by the test CA, without key, valid until notAfter.</summary>
-        public X509Certificate2 IssueCertificate(DateTime notAfter)
+        /// <summary>A certificate issued by the test CA, without key, valid until notAfter; its OCSP, issuer and CRL addresses
+        /// are those of ocsp (the fixture's server when none is given).</summary>
+        public X509Certificate2 IssueCertificate(DateTime notAfter, OcspServer ocsp = null)
         {
             BcCertificate bc = NewCertificate("CN=Other Test", NewKey(), "CN=Local Test CA", CaKey.Private,
-                BigInteger.ValueOf(DateTime.UtcNow.Ticks + 1), false, Ocsp, notAfter);
+                BigInteger.ValueOf(DateTime.UtcNow.Ticks + 1), false, ocsp ?? Ocsp, notAfter);
             return new X509Certificate2(bc.GetEncoded());
         }
 
