@@ -139,6 +139,21 @@ namespace Security.Tests.Claims
             Assert.Equal(3, ((List<M01BHSB_595_Model>)new M01BHSB_Model_595_Service(_batch).LoadData("")).Count);
         }
 
+        /// <summary>A new screen holding row, in which the user starts typing in the row's start date.</summary>
+        private tkM01BHSB EditStartDate(M01BHSB_595_Model row)
+        {
+            tkM01BHSB screen = Open();
+            ((List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource).Add(row);
+            screen.GetBindingSource.ResetBindings(false);
+            _owner.Show();
+            Application.DoEvents();
+            var view = screen.Controls.Find("ugDanhSach", true).Single().Controls.OfType<DataGridView>().First();
+            view.CurrentCell = view[view.Columns["TuNgay"].Index, 0];
+            view.BeginEdit(true);
+            view.EndEdit();
+            return screen;
+        }
+
         [Fact]
         public void CertificateQuestion_DontAskAgainIsKeptInTheIniFile()
         {
@@ -162,18 +177,7 @@ namespace Security.Tests.Claims
                 foreach (int run in new[] { 1, 2 })
                 {
                     // each run is a new screen reading the ini file, as after a restart of the program
-                    tkM01BHSB screen = Open();
-                    var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
-                    rows.Add(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", SoJALRERO = "0123456789", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" });
-                    screen.GetBindingSource.ResetBindings(false);
-                    _owner.Show();
-                    Application.DoEvents();
-                    // the user starts typing in the row's start date
-                    var view = screen.Controls.Find("ugDanhSach", true).Single().Controls.OfType<DataGridView>().First();
-                    view.CurrentCell = view[view.Columns["TuNgay"].Index, 0];
-                    view.BeginEdit(true);
-                    view.EndEdit();
-                    screen.Dispose();
+                    EditStartDate(new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", SoJALRERO = "0123456789", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024" }).Dispose();
                 }
                 Assert.Equal(1, asked);
                 Assert.Contains("BoQuaTraCuuGCN=1", File.ReadAllText(ini));
@@ -205,18 +209,9 @@ namespace Security.Tests.Claims
             timer.Start();
             try
             {
-                tkM01BHSB screen = Open();
-                var rows = (List<M01BHSB_595_Model>)screen.GetBindingSource.DataSource;
                 var row = new M01BHSB_595_Model { ID = Guid.NewGuid(), HoTen = "Nguyen Van Om", SoJALRERO = "0123456789", LoaiDeNghi = "1", LoaiCheDo = "1", TuNgay = "06/05/2024", DenNgay = "08/05/2024", MaCT = "KCB-0001", SoSeri = "LT-0001" };
-                rows.Add(row);
-                screen.GetBindingSource.ResetBindings(false);
-                _owner.Show();
-                Application.DoEvents();
-                // the user starts typing in the row's start date and answers No to the look-up question
-                var view = screen.Controls.Find("ugDanhSach", true).Single().Controls.OfType<DataGridView>().First();
-                view.CurrentCell = view[view.Columns["TuNgay"].Index, 0];
-                view.BeginEdit(true);
-                view.EndEdit();
+                // the user answers No to the look-up question
+                tkM01BHSB screen = EditStartDate(row);
 
                 Assert.Equal(1, asked);
                 Assert.Equal("KCB-0001", row.MaCT);
