@@ -93,6 +93,17 @@ namespace Security.Tests.Claims
         }
 
         [Fact]
+        public void C70aTD_AHundredEmployees_AreSavedAndTheSaveSucceeds()
+        {
+            var rows = Enumerable.Range(1, 100).Select(i => C70aRow("Nguoi " + i, "0102" + i.ToString("000000"), "1", "1")).ToList();
+            string message;
+            Assert.True(new C70aHD_Model_595_TD_Service(_batch).Update(new Dictionary<int, List<Guid>>(), rows, null, null, out message), message);
+
+            NewSession();
+            Assert.Equal(100, ((List<C70aHD_595_Model>)new C70aHD_Model_595_Service(_batch).LoadData("")).Count);
+        }
+
+        [Fact]
         public void C70a_ExcelExport_WritesTheUnitAndTheEmployeesIntoItsTemplate()
         {
             // the export reads the benefit look-up lists from the reference-list database the program's start makes

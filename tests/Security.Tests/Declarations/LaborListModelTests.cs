@@ -151,6 +151,18 @@ namespace Security.Tests.Declarations
         }
     
         [Fact]
+        public void D02TS_AListOfAHundredRowsIsSavedWhole()
+        {
+            var model = new D02TS_Model_595_Service(_dot);
+            var rows = (List<D02TS_LaoDong_595_Model>)model.ConvertNhanSu(Enumerable.Range(1, 100).Select(i =>
+                new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Người " + i, MasoJALRERO = (100000200 + i).ToString("0000000000"), NgaySinh = "01/02/1980", GioiTinh = 1 }).ToList());
+            string message;
+            Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595(), null, out message), message);
+            NewSession();
+            Assert.Equal(100, ((List<D02TS_LaoDong_595_Model>)new D02TS_Model_595_Service(_dot).LoadData("")).Count);
+        }
+    
+        [Fact]
         public void D03TS_AListOfAHundredRowsIsSavedWhole()
         {
             var model = new D03TS_Model_595_Service(_dot);
