@@ -94,5 +94,38 @@ namespace Security.Tests.Declarations
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>The Hà Nội D03-TS head written on the D03-TS sheet: the signer keeps his cell, the kind of person goes after its label.</summary>
+        [Fact]
+        public void D03TS_HN_SheetHead_KeepsTheSignerName_AndWritesTheKindOfPersonAfterItsLabel()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var model = new D03TS_Model_595_HNService(_dot);
+                var rows = (List<D03TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+                {
+                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Bình", MasoJALRERO = "0100000011", NgaySinh = "01/02/1980", GioiTinh = 1 },
+                });
+                rows.ForEach(r => { r.Loai = 1; r.Tiendong = 1260000d; r.Sothang = 12; });
+                string message;
+                Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D03TS_ThongTinKhac_595 { LuongCoSo = 2340000, LoaiDoiTuong = "05", SoTheDRAROLOR = 1 }, null, out message), message);
+
+                D03Excel head = model.TeamPlate_TNHS("", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội");
+                string file = Path.Combine(_dir, "D03TS_595_Export_HN.xlsx");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "D03TS_595_Export_HN.xlsx"), file);
+                new JALRERO.Frm.Utils.ExcelWrite().WriteHead(file, "D03-TS", head.GetHeader());
+                using (var stream = File.OpenRead(file))
+                {
+                    var list = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheet("D03-TS");
+                    Assert.Equal("Nguyễn Văn Ký", list.GetRow(20).GetCell(10).StringCellValue);
+                    Assert.Equal("Loại đối tượng: " + head.LoaiDoiTuong.Value, list.GetRow(7).GetCell(1).StringCellValue);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -151,24 +151,6 @@ namespace Security.Tests.Export
             return System.Xml.Linq.XDocument.Parse(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)form)).TrimStart('\uFEFF'));
         }
 
-        /// <summary>
-        /// Runs <paramref name="run"/> with the procedure catalogue read again (KetXuatBaoCao_Model.dsThuTucGoc is read once a
-        /// process): the signed-in unit's own, as its program reads it, and the other tests' one again after.
-        /// </summary>
-        private static T WithTheUnitsCatalogue<T>(Func<T> run)
-        {
-            FieldInfo catalogue = typeof(KetXuatBaoCao_Model).GetField("dsThuTucGoc", BindingFlags.NonPublic | BindingFlags.Static);
-            catalogue.SetValue(null, new List<ThuTuc>());
-            try
-            {
-                return run();
-            }
-            finally
-            {
-                catalogue.SetValue(null, new List<ThuTuc>());
-            }
-        }
-
         private static object Field(KetXuat595 screen, string name)
         {
             return typeof(KetXuat595).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
@@ -381,7 +363,7 @@ namespace Security.Tests.Export
                     AnsweringOk(() => sentBefore = TransactionsInTheHistory());
                     // the Hà Nội catalogue, as a Hà Nội unit's program reads it
                     List<HoSoModel> dossiers = null;
-                    List<string> shown = WithTheUnitsCatalogue(() => AnsweringOk(() =>
+                    List<string> shown = AnsweringOk(() =>
                     {
                         using (var window = new Form())
                         using (var screen = new KetXuat595(null) { Dock = DockStyle.Fill })
@@ -400,7 +382,7 @@ namespace Security.Tests.Export
                             }
                             typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
                         }
-                    }));
+                    });
 
                     Assert.Equal(2, dossiers.Count);
                     Assert.All(dossiers, h => Assert.True(h.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown)));
@@ -439,7 +421,7 @@ namespace Security.Tests.Export
                     // the Hà Nội catalogue, as a Hà Nội unit's program reads it
                     HoSoModel hoSo = null;
                     string view = null;
-                    List<string> shown = WithTheUnitsCatalogue(() => AnsweringOk(() =>
+                    List<string> shown = AnsweringOk(() =>
                     {
                         using (var window = new Form())
                         using (var screen = new KetXuat595(dot) { Dock = DockStyle.Fill })
@@ -456,7 +438,7 @@ namespace Security.Tests.Export
                             hoSo.ListToKhaiModels.ForEach(t => t.chon = true);
                             typeof(KetXuat595).GetMethod("btnGuiHoSo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { screen, EventArgs.Empty });
                         }
-                    }));
+                    });
 
                     Assert.Equal(".xlsx", Path.GetExtension(view));
                     using (var stream = File.OpenRead(view))
@@ -582,7 +564,7 @@ namespace Security.Tests.Export
                     Assert.True(d02.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595 { SoTheDRAROLOR = 2 }, null, out error), error);
 
                     HoSoModel hoSo = null;
-                    List<string> shown = WithTheUnitsCatalogue(() => SendFromScreen(dot, out hoSo));
+                    List<string> shown = SendFromScreen(dot, out hoSo);
 
                     Assert.True(hoSo.loi_da_gui == JALRERO.Enum.EGui.ThanhCong, string.Join("\n", shown));
                     var tk1 = SentForm(hoSo, "TK1-TS", haNoi);
@@ -626,6 +608,20 @@ namespace Security.Tests.Export
                     var tk1 = SentForm(hoSo, "TK1-TS");
                     Assert.Equal(new[] { "0100000001" }, tk1.Descendants("LaoDong").Select(l => (string)l.Element("MasoJALRERO")));
                 }
+            });
+        }
+
+        /// <summary>The procedure catalogue is the one of the region asked for, whichever region's was read before.</summary>
+        [Fact]
+        public void TheProcedureCatalogue_IsTheAskedRegionsOne_AfterTheOtherRegionsWasRead()
+        {
+            gateway.Run(() =>
+            {
+                OpenProgram("00");
+                var export = new KetXuatBaoCao_Model();
+                Assert.Contains(export.LayDanhSachThuTuc(true), t => t.maThuTuc == "D02_TS_HN");
+                Assert.DoesNotContain(export.LayDanhSachThuTuc(false), t => t.maThuTuc == "D02_TS_HN");
+                Assert.Contains(export.LayDanhSachThuTuc(true), t => t.maThuTuc == "D02_TS_HN");
             });
         }
 

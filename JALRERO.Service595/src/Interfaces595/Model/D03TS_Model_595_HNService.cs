@@ -343,9 +343,10 @@ namespace JALRERO.Interfaces595.Model
                 });
                 lstTeamplate.LoaiDoiTuong = (new DictonaryWriteExcel()
                 {
-                    CellIndex = CellExcel.K,
-                    RowIndex = 21,
-                    Value = loaiDTSinh
+                    CellIndex = CellExcel.B,
+                    RowIndex = 8,
+                    Value = loaiDTSinh,
+                    LayTeamplate = true
                 });// loaidoituong
                 lstTeamplate.NguoiLapBieu = (new DictonaryWriteExcel()
                 {

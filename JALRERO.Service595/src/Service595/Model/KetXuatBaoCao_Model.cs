@@ -217,7 +217,7 @@ namespace JALRERO.Service595.Model
             List<ThuTuc> dsThuTuc = new List<ThuTuc>();
             try
             {
-                if (dsThuTucGoc.Count == 0)
+                if (dsThuTucGoc.Count == 0 || dsThuTucGocHN != checkHN)
                 {
                     string query = "";
                     var path = this.Path_Data();
@@ -226,6 +226,7 @@ namespace JALRERO.Service595.Model
                     else
                         query = path + @"xml\KetXuatHoSo\ThuTuc.xml";
                     dsThuTucGoc = new Services595.ThuTucModel().LayDanhSachThuTuc(query);
+                    dsThuTucGocHN = checkHN;
                     if (!checkHN)
                     {
                         query = path + @"xml\KetXuatHoSo\ThuTucDV.xml";
@@ -251,6 +252,7 @@ namespace JALRERO.Service595.Model
             throw new Exception("Đường dẫn ĐkyTK6 không hợp lệ!");
         }
         private static List<ThuTuc> dsThuTucGoc = new List<ThuTuc>();
+        private static bool dsThuTucGocHN;
         public virtual List<ToKhai> LayDanhSachToKhai()
         {
             try

@@ -135,7 +135,7 @@ namespace JALRERO.Service595.Model
                                 nhansu.TienLuong = tienLuongTheoHeSo;
                             }
                             float flCheckValid;
-                            if (string.IsNullOrEmpty(hosoCnDNG.PC1.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+                            if (!string.IsNullOrEmpty(hosoCnDNG.PC1.ToString(System.Globalization.CultureInfo.InvariantCulture)))
                             {
                                 if (float.TryParse(hosoCnDNG.PC1.ToString(), out flCheckValid))
                                 {
@@ -146,7 +146,7 @@ namespace JALRERO.Service595.Model
                                 }
 
                             }
-                            if (string.IsNullOrEmpty(hosoCnDNG.PC2.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+                            if (!string.IsNullOrEmpty(hosoCnDNG.PC2.ToString(System.Globalization.CultureInfo.InvariantCulture)))
                             {
                                 if (float.TryParse(hosoCnDNG.PC2.ToString(), out flCheckValid))
                                 {
@@ -156,7 +156,7 @@ namespace JALRERO.Service595.Model
                                     }
                                 }
                             }
-                            if (string.IsNullOrEmpty(hosoCnDNG.PC3.ToString(System.Globalization.CultureInfo.InvariantCulture)))
+                            if (!string.IsNullOrEmpty(hosoCnDNG.PC3.ToString(System.Globalization.CultureInfo.InvariantCulture)))
                             {
                                 if (float.TryParse(hosoCnDNG.PC3.ToString(), out flCheckValid))
                                 {

@@ -83,7 +83,7 @@ namespace JALRERO.Service595.Model
                         {
                             nhanVienPhuluc.ID = Guid.NewGuid();
                             tk1ts_thanhvienService.CreateNew(nhanVienPhuluc);
-                            tk1ts_ITK1TS_ThanhVien_595SynService.CapNhat(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
+                            tk1ts_ITK1TS_ThanhVien_595SynService.TaoMoi(ConvertProcess.ConvertOneParent<TK1TS_ThanhVien_595, TK1TS_ThanhVien_595Syn>(nhanVienPhuluc));
                         }
                         else
                         {

@@ -624,13 +624,13 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                     }
                     else
                     {
-                        fileName = toKhaiKetXuat.BaseModel.ExportExcel(folder, "", imgChuKy, _organization.ten_to_chuc, _organization.ma_don_vi, _organization.dia_chi, _organization.ten_nguoi_ky, _organization.district_name);
+                        fileName = toKhaiKetXuat.BaseModel.ExportWord(folder, "", imgChuKy, tenCoQuan);
                     }
                 }
                 else if (loaiKetXuat == LoaiFileKetXuat.Excel)
                 {
                     imgChuKy = GenImage.CreateImgChuKy(_organization.ten_to_chuc, dangkydichvu.SoSerialCTS);
-                    fileName = toKhaiKetXuat.BaseModel.ExportWord(folder, "", imgChuKy, tenCoQuan);
+                    fileName = toKhaiKetXuat.BaseModel.ExportExcel(folder, "", imgChuKy, _organization.ten_to_chuc, _organization.ma_don_vi, _organization.dia_chi, _organization.ten_nguoi_ky, _organization.district_name);
                 }
                 else if (loaiKetXuat == LoaiFileKetXuat.PDF)
                 {
