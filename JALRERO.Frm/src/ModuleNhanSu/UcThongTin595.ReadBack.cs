@@ -280,7 +280,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     cboHuyenLienHe.Value = cboHuyenHKTT.EditValue;
                 }
-                if (cboHuyenHKTT.EditValue != null)
+                if (cboTinhHKTT.EditValue != null && cboHuyenHKTT.EditValue != null)
                 {
                     cboXaHKTT.Value = null;
                     UICombo.SetDataSource(cboXaHKTT, xaService.GetListByMa(cboTinhHKTT.EditValue.ToString(), cboHuyenHKTT.EditValue.ToString()), "ma", "ten");
@@ -292,7 +292,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                 {
                     cboHuyenHKTT.Value = cboHuyenLienHe.EditValue;
                 }
-                if (cboHuyenLienHe.EditValue != null)
+                if (cboTinhLienHe.EditValue != null && cboHuyenLienHe.EditValue != null)
                 {
                     cboXaNoiO.Value = null;
                     UICombo.SetDataSource(cboXaNoiO, xaService.GetListByMa(cboTinhLienHe.EditValue.ToString(), cboHuyenLienHe.EditValue.ToString()), "ma", "ten");

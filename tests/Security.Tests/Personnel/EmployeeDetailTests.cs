@@ -9,6 +9,7 @@ using JALRERO.Core595.Model;
 using JALRERO.Frm;
 using JALRERO.Frm.ModuleNhanSu;
 using JALRERO.Interfaces595;
+using LORSANIA.Data;
 using Security.Tests.Services;
 using Xunit;
 
@@ -106,6 +107,27 @@ namespace Security.Tests.Personnel
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }
             Assert.Empty(_employees.Query.Where(x => x.ToChucID == Unit).ToList());
+        }
+
+        [Fact]
+        public void ChoosingADistrictAfterTheProvinceWasCleared_DoesNotThrow()
+        {
+            // the district and commune lists come from the reference-list database, as the program's start opens it
+            NHibernateSessionManager.Instance.Reset();
+            Bootstrapper.InitializeDanhMuc();
+            Bootstrapper.InitializeNhibernate(Field<string>(_database, "_db"));
+            using (var form = new FNhanSuChiTiet595(null))
+            {
+                form.Show();
+                UcThongTin595 general = Field<UcThongTin595>(form, "ucThongTin");
+                var tinh = Field<UltraComboEditor>(general, "cboTinhHKTT");
+                var huyen = Field<UltraComboEditor>(general, "cboHuyenHKTT");
+                tinh.Value = "79";
+                Assert.True(huyen.Items.Count > 0);
+                tinh.Value = null;
+                huyen.SelectedIndex = 0;
+                Assert.NotNull(huyen.Value);
+            }
         }
     }
 }
