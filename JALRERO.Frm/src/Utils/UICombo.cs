@@ -77,7 +77,7 @@ namespace JALRERO.Frm.Utils
             }
             else
             {
-                var info = typeof(T).GetProperty("TenHienThi");
+                var info = typeof(T).GetProperty("Ma");
                 if (info != null) tValue = info.Name;
             }
             if (!String.IsNullOrEmpty((string)textMember))
@@ -87,7 +87,7 @@ namespace JALRERO.Frm.Utils
             }
             else
             {
-                var info = typeof(T).GetProperty("Ma");
+                var info = typeof(T).GetProperty("TenHienThi");
                 if (info != null) tDisplay = info.Name;
             }
         }

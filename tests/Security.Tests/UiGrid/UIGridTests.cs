@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using JALRERO.Frm.Utils;
 using NPOI.SS.UserModel;
@@ -20,7 +21,13 @@ namespace Security.Tests.UiGrid
         public bool Chon { get; set; }
     }
 
-    /// <summary>The project's grid helpers (Utils/UIGrid) on a grid shown in a form, run on an STA thread under Xvfb.</summary>
+    public class ComboItem
+    {
+        public string Ma { get; set; }
+        public string TenHienThi { get; set; }
+    }
+
+    /// <summary>The project's grid and combo helpers (Utils/UIGrid, Utils/UICombo) on a form, run on an STA thread under Xvfb.</summary>
     public class UIGridTests
     {
         private static void OnForm(Action<Form, UltraGrid, BindingList<GridRowItem>> body)
@@ -137,6 +144,20 @@ namespace Security.Tests.UiGrid
                 Assert.Equal(new List<int> { 2 }, deleted[0]);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(1, grid.ActiveRow.Index);
+            });
+        }
+
+        [Fact]
+        public void ComboSetDataSource_WithoutMemberNames_TakesTheCodeAsValueAndShowsTheName()
+        {
+            OnForm((form, grid, items) =>
+            {
+                var combo = new UltraComboEditor();
+                form.Controls.Add(combo);
+                combo.SetDataSource(new List<ComboItem> { new ComboItem { Ma = "01", TenHienThi = "Thành phố Hà Nội" } }, "", "");
+                combo.SelectedIndex = 0;
+                Assert.Equal("01", combo.Value);
+                Assert.Equal("Thành phố Hà Nội", combo.Text);
             });
         }
     }
