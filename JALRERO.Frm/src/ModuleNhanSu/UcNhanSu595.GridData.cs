@@ -254,7 +254,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     {
                         var currentUser = CurrentContext.ThongTinChung;
 
-                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
+                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(laoDongFromDB?.MasoJALRERO);
                         string ngayGhiTang = domainNsLaoDong.NgayGhiTang.ToString("dd/MM/yyyy");
 
                         var objTemp = new TK1TSDangKy_595BL().Load595RegisterInfoXML(ID, currentUser.IdDonVi, ngayGhiTang);
@@ -344,11 +344,11 @@ namespace JALRERO.Frm.ModuleNhanSu
                     else if (action == DataConstant.ACTION_COMFIRM.YES && tinhTrangThamGia == dummyClass.TINH_TRANG_THAM_GIA.THAM_GIA)
                     {
                         LogFile.LogMessageToFile($"Đồng ý tham gia và tăng lao động {ID} vào Atom");
-                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
+                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(laoDongFromDB?.MasoJALRERO);
                         if (domainNsLaoDong != null) _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, UAQTHAMGIATIENICH);
 
                         // Đồng ý tham gia: Nghiệp vụ xác định ngày thẻ jalrero bắt buộc và drarolor
-                        var nsldFromDb = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
+                        var nsldFromDb = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(laoDongFromDB?.MasoJALRERO);
                         var nsldFromServer = _supportService.GetByIDLaoDong(Guid.Parse(ID));
 
                         if (nsldFromDb != null)
@@ -363,7 +363,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                     else if (action == DataConstant.ACTION_COMFIRM.NO && tinhTrangThamGia == dummyClass.TINH_TRANG_THAM_GIA.TU_CHOI)
                     {
                         LogFile.LogMessageToFile($"Từ chối tham gia và tăng lao động {ID} vào Atom");
-                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(TenDangNhap);
+                        var domainNsLaoDong = _atomNhanSuService.GetAtomNsLaodongBy_MaJalrero(laoDongFromDB?.MasoJALRERO);
                         if (domainNsLaoDong != null) _atomNhanSuService.UpdateTinhTrangGhiTang(domainNsLaoDong.ID, KHONGGHITANGTIENICH);
 
                         // Từ chối tham gia: Nghiệp vụ xác định ngày thẻ jalrero bắt buộc và drarolor
