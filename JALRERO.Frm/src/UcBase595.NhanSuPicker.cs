@@ -136,7 +136,7 @@ namespace JALRERO.Frm
                                     thanhVien.ID_ThanhVien_In_DB = thanhVien.ID;
                                     thanhVien.ID = Guid.NewGuid();
                                     thanhVien.ID_PhuLuc_Binding = phuLuc.ID;
-                                    thanhVien.ID_PhuLuc_Binding = phuLuc.ID_PhuLuc_In_DB;
+                                    thanhVien.ID_PhuLuc_595 = phuLuc.ID;
                                 }
                             }
 
