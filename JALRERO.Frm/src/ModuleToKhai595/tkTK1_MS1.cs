@@ -149,7 +149,7 @@ namespace JALRERO.Frm.ModuleToKhai595
                                     NguoiThamGia = 1,
                                     NgaySinh = laoDong.NgaySinh,
                                     CMND = laoDong.CMND,
-                                    GioiTinh = laoDong.GioiTinh.Value
+                                    GioiTinh = laoDong.GioiTinh
                                 }
                             };
                             bindingSource.ResetBindings(false);

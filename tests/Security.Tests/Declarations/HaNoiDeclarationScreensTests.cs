@@ -146,6 +146,38 @@ namespace Security.Tests.Declarations
             Assert.Equal(new[] { invalid, "Dữ liệu tờ khai hợp lệ." }, shown);
         }
 
+        /// <summary>
+        /// MS1 (Hà Nội) "Xét duyệt": an appendix without members, of a worker whose gender is not filled in, is given the
+        /// worker as its member, gender left empty.
+        /// </summary>
+        [Fact]
+        public void MS1_Review_FillsTheEmptyAppendix_OfAWorkerWithoutGender()
+        {
+            var form = new Form();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList().ForEach(box => box.Controls.OfType<Button>().FirstOrDefault()?.PerformClick());
+            var phuLuc = new TK1TS_PhuLuc_595_Model();
+            try
+            {
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "MS1_HN", 10);
+                Assert.True(host.ThemToKhai("tkTK1_MS1"));
+                host.ToKhaiDangChon.GetBindingSource.Add(new D02TS_LaoDong_595_HN_Model { HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", ListTK1TS_PhuLuc_595 = { phuLuc } });
+                host.ToKhaiDangChon.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                host.ToKhaiDangChon.ValidateData();
+            }
+            finally
+            {
+                answer.Dispose();
+                form.Close();
+                form.Dispose();
+            }
+            TK1TS_ThanhVien_595_Model member = phuLuc.ListThanhVien_595.Single();
+            Assert.Equal("Nguyễn Văn An", member.HoTen);
+            Assert.Null(member.GioiTinh);
+        }
+
         /// <summary>The other Hà Nội forms open in their procedure's tab, each over its model.</summary>
         [Theory]
         [InlineData("D02_TK1_TS_HN", "tkD02TK1_HN", "D02TS_TK1TS_Model_595_HNService")]
