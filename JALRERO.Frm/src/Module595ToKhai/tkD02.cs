@@ -278,18 +278,18 @@ namespace JALRERO.Frm.Module595ToKhai
             if (bandKey == _mapNameTK1.NameProperty(i => i.ListTK1TS_PhuLuc_595))
             {
                 System.ConvertProcess.ConvertOneParent((TK1TS_PhuLuc_595_Model)ObjectUtil.CloneObject<object>(careOf), (TK1TS_PhuLuc_595_Model)itemObject,
-                    new string[] { "Id", "TypeId", "PA", "ListTK1TS_ThanhVien_595_Model", "" });
+                    new string[] { "ID", "TypeId", "PA", "ListTK1TS_ThanhVien_595_Model", "" });
                 ((TK1TS_PhuLuc_595_Model)itemObject).ListThanhVien_595.Clear();
             }
             else if (bandKey == _mapName_TK1TS_PhuLuc_595_Model.NameProperty(i => i.ListThanhVien_595))
             {
                 System.ConvertProcess.ConvertOneParent((TK1TS_ThanhVien_595_Model)careOf, (TK1TS_ThanhVien_595_Model)itemObject,
-                    new string[] { "Id", "MaPhongBan", "Stt", "LyDoDieuChinh", "IdPhuLuc", "IdLaoDong", "" });
+                    new string[] { "ID", "MaPhongBan", "Stt", "LyDoDieuChinh", "IdPhuLuc", "IdLaoDong", "" });
             }
             else if (bandKey == typeof(D02TS_LaoDong_595_Model).Name)
             {
                 System.ConvertProcess.ConvertOneParent(ObjectUtil.CloneObject<D02TS_LaoDong_595_Model>((D02TS_LaoDong_595_Model)careOf), (D02TS_LaoDong_595_Model)itemObject,
-                    new string[] { "Id", "MaPhongBan", "PhongBan", "LyDoDieuChinh", "ListTK1TS_PhuLuc_595_Model", "" });
+                    new string[] { "ID", "IDD02", "IDTk1", "MaPhongBan", "PhongBan", "LyDoDieuChinh", "ListTK1TS_PhuLuc_595_Model", "" });
                 ((D02TS_LaoDong_595_Model)itemObject).ListTK1TS_PhuLuc_595.Clear();
             }
             LoadValueListToRow(gModel.ActiveRow, null);

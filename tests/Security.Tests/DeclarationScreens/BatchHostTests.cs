@@ -588,6 +588,41 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(1, errors);
             Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
         }
+        /// <summary>
+        /// D02-TS: a saved row copied (Ctrl+C) and pasted (Ctrl+V) onto another saved row gives that row its values but not its
+        /// keys: the save keeps both rows, the copied one as it was.
+        /// </summary>
+        [Fact]
+        public void D02_RowPastedOntoAnother_IsSavedAsThatRow_TheCopiedOneStays()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(5, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", TienLuong = 5000000 }, new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", NgaySinh = "03/04/1992" });
+                SaveAll(host);
+            }
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                UcBase595 d02 = host.ToKhaiDangChon;
+                Func<string, global::Infragistics.Win.UltraWinGrid.UltraGridRow> rowOf = name => d02.UgDanhSach.Rows.Cast<global::Infragistics.Win.UltraWinGrid.UltraGridRow>().First(r => ((D02TS_LaoDong_595_Model)r.ListObject).HoTen == name);
+                d02.UgDanhSach.ActiveRow = rowOf("Nguyễn Văn An");
+                d02.UgDanhSach.PerformAction(global::Infragistics.Win.UltraWinGrid.UltraGridAction.Copy);
+                d02.UgDanhSach.ActiveRow = rowOf("Trần Thị Bình");
+                d02.UgDanhSach.PerformAction(global::Infragistics.Win.UltraWinGrid.UltraGridAction.Paste);
+                d02.UgDanhSach.ActiveRow.Cells["TienLuong"].Value = 7000000d;
+                SaveAll(host);
+            }
+            Assert.Equal(new[] { "Nguyễn Văn An 5000000", "Nguyễn Văn An 7000000" }, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Select(r => r.HoTen + " " + r.TienLuong).OrderBy(n => n));
+        }
         /// <summary>D05-TS: the form offers the four kinds of participant only (not D02-TS's sections), and a row given "Hộ gia đình" shows it and is saved with that kind.</summary>
         [Fact]
         public void D05_KindList_OffersTheFourKinds_AndAHouseholdRowKeepsItsKind()
