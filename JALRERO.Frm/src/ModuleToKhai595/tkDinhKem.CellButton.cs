@@ -78,6 +78,12 @@ namespace JALRERO.Frm.ModuleToKhai595
 
                                 string tenFile = "DinhKem_" + Path.GetFileName(fdl.FileName);
                                 string DuongDanFileDinhKem = Path.Combine(folderPathSaveFileDinhKem, tenFile);
+                                // a file of the same name attached before (from another folder) is kept: this copy takes the next free number
+                                for (int so = 1; File.Exists(DuongDanFileDinhKem); so++)
+                                {
+                                    tenFile = "DinhKem_" + so + "_" + Path.GetFileName(fdl.FileName);
+                                    DuongDanFileDinhKem = Path.Combine(folderPathSaveFileDinhKem, tenFile);
+                                }
 
                                 File.Copy(fileGoc, DuongDanFileDinhKem, true);
                                 if (File.Exists(DuongDanFileDinhKem))

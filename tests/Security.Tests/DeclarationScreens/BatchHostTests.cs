@@ -823,6 +823,55 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
             Directory.Delete(folder, true);
         }
+        /// <summary>
+        /// Attachments (tkDinhKem): two files of the same name from two folders, each chosen with its row's button, are both
+        /// kept: each row points to a copy of its own file.
+        /// </summary>
+        [Fact]
+        public void TwoFilesOfTheSameName_FromTwoFolders_AreBothKept()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "a"));
+            Directory.CreateDirectory(Path.Combine(folder, "b"));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string first = Path.Combine(folder, "a", "Giay_xac_nhan.pdf"), second = Path.Combine(folder, "b", "Giay_xac_nhan.pdf");
+            File.WriteAllText(first, "%PDF-1.4 giấy xác nhận thứ nhất");
+            File.WriteAllText(second, "%PDF-1.4 giấy xác nhận thứ hai");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(12, 2026);
+            }
+            string pick = null;
+            var rows = new List<D01TS_ThongTin_595_Model>();
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    if (pick != null) AnswerFileDialog(pick, "Open");
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in new[] { first, second })
+                {
+                    tab.GetBindingSource.AddNew();
+                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                    pick = file;
+                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+                    pick = null;
+                    rows.Add((D01TS_ThongTin_595_Model)row.ListObject);
+                }
+            }
+
+            Assert.Equal(new[] { File.ReadAllText(first), File.ReadAllText(second) }, rows.Select(r => File.ReadAllText(r.DuongDanFile)));
+            Directory.Delete(folder, true);
+        }
         /// <summary>Attachments (tkDinhKem): a photo named .jpeg, as the file dialog's image filter offers it, is attached.</summary>
         [Fact]
         public void AJpegPhoto_IsAttached()
