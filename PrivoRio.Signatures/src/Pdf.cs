@@ -291,6 +291,7 @@ namespace PrivoRio.Signatures
             catch (Exception ex)
             {
                 Utils.LOG(LogLevel.Error, ex.Message);
+                throw;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Packaging;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Text;
@@ -133,6 +134,22 @@ namespace Security.Tests.Signing
             Assert.Equal(7, new Pdf(MakePdf("t")).Sign(out output, fixture.Certificate, new PdfSigner { page = 5 }));
             Assert.Equal(1, new Pdf(MakePdf("t")).Verify());
             Assert.False(Verify.verifyPdfSignatureByByte(MakePdf("t")));
+        }
+
+        [Fact]
+        public void PdfSign_SignatureLargerThanTheReservedSpace_ReportsAnError()
+        {
+            // a certificate with a hundred alternative names: its signature does not fit the 4000 bytes the PDF keeps for it
+            var key = SigningFixture.NewKey();
+            var names = new Org.BouncyCastle.Asn1.X509.GeneralNames(Enumerable.Range(0, 100)
+                .Select(i => new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.Rfc822Name, "nhanvien" + i + "@donvi-bao-hiem.example.vn")).ToArray());
+            var bc = SigningFixture.NewCertificate("CN=Signing Test, O=Security Tests", key, "CN=Local Test CA", fixture.CaKey.Private,
+                Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks + 2), false, null, DateTime.UtcNow.AddYears(1), names);
+            var certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(SigningFixture.ToPkcs12(bc, key.Private), SigningFixture.Password);
+            byte[] output;
+
+            Assert.Equal(3, new Pdf(MakePdf("t")).Sign(out output, certificate, null));
+            Assert.Null(output);
         }
 
         [Fact]

@@ -88,8 +88,8 @@ namespace Security.Tests.Signing
             }
         }
 
-        private static BcCertificate NewCertificate(string subject, AsymmetricCipherKeyPair key, string issuer, AsymmetricKeyParameter issuerKey,
-            BigInteger serial, bool ca, OcspServer ocsp, DateTime notAfter)
+        internal static BcCertificate NewCertificate(string subject, AsymmetricCipherKeyPair key, string issuer, AsymmetricKeyParameter issuerKey,
+            BigInteger serial, bool ca, OcspServer ocsp, DateTime notAfter, GeneralNames altNames = null)
         {
             Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
             generator.SetSerialNumber(serial);
@@ -99,6 +99,8 @@ namespace Security.Tests.Signing
             generator.SetNotAfter(notAfter);
             generator.SetPublicKey(key.Public);
             generator.AddExtension(X509Extensions.BasicConstraints, true, new BasicConstraints(ca));
+            if (altNames != null)
+                generator.AddExtension(X509Extensions.SubjectAlternativeName, false, altNames);
             if (ocsp != null)
             {
                 generator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
@@ -115,7 +117,7 @@ namespace Security.Tests.Signing
             return generator.Generate(new Asn1SignatureFactory("SHA256WithRSA", issuerKey));
         }
 
-        private static byte[] ToPkcs12(BcCertificate certificate, AsymmetricKeyParameter key)
+        internal static byte[] ToPkcs12(BcCertificate certificate, AsymmetricKeyParameter key)
         {
             Pkcs12Store store = new Pkcs12StoreBuilder()
                 .SetCertAlgorithm(PkcsObjectIdentifiers.PbeWithShaAnd3KeyTripleDesCbc)
