@@ -61,10 +61,10 @@ namespace Security.Tests.SignOffline
         }
 
         /// <summary>
-        /// The user's steps on JALRERO.SignOffline's screen: the zip in "File hồ sơ", "Đọc file", then "Ký" (<paramref name="beforeKy"/> runs
-        /// between them); the boxes shown go into <paramref name="messages"/>, the dossiers read are answered.
+        /// The user's steps on JALRERO.SignOffline's screen: the zip in "File hồ sơ", "Đọc file", then "Ký" unless <paramref name="ky"/> is false
+        /// (<paramref name="beforeKy"/> runs between them); the boxes shown go into <paramref name="messages"/>, the dossiers read are answered.
         /// </summary>
-        internal static List<HoSoModel> ReadAndKy(string zip, List<string> messages, Action<FrmSignOffline> beforeKy = null)
+        internal static List<HoSoModel> ReadAndKy(string zip, List<string> messages, Action<FrmSignOffline> beforeKy = null, bool ky = true)
         {
             Timer timer = AnsweringOk(messages);
             using (var host = new Form())
@@ -76,7 +76,8 @@ namespace Security.Tests.SignOffline
                 ((Control)Field(screen, "txtFile")).Text = zip;
                 Call(screen, "btnOpenFile_Click"); // "Đọc file"
                 beforeKy?.Invoke(screen);
-                Call(screen, "btnKy_Click");
+                if (ky)
+                    Call(screen, "btnKy_Click");
                 timer.Dispose();
                 return (List<HoSoModel>)((BindingSource)Field(screen, "_bs_FileToKhai")).DataSource;
             }
@@ -158,6 +159,27 @@ namespace Security.Tests.SignOffline
                 ((KetXuatBaoCao_Model)Field(screen, "_ketxuat_Model")).dangkydichvu = new JALRERO.Utils.dangky_dichvu { SoSerialCTS = fixture.Serial, TenToChucCKS = "Local Test CA" });
 
             Assert.Contains(messages, m => m.StartsWith("Ký số hồ sơ không thành công"));
+        }
+
+        [Fact]
+        public void DocFile_DamagedZip_TellsTheExtractionFailed()
+        {
+            string export = Path.Combine(fixture.Directory, "export3");
+            Directory.CreateDirectory(export);
+            File.WriteAllText(Path.Combine(export, "ThongTinDangNhap-TA0001.xml"), "<NewDataSet><ThongTinDangNhap><MaDonVi>TA0001</MaDonVi></ThongTinDangNhap></NewDataSet>");
+            string zip = fixture.NewFile("hoso3.zip");
+            using (var z = new ZipFile())
+            {
+                z.AddDirectory(export);
+                z.Save(zip);
+            }
+            byte[] bytes = File.ReadAllBytes(zip);
+            File.WriteAllBytes(zip, bytes.Take(bytes.Length / 2).ToArray()); // a download cut off half-way
+
+            var messages = new List<string>();
+            ReadAndKy(zip, messages, ky: false);
+
+            Assert.Contains("Giải nén file hồ sơ thất bại!", messages);
         }
     }
     /// <summary>

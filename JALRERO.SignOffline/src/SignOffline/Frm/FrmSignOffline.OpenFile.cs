@@ -155,7 +155,9 @@ namespace JALRERO.SignOffline.Frm
                 }
                 catch (Exception ex)
                 {
+                    SetTextLocal.MsgWar(ConstVariablesUpdate.M_Vi23_GiaiNenThatBai);
                     LogFile.LogExceptionToFile(ex, LogFileType.Error, "");
+                    return;
                 }
                 FormatGrid();
                 rows = grdHoSo.Rows.GetRowEnumerator(GridRowType.DataRow, null, null);
