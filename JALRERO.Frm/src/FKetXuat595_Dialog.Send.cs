@@ -85,8 +85,18 @@ namespace JALRERO.Frm
                 FLoading1 waitingForm = new FLoading1();
                 var t = new Thread(() =>
                 {
-                    PhanPostJALRERO.SendTokhaiquetTheDrarolor(lstHoSoModels);
-                    Invoke(new Action(waitingForm.Close));
+                    try
+                    {
+                        PhanPostJALRERO.SendTokhaiquetTheDrarolor(lstHoSoModels);
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowLogWinForm.ShowException_MessageBox(ex, false);
+                    }
+                    finally
+                    {
+                        ThreadProcess.MyInvoke(this, () => waitingForm.Close());
+                    }
                 });
                 t.Start();
                 waitingForm.ShowDialog(this);
