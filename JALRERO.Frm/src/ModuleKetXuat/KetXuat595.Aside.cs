@@ -91,32 +91,43 @@ namespace JALRERO.Frm.ModuleKetXuat
                     FLoading1 waitingForm = new FLoading1();
                     void DoExport()
                     {
-                        list = mService.LayDanhSachKetXuat(month, year, dsThuTuc);
-                        if (list != null && list.Count > 0)
+                        try
                         {
-                            int i = 0;
-                            waitingForm.Invoke(new Action(() =>
+                            list = mService.LayDanhSachKetXuat(month, year, dsThuTuc);
+                            if (list != null && list.Count > 0)
                             {
-                                foreach (var hoSo in list)
+                                int i = 0;
+                                waitingForm.Invoke(new Action(() =>
                                 {
-                                    progressBar.Value = (int)(1.0 * i++ / list.Count * 100);
-
-                                    try
+                                    foreach (var hoSo in list)
                                     {
-                                        mService.KetXuat(hoSo);
-                                    }
-                                    catch (Exception ex)
-                                    {
+                                        progressBar.Value = (int)(1.0 * i++ / list.Count * 100);
 
+                                        try
+                                        {
+                                            mService.KetXuat(hoSo);
+                                        }
+                                        catch (Exception ex)
+                                        {
+
+                                        }
                                     }
-                                }
-                            }));
+                                }));
+                            }
                         }
-                        ThreadProcess.MyInvoke(this, () => waitingForm.Close());
+                        catch (Exception ex)
+                        {
+                            ShowLogWinForm.ShowException_MessageBox(ex, false);
+                        }
+                        finally
+                        {
+                            ThreadProcess.MyInvoke(this, () => waitingForm.Close());
+                        }
                     }
 
                     Thread exportThread = new Thread(DoExport);
-                    exportThread.Start();
+                    // started once the waiting form is shown, so that its handle exists for Invoke and Close
+                    waitingForm.Shown += (s, e) => exportThread.Start();
                     waitingForm.ShowDialog(this);
                     exportThread.Join();
 
