@@ -230,7 +230,7 @@ namespace JALRERO.Frm.Module595ToKhai
                                     NguoiThamGia = 1,
                                     NgaySinh = lD05TS_LD_595.NgaySinh,
                                     CMND = lD05TS_LD_595.CMND,
-                                    GioiTinh = lD05TS_LD_595.GioiTinh.Value
+                                    GioiTinh = lD05TS_LD_595.GioiTinh
                                 }
                             };
                             bindingSource.ResetBindings(false);
