@@ -72,7 +72,7 @@ namespace JALRERO.Frm.ModuleToKhai
 									ShowLogWinForm.ShowException_MessageBox(ex2);
 									flag = false;
 								}
-								if (flag && num == this._thuTuc.danhSachToKhaiGiaoDien.Count<UCcontrolToKhai>() && !flag4 && AppSettingUtils.Instance.GetValue(ConstantManagement.KhyaKichVN, null).Contains(ConstantManagement.GiaTriKhyaKichVN) && !flag3 && !KetXuatSetting.Current.BoQuaKiemTra)
+								if (flag && num == this._thuTuc.danhSachToKhaiGiaoDien.Count<UCcontrolToKhai>(x => this.GetUltraTabByKey(x.NameUC)?.Visible == true) && !flag4 && AppSettingUtils.Instance.GetValue(ConstantManagement.KhyaKichVN, null).Contains(ConstantManagement.GiaTriKhyaKichVN) && !flag3 && !KetXuatSetting.Current.BoQuaKiemTra)
 								{
 									JALRERO.Service595.Model.KetXuatBaoCao_Model ketXuatBaoCao_Model = new JALRERO.Service595.Model.KetXuatBaoCao_Model();
 									ketXuatBaoCao_Model = new JALRERO.Service595.Model.KetXuatWinform.KetXuatWinform(KetXuatSetting.Current.FileName, KetXuatSetting.Current.Folder);

@@ -40,7 +40,7 @@ namespace Security.Tests.DeclarationScreens
             try { File.Delete(_db); } catch (IOException) { }
         }
 
-        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null, List<string> shown = null)
+        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null, List<string> shown = null, string hidden = null)
         {
             // message boxes the forms show are answered as a user would, as long as the owner is open
             var answer = new Timer { Interval = 200 };
@@ -48,6 +48,15 @@ namespace Security.Tests.DeclarationScreens
             owner.Disposed += (s, e) => answer.Dispose();
             answer.Start();
             ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
+            // a form the catalogue marks hidden (Visable false), if one is named
+            if (hidden != null)
+            {
+                thuTuc = new ThuTuc
+                {
+                    maThuTuc = thuTuc.maThuTuc, tenThuTuc = thuTuc.tenThuTuc, danhSachToKhai = thuTuc.danhSachToKhai,
+                    danhSachToKhaiGiaoDien = thuTuc.danhSachToKhaiGiaoDien.Select(f => new UCcontrolToKhai { NameUC = f.NameUC, TenToKhai = f.TenToKhai, MaToKhai = f.MaToKhai, Active = f.Active, Visable = f.NameUC != hidden }).ToList()
+                };
+            }
             var host = new UcDanhSachToKhai595(dot, thuTuc, pathImportXML);
             owner.Controls.Add(host);
             host.LoadAllForm(null);
@@ -1037,6 +1046,45 @@ namespace Security.Tests.DeclarationScreens
                 Assert.NotNull(shown);
                 Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "txt_file_path", "btn_mo_file", "ultraOptionSet2", "btn_tong_hop", "btn_huy" });
             }
+        }
+        /// <summary>
+        /// Saving all tabs with the dossier check on (setting KhyaKichVN) when the catalogue hides one form of the procedure (D01-TS
+        /// of D02-TS): the check still runs after the last shown tab and writes the dossier's D02-TS file to validate it.
+        /// </summary>
+        [Fact]
+        public void SavingAllTabs_WithTheCheckOn_ChecksTheDossier_WhenAFormIsHidden()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            // the program's settings as the running configuration holds them
+            object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var settings = ((System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+            string exported = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportXML");
+            string[] before = Directory.Exists(exported) ? Directory.GetFiles(exported, "*", SearchOption.AllDirectories) : new string[0];
+            settings.Add(ConstantManagement.KhyaKichVN, ConstantManagement.GiaTriKhyaKichVN);
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Show();
+                    UcDanhSachToKhai595 host = OpenHost(form, dot, hidden: "tkD01");
+                    Assert.False(host.TabToKhai.Single(t => t.Key == "tkD01").Visible);
+                    AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000061", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1 });
+
+                    SaveAll(host);
+                }
+            }
+            finally
+            {
+                settings.Remove(ConstantManagement.KhyaKichVN);
+            }
+
+            string[] written = Directory.Exists(exported) ? Directory.GetFiles(exported, "*", SearchOption.AllDirectories).Except(before).ToArray() : new string[0];
+            written.ToList().ForEach(File.Delete);
+            Assert.Equal(new[] { "D02_TS.xml" }, written.Select(Path.GetFileName));
         }
 
         /// <summary>The file dialog, once shown: the path typed into its name box, then the button pressed (the timer that waits for it stopped).</summary>
