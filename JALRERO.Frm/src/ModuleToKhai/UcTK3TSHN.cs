@@ -201,10 +201,11 @@ namespace JALRERO.Frm.ModuleToKhai
 
             if (check_validate && !string.IsNullOrEmpty(src))
             {
+                ZMessageNotify.OkInformation("Download tờ khai thành công", "Thông báo");
                 Process.Start(src);
                 return;
             }
-            ZMessageNotify.OkInformation("Download tờ khai thành công", "Thông báo");
+            ZMessageNotify.OkError("Download tờ khai không thành công", "Thông báo");
         }
 
         private void btnGuiHoSo_Click(object sender, EventArgs e)
