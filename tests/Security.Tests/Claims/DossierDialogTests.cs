@@ -37,7 +37,7 @@ namespace Security.Tests.Claims
             try { File.Delete(_db); } catch (IOException) { }
         }
 
-        /// <summary>Clicks <paramref name="button"/> and answers the message box it shows with OK; returns the box's text.</summary>
+        /// <summary>Clicks <paramref name="button"/> and answers the message boxes it shows with OK; returns the last box's text.</summary>
         private static string ClickAndAnswer(Button button)
         {
             string seen = null;
@@ -48,10 +48,8 @@ namespace Security.Tests.Claims
                 {
                     Button ok = form.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "OK");
                     if (ok == null) continue;
-                    timer.Stop();
                     seen = string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
                     ok.PerformClick();
-                    return;
                 }
             };
             timer.Start();
@@ -75,6 +73,22 @@ namespace Security.Tests.Claims
             {
                 ClickAndAnswer(form.UcFooter.btnDongY);
                 Assert.Null(row.XNDT_NoiDung_595);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void HospitalRecordSummary_TreatmentEndingBeforeItStarts_IsRefusedByItsValidation()
+        {
+            var row = new C70aHD_595_Model { ID = Guid.NewGuid(), HoTen = "Ngo Van Dieu" };
+            using (FormDialogBase form = Open(typeof(frmDT06_TTBA), row))
+            {
+                Set(form, "txtBenhVien", "Benh vien Bach Mai");
+                Set(form, "txtNoiDung", "Dieu tri noi tru");
+                Set(form, "dteTuNgay", new DateTime(2024, 5, 6));
+                Set(form, "dteDenNgay", new DateTime(2024, 5, 3));
+                ClickAndAnswer(form.UcFooter.btnDongY);
+                Assert.Null(row.TTBA_NoiDung_595);
                 Assert.True(form.Visible);
             }
         }

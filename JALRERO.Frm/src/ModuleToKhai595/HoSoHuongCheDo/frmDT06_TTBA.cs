@@ -63,7 +63,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
                 if (cboTinh.Text != null)
                 {
                     List<dmTinh> lstTinh = (List<dmTinh>)cboTinh.DataSource;
-                    if (lstTinh.All(_ => cboTinh.Value == null || _.ma != (string)cboTinh.Value))
+                    if (lstTinh != null && lstTinh.All(_ => cboTinh.Value == null || _.ma != (string)cboTinh.Value))
                     {
                         isValid = true;
                         ValidateHighlight.HighlightSet(cboTinh, "");
@@ -81,7 +81,7 @@ namespace JALRERO.Frm.ModuleToKhai595.HoSoHuongCheDo
                 if (cboDanToc.Text != null)
                 {
                     List<dmDanToc> lstDanToc = (List<dmDanToc>)cboDanToc.DataSource;
-                    if (lstDanToc.All(_ => cboDanToc.Value == null || _.ma != (string)cboDanToc.Value))
+                    if (lstDanToc != null && lstDanToc.All(_ => cboDanToc.Value == null || _.ma != (string)cboDanToc.Value))
                     {
                         isValid = true;
                         ValidateHighlight.HighlightSet(cboDanToc, "");
