@@ -40,7 +40,7 @@ namespace Security.Tests.DeclarationScreens
             try { File.Delete(_db); } catch (IOException) { }
         }
 
-        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null, List<string> shown = null)
+        private static UcDanhSachToKhai595 OpenHost(Form owner, tkDotKeKhai dot, string pathImportXML = null, List<string> shown = null, string hidden = null)
         {
             // message boxes the forms show are answered as a user would, as long as the owner is open
             var answer = new Timer { Interval = 200 };
@@ -48,6 +48,15 @@ namespace Security.Tests.DeclarationScreens
             owner.Disposed += (s, e) => answer.Dispose();
             answer.Start();
             ThuTuc thuTuc = new KetXuatBaoCao_Model().LayDanhSachThuTuc(false).First(x => x.maThuTuc == dot.ma_quy_trinh);
+            // a form the catalogue marks hidden (Visable false), if one is named
+            if (hidden != null)
+            {
+                thuTuc = new ThuTuc
+                {
+                    maThuTuc = thuTuc.maThuTuc, tenThuTuc = thuTuc.tenThuTuc, danhSachToKhai = thuTuc.danhSachToKhai,
+                    danhSachToKhaiGiaoDien = thuTuc.danhSachToKhaiGiaoDien.Select(f => new UCcontrolToKhai { NameUC = f.NameUC, TenToKhai = f.TenToKhai, MaToKhai = f.MaToKhai, Active = f.Active, Visable = f.NameUC != hidden }).ToList()
+                };
+            }
             var host = new UcDanhSachToKhai595(dot, thuTuc, pathImportXML);
             owner.Controls.Add(host);
             host.LoadAllForm(null);
@@ -588,6 +597,41 @@ namespace Security.Tests.DeclarationScreens
             Assert.Equal(1, errors);
             Assert.Equal(5000000, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Single().TienLuong);
         }
+        /// <summary>
+        /// D02-TS: a saved row copied (Ctrl+C) and pasted (Ctrl+V) onto another saved row gives that row its values but not its
+        /// keys: the save keeps both rows, the copied one as it was.
+        /// </summary>
+        [Fact]
+        public void D02_RowPastedOntoAnother_IsSavedAsThatRow_TheCopiedOneStays()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(5, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", NgaySinh = "01/02/1990", TienLuong = 5000000 }, new D02TS_LaoDong_595_Model { HoTen = "Trần Thị Bình", NgaySinh = "03/04/1992" });
+                SaveAll(host);
+            }
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<tkDotKeKhai, string>.DefaultSessionFactoryConfigPath);
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                UcBase595 d02 = host.ToKhaiDangChon;
+                Func<string, global::Infragistics.Win.UltraWinGrid.UltraGridRow> rowOf = name => d02.UgDanhSach.Rows.Cast<global::Infragistics.Win.UltraWinGrid.UltraGridRow>().First(r => ((D02TS_LaoDong_595_Model)r.ListObject).HoTen == name);
+                d02.UgDanhSach.ActiveRow = rowOf("Nguyễn Văn An");
+                d02.UgDanhSach.PerformAction(global::Infragistics.Win.UltraWinGrid.UltraGridAction.Copy);
+                d02.UgDanhSach.ActiveRow = rowOf("Trần Thị Bình");
+                d02.UgDanhSach.PerformAction(global::Infragistics.Win.UltraWinGrid.UltraGridAction.Paste);
+                d02.UgDanhSach.ActiveRow.Cells["TienLuong"].Value = 7000000d;
+                SaveAll(host);
+            }
+            Assert.Equal(new[] { "Nguyễn Văn An 5000000", "Nguyễn Văn An 7000000" }, ReopenedRows<D02TS_LaoDong_595_Model>(dot).Select(r => r.HoTen + " " + r.TienLuong).OrderBy(n => n));
+        }
         /// <summary>D05-TS: the form offers the four kinds of participant only (not D02-TS's sections), and a row given "Hộ gia đình" shows it and is saved with that kind.</summary>
         [Fact]
         public void D05_KindList_OffersTheFourKinds_AndAHouseholdRowKeepsItsKind()
@@ -786,6 +830,55 @@ namespace Security.Tests.DeclarationScreens
             Directory.CreateDirectory(hoSo.folder_ket_xuat);
             ketXuat.KetXuat_TheoHoSoKetXuat(hoSo, "");
             Assert.Equal(new[] { File.ReadAllText(pdf), File.ReadAllText(xlsx) }, hoSo.ListToKhaiModels.OrderBy(f => f.LoaiFile).Select(f => File.ReadAllText(f.fileExport)));
+            Directory.Delete(folder, true);
+        }
+        /// <summary>
+        /// Attachments (tkDinhKem): two files of the same name from two folders, each chosen with its row's button, are both
+        /// kept: each row points to a copy of its own file.
+        /// </summary>
+        [Fact]
+        public void TwoFilesOfTheSameName_FromTwoFolders_AreBothKept()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "a"));
+            Directory.CreateDirectory(Path.Combine(folder, "b"));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string first = Path.Combine(folder, "a", "Giay_xac_nhan.pdf"), second = Path.Combine(folder, "b", "Giay_xac_nhan.pdf");
+            File.WriteAllText(first, "%PDF-1.4 giấy xác nhận thứ nhất");
+            File.WriteAllText(second, "%PDF-1.4 giấy xác nhận thứ hai");
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(12, 2026);
+            }
+            string pick = null;
+            var rows = new List<D01TS_ThongTin_595_Model>();
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    if (pick != null) AnswerFileDialog(pick, "Open");
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in new[] { first, second })
+                {
+                    tab.GetBindingSource.AddNew();
+                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                    pick = file;
+                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+                    pick = null;
+                    rows.Add((D01TS_ThongTin_595_Model)row.ListObject);
+                }
+            }
+
+            Assert.Equal(new[] { File.ReadAllText(first), File.ReadAllText(second) }, rows.Select(r => File.ReadAllText(r.DuongDanFile)));
             Directory.Delete(folder, true);
         }
         /// <summary>Attachments (tkDinhKem): a photo named .jpeg, as the file dialog's image filter offers it, is attached.</summary>
@@ -1037,6 +1130,45 @@ namespace Security.Tests.DeclarationScreens
                 Assert.NotNull(shown);
                 Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "txt_file_path", "btn_mo_file", "ultraOptionSet2", "btn_tong_hop", "btn_huy" });
             }
+        }
+        /// <summary>
+        /// Saving all tabs with the dossier check on (setting KhyaKichVN) when the catalogue hides one form of the procedure (D01-TS
+        /// of D02-TS): the check still runs after the last shown tab and writes the dossier's D02-TS file to validate it.
+        /// </summary>
+        [Fact]
+        public void SavingAllTabs_WithTheCheckOn_ChecksTheDossier_WhenAFormIsHidden()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("D02_TS", null))
+            {
+                dot = chon.LayDotKeKhai(10, 2026);
+            }
+            // the program's settings as the running configuration holds them
+            object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var settings = ((System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+            string exported = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportXML");
+            string[] before = Directory.Exists(exported) ? Directory.GetFiles(exported, "*", SearchOption.AllDirectories) : new string[0];
+            settings.Add(ConstantManagement.KhyaKichVN, ConstantManagement.GiaTriKhyaKichVN);
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Show();
+                    UcDanhSachToKhai595 host = OpenHost(form, dot, hidden: "tkD01");
+                    Assert.False(host.TabToKhai.Single(t => t.Key == "tkD01").Visible);
+                    AddD02Tab(host, new D02TS_LaoDong_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000061", PA = "TM", NgaySinh = "01/02/1990", GioiTinh = 1 });
+
+                    SaveAll(host);
+                }
+            }
+            finally
+            {
+                settings.Remove(ConstantManagement.KhyaKichVN);
+            }
+
+            string[] written = Directory.Exists(exported) ? Directory.GetFiles(exported, "*", SearchOption.AllDirectories).Except(before).ToArray() : new string[0];
+            written.ToList().ForEach(File.Delete);
+            Assert.Equal(new[] { "D02_TS.xml" }, written.Select(Path.GetFileName));
         }
 
         /// <summary>The file dialog, once shown: the path typed into its name box, then the button pressed (the timer that waits for it stopped).</summary>
