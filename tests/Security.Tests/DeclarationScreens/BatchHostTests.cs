@@ -783,8 +783,6 @@ namespace Security.Tests.DeclarationScreens
         {
             string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            // Mono's file dialog starts in the desktop folder when the one it is given doesn't exist yet
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             string pdf = Path.Combine(folder, "Giay_xac_nhan.pdf"), xlsx = Path.Combine(folder, "Bang_luong.xlsx");
             File.WriteAllText(pdf, "%PDF-1.4 giấy xác nhận");
             File.WriteAllText(xlsx, "bảng lương");
@@ -793,32 +791,7 @@ namespace Security.Tests.DeclarationScreens
             {
                 dot = chon.LayDotKeKhai(10, 2026);
             }
-            string pick = null;
-            using (var form = new Form())
-            using (var answer = new Timer { Interval = 200 })
-            {
-                // the file dialog: the file's path typed, then "Open"
-                answer.Tick += (s, e) =>
-                {
-                    if (pick != null) AnswerFileDialog(pick, "Open");
-                };
-                answer.Start();
-                form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkDinhKem"));
-                UcBase595 tab = host.ToKhaiDangChon;
-                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (string file in new[] { pdf, xlsx })
-                {
-                    tab.GetBindingSource.AddNew();
-                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
-                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
-                    pick = file;
-                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
-                    pick = null;
-                }
-                SaveAll(host);
-            }
+            Attach(dot, new[] { pdf, xlsx }, SaveAll);
 
             var rows = ReopenedRows<D01TS_ThongTin_595_Model>(dot, "tkDinhKem");
             Assert.Equal(new[] { "Bang_luong", "Giay_xac_nhan" }, rows.Select(r => r.TenLoaiVanBan).OrderBy(n => n));
@@ -842,7 +815,6 @@ namespace Security.Tests.DeclarationScreens
             string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "a"));
             Directory.CreateDirectory(Path.Combine(folder, "b"));
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             string first = Path.Combine(folder, "a", "Giay_xac_nhan.pdf"), second = Path.Combine(folder, "b", "Giay_xac_nhan.pdf");
             File.WriteAllText(first, "%PDF-1.4 giấy xác nhận thứ nhất");
             File.WriteAllText(second, "%PDF-1.4 giấy xác nhận thứ hai");
@@ -851,32 +823,7 @@ namespace Security.Tests.DeclarationScreens
             {
                 dot = chon.LayDotKeKhai(12, 2026);
             }
-            string pick = null;
-            var rows = new List<D01TS_ThongTin_595_Model>();
-            using (var form = new Form())
-            using (var answer = new Timer { Interval = 200 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    if (pick != null) AnswerFileDialog(pick, "Open");
-                };
-                answer.Start();
-                form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkDinhKem"));
-                UcBase595 tab = host.ToKhaiDangChon;
-                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (string file in new[] { first, second })
-                {
-                    tab.GetBindingSource.AddNew();
-                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
-                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
-                    pick = file;
-                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
-                    pick = null;
-                    rows.Add((D01TS_ThongTin_595_Model)row.ListObject);
-                }
-            }
+            List<D01TS_ThongTin_595_Model> rows = Attach(dot, new[] { first, second });
 
             Assert.Equal(new[] { File.ReadAllText(first), File.ReadAllText(second) }, rows.Select(r => File.ReadAllText(r.DuongDanFile)));
             Directory.Delete(folder, true);
@@ -887,7 +834,6 @@ namespace Security.Tests.DeclarationScreens
         {
             string folder = Path.Combine(Path.GetTempPath(), "security-attach-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             string jpeg = Path.Combine(folder, "Anh_giay_to.jpeg");
             File.WriteAllText(jpeg, "ảnh giấy tờ");
             tkDotKeKhai dot;
@@ -895,24 +841,7 @@ namespace Security.Tests.DeclarationScreens
             {
                 dot = chon.LayDotKeKhai(10, 2026);
             }
-            using (var form = new Form())
-            using (var answer = new Timer { Interval = 200 })
-            {
-                // the file dialog: the file's path typed, then "Open"
-                answer.Tick += (s, e) => AnswerFileDialog(jpeg, "Open", answer);
-                answer.Start();
-                form.Show();
-                UcDanhSachToKhai595 host = OpenHost(form, dot);
-                Assert.True(host.ThemToKhai("tkDinhKem"));
-                UcBase595 tab = host.ToKhaiDangChon;
-                tab.GetBindingSource.AddNew();
-                tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
-                var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
-                tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
-
-                Assert.True(File.Exists(((D01TS_ThongTin_595_Model)row.ListObject).DuongDanFile));
-            }
+            Assert.True(File.Exists(Attach(dot, new[] { jpeg }).Single().DuongDanFile));
             Directory.Delete(folder, true);
         }
         /// <summary>"Xem mẫu hồ sơ" on D02-TS: the form's sample workbook is saved where the user chooses, with the import's columns.</summary>
@@ -1169,6 +1098,44 @@ namespace Security.Tests.DeclarationScreens
             string[] written = Directory.Exists(exported) ? Directory.GetFiles(exported, "*", SearchOption.AllDirectories).Except(before).ToArray() : new string[0];
             written.ToList().ForEach(File.Delete);
             Assert.Equal(new[] { "D02_TS.xml" }, written.Select(Path.GetFileName));
+        }
+
+        /// <summary>
+        /// Attachments (tkDinhKem) of <paramref name="dot"/>: each file chosen with a new row's button (the file dialog answered
+        /// with its path, then "Open"); <paramref name="then"/> runs on the batch while it is open. Returns the rows.
+        /// </summary>
+        private static List<D01TS_ThongTin_595_Model> Attach(tkDotKeKhai dot, string[] files, Action<UcDanhSachToKhai595> then = null)
+        {
+            // Mono's file dialog starts in the desktop folder when the one it is given doesn't exist yet
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string pick = null;
+            var rows = new List<D01TS_ThongTin_595_Model>();
+            using (var form = new Form())
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    if (pick != null) AnswerFileDialog(pick, "Open");
+                };
+                answer.Start();
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                Assert.True(host.ThemToKhai("tkDinhKem"));
+                UcBase595 tab = host.ToKhaiDangChon;
+                MethodInfo chooseFile = tab.GetType().GetMethod("OnClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string file in files)
+                {
+                    tab.GetBindingSource.AddNew();
+                    tab.UgDanhSach.Rows.Refresh(global::Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData);
+                    var row = tab.UgDanhSach.Rows[tab.UgDanhSach.Rows.Count - 1];
+                    pick = file;
+                    chooseFile.Invoke(tab, new object[] { tab.UgDanhSach, new global::Infragistics.Win.UltraWinGrid.CellEventArgs(row.Cells["chon"]) });
+                    pick = null;
+                    rows.Add((D01TS_ThongTin_595_Model)row.ListObject);
+                }
+                then?.Invoke(host);
+            }
+            return rows;
         }
 
         /// <summary>The file dialog, once shown: the path typed into its name box, then the button pressed (the timer that waits for it stopped).</summary>

@@ -21,21 +21,11 @@ namespace Security.Tests.History
         [Fact]
         public void Sign_SignsDossierXml_WithLocalCertificate()
         {
-            string src = fixture.NewFile("hoso.xml");
-            string des = fixture.NewFile("hoso_signed.xml");
-            File.WriteAllText(src, "<Hoso><NoiDung><ThongTinHoSo><MaThuTuc>600</MaThuTuc></ThongTinHoSo></NoiDung></Hoso>");
-            Dictionary<string, SignServiceParam> items = new Dictionary<string, SignServiceParam>
-            {
-                { "1", new SignServiceParam("1", src, des, fixture.Serial, "xml") }
-            };
-
-            string message;
-            Assert.True(JALRERO.Frm.Utils.SignUtil.Sign(items, fixture.Certificate, out message), message);
-            Assert.True(PrivoRio.Signatures.Xml.Verify(File.ReadAllBytes(des)));
+            Assert.True(PrivoRio.Signatures.Xml.Verify(File.ReadAllBytes(SignedDossier())));
         }
 
-        [Fact]
-        public void VerifyAll_AcceptsSignedXml_AndRefusesItOnceChanged()
+        /// <summary>A dossier XML signed by SignUtil.Sign with the local certificate; returns the signed file.</summary>
+        private string SignedDossier()
         {
             string src = fixture.NewFile("hoso.xml");
             string des = fixture.NewFile("hoso_signed.xml");
@@ -44,8 +34,16 @@ namespace Security.Tests.History
             {
                 { "1", new SignServiceParam("1", src, des, fixture.Serial, "xml") }
             };
+
             string message;
             Assert.True(JALRERO.Frm.Utils.SignUtil.Sign(items, fixture.Certificate, out message), message);
+            return des;
+        }
+
+        [Fact]
+        public void VerifyAll_AcceptsSignedXml_AndRefusesItOnceChanged()
+        {
+            string des = SignedDossier();
 
             SignStateType state;
             Assert.True(JALRERO.Frm.Utils.SignUtil.VerifyAll(des, out state));
