@@ -114,6 +114,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         if (nsLaoDong == null && !nsFromServer.NgaySinh.IsNullOrEmpty())
                         {
                             nsLaoDong = fromDB.Where(x =>
+                            x.HoTen.ToLower() == nsFromServer.HoTen.ToLower() &&
                             x.NgaySinh.ToLower() == nsFromServer.NgaySinh.ToLower()
                             ).FirstOrDefault();
                         }

@@ -47,7 +47,8 @@ namespace Security.Tests.Personnel
                 employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = unit, HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 });
                 var known = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 };
                 var fresh = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = " Phạm Thị Mới ", MasoJALRERO = "0100000032", NgaySinh = "03/04/1991", GioiTinh = 0 };
-                string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { known, fresh }));
+                var sameBirthDate = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Văn Khác", MasoJALRERO = "0100000033", NgaySinh = "01/02/1980", GioiTinh = 1 };
+                string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { known, fresh, sameBirthDate }));
                 Assert.Equal(EnumMessageReturn.Success, ConnectGateway.PushLaoDongToServer(GatewayFixture.User, password, content).OutEnum);
 
                 var boxes = new List<string>();
@@ -80,6 +81,7 @@ namespace Security.Tests.Personnel
                     Assert.Equal("PHẠM THỊ MỚI", added.HoTen);
                     Assert.Equal(fresh.ID.ToString(), added.IDServer);
                     Assert.True(added.DaDongBo);
+                    Assert.Single(mine, x => x.MasoJALRERO == "0100000033" && x.HoTen == "TRẦN VĂN KHÁC");
                     UltraGrid grid = (UltraGrid)typeof(UcNhanSu595).GetField("grvDanhSach", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
                     Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => ((NsLaoDongModel)r.ListObject).HoTen == "PHẠM THỊ MỚI");
                 }
