@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Linq;
 using FX.Core;
 using JALRERO;
+using JALRERO.Frm.ModuleNhanSu595;
 
 namespace JALRERO.Frm
 {
@@ -116,10 +117,15 @@ namespace JALRERO.Frm
                                       "\n- S? th?  :" + item.Mathe +
                                       "\n- M? s? thu?  :" + item.MaSoThue +
                                       "\n- S? CMND :" + item.GiayToTuyThan +
-                                      "\nB?n vui lňng ki?m tra l?i ( Có th? d?n s? trůng l?p )";
+                                      "\nB?n vui lňng ki?m tra l?i ( Có th? d?n s? trůng l?p )" +
+                                      "\nBạn có muốn ghi đè nhân viên này theo dữ liệu trên máy chủ không?";
                             Invoke(new Action(() =>
                             {
-                                MessageBoxClient.ShowWarningMessage(msg);
+                                using (var frm = new FLuaChonThaoTac(msg))
+                                {
+                                    isOverride = frm.ShowDialog(this) == System.Windows.Forms.DialogResult.Yes;
+                                    doNotShowMessageConfirm = frm.DoNotShowAgain;
+                                }
                             }));
                         }
 
