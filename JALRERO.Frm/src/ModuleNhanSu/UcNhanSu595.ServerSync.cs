@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
 using DataObject;
 using JALRERO.Core;
+using JALRERO.Frm.ModuleNhanSu595;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -127,10 +128,14 @@ namespace JALRERO.Frm.ModuleNhanSu
                             var msg = "Hệ thống đã có nhân sự " + nsFromServer.HoTen;
                             msg += " ngày sinh " + nsFromServer.NgaySinh;
                             msg += " mã BH " + nsFromServer.MasoJALRERO;
-                            msg += ". Bạn vui lòng bấm OK để thu hồi nhân sự trùng.";
+                            msg += ". Bạn có muốn ghi đè nhân sự này theo dữ liệu trên máy chủ không?";
                             WaitingData(() =>
                             {
-                                ZMessageBox.Show(msg, FormConfigs.ThongBao, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                using (var frm = new FLuaChonThaoTac(msg))
+                                {
+                                    isOverride = frm.ShowDialog(this) == DialogResult.Yes;
+                                    doNotShowMessageConfirm = frm.DoNotShowAgain;
+                                }
                             });
                         }
                         if (isOverride)

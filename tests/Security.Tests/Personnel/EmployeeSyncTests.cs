@@ -34,7 +34,7 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
-        public void SyncLink_AddsTheServersNewEmployees_AndReportsTheOnesAlreadyHere()
+        public void SyncLink_AddsTheServersNewEmployees_AndOverwritesTheOnesAlreadyHere_WhenAsked()
         {
             gateway.Run(() =>
             {
@@ -45,7 +45,7 @@ namespace Security.Tests.Personnel
                 CurrentContext.SetThongTinChung(new ThongTin { TaiKhoan = GatewayFixture.User, TenDangNhap = GatewayFixture.User, MatKhauMaHoa = password, IdDonVi = unit, MaDonVi = "TA0001A", TenDonVi = "Công ty thử nghiệm" });
                 var employees = IoC.Resolve<InsLaoDongService>();
                 employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = unit, HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 });
-                var known = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1 };
+                var known = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Lê Văn Cũ", MasoJALRERO = "0100000031", NgaySinh = "01/02/1980", GioiTinh = 1, CMND = "001080000031" };
                 var fresh = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = " Phạm Thị Mới ", MasoJALRERO = "0100000032", NgaySinh = "03/04/1991", GioiTinh = 0 };
                 var sameBirthDate = new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Văn Khác", MasoJALRERO = "0100000033", NgaySinh = "01/02/1980", GioiTinh = 1 };
                 string content = StringUtil.Base64Encode(JsonUtils.Serialize(new List<NsLaoDongModel> { known, fresh, sameBirthDate }));
@@ -57,6 +57,12 @@ namespace Security.Tests.Personnel
                 timer.Tick += (s, e) =>
                 {
                     Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && f.Modal && !(f is FLoading1));
+                    if (box is JALRERO.Frm.ModuleNhanSu595.FLuaChonThaoTac question && question.DialogResult == DialogResult.None)
+                    {
+                        boxes.Add(nameof(JALRERO.Frm.ModuleNhanSu595.FLuaChonThaoTac));
+                        ((global::Infragistics.Win.Misc.UltraButton)typeof(JALRERO.Frm.ModuleNhanSu595.FLuaChonThaoTac).GetField("btnYes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(question)).PerformClick();
+                        return;
+                    }
                     Button ok = box == null ? null : box.Controls.OfType<Button>().FirstOrDefault();
                     if (ok == null) return;
                     boxes.Add(box.Text);
@@ -73,10 +79,11 @@ namespace Security.Tests.Personnel
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
                     Application.DoEvents();
 
-                    Assert.Equal(new[] { "Thông báo" }, boxes);
+                    Assert.Equal(new[] { "FLuaChonThaoTac" }, boxes);
                     NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
                     List<nsLaoDong> mine = employees.Query.Where(x => x.ToChucID == unit).ToList();
-                    Assert.Single(mine, x => x.MasoJALRERO == "0100000031");
+                    Assert.Equal(known.ID.ToString(), mine.Single(x => x.MasoJALRERO == "0100000031").IDServer);
+                    Assert.Equal("001080000031", mine.Single(x => x.MasoJALRERO == "0100000031").CMND);
                     nsLaoDong added = mine.Single(x => x.MasoJALRERO == "0100000032");
                     Assert.Equal("PHẠM THỊ MỚI", added.HoTen);
                     Assert.Equal(fresh.ID.ToString(), added.IDServer);
