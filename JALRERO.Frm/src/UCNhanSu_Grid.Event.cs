@@ -43,7 +43,7 @@ namespace JALRERO.Frm
                 {
                     do
                     {
-                        var result = GetEmployeeFromServer(CurrentContext.ThongTinChung.IdDonVi, CurrentContext.ThongTinChung.MaDonVi, currentPage, pageSize, out soNhanSu);
+                        var result = GetEmployeeFromServer(CurrentContext.ThongTinChung.TenDangNhap, CurrentContext.ThongTinChung.MatKhauMaHoa, currentPage, pageSize, out soNhanSu);
 
                         if (result.Count > 0)
                         {
