@@ -9,6 +9,7 @@ using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;
+using LORSANIA.Data;
 using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
@@ -17,7 +18,7 @@ namespace Security.Tests.Personnel
 {
     /// <summary>
     /// The employee service of the personnel screens (NsLaoDongModel_Service) on the business database and IoC
-    /// of DataServicesTests: Excel import from the shipped template, search and delete.
+    /// of DataServicesTests: Excel import from the shipped template, search, update and delete.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class NsLaoDongModelServiceTests : IDisposable
@@ -149,6 +150,21 @@ namespace Security.Tests.Personnel
             var now = Find(service, out total);
             Assert.Equal(2, total);
             Assert.DoesNotContain(first, now.Select(x => x.ID));
+        }
+
+        [Fact]
+        public void UpdatingAnEmployeeMarkedSynced_MarksItToSyncAgain()
+        {
+            var employees = IoC.Resolve<InsLaoDongService>();
+            var an = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", DaDongBo = true });
+            var model = ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(an);
+            model.HoTen = "Nguyễn Văn Anh";
+
+            Assert.True(new NsLaoDongModel_Service().UpdateNhanSuAndSearch(model));
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+            var saved = employees.Getbykey(an.ID);
+            Assert.Equal(("Nguyễn Văn Anh", (bool?)false), (saved.HoTen, saved.DaDongBo));
         }
 
         [Fact]

@@ -15,8 +15,8 @@ namespace JALRERO.Service595.Model
         {
             try
             {
-                nsLaoDong laoDong = ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(nsLaoDongModel);
                 nsLaoDongModel.DaDongBo = false;
+                nsLaoDong laoDong = ConvertProcess.ConvertOneParent<NsLaoDongModel, nsLaoDong>(nsLaoDongModel);
 
                 nsLaoDong nsLaoDongDb = null;
                 Guid id;
