@@ -153,6 +153,29 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void DecliningAnOverwrite_KeepsTheAppendixRowsOfTheNextEmployees()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var service = new NsLaoDongModel_Service();
+            Assert.True(Import(service, TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001")), Yes, out _, out _, out _));
+            // A file without extension is read with MappingFiles/no_ext.js, whose rows give each employee (by STT) its appendix members.
+            string mapping = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MappingFiles", "no_ext.js");
+            Directory.CreateDirectory(Path.GetDirectoryName(mapping));
+            File.WriteAllText(mapping, "[{\"Key\":\"STT\",\"MappingName\":\"STT\"},{\"Key\":\"HoTen\",\"MappingName\":\"HoTen\"}]");
+            _files.Add(mapping);
+            string xls = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001"), Row("2", "Trần Thị Hoa", "0100000002", "001090000002"));
+            string file = Path.ChangeExtension(xls, null);
+            File.Copy(xls, file);
+            _files.Add(file);
+
+            Assert.True(Import(service, file, No, out _, out int skip, out _));
+
+            Assert.Equal(1, skip);
+            Guid hoa = Find(service, out _).Single(x => x.HoTen == "Trần Thị Hoa").ID;
+            Assert.Equal("Trần Thị Hoa", Assert.Single(IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().GetByIDLaoDong(hoa)).HoTen);
+        }
+
+        [Fact]
         public void UpdatingAnEmployeeMarkedSynced_MarksItToSyncAgain()
         {
             var employees = IoC.Resolve<InsLaoDongService>();

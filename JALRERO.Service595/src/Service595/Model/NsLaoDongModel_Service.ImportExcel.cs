@@ -85,6 +85,7 @@ namespace JALRERO.Service595.Model
                         if (ResultNotify != 6)
                         {
                             skipItem++;
+                            TKIndex++;
                             continue;
                         }
                         else
