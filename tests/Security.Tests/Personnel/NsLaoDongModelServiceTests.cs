@@ -3,7 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using Castle.DynamicProxy;
+using Castle.MicroKernel.Registration;
 using FX.Core;
+using JALRERO.Core.Domain;
+using JALRERO.Core.Interfaces;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;
@@ -18,7 +22,7 @@ namespace Security.Tests.Personnel
 {
     /// <summary>
     /// The employee service of the personnel screens (NsLaoDongModel_Service) on the business database and IoC
-    /// of DataServicesTests: Excel import from the shipped template, search, update and delete.
+    /// of DataServicesTests: Excel import from the shipped template, search, update, conversion of the old staff list and delete.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class NsLaoDongModelServiceTests : IDisposable
@@ -188,6 +192,35 @@ namespace Security.Tests.Personnel
             NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
             var saved = employees.Getbykey(an.ID);
             Assert.Equal(("Nguyễn Văn Anh", (bool?)false), (saved.HoTen, saved.DaDongBo));
+        }
+
+        [Fact]
+        public void ConvertingOldStaff_SavesNoHistoryForAnEmployeeAlreadyThere()
+        {
+            IoC.Resolve<InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001" });
+            var old = new nsNhanSu { ID = "NS-1", to_chuc_id = Unit, ho_ten = "Nguyễn Văn An", gioi_tinh = "1", so_so_jalrero = "0100000001" };
+            IoC.Container.Register(
+                Component.For<InsNhanSuService>().Instance(Answer<InsNhanSuService>(call => { call.SetArgumentValue(5, 1); return new List<nsNhanSu> { old }; })).IsDefault(),
+                Component.For<InsQuaTrinhDongService>().Instance(Answer<InsQuaTrinhDongService>(call => new nsQuaTrinhDong { muc_luong = 5000000 })).IsDefault(),
+                Component.For<IdmHuyenService>().Instance(Answer<IdmHuyenService>(call => null)).IsDefault(),
+                Component.For<IdmXaService>().Instance(Answer<IdmXaService>(call => null)).IsDefault());
+
+            Assert.True(new NsLaoDongModel_Service().ConvertNhanSu959To595(Unit, null, null));
+
+            Assert.Empty(IoC.Resolve<InsQuaTrinhDong595Service>().GetAll());
+        }
+
+        /// <summary>A service whose tables this database lacks (the old staff list, the district and commune lists): each call answers <paramref name="answer"/>.</summary>
+        private static T Answer<T>(Func<IInvocation, object> answer) where T : class
+        {
+            return new ProxyGenerator().CreateInterfaceProxyWithoutTarget<T>(new Answers(answer));
+        }
+
+        private class Answers : IInterceptor
+        {
+            private readonly Func<IInvocation, object> _answer;
+            public Answers(Func<IInvocation, object> answer) { _answer = answer; }
+            public void Intercept(IInvocation invocation) { invocation.ReturnValue = _answer(invocation); }
         }
 
         [Fact]

@@ -191,6 +191,10 @@ namespace JALRERO.Service595.Model
                                 model.MaPhongBan = string.Empty;
                                 srvLaoDong.CreateNew(model);
                             }
+                            else
+                            {
+                                dsInsQuaTrinhDong595Service.Delete_ByNhanSuID(model.ID);
+                            }
                             //Luu ky khi du 100
                             indexCurrent++;
                             if (indexCurrent % 100 == 0 && indexCurrent < maxCount)
