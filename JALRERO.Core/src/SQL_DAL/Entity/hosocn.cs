@@ -26,6 +26,7 @@ namespace SQL_DAL.Entity
         public string ma_huyen_thuong_tru { get; set; }
         public string ten_huyen_thuong_tru { get; set; }
         public string ma_tinh_thuong_tru { get; set; }
+        public string dia_chi_tam_tru { get; set; }
         public string ma_xa_tam_tru { get; set; }
         public string ten_xa_thuong_tru1 { get; set; }
         public string ma_huyen_tam_tru { get; set; }

@@ -235,7 +235,7 @@ namespace JALRERO.Service595.Model
                             row.ma_huyen_thuong_tru = item_detail[20];
                             row.ten_huyen_thuong_tru = item_detail[21];
                             row.ma_tinh_thuong_tru = item_detail[22];
-                            row.dia_chi_thuong_tru = item_detail[23];
+                            row.dia_chi_tam_tru = item_detail[23];
                             row.ma_xa_tam_tru = item_detail[24];
                             row.ten_xa_thuong_tru1 = item_detail[25];
                             row.ma_huyen_tam_tru = item_detail[26];
