@@ -3,12 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using Castle.DynamicProxy;
+using Castle.MicroKernel.Registration;
 using FX.Core;
+using JALRERO.Core.Domain;
+using JALRERO.Core.Interfaces;
 using JALRERO.Core595.Domain;
 using JALRERO.Core595.Model;
 using JALRERO.Interfaces595;
 using JALRERO.Service595.Model;
 using JALRERO.Utils;
+using LORSANIA.Data;
 using NPOI.SS.UserModel;
 using Security.Tests.Services;
 using Xunit;
@@ -17,7 +22,7 @@ namespace Security.Tests.Personnel
 {
     /// <summary>
     /// The employee service of the personnel screens (NsLaoDongModel_Service) on the business database and IoC
-    /// of DataServicesTests: Excel import from the shipped template, search and delete.
+    /// of DataServicesTests: Excel import from the shipped template, search, update, conversion of the old staff list and delete.
     /// </summary>
     [Collection("NHibernateSessionManager")]
     public class NsLaoDongModelServiceTests : IDisposable
@@ -149,6 +154,73 @@ namespace Security.Tests.Personnel
             var now = Find(service, out total);
             Assert.Equal(2, total);
             Assert.DoesNotContain(first, now.Select(x => x.ID));
+        }
+
+        [Fact]
+        public void DecliningAnOverwrite_KeepsTheAppendixRowsOfTheNextEmployees()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var service = new NsLaoDongModel_Service();
+            Assert.True(Import(service, TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001")), Yes, out _, out _, out _));
+            // A file without extension is read with MappingFiles/no_ext.js, whose rows give each employee (by STT) its appendix members.
+            string mapping = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MappingFiles", "no_ext.js");
+            Directory.CreateDirectory(Path.GetDirectoryName(mapping));
+            File.WriteAllText(mapping, "[{\"Key\":\"STT\",\"MappingName\":\"STT\"},{\"Key\":\"HoTen\",\"MappingName\":\"HoTen\"}]");
+            _files.Add(mapping);
+            string xls = TemplateWith(Row("1", "Nguyễn Văn An", "0100000001", "001090000001"), Row("2", "Trần Thị Hoa", "0100000002", "001090000002"));
+            string file = Path.ChangeExtension(xls, null);
+            File.Copy(xls, file);
+            _files.Add(file);
+
+            Assert.True(Import(service, file, No, out _, out int skip, out _));
+
+            Assert.Equal(1, skip);
+            Guid hoa = Find(service, out _).Single(x => x.HoTen == "Trần Thị Hoa").ID;
+            Assert.Equal("Trần Thị Hoa", Assert.Single(IoC.Resolve<ItkTK1TS_ThanhVien_595Service>().GetByIDLaoDong(hoa)).HoTen);
+        }
+
+        [Fact]
+        public void UpdatingAnEmployeeMarkedSynced_MarksItToSyncAgain()
+        {
+            var employees = IoC.Resolve<InsLaoDongService>();
+            var an = employees.CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", DaDongBo = true });
+            var model = ConvertProcess.ConvertOneParent<nsLaoDong, NsLaoDongModel>(an);
+            model.HoTen = "Nguyễn Văn Anh";
+
+            Assert.True(new NsLaoDongModel_Service().UpdateNhanSuAndSearch(model));
+
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+            var saved = employees.Getbykey(an.ID);
+            Assert.Equal(("Nguyễn Văn Anh", (bool?)false), (saved.HoTen, saved.DaDongBo));
+        }
+
+        [Fact]
+        public void ConvertingOldStaff_SavesNoHistoryForAnEmployeeAlreadyThere()
+        {
+            IoC.Resolve<InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001" });
+            var old = new nsNhanSu { ID = "NS-1", to_chuc_id = Unit, ho_ten = "Nguyễn Văn An", gioi_tinh = "1", so_so_jalrero = "0100000001" };
+            IoC.Container.Register(
+                Component.For<InsNhanSuService>().Instance(Answer<InsNhanSuService>(call => { call.SetArgumentValue(5, 1); return new List<nsNhanSu> { old }; })).IsDefault(),
+                Component.For<InsQuaTrinhDongService>().Instance(Answer<InsQuaTrinhDongService>(call => new nsQuaTrinhDong { muc_luong = 5000000 })).IsDefault(),
+                Component.For<IdmHuyenService>().Instance(Answer<IdmHuyenService>(call => null)).IsDefault(),
+                Component.For<IdmXaService>().Instance(Answer<IdmXaService>(call => null)).IsDefault());
+
+            Assert.True(new NsLaoDongModel_Service().ConvertNhanSu959To595(Unit, null, null));
+
+            Assert.Empty(IoC.Resolve<InsQuaTrinhDong595Service>().GetAll());
+        }
+
+        /// <summary>A service whose tables this database lacks (the old staff list, the district and commune lists): each call answers <paramref name="answer"/>.</summary>
+        private static T Answer<T>(Func<IInvocation, object> answer) where T : class
+        {
+            return new ProxyGenerator().CreateInterfaceProxyWithoutTarget<T>(new Answers(answer));
+        }
+
+        private class Answers : IInterceptor
+        {
+            private readonly Func<IInvocation, object> _answer;
+            public Answers(Func<IInvocation, object> answer) { _answer = answer; }
+            public void Intercept(IInvocation invocation) { invocation.ReturnValue = _answer(invocation); }
         }
 
         [Fact]
