@@ -625,6 +625,19 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>No procedure asked for: no dossier, and the progress runs to its end.</summary>
+        [Fact]
+        public void NoProcedureAsked_ListsNoDossier()
+        {
+            gateway.Run(() =>
+            {
+                string unit = OpenProgram("00");
+                var progress = new List<int>();
+                Assert.Empty(new KetXuatBaoCao_Model().LayToKhaiKetXuat(new List<ThuTuc>(), unit, 5, 2024, progress.Add));
+                Assert.Equal(new[] { 100 }, progress);
+            });
+        }
+
         [Fact]
         public void FromTheMainWindow_TheProceduresWithBatchesAreListed_AndATickedOneShowsItsDossierOfTheMonth()
         {

@@ -277,7 +277,7 @@ namespace JALRERO.Service595.Model
         {
             List<HoSoModel> dssave = new List<HoSoModel>();
             int process = 0;
-            int Percen = 100 / dsThuTuc.Count;
+            int Percen = dsThuTuc.Count > 0 ? 100 / dsThuTuc.Count : 100;
             foreach (var item in dsThuTuc)
             {
                 var dotKekhai = itkDotKeKhaiService.LayDotKeKhai(IdDonVi, item.maHienThi, thang, nam)

@@ -212,7 +212,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
         {
             List<HoSoModel> lstHoSoModel = new List<HoSoModel>();
             int tongSoTienTrinh = 0;
-            int tongNguyenTo = 100 / dsThuTuc.Count;
+            int tongNguyenTo = dsThuTuc.Count > 0 ? 100 / dsThuTuc.Count : 100;
 
             foreach (var thutuc in dsThuTuc)
             {
