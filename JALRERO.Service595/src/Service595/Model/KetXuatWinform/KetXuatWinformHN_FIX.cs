@@ -574,7 +574,9 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                 long totalFileSize = 0;
                 foreach (var toKhaiKetXuat in hoSoKetXuat.ListToKhaiModels.Where(toKhai => toKhai.chon))
                 {
-                    this.KetXuatToKhai(toKhaiKetXuat, hoSoKetXuat.folder_ket_xuat, out taoToKhaiThatBai, ref totalFileSize, loai);
+                    bool thatBai;
+                    this.KetXuatToKhai(toKhaiKetXuat, hoSoKetXuat.folder_ket_xuat, out thatBai, ref totalFileSize, loai);
+                    taoToKhaiThatBai |= thatBai;
                 }
 
                 hoSoKetXuat.loi_ket_xuat_all_tokhai = taoToKhaiThatBai ? EKetXuat.BaoLoi : EKetXuat.ThanhCong;
