@@ -182,6 +182,7 @@ namespace JALRERO.Service595.Model
                 ItkTTBA_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
                 ItkTTMTH_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
                 ItkXNDT_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
+                ItkGRV_NoiDung_595Service.DeleteByDotID(id_dot_ke_khai, idDonVi);
                 ItkC70aHD_595Service.CommitTran(tr);
                 return true;
             }
