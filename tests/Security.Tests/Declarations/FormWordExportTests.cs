@@ -15,6 +15,7 @@ using LORSANIA.Data;
 using Security.Tests.Claims;
 using Security.Tests.Services;
 using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Security.Tests.Declarations
 {
@@ -54,6 +55,30 @@ namespace Security.Tests.Declarations
                 string text = doc.MainDocumentPart.Document.InnerText;
                 Assert.Contains("JALRERO Ha Noi", text);
                 return text;
+            }
+        }
+
+        /// <summary>A content control without a tag in the template leaves the unit's and the rows' controls to be filled (both were skipped).</summary>
+        [Fact]
+        public void UntaggedControl_LeavesTheOthersFilled()
+        {
+            string name = "untagged-" + Guid.NewGuid().ToString("N") + ".docx";
+            string template = (AppDomain.CurrentDomain.BaseDirectory + @"ExportWord\" + name).Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(template));
+            Func<string, W.SdtRun> control = tag => new W.SdtRun(tag == null ? new W.SdtProperties() : new W.SdtProperties(new W.Tag { Val = tag }), new W.SdtContentRun(new W.Run(new W.Text("..."))));
+            using (var doc = WordprocessingDocument.Create(template, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                doc.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(control(null), control("TenCQBHXH"), control("HoTen"))));
+            }
+            string word = Path.Combine(_dir, "untagged.docx");
+
+            new JALRERO.Utils.OpenXMLGenerateWord().ExportWord(word, name, new JALRERO.Utils.InforExportWord { TenCQBHXH = "JALRERO Ha Noi" }, new List<NsLaoDongModel> { new NsLaoDongModel { HoTen = "Nguyễn Văn An" } });
+            File.Delete(template);
+
+            using (var doc = WordprocessingDocument.Open(word, false))
+            {
+                Assert.Contains("JALRERO Ha Noi", doc.MainDocumentPart.Document.InnerText);
+                Assert.Contains("Nguyễn Văn An", doc.MainDocumentPart.Document.InnerText);
             }
         }
 

@@ -52,7 +52,7 @@ namespace JALRERO.Utils
                             try
                             {
                                 // Level 1
-                                foreach (SdtElement sdt1 in eCloneNode.Descendants<SdtElement>().Where(po => StringUtil.IsNotNull(po.SdtProperties.GetFirstChild<Tag>().Val.Value)))
+                                foreach (SdtElement sdt1 in eCloneNode.Descendants<SdtElement>().Where(po => StringUtil.IsNotNull(po.SdtProperties.GetFirstChild<Tag>()?.Val.Value)))
                                 {
                                     // Thuộc tính 
                                     var tagContentControl = sdt1.Descendants<Tag>().FirstOrDefault();
@@ -83,7 +83,7 @@ namespace JALRERO.Utils
                                                         var itemType = property.PropertyType.GetGenericArguments()[0];
                                                         IList<PropertyInfo> subPropertyInfos = itemType.GetProperties();
 
-                                                        var elementSub = from element1 in ((OpenXmlElement)sdt1).Descendants<SdtElement>() where StringUtil.IsNotNull(element1.SdtProperties.GetFirstChild<Tag>().Val.Value) select element1;
+                                                        var elementSub = from element1 in ((OpenXmlElement)sdt1).Descendants<SdtElement>() where StringUtil.IsNotNull(element1.SdtProperties.GetFirstChild<Tag>()?.Val.Value) select element1;
                                                         if (!IsEmpty(elementSub))
                                                         {
                                                             foreach (SdtElement sdt2 in elementSub)
@@ -118,7 +118,7 @@ namespace JALRERO.Utils
                                                                                 foreach (var rowItem in lsValue)
                                                                                 {
                                                                                     var subNewRow = (TableRow)lastRow.Clone();
-                                                                                    foreach (var subE in from e in subNewRow.Descendants<SdtCell>() where StringUtil.IsNotNull(e.SdtProperties.GetFirstChild<Tag>().Val.Value) select e)
+                                                                                    foreach (var subE in from e in subNewRow.Descendants<SdtCell>() where StringUtil.IsNotNull(e.SdtProperties.GetFirstChild<Tag>()?.Val.Value) select e)
                                                                                     {
                                                                                         var property1 = subE.Descendants<Tag>().FirstOrDefault();
 
@@ -154,7 +154,7 @@ namespace JALRERO.Utils
                                                             foreach (var rowItem in lsValue)
                                                             {
                                                                 var subNewRow = (TableRow)lastRow.Clone();
-                                                                foreach (var subE in from e in subNewRow.Descendants<SdtCell>() where StringUtil.IsNotNull(e.SdtProperties.GetFirstChild<Tag>().Val.Value) select e)
+                                                                foreach (var subE in from e in subNewRow.Descendants<SdtCell>() where StringUtil.IsNotNull(e.SdtProperties.GetFirstChild<Tag>()?.Val.Value) select e)
                                                                 {
                                                                     var property1 = subE.Descendants<Tag>().FirstOrDefault();
 
@@ -258,7 +258,7 @@ namespace JALRERO.Utils
                             {
                                 var property = infos[i];
                                 var value = property.GetValue(inforExportWord);
-                                var elements = from e in doc.MainDocumentPart.Document.Descendants<SdtElement>() where(e.SdtProperties.GetFirstChild<Tag>().Val == property.Name) select e;
+                                var elements = from e in doc.MainDocumentPart.Document.Descendants<SdtElement>() where(e.SdtProperties.GetFirstChild<Tag>()?.Val == property.Name) select e;
 
                                 if (value == null || IsEmpty(elements))
                                 {
