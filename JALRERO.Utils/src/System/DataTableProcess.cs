@@ -161,7 +161,7 @@ namespace System
 				}
 				else if (column.DataType == typeof(double))
 				{
-					if (value != null && value.ToString().IsNotNull() && value.ToString().ConvertStringToDoubleVN() > 0)
+					if (value != null && value.ToString().IsNotNull() && value.ToString().ConvertStringToDoubleVN() != null)
 					{
 						dr[column.ColumnName] = value.ToString().ConvertStringToDoubleVN();
 					}

@@ -86,6 +86,20 @@ namespace Security.Tests.Utils
             }
         }
 
+        /// <summary>A row made from an entity keeps its zero and negative amounts (they were stored as empty).</summary>
+        [Fact]
+        public void CreateRow_KeepsZeroAndNegativeAmounts()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("SoTien", typeof(double));
+            table.Columns.Add("DieuChinh", typeof(double));
+
+            System.Data.DataRow row = table.CreateRow(new { SoTien = 0d, DieuChinh = -150000d });
+
+            Assert.Equal(0d, row["SoTien"]);
+            Assert.Equal(-150000d, row["DieuChinh"]);
+        }
+
         [Fact]
         public void TienSms_GroupsWholeAmountsByThousands()
         {
