@@ -185,7 +185,7 @@ namespace JALRERO.Frm.Frm
             {
                 return ok;
             }
-            string otherInfo = txtDiaChi.Value.ToString() + "-=-" + cbbPhuongXa.Value + "-=-" + cbbHuyen.Value + "-=-" + cbbTinh.Value;
+            string otherInfo = txtDiaChi.Value.ToString() + "-=-" + cbbPhuongXa.Text + "-=-" + cbbHuyen.Text + "-=-" + cbbTinh.Text;
             OrganizationBase organization_base = new OrganizationBase();
             organization_base.Id = txtMaDonVi.Value.ToString().ToUpper();
             organization_base.MaJALRERO = txtMaJALRERO.Value.ToString().ToUpper();
@@ -201,8 +201,7 @@ namespace JALRERO.Frm.Frm
                 _currentOrganization.MaJALRERO = txtMaJALRERO.Value.ToString().ToUpper();
                 _currentOrganization.Name = txtTenDonVi.Value.ToString();
                 _currentOrganization.MaDVQLSDLDot = txtMaDVQLSDLDot.Value.ToString();
-                var huyen = QuanHuyenCL.LayQuanHuyenTheoTen(TinhThanhCL.LayTinhThanhTheoTen(cbbTinh.Value.ToString(), true).Ma, cbbHuyen.Value.ToString(), true);
-                _currentOrganization.Address_Province = huyen.Id;
+                _currentOrganization.Address_Province = cbbHuyen.Value.ToString();
                 DonviCL.UpdateOrganization(_currentOrganization);
                 ok = true;
             }
