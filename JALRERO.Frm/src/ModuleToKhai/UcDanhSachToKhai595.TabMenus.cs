@@ -45,7 +45,7 @@ namespace JALRERO.Frm.ModuleToKhai
                     if (this.ucBase == null || !tab.Visible)
                         continue;
                     this.ucBase.Print();
-                    flag = flag && this.ucBase.Save(this._pathImportXML);
+                    flag = this.ucBase.Save(this._pathImportXML) && flag;
                 }
 
                 this._tkDotKeKhaiXML = this._tkDotKeKhai.Getbykey(this._tkDotKeKhaiXML.ID);

@@ -167,6 +167,34 @@ namespace Security.Tests.DeclarationScreens
             var rows = ReopenedRows<D01TS_ThongTin_595_Model>(dot, "tkD01");
             Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, rows.Select(r => r.HoTen).OrderBy(n => n));
         }
+        /// <summary>
+        /// "Bổ sung" (every tab saved again) when the first tab's save fails (TK3-TS's table gone): the tabs after it are
+        /// still saved.
+        /// </summary>
+        [Fact]
+        public void AddingToTheBatch_WhenAnEarlierTabFailsToSave_StillSavesTheLaterTabs()
+        {
+            tkDotKeKhai dot;
+            using (var chon = new FChonDotKeKhai595("TK3_TS", null))
+            {
+                dot = chon.LayDotKeKhai(4, 2026);
+            }
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, dot);
+                AddTab(host, "tkD01", new D01TS_ThongTin_595_Model { HoTen = "Nguyễn Văn An", MasoJALRERO = "0101000001", TenLoaiVanBan = "Quyết định", SoVanBan = "01/QĐ" });
+                using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + _db))
+                {
+                    conn.Open();
+                    new System.Data.SQLite.SQLiteCommand("DROP TABLE tk595_TK3TS_NoiDung", conn).ExecuteNonQuery();
+                    typeof(UcDanhSachToKhai595).GetMethod("btnbosung_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(host, new object[] { host, EventArgs.Empty });
+                    Assert.Equal("Nguyễn Văn An", new System.Data.SQLite.SQLiteCommand("SELECT HoTen FROM tk595_D01TS_ThongTin", conn).ExecuteScalar());
+                }
+            }
+        }
+
         [Theory]
         [InlineData("D02_TS", new[] { "tkD02", "tkTK1", "tkDinhKem", "tkD01" })]
         [InlineData("D02_TK1_OPTION", new[] { "tkD02TK1_Option", "tkDinhKem", "tkD01" })]
