@@ -583,14 +583,20 @@ namespace JALRERO.Frm.Utils
         }
         public void TextBoxShowWarring(IDictionary<Control, InputType> input)
         {
+            var first = _lstErrorProvider.Count;
             for (var i = 0; i < input.Count; i++)
             {
                 _lstErrorProvider.Add(new ErrorProvider { Icon = this.GetIconWarring() });
             }
+            var validate = new ValidateData();
+            validate.ValData(input.Select(inputValue => new InputParam { Input = inputValue.Key.Text.Trim(), InputType = inputValue.Value }).ToList());
             var dem = 0;
             foreach (KeyValuePair<Control, InputType> item in input)
             {
-                HighlightSet(item.Key, _lstErrorProvider[dem], "");
+                if (!validate.OutPut[dem].Result)
+                {
+                    _lstErrorProvider[first + dem].SetError(item.Key, validate.OutPut[dem].MsgError);
+                }
                 dem++;
             }
         }

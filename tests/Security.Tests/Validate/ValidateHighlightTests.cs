@@ -40,6 +40,22 @@ namespace Security.Tests.Validate
         }
 
         [Fact]
+        public void WarningAfterAnEarlierCheck_IsShownByItsOwnWarningProvider()
+        {
+            var (form, vh) = NewForm();
+            using (form)
+            {
+                var ten = new TextBox { Text = "" };
+                form.Controls.Add(ten);
+                var input = new Dictionary<Control, InputType> { { ten, InputType.NotEmpty } };
+                vh.Control(input);
+                vh.TextBoxShowWarring(input);
+                ErrorProvider warning = vh._lstErrorProvider[vh._lstErrorProvider.Count - 1];
+                Assert.NotEqual("", warning.GetError(ten));
+            }
+        }
+
+        [Fact]
         public void PhoneWithADigitTooManyIsHighlighted()
         {
             var (form, vh) = NewForm();
