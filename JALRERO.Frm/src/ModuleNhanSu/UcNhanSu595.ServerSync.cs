@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
 using DataObject;
 using JALRERO.Core;
+using JALRERO.Frm.ModuleNhanSu595;
 
 namespace JALRERO.Frm.ModuleNhanSu
 {
@@ -114,6 +115,7 @@ namespace JALRERO.Frm.ModuleNhanSu
                         if (nsLaoDong == null && !nsFromServer.NgaySinh.IsNullOrEmpty())
                         {
                             nsLaoDong = fromDB.Where(x =>
+                            x.HoTen.ToLower() == nsFromServer.HoTen.ToLower() &&
                             x.NgaySinh.ToLower() == nsFromServer.NgaySinh.ToLower()
                             ).FirstOrDefault();
                         }
@@ -126,10 +128,14 @@ namespace JALRERO.Frm.ModuleNhanSu
                             var msg = "Hệ thống đã có nhân sự " + nsFromServer.HoTen;
                             msg += " ngày sinh " + nsFromServer.NgaySinh;
                             msg += " mã BH " + nsFromServer.MasoJALRERO;
-                            msg += ". Bạn vui lòng bấm OK để thu hồi nhân sự trùng.";
+                            msg += ". Bạn có muốn ghi đè nhân sự này theo dữ liệu trên máy chủ không?";
                             WaitingData(() =>
                             {
-                                ZMessageBox.Show(msg, FormConfigs.ThongBao, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                using (var frm = new FLuaChonThaoTac(msg))
+                                {
+                                    isOverride = frm.ShowDialog(this) == DialogResult.Yes;
+                                    doNotShowMessageConfirm = frm.DoNotShowAgain;
+                                }
                             });
                         }
                         if (isOverride)
