@@ -532,6 +532,12 @@ namespace PrivoRio.Signatures
             if (!String.IsNullOrEmpty(signer.ImageBase64))
             {
                 String fontPDFPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Message.UtilsMessage.Common_FontPath;
+                if (!File.Exists(fontPDFPath))
+                {
+                    fontPDFPath = System.IO.Path.GetTempPath() + Guid.NewGuid().ToString() + Message.UtilsMessage.Common_Font_TTF;
+                    FileUtils.WriteFileFromByte(Resources.NinaSignicat, fontPDFPath);
+                    tempFileToRemove = fontPDFPath;
+                }
                 iTextSharp.text.Font font = null;
                 font = iTextSharp.text.FontFactory.GetFont(fontPDFPath, Message.UtilsMessage.Common_FontNamePDF, true, BASE_FONT_SIZE, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Blue);
 

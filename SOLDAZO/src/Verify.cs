@@ -88,8 +88,12 @@ namespace SOLDAZO
 			{
 				string name = signatureNames[i];
 				pdfPKCS = acroFields.VerifySignature(name);
+				if (!pdfPKCS.Verify())
+				{
+					return false;
+				}
 			}
-			return pdfPKCS.Verify();
+			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,8 +116,12 @@ namespace SOLDAZO
 			{
 				string name = signatureNames[i];
 				pdfPKCS = acroFields.VerifySignature(name);
+				if (!pdfPKCS.Verify())
+				{
+					return false;
+				}
 			}
-			return pdfPKCS.Verify();
+			return true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -137,6 +137,32 @@ namespace Security.Tests.Signing
         }
 
         [Fact]
+        public void VerifyPdf_EarlierSignatureBroken_LastValid_IsNotValid()
+        {
+            byte[] once;
+            Assert.Equal(0, new Pdf(MakePdf("Original title")).Sign(out once, fixture.Certificate, null));
+            Encoding latin = Encoding.GetEncoding("ISO-8859-1");
+            byte[] twice;
+            Assert.Equal(0, new Pdf(latin.GetBytes(latin.GetString(once).Replace("Original title", "Modified title"))).Sign(out twice, fixture.Certificate, null));
+            string path = fixture.NewFile("twice.pdf");
+            File.WriteAllBytes(path, twice);
+
+            Assert.False(Verify.verifyPdfSignatureByByte(twice));
+            Assert.False(Verify.verifyPdfSignature(path));
+        }
+
+        [Fact]
+        public void PdfSignMultiplePages_WithImage_FontNotInAppData_Signs()
+        {
+            PdfSigner signer = new PdfSigner { PagesArray = new[] { 1 }, SetImageBackground = true, llx = 10, lly = 10, urx = 210, ury = 110,
+                ImageBase64 = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==" };
+            byte[] output;
+
+            Assert.Equal(0, new Pdf(MakePdf("t")).SignMultiplePages(out output, fixture.Certificate, signer));
+            Assert.True(Verify.verifyPdfSignatureByByte(output));
+        }
+
+        [Fact]
         public void PdfSign_SignatureLargerThanTheReservedSpace_ReportsAnError()
         {
             // a certificate with a hundred alternative names: its signature does not fit the 4000 bytes the PDF keeps for it
