@@ -86,6 +86,23 @@ namespace Security.Tests.Utils
             }
         }
 
+        /// <summary>A list or object that fails to serialize midway raises the error (WriteFile logged it and left a cut-off file as if saved).</summary>
+        [Fact]
+        public void WriteFile_ThatFailsMidway_Throws()
+        {
+            string file = Path.GetTempFileName();
+            var rows = new System.Collections.Generic.List<CauHinhCotGrid> { new CauHinhCotGrid { KeyCot = "GioLam", MaxValue = TimeSpan.FromHours(8) } };
+            try
+            {
+                Assert.Throws<InvalidOperationException>(() => System.Xml.GenerateXML.WriteFile(rows, file));
+                Assert.Throws<InvalidOperationException>(() => System.Xml.GenerateXML.WriteFile(rows[0], file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>A row made from an entity keeps its zero and negative amounts (they were stored as empty).</summary>
         [Fact]
         public void CreateRow_KeepsZeroAndNegativeAmounts()

@@ -92,6 +92,7 @@ namespace System.Xml
                 catch (Exception ex)
                 {
                     LogFile.LogExceptionToFile(ex);
+                    throw;
                 }
                 finally
                 {
@@ -102,6 +103,7 @@ namespace System.Xml
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
+                throw;
             }
         }
 
@@ -156,6 +158,7 @@ namespace System.Xml
                 catch (Exception ex)
                 {
                     LogFile.LogExceptionToFile(ex);
+                    throw;
                 }
                 finally
                 {
@@ -166,6 +169,7 @@ namespace System.Xml
             catch (Exception ex)
             {
                 LogFile.LogExceptionToFile(ex);
+                throw;
             }
             return duongDan;
         }
