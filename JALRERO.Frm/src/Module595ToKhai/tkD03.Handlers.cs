@@ -28,14 +28,14 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             var grid = (UltraGrid)sender;
 
-            if (e.UltraAction == UltraGridAction.EnterEditMode)
+            if (e.UltraAction == UltraGridAction.Copy)
             {
                 uq.Clear();
                 uq.Add(grid.ActiveRow.Band.Key, grid.ActiveRow.ListObject);
                 return;
             }
 
-            if (e.UltraAction != UltraGridAction.ExitEditMode) return;
+            if (e.UltraAction != UltraGridAction.Paste) return;
 
             e.Cancel = true;
             if (uq == null) return;

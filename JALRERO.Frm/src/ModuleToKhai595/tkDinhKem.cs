@@ -46,11 +46,11 @@ namespace JALRERO.Frm.ModuleToKhai595
             UltraGrid ugd = (UltraGrid)sender;
             try
             {
-                if (e.Action == UltraGridAction.EnterEditMode)
+                if (e.Action == UltraGridAction.Copy)
                 {
                     itemCopy = (D01TS_ThongTin_595_Model)ugd.ActiveRow.ListObject;
                 }
-                else if (e.Action == UltraGridAction.ExitEditMode)
+                else if (e.Action == UltraGridAction.Paste)
                 {
                     e.Cancel = true;
                     UltraGridRow _ugrItem = ugd.ActiveRow;

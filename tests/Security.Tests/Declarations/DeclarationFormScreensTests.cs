@@ -147,6 +147,25 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>D03-TS: a cell the user has edited leaves edit mode (every exit from edit mode was cancelled).</summary>
+        [Fact]
+        public void D03_AnEditedCell_LeavesEditMode()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                UcDanhSachToKhai595 host = OpenHost(form, "D03_TS", 8);
+                Assert.True(host.ThemToKhai("tkD03"));
+                UltraGrid grid = host.ToKhaiDangChon.UgDanhSach;
+                host.ToKhaiDangChon.GetBindingSource.Add(new D03TS_LaoDong_595_Model { HoTen = "Hoàng Văn Em", Loai = 5 });
+                grid.ActiveCell = grid.Rows[0].Cells["HoTen"];
+                Assert.True(grid.PerformAction(UltraGridAction.EnterEditMode));
+
+                Assert.True(grid.PerformAction(UltraGridAction.ExitEditMode));
+                Assert.False(grid.ActiveCell.IsInEditMode);
+            }
+        }
+
         /// <summary>D03-TS with TK1-TS: choosing a plan for an employee who has a number marks their TK1-TS to be saved.</summary>
         [Fact]
         public void D03TK1_ChoosingAPlan_MarksTheTK1ToBeSaved()
