@@ -227,8 +227,18 @@ namespace JALRERO.Frm
                 // was bound here while the form's thread laid it out
                 BeginInvoke(new Action(() =>
                 {
-                    CapNhatDuLieuTruocXuat();
-                    waitingForm.Close();
+                    try
+                    {
+                        CapNhatDuLieuTruocXuat();
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowLogWinForm.ShowException_MessageBox(ex, false);
+                    }
+                    finally
+                    {
+                        waitingForm.Close();
+                    }
                 }));
             });
             t.Start();

@@ -170,6 +170,34 @@ namespace Security.Tests.Export
             });
         }
 
+        /// <summary>A batch whose procedure the catalogue lacks: the dossier lookup fails, the error is shown and the waiting form closes.</summary>
+        [Fact]
+        public void AFailedDossierLookup_ClosesTheWaitingForm()
+        {
+            gateway.Run(() =>
+            {
+                tkDotKeKhai dot = OpenProgramWithD02Batch("");
+                dot.ma_quy_trinh = "D02_KHONG_CO";
+                bool stuck = false;
+                int ticks = 0;
+                using (var dialog = new FKetXuat595_Dialog(dot))
+                using (var answer = new Timer { Interval = 100 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name == "MessageBoxForm").ToList())
+                            box.Controls.OfType<Button>().First().PerformClick();
+                        if (++ticks == 100)
+                            foreach (FLoading1 waiting in Application.OpenForms.OfType<FLoading1>().ToList()) { stuck = true; waiting.Close(); }
+                    };
+                    answer.Start();
+                    dialog.Shown += (s, e) => dialog.Close();
+                    dialog.ShowDialog();
+                }
+                Assert.False(stuck);
+            });
+        }
+
         /// <summary>
         /// "Đóng, xem lịch sử giao dịch": the host asks the main window for its history entry (ReportConst.REPORT_TT1_DSTK),
         /// which opens the transaction history in the work panel.
