@@ -66,7 +66,7 @@ namespace JALRERO.Frm
                     HocSinh_SinhVien_HN_2018_View itemView = new HocSinh_SinhVien_HN_2018_View();
                     ConvertProcess.ConvertOneParent<DataObject.HocSinh_SinhVien_HN_2018, DataObject.HocSinh_SinhVien_HN_2018_View>(item, itemView, new string[0]);
                     itemView.QuocTich = "VN";
-                    itemView.DanToc = JALRERO.Core595.Controller.Controller.CurrentContext.MaTinhBenhVien;
+                    itemView.DanToc = "01";
                     itemView.Matinh_KS = itemView.ma_tinh_tam_tru;
                     itemView.Mahuyen_KS = itemView.ma_huyen_tam_tru;
                     itemView.Maxa_KS = itemView.ma_xa_tam_tru;
