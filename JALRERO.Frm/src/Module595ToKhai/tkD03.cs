@@ -170,7 +170,7 @@ namespace JALRERO.Frm.Module595ToKhai
         {
             return new Dictionary<int, List<string>>()
             {
-                { 0,new  List<string>{Application.StartupPath + string.Format(@"\Template\Export!0.xlsx", "D03")}},
+                { 0,new  List<string>{Application.StartupPath + string.Format(@"\Template\Export{0}.xlsx", "D03")}},
             };
         }
         #endregion
