@@ -48,6 +48,13 @@ namespace JALRERO.Frm.Module595ToKhai
                 {
                     value = ((NsLaoDongModel)ultraRow.ListObject).Loai.ToString()
                 };
+                if (((NsLaoDongModel)ultraRow.ListObject).GhiChuTuDong == true && activeCell != null && activeCell.Row == ultraRow)
+                {
+                    l_cell = new
+                    {
+                        value = l_cell.value + ";" + ((NsLaoDongModel)ultraRow.ListObject).GhiChuTuDong.ToString()
+                    };
+                }
             }
             else
             {
