@@ -122,6 +122,32 @@ namespace Security.Tests.Declarations
             }
         }
 
+        /// <summary>The Excel group total sums the salaries given: a row without one left the total blank.</summary>
+        [Fact]
+        public void D02TS_HN_ExcelGroupTotal_SumsTheSalariesGiven_WhenARowHasNone()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var model = new D02TS_Model_595_HNService(_dot);
+                var rows = (List<D02TS_LaoDong_595_HN_Model>)model.ConvertNhanSu(TwoEmployees());
+                rows.ForEach(r => { r.PA = "TM"; r.Loai = 6; });
+                rows[0].TienLuong = 5000000d;
+                string message;
+                Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595(), null, out message), message);
+                using (var stream = File.OpenRead(model.ExportExcel(_dir, "", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội")))
+                {
+                    var total = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheet("D02-TS").GetRow(16);
+                    Assert.Equal("Cộng nhóm 1", total.GetCell(1).StringCellValue);
+                    Assert.Equal(5000000d, total.GetCell(4).NumericCellValue);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void D02TS_TK1_HN_EachRowIsSavedWithItsTk1Row_AndReloadedTogether()
         {

@@ -162,6 +162,35 @@ namespace Security.Tests.Declarations
             Assert.Equal(100, ((List<D02TS_LaoDong_595_Model>)new D02TS_Model_595_Service(_dot).LoadData("")).Count);
         }
     
+        /// <summary>The Excel subtotal of the increase sums the salaries given: a row without one left it blank.</summary>
+        [Fact]
+        public void D02TS_ExcelSubtotal_SumsTheSalariesGiven_WhenARowHasNone()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var model = new D02TS_Model_595_Service(_dot);
+                var rows = (List<D02TS_LaoDong_595_Model>)model.ConvertNhanSu(new List<NsLaoDongModel>
+                {
+                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Nguyễn Văn An", MasoJALRERO = "0100000001", Loai = 1 },
+                    new NsLaoDongModel { ID = Guid.NewGuid(), HoTen = "Trần Thị Hoa", MasoJALRERO = "0100000002", Loai = 1 },
+                });
+                rows[0].TienLuong = 5000000d;
+                string message;
+                Assert.True(model.Update(new Dictionary<int, List<Guid>>(), rows, new D02TS_ThongTinKhac_595(), null, out message), message);
+                using (var stream = File.OpenRead(model.ExportExcel(_dir, "", "", "Công ty thử nghiệm", "TA0001A", "Hà Nội", "Nguyễn Văn Ký", "Hà Nội")))
+                {
+                    var total = new NPOI.XSSF.UserModel.XSSFWorkbook(stream).GetSheet("Sheet1").GetRow(17);
+                    Assert.Equal("Mức lương theo hợp đồng lao động", total.GetCell(1).StringCellValue);
+                    Assert.Equal(5000000d, total.GetCell(4).NumericCellValue);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void D03TS_AListOfAHundredRowsIsSavedWhole()
         {

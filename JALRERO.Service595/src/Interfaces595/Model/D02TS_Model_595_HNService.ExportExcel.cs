@@ -185,12 +185,12 @@ namespace JALRERO.Interfaces595.Model
                             case (int)InFoLaoDong_591.LaoDong_CongTong:
                                 foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom6_KheUoc || x.Loai == (int)TeamplateLaoDong.Nhom7_KheUoc).ToList())
                                 {
-                                    TienLuong_Tong = TienLuong_Tong + item.TienLuong;
-                                    PhuCapCV_Tong = PhuCapCV_Tong + item.PhuCapCV;
-                                    PhuCapTNVK_Tong = PhuCapTNVK_Tong + item.PhuCapTNVK;
-                                    PhuCapTNNghe_Tong = PhuCapTNNghe_Tong + item.PhuCapTNNghe;
-                                    PhuCapLuong_Tong = PhuCapLuong_Tong + item.PhuCapLuong;
-                                    PhuCapBosung_Tong = PhuCapBosung_Tong + item.PhuCapBosung;
+                                    TienLuong_Tong = TienLuong_Tong + (item.TienLuong ?? 0);
+                                    PhuCapCV_Tong = PhuCapCV_Tong + (item.PhuCapCV ?? 0);
+                                    PhuCapTNVK_Tong = PhuCapTNVK_Tong + (item.PhuCapTNVK ?? 0);
+                                    PhuCapTNNghe_Tong = PhuCapTNNghe_Tong + (item.PhuCapTNNghe ?? 0);
+                                    PhuCapLuong_Tong = PhuCapLuong_Tong + (item.PhuCapLuong ?? 0);
+                                    PhuCapBosung_Tong = PhuCapBosung_Tong + (item.PhuCapBosung ?? 0);
                                 }
 
                                 ((D02TS_LaoDong_595_HN_Model)itemTeamplate__).TienLuong = TienLuong_Tong;
@@ -207,12 +207,12 @@ namespace JALRERO.Interfaces595.Model
                             case (int)InFoLaoDong_591.LaoDong:
                                 foreach (var item in result__.Where(x => x.Loai == (int)TeamplateLaoDong.Nhom8_KheUoc).ToList())
                                 {
-                                    TienLuong_Tong = TienLuong_Tong + item.TienLuong;
-                                    PhuCapCV_Tong = PhuCapCV_Tong + item.PhuCapCV;
-                                    PhuCapTNVK_Tong = PhuCapTNVK_Tong + item.PhuCapTNVK;
-                                    PhuCapTNNghe_Tong = PhuCapTNNghe_Tong + item.PhuCapTNNghe;
-                                    PhuCapLuong_Tong = PhuCapLuong_Tong + item.PhuCapLuong;
-                                    PhuCapBosung_Tong = PhuCapBosung_Tong + item.PhuCapBosung;
+                                    TienLuong_Tong = TienLuong_Tong + (item.TienLuong ?? 0);
+                                    PhuCapCV_Tong = PhuCapCV_Tong + (item.PhuCapCV ?? 0);
+                                    PhuCapTNVK_Tong = PhuCapTNVK_Tong + (item.PhuCapTNVK ?? 0);
+                                    PhuCapTNNghe_Tong = PhuCapTNNghe_Tong + (item.PhuCapTNNghe ?? 0);
+                                    PhuCapLuong_Tong = PhuCapLuong_Tong + (item.PhuCapLuong ?? 0);
+                                    PhuCapBosung_Tong = PhuCapBosung_Tong + (item.PhuCapBosung ?? 0);
                                 }
 
                                 ((D02TS_LaoDong_595_HN_Model)itemTeamplate__).TienLuong = TienLuong_Tong;

@@ -539,12 +539,12 @@ namespace JALRERO.Interfaces595.Model
                         case 12:
                             foreach (var item in result.Where(x => x.Loai == 1 || x.Loai == 2).ToList())
                             {
-                                tienluong_total = tienluong_total + item.TienLuong;
-                                ps_total_line = ps_total_line + item.PhuCapCV;
-                                ps_total_so = ps_total_so + item.PhuCapTNVK;
-                                ps_total_so2 = ps_total_so2 + item.PhuCapTNNghe;
-                                phuluc_total_so = phuluc_total_so + item.PhuCapLuong;
-                                ps_bs = ps_bs + (item.PhuCapBosung == null ? null : item.PhuCapBosung);
+                                tienluong_total = tienluong_total + (item.TienLuong ?? 0);
+                                ps_total_line = ps_total_line + (item.PhuCapCV ?? 0);
+                                ps_total_so = ps_total_so + (item.PhuCapTNVK ?? 0);
+                                ps_total_so2 = ps_total_so2 + (item.PhuCapTNNghe ?? 0);
+                                phuluc_total_so = phuluc_total_so + (item.PhuCapLuong ?? 0);
+                                ps_bs = ps_bs + (item.PhuCapBosung ?? 0);
                             }
                             itemModel.TienLuong = tienluong_total;
                             itemModel.PhuCapCV = ps_total_line;
@@ -557,12 +557,12 @@ namespace JALRERO.Interfaces595.Model
                         case 34:
                             foreach (var item in result.Where(x => x.Loai == 3 || x.Loai == 4).ToList())
                             {
-                                tienluong_total = tienluong_total + item.TienLuong;
-                                ps_total_line = ps_total_line + item.PhuCapCV;
-                                ps_total_so = ps_total_so + item.PhuCapTNVK;
-                                ps_total_so2 = ps_total_so2 + item.PhuCapTNNghe;
-                                phuluc_total_so = phuluc_total_so + item.PhuCapLuong;
-                                ps_bs = ps_bs + (item.PhuCapBosung == null ? null : item.PhuCapBosung);
+                                tienluong_total = tienluong_total + (item.TienLuong ?? 0);
+                                ps_total_line = ps_total_line + (item.PhuCapCV ?? 0);
+                                ps_total_so = ps_total_so + (item.PhuCapTNVK ?? 0);
+                                ps_total_so2 = ps_total_so2 + (item.PhuCapTNNghe ?? 0);
+                                phuluc_total_so = phuluc_total_so + (item.PhuCapLuong ?? 0);
+                                ps_bs = ps_bs + (item.PhuCapBosung ?? 0);
                             }
                             itemModel.TienLuong = tienluong_total;
                             itemModel.PhuCapCV = ps_total_line;
