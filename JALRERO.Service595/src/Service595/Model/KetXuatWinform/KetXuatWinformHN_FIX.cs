@@ -335,7 +335,7 @@ namespace JALRERO.Service595.Model.KetXuatWinform
                 };
 
                 var fileExtension = Path.GetExtension(p.DuongDanFile);
-                if (fileExtension.ToUpper() == ".PDF" || ("*.HTM|*.HTML|*.BMP|*.JPG|*.JPEG|*.TIF|*.TIFF|").Split('|').Contains(fileExtension.ToUpper()))
+                if (fileExtension.ToUpper() == ".PDF" || (".HTM|.HTML|.BMP|.JPG|.JPEG|.TIF|.TIFF|").Split('|').Contains(fileExtension.ToUpper()))
                 {
                     aa1.LoaiKetXuat = LoaiFileKetXuat.PDF;
                     aa1.LoaiXem = LoaiFileKetXuat.PDF;
