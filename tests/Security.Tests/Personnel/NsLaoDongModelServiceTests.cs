@@ -180,6 +180,18 @@ namespace Security.Tests.Personnel
         }
 
         [Fact]
+        public void ImportWhoseLastCommitFails_IsReportedAsFailed()
+        {
+            IoC.Resolve<InsPhongBan595Service>().KhoiTaoPhongBanMacDinh(Unit, "admin", "Phòng gốc");
+            var taken = IoC.Resolve<InsLaoDongService>().CreateNew(new nsLaoDong { ID = Guid.NewGuid(), ToChucID = Unit, HoTen = "Trần Thị Hoa" });
+            NHibernateSessionManager.Instance.CloseSessionOn(BaseService<nsLaoDong, Guid>.DefaultSessionFactoryConfigPath);
+            var an = new nsLaoDong { ID = taken.ID, ToChucID = Unit, HoTen = "Nguyễn Văn An" }; // the insert breaks the primary key at commit
+            var converted = new Dictionary<nsLaoDong, nsQuaTrinhDong595> { [an] = new nsQuaTrinhDong595 { ID = Guid.NewGuid(), NhanSuID = an.ID } };
+
+            Assert.False(new NsLaoDongModel_Service().ImportExcel(TemplateWith(), converted, "", Unit, "admin", out _, out _, out _, m => { }, ns => { }));
+        }
+
+        [Fact]
         public void UpdatingAnEmployeeMarkedSynced_MarksItToSyncAgain()
         {
             var employees = IoC.Resolve<InsLaoDongService>();

@@ -233,6 +233,7 @@ namespace JALRERO.Service595.Model
                 {
                     LogFile.LogExceptionToFile(e, LogFileType.Importing, "");
                     dsInsLaoDongService.RolbackTran(databaseObject);
+                    return false;
                 }
                 return true;
             }
