@@ -222,7 +222,7 @@ namespace JALRERO.Service595.Model
             {
                 dsInsLaoDongService.RolbackTran(_trans);
                 ex.LogExceptionToFile();
-                return lst_LaoDong;
+                throw;
             }
         }
         public bool Isfemale(string gioitinh)
