@@ -186,6 +186,7 @@ namespace JALRERO.Service595.Model
             {
                 dsInsLaoDongService.RolbackTran(ItemGlobalObject);
                 ex.LogExceptionToFile();
+                throw;
             }
             return Model_Data;
         }
@@ -402,6 +403,7 @@ namespace JALRERO.Service595.Model
             {
                 dsInsLaoDongService.RolbackTran(ItemGlobalObject);
                 ex.LogExceptionToFile();
+                throw;
             }
             return Model_Data;
         }
