@@ -303,7 +303,7 @@ namespace JALRERO.Service595.Model
                             model.Maxa_NN = xa;
                             model.HoTen = row.ho_ten;
                             model.Ten_ChaMe_Giamho = row.cha_me;
-                            model.GioiTinh = row.gioi_tinh == "F" ? 1 : 0;
+                            model.GioiTinh = row.gioi_tinh == "F" ? 0 : 1;
                             model.DanToc = row.ma_dan_toc;
                             model.QuocTich = "VN";
                             model.MasoJALRERO = row.so_jalrero;
